@@ -1,0 +1,13 @@
+namespace Torbeto.Sim.Negocio.Comun
+{
+    /// <summary>
+    /// Kind of change allowed on a travel document record.
+    /// </summary>
+    public enum TipoModificacion
+    {
+        DatosCompletos,
+        DatosNoSensibles,
+        DatosCalidadMigratoria,
+        DatosCompletosVisa
+    }
+}

@@ -1,0 +1,540 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using Torbeto.Sim.Comun;
+using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Interfaz.Comun;
+
+namespace Torbeto.Sim.Interfaz.Inm.UserControls
+{
+    public partial class UserEtapas : UserControl
+    {
+        #region Defincion variables globales
+
+        private List<Usuario> m_listaUsuario = new List<Usuario>();
+        private List<ReqTramite> colReqObligatorio = new List<ReqTramite>();
+        /// <summary>
+        /// Confirmation messages for register and approve are shown by default. MostrarMensaje
+        /// turns them off.
+        /// </summary>
+        private bool MuestraMensaje = true;
+        private int m_tipoTramite = 118; //Tipo Tramite Específico
+        #endregion
+        #region Definición de Propiedades
+        /// <summary>
+        /// Obtiene o establece el valor de TramiteInm
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.Category("TORBETO")]
+        [System.ComponentModel.Description("Indica el TramiteInm")]
+        public TramiteInm TramiteInm
+        {
+            get { return this.tramiteInm; }
+            set { this.tramiteInm = value; }
+        }
+        /// <summary>
+        /// Obtiene o establece el valor de TipoTramite
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.Category("TORBETO")]
+        [System.ComponentModel.Description("Indica el Tipo de Tramite")]
+        public Int32 TipoTramite
+        {
+            get { return this.tipoTramite; }
+            set { this.tipoTramite = value; }
+        }
+
+        /// <summary>
+        /// Obtiene o establece el Representante
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.Category("TORBETO")]
+        [System.ComponentModel.Description("Indica Agregado Representante")]
+        public Agregado Agregado
+        {
+            get { return this.m_Agregado; }
+            set { this.m_Agregado = value; }
+        }
+        /// <summary>
+        /// Obtiene o establece el Garante
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.Category("TORBETO")]
+        [System.ComponentModel.Description("Indica Garante")]
+        public Agregado Garante
+        {
+            get { return this.m_Garante; }
+            set { this.m_Garante = value; }
+        }
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.Category("TORBETO")]
+        [System.ComponentModel.Description("Indica La Etapa del Trámite")]
+        public EtapaTramiteInm EtapaTramiteInm
+        {
+            get { return this.etapaActual; }
+            set { this.etapaActual = value; }
+        }
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.Category("TORBETO")]
+        [System.ComponentModel.Description("Indica Representante Temporal")]
+        public EtapaTramiteInm RepresentanteTemp
+        {
+            get { return this.m_TempRepresentante; }
+            set { this.m_TempRepresentante = value; }
+        }
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.Category("TORBETO")]
+        [System.ComponentModel.Description("Indica Garante Temporal")]
+        public EtapaTramiteInm GaranteTemp
+        {
+            get { return this.m_TempGarante; }
+            set { this.m_TempGarante = value; }
+        }
+
+        [System.ComponentModel.Browsable(false)]
+        [System.ComponentModel.Category("TORBETO")]
+        [System.ComponentModel.Description("Indica una Lista de Etapas del Trámite")]
+
+        public List<EtapaTramiteInm> ListaEtapaTramite
+        {
+            get { return this.m_listaEtapaTramite; }
+            set { this.m_listaEtapaTramite = value; }
+        }
+
+
+        [System.ComponentModel.Browsable(true)]
+        [System.ComponentModel.Category("TORBETO")]
+        [System.ComponentModel.Description("Indica el Tipo de Tramite del Control")]
+        public TipoTramiteIMN tipoTramiteINM
+        {
+            get { return tipoTramiteInm; }
+            set {   tipoTramiteInm = value; }
+        }
+
+        [System.ComponentModel.Browsable(true)]
+        [System.ComponentModel.Category("TORBETO")]
+        [System.ComponentModel.Description("Grupo Garante no Visible")]
+        public bool MostrarGarante
+        {
+            get { return grpGarante.Visible; }
+            set
+            {
+                // Hiding the guarantor group moves the observations group and the grid up to close
+                // the gap. Showing it moves them back down.
+                grpGarante.Visible = value;
+                if (value == false)
+                {
+                    // When hidden, the grid is only moved; it keeps its current size, including
+                    // any HeightGrilla value.
+                    this.grpObservaciones.Location = new System.Drawing.Point(2, 140);
+                    this.gridEtapasTramite.Location = new System.Drawing.Point(0, 220);
+                }
+                else if (value == true)
+                {
+                    // When shown, the grid is also resized to 639x120, which overrides any earlier
+                    // HeightGrilla value. Set HeightGrilla after MostrarGarante if a custom height
+                    // is needed.
+                    this.grpObservaciones.Location = new System.Drawing.Point(2, 205);
+                    this.gridEtapasTramite.Location = new System.Drawing.Point(0, 270);
+                    this.gridEtapasTramite.Size = new System.Drawing.Size(639, 120);
+                }
+            }
+        }
+
+        [System.ComponentModel.Browsable(true)]
+        [System.ComponentModel.Category("TORBETO")]
+        [System.ComponentModel.Description("Altura DataGrid")]
+        public Int32 HeightGrilla
+        {
+            get { return gridEtapasTramite.Height; }
+            set { gridEtapasTramite.Height = value; }
+        }
+
+        [System.ComponentModel.Browsable(true)]
+        [System.ComponentModel.Category("TORBETO")]
+        [System.ComponentModel.Description("Habilita botón Grabar Etapa")]
+        public Boolean HabilitarGrabarEtapa
+        {
+            get { return cmdGrabarEtapa.Enabled; }
+            set { cmdGrabarEtapa.Enabled = value; }
+        }
+
+        [System.ComponentModel.Browsable(true)]
+        [System.ComponentModel.Category("TORBETO")]
+        [System.ComponentModel.Description("Posición de botones Registrar-Aprobar")]
+        public System.Drawing.Point LocationAprobarRegistrar
+        {
+            get { return cmdRegistrarEtapa.Location; }
+            // The approve button always follows the register button, 40 pixels below it. For
+            // example, a value of (500, 10) puts register at (500, 10) and approve at (500, 50).
+            set { cmdRegistrarEtapa.Location = new Point(value.X, value.Y); cmdAprobarEtapa.Location = new Point(value.X, (value.Y +40)); }
+        }
+        [System.ComponentModel.Browsable(true)]
+        [System.ComponentModel.Category("TORBETO")]
+        [System.ComponentModel.Description("Muestra mensajes de confirmación Registrar-Aprobar")]
+        public Boolean MostrarMensaje
+        {
+            get { return MuestraMensaje; }
+            set { MuestraMensaje = value; }
+        }
+
+        [System.ComponentModel.Browsable(true)]
+        [System.ComponentModel.Category("TORBETO")]
+        [System.ComponentModel.Description("Asigna Calidad Migratoria")]
+        public int IdCalidad
+        {
+            get { return m_IdCalidad; }
+            set { m_IdCalidad = value; }
+        }
+        [System.ComponentModel.Browsable(true)]
+        [System.ComponentModel.Category("TORBETO")]
+        [System.ComponentModel.Description("Asigno tipo calidad migratoria")]
+        public int TipoCalida
+        {
+            get { return m_TipoCalida; }
+            set { m_TipoCalida = value; }
+        }
+
+        public event CargaEtapasRegistrar EtapasRegistrar
+        {
+            // Synchronized on an instance accessor locks the control itself, so concurrent
+            // subscribe and unsubscribe calls on this control are serialized.
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add { sf += value; }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove { sf -= value; }
+        }
+        public event CargaEtapasAprobar EtapasAprobar
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add { sg += value; }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove { sg -= value; }
+        }
+        public event CargaEtapasRegistrar EtapasRegistro
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add { sh += value; }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove { sh -= value; }
+        }
+        public event CargaEtapasAprobar EtapasAprobo
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add { si += value; }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove { si -= value; }
+        }
+        public event DatosTramiteInm TramiteInmDatos
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add { sj += value; }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove { sj -= value; }
+        }
+        public event ValidarPagosRegistrados ValidarPagos
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add { sk += value; }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove { sk -= value; }
+        }
+
+
+        /// <summary>
+        /// Handlers receive Cancelar by reference and may set it to stop the operation. With no
+        /// subscriber, Cancelar keeps the caller's value.
+        /// </summary>
+        protected virtual void OnEtapasRegistrar(TramiteInm tramiteInm, EtapaTramiteInm etapaActual, int tipoTramite, ref bool Cancelar)
+        {
+            if (sf != null) sf(this, tramiteInm, etapaActual, tipoTramite, ref Cancelar);
+        }
+
+        protected virtual void OnEtapasAprobar(TramiteInm tramiteInm, EtapaTramiteInm etapaActual, int tipoTramite, ref bool Cancelar)
+        {
+            if (sg != null) sg(this, tramiteInm, etapaActual, tipoTramite, ref Cancelar);
+        }
+
+        protected virtual void OnEtapasRegistro(TramiteInm tramiteInm, EtapaTramiteInm etapaActual, int tipoTramite, ref bool Cancelar)
+        {
+            if (sh != null) sh(this, tramiteInm, etapaActual, tipoTramite, ref Cancelar);
+        }
+
+        protected virtual void OnEtapasAprobo(TramiteInm tramiteInm, EtapaTramiteInm etapaActual, int tipoTramite, ref bool Cancelar)
+        {
+            if (si != null) si(this, tramiteInm, etapaActual, tipoTramite, ref Cancelar);
+        }
+
+        /// <summary>
+        /// Lets the host check the registered payments of the case before continuing. Any handler
+        /// can set Cancelar to stop the flow.
+        /// </summary>
+        protected virtual void OnValidarPagos(TramiteInm tramiteInm, ref bool Cancelar)
+        {
+            if (sk != null) sk(this, tramiteInm, ref Cancelar);
+        }
+        /// <summary>
+        /// Notifies the host with the case data. Nothing is raised when no handler is attached.
+        /// </summary>
+        protected virtual void OnTramiteInm(TramiteInm tramiteInm)
+        {
+            if (sj != null) sj(this, tramiteInm);
+        }
+
+        #endregion
+        public UserEtapas()
+        {
+            InitializeComponent();
+        }
+
+        #region AGREGAR REPRESENTANTE
+
+        private void cmdAsociarRepEtapa_Click(Object sender, EventArgs e)
+        {
+            if (tramiteInm != null)
+            {
+                // Every edit action first requires a selected case and then the operator's
+                // permission. A denied permission returns without any change to the pending data.
+                if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "TRA_CAMBIAR_REP", true, true)) return;
+                FrmAgregadoBuscar f = new FrmAgregadoBuscar("I");
+                f.ShowDialog();
+                if (f.DialogResult == DialogResult.OK)
+                {
+                    if (MessageBox.Show("¿Desea cambiar de Representante?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    {
+                        representante = new Agregado();
+                        m_TempRepresentante = new EtapaTramiteInm();
+                        EtapaTramiteInm auxiliar = new EtapaTramiteInm();
+                        // Capture the selected row before CargarEtapas reloads the stages, because
+                        // the reload rebinds the grid and the current row may change. This
+                        // requires a current cell; with no selected row, CurrentCell is null and
+                        // the click throws.
+                        auxiliar = ((EtapaTramiteInm)gridEtapasTramite.Rows[gridEtapasTramite.CurrentCell.RowIndex].DataBoundItem);
+
+                        CargarEtapas(tramiteInm);
+
+                        // After the reload, etapaActual holds the current stage. If the user had
+                        // selected a different stage, flag it and remember that stage's id so the
+                        // change can be tied back to the chosen row.
+                        if(etapaActual.IdEtapa != auxiliar.IdEtapa)
+                        {
+                            backEtapasRep = true;
+                            etapaRep = auxiliar.IdEtapa;
+                        }
+                        // The representative change copies its stage data from the selected row
+                        // (auxiliar). The guarantor change further down copies from etapaActual
+                        // instead.
+                        m_TempRepresentante.IdEtapaTramite = auxiliar.IdEtapaTramite;
+                        m_TempRepresentante.IdGarante = auxiliar.IdGarante;
+                        m_TempRepresentante.Observaciones = auxiliar.Observaciones;
+                        m_TempRepresentante.IdRepresentante = f.agregadoSeleccionado.IdAgregado;
+                        representante = f.agregadoSeleccionado;
+                        // CambiarRepresente marks that m_TempRepresentante holds a pending
+                        // representative to be used when the stage is registered or approved.
+                        CambiarRepresente = true;
+                        ctlNombreRepEtapa.Tag = f.agregadoSeleccionado.IdAgregado;
+                        ctlDocumentoRepEtapa.Text = f.agregadoSeleccionado.IdDocumento + " - " + f.agregadoSeleccionado.NumeroDoc;
+                        ctlNombreRepEtapa.Text = f.agregadoSeleccionado.NombreRazon;
+                        // The nationality label is filled only when the selected person has a
+                        // nationality. Otherwise it keeps whatever text it already had.
+                        if (f.agregadoSeleccionado.IdNacionalidad != null)
+                            ctlNacRepEtapa.Text = Globales.PaisMaestro[f.agregadoSeleccionado.IdNacionalidad].IdPais + " - " + Globales.PaisMaestro[f.agregadoSeleccionado.IdNacionalidad].Nacionalidad;
+
+                    }
+                }
+            }
+            else
+            {
+                MessageBox.Show("No existe ningún Trámite seleccionado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+        private void cmdQuitaRepEtapa_Click(object sender, System.EventArgs e)
+        {
+            if (tramiteInm != null)
+            {
+                if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "TRA_QUITAR_REP", true, true)) return;
+                if (MessageBox.Show("¿Desea quitar el Representante?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                {
+                    // The pending record is recreated on each removal, so earlier pending changes
+                    // to the representative are discarded.
+                    m_TempRepresentante = new EtapaTramiteInm();
+                    EtapaTramiteInm auxiliar = new EtapaTramiteInm();
+                    auxiliar = ((EtapaTramiteInm)gridEtapasTramite.Rows[gridEtapasTramite.CurrentCell.RowIndex].DataBoundItem);
+
+                    CargarEtapas(tramiteInm);
+
+                    // Removing a representative only sets a flag when the selected row differs
+                    // from the current stage. No stage id is stored here, unlike in the change
+                    // case.
+                    if (etapaActual.IdEtapa != auxiliar.IdEtapa)
+                    {
+                        backEtapasQuitarRep = true;
+                    }
+
+                    // The pending record is built from the reloaded current stage, not from the
+                    // selected row. Clearing IdRepresentante to null is what marks the removal.
+                    m_TempRepresentante.IdEtapaTramite = etapaActual.IdEtapaTramite;
+                    m_TempRepresentante.IdGarante = etapaActual.IdGarante;
+                    m_TempRepresentante.Observaciones = etapaActual.Observaciones;
+                    m_TempRepresentante.IdRepresentante = null;
+                    ctlNombreRepEtapa.Tag = null;
+                    ctlDocumentoRepEtapa.Text = null;
+                    ctlNombreRepEtapa.Text = null;
+                    ctlNacRepEtapa.Text = null;
+                }
+            }
+            else
+            {
+                MessageBox.Show("No existe ningún Trámite seleccionado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void cmdFichaRepEtapa_Click(object sender, EventArgs e)
+        {
+            if (tramiteInm == null)
+            {
+                MessageBox.Show("No existe ningún trámite seleccionado, No puede ver ficha", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            // The unboxing cast requires grpRepresentante.Tag to hold a Guid. A null or non-Guid
+            // Tag throws before the service is called.
+            Agregado agregado = Globales.ServicioRemoto.AgregadoLeer((Guid)grpRepresentante.Tag);
+            if (agregado != null)
+            {
+                FrmRegAgregado f = new FrmRegAgregado(agregado, true);
+                f.ShowDialog();
+            }
+        }
+        #endregion
+
+
+        #region AGREGAR GARANTE
+
+        private void cmdAsociarGarEtapa_Click(object sender, EventArgs e)
+        {
+            if (tramiteInm != null)
+            {
+                // Changing a guarantor is checked against the same permission key as changing a
+                // representative.
+                if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "TRA_CAMBIAR_REP", true, true)) return;
+                FrmAgregadoBuscar f = new FrmAgregadoBuscar("I");
+                f.ShowDialog();
+                if (f.DialogResult == DialogResult.OK)
+                {
+                    if (MessageBox.Show("¿Desea cambiar de Garante?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    {
+                        garante = new Agregado();
+                        m_TempGarante = new EtapaTramiteInm();
+                        EtapaTramiteInm auxiliar = new EtapaTramiteInm();
+                        auxiliar = ((EtapaTramiteInm)gridEtapasTramite.Rows[gridEtapasTramite.CurrentCell.RowIndex].DataBoundItem);
+
+                        CargarEtapas(tramiteInm);
+
+                        // Same ordering rule as for the representative: compare against the stage
+                        // that is current after CargarEtapas has reloaded it.
+                        if (etapaActual.IdEtapa != auxiliar.IdEtapa)
+                        {
+                            backEtapasGar = true;
+                            etapaGar = auxiliar.IdEtapa;
+                        }
+                        // The guarantor change keeps the current stage's representative and
+                        // observations, so only IdGarante differs in the pending record.
+                        m_TempGarante.IdEtapaTramite = etapaActual.IdEtapaTramite;
+                        m_TempGarante.Observaciones = etapaActual.Observaciones;
+                        m_TempGarante.IdRepresentante = etapaActual.IdRepresentante;
+                        m_TempGarante.IdGarante = f.agregadoSeleccionado.IdAgregado;
+                        garante = f.agregadoSeleccionado;
+                        CambiarGarante = true;
+                        // Unlike the representative, the guarantor id is not stored in the name
+                        // field's Tag.
+                        ctlDocumentoGarEtapa.Text = f.agregadoSeleccionado.IdDocumento + " - " + f.agregadoSeleccionado.NumeroDoc;
+                        ctlNombreGarEtapa.Text = f.agregadoSeleccionado.NombreRazon;
+                        if (f.agregadoSeleccionado.IdNacionalidad != null)
+                            ctlNacGarEtapa.Text = Globales.PaisMaestro[f.agregadoSeleccionado.IdNacionalidad].IdPais + " - " + Globales.PaisMaestro[f.agregadoSeleccionado.IdNacionalidad].Nacionalidad;
+
+                    }
+                }
+            }
+            else
+            {
+                MessageBox.Show("No existe ningún Trámite seleccionado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+        private void cmdQuitaGarEtapa_Click(object sender, System.EventArgs e)
+        {
+            if (tramiteInm != null)
+            {
+                // Removing a guarantor is checked against the same permission key as removing a
+                // representative.
+                if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "TRA_QUITAR_REP", true, true)) return;
+                if (MessageBox.Show("¿Desea quitar el Garante?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                {
+                    // The pending guarantor record is recreated on each removal, so earlier
+                    // pending guarantor changes are discarded.
+                    m_TempGarante = new EtapaTramiteInm();
+                    EtapaTramiteInm auxiliar = new EtapaTramiteInm();
+                    auxiliar = ((EtapaTramiteInm)gridEtapasTramite.Rows[gridEtapasTramite.CurrentCell.RowIndex].DataBoundItem);
+
+                    CargarEtapas(tramiteInm);
+
+                    if (etapaActual.IdEtapa != auxiliar.IdEtapa)
+                    {
+                        backEtapasQuitarGar = true;
+                    }
+
+                    m_TempGarante.IdEtapaTramite = etapaActual.IdEtapaTramite;
+                    m_TempGarante.IdRepresentante = etapaActual.IdRepresentante;
+                    m_TempGarante.Observaciones = etapaActual.Observaciones;
+                    m_TempGarante.IdGarante = null;
+                    ctlNombreGarEtapa.Tag = null;
+                    ctlDocumentoGarEtapa.Text = null;
+                    ctlNombreGarEtapa.Text = null;
+                    ctlNacGarEtapa.Text = null;
+                }
+            }
+            else
+            {
+                MessageBox.Show("No existe ningún Trámite seleccionado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void cmdFichaGarEtapa_Click(object sender, EventArgs e)
+        {
+            if (tramiteInm == null)
+            {
+                MessageBox.Show("No existe ningún Trámite seleccionado, No puede ver ficha", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            // grpGarante.Tag must hold a Guid. Otherwise the unboxing cast throws.
+            Agregado agregado = Globales.ServicioRemoto.AgregadoLeer((Guid)grpGarante.Tag);
+            if (agregado != null)
+            {
+                FrmRegAgregado f = new FrmRegAgregado(agregado, true);
+                f.ShowDialog();
+            }
+        }
+
+        #endregion
+
+        private void cmdRegistrarRepGar_Click(object sender, EventArgs e)
+        {
+            if (tramiteInm != null)
+            {
+                // A denied permission ends the click without opening the registration form.
+                if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REGREP", true, true)) return;
+                FrmRegAgregado f = new FrmRegAgregado();
+                f.ShowDialog();
+                // The new person is sent to the service only when the form leaves a non-empty id.
+                // A Guid.Empty id skips registration.
+                if (f.Representante.IdAgregado != Guid.Empty)
+                {
+                    Globales.ServicioRemoto.AgregadoRegistrar(f.Representante);
+                }
+            }
+        }
+    }
+}
