@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using GBMSAPI_NET;
 
 using GBMSGUI_NET;
-using acquisitionSDK;
 using log4net;
 
 namespace LanbeRia
