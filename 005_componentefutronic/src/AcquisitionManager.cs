@@ -3,7 +3,6 @@ using captura_imagenes;
 using captura_imagenes.provider;
 using custom_winform_controls;
 using componente_futronic.fs6;
-using componente_futronic.math_api_helper;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -86,7 +86,7 @@ namespace componente_lumidigm
                 readerView.IdDedoText = "";
             }
             // Modal call that blocks the calling thread until the window closes.
-            readerView.ShowDialog();
+            readerView.ShowDialog(null);
 
             if (readerView.IsReadOk)
             {

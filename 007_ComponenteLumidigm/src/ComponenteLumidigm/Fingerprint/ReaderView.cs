@@ -7,7 +7,6 @@ using System.Threading;
 using System.Windows.Forms;
 using log4net;
 using Bio.Core.Api.Biometric;
-using Bio.Core.Api.Constant;
 
 
 namespace ComponenteLumidigm.Fingerprint
