@@ -11,6 +11,12 @@ namespace componente_suprema
     {
         private static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
+        public const int RS_SUCCESS = 0;
+        public const int UNKNOWN_FINGER = 0;
+        public const int LEFT_SLAP = 1;
+        public const int RIGHT_SLAP = 2;
+        public const int TWO_LOOSE_FINGERS = 4;
+
         /// <summary>
         /// Error codes listed here take precedence over the SDK's own text. Code 134 is positive,
         /// unlike the others, so a key lookup is needed rather than a sign check.

@@ -161,7 +161,7 @@ namespace componente_suprema.simple
 
         private void SetCaptureMode()
         {
-            int r = RealScanSDK.RS_SetCaptureMode(RSInstance.devHandle, (int)CaptureMode.WSQ_FINGERPRINT, (int)CaptureMode.LED_BLUE, false);
+            int r = RealScanSDK.RS_SetCaptureMode(RSInstance.devHandle, (int)RealScan.CaptureMode.WSQ_FINGERPRINT, (int)RealScan.CaptureMode.LED_BLUE, false);
             if (r != 0)
             {
                 string errMsg = RSHelper.GetRsErrorMessage(r);
@@ -251,7 +251,7 @@ namespace componente_suprema.simple
             // The abort result is overwritten before it is checked, so only the LED failure is
             // logged.
             r = RealScanSDK.RS_AbortCapture(RSInstance.devHandle);
-            r = RealScanSDK.RS_SetModeLED(RSInstance.devHandle, (int)CaptureMode.LED_OFF, false);
+            r = RealScanSDK.RS_SetModeLED(RSInstance.devHandle, (int)RealScan.CaptureMode.LED_OFF, false);
             if (r != 0)
             {
                 log.Warn("RS_SetModeLED error " + r + ". Message " + RSHelper.GetRsErrorMessage(r));
