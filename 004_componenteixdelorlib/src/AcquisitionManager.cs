@@ -90,11 +90,11 @@ namespace componente_ixdelor_lib {
             if (missingFingers != null && missingFingers.Count >= 0) {
                 missingFingers.RemoveWhere(n => n < 1 && n > 10);
                 foreach (var missingFinger in missingFingers) {
-                    if (missingFinger == DedoId.RIGHT_THUMB || missingFinger == DedoId.LEFT_THUMB) {
+                    if (missingFinger == CodigoDedo.PULGAR_DERECHO || missingFinger == CodigoDedo.PULGAR_IZQUIERDO) {
                         thumbs--;
-                    } else if (missingFinger > DedoId.RIGHT_THUMB && missingFinger < DedoId.LEFT_THUMB) {
+                    } else if (missingFinger > CodigoDedo.PULGAR_DERECHO && missingFinger < CodigoDedo.PULGAR_IZQUIERDO) {
                         right4Fingers--;
-                    } else if (missingFinger > DedoId.LEFT_THUMB && missingFinger < 11) {
+                    } else if (missingFinger > CodigoDedo.PULGAR_IZQUIERDO && missingFinger < 11) {
                         left4Fingers--;
                     }
                 }
@@ -164,10 +164,10 @@ namespace componente_ixdelor_lib {
             }
         }
         private bool EsPalmaDerecha(int i) {
-            return i >= DedoId.RIGHT_INDEX && i <= DedoId.RIGHT_LIT;
+            return i >= CodigoDedo.INDICE_DERECHO && i <= CodigoDedo.MENIQUE_DERECHO;
         }
         private bool EsPulgares(int i) {
-            return i == DedoId.RIGHT_THUMB || i == DedoId.LEFT_THUMB;
+            return i == CodigoDedo.PULGAR_DERECHO || i == CodigoDedo.PULGAR_IZQUIERDO;
         }
 
         // padding huella

@@ -26,7 +26,7 @@ namespace componente_ixdelor_lib
 
         private static bool enableLfd = false;
         private static int lfdLevel = 3;
-        private static EnDryWetFingerLevelType dryWetLevel = EnDryWetFingerLevelType.LOOSE;
+        private static EnDryWetFingerLevelType dryWetLevel = default(EnDryWetFingerLevelType);
         private static int iqThreshold = 45;
         private static int contrastThreshold = 0;
         private static int defaultCaptureTimeoutSeconds = 20;
@@ -144,7 +144,7 @@ namespace componente_ixdelor_lib
 
             stParam.operationType = operationType;
             stParam.duration = this.CaptureTimeoutSecond * 1000;
-            stParam.featureFormat = (int)EnFeatureFormat.ANSI;
+            stParam.featureFormat = (int)EnumFeatureFormatType.ARAFP_TYPE_FMR_ANSI;
             stParam.IQThreshold = iqThreshold;
 
             return stParam;

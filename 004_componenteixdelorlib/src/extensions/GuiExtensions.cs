@@ -4,14 +4,14 @@ using System.Windows.Forms;
 
 namespace componente_ixdelor_lib.extensions
 {
-    class GuiExtensions
+    static class GuiExtensions
     {
         /// <summary>
         /// The sign of each direction chooses the side. Negative places the child at padding from
         /// the left or top, and positive places it padding from the right or bottom. Zero centres
         /// it and ignores padding, so a 100-wide child in a 400-wide panel gets X = 150.
         /// </summary>
-        internal static Point LocatePoint(Panel parent, Control child, int padding, int horizontal, int vertical)
+        internal static Point LocatePoint(this Panel parent, Control child, int padding, int horizontal, int vertical)
         {
             Point point = default(Point);
 

@@ -2,14 +2,14 @@ using System;
 
 namespace componente_ixdelor_lib.extensions
 {
-    class RawImageExtensions
+    static class RawImageExtensions
     {
         /// <summary>
         /// Places a one-byte-per-pixel image centred on a newWidth x newHeight white canvas,
         /// cropping evenly where the canvas is smaller. snapShot must hold at least width*height
         /// bytes.
         /// </summary>
-        internal static byte[] ResizeToFit(byte[] snapShot, int width, int height, int newWidth, int newHeight)
+        internal static byte[] ResizeToFit(this byte[] snapShot, int width, int height, int newWidth, int newHeight)
         {
             byte[] result;
             result = new byte[newWidth * newHeight];
