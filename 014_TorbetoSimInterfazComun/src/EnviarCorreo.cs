@@ -2,7 +2,6 @@ using System;
 using System.Net.Mail;
 using System.Net;
 using System.Data.Odbc;
-using Torbeto.Sim.Seguridad.AD;
 
 namespace Torbeto.Sim.Interfaz.Comun
 {

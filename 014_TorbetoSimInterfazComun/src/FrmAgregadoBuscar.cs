@@ -326,7 +326,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 			// and not the master. Only types whose Identidad equals true are kept.
 			colDoc = new List<Documento>(Globales.DocumentoMaestro.Values);
 			Torbeto.Sim.Comun.MemberMatch<Documento> match = new Torbeto.Sim.Comun.MemberMatch<Documento>();
-			match.FindClasses.Add(new Torbeto.Sim.Comun.FindClass("Identidad", true, Torbeto.Sim.Comun.TipoComparacion.IGUAL));
+			match.FindClasses.Add(new Torbeto.Sim.Comun.FindClass("Identidad", true, Torbeto.Sim.Comun.TipoComparacion.Igual));
 			colDoc = colDoc.FindAll(match.Match);
 
 			//COMBO

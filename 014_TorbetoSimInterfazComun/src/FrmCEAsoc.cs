@@ -52,7 +52,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             {
                 m_colCalidadMigratoria = new List<CalidadMigratoria>(Globales.CalidadMigratoriaMaestro.Values);
                 MemberMatch<CalidadMigratoria> m_polizasMatch = new MemberMatch<CalidadMigratoria>();
-                m_polizasMatch.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Operator_Equals));
+                m_polizasMatch.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
 
                 FrmLista<CalidadMigratoria> frmLista = new FrmLista<CalidadMigratoria>(m_colCalidadMigratoria, "Calidad Migratoria");
                 frmLista.BrowseColumns.Add(new BrowseColumnClass("Sigla", "Sigla", 50, StringAlignment.Near));

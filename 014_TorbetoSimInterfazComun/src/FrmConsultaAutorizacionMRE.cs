@@ -39,9 +39,9 @@ namespace Torbeto.Sim.Interfaz.Comun
 
             // Keeps only document types where both Activo and UsoViajeCmp are true, sorted by
             // IdDocumento.
-            match.FindClasses.Add(new FindClass("Activo", true, Torbeto.Sim.Comun.TipoComparacion.IsEqual));
-            match.FindClasses.Add(new FindClass("UsoViajeCmp", true, Torbeto.Sim.Comun.TipoComparacion.IsEqual));
-            match.UnionType = Torbeto.Sim.Comun.TipoUnion.And;
+            match.FindClasses.Add(new FindClass("Activo", true, Torbeto.Sim.Comun.TipoComparacion.Igual));
+            match.FindClasses.Add(new FindClass("UsoViajeCmp", true, Torbeto.Sim.Comun.TipoComparacion.Igual));
+            match.UnionType = Torbeto.Sim.Comun.TipoUnion.All;
 
             listaDocumento = listaDocumento.FindAll(match.Match);
             MemberComparer<Torbeto.Sim.Entidad.Documento> sorter = new MemberComparer<Torbeto.Sim.Entidad.Documento>();

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.LibreriaAutenticador;
 using Torbeto.Sim.Comun;
 using System.Collections.Generic;
 namespace Torbeto.Sim.Interfaz.Comun

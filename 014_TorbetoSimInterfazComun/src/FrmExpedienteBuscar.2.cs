@@ -5,13 +5,10 @@ namespace Torbeto.Sim.Interfaz.Comun
     using System.Collections.Generic;
     using System.Windows.Forms;
     using Torbeto.Sim.Entidad;
-    using LibreriaAutenticador;
     using Seguridad;
-    using Intranet.Seguridad.Negocio;
     using Torbeto.Sim.Comun;
     using System.Security.Cryptography;
     using Torbeto.Sim.Interfaz.Comun.Reportes;
-    using Torbeto.Sim.Interfaz.Comun.ReportesForm;
 
     public partial class FrmExpedienteBuscar : Form
     {
@@ -410,12 +407,12 @@ namespace Torbeto.Sim.Interfaz.Comun
             objeto.FindClasses.Add(new FindClass("Identidad", true, TipoComparacion.Igual));
             // Keeps documents that are active, have Identidad set and are not "DNI". All three
             // conditions must hold because UnionType is AND. The result is sorted by IdDocumento.
-            objeto.FindClasses.Add(new FindClass("IdDocumento", "DNI", TipoComparacion.Distinto));
-            objeto.UnionType = TipoUnion.AND;
+            objeto.FindClasses.Add(new FindClass("IdDocumento", "DNI", TipoComparacion.Diferente));
+            objeto.UnionType = TipoUnion.All;
 
             v_ListaDocumento = v_ListaDocumento.FindAll(objeto.Match);
             MemberComparer<Documento> miembro = new MemberComparer<Documento>();
-            miembro.SortClasses.Add(new SortClass("IdDocumento", SortDirection.ASCENDING));
+            miembro.SortClasses.Add(new SortClass("IdDocumento", SortDirection.Ascending));
             v_ListaDocumento.Sort(miembro);
             #endregion
             documentoBindingSource.DataSource = v_ListaDocumento;

@@ -3,15 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun.XPExplorerBar;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.AccesoServicios;
-using Torbeto.Sim.Extensiones;
 using Torbeto.Sim.Interfaz.Comun.Reportes;
 using CrystalDecisions.Shared;
-using Interop.CB2D;
-using Entidad;
 using System.Runtime.InteropServices;
-using Torbeto.Sim.Presentacion;
-using Torbeto.Sim.Extensiones.Tramite;
 
 
 namespace Torbeto.Sim.Interfaz.Comun

@@ -146,7 +146,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 {
                     // One contains-match per listed column, using the typed text.
                     hm.FindClasses.Add(new FindClass(col.DataPropertyName,
-                        ctlBusquedaRapida.Text, TipoComparacion.Contiene));
+                        ctlBusquedaRapida.Text, TipoComparacion.CadenaContiene));
                 }
 
                 m_busqueda = m_coleccion.FindAll(hm.Match);

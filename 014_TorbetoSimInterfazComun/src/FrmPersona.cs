@@ -6,10 +6,7 @@ using Torbeto.Sim.Entidad.Comun;
 using System.IO;
 using System.Net;
 using System.Text;
-using Torbeto.Sim.Negocio.Utilidades;
-using Torbeto.Sim.Entidad.Utilidades;
 using System.Collections.Generic;
-using Torbeto.Sim.Entidad.Mensajeria;
 using System.Linq;
 
 namespace Torbeto.Sim.Interfaz.Comun

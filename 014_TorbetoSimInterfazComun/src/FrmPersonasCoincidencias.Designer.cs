@@ -1,8 +1,5 @@
 using Torbeto.Sim.Comun;
-using Torbeto.Sim.CargaDatosBCR;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Entidad.Parametro;
-using Torbeto.Sim.Entidad.Registro;
 
 namespace Torbeto.Sim.Interfaz.Comun
 {

@@ -5,10 +5,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using Torbeto.Sim.Comun;
-using Torbeto.Sim.CargaDatosBCR;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Entidad.Parametro;
-using Torbeto.Sim.Entidad.Registro;
 
 namespace Torbeto.Sim.Interfaz.Comun
 {

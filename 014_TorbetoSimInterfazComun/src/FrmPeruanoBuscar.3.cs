@@ -754,6 +754,5 @@ namespace Torbeto.Sim.Interfaz.Comun
             base.Dispose(disposing);
         }
         #endregion
-        private int lnpasoreniec;
     }
 }

@@ -486,12 +486,12 @@ namespace Torbeto.Sim.Interfaz.Comun
                 // them use a "contains" comparison against the same text.
                 if ((m_buscarModo & BuscarModo.Apellido) == BuscarModo.Apellido)
                 {
-                    coincidencia.FindClasses.Add(new FindClass("ApellidoPaterno", ctlBusquedaRapida.Text, TipoComparacion.Contiene));
-                    coincidencia.FindClasses.Add(new FindClass("ApellidoMaterno", ctlBusquedaRapida.Text, TipoComparacion.Contiene));
+                    coincidencia.FindClasses.Add(new FindClass("ApellidoPaterno", ctlBusquedaRapida.Text, TipoComparacion.CadenaContiene));
+                    coincidencia.FindClasses.Add(new FindClass("ApellidoMaterno", ctlBusquedaRapida.Text, TipoComparacion.CadenaContiene));
                 }
                 if ((m_buscarModo & BuscarModo.Nombre) == BuscarModo.Nombre)
                 {
-                    coincidencia.FindClasses.Add(new FindClass("Nombre", ctlBusquedaRapida.Text, TipoComparacion.Contiene));
+                    coincidencia.FindClasses.Add(new FindClass("Nombre", ctlBusquedaRapida.Text, TipoComparacion.CadenaContiene));
                 }
                 m_peruanoBusqueda = m_peruanoLista.FindAll(coincidencia.Match);
             }

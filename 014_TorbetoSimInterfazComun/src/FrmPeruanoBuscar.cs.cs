@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Negocio.Comun;
-using Torbeto.Sim.LectoraOCR;
 using System.Media;
 
 namespace Torbeto.Sim.Interfaz.Comun

@@ -332,8 +332,8 @@ namespace Torbeto.Sim.Interfaz.Comun
             // They become the options of the document combo column, whose ValueMember is
             // IdDocumento. FindAll returns a new list, so the shared master is not changed.
             MemberMatch<Documento> MMatchDocR = new MemberMatch<Documento>();
-            MMatchDocR.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.CompareEqual));
-            MMatchDocR.FindClasses.Add(new FindClass("sTabAnterior", "DOCADJUNTO", TipoComparacion.CompareEqual));
+            MMatchDocR.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
+            MMatchDocR.FindClasses.Add(new FindClass("sTabAnterior", "DOCADJUNTO", TipoComparacion.Igual));
             colDocReq = colDocReq.FindAll(MMatchDocR.Match);
             MemberComparer<Documento> ComparerC = new MemberComparer<Documento>();
             ComparerC.SortClasses.Add(new SortClass("IdDocumento", SortDirection.Ascending));

@@ -445,7 +445,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             if (ctlBusquedaRapida.Text.Trim() != "" && colRequisitos != null)
             {
                 MemberMatch<Requisito> oMatch = new MemberMatch<Requisito>();
-                oMatch.FindClasses.Add(new FindClass("Descripcion", ctlBusquedaRapida.Text, TipoComparacion.StringLike));
+                oMatch.FindClasses.Add(new FindClass("Descripcion", ctlBusquedaRapida.Text, TipoComparacion.CadenaParecida));
                 List<Requisito> sList = colRequisitos.FindAll(oMatch.Match);
                 reqBindingSource.DataSource = sList;
             }
@@ -474,7 +474,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 // Only active statuses are offered in the picker.
                 colCalidades = new List<CalidadMigratoria>(Globales.CalidadMigratoriaMaestro.Values);
                 MemberMatch<CalidadMigratoria> oMatch = new MemberMatch<CalidadMigratoria>();
-                oMatch.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Equal));
+                oMatch.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
                 colCalidades = colCalidades.FindAll(oMatch.Match);
 
             }

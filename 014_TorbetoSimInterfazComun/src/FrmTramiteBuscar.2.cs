@@ -2,14 +2,10 @@
 
 using System;
 using System.Collections.Generic;
-using Comun;
 using System.Windows.Forms;
-using Torbeto.Sim.Cliente;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Negocio;
-using Torbeto.Sim.AccesoDatos;
 using Torbeto.Sim.Comun;
-using Torbeto.Sim.Interfaz.Comun.PreImpresion;
 using Torbeto.Sim.Interfaz.Comun.Reportes;
 #endregion Using
 

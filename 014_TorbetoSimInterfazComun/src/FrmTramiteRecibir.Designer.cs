@@ -1,5 +1,4 @@
 using Torbeto.Sim.Comun;
-using Torbeto.Sim.Comun.Enumerados;
 
 namespace Torbeto.Sim.Interfaz.Comun
 {

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Comun;
-using Torbeto.Sim.Comun.Enumerados;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Servicios.Sim;
 
 namespace Torbeto.Sim.Interfaz.Comun
 {
@@ -366,9 +364,9 @@ namespace Torbeto.Sim.Interfaz.Comun
                 if (ctlBuscar.Text.Trim() != "")
                { 
                     MemberMatch<TramiteInm> objFind = new MemberMatch<TramiteInm>();
-                    objFind.FindClasses.Add(new FindClass("NumeroTramite", ctlBuscar.Text, TipoComparacion.Contiene));
-                    objFind.FindClasses.Add(new FindClass("DescTipoTramite", ctlBuscar.Text, TipoComparacion.Contiene));
-                    objFind.FindClasses.Add(new FindClass("FechaHora", ctlBuscar.Text, TipoComparacion.Contiene));
+                    objFind.FindClasses.Add(new FindClass("NumeroTramite", ctlBuscar.Text, TipoComparacion.CadenaContiene));
+                    objFind.FindClasses.Add(new FindClass("DescTipoTramite", ctlBuscar.Text, TipoComparacion.CadenaContiene));
+                    objFind.FindClasses.Add(new FindClass("FechaHora", ctlBuscar.Text, TipoComparacion.CadenaContiene));
 
                     // FindAll returns a new list. Rebinding the grid to it rebuilds the rows, so
                     // marks made before searching are dropped.
@@ -388,9 +386,9 @@ namespace Torbeto.Sim.Interfaz.Comun
                 if (ctlBuscar.Text.Trim() != "")
                 {
                     MemberMatch<TramiteNac> objFind = new MemberMatch<TramiteNac>();
-                    objFind.FindClasses.Add(new FindClass("NumeroTramite", ctlBuscar.Text, TipoComparacion.Contiene));
-                    objFind.FindClasses.Add(new FindClass("DescTipoTramite", ctlBuscar.Text, TipoComparacion.Contiene));
-                    objFind.FindClasses.Add(new FindClass("FechaHora", ctlBuscar.Text, TipoComparacion.Contiene));
+                    objFind.FindClasses.Add(new FindClass("NumeroTramite", ctlBuscar.Text, TipoComparacion.CadenaContiene));
+                    objFind.FindClasses.Add(new FindClass("DescTipoTramite", ctlBuscar.Text, TipoComparacion.CadenaContiene));
+                    objFind.FindClasses.Add(new FindClass("FechaHora", ctlBuscar.Text, TipoComparacion.CadenaContiene));
 
                     List<TramiteNac> colFind = this.m_colTramiteNac.FindAll(objFind.Match);
                     grdAceptarExpNac.DataSource = colFind;

@@ -4,7 +4,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using System.Windows.Forms;
 
-using Torbeto.Seguridad.LibreriaAutenticador;
 using Torbeto.Sim.Entidad;
 using System.IO;
 using System.Drawing;

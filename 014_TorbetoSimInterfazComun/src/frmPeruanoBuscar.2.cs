@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Torbeto.Sim.Negocio.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Entidad.Oblevan;
-using Torbeto.Sim.Interfaz.Base;
 using Torbeto.Sim.Interfaz.Comun.MachineReadablePassport;
 
 namespace Torbeto.Sim.Interfaz.Comun

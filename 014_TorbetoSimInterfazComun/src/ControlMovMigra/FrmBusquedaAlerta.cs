@@ -286,9 +286,9 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
 			// ascending. IdDocumento is the value sent as sIdDocumento.
 			List<Documento> oListDocumentos = new List<Documento>(Globales.DocumentoMaestro.Values);
 			MemberMatch<Documento> Filtrado = new MemberMatch<Documento>();
-			Filtrado.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Equals));
-			Filtrado.FindClasses.Add(new FindClass("UsoViajeCmp", true, TipoComparacion.Equals));
-			Filtrado.UnionType = TipoUnion.AND;
+			Filtrado.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
+			Filtrado.FindClasses.Add(new FindClass("UsoViajeCmp", true, TipoComparacion.Igual));
+			Filtrado.UnionType = TipoUnion.All;
 			oListDocumentos = oListDocumentos.FindAll(Filtrado.Match);
 			MemberComparer<Documento> Orden = new MemberComparer<Documento>();
 			Orden.SortClasses.Add(new SortClass("IdDocumento", SortDirection.Ascending));
@@ -561,7 +561,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
             this.TxtPaterno.Name = "TxtPaterno";
             this.TxtPaterno.Size = new System.Drawing.Size(190, 21);
             this.TxtPaterno.TabIndex = 2;
-            this.TxtPaterno.TipoContenido = Torbeto.Sim.Comun.TipoContenidoEmum.Letras;
+            this.TxtPaterno.TipoContenido = Torbeto.Sim.Interfaz.Comun.TipoContenidoEmum.Letras;
             this.TxtPaterno.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TxtPaterno_KeyDown);
             // 
             // ctlFechaNacimiento
@@ -591,7 +591,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
             this.TxtNombre.Name = "TxtNombre";
             this.TxtNombre.Size = new System.Drawing.Size(190, 21);
             this.TxtNombre.TabIndex = 4;
-            this.TxtNombre.TipoContenido = Torbeto.Sim.Comun.TipoContenidoEmum.Letras;
+            this.TxtNombre.TipoContenido = Torbeto.Sim.Interfaz.Comun.TipoContenidoEmum.Letras;
             this.TxtNombre.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TxtNombre_KeyDown);
             // 
             // TxtMaterno
@@ -608,7 +608,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
             this.TxtMaterno.Name = "TxtMaterno";
             this.TxtMaterno.Size = new System.Drawing.Size(190, 21);
             this.TxtMaterno.TabIndex = 3;
-            this.TxtMaterno.TipoContenido = Torbeto.Sim.Comun.TipoContenidoEmum.Letras;
+            this.TxtMaterno.TipoContenido = Torbeto.Sim.Interfaz.Comun.TipoContenidoEmum.Letras;
             this.TxtMaterno.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TxtMaterno_KeyDown);
             // 
             // DgFicha

@@ -4,19 +4,10 @@ using System.Drawing.Imaging;
 using Torbeto.Sim.Comun;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Datos.BD;
-using Torbeto.Sim.General;
-using Torbeto.Sim.Logica.BD;
 using System.Drawing.Drawing2D;
 using System.Net.NetworkInformation;
 using System.Collections.Generic;
-using Torbeto.Sim.Libreria.Libreria;
 using System.Security.Cryptography;
-using Torbeto.Sim.Libreria.Libreria.Visor;
-using Torbeto.Sim.Libreria.Libreria.Integracion;
-using Torbeto.Sim.Libreria.Libreria.Tarjetas.Contexone;
-using Torbeto.Sim.Interfaz.Comun.Busquedas;
-using Torbeto.Sim.Entidad._AppWebMigratorio;
 
 namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
 {

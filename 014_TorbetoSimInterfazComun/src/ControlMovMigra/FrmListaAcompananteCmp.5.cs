@@ -3,7 +3,6 @@ using Torbeto.Sim.Entidad;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Torbeto.Sim.Texto;
 
 namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
 {

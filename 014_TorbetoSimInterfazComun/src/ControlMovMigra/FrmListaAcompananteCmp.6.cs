@@ -7,8 +7,6 @@ using System.Xml.Serialization;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Interfaz.Admision_Expediente;
-using Torbeto.Sim.Interfaz.Atraso;
 
 #endregion
 

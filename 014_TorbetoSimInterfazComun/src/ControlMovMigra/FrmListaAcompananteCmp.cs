@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Saliliterales;
 using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra

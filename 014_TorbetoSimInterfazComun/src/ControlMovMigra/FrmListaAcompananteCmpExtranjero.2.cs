@@ -5,19 +5,13 @@ using System.Windows.Forms;
 
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Datos;
-using Torbeto.Sim.LogicaNegocios;
 using Torbeto.Sim.Interfaz.Comun;
 
 
 
 using Torbeto.Sim.Interfaz.Comun.Reportes;
-using Torbeto.Sim.Interfaz.InspeccionTurista;
-using Torbeto.Sim.Interfaz.Seguridad;
 
-using SIM.ServicioDNI;
 using System.Text.RegularExpressions;
-using static SIM.Utilitario.ExceptionUtility;
 
 namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Negocio;
-using LibreriaAutenticador;
 
 namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
 {

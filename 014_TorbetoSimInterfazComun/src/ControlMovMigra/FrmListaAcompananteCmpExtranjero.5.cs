@@ -5,8 +5,6 @@ using System.Security.Cryptography;
 
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Servicio;
-using Torbeto.Sim.Interfaz.Comun.PersonaDatos;
 
 namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
 {

@@ -4,11 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.LogicaNegocio.ServicioRemoto;
-using Torbeto.Sim.Util;
-using Torbeto.Sim.Util.Seguridad;
-using Torbeto.Sim.Interfaz.Comun.PersonaNatural;
-using Torbeto.Sim.Interfaz.Comun.ControlMovMigra.Templates;
 using System.Web.Services.Protocols;
 
 #endregion

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using Torbeto.Sim.Entidad;					//Entidades
 using Torbeto.Sim.Interfaz.Comun;			//Properties
 using Torbeto.Sim.Negocio;					//Funciones en DLL
-using Torbeto.Sim.Entidad.Constantes;		//Constantes
-using Torbeto.Sim.Inicializar;
 using System.Windows.Forms.Layout;
 using Torbeto.Sim.Seguridad;
 

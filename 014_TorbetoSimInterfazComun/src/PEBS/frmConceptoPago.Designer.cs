@@ -1,5 +1,4 @@
 using Torbeto.Sim.Comun;
-using Torbeto.Sim.Interface;
 
 namespace Torbeto.Sim.Interfaz.Comun.PEBS
 {

@@ -1,6 +1,5 @@
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Interface;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -35,8 +34,8 @@ namespace Torbeto.Sim.Interfaz.Comun.PEBS
             // Only active countries whose IdPais is not "PER" remain, so that code fails
             // ctlIdPais_Validating.
             oMatch.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
-            oMatch.FindClasses.Add(new FindClass("IdPais", "PER", TipoComparacion.Distinto));
-            oMatch.UnionType = TipoUnion.And;
+            oMatch.FindClasses.Add(new FindClass("IdPais", "PER", TipoComparacion.Diferente));
+            oMatch.UnionType = TipoUnion.All;
 
             m_colPaises = m_colPaises.FindAll(oMatch.Match);
 

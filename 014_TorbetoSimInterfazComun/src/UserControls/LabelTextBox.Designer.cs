@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Security.Permissions;
 using System.Windows.Forms;
-using Torbeto.Sim.Entidad.General;
 namespace Torbeto.Sim.Interfaz.Comun.UserControls
 {
     public class LabelTextBox : System.Windows.Forms.Control

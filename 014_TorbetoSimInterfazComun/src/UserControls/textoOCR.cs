@@ -1,7 +1,6 @@
 #region
 
 using Torbeto.Sim.Interfaz.Comun.MachineReadablePassport;
-using LibreriaAutenticador;
 using System;
 using System.ComponentModel;
 using System.Drawing;
