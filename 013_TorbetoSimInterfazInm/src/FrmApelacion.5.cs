@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Entidad.Inmuebles;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 using Seguridad = Torbeto.Sim.Interfaz.Comun.Globales;
 using AxAcroPDFLib;
@@ -27,7 +26,6 @@ using Table = Microsoft.Office.Interop.Word.Table;
 using Operador = Torbeto.Sim.Entidad.Operador;
 using Comun_Usuario = Torbeto.Sim.Interfaz.Comun.Globales;
 using Interz = Microsoft.Office.Interop.Excel;
-using Torbeto.Sim.Interfaz.Inm.ext;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Entidad.RefCdr.Entity;
 using System.IO;
 using DocumentFormat.OpenXml.Packaging;
 using System.Text.RegularExpressions;

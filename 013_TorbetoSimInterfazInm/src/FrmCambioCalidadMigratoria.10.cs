@@ -11,25 +11,13 @@ using DocumentFormat.OpenXml.Wordprocessing;
 
 using AxAcroPDFLib;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Interfaz.AplicacionBase;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Validaciones;
-using Torbeto.Sim.SIMBio;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using CrystalDecisions.Shared;
 
-using Torbeto.SIM.SAES.Entidad;
-using Torbeto.Sim.Interfaz.Admocional;
 using System.IO.Ports;
 using Newtonsoft.Json;
-using Torbeto.Sim.Interfaz.Comun.Entities.Finger;
-using Torbeto.Sim.Interfaz.Comun.Dto.Reconocimiento;
-using Torbeto.Sim.Interfaz.Comun.Entities.Anulation;
-using Torbeto.Sim.Interfaz.Comun.BusinessLogic.Migration;
-using Torbeto.Sim.Interfaz.Comun.BusinessLogic.Base;
-using Torbeto.Shared;
-using Torbeto.Sim.Interfaz.Comun.Dto.Nationalization;
 
 using Gma.QrCodeNet.Encoding;
 using Gma.QrCodeNet.Encoding.Windows;

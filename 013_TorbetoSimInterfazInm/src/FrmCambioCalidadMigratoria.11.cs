@@ -5,12 +5,8 @@ using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Entidad.Comun;
-using Torbeto.Sim.Interfaz.Util;
-using Torbeto.Sim.Entidad.Emi;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using Torbeto.Sim.Entidad.Util;
-using SIM;
 using System.Web;
 using DocumentFormat.OpenXml.Bibliography;
 

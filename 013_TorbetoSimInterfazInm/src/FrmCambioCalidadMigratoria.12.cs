@@ -4,20 +4,15 @@ using System;
 using System.Windows.Forms;
 
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.SIMBio;
 using Torbeto.Sim.Interfaz.Comun;
 //Reportes
 using CrystalDecisions.CrystalReports.Engine;
-using AcroPDFLib;
 
 using System.Net.Mail;
-using Torbeto.Sim.Interfaz.ws.SIMSeg;
-using Torbeto.Sim.Interfaz.Extranjeria;
 
 using Gma.QrCodeNet.Encoding;
 using Gma.QrCodeNet.Encoding.Windows.Render;
 using System.Drawing.Imaging;
-using Torbeto.Sim.Interfaz.GuardaImagenesServicioWeb;
 
 #endregion
 

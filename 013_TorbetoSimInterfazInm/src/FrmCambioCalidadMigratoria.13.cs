@@ -7,15 +7,8 @@ using Torbeto.Sim.Negocio.Comun;
 using System.Drawing;
 using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Movimientos;
-using Torbeto.Sim.Negocio.Extranjeria;
-using Torbeto.Sim.Interfaz.ConsultasExt;
 using System.Xml.Serialization;
 
-using Torbeto.Sim.Entidad.Myrcs;
-using Torbeto.Sim.Interfaz.servicioMyrcs;
-using Torbeto.Sim.Entidad.Btsc;
-using Torbeto.Sim.Entidad.Interpol;
 #endregion
 
 #region Namespace

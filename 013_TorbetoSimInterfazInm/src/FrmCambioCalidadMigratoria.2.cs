@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Interfaz.RemotingSim;
 using Torbeto.Sim.Interfaz.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SIMBio;
-using SIMBio.APP;
 using System.Collections.Generic;
 using Comun = Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad;

@@ -6,8 +6,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Persona;
-using Torbeto.Sim.SIMBio.Imagenes;
 #endregion
 
 namespace Torbeto.Sim.Interfaz.Inm

@@ -5,11 +5,8 @@ using System.Diagnostics;
 using AxAcroPDFLib;
 
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Entidad.Util;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Comun.Reportes;
-using Torbeto.Sim.Interfaz.Comun.Ventanas;
-using Torbeto.Sim.Datos.Util;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

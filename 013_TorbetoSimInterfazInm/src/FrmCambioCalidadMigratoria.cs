@@ -2,14 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.ComunInmigracion;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Inm.UserControls; 
 using Torbeto.Sim.Negocio;
 using Torbeto.Sim.Comun;
 using System.Collections.Generic;
-using Torbeto.Sim.FachadaServicio; 
-using Torbeto.Sim.ConsultasMigraciones; 
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

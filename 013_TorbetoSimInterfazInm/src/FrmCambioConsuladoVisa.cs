@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Comun.Formulario;
 using Torbeto.Sim.Comun;
 
-using Torbeto.Sim.Interfaz.Ope.Inm;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {  

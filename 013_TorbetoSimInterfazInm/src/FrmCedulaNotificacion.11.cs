@@ -5,12 +5,10 @@ using System.Windows.Forms;
 
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Seguridad;
-using Torbeto.Sim.SIMBio;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm;
 
 using System.Security.Cryptography;
-using Torbeto.Sim.Interfaz.Seg;
 using DV1Generator;
 
 namespace Torbeto.Sim.Interfaz.Inm

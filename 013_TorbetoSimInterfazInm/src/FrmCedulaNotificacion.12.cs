@@ -10,12 +10,10 @@ using NPOI.POIFS.FileSystem;
 using NPOI.HSSF.Util;
 using System.Web;
 using System.Web.Services;
-using Torbeto.Sim.Interfaz.WSSedeVirtual;
 #endregion
 using CrystalDecisions.CrystalReports.Engine;
 using System.Linq;
 using System.Xml.Serialization;
-using WSBuzonS04;
 
 
 namespace Torbeto.Sim.Interfaz.Inm

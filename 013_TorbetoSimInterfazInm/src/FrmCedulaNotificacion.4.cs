@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Comun = Torbeto.Sim.Interfaz.Comun;
 using Microsoft.Office.Interop.Word;
-using SIMBio;
 using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
 
 

@@ -2,12 +2,8 @@ using System;
 using System.Windows.Forms;
 
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Interfaz.Control;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.SIMBio;
 using System.IO.Compression;
-using Torbeto.Sim.Common.Enums;
-using Microsoft.VisualBasic.PowerPacks.Printing;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using iTextSharp.text.pdf;

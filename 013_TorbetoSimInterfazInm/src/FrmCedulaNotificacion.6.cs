@@ -10,13 +10,11 @@ using Torbeto.Sim.Entidad.Sine.Service;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
-using Torbeto.Sim.Interfaz.Reportes;
 using System.IO;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Negocio.Comun;
-using Torbeto.Sim.Entidad.CustomException;
 using Newtonsoft.Json;
 
 namespace Torbeto.Sim.Interfaz.Inm

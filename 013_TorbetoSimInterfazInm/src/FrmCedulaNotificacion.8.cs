@@ -3,15 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Torbeto.Sim.Comun;
-using AcquisitionDoc;
-using INM_ACQ;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Negocio.Servicio;
-using Torbeto.Sim.Interfaz.Servicio;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Negocio.Comun;
-using Torbeto.Sim.Entidad.Inm;
-using Torbeto.Sim.Interfaz.Paginador.Recursos;
 using Word = Microsoft.Office.Interop.Word;
 using Newtonsoft.Json.Linq;
 

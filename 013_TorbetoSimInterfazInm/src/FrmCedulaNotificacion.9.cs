@@ -2,10 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Torbeto.Sim.Interfaz.Framework.PdfViewer;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Interfaz.Framework.Preview;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

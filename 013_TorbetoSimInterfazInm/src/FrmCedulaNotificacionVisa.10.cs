@@ -4,16 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Comun.Controles.Autocompletar;
 using Torbeto.Sim.Interfaz.Inm;
-using Torbeto.Sim.Interfaz.Comun.Controles;
-using Torbeto.Sim.Interfaz.Comun.Util.Servicios;
 using Word = Microsoft.Office.Interop.Word;
 using Excel = Microsoft.Office.Interop.Excel;
-using Torbeto.Sim.Cliente.Negocio;
 using Torbeto.Sim.Entidad.Sine.Service;
 using Torbeto.Sim.Entidad.Sine.Entity;
-using MG.SINE.Cliente;
 namespace Torbeto.Sim.Interfaz.Inm
 {
     public partial class FrmCedulaNotificacionVisa : Form

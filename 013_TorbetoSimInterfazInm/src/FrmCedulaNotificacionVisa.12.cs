@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Inm;
-using Torbeto.Sim.Interfaz.Seg;
-using Torbeto.DG;
 using System.Drawing.Printing;
 using Word = Microsoft.Office.Interop.Word;
 using Gma.QrCodeNet.Encoding;

@@ -6,7 +6,6 @@ using Interfaz = Torbeto.Sim.Interfaz;
 using Comun = Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Entidad.Maestros;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -14,8 +14,6 @@ using System.IO;
 using Torbeto.Sim.Negocio.Comun;
 using iTextSharp.text.pdf;
 using System.Data.SqlTypes;
-using Torbeto.Sim.Utilitarios;
-using Torbeto.Sim.Entidad.MPT;
 using System.Web;
 using Torbeto.Sim.Entidad.Sine.Entity;
 using Torbeto.Sim.Entidad.Sine.Service;

@@ -10,18 +10,11 @@ using System.Windows.Forms;
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Negocio.Comun;
-using Torbeto.Sim.Negocio.Gestion.Inm;
-using Torbeto.Sim.Negocio.Gestion.Int;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Control;
 
 using CrystalDecisions.CrystalReports.Engine;
 
-using Torbeto.Sim.Reportes.Inmi;
 
-using SIMBar;
-using Torbeto.SIM.Interfaz;
-using Torbeto.Sim.SisCalMig;
 #endregion
 
 namespace Torbeto.Sim.Interfaz.Inm

@@ -1,8 +1,5 @@
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Interfaz.Captura;
-using Torbeto.Sim.Interfaz.Captura.NuevaCapturaDeFotografia;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Inm.Procesos;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 using DV1Generator;
 using System;

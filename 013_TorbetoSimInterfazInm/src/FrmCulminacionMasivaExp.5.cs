@@ -6,7 +6,6 @@ namespace Torbeto.Sim.Interfaz.Inm{
     using System.Windows.Forms;
     using Torbeto.Sim.Interfaz.Comun;
     using Torbeto.Sim.Entidad;
-    using Torbeto.Sim.SIMBio;
     using Torbeto.Sim.Seguridad;
     using Torbeto.Sim.Entidad.Reportes;
     using SineEntity = Torbeto.Sim.Entidad.Sine.Entity;

@@ -4,16 +4,12 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Servicio;
-using Interfaz;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm;
-using Torbeto.Sim.Reportes;
 using CrystalDecisions;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using CrystalDecisions.ReportSource;
-using Torbeto.Sim.Interfaz.Inm.CeFunciones;
 using Torbeto.Sim.Interfaz.Inm.UserControls;
 using AxAcroPDFLib;
 

@@ -6,13 +6,9 @@ using Gma.QrCodeNet.Encoding.Windows.Render;
 
 
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Estructura.Bussines;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm;
-using Torbeto.Sim.Interfaz.Tra.UserControls;
 using Torbeto.Sim.Interfaz.Inm.UserControls;
-using Torbeto.Sim.Interfaz.Tra;
-using Torbeto.Sim.SIMBio;
 
 
 using System.Windows.Forms;

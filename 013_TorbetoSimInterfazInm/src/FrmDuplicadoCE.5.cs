@@ -4,19 +4,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Entidad.Servicios.Seguridad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Comun.Classes;
-using Torbeto.Sim.Interfaz.Comun.Controles.Fecha;
 using Torbeto.Sim.Interfaz.Comun.Controles.Trámite;
 using Torbeto.Sim.Negocio.Comun;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Torbeto.Sim.Interfaz.Multimedia;
-using Torbeto.Sim.Entidad.Servicios.Inm.MCM;
-using Torbeto.Sim.Entidad.Servicios.BancoImagenesSQLServer;
-using Torbeto.Sim.Entidad.Servicios.Inm;
-using Torbeto.Sim.BancoImag.Entidad;
 
 #endregion
 

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad;
-using SIMBio;
-using Torbeto.Sim.BMigraciones.ReglasNegocio;
 
 
 namespace Torbeto.Sim.Interfaz.Inm

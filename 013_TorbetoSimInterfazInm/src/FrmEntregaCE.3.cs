@@ -8,7 +8,6 @@ using Torbeto.Sim.Negocio.Comun;
 using System.IO;
 using System.Drawing;
 using acquisition_commons;
-using Torbeto.Sim.Interfaz.RestriccionSalida;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

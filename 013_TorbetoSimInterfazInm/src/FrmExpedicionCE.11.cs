@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Entidad = Torbeto.Sim.Entidad;
 using Interfaz = Torbeto.Sim.Interfaz;
-using Torbeto.Sim.Interfaz.ControlesUsuario;
 using Gma.QrCodeNet.Encoding;
 using Gma.QrCodeNet.Encoding.Windows.Render;
 using System.Drawing.Imaging;

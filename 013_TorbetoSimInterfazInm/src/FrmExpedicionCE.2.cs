@@ -7,17 +7,11 @@ using System.ComponentModel;
 using System.Collections.Generic;
 
 //
-using MuestraImagen_OBJ;
 using NPOI.SS.UserModel;
 //Entidades
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Entidad.Enum;
 //Negocio
 using Torbeto.Sim.Negocio.Comun;
-using Torbeto.Sim.Negocio.Channel;
-using Torbeto.Sim.Negocio.Seguridad;
-using Torbeto.Sim.Negocio.Extranjeria;
-using Torbeto.Sim.Negocio.OI;
 
 using iTextSharp.text.pdf;
 using iTextSharp.text;
@@ -25,7 +19,6 @@ using Gma.QrCodeNet.Encoding;
 using Gma.QrCodeNet.Encoding.Windows.Render;
 using Org.BouncyCastle.X509;
 //Reportes
-using Torbeto.Sim.Reporte.Inm;
 
 using Image = System.Drawing.Image;
 using Entity = Torbeto.Sim.Entidad.Extranjero;
@@ -33,10 +26,7 @@ using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm.UserControls;
 
 using Newtonsoft.Json;
-using Torbeto.Sim.Negocio.Migracion;
 using Path = System.IO.Path;
-using Acquisition.Service;
-using Acquisition.Service.Model;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -4,11 +4,7 @@ using System.Collections.Generic;
 
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Negocio.Comun;
-using Torbeto.Sim.Negocio.Inm;
-using Torbeto.Sim.Negocio.Notif;
-using Torbeto.Sim.Negocio.Emig;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Seguridad;
 using Torbeto.Sim.Interfaz.Inm.UserControls;
 
 namespace Torbeto.Sim.Interfaz.Inm {

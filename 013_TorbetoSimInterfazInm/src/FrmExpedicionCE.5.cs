@@ -6,7 +6,7 @@ namespace Torbeto.Sim.Interfaz.Inm
     using Torbeto.Sim.Interfaz.Comun;
     using Torbeto.Sim.Entidad;
 
-    internal class FrmExpedicionCE : Form
+    internal partial class FrmExpedicionCE : Form
     {
         /// <summary>
         /// Works out the residence start date shown in ctlFechaInicial and returns true when the

@@ -3,17 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Entidad.Servicios;
-using Torbeto.Sim.Servicio.Datos.Reporting.Excel;
 using iTextSharp.text.pdf;
-using Torbeto.Sim.Servicio.Datos.Reporting.Pdf;
 using Gma.QrCodeNet.Encoding;
-using Gma.QrCodeNet.Encoding.Windows.Forms;
 using Gma.QrCodeNet;
 using Torbeto.Sim.Interfaz.Inm;
 using System.Drawing.Imaging;
-using Torbeto.Sim.Interfaz.Inm.NetworkLibrary.TCP;
-using Torbeto.Sim.Servicio.Datos.Correos;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

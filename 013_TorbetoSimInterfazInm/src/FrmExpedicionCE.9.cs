@@ -6,7 +6,6 @@ using Torbeto.Sim.Interfaz.Inm.UserControls;
 using Torbeto.Sim.Entidad;
 using System.Drawing.Imaging;
 using System.Security.Cryptography;
-using Torbeto.Sim.Entidad.Util;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -10,7 +10,6 @@ using Torbeto.Sim.Comun;
 using Torbeto.Sim.Negocio.Comun;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm.UserControls;
-using Torbeto.Sim.SIMBio;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -4,30 +4,10 @@ namespace Torbeto.Sim.Interfaz.Inm
     using System.Collections.Generic;
     using System.Drawing;
     using System.Windows.Forms;
-    using AcquisitionCommons.Annotations;
-    using AcquisitionCommons.Enumerators;
-    using AcquisitionCommons.ExceptionManager;
-    using AcquisitionCommons.ImageManager;
-    using AcquisitionCommons.InterfaceManager;
-    using AcquisitionCommons.ManageBiometric;
-    using AcquisitionCommons.ManageLiterals;
-    using AcquisitionCommons.ManageViewManager;
-    using AcquisitionCommons.PluginManager;
-    using AcquisitionCommons.Service;
-    using AcquisitionCommons.ThreadCallBack;
-    using AcquisitionManager;
     using CrystalDecisions.CrystalReports.Engine;
     using CrystalDecisions.Shared;
     using Torbeto.Sim.Entidad;
     using Torbeto.Sim.Interfaz.Comun;
-    using Torbeto.Sim.Interfaz.SimBio;
-    using Torbeto.Sim.SimBio;
-    using Torbeto.Sim.SimBio.Calidad;
-    using Torbeto.Sim.SimBio.Gestores;
-    using Torbeto.Sim.SimBio.Impresion;
-    using Interfaz.Extranjero;
-    using SIM.Area.ManageCitizenRecord.View.Citizen;
-    using SIM.Area.Manager.Interfaz;
 
     internal partial class FrmIRCE : Form
     {

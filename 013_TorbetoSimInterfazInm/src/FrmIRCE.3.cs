@@ -1,7 +1,5 @@
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Migraciones.Helper;
-using Torbeto.Sim.Interfaz.Properties;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

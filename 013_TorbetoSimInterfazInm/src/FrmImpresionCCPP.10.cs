@@ -1,7 +1,6 @@
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Entidad.Inm;
 using Torbeto.Sim.Entidad.Sine.Entity;
 using Torbeto.Sim.Entidad.Sine.Service;
 using Torbeto.Sim.Interfaz.Comun;

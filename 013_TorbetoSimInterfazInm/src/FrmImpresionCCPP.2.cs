@@ -1,9 +1,6 @@
 using Gma.QrCodeNet.Encoding;
 using Gma.QrCodeNet.Encoding.Windows.Render;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Entidad.Enumerados;
-using Torbeto.Sim.Interfaz.Comun.Clases;
-using Torbeto.Sim.Interfaz.Comun.Globales;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Interop.Word;
 using Seguridad;

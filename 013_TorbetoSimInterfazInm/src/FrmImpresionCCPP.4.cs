@@ -5,7 +5,6 @@ using CrystalDecisions.Shared;
 
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.SeguridadN;
 using DV1Generator;
 
 

@@ -10,10 +10,7 @@ using System.Drawing.Printing;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using Torbeto.Sim.Negocio.Comun;
-using Torbeto.Sim.Negocio.Inm;
-using Torbeto.Sim.Interfaz.Reportes;
 using Torbeto.Sim.Entidad.Comun;
-using SIMBio;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -5,29 +5,16 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Entidad.Base;
-using Torbeto.Sim.Entidad.Entidades.INM.Emision;
-using Torbeto.Sim.Entidad.Extensiones;
 using Torbeto.Sim.Entidad.Comun;
-using Torbeto.Sim.Entidad.Enumerados;
-using Torbeto.Sim.Entidad.Extensiones.Comun;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Negocio;
 using Torbeto.Sim.Negocio.Comun;
-using Torbeto.Sim.Negocio.Entidades.INM.General;
-using Torbeto.Sim.Negocio.Entidades.INM.Mantenimiento;
-using Torbeto.Sim.Negocio.Entidades.INM.PTP;
-using Torbeto.Sim.Interfaz.Reportes;
-using Torbeto.Sim.Interfaz.Comun.Archivos;
 using Torbeto.Sim.Interfaz.Comun.UserControls;
-using AcroPDFLib;
 
 using Microsoft.Win32;
 
 using System.Drawing.Printing;
 
-using Torbeto.Sim.Interfaz.Comun.Clases;
-using Torbeto.Sim.Negocio.Entidades.COMUN.Ubigeos;
 using Gma.QrCodeNet.Encoding;
 
 #endregion

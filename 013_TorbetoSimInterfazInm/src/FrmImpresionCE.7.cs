@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Inm;
-using Torbeto.Sim.Inm.Reportes;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Inm.ClaseInm;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
 using Torbeto.Sim.Comun;
@@ -617,6 +614,20 @@ namespace Torbeto.Sim.Interfaz.Inm
             } else {
                 return false;
             }
+        }
+
+        /// <summary>
+        /// QR code image of the given text (the card's document number), for the report's
+        /// ImagenCodigoQR.
+        /// </summary>
+        private System.Drawing.Image codigoQR(string texto)
+        {
+            QrCode qrCode = new QrEncoder(ErrorCorrectionLevel.M).Encode(texto);
+            GraphicsRenderer renderer = new GraphicsRenderer(new FixedModuleSize(5, QuietZoneModules.Two));
+            System.IO.MemoryStream ms = new System.IO.MemoryStream();
+            renderer.WriteToStream(qrCode.Matrix, ImageFormat.Png, ms);
+            ms.Position = 0;
+            return System.Drawing.Image.FromStream(ms);
         }
     }
 }

@@ -7,11 +7,9 @@ using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
 using System.Drawing.Printing;
 using CrystalDecisions.CrystalReports.Engine;
-using Torbeto.Sim.Interfaz.Comun.InstanciarRpt;
 using Gma.QrCodeNet.Encoding;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
-using Torbeto.Sim.Interfaz.Seguridad;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 using DV1Generator;
 

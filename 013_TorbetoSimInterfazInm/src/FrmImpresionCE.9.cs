@@ -2,28 +2,20 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Windows.Forms.PowerPacks;
 
 using CrystalDecisions.Shared;
 
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Negocio.Descripcion;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Presentation;
 using DocumentFormat.OpenXml.Wordprocessing;
 using Run = DocumentFormat.OpenXml.Wordprocessing.Run;
 using Text = DocumentFormat.OpenXml.Wordprocessing.Text;
-using Instrucciones;
 
-using Torbeto.Sim.Negocio.Proveedores.TramiteWeb;
-using Torbeto.Sim.Negocio.Proveedores;
-using Torbeto.Sim.Negocio.Formatos;
-using Torbeto.Sim.Datos.INM.TramiteWeb;
 using Gma.QrCodeNet.Encoding;
 using Gma.QrCodeNet.Encoding.Windows.Render;
-using Altafisica_IT.GTKI;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -6,7 +6,6 @@ using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad.Sine.Service;
 using Torbeto.Sim.Entidad.Sine.Entity;
-using Torbeto.Sim.Interfaz.Helper;
 namespace Torbeto.Sim.Interfaz.Inm
 {
     partial class FrmImpresionCPTP

@@ -4,16 +4,9 @@ using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Comun.UserControls;
-using Torbeto.Sim.Controlador.Comun;
-using Torbeto.Sim.Controlador.Negocio;
 using System.Data.Odbc;
 using CrystalDecisions.CrystalReports.Engine;
-using Torbeto.Sim.Datos.DAODAO;
 using Gma.QrCodeNet.Encoding;
-using Torbeto.Sim.Entidad.Helper;
-using Torbeto.Sim.Comun.Utility;
-using Torbeto.Sim.Entidad.WCF;
-using SIM_INM_Interfaz;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -1,10 +1,7 @@
 #region Espacio de nombres
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Comun.Globales;
 using Torbeto.Sim.Interfaz.Comun.UserControls;
-using Torbeto.Sim.Interfaz.Res;
 using Torbeto.Sim.Entidad;
-using Torbeto.SIM.SeguridadConfiguracion;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -15,7 +12,6 @@ using System.Collections.Generic;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 using Gma.QrCodeNet.Encoding;
-using Gma.QrCodeNet.Encoding.Windows.Forms;
 #endregion
 namespace Torbeto.Sim.Interfaz.Inm {
     /// <summary>

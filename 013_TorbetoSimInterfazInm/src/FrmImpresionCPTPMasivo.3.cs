@@ -6,16 +6,12 @@ using System.IO;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Comun.Inm;
-using Torbeto.Sim.Entidad.Tablas;
 using System.Drawing;
 
-using Torbeto.Sim.Integraciones.Servicios.Anexo01;
 using System.Drawing.Imaging;
 using Gma.QrCodeNet.Encoding;
 using System.Security.Cryptography;
 using System.Net.NetworkInformation;
-using Torbeto.Sim.Integraciones.Servicios;
 #endregion
 
 namespace Torbeto.Sim.Interfaz.Inm

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Interfaz.Comun.Jobs;
 using Torbeto.Sim.Interfaz.Comun.UserControls;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 using iTextSharp.text.pdf;

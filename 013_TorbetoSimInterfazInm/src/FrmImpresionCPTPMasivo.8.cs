@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad;
-using SIMBio;
 using Gma.QrCodeNet.Encoding;
 
 namespace Torbeto.Sim.Interfaz.Inm

@@ -4,10 +4,7 @@ using System.Windows.Forms;
 
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Negocio;
-using Torbeto.Sim.Utilitario;
 
-using Torbeto.Sim.Reporte;
-using Torbeto.Sim.Interfaz.PersExt.Reportes;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Comun.UserControls;
 

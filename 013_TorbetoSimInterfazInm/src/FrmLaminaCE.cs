@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using SIMBio;  
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -7,10 +7,8 @@ using Torbeto.Sim.Negocio;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Inm;
 using Torbeto.Sim.Interfaz.Comun.wssige;
-using Torbeto.Sim.Negocio.Inmigracion;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Negocio.Comun;
-using Torbeto.Sim.Entidad.Consulta;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -6,17 +6,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Reflection.Emit;
 using System.Windows.Forms;
-using Torbeto.Comun.Aplicacion;
-using Torbeto.Seguridad.Entidad;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Definicion;
-using Torbeto.Sim.Interfaz.ProcesosTablas;
-using AcquisitionArtifactWinForms.Capturing;
-using AcquisitionArtifactWinForms.Verification;
-using Neurotec.Biometrics;
-using Torbeto.Sim.Entidad.InformeEntidad;
-using Torbeto.Comun.Infraestructura.Extensiones;
 
 #endregion
 

@@ -6,8 +6,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Comun.Extends;
-using Torbeto.Sim.Reporte;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 using Torbeto.Sim.Seguridad;
 using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;

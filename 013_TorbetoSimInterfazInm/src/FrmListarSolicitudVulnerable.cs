@@ -1,6 +1,5 @@
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Comun.Globales;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -6,8 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Interfaz.Comun.AAM;
-using Torbeto.Sim.Interfaz.Comun.JPEG;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

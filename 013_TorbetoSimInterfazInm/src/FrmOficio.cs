@@ -2,18 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Torbeto.Sim.Interfaz.Seguridad;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Negocio.Proxy;
 using Torbeto.Sim.Comun;
-using Torbeto.Sim.Interfaz.Util;
-using Torbeto.Sim.Entidad.reportes;
 using System.Web.Services.Protocols;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 using System.Net.Mail;
-using Torbeto.Sim.Interfaz.Inm.WSAcqManager;
 using System.Web.Services;
-using Torbeto.Sim.Interfaz.WSGeneradorReportes;
 using iTextSharp.text;
 
 namespace Torbeto.Sim.Interfaz.Inm

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Interfaz.ServiceBiom;
 using Torbeto.Sim.Comun;
 
 
@@ -13,7 +12,6 @@ using iTextSharp.text.pdf;
 
 using Torbeto.Sim.Interfaz;
 
-using Torbeto.Sim.Interfaz.TORBETO_WS_INT;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -6,7 +6,6 @@ using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 
 using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
-using Torbeto.Sim.Interfaz.Imm.Reportes;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 using CrystalDecisions.Shared;
 

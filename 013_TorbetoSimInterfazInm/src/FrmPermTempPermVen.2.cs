@@ -4,11 +4,8 @@ using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Comun;
-using Torbeto.Sim.Interfaz.FrmBuscar;
-using Torbeto.Sim.Interfaz.Reportes;
 using System.Security.Principal;
 using CrystalDecisions.Shared;
-using Torbeto.Sim.Interfaz.Inm.FrmEditar;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

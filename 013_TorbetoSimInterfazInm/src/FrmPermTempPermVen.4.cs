@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Torbeto.Sim.Negocio.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Reg;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

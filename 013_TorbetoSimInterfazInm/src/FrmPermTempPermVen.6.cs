@@ -3,9 +3,6 @@ using System.Windows.Forms;
 
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Entidad.Reporte;
-using Torbeto.Sim.Interfaz.Base;
-using Torbeto.Sim.Interfaz.Reporte;
 using System.Data.SqlClient;
 
 

@@ -3,17 +3,13 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Entidad.Enumerados;
 using Torbeto.Sim.Interfaz.Comun;
 using Globales = Torbeto.Sim.Interfaz.Comun.Globales;
 using Tramites = Torbeto.Sim.Interfaz.Comun.Tramites;
 using Utilitario = Torbeto.Sim.Interfaz.Comun.Utilitario;
 using Controles = Torbeto.Sim.Interfaz.Comun.Controles;
 using Seguridad = Torbeto.Sim.Interfaz.Comun.Seguridad;
-using Torbeto.Sim.Entidad.Anexo;
-using Torbeto.Sim.Interfaz.SimServicio;
 using Microsoft.Office.Interop.Word;
-using Torbeto.Sim.DocumentosAnexos;
 using System.Data.SqlClient;
 
 

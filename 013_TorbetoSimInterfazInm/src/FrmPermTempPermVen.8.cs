@@ -4,7 +4,6 @@ namespace Torbeto.Sim.Interfaz.Inm
     using CrystalDecisions.Shared;
     using Torbeto.Sim.Entidad;
     using Torbeto.Sim.Interfaz.Comun;
-    using Torbeto.Sim.Interfaz.Emi;
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;

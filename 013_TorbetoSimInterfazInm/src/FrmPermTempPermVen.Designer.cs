@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Clases;
-using Torbeto.Sim.Interfaz.Controles;
 using Torbeto.Sim.Entidad;
 using CrystalDecisions.CrystalReports.Engine;
-using Torbeto.Sim.Entidad.Inm;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

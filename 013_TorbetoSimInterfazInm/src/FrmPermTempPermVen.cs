@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Inm.CartaInvitacion;
 using Torbeto.Sim.Interfaz.Inm.UserControls;
 
 namespace Torbeto.Sim.Interfaz.Inm

@@ -5,13 +5,11 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Torbeto.Sim.Interfaz.Comun.Controles;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Negocio.Comun;
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Interfaz.Inm.UserControls;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Comun.ControlesUsuario;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 
 namespace Torbeto.Sim.Interfaz.Inm

@@ -6,7 +6,6 @@ using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Interfaz.Inm.UserControls;
-using Torbeto.Sim.Interfaz.Properties;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -10,20 +10,11 @@ using System.Xml.Xsl;
 using Microsoft.Office.Interop.Word;
 
 using Torbeto.Sim.Comun;
-using Torbeto.Sim.Comun.Funcion;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Entidad.Filtro;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Inm.Acceso;
-using Torbeto.Sim.Interfaz.Inm.Forms;
-using Torbeto.Sim.Interfaz.Inm.Reportes.CCM;
-using Torbeto.Sim.Interfaz.Seguridad;
-using Torbeto.Sim.Interfaz.SIMBio;
-using Torbeto.Sim.Reports.Compromiso.ParteTrasera;
 
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using Torbeto.Sim.Interfaz.Inm.PDFHelpers;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using System.Diagnostics.Eventing.Reader;

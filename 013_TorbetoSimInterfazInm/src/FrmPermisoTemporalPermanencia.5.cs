@@ -3,23 +3,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Entidad.Inm;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Comun.Binding;
-using Torbeto.Sim.Interfaz.Comun.Controles;
 using Torbeto.Sim.Negocio.Comun;
-using Torbeto.Sim.Logica.Inm;
-using Torbeto.Sim.Pericia.TripDocIden;
-using Torbeto.Sim.Entidad.ReportesIRTP;
-using Torbeto.Sim.Logica.Comun;
-using Torbeto.Sim.Pericia;
 using Torbeto.Sim.Entidad.Comun;
 using System.Net.Mail;
-using Torbeto.Sim.Logica.Control;
-using Torbeto.Sim.Entidad.Control;
-using Torbeto.Sim.Logica.Tramites.Entidad;
-using Torbeto.Sim.Negocio.Inm;
-using Torbeto.Sim.Entidad.Comun.ComunSIMC;
 #endregion
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -2,13 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using SIMBio.Comun;
-using SIMBio.Unidades;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Datos;
-using Torbeto.Sim.Interfaz.Comun.Globales;
 using Torbeto.Sim.Interfaz.Comun;
-using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

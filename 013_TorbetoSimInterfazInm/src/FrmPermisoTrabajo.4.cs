@@ -1,12 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.ExceptionsControl;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Comun.DataGridViewAutoFilter;
 using System.Collections.Generic;
-using Torbeto.Sim.Interfaz.Inm.ACS_Bus_Services;
-using Torbeto.Sim.Interfaz.Inm.SimBus;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

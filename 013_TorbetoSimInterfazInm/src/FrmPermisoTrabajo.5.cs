@@ -9,7 +9,6 @@ namespace Torbeto.Sim.Interfaz.Inm
 {
     internal partial class FrmPermisoTrabajo : Form
     {
-        private DateTime m_fechaActual;
 
         /// <summary>
         /// Validates receipt year, month, day and number cells before an edit is committed. Setting

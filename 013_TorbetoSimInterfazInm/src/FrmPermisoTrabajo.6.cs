@@ -3,21 +3,17 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Torbeto.Sim.Negocio;
-using Torbeto.Sim.Negocio.AccesoDatos;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Negocio.Comun;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Comun.Wizard;
-using Torbeto.Sim.Interfaz.RSM;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
 using System.Drawing.Drawing2D;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using iTextSharp.text.pdf.codec;
-using Torbeto.Sim.Interfaz.Inm.Reportes.Permiso_de_trabajo;
 using Gma.QrCodeNet.Encoding.Windows.Render;
-using Torbeto.Sim.Interfaz.ServicioRemoto;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Comun.UserControls;
-using Torbeto.Sim.Entidad.INM;
 using System.Data.OleDb;
 
 namespace Torbeto.Sim.Interfaz.Inm

@@ -1,10 +1,6 @@
 using System;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Comun.Propios;
 using System.Windows.Forms;
-using Torbeto.Sim.Entidad.Directorios;
-using Torbeto.Sim.Interfaz.Properties;
-using Torbeto.Sim.Interfaz.Comun.API;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

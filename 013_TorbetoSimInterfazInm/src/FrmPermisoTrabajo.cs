@@ -3,22 +3,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using AxAcroPDFLib;
-using Seguridad.Dominio;
 using Newtonsoft.Json;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Inm.Dominio;
 using Torbeto.Sim.Interfaz.Comun.Wizard;
-using Torbeto.Sim.Interfaz.Inm.PrintingInm;
-using Torbeto.Sim.Seguridad.Dominio;
 using Torbeto.Sim.Entidad.Comun;
-using Torbeto.Sim.Dominio.Comun;
-using Torbeto.Sim.PrintingComun;
-using Torbeto.Sim.Entidad.WebService;
-using Torbeto.Sim.Dominio.WebService;
-using Torbeto.Sim.Generico;
-using Torbeto.Sim.Dominio.App;
-using Torbeto.Sim.Entidad.ProcesadorDocumental;
-using Torbeto.Sim.Interfaz.Com.Control;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

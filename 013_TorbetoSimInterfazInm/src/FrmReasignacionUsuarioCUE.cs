@@ -12,9 +12,7 @@ using CrystalDecisions.Shared;
 using Torbeto.Sim.Entidad.Reportes;
 using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Exp;
 using AxAcroPDFLib;
-using Torbeto.Sim.Interfaz.Inm.ReportesParaArchivos;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

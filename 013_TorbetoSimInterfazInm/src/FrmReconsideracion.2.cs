@@ -8,7 +8,6 @@ using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Seguridad;
 
 using System.Drawing.Imaging;
-using Torbeto.Sim.Interfaz.Comun.Documentos;
 namespace Torbeto.Sim.Interfaz.Inm
 {
     public partial class FrmReconsideracion : Form

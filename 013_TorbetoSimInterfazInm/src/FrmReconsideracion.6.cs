@@ -4,21 +4,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Interfaz.BandejaEntrada;
-using Torbeto.SIM.Interfaz.Userform;
-using Torbeto.Sim.Interfaz.Inm.Busqueda;
-using Torbeto.Sim.Interfaz.Recursos;
-using Torbeto.Sim.Interfaz.Old.Micelanios;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 using System.IO;
 using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
-using Torbeto.Sim.Interfaz.Common;
 using Microsoft.Win32;
 using Word = Microsoft.Office.Interop.Word;
 using Excel = Microsoft.Office.Interop.Excel;
-using Torbeto.Sim.Interfaz.Old.Notificaciones;
-using Torbeto.Sim.Interfaz.ManPdf;
-using Torbeto.Sim.Interfaz.Administrador;
 using Microsoft.Office.Interop.Excel;
  
 

@@ -9,7 +9,6 @@ using System.Drawing;
 using System.IO;
 using Torbeto.Sim.Interfaz.Inm;
 using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
-using Torbeto.Sim.Negocio.ResolucionAdminMigratoria;
 using CrystalDecisions.CrystalReports.Engine;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 

@@ -42,10 +42,6 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private long a;
         private int tipoTramite;
-        int id_tipo_reconsideracion;
-        RecursoAdm recurso_reconsideracion;
-        DocumentoOficial documento_impugnar;
-        Dependencia dependencia_resolver = new Dependencia();
 
 
         private void rdb_infundado_CheckedChanged(object sender, EventArgs e)

@@ -1,7 +1,6 @@
 namespace Torbeto.Sim.Interfaz.Inm
 {
     using Torbeto.Sim.Entidad;
-    using Torbeto.Sim.Entidad.G000;
     using Torbeto.Sim.Entidad.Sine.Entity;
     using Torbeto.Sim.Entidad.Sine.Service;
     using Torbeto.Sim.Interfaz.Comun;

@@ -6,8 +6,6 @@ using Torbeto.Sim.Interfaz.Comun;
 using CrystalDecisions.CrystalReports.Engine;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 using Torbeto.Sim.Entidad.Sine.Entity;
-using Torbeto.Sim.Entidad.Sine.Service.Requests;
-using Torbeto.Sim.Entidad.Sine.ValueObjects;
 using System.Drawing;
 using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
 using iTextSharp.text.pdf;

@@ -4,9 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Interfaz.Ayuda;
-using Torbeto.Sim.Interfaz.Scm;
-using Torbeto.SIM.Seguridad;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

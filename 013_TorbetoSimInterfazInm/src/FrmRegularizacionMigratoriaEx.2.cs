@@ -3,12 +3,7 @@
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Consular;
-using Torbeto.Sim.Interfaz.Dispositivos;
-using Torbeto.Sim.Interfaz.Proxy;
 using Gma.QrCodeNet.Encoding;
-using Gma.QrCodeNet.Encoding.Windows.Forms;
-using SIM.Utilidad;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -3,17 +3,7 @@ using System.Collections.Generic;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Interfaz.ClienteWebApi;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Migraciones;
-using Torbeto.Sim.Interfaz.Mig;
-using Torbeto.Sim.Interfaz.Pip;
-using Torbeto.Sim.Interfaz.Renovaciones;
-using Torbeto.Sim.Interfaz.Rep;
-using Torbeto.Sim.Interfaz.ImprimirMultiple;
-using Torbeto.Sim.Interfaz.Scl;
-using Torbeto.Sim.SIMBio.SN;
-using Torbeto.Sim.Interfaz.Entrevista;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

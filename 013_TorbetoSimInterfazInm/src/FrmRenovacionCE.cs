@@ -2,7 +2,6 @@
 
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Entidad.Migraciones.Biometria;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm.UserControls;
 using System;

@@ -9,7 +9,6 @@ using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Negocio.Comun;
-using Torbeto.Sim.Data.Comun;
 using Torbeto.Sim.Interfaz.Inm.UserControls;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 using CrystalDecisions.Shared;

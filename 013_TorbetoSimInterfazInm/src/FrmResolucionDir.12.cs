@@ -6,16 +6,12 @@ using System.Data.OleDb;
 using System.Data.Odbc;
 using System.Data.SqlClient;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Generico;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Comun.SIMReport;
-using DV1Generator.Generator;
 
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 
 using System.Collections.Generic;
-using Torbeto.Sim.Interfaz.Rne;
 using Word = Microsoft.Office.Interop.Word;
 
 using DocumentFormat.OpenXml;
@@ -24,7 +20,6 @@ using DocumentFormat.OpenXml.Packaging;
 using System.Text.RegularExpressions;
 
 using Excel = Microsoft.Office.Interop.Excel;
-using Torbeto.Sim.Interfaz.Generico;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -5,18 +5,9 @@ using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using System.Drawing.Imaging;
-using MKT;
 using Torbeto.Sim.Interfaz.Inm;
-using Torbeto.Sim.Interfaz.Utilitarios;
 using CrystalDecisions.ReportSource;
-using RSM.Reporte;
-using ACQUILA;
-using EmailLibActgSdk.util;
 using System.Windows.Forms.VisualStyles;
-using acquisition.interop;
-using Torbeto.Sim.Interfaz.Inm.Otorgamiento.Documentos;
-using ColorDemo;
-using ACQUISITIONLib;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

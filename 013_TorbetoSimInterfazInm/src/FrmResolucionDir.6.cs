@@ -1,7 +1,6 @@
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Properties;
 using DV1Generator;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
@@ -46,9 +45,6 @@ namespace Torbeto.Sim.Interfaz.Inm
 		private List<Documento> colDocumento = null;
 		private int JZLima;
 		private DateTime FcJZ;
-		private UsuarioTemporalPPT x_ListaPermiso = null;
-		private string DocOficial = "";
-		private List<ExpedienteRevisorDetalle> m_listaDetalleReq;
         private void mkdFechaDocRef_Validating(object sender, CancelEventArgs e)
         {
             DateTime fecha;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Inm;
 using Torbeto.Sim.Interfaz.Comun;
 using System.Collections.Generic;
 using System.IO.Ports;
@@ -13,11 +12,9 @@ using System.Drawing;
 using System.Drawing.Printing;
 using Torbeto.Sim.Interfaz.Inm;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
-using SIMBio;
 using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
 using iTextSharp.text.pdf;
 using System.Drawing.Imaging;
-using Torbeto.Sim.Interfaz.Documentos;
 using DV1Generator;
 
 namespace Torbeto.Sim.Interfaz.Inm

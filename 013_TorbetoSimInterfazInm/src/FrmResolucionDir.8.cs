@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using CrystalDecisions.CrystalReports.Engine;
-using Torbeto.Sim.Comun.Utilitarios;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 using Application = System.Windows.Forms.Application;
 

@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Documentos;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Interfaz.Comun.filtradoInformacion;
-using Torbeto.Sim.Interfaz.Comun.GestionarExpediente;
 using TextBox = Torbeto.Sim.Interfaz.Comun.Texto;
 
 namespace Torbeto.Sim.Interfaz.Inm

@@ -2,14 +2,9 @@ using System;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using System.Drawing.Printing;
 using Thread = System.Threading.Thread;
-using ACQCOMUNEntidad = ACQCOMUN.Entidad;
-using ACQMAEEntidad = ACQMAE.Entidad;
-using ACQMAESERVICE = ACQMAE.Service;
-using ACQCOMUNSERVICE = ACQCOMUN.Service;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -7,9 +7,7 @@ using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 
-using Torbeto.Sim.Interfaz.Cla;
 using Torbeto.Sim.Interfaz.Comun.Reportes;
-using Torbeto.Sim.Entidad.Enumerados;
 
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;

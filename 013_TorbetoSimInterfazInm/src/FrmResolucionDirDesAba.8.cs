@@ -2,14 +2,6 @@ using System;
 using System.Windows.Forms;
 using Entidad = Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Comun.Globales;
-using Torbeto.Sim.Interfaz.Com;
-using Torbeto.Sim.Interfaz.Aut;
-using Torbeto.Sim.Interfaz.Er;
-using Torbeto.Sim.Interfaz.Rrhh;
-using Torbeto.Sim.Interfaz.Seg;
-using Torbeto.Sim.Interfaz.Mae;
-using Torbeto.Sim.Interfaz.Process;
 using Torbeto.Sim.Interfaz.Inm;
 
 namespace Torbeto.Sim.Interfaz.Inm

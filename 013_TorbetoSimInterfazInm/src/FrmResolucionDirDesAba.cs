@@ -1,12 +1,7 @@
 using System;
 using System.Windows.Forms;
-using Torbeto.Sim.Interfaz.Seguridad;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Interfaz.General;
 using Torbeto.Sim.Interfaz.Comun;
-using GarterenWS.Documentos;
-using GarterenWS.Probador;
-using Interfaz.Inmigraciones;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -8,10 +8,8 @@ using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Interfaz.Inm;
-using Torbeto.Sim.Interfaz.Imp;
 using DV1Generator;
 using Gma.QrCodeNet.Encoding;
-using Torbeto.Sim.Entidad.Enumerado;
 namespace Torbeto.Sim.Interfaz.Inm
 {
     public partial class FrmRevisorTramite : Form

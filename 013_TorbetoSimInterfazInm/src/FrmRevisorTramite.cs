@@ -4,9 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Entidad.Adapter;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Negocio.Servicio;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

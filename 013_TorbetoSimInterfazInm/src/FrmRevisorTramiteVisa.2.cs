@@ -5,19 +5,8 @@ using System.Collections.Generic;
 using System;
 using System.Data.SqlClient;
 using System.Data.Common;
-using Torbeto.Sim.COMMON.Scanner;
-using Torbeto.Sim.Interfaz.Brf;
 
-using Torbeto.Sim.SIMBio.Helper;
-using Torbeto.Sim.SIMBio.Windows.Extensions;
 using System.Drawing.Drawing2D;
-using Torbeto.Sim.SIMBio.DataAcessLayer.Extensions;
-using Torbeto.Sim.Entidad.Enums;
-using Acquisition.GUI;
-using Torbeto.Sim.BRF.Clases;
-using Torbeto.Sim.Interfaz.Seguridad;
-using Torbeto.Sim.Interfaz.Brf.ConsultaDatosExternos.OblevanRestClient;
-using Torbeto.Sim.Interfaz.Airhsp;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

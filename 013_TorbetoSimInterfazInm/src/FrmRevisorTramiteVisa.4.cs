@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
-using Torbeto.Sim.Entidad.Tablas;
 using Torbeto.Sim.Entidad.Reportes;
-using Torbeto.Sim.Interfaz.Comun.Parametros;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

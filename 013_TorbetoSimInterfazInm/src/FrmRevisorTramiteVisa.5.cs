@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Torbeto.Sim.Interfaz;
-using Torbeto.Sim.Simbio;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Seguridad;
 using Gma.QrCodeNet.Encoding;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using Torbeto.Sim.Interfaz.Biometria;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

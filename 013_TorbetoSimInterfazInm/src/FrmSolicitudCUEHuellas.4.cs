@@ -3,14 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Comun;
-using Torbeto.Sim.SIMBio.Templates;
 using System.Runtime.InteropServices;
-using Torbeto.Sim.Interfaz.Biometria;
 using System.Drawing;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Lector;
-using Torbeto.Sim.Interfaz.CaptureManager.Scanner;
-using Torbeto.Sim.Interfaz.CaptureManager.Template;
 namespace Torbeto.Sim.Interfaz.Inm
 {
     public partial class FrmSolicitudCUEHuellas : Form

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Entidad.Inm;
-using SIMBio;
 using Microsoft.VisualBasic.PowerPacks;
 
 namespace Torbeto.Sim.Interfaz.Inm

@@ -2,17 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Interfaz.Registradora;
-using Torbeto.Sim.Entidad.Enums;
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Custom;
 using System.Text.RegularExpressions;
 using System.Drawing.Printing;
-using Torbeto.Sim.ReportesRPT;
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
-using QRTorbeto.Code.Encoder;
 using Gma.QrCodeNet.Encoding;
 
 namespace Torbeto.Sim.Interfaz.Inm

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Inm;
-using Torbeto.Sim.Interfaz.Migraciones;
-using Torbeto.Sim.Interfaz.Expedientes;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -7,7 +7,6 @@ namespace Torbeto.Sim.Interfaz.Inm
     using System.Windows.Forms;
     using Torbeto.Sim.Interfaz.Comun;
     using Torbeto.Sim.Entidad;
-    using AcroPDFLib;
     using System;
     using System.IO;
     using System.Collections.Generic;

@@ -4,7 +4,6 @@ using System.Drawing;
 
 using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Servicios;
 using Torbeto.Sim.Interfaz.Inm;
 using Torbeto.Sim.Entidad;
 using System.Collections.Generic;

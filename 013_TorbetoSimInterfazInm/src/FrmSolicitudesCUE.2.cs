@@ -6,10 +6,7 @@ using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Seguridad;
 using System.Data.SqlClient;
-using Torbeto.Sim.Seguridad.SCA;
-using Torbeto.Sim.Entidad.SCA;
 using DocumentFormat.OpenXml.Packaging;
-using Torbeto.Sim.Interfaz.Rfr;
 using System.Timers;
 
 namespace Torbeto.Sim.Interfaz.Inm

@@ -159,7 +159,6 @@ namespace Torbeto.Sim.Interfaz.Inm
         private Torbeto.Sim.Entidad.DocumentoOficial documento_resolucion;
         private Torbeto.Sim.Entidad.DocumentoOficial documento_informe;
         private int xTipo;
-        private string NotifiOpcion;
         private string sSumilladaEstado;
         private Torbeto.Sim.Entidad.TramiteInm tramiteInmPruebita;
         private string motivoDenegatoria;

@@ -8,11 +8,9 @@ using System.Resources;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using Torbeto.Sim.Comun;
-using Torbeto.Sim.Datos;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Negocio;
-using Torbeto.Sim.Negocio.Entidad;
 using Microsoft.Office.Interop.Word;
 using Task = System.Threading.Tasks.Task;
 

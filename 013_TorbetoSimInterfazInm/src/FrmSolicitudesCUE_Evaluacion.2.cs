@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Seguridad;
-using SIMBio;
 
 
 namespace Torbeto.Sim.Interfaz.Inm

@@ -1,9 +1,6 @@
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Comun.Controles;
 using Torbeto.Sim.Interfaz.Comun.Reportes;
-using Torbeto.Sim.Interfaz.Consultas;
-using Torbeto.Sim.Interfaz.Seg;
 using Gma.QrCodeNet.Encoding;
 using Gma.QrCodeNet.Encoding.Windows.Render;
 using Microsoft.Office.Interop.Word;

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.SOA;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Entidad.ApiMigraciones;
 using Newtonsoft.Json;
 using Torbeto.Sim.Seguridad;
 

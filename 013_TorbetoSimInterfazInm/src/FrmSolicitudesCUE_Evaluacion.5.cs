@@ -4,7 +4,6 @@ using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Entidad.Sine.Entity;
 using Torbeto.Sim.Entidad.Sine.Service;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Inm.Informe;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;

@@ -4,19 +4,12 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Torbeto.Sim.Dao;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Dao.Ruteo;
-using Torbeto.Sim.Interfaz.Solicitud;
 using Microsoft.Office.Interop.Excel;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Reportes;
 using Excel = Microsoft.Office.Interop.Excel;
-using Torbeto.Sim.Dao.Eventos;
 using Torbeto.Sim.Interfaz.Inm;
-using Torbeto.Sim.Dao.Gerencial;
 using System.Data.SqlClient;
-using Torbeto.Sim.Dao.Cue;
 
 #endregion
 

@@ -8,7 +8,6 @@ using System.Web.Services.Protocols;
 
 
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Integracion;
 
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Seguridad;
@@ -23,7 +22,6 @@ using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;
 using Microsoft.Office.Interop.Excel;
 using acquisition_manager;
-using Torbeto.Sim.Interfaz.AsientoIRCE;
 using CrystalDecisions.Shared;
 using Excel = Microsoft.Office.Interop.Excel;
 

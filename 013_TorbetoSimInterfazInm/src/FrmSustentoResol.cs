@@ -10,10 +10,7 @@ using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Negocio.Comun;
 using Gma.QrCodeNet.Encoding;
-using Torbeto.Sim.Negocio.Inm;
-using Torbeto.Sim.Negocio.Inm.Reportes;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
-using Torbeto.Sim.Negocio.Inm.Reportes.Conf;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

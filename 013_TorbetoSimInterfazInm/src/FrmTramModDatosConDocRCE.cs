@@ -1,7 +1,6 @@
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using SIMBio;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Comun;
-using Torbeto.Sim.ServiceModel;
 using Torbeto.Sim.Interfaz.Comun;
 using System.Diagnostics;
 using System.IO;

@@ -1,7 +1,5 @@
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Comun.Report;
-using Torbeto.Sim.SIMBio;
 using Microsoft.Office.Interop.Excel;
 using Seguridad;
 using System;

@@ -2,13 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Adu;
-using Torbeto.Sim.Interfaz.Reporte;
 using Negocio = Torbeto.Sim.Negocio.Comun;
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Interfaz.Rec;
-using Sgd;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

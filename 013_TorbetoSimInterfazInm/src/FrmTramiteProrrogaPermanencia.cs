@@ -1,11 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Torbeto.Sim.ClienteWS;
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.VI;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Docu.Reportes;
 using Torbeto.Sim.Interfaz.Inm.UserControls;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 using Torbeto.Sim.Comun;

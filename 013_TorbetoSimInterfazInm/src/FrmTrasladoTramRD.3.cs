@@ -5,11 +5,8 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 #region using propios
 using Torbeto.Sim.Interfaz;
-using Torbeto.Sim.Interfaz.Device;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Interfaz.Eventos;
-using Torbeto.Sim.Interfaz.Comun.Scanner;
 using Torbeto.Sim.Interfaz.Comun.Reportes;
 
 using CrystalDecisions.Shared;

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Control;
-using Torbeto.Sim.Interfaz.Comun.Comun;
 using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm

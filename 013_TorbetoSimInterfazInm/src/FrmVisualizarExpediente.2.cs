@@ -6,18 +6,12 @@ using System.Windows.Forms;
 using System.IO;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Comun.ReportesForm;
 using CrystalDecisions.CrystalReports.Engine;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
-using Torbeto.Sim.Entidad.Gestion_Exp;
-using Torbeto.Sim.Entidad.MIGR;
-using Torbeto.Sim.Entidad.ServiciosLinea;
 using Torbeto.Sim.Entidad.AgenciaVirtual;
-using Torbeto.Sim.Entidad.AgenciaVirtual.solicitud;
 
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using Torbeto.Sim.Interfaz.Especiales;
 using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
 
 namespace Torbeto.Sim.Interfaz.Inm

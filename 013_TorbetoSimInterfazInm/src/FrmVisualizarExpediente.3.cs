@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Inm.ReportesFiltros;
 using Torbeto.Sim.Interfaz.Comun.Reportes;
 using System.Diagnostics;
 using iTextSharp.text.pdf;
@@ -15,7 +14,6 @@ using iTextSharp.text.xml;
 using Torbeto.Sim.Comun;
 
 using System.Text.RegularExpressions;
-using Torbeto.Sim.DocumentProcessor;
 
 namespace Torbeto.Sim.Interfaz.Inm {
     public partial class FrmVisualizarExpediente : Form {

@@ -2,11 +2,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.FirmaDigital;
 using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
-using Torbeto.Sim.Interfaz.FirmaDigital.EntidadInput;
-using Torbeto.Sim.Interfaz.FirmaDigital.Utilitarios;
 namespace Torbeto.Sim.Interfaz.Inm
 {
     public partial class FrmVisualizarExpediente : Form

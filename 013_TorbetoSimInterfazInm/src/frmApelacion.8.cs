@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Negocio;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Negocio.Inm;
-using Torbeto.Sim.Negocio.Exportable;
 using Torbeto.Sim.Negocio.Comun;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm.Reportes;

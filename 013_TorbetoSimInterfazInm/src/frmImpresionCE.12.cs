@@ -8,7 +8,6 @@ using System.Diagnostics;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun.EntidadesRpt;
-using PDFLib;
 using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
 using Torbeto.Sim.Interfaz.Inm;
 using Excel = Microsoft.Office.Interop.Excel;

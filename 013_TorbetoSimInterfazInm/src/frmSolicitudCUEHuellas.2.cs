@@ -8,7 +8,6 @@ namespace Torbeto.Sim.Interfaz.Inm
     using System.Collections.Generic;
     using Torbeto.Sim.Interfaz.Comun;    
     using Torbeto.Sim.Entidad;
-    using Torbeto.Sim.Interfaz.Biometria;
 
     public partial class FrmSolicitudCUEHuellas : Form
     {
