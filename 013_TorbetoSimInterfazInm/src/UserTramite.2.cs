@@ -464,11 +464,5 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
 
         }
-
-        public delegate void TramiteInmDelegate(object sender, Torbeto.Sim.Entidad.TramiteInm tramiteInm);
-        public delegate void TramiteInmObservado(object sender, Torbeto.Sim.Entidad.TramiteInm tramiteInm, bool aprobarObservacion, out bool cancelar);
-        public delegate void LimpiarControlesDelegate(object sender, ref bool Cancelar);
-        public delegate void CargaEtapasAprobar(object sender, Torbeto.Sim.Entidad.TramiteInm tramiteInm, ref bool Cancelar);
-        public delegate void CargaEtapasRegistrar(object sender, Torbeto.Sim.Entidad.TramiteInm tramiteInm, ref bool Cancelar);
     }
 }

@@ -53,33 +53,5 @@ namespace Torbeto.Sim.Entidad
         DCP = 25
     }
 
-    /// <summary>
-    /// Extends Tramite with per-procedure data. DateTime members default to DateTime.MinValue when
-    /// never assigned.
-    /// </summary>
-    public class TramiteInm : Tramite
-    {
-        public int Codcategoria { get; set; }
-        public int Codsubcateg { get; set; }
-        public string Indcuota { get; set; }
-        public int NumHijos { get; set; }
-        public int NumFamiliares { get; set; }
-        public int NumVolatiles { get; set; }
-        public int NumSemovientes { get; set; }
-        public DateTime FechaMiTrabajo { get; set; }
-        public int EdadMiTrabajo { get; set; }
-        public int Codempleo { get; set; }
-        public string ProfesOcup { get; set; }
-        public string EmpleadorOtro { get; set; }
-        public int Codcarefam { get; set; }
-        public decimal Asignafam { get; set; }
-        public DateTime FechaAsigfam { get; set; }
-        public int Tipojubi { get; set; }
-        public decimal Asigjubi { get; set; }
-        public DateTime FechaAsigjubi { get; set; }
-        public int Codcarjubi { get; set; }
-        public int ConSolvencia { get; set; }
-    }
-
 
 }

@@ -13,62 +13,6 @@ namespace Torbeto.Sim.Interfaz.Comun
 {
     public partial class FrmExpedienteAdmisionInmR2 : Form
     {
-        private Persona m_persona;
-        private TramiteInm m_tramiteInm;
-        private List<Dependencia> ListDependencia;
-        private List<EtapaTramiteInm> m_listaEtapaTramite;
-        private EtapaTramiteInm m_etapaActual;
-        private Texto ctlObservaciones;
-        private GroupBox grupoPago;
-        public Texto ctlVeriRecibo;
-        private Texto ctlNumeroDocumento;
-        private Texto ctlLugarNacimientoDescripcion;
-        public Texto ctlNombres;
-        private Texto ctlLugarNacimiento;
-        public Texto ctlApellidoMaterno;
-        private Combox ctlTipoDocumento;
-        public Texto ctlApellidoPaterno;
-        private GroupBox grupoObservacion;
-        private System.Windows.Forms.Label ctlEdad;
-        private GroupBox grupoGarRep;
-        private System.Windows.Forms.Label lblNacionalidad;
-        private MaskedTexto ctlBenFechaNac;
-        private Texto ctlCalMig;
-        private Texto ctlNumeroDocumentoRep;
-        private string m_estado;
-        private System.Windows.Forms.Label lblDescSexo;
-        private MaskedTexto ctlFechaRecibo;
-        private DataGridView grdBeneficiario;
-        private Button cmdEliminar;
-        private Texto ctlDepOrigen;
-        public Texto ctlDepOrigenCod;
-        private Button ctlModificar;
-        private DateTimex ctlFecExp;
-        private Texto ctlDesCalMig;
-        private DataGridViewTextBoxColumn FechaNacimiento;
-        private DataGridViewTextBoxColumn Nacionalidad;
-        private DataGridViewTextBoxColumn Calidad;
-        private DataGridViewTextBoxColumn IdCalidad;
-        private DataGridViewTextBoxColumn IdPaisNacionalidad;
-        private Texto ctlNumRecibo;
-        private DateTime fechaActu;
-        private System.Windows.Forms.Label ctlLugarNacimientoRep;
-        private Texto ctlSexo;
-        private CheckBox chkReq;
-        private System.Windows.Forms.Label lblCant;
-        private DataGridView gridTodos;
-        private List<MovMigra> m_movmigraLista;
-        private DataGridViewCheckBoxColumn SelReqDataGridViewCheckBoxColumn;
-        public Texto ctlTipoTramite;
-        public Texto cmdPasaporte;
-        public Texto cmdCalMigDes;
-        private List<TipoTramite> colTipoTramite;
-        private List<CalidadMigratoria> colCalMig;
-        private System.Windows.Forms.Label lblNumTram;
-        private DataGridView gridEtapasTramite02;
-        public Texto cmdCalMigId;
-        private BindingSource EtapasBindingSource;
-        private DataGridViewTextBoxColumn Observaciones;
 
         private void ctlFechaRecibo_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {

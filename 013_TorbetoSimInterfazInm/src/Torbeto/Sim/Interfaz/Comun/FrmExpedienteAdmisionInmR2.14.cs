@@ -9,71 +9,38 @@ namespace Torbeto.Sim.Interfaz.Comun
 {
 	public partial class FrmExpedienteAdmisionInmR2 : Form
 	{
-		private Expediente m_expediente;
 
-		private string id_ruta_mov1;
 
-		private TramiteSige m_tramiteSige;
 
-		private bool bEsBeneficiarioAECID;
 
-		private Texto ctlObservaciones;
 
-		public Texto ctlMontoRecibo;
 
-		public Texto ctlMoneda;
 
-		private Texto ctlNumeroDocumento;
 
-		public Texto ctlNombres;
 
-		private Texto ctlLugarNacimiento;
 
-		private Combox ctlTipoDocumento;
 
-		public Texto ctlApellidoPaterno;
 
-		private Button cmdNuevo;
 
-		private MaskedTexto ctlBenFechaNac;
 
-		private Label lblNombreTramite;
 
-		private MaskedTexto ctlFechaRecibo;
 
-		private DataGridViewTextBoxColumn IdCalidad;
 
-		private DataGridViewTextBoxColumn IdPaisNacionalidad;
 
-		private Texto ctlNumRecibo;
 
-		private Texto ctlSexo;
 
-		public Texto ctlTipoTramite;
 
-		private ComboBox cmdTipoCalidadSolicVisa;
 
-		private TextBox ctlCodCalmigNueva;
 
-		private RadioButton rbtnBancoNacion;
 
-		private Texto ctlTarjeta;
 
-		private Texto CodVoucherPOS;
 
-		private RadioButton rbtnPOS;
 
-		private CheckBox ctlExonerarDerechoPago;
 
-		private ComboBox cboCCMTramites;
 
-		private DateTime fechaActu;
 
-		private List<Persona> v_listaPersona2;
 
-		private int idEtapaMP;
 
-		private string sCodCitaWeb;
 
 		/// <summary>
 		/// Pre-creation check for the admission case; it returns false after showing its own

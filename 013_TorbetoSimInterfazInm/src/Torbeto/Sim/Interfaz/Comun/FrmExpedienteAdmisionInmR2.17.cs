@@ -14,32 +14,6 @@ namespace Torbeto.Sim.Interfaz.Comun
     public partial class FrmExpedienteAdmisionInmR2 : Form
     {
         #region Declaraciones de variables
-        private bool controlrequisitos;
-        private Torbeto.Sim.Entidad.Persona m_persona;
-        private List<ExpedienteRevisorDetalle> m_DesabiListaDetalleReq;
-        private Torbeto.Sim.Entidad.TramiteInm tramiteInm;
-        private Button CmdGrabar;
-        private DataGridViewTextBoxColumn Calidad;
-        private DataGridViewTextBoxColumn IdCalidad;
-        private Texto ctlNumRecibo;
-        public Texto ctlTipoTramite;
-        private Label lblNumTram;
-        private Button cmdAsociar;
-        private Button cmdIRtram;
-        private DataGridViewTextBoxColumn Estado;
-        private Button btnRequisitos;
-        private ComboBox cmdTipoCalidadSolicVisa;
-        private Label ctlDescTipoCal;
-        private Label ctlCalMigNueva;
-        private TextBox ctlCodCalmigNueva;
-        private Button btnMOdificar;
-        private Button btnImprimir;
-        private CheckBox ckbMercosur;
-        private CheckBox chkRegResid;
-        private CheckBox ctlExonerarDerechoPago;
-        private List<Torbeto.Sim.Entidad.Persona> v_listaPersona2;
-        private List<Torbeto.Sim.Entidad.ExpedienteRevisorDetalle> m_listaDetalleReq;
-        private ExpedienteRevisor ent_ExpedienteRevisor;
         #endregion
 
         #region Eventos

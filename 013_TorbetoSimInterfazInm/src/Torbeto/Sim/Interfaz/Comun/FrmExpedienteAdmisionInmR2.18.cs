@@ -20,24 +20,6 @@ namespace Torbeto.Sim.Interfaz.Comun
     {
         #region Private Members
 
-        private TramiteInm m_tramiteInm3;
-        private System.Windows.Forms.Label lblNombreTramite2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Calidad;
-        private System.Windows.Forms.DataGridViewTextBoxColumn IdCalidad;
-        private Texto ctlNumRecibo;
-        public Texto ctlTipoTramite;
-        private System.Windows.Forms.Label lblNumTram;
-        private System.Windows.Forms.Button btnRequisitos;
-        private System.Windows.Forms.ComboBox cmdTipoCalidadSolicVisa;
-        private System.Windows.Forms.Label ctlDescTipoCal;
-        private System.Windows.Forms.Label ctlCalMigNueva;
-        private System.Windows.Forms.TextBox ctlCodCalmigNueva;
-        private System.Windows.Forms.CheckBox ctlExonerarDerechoPago;
-        private System.Windows.Forms.ComboBox cboCCMTramites;
-        public List<ListRecibos> ListMaestraRecibos;
-        private List<Persona> v_listaPersona2;
-        private List<ExpedienteRevisorDetalle> m_listaDetalleReq;
-        private ExpedienteRevisor ent_ExpedienteRevisor;
         #endregion
 
         private void ctlCodCalmigNueva_KeyDown(object sender, KeyEventArgs e)

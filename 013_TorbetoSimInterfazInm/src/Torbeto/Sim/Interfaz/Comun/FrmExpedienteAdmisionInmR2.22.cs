@@ -24,45 +24,8 @@ namespace Torbeto.Sim.Interfaz.Comun
 {
     public partial class FrmExpedienteAdmisionInmR2 : System.Windows.Forms.Form
     {
-        private Agregado m_agregado;
-        private Persona m_persona;
-        private TramiteInm m_tramiteInm;
-        private List<Ubigeo> m_ubigeoList, m_ubigeoListRepre;
-        private TramiteInm tramiteInm;
 
-        private List<CitaRequisitoRegExt> lstRequisitosRegExt;
-        private RegExtCitaRepresentante objRegExtCitaRepresentante;
-        private int nIdTipoRelacionRegExt;
-        private bool bIdentificaNuevoPTP;
-        private int nIdentificaNuevoPTP, nIdCitaPTP;
 
-        public Texto ctlVeriRecibo;
-        public Texto ctlMontoRecibo;
-        private GroupBox grupoGarRep;
-        private Combox ctlTipoDocumentoRep;
-        private Label lblNacionalidad;
-        private Texto ctlNumeroDocumentoRep;
-        private MaskedTexto ctlFechaRecibo;
-        private System.Windows.Forms.DataGridViewTextBoxColumn FechaNacimiento;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Nacionalidad;
-        private System.Windows.Forms.DataGridViewTextBoxColumn IdCalidad;
-        private System.Windows.Forms.DataGridViewTextBoxColumn IdPaisNacionalidad;
-        public Texto ctlMoneda;
-        private Texto ctlNumRecibo;
-        private System.ComponentModel.IContainer components = null;
-        private Label ctlLugarNacimientoRep;
-        private Label ctlNombreRazSocialGarRep;
-        public Texto ctlTipoTramite;
-        public Texto cmdCalMigDes, cmdCalMigId;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Estado;
-        private RadioButton rbtnBancoNacion;
-        private RadioButton rbtnPOS;
-        private TextBox txtEdad;
-        private CheckBox chkDiscapacitado;
-        private Agregado representante;
-        private List<Persona> v_listaPersona2;
-        private Guid reg_uiPersona;
-        private string sCodCitaWeb;
 
 
 

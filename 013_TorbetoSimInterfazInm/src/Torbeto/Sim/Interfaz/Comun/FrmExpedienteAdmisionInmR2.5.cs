@@ -7,11 +7,6 @@ namespace Torbeto.Sim.Interfaz.Comun
 
   public class FrmExpedienteAdmisionInmR2 : Form
   {
-    private Persona m_persona;
-    private List<CitaRequisitoRegExt> lstRequisitosRegExt;
-    private DataGridViewTextBoxColumn IdCalidad;
-    private List<ExpedienteRevisorDetalle> m_listaDetalleReq;
-    private Guid reg_uiPersona;
 
     /// <summary>
     /// Records the reviewed file for a procedure: one review header, then one detail per

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad.Reporte;
 
-namespace Torbeto.Sim.Interfaz.Wellazo
+namespace Torbeto.Sim.Interfaz.Inm
 {
     public partial class FrmSolicitudesCUE : Form
     {
