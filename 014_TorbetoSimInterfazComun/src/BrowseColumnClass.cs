@@ -28,6 +28,23 @@ namespace Torbeto.Sim.Interfaz.Comun
             m_displayIndex = displayIndex;
         }
 
+        /// <summary>
+        /// The fourth value given as a text alignment instead of a display index: the column goes
+        /// to display position 0 and keeps the alignment.
+        /// </summary>
+        public BrowseColumnClass(string dataPropertyName, string headerText, int width, System.Drawing.StringAlignment alineacion)
+            : this(dataPropertyName, headerText, width, 0)
+        {
+            m_alineacion = alineacion;
+        }
+
+        private System.Drawing.StringAlignment m_alineacion;
+
+        public System.Drawing.StringAlignment Alineacion
+        {
+            get { return m_alineacion; }
+        }
+
         public string DataPropertyName
         {
             get { return m_dataPropertyName; }

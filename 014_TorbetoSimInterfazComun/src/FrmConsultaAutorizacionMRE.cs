@@ -46,7 +46,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             listaDocumento = listaDocumento.FindAll(match.Match);
             MemberComparer<Torbeto.Sim.Entidad.Documento> sorter = new MemberComparer<Torbeto.Sim.Entidad.Documento>();
 
-            sorter.SortClasses.Add(new SortClass("IdDocumento"));
+            sorter.SortClasses.Add(new SortClass("IdDocumento", SortDirection.Ascending));
             listaDocumento.Sort(sorter);
 
             ctlTipoDocumento.DataSource = listaDocumento;

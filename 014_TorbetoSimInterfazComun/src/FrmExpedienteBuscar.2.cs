@@ -9,6 +9,7 @@ namespace Torbeto.Sim.Interfaz.Comun
     using Torbeto.Sim.Comun;
     using System.Security.Cryptography;
     using Torbeto.Sim.Interfaz.Comun.Reportes;
+    using Torbeto.Sim.Interfaz.Comun.ReportesForm;
 
     public partial class FrmExpedienteBuscar : Form
     {

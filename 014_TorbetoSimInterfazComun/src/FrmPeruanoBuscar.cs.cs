@@ -708,7 +708,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                             // passes, nothing opens.
                             foreach (TramitePas t in m_tramitePendientes)
                             {
-                                if (LibSimPas.EvaluarExpedienteAProcesar(t, "No puede modificar el Expediente " + t.NumeroTramite, false))
+                                if (LibSimPas.EvaluarExpedienteAProcesar(t, "No puede modificar el Expediente " + t.NumeroTramite, false, -1))
                                 {
                                     pendientes = true;
                                     break;

@@ -4,6 +4,7 @@ namespace Torbeto.Sim.Interfaz.Comun
     using CrystalDecisions.Shared;
     using Torbeto.Sim.Entidad;
     using Torbeto.Sim.Interfaz.Comun.EntidadesRpt;
+    using TramiteF001 = Torbeto.Sim.Interfaz.Comun.EntidadesRpt.TramiteF001;
     using Torbeto.Sim.Interfaz.Comun.wssige;
     using System;
     using System.Collections.Generic;

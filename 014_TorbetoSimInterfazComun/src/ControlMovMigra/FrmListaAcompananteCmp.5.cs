@@ -2020,7 +2020,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                 }
 
                                 //--
-                                PersonaPeruano oPersonaPeruano = null;
+                                Peruano oPersonaPeruano = null;
                                 oPersonaPeruano = Globales.ServicioRemoto.PeruanoLeer(uIdPersona);
                                 //--
                                 if (smDocDNIEsc != "")

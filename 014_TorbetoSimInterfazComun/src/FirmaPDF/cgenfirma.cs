@@ -71,7 +71,8 @@ namespace Torbeto.Sim.Interfaz.Comun.FirmaPDF
             {
                 pfxfilestream = new FileStream(ruta + "\\cert\\certificado.pfx", FileMode.Open, FileAccess.Read);
                 xx=true;
-                Org.BouncyCastle.Pkcs.Pkcs12Store pfx = new Org.BouncyCastle.Pkcs.Pkcs12Store(pfxfilestream, this.CERT_PASSW.ToCharArray());
+                Org.BouncyCastle.Pkcs.Pkcs12Store pfx = new Org.BouncyCastle.Pkcs.Pkcs12StoreBuilder().Build();
+                pfx.Load(pfxfilestream, this.CERT_PASSW.ToCharArray());
                 pfxfilestream.Close();
                 xx=false;
                 string alias = null;
@@ -129,7 +130,7 @@ namespace Torbeto.Sim.Interfaz.Comun.FirmaPDF
             PdfSignatureAppearance sap = stp.SignatureAppearance;
             // No private key is given here because PdfPKCS7 below produces the signature; this
             // call only supplies the chain for the appearance.
-            sap.SetCrypto(null, chain, null, PdfSignatureAppearance.SELF_SIGNED);
+            sap.SetCrypto(null, chain, null, PdfSignatureAppearance.SelfSigned);
             sap.Reason = "Yo Firme el documento.";
             sap.Layer2Font = new iTextSharp.text.Font(Font.NORMAL, 5);
             sap.Layer4Text = xsistema;
@@ -143,7 +144,7 @@ namespace Torbeto.Sim.Interfaz.Comun.FirmaPDF
             // the first page. The random suffix gives each signature its own field name.
             sap.SetVisibleSignature(new iTextSharp.text.Rectangle(395, rect.Height - 75, 555, rect.Height - 25), 1, "Firma Digital" + rand.Next());
 
-            PdfSignature dic = new PdfSignature(PdfName.ADOBE_PPKLITE, new PdfName("adbe.pkcs7.detached"));
+            PdfSignature dic = new PdfSignature(PdfName.AdobePpklite, new PdfName("adbe.pkcs7.detached"));
             dic.Reason = sap.Reason;
             dic.Location = sap.Location;
             dic.Contact = sap.Contact;
@@ -151,15 +152,15 @@ namespace Torbeto.Sim.Interfaz.Comun.FirmaPDF
             sap.CryptoDictionary = dic;
             int contentEstimated = 15000;
             int Estimatebytes = 15000;
-            Hashtable exc = new Hashtable();
+            System.util.NullValueDictionary<PdfName, int> exc = new System.util.NullValueDictionary<PdfName, int>();
             // Contents is written as a hex string, so each reserved byte takes two characters plus
             // the two angle brackets: 15000 * 2 + 2 = 30002 characters.
-            exc[PdfName.CONTENTS] = (Estimatebytes * 2) + 2;
+            exc[PdfName.Contents] = (Estimatebytes * 2) + 2;
             // Writes the document with a blank Contents placeholder, so RangeStream can give every
             // byte except that placeholder.
             sap.PreClose(exc);
 
-            PdfPKCS7 sgn = new PdfPKCS7(pk, chain, null, "SHA256", false);
+            PdfPkcs7 sgn = new PdfPkcs7(pk, chain, null, "SHA256", false);
             Org.BouncyCastle.Crypto.IDigest messageDigest = Org.BouncyCastle.Security.DigestUtilities.GetDigest("SHA256");
             Stream s = sap.RangeStream;
             byte[] buff = new byte[8192];
@@ -176,12 +177,12 @@ namespace Torbeto.Sim.Interfaz.Comun.FirmaPDF
 
             DateTime cal = m_fechaActual;
             byte[] ocsp = null;
-            iTextSharp.text.pdf.ITSAClient tsaClient=null;
+            iTextSharp.text.pdf.ITsaClient tsaClient=null;
             // The signed attributes include the digest and signing time, and the signature is
             // computed over them rather than over the hash alone.
-            byte[] sh = sgn.GetAuthenticatedAttributeBytes(hash, cal, ocsp);
+            byte[] sh = PdfPkcs7.GetAuthenticatedAttributeBytes(hash, cal, ocsp);
             sgn.Update(sh, 0, sh.Length);
-            byte[] encodedSig = sgn.GetEncodedPKCS7(hash, cal, tsaClient, ocsp);
+            byte[] encodedSig = sgn.GetEncodedPkcs7(hash, cal, tsaClient, ocsp);
             if (contentEstimated + 2 < encodedSig.Length)
                 throw new System.Exception("No hay espacio ampliar el arreglo");
 
@@ -190,7 +191,7 @@ namespace Torbeto.Sim.Interfaz.Comun.FirmaPDF
             byte[] paddedSig = new byte[contentEstimated];
             System.Array.Copy(encodedSig, 0, paddedSig, 0, encodedSig.Length);
             PdfDictionary DICTIONARY = new PdfDictionary();
-            DICTIONARY.Put(PdfName.CONTENTS, new PdfString(paddedSig).SetHexWriting(true));
+            DICTIONARY.Put(PdfName.Contents, new PdfString(paddedSig).SetHexWriting(true));
             sap.Close(DICTIONARY);
             signedTest = test.ToArray();
             return signedTest;

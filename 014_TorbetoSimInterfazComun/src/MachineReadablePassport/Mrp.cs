@@ -15,7 +15,7 @@ namespace Torbeto.Sim.Interfaz.Comun.MachineReadablePassport
 
         public string ErrDescription { get; set; }
 
-        public MrpData Data { get { return m_data; } }
+        public MrpData Data { get { return m_data; } set { m_data = value; } }
 
         /// <summary>
         /// Splits the text into its lines, finds the layout, cuts each field out and checks the

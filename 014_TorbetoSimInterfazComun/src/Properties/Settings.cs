@@ -1,0 +1,23 @@
+namespace Torbeto.Sim.Interfaz.Comun.Properties {
+
+    /// <summary>
+    /// Addresses of the web services the common screens call. The program's .config
+    /// (applicationSettings, section Torbeto.Sim.Interfaz.Comun.Properties.Settings) can point
+    /// them elsewhere; by default they are on this machine.
+    /// </summary>
+    internal sealed class Settings : System.Configuration.ApplicationSettingsBase {
+
+        private static Settings defaultInstance = ((Settings)(System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+
+        public static Settings Default {
+            get { return defaultInstance; }
+        }
+
+        [System.Configuration.ApplicationScopedSettingAttribute()]
+        [System.Configuration.SpecialSettingAttribute(System.Configuration.SpecialSetting.WebServiceUrl)]
+        [System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/axis2/services/wssige/")]
+        public string wssige_Url {
+            get { return ((string)(this["wssige_Url"])); }
+        }
+    }
+}
