@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using prdotnet7;
 
 namespace Torbeto.Sim.Entidad
 {

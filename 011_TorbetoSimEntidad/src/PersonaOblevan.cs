@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Torbeto.Sim.Data;
 
 
 namespace Torbeto.Sim.Entidad

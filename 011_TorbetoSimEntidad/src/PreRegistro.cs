@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using prdotnet7;
 using System.Collections.Generic;
 namespace Torbeto.Sim.Entidad
 {
