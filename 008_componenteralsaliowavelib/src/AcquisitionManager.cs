@@ -472,9 +472,9 @@ namespace componente_ralsalio_wave_lib
             if (isConnected)
                 return;
 
-            connectionString = "203.0.113.10:1883";
+            connectionString = Properties.Settings.Default.ScanServerConnectionString;
             clientId = "CLIENT-0001";
-            scannerIp = "203.0.113.20";
+            scannerIp = Properties.Settings.Default.ScannerIp;
             ValidateConnectionParams(connectionString, clientId, scannerIp);
             contactlessScanner = new ContactlessScanner(connectionString, clientId, scannerIp);
 

@@ -59,11 +59,11 @@ namespace componente_ralsalio_wave_lib.local
                 bool ok = false;
                 if (value != null)
                 {
-                    // ok becomes true if any id from DEDO_PULGAR_DER to DEDO_MEÑIQUE_IZQ is
+                    // ok becomes true if any id from PULGAR_DERECHO to MENIQUE_IZQUIERDO is
                     // missing from the value, meaning at least one finger is still left to
                     // capture. If the set names every finger, or the value is null, it is replaced
                     // by an empty set.
-                    for (int i = (int)IdDedo.DEDO_PULGAR_DER; i <= (int)IdDedo.DEDO_MEÑIQUE_IZQ; ++i)
+                    for (int i = (int)IdDedo.PULGAR_DERECHO; i <= (int)IdDedo.MENIQUE_IZQUIERDO; ++i)
                     {
                         if (!value.Contains(i))
                         {
@@ -303,13 +303,13 @@ namespace componente_ralsalio_wave_lib.local
             {
                 foreach (AcquiredImage acquiredImage in adquiredImages)
                 {
-                    if (acquiredImage.FingerId >= (int)IdDedo.DEDO_INDICE_IZQ && acquiredImage.FingerId <= (int)IdDedo.DEDO_MEÑIQUE_IZQ)
+                    if (acquiredImage.FingerId >= (int)IdDedo.INDICE_IZQUIERDO && acquiredImage.FingerId <= (int)IdDedo.MENIQUE_IZQUIERDO)
                     {
                         // Left-hand images are placed from little finger down to index:
-                        // DEDO_MEÑIQUE_IZQ goes to slot 0, and each step below it moves one slot
+                        // MENIQUE_IZQUIERDO goes to slot 0, and each step below it moves one slot
                         // to the right. Ids outside the range are left out, so slots with nothing
                         // assigned stay null.
-                        images[(int)IdDedo.DEDO_MEÑIQUE_IZQ - acquiredImage.FingerId] =
+                        images[(int)IdDedo.MENIQUE_IZQUIERDO - acquiredImage.FingerId] =
                             ImageHelper.BitmapFromRaw(acquiredImage.Raw, acquiredImage.Size.Width, acquiredImage.Size.Height);
                     }
                 }
@@ -318,12 +318,12 @@ namespace componente_ralsalio_wave_lib.local
             {
                 foreach (AcquiredImage acquiredImage in adquiredImages)
                 {
-                    if (acquiredImage.FingerId >= (int)IdDedo.DEDO_INDICE_DER && acquiredImage.FingerId <= (int)IdDedo.DEDO_MEÑIQUE_DER)
+                    if (acquiredImage.FingerId >= (int)IdDedo.INDICE_DERECHO && acquiredImage.FingerId <= (int)IdDedo.MENIQUE_DERECHO)
                     {
                         // Right-hand images are placed from index up to little finger:
-                        // DEDO_INDICE_DER goes to slot 0. With four consecutive ids this fills
+                        // INDICE_DERECHO goes to slot 0. With four consecutive ids this fills
                         // slots 0 to 3.
-                        images[acquiredImage.FingerId - (int)IdDedo.DEDO_INDICE_DER] =
+                        images[acquiredImage.FingerId - (int)IdDedo.INDICE_DERECHO] =
                             ImageHelper.BitmapFromRaw(acquiredImage.Raw, acquiredImage.Size.Width, acquiredImage.Size.Height);
                     }
                 }

@@ -135,7 +135,7 @@ namespace componente_ralsalio_wave_lib.provider
             // Manually add info about the device
             return new SourceInfo()
             {
-                Type = SourceInfo.DeviceType.CaptureCard,
+                Type = SourceInfo.DeviceType.DECADACTILAR,
                 DeviceName = "RalsalioWave"
             };
         }

@@ -86,7 +86,7 @@ namespace componente_ralsalio_wave_lib.provider
         {
             return new SourceInfo()
             {
-                Type = SourceInfo.DeviceType.Huella,
+                Type = SourceInfo.DeviceType.MONODACTILAR,
                 DeviceName = "RalsalioWave"
             };
         }

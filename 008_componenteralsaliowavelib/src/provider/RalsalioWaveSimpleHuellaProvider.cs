@@ -101,7 +101,7 @@ namespace componente_ralsalio_wave_lib.provider
         public SourceInfo GetSourceInfo()
         {
             SourceInfo si = new SourceInfo();
-            si.Type = SourceInfo.DeviceType.Fingerprint;
+            si.Type = SourceInfo.DeviceType.MONODACTILAR;
             si.DeviceName = "RalsalioWave";
 
             return si;

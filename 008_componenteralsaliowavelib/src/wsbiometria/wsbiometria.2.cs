@@ -310,7 +310,8 @@ namespace componente_ralsalio_wave_lib.wsbiometria
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     public class validacionbiometricaSoapClient : System.ServiceModel.ClientBase<componente_ralsalio_wave_lib.wsbiometria.validacionbiometricaSoap>, componente_ralsalio_wave_lib.wsbiometria.validacionbiometricaSoap
     {
-        public validacionbiometricaSoapClient()
+        public validacionbiometricaSoapClient() : 
+                base(new System.ServiceModel.BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max }, new System.ServiceModel.EndpointAddress(Properties.Settings.Default.ValidacionBiometricaAddress))
         {
         }
 
