@@ -849,5 +849,56 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.ResumeLayout(false);
         }
         #endregion
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Label lbltitulo;
+        private System.Windows.Forms.Button btnRGImprocedente;
+        private System.Windows.Forms.GroupBox groupBox2;
+        private Torbeto.Sim.Interfaz.Comun.Texto txtPar1;
+        private Torbeto.Sim.Interfaz.Comun.Texto txtPar3;
+        private Torbeto.Sim.Interfaz.Comun.Texto txtPar2;
+        private System.Windows.Forms.Button ctlElimInf;
+        private System.Windows.Forms.GroupBox grupoIniciales;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label label9;
+        private Torbeto.Sim.Interfaz.Comun.Texto DirecGen;
+        private System.Windows.Forms.Label label5;
+        private Torbeto.Sim.Interfaz.Comun.Texto SubDirc;
+        private Torbeto.Sim.Interfaz.Comun.Texto Oper;
+        private Torbeto.Sim.Interfaz.Comun.Texto DirInm;
+        private System.Windows.Forms.Label lblMensaje;
+        private System.Windows.Forms.Button cmdImprimir;
+        private System.Windows.Forms.Button cmdSalir;
+        private System.Windows.Forms.Button cmdGrabar;
+        private Torbeto.Sim.Interfaz.Comun.Texto ctlObservaciones;
+        private System.Windows.Forms.Label lblObervacion;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private Torbeto.Sim.Interfaz.Comun.Texto ctlNroDocRef;
+        private System.Windows.Forms.Label label8;
+        private Torbeto.Sim.Interfaz.Comun.MaskedTexto mkdFechaDocRef;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Button cmdBuscarDoc;
+        private Torbeto.Sim.Interfaz.Comun.Texto ctlDocumentoRef;
+        private Torbeto.Sim.Interfaz.Comun.Texto ctlIdDocumentoRef;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label ctlNomDependencia;
+        private System.Windows.Forms.Label ctlIdDependencia;
+        private System.Windows.Forms.GroupBox grbDatosGenerales;
+        private Torbeto.Sim.Interfaz.Comun.MaskedTexto mkdFechaEnvio;
+        private Torbeto.Sim.Interfaz.Comun.MaskedTexto mkdFechaEmision;
+        private Torbeto.Sim.Interfaz.Comun.Texto ctlNroTramite;
+        private Torbeto.Sim.Interfaz.Comun.Texto ctlAsunto;
+        private Torbeto.Sim.Interfaz.Comun.Texto ctlDestinatario;
+        private Torbeto.Sim.Interfaz.Comun.Texto ctlNroOficio;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.Label LblResolucion;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblDesTramite;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.GroupBox grBGrupoArt;
+        private System.Windows.Forms.Label label12;
+        private Torbeto.Sim.Interfaz.Comun.Texto txtGrupoArt;
     }
 }

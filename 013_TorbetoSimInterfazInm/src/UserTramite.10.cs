@@ -4,34 +4,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 //----------------------------------------------------
-using Torbeto.GenericoTypes;
-using Torbeto.GenericoTypes.Extensions;
 using Torbeto.Sim.Comun;
-using Torbeto.Sim.Comun.Consultas;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Controles;
-using Torbeto.Sim.Interfaz.Dnm;
-using Torbeto.Sim.Interfaz.Dnm.ConfirmacionResidencia;
-using Torbeto.Sim.Interfaz.Dnm.Extranjerias;
-using Torbeto.Sim.Interfaz.Dnm.Modulos_Independientes;
-using Torbeto.Sim.Interfaz.Dnm.Modulos_Independientes.ModificacionDeRequisitosCalidadMigratoria;
-using Torbeto.Sim.Interfaz.Dnm.PermisoTemporal;
-using Torbeto.Sim.Interfaz.Dnm.PermisoTemporal.AprobacionRechazo;
-using Torbeto.Sim.Interfaz.Dnm.PermisoTemporal.Entrega;
-using Torbeto.Sim.Interfaz.Dnm.PermisoTemporal.Impresion;
-using Torbeto.Sim.Interfaz.Dnm.Prorroga;
-using Torbeto.Sim.Interfaz.Dnm.Refugio;
-using Torbeto.Sim.Interfaz.Dnm.Residencia;
-using Torbeto.Sim.Interfaz.Extranjerias;
-using Torbeto.Sim.Interfaz.Extranjerias.Parametros.Estados;
-using Torbeto.Sim.Interfaz.PTP_EH.AprobacionRechazo;
-using Torbeto.Sim.Interfaz.PTP_EH.EvaluacionPreliminar;
-using Torbeto.Sim.Interfaz.Reportes;
-using Torbeto.Sim.Interfaz.Reportes.ReportesRefugio;
-using Torbeto.Sim.Interfaz.Reportes.ReportesResidencia;
-using Torbeto.Sim.Interfaz.Reportes.Residencia;
-using Torbeto.Sim.Interfaz.SIGE1;
 #endregion
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -1,8 +1,8 @@
 using System;
+using DateInterval = Microsoft.VisualBasic.DateInterval;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
-using BiometricClient;
 using Torbeto.Sim.Entidad;
 using Newtonsoft.Json.Linq;
 

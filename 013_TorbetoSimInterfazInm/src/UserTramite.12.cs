@@ -5,7 +5,6 @@ using CrystalDecisions.Shared;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using STD = Torbeto.Sim.Interfaz.Comun.Todos;
 using Torbeto.Sim.Interfaz.Comun.wssige;
 using Newtonsoft.Json.Linq;
 

@@ -4,12 +4,9 @@ using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Comun.Reporte;
 using System.Media;
 using System.Net.Mail;
 using Newtonsoft.Json.Linq;
-using Torbeto.Sim.Interfaz.Comun.Seguridad;
-using Torbeto.Sim.Interfaz.Comun.Principal;
 using System.Net.Cache;
 using CrystalDecisions.Shared;
 

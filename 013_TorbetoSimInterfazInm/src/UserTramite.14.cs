@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Negocio.Interfaz;
 using Gma.QrCodeNet.Encoding;
 
 #endregion

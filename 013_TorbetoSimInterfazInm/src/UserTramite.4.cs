@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.SimBio;
 using Torbeto.Sim.Interfaz;
 using Word = Microsoft.Office.Interop.Word;
 using Forms = System.Windows.Forms;

@@ -6,8 +6,6 @@ using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Seguridad;
-using Torbeto.Sim.Interfaz.Mae.Mantenimiento;
-using SIMBio;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -1,11 +1,4 @@
-using Torbeto.Sim.Interfaz.Enum;
-using Torbeto.Sim.Interfaz.Helper;
-using Torbeto.Sim.Interfaz.Inm.Expediente;
-using Torbeto.Sim.Interfaz.Inm.Expediente.Sustraccion;
-using Torbeto.Sim.Interfaz.Inm.Models;
 using Torbeto.Sim.Interfaz.Inm.Properties;
-using Torbeto.Sim.Interfaz.Inm.Tramite.Archivar;
-using Torbeto.Sim.Interfaz.Seg;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -12,7 +12,6 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 using Torbeto.Sim.Interfaz.Inm;
 using Gma.QrCodeNet.Encoding;
-using System.Web.Script.Serialization;
 using Newtonsoft.Json;
 
 namespace Torbeto.Sim.Interfaz.Inm

@@ -19,6 +19,12 @@ namespace Torbeto.Sim.Interfaz.Inm
         private string G_AnalisisEvaluacion = "";
         private string G_sEtapaActual = "";
         private string G_txt_NumSoliCUE = "";
+        private int nIdSolicitudCUE;
+        private int G_nIdIdentSoliCue;
+        private int G_nIdIdentSoliCue_NumPos;
+        private System.Data.DataTable CUEMatch;
+        private System.Data.DataTable SolicitudCUE_Imag_Comp;
+        private System.Data.DataTable SolCUE_TareaValid_BioWsq_Huellas;
 
         public FrmSolicitudCUEHuellas()
         {

@@ -1,5 +1,4 @@
 using System;
-using Entidad;
 
 namespace Torbeto.Sim.Interfaz.Inm.EntidadesRpt
 {

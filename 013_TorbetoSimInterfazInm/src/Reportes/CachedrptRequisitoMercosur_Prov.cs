@@ -1,6 +1,5 @@
 namespace Torbeto.Sim.Interfaz.Inm.Reportes{
     
-    using System.Runtime.Serialization;
     using System;
     using CrystalDecisions.Shared;
     using CrystalDecisions.ReportSource;

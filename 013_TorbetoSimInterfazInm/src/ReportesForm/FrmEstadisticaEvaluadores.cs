@@ -8,11 +8,6 @@ using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
 using System.Collections.Generic;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
-using Torbeto.Sim.Interfaz.Comun.Parametros;
-using Torbeto.Sim.Entidad.Informe;
-using Torbeto.Sim.Entidad.Configuracion;
-using Torbeto.Sim.Entidad.Configuracion.Inm;
-using Torbeto.Sim.Interfaz.Inm.Catalogos;
 
 #endregion
 

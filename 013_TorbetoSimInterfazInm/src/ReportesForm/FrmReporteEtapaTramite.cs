@@ -1,4 +1,5 @@
 using System;
+using DateInterval = Microsoft.VisualBasic.DateInterval;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;

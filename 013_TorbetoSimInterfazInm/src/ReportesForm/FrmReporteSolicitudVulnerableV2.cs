@@ -1,4 +1,5 @@
 using System;
+using DateInterval = Microsoft.VisualBasic.DateInterval;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;

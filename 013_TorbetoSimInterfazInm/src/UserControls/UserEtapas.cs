@@ -11,6 +11,15 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
 {
     public partial class UserEtapas : UserControl
     {
+        public delegate void CargaEtapasRegistrar(object sender, TramiteInm tramiteInm, EtapaTramiteInm etapaActual, int tipoTramite, ref bool Cancelar);
+        public delegate void CargaEtapasAprobar(object sender, TramiteInm tramiteInm, EtapaTramiteInm etapaActual, int tipoTramite, ref bool Cancelar);
+        public delegate void DatosTramiteInm(object sender, TramiteInm tramiteInm);
+        public delegate void ValidarPagosRegistrados(object sender, TramiteInm tramiteInm, ref bool Cancelar);
+        private CargaEtapasRegistrar sf, sh;
+        private CargaEtapasAprobar sg, si;
+        private DatosTramiteInm sj;
+        private ValidarPagosRegistrados sk;
+
         #region Defincion variables globales
 
         private List<Usuario> m_listaUsuario = new List<Usuario>();

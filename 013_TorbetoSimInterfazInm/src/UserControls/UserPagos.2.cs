@@ -7,11 +7,6 @@ using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun.UserControls;
 using CrystalDecisions.CrystalReports.Engine;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
-using Torbeto.Sim.Interfaz.Comun.Entidad;
-using Torbeto.Sim.Interfaz.Inm.Managers;
-using Torbeto.SIMWeb;
-using Torbeto.Sim.Entidad.Enumerados;
-using Torbeto.Sim.Interfaz.Inm.Managers.ProrrogaGenerador;
 
 namespace Torbeto.Sim.Interfaz.Inm.UserControls
 {

@@ -6,8 +6,6 @@ using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
 using System.Data;
-using Torbeto.Sim.Interfaz.Inm.Repositorio.Operacion.Repositorio;
-using Torbeto.Sim.Repositorio.Operacion.Repositorio;
 
 using System.Globalization;
 

@@ -8,14 +8,9 @@ using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm.UserControls;
 using System.Collections.Generic;
 using Torbeto.Sim.Negocio;
-using Torbeto.Sim.Interfaz.Comun.Forms;
-using Torbeto.Sim.LN.Common;
-using Torbeto.Sim.Interfaz.Common;
 using Gma.QrCodeNet.Encoding;
 using Gma.QrCodeNet.Encoding.Windows.Render;
-using Torbeto.Sim.SIMBio.Biblioteca.LN;
 using System.Drawing.Printing;
-using Torbeto.Sim.SIMBio.Biblioteca.Entidad;
 using DV1Generator;
 
 namespace Torbeto.Sim.Interfaz.Inm.UserControls
@@ -491,5 +486,44 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
         }
 
         #endregion
+
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Label ctlFondoTitulo;
+        private System.Windows.Forms.Button cmdGrabarPagos;
+        private System.Windows.Forms.Button cmdFichaPagos;
+        private System.Windows.Forms.Button cmdExonerarPagos;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip;
+        private System.Windows.Forms.ToolStripMenuItem editarMultaToolStripMenuItem;
+        private System.Windows.Forms.Button cmdOrdenCobranza;
+        private System.Windows.Forms.CheckBox chkSeleccionar;
+        private System.Windows.Forms.Button btnOtrosPagos;
+        private System.Windows.Forms.BindingSource PagosBindingSource;
+        private System.Windows.Forms.Button cmdBuscarPagos;
+        private Torbeto.Sim.Interfaz.Comun.UserControls.Grid gridPagos;
+        private System.Windows.Forms.DataGridViewTextBoxColumn TipoPagoDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn idTipoPagoDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn idMonedaDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn AnioReciboDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn MesReciboDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn DiaReciboDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn nroReciboFechaDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn ExoneracionDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewComboBoxColumn comboTipoDeposito;
+        private System.Windows.Forms.DataGridViewTextBoxColumn nroReciboDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CodVerificacion;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CodVoucher;
+        private System.Windows.Forms.DataGridViewTextBoxColumn NumTarjetaPOS;
+        private System.Windows.Forms.DataGridViewComboBoxColumn comboTipoTarjetaPOS;
+        private System.Windows.Forms.DataGridViewTextBoxColumn MonedaDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn importeDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn numeroTramiteDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ValidadoDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn fechaDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn NumeroTramite;
+        private System.Windows.Forms.DataGridViewTextBoxColumn codVerificacionDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn monedaDataGridViewTextBoxColumn1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn descPagoDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn estadoDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn IdPagoTramite;
     }
 }

@@ -2,14 +2,8 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
 {
     using System;
     using System.Windows.Forms;
-    using Torbeto.Sim.Entidad.Inm.Consultas;
-    using Torbeto.Sim.Entidad.Inm.ConsultasSql;
-    using Torbeto.Sim.Entidad.Inm.MySql;
-    using Torbeto.Sim.Entidad.Inm.Sql;
     using Torbeto.Sim.Interfaz.Comun.UserControls;
     using Torbeto.Sim.Interfaz.Comun;
-    using Torbeto.Sim.SIMBio;
-    using Tipos = Torbeto.Sim.Entidad.Tipos;
     using System.Globalization;
 
     public partial class UserPagos : System.Windows.Forms.UserControl

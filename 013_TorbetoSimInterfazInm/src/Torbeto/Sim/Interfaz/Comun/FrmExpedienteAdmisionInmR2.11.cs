@@ -1,7 +1,5 @@
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Interfaz.Cancelar;
-using Torbeto.Sim.Interfaz.Corregir;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,16 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DVObjetoNegocio;
 
 
 using Newtonsoft.Json;
 using Torbeto.Sim.Comun;
-using Torbeto.Sim.Frontera.Datos;
 using System.Linq;
 using System.Timers;
 using Timer = System.Windows.Forms.Timer;
-using static Torbeto.Sim.Comun.Funciones;
+using Torbeto.Sim.Entidad;
 
 
 namespace Torbeto.Sim.Interfaz.Comun

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Inm;
-using AcroPDFLib;
 using System.Web;
 using Microsoft.Office.Interop;
 using System.Drawing.Imaging;

@@ -4,13 +4,10 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Torbeto.Sim.Comun;
-using Torbeto.Sim.ComunInm;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Entidad.Servicio;
 using System.Drawing.Imaging;
 using Gma.QrCodeNet.Encoding;
 using Gma.QrCodeNet.Encoding.Windows.Render;
-using Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Comun;
 #endregion
 

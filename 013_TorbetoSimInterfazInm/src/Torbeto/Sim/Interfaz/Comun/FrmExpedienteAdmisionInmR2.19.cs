@@ -9,11 +9,9 @@ using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Negocio.Comun;
 using System.IO;
-using SIMBio;
 using Seguridad;
 using System.Data.Odbc;
 using DV1Generator;
-using Torbeto.Sim.Interfaz.Nac;
 using System.Security.Cryptography;
 using Gma.QrCodeNet.Encoding;
 

@@ -9,13 +9,8 @@ namespace Torbeto.Sim.Interfaz.Comun {
     using CrystalDecisions.CrystalReports.Engine;
     using CrystalDecisions.Shared;
     using Torbeto.Sim.Entidad;
-    using Torbeto.Sim.Entidad.Ficha;
-    using Torbeto.Sim.Interfaz.Administradores;
     using Torbeto.Sim.Interfaz.Comun;
-    using Torbeto.Sim.Interfaz.Formularios;
-    using Torbeto.Sim.Interfaz.Imprimir;
     using Torbeto.Sim.Interfaz.Inm;
-    using Torbeto.Sim.Interfaz.Inm.CCM;
     using Microsoft.Office.Interop.Word;
 
     public partial class FrmExpedienteAdmisionInmR2 : Form {

@@ -6,21 +6,12 @@ using System.Windows.Forms;
 using System.IO;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim;
-using Torbeto.Sim.Entidad.Inm;
 using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
 using CrystalDecisions.CrystalReports.Engine;
-using Torbeto.Sim.Interfaz.Reportes;
 using Torbeto.Sim.Negocio;
 using System.Net.Mail;
 using Newtonsoft.Json;
-using Torbeto.Sim.Entidad.Inm.Extranjeria;
-using Torbeto.Sim.Entidad.PED;
-using Torbeto.Sim.Entidad.Inm.Nacionalidad;
-using Torbeto.Sim.Entidad.POE;
 using Torbeto.Sim.Entidad.AgenciaVirtual;
-using Torbeto.Sim.Entidad.Enumeradores;
-using Torbeto.Sim.Entidad.Inm.TurnoConsular;
-using Torbeto.Sim.Entidad.Inm.Naturalizacion;
 
 namespace Torbeto.Sim.Interfaz.Comun
 {

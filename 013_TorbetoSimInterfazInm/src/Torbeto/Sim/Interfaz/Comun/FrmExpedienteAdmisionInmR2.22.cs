@@ -7,13 +7,10 @@ using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Entidad.TipoDatos;
 using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
-using Torbeto.Sim.SIMBio;
 using iTextSharp.text.pdf;
 using DV1Generator;
-using Conversor;
 using Gma.QrCodeNet.Encoding;
 using Gma.QrCodeNet.Encoding.Windows.Render;
 

@@ -2,24 +2,14 @@
 
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Interfaz.MetodosExtension;
 using Microsoft.VisualBasic.PowerPacks;
 using System.Drawing;
 using CrystalDecisions.Shared;
-using Torbeto.Sim.Interfaz.Credencial;
-using Torbeto.Sim.Interfaz.Genericos;
-using Torbeto.Sim.Entidad.MetodosExtension;
-using Torbeto.Sim.Logica.Comun;
-using Torbeto.Sim.Interfaz.Reportes;
-using Torbeto.Sim.Utilitarios;
 using DocumentFormat.OpenXml.Office.Word;
 using DocumentFormat.OpenXml.Presentation;
 using Point = System.Drawing.Point;
-using charPlus = Torbeto.Sim.Entidad.charPlus;
-using Torbeto.Sim.Interfaz.MetodosExtensión;
 using Size = System.Drawing.Size;
 
-using Torbeto.Sim.Entidad.Enumeraciones;
 using DocumentFormat.OpenXml;
 using Microsoft.Win32;
 

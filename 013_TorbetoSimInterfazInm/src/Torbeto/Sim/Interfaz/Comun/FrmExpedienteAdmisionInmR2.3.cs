@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun.Reportes;
-using Torbeto.Sim.Reglas;
 
 using CrystalDecisions.Shared;
     #endregion Importaciones

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Torbeto.Sim.Negocio.DA;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Negocio.Comun;
 using Torbeto.Sim.Interfaz.Comun;
@@ -11,8 +10,6 @@ using Microsoft.Office.Interop.Word;
 using Microsoft.VisualBasic;
 using Microsoft.Office.Interop.Excel;
 using CrystalDecisions.Shared;
-using Torbeto.Sim.Interfaz.SimBio;
-using Torbeto.Sim.TorbetoBioMetricaService;
 
 
 namespace Torbeto.Sim.Interfaz.Comun

@@ -5,7 +5,7 @@ namespace Torbeto.Sim.Interfaz.Comun
   using System.Windows.Forms;
   using Torbeto.Sim.Entidad;
 
-  public class FrmExpedienteAdmisionInmR2 : Form
+  public partial class FrmExpedienteAdmisionInmR2 : Form
   {
 
     /// <summary>

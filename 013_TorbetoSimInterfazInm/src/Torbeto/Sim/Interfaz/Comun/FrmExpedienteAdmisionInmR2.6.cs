@@ -9,7 +9,6 @@ using Torbeto.Sim.Negocio.Comun;
 using Tipos = Torbeto.Sim.Comun.Tipos;
 using Word = Microsoft.Office.Interop.Word;
 using Entidades = Torbeto.Sim.Entidad;
-using Torbeto.Sim.Comun.ServicioDifinExtranjeria;
 using NPOI.OpenXmlFormats.Dml.Chart;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;

@@ -5,12 +5,9 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using Blink.w2;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Interfaz.Comun.Rptas;
 using Gma.QrCodeNet.Encoding;
 using DataTable = System.Data.DataTable;
-using Entidad.CartaInvitacionLOM;
 
 namespace Torbeto.Sim.Interfaz.Comun
 {

@@ -2,13 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Interfaz.Operadores;
 using Torbeto.Sim.Comun;
-using Torbeto.Sim.Interfaz.Reportes;
-using Torbeto.Sim.Interfaz.Asistentes;
-using Torbeto.Sim.Interfaz.PassportReader.Device;
-using Torbeto.Sim.Interfaz.PassportReader.Validity;
-using Torbeto.Sim.Interfaz.PassportReader.Model;
 
 namespace Torbeto.Sim.Interfaz.Comun
 {

@@ -3,8 +3,6 @@ namespace Torbeto.Sim.Interfaz.Comun
     using Torbeto.Sim.Comun;
     using Torbeto.Sim.Entidad;
     using Torbeto.Sim.Interfaz;
-    using Torbeto.Sim.Interfaz.Carnet;
-    using Torbeto.Sim.Interfaz.Reportes;
     using Seguridad;
     using System;
     using System.Windows.Forms;

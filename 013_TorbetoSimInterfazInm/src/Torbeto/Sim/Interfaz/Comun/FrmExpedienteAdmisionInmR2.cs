@@ -4,18 +4,11 @@ using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Negocio;
 using Torbeto.Sim.Negocio.Comun;
-using Torbeto.Sim.Negocio.Gobm;
-using Torbeto.Sim.Negocio.Inm;
 using Torbeto.Sim.Seguridad;
-using LibSGM;
-using Torbeto.Sim.Interfaz.Core.Comun;
 using System.Xml.Serialization;
 using Torbeto.Sim.Interfaz.Comun.wssige;
 using System.Net.NetworkInformation;
-using Torbeto.Sim.Tools;
-using Torbeto.Sim.Entidad.Inm;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
-using Torbeto.Sim.Tools.Log;
 
 namespace Torbeto.Sim.Interfaz.Comun
 {

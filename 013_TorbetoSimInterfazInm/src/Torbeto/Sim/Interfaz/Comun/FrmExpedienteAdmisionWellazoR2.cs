@@ -7,9 +7,7 @@ using System.Windows.Forms;
 
 
 using Torbeto.Sim.Entidad;
-using Torbeto.Sim.Entidad.DTO;
 using Torbeto.Sim.Comun;
-using Torbeto.Sim.Interfaz.STD;
 using CrystalDecisions.CrystalReports.Engine;
 
 using Microsoft.Office.Interop.Excel;
@@ -20,7 +18,6 @@ using NPOI.HSSF.UserModel;
 using Gma.QrCodeNet.Encoding;
 using static System.Windows.Forms.DataFormats;
 using Microsoft.VisualBasic.ApplicationServices;
-using static Torbeto.Sim.Interfaz.Comun.FrmListaVueloBHyTrasladoFM;
 
 using Newtonsoft.Json;
 using Microsoft.Office.Interop.Word;

@@ -2,19 +2,11 @@ namespace Torbeto.Sim.Interfaz.Comun {
     using System;
     using System.IO;
     using System.Windows.Forms;
-    using Torbeto.Sim.Controladora.Comun;
-    using Torbeto.Sim.Controladora.Extranjeria;
     using Torbeto.Sim.Entidad;
     using Torbeto.Sim.Entidad.Comun;
-    using Torbeto.Sim.EntidadPacifico;
-    using Torbeto.Sim.Interfaz.Delegado;
-    using Torbeto.Sim.Interfaz.Enums;
-    using Torbeto.Sim.Reporteria;
-    using Torbeto.Sim.ControladoraPacitico;
     using Torbeto.Sim.Interfaz.Inm.UserControls;
     using Interfaz;
     using NPOI.HSSF.UserModel;
-    using Torbeto.Sim.Controladora.Administracion;
 
     public partial class FrmLandingCardBuscar : Form {
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Comun;
-using Torbeto.Sim.LogicaNegocio;
 using Torbeto.Sim.Interfaz.Comun.XPExplorerBar;
 
 

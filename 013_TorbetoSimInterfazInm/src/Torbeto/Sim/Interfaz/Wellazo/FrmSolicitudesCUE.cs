@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Torbeto.Sim.Entidad;
 using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Entidad.Reporte;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -1,0 +1,95 @@
+using System;
+
+namespace Torbeto.Sim.Interfaz.Inm.EntidadesRpt
+{
+    public class VerificacionAntecedentesInmRpt
+    {
+        public bool bActivo_VA { get; set; }
+        public DateTime dFechahoraAud_VA { get; set; }
+        public string dFechaNacimiento_VA { get; set; }
+        public int nIdEstadoVerificacion_VA { get; set; }
+        public int nIdVerificacionAntecedentes_VA { get; set; }
+        public string sDniUsuario_VA { get; set; }
+        public string sEstadoVerificacion_VA { get; set; }
+        public string sIdDocIdentidad_VA { get; set; }
+        public string sIdPaisNacionalidad_VA { get; set; }
+        public string sIpAuditoria_VA { get; set; }
+        public string sMacAuditoria_VA { get; set; }
+        public string sNombrePc_VA { get; set; }
+        public string sModoConsulta_VA { get; set; }
+        public string sNombres_VA { get; set; }
+        public string sNombreUsuario_VA { get; set; }
+        public string sNumDocIdentidad_VA { get; set; }
+        public string sNumeroTramite_VA { get; set; }
+        public string sObservaciones_VA { get; set; }
+        public string sPrimerApellido_VA { get; set; }
+        public string sSegundoApellido_VA { get; set; }
+        public string bError_JU { get; set; }
+        public DateTime dFechaHoraRegistra_JU { get; set; }
+        public int nIdAuditoriaJudiciales_JU { get; set; }
+        public int nIdEstadoVerificacion_JU { get; set; }
+        public int nIdVerificacionAntecedentes_JU { get; set; }
+        public string sApemat_JU { get; set; }
+        public string sApepat_JU { get; set; }
+        public string sEstadoVerificacion_JU { get; set; }
+        public string sMensajeError_JU { get; set; }
+        public string sMensajeResponse_JU { get; set; }
+        public string sNombres_JU { get; set; }
+        public string bError_PN { get; set; }
+        public DateTime dFechaHoraRegistra_PN { get; set; }
+        public int nIdAuditoriaPenales_PN { get; set; }
+        public int nIdEstadoVerificacion_PN { get; set; }
+        public string sApellidoMaterno_PN { get; set; }
+        public string sApellidoPaterno_PN { get; set; }
+        public string sAudDireccionMac_PN { get; set; }
+        public string sAudIp_PN { get; set; }
+        public string sAudNombrePc_PN { get; set; }
+        public string sAudnombreUsuario_PN { get; set; }
+        public string sCodigoRespuesta_PN { get; set; }
+        public string sDni_PN { get; set; }
+        public string sEstadoVerificacion_PN { get; set; }
+        public string sMensajeError_PN { get; set; }
+        public string sMensajeRespuesta_PN { get; set; }
+        public string sMotivoConsulta_PN { get; set; }
+        public string sNombre1_PN { get; set; }
+        public string sNombre2_PN { get; set; }
+        public string sNombre3_PN { get; set; }
+        public string sProcesoEntidadConsultante_PN { get; set; }
+        public string sRucEntidadConsultante_PN { get; set; }
+        public string bError_PO { get; set; }
+        public string dFechaHoraAud_PO { get; set; }
+        public DateTime dFechaHoraRegistra_PO { get; set; }
+        public int nIdAuditoriaPoliciales_PO { get; set; }
+        public int nIdEstadoVerificacion_PO { get; set; }
+        public int nIdVerificacionAntecedentes_PO { get; set; }
+        public string sClienteIp_PO { get; set; }
+        public string sClienteMac_PO { get; set; }
+        public string sCodigoRespuesta_PO { get; set; }
+        public string sEstadoVerificacion_PO { get; set; }
+        public string sIdDocIdentidad_PO { get; set; }
+        public string sMaterno_PO { get; set; }
+        public string sMensajeError_PO { get; set; }
+        public string sMensajeRespuesta_PO { get; set; }
+        public string sNombre_PO { get; set; }
+        public string sNumDocIdentidad_PO { get; set; }
+        public string sPaterno_PO { get; set; }
+        public DateTime dFechaHoraRegistra_DET_POL { get; set; }
+        public string sApellidoMaterno_DET_POL { get; set; }
+        public string sApellidoPaterno_DET_POL { get; set; }
+        public string sCodigoMensaje_DET_POL { get; set; }
+        public string sCodigoPersona_DET_POL { get; set; }
+        public string sContextura_DET_POL { get; set; }
+        public string sDescripcionMensaje_DET_POL { get; set; }
+        public string sDobleIdentidad_DET_POL { get; set; }
+        public string sFechaNacimiento_DET_POL { get; set; }
+        public string sLugarNacimiento_DET_POL { get; set; }
+        public string sNombreCompleto_DET_POL { get; set; }
+        public string sNombreMadre_DET_POL { get; set; }
+        public string sNombrePadre_DET_POL { get; set; }
+        public string sNombres_DET_POL { get; set; }
+        public string sNroDocumento_DET_POL { get; set; }
+        public string sSexo_DET_POL { get; set; }
+        public string sTipoDocumento_DET_POL { get; set; }
+        public string sTalla_DET_POL { get; set; }
+    }
+}
