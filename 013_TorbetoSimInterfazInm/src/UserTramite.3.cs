@@ -71,7 +71,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
             String Tiptramite = tiptramite(m_tramiteInm.IdTipoTramite);
-            DocOficialRgImprAban SumillaRgimprobar = Globales.ServicioRemoto.DocOficialRGImprAbanLeer(m_tramiteInm.NumeroTramite, 2);
+            DocOficialRGImprAban SumillaRgimprobar = Globales.ServicioRemoto.DocOficialRGImprAbanLeer(m_tramiteInm.NumeroTramite, 2);
             String calAnt = "";
             String calNueva = "";
 

@@ -30,6 +30,24 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
         /// </summary>
         private bool MuestraMensaje = true;
         private int m_tipoTramite = 118; //Tipo Tramite Específico
+        private TramiteInm tramiteInm;
+        private int tipoTramite;
+        private TipoTramiteIMN tipoTramiteInm;
+        private EtapaTramiteInm etapaActual;
+        private List<EtapaTramiteInm> m_listaEtapaTramite = new List<EtapaTramiteInm>();
+        private Agregado m_Agregado;
+        private Agregado m_Garante;
+        private Agregado representante;
+        private Agregado garante;
+        private EtapaTramiteInm m_TempRepresentante;
+        private EtapaTramiteInm m_TempGarante;
+        private bool CambiarRepresente;
+        private bool CambiarGarante;
+        private bool backEtapasRep, backEtapasQuitarRep, backEtapasGar, backEtapasQuitarGar;
+        private int etapaRep, etapaGar;
+        private int m_IdCalidad;
+        private int m_TipoCalida;
+        private PagoTasaAnual PagoTasaAnual;
         #endregion
         #region Definición de Propiedades
         /// <summary>
