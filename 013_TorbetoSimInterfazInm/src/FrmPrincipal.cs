@@ -1,14 +1,9 @@
-using Torbeto.Sim.Interfaz.Inm.DireccionGeneral;
-using Torbeto.Sim.Interfaz.Inm.DireccionGeneral.Extranjeria;
-using Torbeto.Sim.Interfaz.Inm.Estadisticas;
-using Torbeto.Sim.Interfaz.Inm.Personal;
-using Torbeto.Sim.Interfaz.Inm.Personas;
-using Torbeto.Sim.Interfaz.Inm.Procesos;
-using Torbeto.Sim.Interfaz.Inm.Procesos.Extranjeria;
+using System;
+using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
-using Torbeto.Sim.Interfaz.Inm.Utilidades;
-using Torbeto.Sim.Interfaz.Inm.Utilidades.Seguridad;
-using Torbeto.Sim.Interfaz.Inm.Visas;
+using Torbeto.Sim.Interfaz.Inm.ReportesForm;
+using Torbeto.Sim.Negocio.Comun;
 using System.Resources;
 using System.Windows.Forms;
 

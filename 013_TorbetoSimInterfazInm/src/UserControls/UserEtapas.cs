@@ -563,5 +563,345 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                 }
             }
         }
+            #region ETAPAS
+
+        /// <summary>
+        /// Returns the current stage of the procedure: the first stage in state "I", otherwise the
+        /// last listed one. An empty list returns the stage held before.
+        /// </summary>
+        public EtapaTramiteInm EtapaActual(TramiteInm m_tramiteInm)
+        {
+            try
+            {
+                m_listaEtapaTramite = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(m_tramiteInm.NumeroTramite);
+                if (m_listaEtapaTramite.Count > 0)
+                {
+                    etapaActual = m_listaEtapaTramite.Find(x => x.Estado == "I") ?? m_listaEtapaTramite[m_listaEtapaTramite.Count - 1];
+                }
+                return etapaActual;
+            }
+            catch (Exception ex)
+            {
+                SimException.LanzarError(ex);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Loads the stages of the procedure into the grid and shows the current one. An open stage
+        /// enables approving; a finished one enables registering the next.
+        /// </summary>
+        public void CargarEtapas(TramiteInm m_tramiteInm)
+        {
+            try
+            {
+                tramiteInm = m_tramiteInm;
+                if (tramiteInm == null) return;
+                EtapaActual(tramiteInm);
+                EtapasBindingSource.DataSource = m_listaEtapaTramite;
+                gridEtapasTramite.DataSource = EtapasBindingSource;
+                MostrarEtapa(etapaActual);
+                if (etapaActual != null)
+                {
+                    cmdRegistrarEtapa.Enabled = etapaActual.Estado != "I";
+                    cmdAprobarEtapa.Enabled = etapaActual.Estado == "I";
+                }
+            }
+            catch (Exception ex)
+            {
+                SimException.LanzarError(ex);
+            }
+        }
+
+        /// <summary>
+        /// Opens the next stage of the procedure type after the current one. The host's
+        /// EtapasRegistrar handlers and the payment check may cancel it; EtapasRegistro follows.
+        /// </summary>
+        public void RegistrarEtapas(TramiteInm _tramiteInm, EtapaTramiteInm _etapaActual, int tipoTramite)
+        {
+            try
+            {
+                tramiteInm = _tramiteInm;
+                etapaActual = _etapaActual;
+                if (tramiteInm == null)
+                {
+                    MessageBox.Show("No existe ningún Trámite seleccionado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                if (etapaActual == null) return;
+                if (etapaActual.Estado == "I")
+                {
+                    MessageBox.Show("La etapa Actual aún esta por finalizar, click en Aprobar y luego Registrar la etapa siguiente", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                EtapaTipoTramite siguiente = Globales.ServicioRemoto.EtapaTipoTramiteLeerSiguiente(tipoTramite, etapaActual.IdEtapa);
+                if (siguiente == null)
+                {
+                    MessageBox.Show("El trámite no tiene una etapa siguiente", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                bool cancelar = false;
+                OnEtapasRegistrar(tramiteInm, etapaActual, tipoTramite, ref cancelar);
+                if (cancelar) return;
+                OnValidarPagos(tramiteInm, ref cancelar);
+                if (cancelar) return;
+                if (MuestraMensaje && MessageBox.Show("¿ Desea Registrar la Etapa  " + siguiente.DescEtapa + " ?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                    return;
+
+                EtapaTramiteInm nueva = new EtapaTramiteInm(tramiteInm.NumeroTramite, siguiente.IdEtapa, Globales.DependenciaConfigurada, null, "I", etapaActual.IdGarante, etapaActual.IdRepresentante, null, etapaActual.IdEtapa, "", true);
+                Globales.ServicioRemoto.EtapaTramiteInmRegistrar(nueva);
+                CargarEtapas(tramiteInm);
+                OnEtapasRegistro(tramiteInm, etapaActual, tipoTramite, ref cancelar);
+            }
+            catch (Exception ex)
+            {
+                SimException.LanzarError(ex);
+            }
+        }
+
+        /// <summary>
+        /// Finishes the current stage after the host's EtapasAprobar handlers allow it;
+        /// EtapasAprobo follows. When the procedure is no longer pending afterwards, its data is
+        /// passed on through TramiteInmDatos.
+        /// </summary>
+        public void AprobarEtapas(TramiteInm _tramiteInm, EtapaTramiteInm _etapaActual, int tipoTramite)
+        {
+            try
+            {
+                tramiteInm = _tramiteInm;
+                etapaActual = _etapaActual;
+                if (tramiteInm == null)
+                {
+                    MessageBox.Show("No existe ningún Trámite seleccionado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                if (etapaActual == null) return;
+                if (etapaActual.Estado != "I")
+                {
+                    MessageBox.Show("La etapa " + etapaActual.NombreEtapa + " ya se encuentra finalizada", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                bool cancelar = false;
+                OnEtapasAprobar(tramiteInm, etapaActual, tipoTramite, ref cancelar);
+                if (cancelar) return;
+                if (MuestraMensaje && MessageBox.Show("¿ Desea finalizar la Etapa  " + etapaActual.NombreEtapa + " ?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                    return;
+
+                Globales.ServicioRemoto.EtapaTramiteInmFinalizar(etapaActual);
+                CargarEtapas(tramiteInm);
+                OnEtapasAprobo(tramiteInm, etapaActual, tipoTramite, ref cancelar);
+
+                TramiteInm leido = Globales.ServicioRemoto.TramiteInmLeer(tramiteInm.NumeroTramite, false);
+                if (leido != null && leido.EstadoActual != "P")
+                {
+                    tramiteInm = leido;
+                    OnTramiteInm(leido);
+                }
+            }
+            catch (Exception ex)
+            {
+                SimException.LanzarError(ex);
+            }
+        }
+
+        /// <summary>
+        /// true: the stages can only be looked at (grid and record cards); false: the stage actions
+        /// are enabled again.
+        /// </summary>
+        public void ControlEtapaModoLectura(bool lectura)
+        {
+            cmdRegistrarEtapa.Enabled = !lectura;
+            cmdAprobarEtapa.Enabled = !lectura;
+            cmdGrabarEtapa.Enabled = !lectura;
+            cmdAsociarRepEtapa.Enabled = !lectura;
+            cmdQuitaRepEtapa.Enabled = !lectura;
+            cmdAsociarGarEtapa.Enabled = !lectura;
+            cmdQuitaGarEtapa.Enabled = !lectura;
+            cmdRegistrarRepGar.Enabled = !lectura;
+            ctlObservacionEtapa.ReadOnly = lectura;
+            if (!lectura && etapaActual != null)
+            {
+                cmdRegistrarEtapa.Enabled = etapaActual.Estado != "I";
+                cmdAprobarEtapa.Enabled = etapaActual.Estado == "I";
+            }
+        }
+
+        public void RetroEMostrar(bool mostrar)
+        {
+            cmdRetroE.Visible = mostrar;
+        }
+
+        public void LimpiarControlEtapas()
+        {
+            EtapasBindingSource.DataSource = new List<EtapaTramiteInm>();
+            MostrarEtapa(null);
+        }
+
+        public void InicializarVariablesEtapas()
+        {
+            tramiteInm = null;
+            etapaActual = null;
+            m_listaEtapaTramite = new List<EtapaTramiteInm>();
+            m_Agregado = null;
+            m_Garante = null;
+            representante = null;
+            garante = null;
+            m_TempRepresentante = null;
+            m_TempGarante = null;
+            CambiarRepresente = false;
+            CambiarGarante = false;
+            backEtapasRep = backEtapasQuitarRep = backEtapasGar = backEtapasQuitarGar = false;
+            etapaRep = etapaGar = 0;
+            PagoTasaAnual = null;
+        }
+
+        public void ObtenerPagoTA(PagoTasaAnual PagoTA)
+        {
+            PagoTasaAnual = PagoTA;
+        }
+
+        /// <summary>
+        /// Shows one stage in the detail fields; null clears them.
+        /// </summary>
+        private void MostrarEtapa(EtapaTramiteInm etapa)
+        {
+            ctlNroEtapa.Text = etapa == null ? "" : etapa.IdEtapa.ToString();
+            ctlNomEtapa.Text = etapa == null ? "" : etapa.NombreEtapa;
+            ctlEstadoEtapa.Text = etapa == null ? "" : (etapa.Estado == "I" ? "INICIADO" : "FINALIZADO");
+            ctlFecIniEtapa.Text = etapa == null ? "" : etapa.FechaHoraInicio.ToString("dd/MM/yyyy");
+            ctlFecFinEtapa.Text = etapa == null || etapa.FechaHoraFin == null ? "" : etapa.FechaHoraFin.Value.ToString("dd/MM/yyyy");
+            ctlNomOperador.Text = etapa == null ? "" : etapa.NombreUsrInicia;
+            ctlNomOperadorFin.Text = etapa == null ? "" : etapa.NombreUsrFinaliza;
+            ctlObservacionEtapa.Text = etapa == null ? "" : etapa.Observaciones;
+            MostrarAgregado(etapa == null ? null : etapa.IdRepresentante, grpRepresentante, ctlDocumentoRepEtapa, ctlNombreRepEtapa, ctlNacRepEtapa);
+            MostrarAgregado(etapa == null ? null : etapa.IdGarante, grpGarante, ctlDocumentoGarEtapa, ctlNombreGarEtapa, ctlNacGarEtapa);
+        }
+
+        private void MostrarAgregado(Guid? id, GroupBox grupo, TextBox documento, TextBox nombre, TextBox nacionalidad)
+        {
+            Agregado agregado = id.HasValue ? Globales.ServicioRemoto.AgregadoLeer(id.Value) : null;
+            grupo.Tag = agregado == null ? (object)null : agregado.IdAgregado;
+            nombre.Tag = grupo.Tag;
+            documento.Text = agregado == null ? "" : agregado.IdDocumento + " - " + agregado.NumeroDoc;
+            nombre.Text = agregado == null ? "" : agregado.NombreRazon;
+            nacionalidad.Text = agregado == null || agregado.IdNacionalidad == null || !Globales.PaisMaestro.ContainsKey(agregado.IdNacionalidad) ? "" :
+                Globales.PaisMaestro[agregado.IdNacionalidad].IdPais + " - " + Globales.PaisMaestro[agregado.IdNacionalidad].Nacionalidad;
+        }
+
+        private void gridEtapasTramite_RowEnter(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex >= gridEtapasTramite.Rows.Count) return;
+            EtapaTramiteInm etapa = gridEtapasTramite.Rows[e.RowIndex].DataBoundItem as EtapaTramiteInm;
+            if (etapa != null) MostrarEtapa(etapa);
+        }
+
+        private void cmdRegistrarEtapa_Click(object sender, EventArgs e)
+        {
+            if (tramiteInm == null)
+            {
+                MessageBox.Show("No existe ningún Trámite seleccionado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            RegistrarEtapas(tramiteInm, EtapaActual(tramiteInm), tipoTramite);
+        }
+
+        private void cmdAprobarEtapa_Click(object sender, EventArgs e)
+        {
+            if (tramiteInm == null)
+            {
+                MessageBox.Show("No existe ningún Trámite seleccionado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            AprobarEtapas(tramiteInm, EtapaActual(tramiteInm), tipoTramite);
+        }
+
+        /// <summary>
+        /// Saves the pending representative/guarantor change (or removal) and the observations of
+        /// the stage; when the change was made on an earlier stage row, that row is selected again.
+        /// </summary>
+        private void cmdGrabarEtapa_Click(object sender, EventArgs e)
+        {
+            if (tramiteInm == null)
+            {
+                MessageBox.Show("No existe ningún Trámite seleccionado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            try
+            {
+                EtapaActual(tramiteInm);
+                if (m_TempRepresentante != null)
+                {
+                    Globales.ServicioRemoto.EtapaTramiteInmModificar(m_TempRepresentante, etapaActual);
+                    if (CambiarRepresente) m_Agregado = representante;
+                }
+                if (m_TempGarante != null)
+                {
+                    if (m_TempRepresentante != null) m_TempGarante.IdRepresentante = m_TempRepresentante.IdRepresentante;
+                    Globales.ServicioRemoto.EtapaTramiteInmModificar(m_TempGarante, etapaActual);
+                    if (CambiarGarante) m_Garante = garante;
+                }
+                if (m_TempRepresentante == null && m_TempGarante == null && etapaActual != null)
+                {
+                    EtapaTramiteInm obs = new EtapaTramiteInm();
+                    obs.IdEtapaTramite = etapaActual.IdEtapaTramite;
+                    obs.IdGarante = etapaActual.IdGarante;
+                    obs.IdRepresentante = etapaActual.IdRepresentante;
+                    obs.Observaciones = ctlObservacionEtapa.Text;
+                    Globales.ServicioRemoto.EtapaTramiteInmModificar(obs, etapaActual);
+                }
+                int seleccion = backEtapasRep ? etapaRep : (backEtapasGar ? etapaGar : 0);
+                m_TempRepresentante = null;
+                m_TempGarante = null;
+                CambiarRepresente = CambiarGarante = false;
+                backEtapasRep = backEtapasQuitarRep = backEtapasGar = backEtapasQuitarGar = false;
+                CargarEtapas(tramiteInm);
+                foreach (DataGridViewRow row in gridEtapasTramite.Rows)
+                {
+                    EtapaTramiteInm etapa = row.DataBoundItem as EtapaTramiteInm;
+                    if (seleccion != 0 && etapa != null && etapa.IdEtapa == seleccion)
+                        gridEtapasTramite.CurrentCell = row.Cells[0];
+                }
+                MessageBox.Show("Los datos de la etapa se grabaron correctamente", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                SimException.LanzarError(ex);
+            }
+        }
+
+        /// <summary>
+        /// Rolls back the current stage: an open stage registered by this operator is deleted, a
+        /// finished stage closed by this operator is opened again.
+        /// </summary>
+        private void cmdRetroE_Click(object sender, EventArgs e)
+        {
+            if (tramiteInm == null) return;
+            if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "RETROCEDER_ETAPA_INM", true, true)) return;
+            TramiteInm tram = Globales.ServicioRemoto.TramiteInmLeer(tramiteInm.NumeroTramite, false);
+            if (tram == null) return;
+            EtapaTramiteInm etapa = EtapaActual(tram);
+            if (etapa == null) return;
+            if (tram.EstadoActual != "P")
+            {
+                MessageBox.Show("El trámite no se encuentra pendiente. No se puede retroceder la etapa.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            int idUsuario = etapa.Estado == "I" ? etapa.IdUsrInicia : Convert.ToInt32(etapa.IdUsrFinaliza);
+            if (idUsuario != Globales.UsuarioActual.IdOperador)
+            {
+                MessageBox.Show("La etapa fue registrada por " + Globales.ServicioRemoto.SeguridadLeerUsuario(idUsuario).Nombre +
+                    ".\nUsted no puede retroceder la etapa actual.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (MessageBox.Show("¿ Desea retroceder la Etapa  " + etapa.NombreEtapa + " ?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            if (etapa.Estado == "I")
+                Globales.ServicioRemoto.EliminarEtapaTramiteInm(new List<EtapaTramiteInm> { etapa });
+            else
+                Globales.ServicioRemoto.ActivarEtapaTramiteInm(tram.NumeroTramite, etapa.IdEtapa);
+            CargarEtapas(tram);
+        }
+
+        #endregion
     }
 }
