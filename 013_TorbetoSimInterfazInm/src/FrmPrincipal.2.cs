@@ -5,13 +5,8 @@ using System.IO;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Entidad.Comun;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Comun.Configuracion;
-using Torbeto.Sim.Interfaz.Comun.CuentaUsuario;
 using Torbeto.Sim.Interfaz.Inm.ReportesForm;
-using Torbeto.Sim.Reglas.Inmigracion;
 using Torbeto.Sim.Negocio.Comun;
-using Torbeto.Sim.Interfaz.Inm.Tramites;
-using Torbeto.Sim.Interfaz.Inm.AlertasMigratorias;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -319,6 +319,15 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         #endregion
 
+        #region Constructor
+
+        public FrmPrincipal()
+        {
+            InitializeComponent();
+        }
+
+        #endregion
+
         #region Métodos
 
         /// <summary>
@@ -343,6 +352,530 @@ namespace Torbeto.Sim.Interfaz.Inm
             // strips, status strip), so it runs after the container has been handled.
             base.Dispose(disposing);
         }
+
+        #endregion
+
+        #region Eventos
+
+        /// <summary>
+        /// The status bar shows the session: user, office, application server, database and
+        /// workstation, each in its own label.
+        /// </summary>
+        private void FrmPrincipal_Load(object sender, EventArgs e)
+        {
+            string baseDatos;
+            usuarioToolStripStatusLabel.Text = Globales.UsuarioActual.Login + " - " + Globales.UsuarioActual.Nombre;
+            dependenciaToolStripStatusLabel.Text = Globales.EstacionActual.NombreDependencia;
+            appSrvToolStripStatusLabel.Text = Globales.Servidor + ":" + Globales.Puerto.ToString();
+            dbToolStripStatusLabel.Text = Globales.ParametroMaestro != null && Globales.ParametroMaestro.TryGetValue("BASE_DATOS", out baseDatos) ? baseDatos : "";
+            pcToolStripStatusLabel.Text = Globales.EstacionActual.Nombre;
+        }
+
+        private void FrmPrincipal_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing &&
+                MessageBox.Show("¿Desea salir del Sistema?", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            {
+                e.Cancel = true;
+            }
+        }
+
+        private void FrmPrincipal_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            try
+            {
+                Globales.ServicioRemoto.SeguridadCerrarSesion(Globales.UsuarioActual.IdSesion);
+            }
+            catch (Exception)
+            {
+                // The server closes a session left open at the user's next login.
+            }
+            Application.Exit();
+        }
+
+        /// <summary>
+        /// The permission an entry needs is the procedure code in its Tag.
+        /// </summary>
+        private bool Permitido(object sender)
+        {
+            return Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, (string)((ToolStripItem)sender).Tag, true, true);
+        }
+
+        /// <summary>
+        /// Asks for a case through the case search; null when the user cancels.
+        /// </summary>
+        private string BuscarNumeroTramite()
+        {
+            FrmTramiteBuscar frmBusq = new FrmTramiteBuscar();
+            frmBusq.ShowDialog();
+            if (frmBusq.DialogResult != DialogResult.OK)
+                return null;
+            return ((Tramite)frmBusq.ResultadoTramite).NumeroTramite;
+        }
+
+        private void MostrarMdi(Type tipo)
+        {
+            Form frm = MultiDoc.MdiChildInstance(tipo, this);
+            frm.WindowState = FormWindowState.Normal;
+            frm.Show();
+        }
+
+        #region Aplicación
+
+        private void bloqueartoolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Globales.AccesoUsuario.Bloquear();
+        }
+
+        private void cambiarClavetoolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Globales.AccesoUsuario.CambiarClave();
+        }
+
+        private void admTramitesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // "I": procedure types of Inmigración.
+            FrmAdmTramiteMant frm = new FrmAdmTramiteMant("I");
+            frm.ShowDialog();
+        }
+
+        private void salirToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        #endregion
+
+        #region Gestión
+
+        private void nuevaPersonatoolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FrmExtranjero frm = new FrmExtranjero(new Persona(), EstadosForm.Agregar);
+            frm.ShowDialog();
+        }
+
+        private void nuevoGarRepToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FrmRegAgregado frm = new FrmRegAgregado();
+            frm.ShowDialog();
+        }
+
+        private void nuevaEntidadToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FrmEntidadMant frm = new FrmEntidadMant();
+            frm.ShowDialog();
+        }
+
+        private void nuevoConsuladoToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FrmEntidadMant frm = new FrmEntidadMant() { Text = "Nuevo Consulado" };
+            frm.ShowDialog();
+        }
+
+        private void recepciónExpedientesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            var obj = (FrmExpedienteAdmisionInmR2)MultiDoc.MdiChildInstance(typeof(FrmExpedienteAdmisionInmR2), this);
+            obj.WindowState = FormWindowState.Normal;
+            obj.Show();
+        }
+
+        private void toolRecepcionExped2_Click(object sender, EventArgs e)
+        {
+            recepciónExpedientesToolStripMenuItem_Click(sender, e);
+        }
+
+        private void eliminarExpedienteToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            var obj = (FrmExpedienteEliminar)MultiDoc.MdiChildInstance(typeof(FrmExpedienteEliminar), this);
+            obj.Show();
+        }
+
+        #endregion
+
+        #region Procesos
+
+        private void solicitudDeVisaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Permitido(sender))
+                MostrarMdi(typeof(FrmVisaSolicitud));
+        }
+
+        private void cambioConsuladoVisaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // The screen works on one case, so the case is chosen first.
+            if (!Permitido(sender))
+                return;
+            string numTramite = BuscarNumeroTramite();
+            if (numTramite != null)
+            {
+                var obj = new FrmCambioConsuladoVisa(numTramite) { MdiParent = this, StartPosition = FormStartPosition.CenterScreen };
+                obj.Show();
+            }
+        }
+
+        private void certificadoDeVisaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Permitido(sender))
+                MostrarMdi(typeof(FrmCertificadoVisa));
+        }
+
+        private void cambioDeCalidadMigratoriaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Permitido(sender))
+                MostrarMdi(typeof(FrmCambioCalidadMigratoria));
+        }
+
+        private void cambioDeClaseDeVisaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Permitido(sender))
+                MostrarMdi(typeof(FrmCambioClaseVisa));
+        }
+
+        private void prorrogaDeResidenciaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // Also the toolbar's Prórroga de Residencia button, whose Tag is empty: the menu
+            // item's permission applies to both.
+            if (Permitido(prorrogaDeResidenciaToolStripMenuItem))
+                MostrarMdi(typeof(FrmProrrogaResidencia));
+        }
+
+        private void prrorogaDePermanenciaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Permitido(sender))
+                MostrarMdi(typeof(FrmPermanenciaProrroga));
+        }
+
+        private void inscripcionRCEToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Permitido(sender))
+                MostrarMdi(typeof(FrmIRCE));
+        }
+
+        private void duplicadoCEToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Permitido(sender))
+                MostrarMdi(typeof(FrmDuplicadoCE));
+        }
+
+        private void modificacionDatosRCEToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Permitido(sender))
+                MostrarMdi(typeof(FrmTramModDatosRCE));
+        }
+
+        private void exoneracionTAEToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Permitido(sender))
+                MostrarMdi(typeof(FrmExoneracionTAE));
+        }
+
+        private void pagoTAEToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Permitido(sender))
+                MostrarMdi(typeof(FrmPagoTAE));
+        }
+
+        private void ImpresionCEToolStripButton_Click(object sender, EventArgs e)
+        {
+            var obj = (FrmImpresionCE)MultiDoc.MdiChildInstance(typeof(FrmImpresionCE), this);
+            obj.Show();
+        }
+
+        private void tomaDeImágenesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FrmBiometria frm = new FrmBiometria();
+            frm.ShowDialog();
+        }
+
+        private void BiometriatoolStripButton_Click(object sender, EventArgs e)
+        {
+            tomaDeImágenesToolStripMenuItem_Click(sender, e);
+        }
+
+        private void permisoParaFirmarContratosToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Permitido(sender))
+                MostrarMdi(typeof(FrmPermisoFirmarContratos));
+        }
+
+        private void permisoParaTrabajarToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Permitido(sender))
+                MostrarMdi(typeof(FrmPermisoTrabajo));
+        }
+
+        private void permisoDeViajeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Permitido(sender))
+                MostrarMdi(typeof(FrmPermisoViaje));
+        }
+
+        private void autorizaciónDeSalidaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Permitido(sender))
+                MostrarMdi(typeof(FrmAutorizacionSalida));
+        }
+
+        private void trasladoDeSellosToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Permitido(sender))
+                MostrarMdi(typeof(FrmTrasladoSellos));
+        }
+
+        private void copiaCertificadaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Permitido(sender))
+                MostrarMdi(typeof(FrmCopiaCertificadaCE));
+        }
+
+        private void registroRAToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Permitido(sender))
+                MostrarMdi(typeof(FrmRecursoAdministrativo));
+        }
+
+        private void rDToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MostrarMdi(typeof(FrmListaResolucionDirectoral));
+        }
+
+        private void notificacionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MostrarMdi(typeof(FrmCedulaNotificacion));
+        }
+
+        private void cancelacionDePermanenciaToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            if (Permitido(sender))
+                MostrarMdi(typeof(FrmPermanenciaCancelacion));
+        }
+
+        private void cancelacionDeResidenciaToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            if (Permitido(sender))
+                MostrarMdi(typeof(FrmResidenciaCancelacion));
+        }
+
+        private void canPermToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Permitido(sender))
+                MostrarMdi(typeof(FrmCancelacionOficio));
+        }
+
+        private void salidaPorEscesoDePermanenciaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Permitido(sender))
+                MostrarMdi(typeof(FrmSalidaExcesoPermanencia));
+        }
+
+        #endregion
+
+        #region Utilidades
+
+        private void utilidadesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void secretariaDINMToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MostrarMdi(typeof(FrmListaSecretaria));
+        }
+
+        private void expedienteBuscartoolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MostrarMdi(typeof(FrmExpedienteBuscar));
+        }
+
+        private void buscarTramiteToolStripButton_Click(object sender, EventArgs e)
+        {
+            expedienteBuscartoolStripMenuItem_Click(sender, e);
+        }
+
+        private void buscarPersonaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // The person chosen is shown in the foreigner's screen.
+            FrmExtranjeroBuscar frm = new FrmExtranjeroBuscar(EstadosForm.Explorar);
+            if (frm.ShowDialog() == DialogResult.OK && frm.Resultado != null)
+            {
+                FrmExtranjero frmExt = new FrmExtranjero(frm.Resultado, EstadosForm.Explorar);
+                frmExt.ShowDialog();
+            }
+        }
+
+        private void buscarPerToolStripButton_Click(object sender, EventArgs e)
+        {
+            buscarPersonaToolStripMenuItem_Click(sender, e);
+        }
+
+        private void buscarGarRepToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // "I": the permission codes of Inmigración in the search's New and Edit menus.
+            FrmAgregadoBuscar frm = new FrmAgregadoBuscar("I");
+            frm.ShowDialog();
+        }
+
+        private void buscarEntidadToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FrmEntidadBuscar frm = new FrmEntidadBuscar();
+            frm.ShowDialog();
+        }
+
+        private void buscarPersonaToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            MostrarMdi(typeof(FrmPersonaHistoricoBuscar));
+        }
+
+        private void consultarPagosTAEArchivoToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MostrarMdi(typeof(FrmConsultaPagosTAEHistorico));
+        }
+
+        private void hojaRutatoolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string numTramite = BuscarNumeroTramite();
+            if (numTramite != null)
+            {
+                FrmHojaRuta frm = new FrmHojaRuta(Globales.ServicioRemoto.TramiteInmLeer(numTramite, true));
+                frm.ShowDialog();
+            }
+        }
+
+        private void pasarAtoolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MostrarMdi(typeof(FrmTramitePasar));
+        }
+
+        private void PasarTramToolStripButton_Click(object sender, EventArgs e)
+        {
+            pasarAtoolStripMenuItem_Click(sender, e);
+        }
+
+        private void recibirDetoolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MostrarMdi(typeof(FrmTramiteRecibir));
+        }
+
+        private void RecibirTramToolStripButton_Click(object sender, EventArgs e)
+        {
+            recibirDetoolStripMenuItem_Click(sender, e);
+        }
+
+        private void retrocederEtapaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MostrarMdi(typeof(FrmAdmEtapa));
+        }
+
+        private void eliminarExpedienteToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            eliminarExpedienteToolStripMenuItem1_Click(sender, e);
+        }
+
+        private void configurarTipoCambioToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FrmTipoCambio frm = new FrmTipoCambio();
+            frm.ShowDialog();
+        }
+
+        private void tramitePendienteToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MostrarMdi(typeof(FrmTramitesPendientes));
+        }
+
+        private void plantillaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MostrarMdi(typeof(FrmPlantillaDocumento));
+        }
+
+        private void restriccionesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MostrarMdi(typeof(FrmRestriccionExtranjero));
+        }
+
+        private void observacionDeExpedientesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FrmObservacionAllInm frm = new FrmObservacionAllInm();
+            frm.ShowDialog();
+        }
+
+        private void registroDeControlCEToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MostrarMdi(typeof(FrmRegistroControlCE));
+        }
+
+        private void toolStripButton2_Click(object sender, EventArgs e)
+        {
+            MostrarMdi(typeof(FrmAsignarUsuariosRevisores));
+        }
+
+        private void tsbModuloRevisor_Click(object sender, EventArgs e)
+        {
+            MostrarMdi(typeof(FrmRevisorTramite));
+        }
+
+        #endregion
+
+        #region Reportes
+
+        private void estadisticaAtencionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MostrarMdi(typeof(FrmEstadisticaAtencion));
+        }
+
+        private void estadisticaTramitesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MostrarMdi(typeof(FrmReporteTramitesInm));
+        }
+
+        #endregion
+
+        #region Ver y Ventana
+
+        private void barraDeHerramientasToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            comunesToolStrip.Visible = barraDeHerramientasToolStripMenuItem.Checked;
+        }
+
+        private void barraDeEstadoToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            statusStrip.Visible = barraDeEstadoToolStripMenuItem.Checked;
+        }
+
+        private void cascadaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            LayoutMdi(MdiLayout.Cascade);
+        }
+
+        private void mosaicoHorizontalToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            LayoutMdi(MdiLayout.TileHorizontal);
+        }
+
+        private void mosaicoVerticalToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            LayoutMdi(MdiLayout.TileVertical);
+        }
+
+        private void ordenarIconosToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            LayoutMdi(MdiLayout.ArrangeIcons);
+        }
+
+        private void cerrarTodasToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            foreach (Form childForm in MdiChildren)
+            {
+                childForm.Close();
+            }
+        }
+
+        private void acercaDeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show("SIM - Módulo de Inmigración\r\nMódulo: " + Globales.IdModulo + "\r\nVersión: " + Globales.VersionModulo,
+                            "Acerca de...", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        #endregion
 
         #endregion
     }

@@ -12,5 +12,8 @@ namespace Torbeto.Sim.Interfaz.Inm.EntidadesRpt
         public decimal Importe { get; set; }
         public string Moneda { get; set; }
         public string Exonerado { get; set; }
+        public string CodVoucher { get; set; }
+        public string NumTarjetaPOS { get; set; }
+        public string TipoDeposito { get; set; }
     }
 }

@@ -8,6 +8,132 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
 
     public partial class UserPagos : System.Windows.Forms.UserControl
     {
+        #region Variables y propiedades
+
+        private Torbeto.Sim.Entidad.TramiteInm tramiteInm;
+        private Torbeto.Sim.Entidad.TramiteInm ImprimirTramiteInm;
+        private Torbeto.Sim.Comun.TipoTramiteIMN tipoTramiteInm;
+        private int tipoTramite;
+        private string tipoCalidad;
+        private bool multa;
+        private int diasMulta;
+        private Form formulario;
+        private System.Collections.Generic.List<Torbeto.Sim.Entidad.Pagos> m_listaPagos = new System.Collections.Generic.List<Torbeto.Sim.Entidad.Pagos>();
+        private Torbeto.Sim.Entidad.ExpedienteRevisor m_expediente;
+        private Torbeto.Sim.Entidad.PagoTramite m_pagoTramite;
+        private Torbeto.Sim.Entidad.ExoPagTramVulner m_exoderpagtram5;
+        private int numeroFilaSelected;
+        // Same change date of the fee templates as FrmExpedienteAdmisionInmR2.
+        private DateTime FechaCambNT = Convert.ToDateTime("09/07/2021");
+
+        public event CargaPagos PagosCargado;
+
+        protected virtual void OnPagosCargado(Torbeto.Sim.Entidad.TramiteInm tramiteInm, int tipoTramite, string tipoCalidad, bool multa, int diasMulta)
+        {
+            if (PagosCargado != null) PagosCargado(this, tramiteInm, tipoTramite, tipoCalidad, multa, diasMulta);
+        }
+
+        [System.ComponentModel.Browsable(false)]
+        public Torbeto.Sim.Entidad.TramiteInm TramiteInm
+        {
+            get { return tramiteInm; }
+            set { tramiteInm = value; }
+        }
+
+        public int TipoTramite
+        {
+            get { return tipoTramite; }
+            set { tipoTramite = value; }
+        }
+
+        public Torbeto.Sim.Comun.TipoTramiteIMN tipoTramiteINM
+        {
+            get { return tipoTramiteInm; }
+            set { tipoTramiteInm = value; }
+        }
+
+        public string TipoCalidad
+        {
+            get { return tipoCalidad; }
+            set { tipoCalidad = value; }
+        }
+
+        public bool Multa
+        {
+            get { return multa; }
+            set { multa = value; }
+        }
+
+        public int DiasMulta
+        {
+            get { return diasMulta; }
+            set { diasMulta = value; }
+        }
+
+        /// <summary>
+        /// Form that owns the payment summary preview.
+        /// </summary>
+        [System.ComponentModel.Browsable(false)]
+        public Form NombreFormulario
+        {
+            get { return formulario; }
+            set { formulario = value; }
+        }
+
+        public bool HabilitarGrabar { get { return cmdGrabarPagos.Enabled; } set { cmdGrabarPagos.Enabled = value; } }
+        public bool MostrarGrabar { get { return cmdGrabarPagos.Visible; } set { cmdGrabarPagos.Visible = value; } }
+        public bool HabilitarExonerar { get { return cmdExonerarPagos.Enabled; } set { cmdExonerarPagos.Enabled = value; } }
+        public bool MostrarExonerar { get { return cmdExonerarPagos.Visible; } set { cmdExonerarPagos.Visible = value; } }
+        public bool HabilitarOrdenCobranza { get { return cmdOrdenCobranza.Enabled; } set { cmdOrdenCobranza.Enabled = value; } }
+        public bool MostrarOrdenCobranza { get { return cmdOrdenCobranza.Visible; } set { cmdOrdenCobranza.Visible = value; } }
+        public bool HabilitarBuscarPagosAsociados { get { return cmdBuscarPagos.Enabled; } set { cmdBuscarPagos.Enabled = value; } }
+        public bool MostrarBuscarPagosAsociados { get { return cmdBuscarPagos.Visible; } set { cmdBuscarPagos.Visible = value; } }
+        public bool SoloLecturaGrilla { get { return gridPagos.ReadOnly; } set { gridPagos.ReadOnly = value; } }
+        public bool MenuEditarMulta { get { return editarMultaToolStripMenuItem.Enabled; } set { editarMultaToolStripMenuItem.Enabled = value; } }
+
+        /// <summary>
+        /// Fills the unbound cells of new rows: the fee description, the receipt date split into
+        /// year, month and day, and the validated flag (0).
+        /// </summary>
+        private void gridPagos_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
+        {
+            for (int i = e.RowIndex; i < e.RowIndex + e.RowCount && i < gridPagos.Rows.Count; i++)
+            {
+                DataGridViewRow row = gridPagos.Rows[i];
+                Torbeto.Sim.Entidad.Pagos pago = row.DataBoundItem as Torbeto.Sim.Entidad.Pagos;
+                if (row.Cells["ValidadoDataGridViewTextBoxColumn"].Value == null)
+                    row.Cells["ValidadoDataGridViewTextBoxColumn"].Value = 0;
+                if (pago == null) continue;
+                row.Cells["TipoPagoDataGridViewTextBoxColumn"].Value = pago.DescPago;
+                if (pago.Fecha != DateTime.MinValue)
+                {
+                    row.Cells["AnioReciboDataGridViewTextBoxColumn"].Value = pago.Fecha.ToString("yyyy");
+                    row.Cells["MesReciboDataGridViewTextBoxColumn"].Value = pago.Fecha.ToString("MM");
+                    row.Cells["DiaReciboDataGridViewTextBoxColumn"].Value = pago.Fecha.ToString("dd");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Lets the operator type the amount of the fine (fee M003) on the selected row.
+        /// </summary>
+        private void editarMultaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (gridPagos.CurrentRow == null) return;
+            Torbeto.Sim.Entidad.Pagos pago = gridPagos.CurrentRow.DataBoundItem as Torbeto.Sim.Entidad.Pagos;
+            if (pago == null || pago.IdTipoPago != "M003")
+            {
+                MessageBox.Show("Seleccione el pago de la multa", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            DataGridViewCell celda = gridPagos.CurrentRow.Cells["importeDataGridViewTextBoxColumn"];
+            celda.ReadOnly = false;
+            gridPagos.CurrentCell = celda;
+            gridPagos.BeginEdit(true);
+        }
+
+        #endregion
+
         /// <summary>
         /// Validates one receipt cell as the user leaves it. Year, month and day cells are checked
         /// against the server date, and then the whole date is rebuilt and checked again for every
