@@ -11,6 +11,7 @@ using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Comun.UserControls;
 using Torbeto.Sim.Negocio.Comun;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
+using rtpFichaPagos = Torbeto.Sim.Interfaz.Comun.Reportes.rtpFichaPagos;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

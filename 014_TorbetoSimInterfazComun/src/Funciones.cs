@@ -331,7 +331,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             return edad;
         }
 
-        public static Boolean VerificaPermisoUsuario(int idUsuario, string idProcedimiento, Boolean showMsg, Boolean consultarDb)
+        public static Boolean VerificaPermisoUsuario(int idUsuario, string idProcedimiento, Boolean showMsg = true, Boolean consultarDb = false)
         {
             Boolean muestraDatos = false;
 
