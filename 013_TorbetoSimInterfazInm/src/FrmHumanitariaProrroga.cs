@@ -11,6 +11,7 @@ namespace Torbeto.Sim.Interfaz.Inm
     using Torbeto.Sim.Negocio;
     using Torbeto.Sim.Interfaz.Comun;
     using Torbeto.Sim.Interfaz.Inm.Reportes;
+    using rtpFichaPagos = Torbeto.Sim.Interfaz.Comun.Reportes.rtpFichaPagos;
     using Torbeto.Sim.Comun;
 
     /// <summary>
