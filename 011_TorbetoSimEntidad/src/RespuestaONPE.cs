@@ -8,6 +8,7 @@ namespace Torbeto.Sim.Entidad
     {
         NoAdeuda = 1,
         TieneDeuda = 2,
-        Error = 4
+        Error = 4,
+        Consultando = 8
     }
 }

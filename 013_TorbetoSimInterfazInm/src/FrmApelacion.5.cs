@@ -13,7 +13,6 @@ using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
 using CrystalDecisions.CrystalReports.Engine;
 using SIM = Torbeto.Sim.Entidad;
 using CrystalDecisions.Shared;
-using edit = Torbeto.Sim.Entidad.Administracion;
 using CrystalDecisions.ReportSource;
 using Gma.QrCodeNet.Encoding;
 using Gma.QrCodeNet.Encoding.Windows.Render;

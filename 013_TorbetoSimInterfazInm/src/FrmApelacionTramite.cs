@@ -1268,7 +1268,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The match is a "contains" test on the procedure number, and the box upper-cases
                 // input, so a partial number shows every appeal containing it.
                 buscarApelDIN.FindClasses.Add(new FindClass("sNumeroTramite", txtTramBusDIN.Text,
-                                            TipoComparacion.Contiene));
+                                            TipoComparacion.CadenaContiene));
                 // The filter always runs over the full list from the last LISTAR, not over the
                 // previous result, so deleting characters widens the match again.
                 m_ApelTramListaDIN2 = m_ApelTramListaDIN.FindAll(new Predicate<ApelacionTramite>(buscarApelDIN.Match));
@@ -1351,7 +1351,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 MemberMatch<ApelacionTramite> buscarApelDG = new MemberMatch<ApelacionTramite>();
                 buscarApelDG.FindClasses.Add(new FindClass("sNumeroTramite", txtTramBusDG.Text,
-                                            TipoComparacion.Contiene));
+                                            TipoComparacion.CadenaContiene));
                 m_ApelTramListaDG3 = m_ApelTramListaDG.FindAll(new Predicate<ApelacionTramite>(buscarApelDG.Match));
 
                 dgvListadoDG.DataSource = m_ApelTramListaDG3;

@@ -588,14 +588,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (chkSoloDependencia.Checked)
                 {
                     MemberMatch<ExpedienteRevisor> SelExpDependenciaActual = new MemberMatch<ExpedienteRevisor>();
-                    SelExpDependenciaActual.FindClasses.Add(new FindClass("idDependencia", Globales.DependenciaConfigurada.Trim(), TipoComparacion.IgualA));
+                    SelExpDependenciaActual.FindClasses.Add(new FindClass("idDependencia", Globales.DependenciaConfigurada.Trim(), TipoComparacion.Igual));
                     m_ExpedientesRevBusqueda = list_expedienteRevisor.FindAll(SelExpDependenciaActual.Match);
                 }
 
                 if (!chkSoloDependencia.Checked)
                 {
                     MemberMatch<ExpedienteRevisor> SelExpDependencia = new MemberMatch<ExpedienteRevisor>();
-                    SelExpDependencia.FindClasses.Add(new FindClass("idDependencia", Globales.DependenciaConfigurada.Trim(), TipoComparacion.IgualA));
+                    SelExpDependencia.FindClasses.Add(new FindClass("idDependencia", Globales.DependenciaConfigurada.Trim(), TipoComparacion.Igual));
 
                     // This first filter is replaced by the one below after the permitted
                     // dependencies are added to the same matcher.
@@ -604,16 +604,16 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
                     {
                         // Each permission adds another idDependencia that the filter accepts.
-                        SelExpDependencia.FindClasses.Add(new FindClass("idDependencia", "90", TipoComparacion.IgualA));
+                        SelExpDependencia.FindClasses.Add(new FindClass("idDependencia", "90", TipoComparacion.Igual));
                     }
 
                     if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
                     {
-                        SelExpDependencia.FindClasses.Add(new FindClass("idDependencia", "101", TipoComparacion.IgualA));
+                        SelExpDependencia.FindClasses.Add(new FindClass("idDependencia", "101", TipoComparacion.Igual));
                     }
                     if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
                     {
-                        SelExpDependencia.FindClasses.Add(new FindClass("idDependencia", "102", TipoComparacion.IgualA));
+                        SelExpDependencia.FindClasses.Add(new FindClass("idDependencia", "102", TipoComparacion.Igual));
                     }
 
                     m_ExpedientesRevBusqueda = list_expedienteRevisor.FindAll(SelExpDependencia.Match);

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using ETrans = Torbeto.Sim.Entidad.Transaccion;
 using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 
@@ -121,7 +120,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void rbtnactivos_CheckedChanged(object sender, EventArgs e)
         {
             MemberMatch<UsuarioRevisor> comparer = new MemberMatch<UsuarioRevisor>();
-            comparer.FindClasses.Add(new FindClass("bestado", true, TipoComparacion.Equals));
+            comparer.FindClasses.Add(new FindClass("bestado", true, TipoComparacion.Igual));
             m_revisorAll = list_revisor.FindAll(comparer.Match);
             dgwrevisor.DataSource = m_revisorAll;
             lblnumreg.Text = m_revisorAll.Count.ToString();
@@ -139,7 +138,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void rbtnInactivo_CheckedChanged(object sender, EventArgs e)
         {
             MemberMatch<UsuarioRevisor> comparer = new MemberMatch<UsuarioRevisor>();
-            comparer.FindClasses.Add(new FindClass("bestado", false, TipoComparacion.Equals));
+            comparer.FindClasses.Add(new FindClass("bestado", false, TipoComparacion.Igual));
             m_revisorAll = list_revisor.FindAll(comparer.Match);
             dgwrevisor.DataSource = m_revisorAll;
             lblnumreg.Text = m_revisorAll.Count.ToString();
@@ -644,7 +643,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 MemberMatch<TipoTramite> compara = new MemberMatch<TipoTramite>();
                 // Codes are padded with spaces to three characters before comparing, so a short
                 // code typed by hand still matches a padded Sigla.
-                compara.FindClasses.Add(new FindClass("Sigla", ctlTipoTramite.Text.PadRight(3, ' '), TipoComparacion.Equals));
+                compara.FindClasses.Add(new FindClass("Sigla", ctlTipoTramite.Text.PadRight(3, ' '), TipoComparacion.Igual));
                 TipoTramite Inm_TipoTramite = colTipoTramite.Find(compara.Match);
                 if (Inm_TipoTramite != null)
                 {

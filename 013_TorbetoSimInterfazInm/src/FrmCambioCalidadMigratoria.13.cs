@@ -419,7 +419,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (m_persona != null)
             {
-                FrmExtranjero frm = new FrmExtranjero(m_persona, EstadosForm.Update, tramiteInmPruebita);
+                FrmExtranjero frm = new FrmExtranjero(m_persona, EstadosForm.Modificar, tramiteInmPruebita);
                 AuditoriaConsultaData.registrarAuditoriaConsulta(m_persona.IdPersona, "", Text.Trim(), "PE", "");
                 frm.ShowDialog();
             }

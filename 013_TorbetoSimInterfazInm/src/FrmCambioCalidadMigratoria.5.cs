@@ -388,7 +388,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         MemberMatch<CalidadMigratoria> matchTemporal = new MemberMatch<CalidadMigratoria>();
                         matchTemporal.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
                         matchTemporal.FindClasses.Add(new FindClass("Tipo", "T", TipoComparacion.Igual));
-                        matchTemporal.UnionType = TipoUnion.AND;
+                        matchTemporal.UnionType = TipoUnion.All;
                         listaFiltrada = listaFiltrada.FindAll(matchTemporal.Match);
                         break;
 
@@ -396,7 +396,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         MemberMatch<CalidadMigratoria> matchResidente = new MemberMatch<CalidadMigratoria>();
                         matchResidente.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
                         matchResidente.FindClasses.Add(new FindClass("Tipo", "R", TipoComparacion.Igual));
-                        matchResidente.UnionType = TipoUnion.AND;
+                        matchResidente.UnionType = TipoUnion.All;
                         listaFiltrada = listaFiltrada.FindAll(matchResidente.Match);
                         break;
 
@@ -404,7 +404,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         MemberMatch<CalidadMigratoria> matchInmigrante = new MemberMatch<CalidadMigratoria>();
                         matchInmigrante.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
                         matchInmigrante.FindClasses.Add(new FindClass("Tipo", "I", TipoComparacion.Igual));
-                        matchInmigrante.UnionType = TipoUnion.AND;
+                        matchInmigrante.UnionType = TipoUnion.All;
                         listaFiltrada = listaFiltrada.FindAll(matchInmigrante.Match);
                         break;
                 }

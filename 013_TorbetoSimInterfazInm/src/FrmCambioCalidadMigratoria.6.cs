@@ -469,7 +469,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (m_persona != null)
             {
-                FrmExtranjero veranex = new FrmExtranjero(m_persona, Torbeto.Sim.Negocio.Comun.EstadosForm.Edicion);
+                FrmExtranjero veranex = new FrmExtranjero(m_persona, Torbeto.Sim.Negocio.Comun.EstadosForm.Modificar);
                 AuditoriaConsultaData.registrarAuditoriaConsulta(m_persona.IdPersona, "", this.Text.Trim(), "PE", "");
                 veranex.ShowDialog();
                 ActualizarTramite();

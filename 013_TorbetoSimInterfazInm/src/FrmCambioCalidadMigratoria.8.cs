@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
+using DateInterval = Microsoft.VisualBasic.DateInterval;
 #endregion
 
 namespace Torbeto.Sim.Interfaz.Inm

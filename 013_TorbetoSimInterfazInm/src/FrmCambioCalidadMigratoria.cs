@@ -21,7 +21,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         int nNumeroArchivoINPE = 1;
 
         List<Notificacion> colNotificacion = new List<Notificacion>();
-        int m_tipoTramite = (int)TipoTramiteIMN.DINM; 
+        int m_tipoTramite = (int)TipoTramiteIMN.CAM_CALMIG; 
         DateTime m_fechaActual = Globales.ServicioRemoto.FechaActual();
         List<DocumentoAdjunto> col_DocAdjunto = new List<DocumentoAdjunto>();
         string numB1 = "";
@@ -50,7 +50,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (userTramite1.TramiteInm.IdDependencia != "100")
             {
             string sNotificacion = "";
-            sNotificacion=Globales.ServicioRemoto.ConsultarEnvioNotificacion3((int)TipoTramiteIMN.DINM, userTramite1.TramiteInm.NumeroTramite);
+            sNotificacion=Globales.ServicioRemoto.ConsultarEnvioNotificacion3((int)TipoTramiteIMN.CAM_CALMIG, userTramite1.TramiteInm.NumeroTramite);
             groupBox1.Visible = true;
 
             if (string.IsNullOrEmpty(sNotificacion))//No hubo envío. Activar Observados para envio, Subsanados Inactivo
@@ -214,7 +214,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 tabPage1.Controls.Remove(userTramite1);
 
-                userTramite1 = new UserTramite(numB1, TipoTramiteIMN.DINM);
+                userTramite1 = new UserTramite(numB1, TipoTramiteIMN.CAM_CALMIG);
 
                 userTramite1.EtapasAprobar += new UserTramite.CargaEtapasAprobar(userTramite1_EtapasAprobar);
                 userTramite1.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(userTramite1_EtapasRegistrar);

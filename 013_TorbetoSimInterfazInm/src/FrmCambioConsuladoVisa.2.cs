@@ -42,7 +42,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 tabPage1.Controls.Remove(userTramite1);
                 // The control is rebuilt for this number, so its handlers have to be wired again
                 // here; without them a loaded trámite would never reach this form.
-                userTramite1 = new UserTramite(numB1, TipoTramiteIMN.Visa);
+                userTramite1 = new UserTramite(numB1, TipoTramiteIMN.CAMCONVISA);
                 userTramite1.EtapasAprobar += userTramite1_EtapasAprobar;
                 userTramite1.EtapasRegistrar += userTramite1_EtapasRegistrar;
                 userTramite1.LimpiarControles += userTramite1_LimpiarControles;
@@ -257,7 +257,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (m_persona != null)
             {
                 // The beneficiary record opens read-only; it is edited from its own screen.
-                var frmBeneficiario = new FrmExtranjero(m_persona, EstadosForm.SoloLectura);
+                var frmBeneficiario = new FrmExtranjero(m_persona, EstadosForm.Explorar);
                 frmBeneficiario.ShowDialog();
             }
         }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Comun;
+using DateInterval = Microsoft.VisualBasic.DateInterval;
 
 
 namespace Torbeto.Sim.Interfaz.Inm
@@ -130,7 +131,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 MemberMatch<Dependencia> matcherActivo = new MemberMatch<Dependencia>();
                 matcherActivo.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
                 matcherActivo.FindClasses.Add(new FindClass("IdTipoDependencia", 6, TipoComparacion.Igual));
-                matcherActivo.UnionType = TipoUnion.UAnd;
+                matcherActivo.UnionType = TipoUnion.All;
                 colConsulado = colConsulado.FindAll(new Predicate<Dependencia>(matcherActivo.Match));
 
                 MemberComparer<Dependencia> comparerNombre = new MemberComparer<Dependencia>();

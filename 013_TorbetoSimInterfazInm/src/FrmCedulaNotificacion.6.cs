@@ -6,6 +6,7 @@ using System.Web;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Entidad.Sine.Entity;
+using Notificacion = Torbeto.Sim.Entidad.Sine.Entity.Notificacion;
 using Torbeto.Sim.Entidad.Sine.Service;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
@@ -1671,7 +1672,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 				}
 
-				else if (m_tramiteInm.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.PERMISO_TRABAJO))  // Permiso de Trabajo
+				else if (m_tramiteInm.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.PER_TRAB))  // Permiso de Trabajo
 				{
 					// Permiso de Trabajo - Inicio
 					if (!Comun.Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "IMPRIME_PERTRAB", true, true))

@@ -421,9 +421,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             colDocumento = new List<Documento>(Globales.DocumentoMaestro.Values);
 
             MemberMatch<Documento> oMemberDocInm = new MemberMatch<Documento>();
-            oMemberDocInm.FindClasses.Add(new FindClass("IdDocumento", "FIC", TipoComparacion.DIFERENTE));
-            oMemberDocInm.FindClasses.Add(new FindClass("IdDocumento", "CE ", TipoComparacion.DIFERENTE));
-            oMemberDocInm.FindClasses.Add(new FindClass("IdDocumento", "TAM", TipoComparacion.DIFERENTE));
+            oMemberDocInm.FindClasses.Add(new FindClass("IdDocumento", "FIC", TipoComparacion.Diferente));
+            oMemberDocInm.FindClasses.Add(new FindClass("IdDocumento", "CE ", TipoComparacion.Diferente));
+            oMemberDocInm.FindClasses.Add(new FindClass("IdDocumento", "TAM", TipoComparacion.Diferente));
             colDocumento = colDocumento.FindAll(oMemberDocInm.Match);
         }
 
@@ -454,7 +454,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (m_Persona != null)
             {
-                FrmExtranjero frmVisualizador = new FrmExtranjero(m_Persona, EstadosForm.LECTURA);
+                FrmExtranjero frmVisualizador = new FrmExtranjero(m_Persona, EstadosForm.Explorar);
                 frmVisualizador.ShowDialog();
             }
 

@@ -16,6 +16,7 @@ using iTextSharp.text.pdf;
 using System.Data.SqlTypes;
 using System.Web;
 using Torbeto.Sim.Entidad.Sine.Entity;
+using Notificacion = Torbeto.Sim.Entidad.Sine.Entity.Notificacion;
 using Torbeto.Sim.Entidad.Sine.Service;
 
 namespace Torbeto.Sim.Interfaz.Inm
@@ -1321,7 +1322,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     
                 }
-                else if (((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.AUTORIZACION_DE_PRORROGA_SI_T))
+                else if (((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.PER_TRAB))
                 {
                     if (!Funciones.VerificaPermisoUsuario(((Torbeto.Sim.Entidad.Operador)Globales.UsuarioActual).IdOperador, "IMPRIME_PERTRAB", true, true))
                         return;

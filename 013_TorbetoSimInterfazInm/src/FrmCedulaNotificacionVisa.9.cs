@@ -327,7 +327,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (m_Persona != null)
             {
-                FrmExtranjero objForm = new FrmExtranjero(m_Persona, EstadosForm.EsConsultar);
+                FrmExtranjero objForm = new FrmExtranjero(m_Persona, EstadosForm.Explorar);
                 objForm.ShowDialog();
             }
         }

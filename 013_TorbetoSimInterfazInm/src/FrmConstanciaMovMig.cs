@@ -25,7 +25,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             InitializeComponent();
             m_tramite = tramite;
             m_rd = rd;
-            m_soloLectura = estado == EstadosForm.Consul || estado == EstadosForm.Consulta;
+            m_soloLectura = estado == EstadosForm.Explorar;
         }
 
         private void FrmConstanciaMovMig_Load(object sender, EventArgs e)

@@ -8,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Entidad.Sine.Entity;
+using Notificacion = Torbeto.Sim.Entidad.Sine.Entity.Notificacion;
 using Torbeto.Sim.Entidad.Sine.Service;
 using Torbeto.Sim.Interfaz.Comun;
 

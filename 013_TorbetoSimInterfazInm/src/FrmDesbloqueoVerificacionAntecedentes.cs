@@ -786,31 +786,31 @@ namespace Torbeto.Sim.Interfaz.Inm
             // only dependencies matched by their own id.
             if (dependenciaOperador.IdDependencia.Trim().Equals("25"))
             {
-                matcher.FindClasses.Add(new FindClass("IdDependencia", dependenciaOperador.IdDependencia, TipoComparacion.Contiene));
+                matcher.FindClasses.Add(new FindClass("IdDependencia", dependenciaOperador.IdDependencia, TipoComparacion.CadenaContiene));
                 // Each search text is used as written, including the trailing space after the
                 // two-digit codes. Changing that padding changes which ids match.
-                matcher.FindClasses.Add(new FindClass("IdDependencia", "90 ", TipoComparacion.Contiene));
-                matcher.FindClasses.Add(new FindClass("IdDependencia", "01 ", TipoComparacion.Contiene));
-                matcher.FindClasses.Add(new FindClass("IdDependencia", "06 ", TipoComparacion.Contiene));
-                matcher.FindClasses.Add(new FindClass("IdDependencia", "15 ", TipoComparacion.Contiene));
-                matcher.FindClasses.Add(new FindClass("IdDependencia", "20 ", TipoComparacion.Contiene));
-                matcher.FindClasses.Add(new FindClass("IdDependencia", "35 ", TipoComparacion.Contiene));
-                matcher.FindClasses.Add(new FindClass("IdDependencia", "40 ", TipoComparacion.Contiene));
-                matcher.FindClasses.Add(new FindClass("IdDependencia", "43 ", TipoComparacion.Contiene));
-                matcher.FindClasses.Add(new FindClass("IdDependencia", "47 ", TipoComparacion.Contiene));
-                matcher.FindClasses.Add(new FindClass("IdDependencia", "48 ", TipoComparacion.Contiene));
-                matcher.FindClasses.Add(new FindClass("IdDependencia", "51 ", TipoComparacion.Contiene));
-                matcher.FindClasses.Add(new FindClass("IdDependencia", "62 ", TipoComparacion.Contiene));
-                matcher.FindClasses.Add(new FindClass("IdDependencia", "65 ", TipoComparacion.Contiene));
-                matcher.FindClasses.Add(new FindClass("IdDependencia", "69 ", TipoComparacion.Contiene));
-                matcher.FindClasses.Add(new FindClass("IdDependencia", "83 ", TipoComparacion.Contiene));
-                matcher.FindClasses.Add(new FindClass("IdDependencia", "92 ", TipoComparacion.Contiene));
-                matcher.FindClasses.Add(new FindClass("IdDependencia", "101", TipoComparacion.Contiene));
-                matcher.FindClasses.Add(new FindClass("IdDependencia", "102", TipoComparacion.Contiene));
+                matcher.FindClasses.Add(new FindClass("IdDependencia", "90 ", TipoComparacion.CadenaContiene));
+                matcher.FindClasses.Add(new FindClass("IdDependencia", "01 ", TipoComparacion.CadenaContiene));
+                matcher.FindClasses.Add(new FindClass("IdDependencia", "06 ", TipoComparacion.CadenaContiene));
+                matcher.FindClasses.Add(new FindClass("IdDependencia", "15 ", TipoComparacion.CadenaContiene));
+                matcher.FindClasses.Add(new FindClass("IdDependencia", "20 ", TipoComparacion.CadenaContiene));
+                matcher.FindClasses.Add(new FindClass("IdDependencia", "35 ", TipoComparacion.CadenaContiene));
+                matcher.FindClasses.Add(new FindClass("IdDependencia", "40 ", TipoComparacion.CadenaContiene));
+                matcher.FindClasses.Add(new FindClass("IdDependencia", "43 ", TipoComparacion.CadenaContiene));
+                matcher.FindClasses.Add(new FindClass("IdDependencia", "47 ", TipoComparacion.CadenaContiene));
+                matcher.FindClasses.Add(new FindClass("IdDependencia", "48 ", TipoComparacion.CadenaContiene));
+                matcher.FindClasses.Add(new FindClass("IdDependencia", "51 ", TipoComparacion.CadenaContiene));
+                matcher.FindClasses.Add(new FindClass("IdDependencia", "62 ", TipoComparacion.CadenaContiene));
+                matcher.FindClasses.Add(new FindClass("IdDependencia", "65 ", TipoComparacion.CadenaContiene));
+                matcher.FindClasses.Add(new FindClass("IdDependencia", "69 ", TipoComparacion.CadenaContiene));
+                matcher.FindClasses.Add(new FindClass("IdDependencia", "83 ", TipoComparacion.CadenaContiene));
+                matcher.FindClasses.Add(new FindClass("IdDependencia", "92 ", TipoComparacion.CadenaContiene));
+                matcher.FindClasses.Add(new FindClass("IdDependencia", "101", TipoComparacion.CadenaContiene));
+                matcher.FindClasses.Add(new FindClass("IdDependencia", "102", TipoComparacion.CadenaContiene));
             }
             else
             {
-                matcher.FindClasses.Add(new FindClass("IdDependencia", dependenciaOperador.IdDependencia, TipoComparacion.Contiene));
+                matcher.FindClasses.Add(new FindClass("IdDependencia", dependenciaOperador.IdDependencia, TipoComparacion.CadenaContiene));
             }
             // colDependencia is the only source of the F12 picker, so operators can pick only from
             // what this filter keeps.

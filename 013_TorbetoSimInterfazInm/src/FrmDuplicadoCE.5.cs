@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
-using Torbeto.Sim.Interfaz.Comun.Controles.Trámite;
 using Torbeto.Sim.Negocio.Comun;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
@@ -480,7 +479,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 if (!ReferenceEquals(Beneficiario, null))
                 {
-                    FrmExtranjero frmExtranjero = new FrmExtranjero(Beneficiario, EstadosForm.Actualizar);
+                    FrmExtranjero frmExtranjero = new FrmExtranjero(Beneficiario, EstadosForm.Modificar);
                     AuditoriaConsultaData.registrarAuditoriaConsulta(this.Beneficiario.IdPersona,"", this.Text.Trim (),"PE","");
                     frmExtranjero.ShowDialog();
                 }

@@ -609,7 +609,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			UB.PersonaMultiple = false;
 			UB.Size = new System.Drawing.Size(366, 161);
 			UB.TabIndex = 1;
-			UB.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.TEMPORAL_CE_NACIONAL;
+			UB.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE;
 			UB.TramiteInm = null;
 			UB.UsuarioCambiado += UB_UsuarioCambiado;
 			UB.TramiteCargado += UB_TramiteCargado;
@@ -627,7 +627,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			UT.Representante = null;
 			UT.Size = new System.Drawing.Size(752, 451);
 			UT.TabIndex = 0;
-			UT.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.TEMPORAL_CE_NACIONAL;
+			UT.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE;
 			UT.TramiteInm = null;
 			UT.EtapasAprobar += UT_EtapasAprobar;
 			UT.EtapasRegistrar += UT_EtapasRegistrar;
@@ -721,7 +721,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			UE.TabIndex = 0;
 			UE.TipoCalida = 0;
 			UE.TipoTramite = 0;
-			UE.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.TEMPORAL_CE_NACIONAL;
+			UE.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE;
 			UE.TramiteInm = null;
 			UE.EtapasAprobar += UE_EtapasAprobar;
 			UE.EtapasRegistrar += UE_EtapasRegistrar;
@@ -804,7 +804,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			UP.TabIndex = 0;
 			UP.TipoCalidad = null;
 			UP.TipoTramite = 0;
-			UP.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.TEMPORAL_CE_NACIONAL;
+			UP.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE;
 			UP.TramiteInm = null;
 			// 
 			// cmdDocumentosAdjuntos

@@ -37,7 +37,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private MotivoTramite m_motivotramite;
         private InscripcionRce rce = new InscripcionRce();
         private string m_tipoCalidad;
-        private int m_tipoTramite = (int)TipoTramiteIMN.SOLODUPLICADO;
+        private int m_tipoTramite = (int)TipoTramiteIMN.DUP_CE;
         private DateTime m_fechaActual = Globales.ServicioRemoto.FechaActual();
         bool m_multa = new bool();
         bool eval = new bool();
@@ -460,7 +460,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private bool ValidarRetornaTramiteCarnet()
         {
-            if (tramiteInmPrueb.IdTipoTramite == (int)TipoTramiteIMN.SOLODUPLICADO) // Duplicado ---
+            if (tramiteInmPrueb.IdTipoTramite == (int)TipoTramiteIMN.DUP_CE) // Duplicado ---
             {
                 TramiteInm v_tramite = new TramiteInm();
                 var ListaCE = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramiteInmPrueb.IdPersona);
@@ -562,7 +562,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             else
             {
                 tabPage1.Controls.Remove(UT);
-                UT = new UserTramite(numB1, TipoTramiteIMN.SOLODUPLICADO);
+                UT = new UserTramite(numB1, TipoTramiteIMN.DUP_CE);
                 UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(UT_EtapasAprobar);
                 UT.EtapasRegistrar += UT_EtapasRegistrar;
                 UT.LimpiarControles += new UserTramite.LimpiarControlesDelegate(UT_LimpiarControles);
@@ -583,7 +583,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (UT.TramiteInm.IdDependencia != "100")
             {
                 string Observacion = "";
-                Observacion = Globales.ServicioRemoto.ConsultarEnvioNotificacion3((int)Torbeto.Sim.Comun.TipoTramiteIMN.SOLODUPLICADO, UT.TramiteInm.NumeroTramite);
+                Observacion = Globales.ServicioRemoto.ConsultarEnvioNotificacion3((int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE, UT.TramiteInm.NumeroTramite);
                 groupBox1.Visible = true;
                 // An empty answer means nothing has been recorded yet, so only "Observado" can be
                 // chosen. "0" means flagged, and only "Subsanado" stays selectable. "1" means
@@ -681,7 +681,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The motive list is limited to motives for the duplicate request type. The request's
             // saved motive is then shown by its description.
-            colMotivoTramite3 = Globales.ServicioRemoto.MotivoTramiteBuscarPorTipo((int)TipoTramiteIMN.SOLODUPLICADO);
+            colMotivoTramite3 = Globales.ServicioRemoto.MotivoTramiteBuscarPorTipo((int)TipoTramiteIMN.DUP_CE);
             motivoTramiteBindingSource.DataSource = colMotivoTramite3;
             
             if (tramiteInmPrueb != null)

@@ -64,7 +64,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             m_colEstadoCivil = m_colEstadoCivil.FindAll(matchEstadoCivil.Match);
 
             MemberComparer<EstadoCivil> ordenarEstadoCivil = new MemberComparer<EstadoCivil>();
-            ordenarEstadoCivil.SortClasses.Add(new SortClass("IdEstadoCivil", SortDirection.Ascendente));
+            ordenarEstadoCivil.SortClasses.Add(new SortClass("IdEstadoCivil", SortDirection.Ascending));
             m_colEstadoCivil.Sort(ordenarEstadoCivil);
 
             ctlCodEstadoCivil.DataSource = m_colEstadoCivil;
@@ -77,11 +77,11 @@ namespace Torbeto.Sim.Interfaz.Inm
             #region Paises
             MemberMatch<Pais> matchPaises = new MemberMatch<Pais>();
             matchPaises.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
-            matchPaises.UnionType = TipoUnion.Y;
+            matchPaises.UnionType = TipoUnion.All;
             m_colPaises = m_colPaises.FindAll(matchPaises.Match);
 
             MemberComparer<Pais> ordenarPais = new MemberComparer<Pais>();
-            ordenarPais.SortClasses.Add(new SortClass("IdPais", SortDirection.Ascendente));
+            ordenarPais.SortClasses.Add(new SortClass("IdPais", SortDirection.Ascending));
             m_colPaises.Sort(ordenarPais);
 
             #endregion
@@ -122,12 +122,12 @@ namespace Torbeto.Sim.Interfaz.Inm
             matchDepNacimiento.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
             // Only Ubigeo entries whose Tipo is not "Departamento" and which are active are kept,
             // sorted by IdUbigeo.
-            matchDepNacimiento.FindClasses.Add(new FindClass("Tipo", "Departamento", TipoComparacion.Distinto));
-            matchDepNacimiento.UnionType = TipoUnion.Y;
+            matchDepNacimiento.FindClasses.Add(new FindClass("Tipo", "Departamento", TipoComparacion.Diferente));
+            matchDepNacimiento.UnionType = TipoUnion.All;
             m_colDepartamentoNacimiento = m_colDepartamentoNacimiento.FindAll(matchDepNacimiento.Match);
 
             MemberComparer<Ubigeo> ordenarDepNacimiento = new MemberComparer<Ubigeo>();
-            ordenarDepNacimiento.SortClasses.Add(new SortClass("IdUbigeo", SortDirection.Ascendente));
+            ordenarDepNacimiento.SortClasses.Add(new SortClass("IdUbigeo", SortDirection.Ascending));
             m_colDepartamentoNacimiento.Sort(ordenarDepNacimiento);
 
             #endregion
@@ -138,7 +138,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             m_colUbigeoDomicilio = m_colUbigeoDomicilio.FindAll(matchDepDomicilio.Match);
 
             MemberComparer<Ubigeo> ordenarDepDomicilio = new MemberComparer<Ubigeo>();
-            ordenarDepDomicilio.SortClasses.Add(new SortClass("IdUbigeo", SortDirection.Ascendente));
+            ordenarDepDomicilio.SortClasses.Add(new SortClass("IdUbigeo", SortDirection.Ascending));
             m_colUbigeoDomicilio.Sort(ordenarDepDomicilio);
 
             ctlUbigeoDomicilio.DataSource = m_colUbigeoDomicilio;

@@ -55,7 +55,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 if (m_persona != null)
                 {
-                    FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Exportar);
+                    FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Explorar);
                     frmExtranjero.ShowDialog();
                 }
             }
@@ -73,7 +73,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 if (m_Representante != null)
                 {
-                    FrmExtranjero frmExtranjero = new FrmExtranjero(m_Representante, EstadosForm.Exportar);
+                    FrmExtranjero frmExtranjero = new FrmExtranjero(m_Representante, EstadosForm.Explorar);
                     frmExtranjero.ShowDialog();
                 }
                 else

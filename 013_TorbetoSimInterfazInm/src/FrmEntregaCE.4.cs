@@ -197,7 +197,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // Any active alert of type Invalidez that matches by name and birth date is fetched,
             // but only alerts with IdAlertaInv "A2" block delivery.
-            List<PersonaNoAutorizada> lista = Globales.ServicioRemoto.validarNombresPersonaNoAutorizadaActivo(m_persona.ApellidoPaterno, m_persona.ApellidoMaterno, m_persona.Nombre, m_persona.FechaNacimiento, TipoSIMPersonaNoAutoriza.Invalidez);
+            List<PersonaNoAutorizada> lista = Globales.ServicioRemoto.validarNombresPersonaNoAutorizadaActivo(m_persona.ApellidoPaterno, m_persona.ApellidoMaterno, m_persona.Nombre, m_persona.FechaNacimiento, TipoSIMPersonaNoAutoriza.INM);
             if (lista != null && lista.Count > 0)
             {
                 if (lista.Where(m => m.IdAlertaInv.Equals("A2")).Count() > 0)

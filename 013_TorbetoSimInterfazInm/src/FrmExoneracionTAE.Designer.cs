@@ -447,7 +447,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UT.Representante = null;
             this.UT.Size = new System.Drawing.Size(760, 452);
             this.UT.TabIndex = 96;
-            this.UT.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.EXOTAE;
+            this.UT.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.EXO_TAE;
             this.UT.TramiteInm = null;
             this.UT.EtapasAprobar += new Torbeto.Sim.Interfaz.Inm.UserTramite.CargaEtapasAprobar(this.UT_EtapasAprobar);
             this.UT.EtapasRegistrar += new Torbeto.Sim.Interfaz.Inm.UserTramite.CargaEtapasRegistrar(this.UT_EtapasRegistrar);
@@ -487,7 +487,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UE.TabIndex = 0;
             this.UE.TipoCalida = 0;
             this.UE.TipoTramite = 0;
-            this.UE.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.EXOTAE;
+            this.UE.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.EXO_TAE;
             this.UE.TramiteInm = null;
             this.UE.EtapasAprobar += new Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas.CargaEtapasAprobar(this.UE_EtapasAprobar);
             this.UE.EtapasRegistrar += new Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas.CargaEtapasRegistrar(this.UE_EtapasRegistrar);
@@ -665,7 +665,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UB.PersonaMultiple = false;
             this.UB.Size = new System.Drawing.Size(368, 161);
             this.UB.TabIndex = 95;
-            this.UB.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.EXOTAE;
+            this.UB.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.EXO_TAE;
             this.UB.TramiteInm = null;
             this.UB.UsuarioCambiado += new Torbeto.Sim.Interfaz.Inm.UserBeneficiario.CambiarUsuario(this.UB_UsuarioCambiado);
             this.UB.TramiteCargado += new Torbeto.Sim.Interfaz.Inm.UserBeneficiario.CargaTramiteInm(this.UB_TramiteCargado);
@@ -690,7 +690,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UP.TabIndex = 165;
             this.UP.TipoCalidad = null;
             this.UP.TipoTramite = 0;
-            this.UP.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.EXOTAE;
+            this.UP.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.EXO_TAE;
             this.UP.TramiteInm = null;
             // 
             // cmdDocumentosAdjuntos

@@ -73,7 +73,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // The old control is removed first so the page holds only one UserTramite.
                 PageRegistro.Controls.Remove(UT);              
-                UT = new UserTramite(numB1, TipoTramiteIMN.EXOTAE);
+                UT = new UserTramite(numB1, TipoTramiteIMN.EXO_TAE);
                 UT.EtapasAprobar += new Inm.UserTramite.CargaEtapasAprobar(UT_EtapasAprobar);
                 UT.EtapasRegistrar += new Inm.UserTramite.CargaEtapasRegistrar(UT_EtapasRegistrar);
                 UT.LimpiarControles += new Inm.UserTramite.LimpiarControlesDelegate(UT_LimpiarControles);
@@ -235,7 +235,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             MemberMatch<Motivo> match = new MemberMatch<Motivo>();
             FindClass findClassMotivo = new FindClass("IdMotivo", 42, TipoComparacion.Diferente);
             match.FindClasses.Add(findClassMotivo);
-            match.UnionType = TipoUnion.And;
+            match.UnionType = TipoUnion.All;
 
             m_colMotivo = m_colMotivo.FindAll(match.Match);
 

@@ -4,6 +4,7 @@ using Gma.QrCodeNet.Encoding;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
+using DateInterval = Microsoft.VisualBasic.DateInterval;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -234,7 +235,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 MessageBox.Show("El Trámite Previo Valido para realizar la Inscripción se encuentra Pendiente", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return false;
                             }
-                            if (v_TramPrevio.IdTipoTramite == Convert.ToInt32(Torbeto.Sim.Comun.TipoTramiteIMN.InscripcionPorCambioDeCalidadMigratoria))
+                            if (v_TramPrevio.IdTipoTramite == Convert.ToInt32(Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG))
                             {
                                 var tramiteInmCambioCalidadMigra = Comun.Globales.ServicioRemoto.CambioCalMigLeer(v_TramPrevio.NumeroTramite, false);
                                 int cambioCalidadPrevio = tramiteInmCambioCalidadMigra.IdCalSolicitada;
@@ -267,7 +268,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             // Visa-based registrations apply the same 209/69 and 313 rules, but
                             // without the type "I" check.
-                            if (v_TramPrevio.IdTipoTramite == Convert.ToInt32(Torbeto.Sim.Comun.TipoTramiteIMN.InscripcionPorVisa))
+                            if (v_TramPrevio.IdTipoTramite == Convert.ToInt32(Torbeto.Sim.Comun.TipoTramiteIMN.SOL_VISA))
                             {
                                 var visa = Comun.Globales.ServicioRemoto.VisaLeer(v_TramPrevio.NumeroTramite, false);
                                 int visaPrevia = visa.IdCalSolicitada;
@@ -419,7 +420,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (object.ReferenceEquals(extrSea, null))
             {
                 MessageBox.Show("El Extranjero no tiene los datos actualizados", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                var f = new Comun.FrmExtranjero(this.extranjero, Negocio.Comun.EstadosForm.modificar, Negocio.Comun.TipoModificacion.movmigratorio);
+                var f = new Comun.FrmExtranjero(this.extranjero, Negocio.Comun.EstadosForm.Modificar, Negocio.Comun.TipoModificacion.DatosCompletos);
                 f.ShowDialog();
                 return false;
             }

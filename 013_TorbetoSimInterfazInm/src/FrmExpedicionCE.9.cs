@@ -6,6 +6,7 @@ using Torbeto.Sim.Interfaz.Inm.UserControls;
 using Torbeto.Sim.Entidad;
 using System.Drawing.Imaging;
 using System.Security.Cryptography;
+using DateInterval = Microsoft.VisualBasic.DateInterval;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

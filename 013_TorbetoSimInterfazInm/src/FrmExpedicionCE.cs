@@ -31,7 +31,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             InitializeComponent();
         }
 
-        private int m_tipoTramite = Convert.ToInt32(TipoTramiteIMN.EXPEDICION_CARNET_EXTRANJ);
+        private int m_tipoTramite = Convert.ToInt32(TipoTramiteIMN.EXPEDICION_CE);
         private DateTime m_fechaActual = Globales.ServicioRemoto.FechaActual();
 
         private Boolean PersonaValida = true;
@@ -65,7 +65,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // event handler must be re-attached here, otherwise stage approval, clearing and
                 // loading callbacks would stop reaching this form.
                 PageTramite.Controls.Remove(UT);
-                UT = new UserTramite(numB1, TipoTramiteIMN.EXPEDICION_CARNET_EXTRANJ);
+                UT = new UserTramite(numB1, TipoTramiteIMN.EXPEDICION_CE);
                 UT.EtapasAprobar += UT_EtapasAprobar;
                 UT.EtapasRegistrar += UT_EtapasRegistrar;
                 UT.LimpiarControles += UT_LimpiarControles;
@@ -105,7 +105,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             String estadoObs = "";
             // The notification label stays red when the service returns null, empty or "0"; only
             // "1" turns it green with the sent text. Any other value leaves the designer defaults.
-            estadoObs = Globales.ServicioRemoto.ConsultarEnvioNotificacion2(Convert.ToInt32(TipoTramiteIMN.EXPEDICION_CARNET_EXTRANJ), (UT.TramiteInm as Tramite).NumeroTramite);
+            estadoObs = Globales.ServicioRemoto.ConsultarEnvioNotificacion2(Convert.ToInt32(TipoTramiteIMN.EXPEDICION_CE), (UT.TramiteInm as Tramite).NumeroTramite);
             if (String.IsNullOrEmpty(estadoObs))
             {
                 lblNotificacion.ForeColor = System.Drawing.Color.Red;
@@ -140,7 +140,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if ((UT.TramiteInm as Tramite).IdDependencia != "100")
             {
                 String estadoObs = "";
-                estadoObs = Globales.ServicioRemoto.ConsultarEnvioNotificacion3(Convert.ToInt32(TipoTramiteIMN.EXPEDICION_CARNET_EXTRANJ), (UT.TramiteInm as Tramite).NumeroTramite);
+                estadoObs = Globales.ServicioRemoto.ConsultarEnvioNotificacion3(Convert.ToInt32(TipoTramiteIMN.EXPEDICION_CE), (UT.TramiteInm as Tramite).NumeroTramite);
                 groupBox1.Visible = true;
                 // Null or empty status means not yet observed: only "Observado" can be chosen. "0"
                 // means observed: only "Subsanado" can be chosen. "1" means corrected: both are
@@ -303,7 +303,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             documento = "del Ministerio del Interior";
             // The wording shown in the prompts changes to "del Oficio" for VEN nationals with HUM
             // status on this tramite type.
-            if (Convert.ToInt32(tramiteInmPruebita.IdTipoTramite) == Convert.ToInt32(TipoTramiteIMN.EXPEDICION_CARNET_EXTRANJ))
+            if (Convert.ToInt32(tramiteInmPruebita.IdTipoTramite) == Convert.ToInt32(TipoTramiteIMN.EXPEDICION_CE))
             {
                 if (Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM")
                 {
@@ -635,12 +635,12 @@ namespace Torbeto.Sim.Interfaz.Inm
             // beneficiary-association stage and its state is "I"; otherwise it opens read-only.
             if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && m_etapaActual.Estado == "I")
             {
-                FrmConstanciaMovMig fAcuerd = new FrmConstanciaMovMig(tramiteInmPruebita, EstadosForm.Modif, rd);
+                FrmConstanciaMovMig fAcuerd = new FrmConstanciaMovMig(tramiteInmPruebita, EstadosForm.Modificar, rd);
                 fAcuerd.ShowDialog();
             }
             else
             {
-                FrmConstanciaMovMig fAcuerd = new FrmConstanciaMovMig(tramiteInmPruebita, EstadosForm.Consul, rd);
+                FrmConstanciaMovMig fAcuerd = new FrmConstanciaMovMig(tramiteInmPruebita, EstadosForm.Explorar, rd);
                 fAcuerd.ShowDialog();
             }
         }
@@ -793,7 +793,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (Beneficiario != null)
             {
-                FrmExtranjero fextranj = new FrmExtranjero(Beneficiario, EstadosForm.Modif, tramiteInmPruebita);
+                FrmExtranjero fextranj = new FrmExtranjero(Beneficiario, EstadosForm.Modificar, tramiteInmPruebita);
                 AuditoriaConsultaData.registrarAuditoriaConsulta(Beneficiario.IdPersona, "", this.Text.Trim(), "PE", "");
                 fextranj.ShowDialog();   
             }

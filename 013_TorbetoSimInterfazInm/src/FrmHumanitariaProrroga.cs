@@ -13,6 +13,7 @@ namespace Torbeto.Sim.Interfaz.Inm
     using Torbeto.Sim.Interfaz.Inm.Reportes;
     using rtpFichaPagos = Torbeto.Sim.Interfaz.Comun.Reportes.rtpFichaPagos;
     using Torbeto.Sim.Comun;
+    using DateInterval = Microsoft.VisualBasic.DateInterval;
 
     /// <summary>
     /// <para>[Formulario] : Controla el trámite de Prórroga Humanitaria,
@@ -2171,7 +2172,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if (MessageBox.Show("Desea Actualizar los datos del Beneficiario", "Mensaje:", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                             return;
                       
-                        FrmExtranjero frmExtre = new FrmExtranjero(Beneficiario, Negocio.Comun.EstadosForm.Modificar, Torbeto.Sim.Negocio.Comun.TipoModificacion.Datos_Generales);
+                        FrmExtranjero frmExtre = new FrmExtranjero(Beneficiario, Negocio.Comun.EstadosForm.Modificar, Torbeto.Sim.Negocio.Comun.TipoModificacion.DatosCompletos);
                         frmExtre.ShowDialog();
                         cmdActDatExt.Enabled = true;
                     }

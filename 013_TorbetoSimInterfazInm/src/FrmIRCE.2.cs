@@ -232,7 +232,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                     if (x == DialogResult.No) { return; }
 
-                                    FrmExtranjero m = new FrmExtranjero(Beneficiario, Ca.EstadosForm.Actualizar, tramiteInmPruebita);
+                                    FrmExtranjero m = new FrmExtranjero(Beneficiario, Ca.EstadosForm.Modificar, tramiteInmPruebita);
                                     m.ShowDialog();
                                 }
 
@@ -556,7 +556,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     if (x == DialogResult.No) { return; }
 
-                    FrmExtranjero m = new FrmExtranjero(Beneficiario, Ca.EstadosForm.Actualizar, tramiteInmPruebita);
+                    FrmExtranjero m = new FrmExtranjero(Beneficiario, Ca.EstadosForm.Modificar, tramiteInmPruebita);
 
                     m.ShowDialog();
 

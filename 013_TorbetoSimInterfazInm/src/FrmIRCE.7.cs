@@ -7,6 +7,7 @@ using Torbeto.Sim.Comun;
 using System.Collections.Generic;
 using Gma.QrCodeNet.Encoding;
 using Gma.QrCodeNet.Encoding.Windows.Render;
+using DateInterval = Microsoft.VisualBasic.DateInterval;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -224,7 +225,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             long dPaso;	// Número de dias que median entre las fechas comparadas
                             // When the previous procedure was a quality change, the requested
                             // quality is compared with the person's current quality.
-                            if (v_TramPrevio.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.CambioCalMig))
+                            if (v_TramPrevio.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.CAM_CALMIG))
                             {
 
                                 ccms = Globales.ServicioRemoto.CambioCalMigLeer(v_TramPrevio.NumeroTramite, false);
@@ -252,7 +253,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                              }//if sobre Cambio de Calidad
                             // A previous visa is checked with the same pairing of requested and
                             // current quality used for a quality change.
-                            if (v_TramPrevio.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.Visa))
+                            if (v_TramPrevio.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.SOL_VISA))
                             {
                                 Visa v;
                                 v = Globales.ServicioRemoto.VisaLeer(v_TramPrevio.NumeroTramite, false);
@@ -392,7 +393,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (extranjeroseaPersona == null)
             {
                 MessageBox.Show("El Extranjero no tiene los datos actualizados", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                FrmExtranjero frmExtranjero = new FrmExtranjero(extranjero, EstadosForm.Actualizar, TipoModificacion.ActualizarDatos);
+                FrmExtranjero frmExtranjero = new FrmExtranjero(extranjero, EstadosForm.Modificar, TipoModificacion.DatosCompletos);
                 frmExtranjero.ShowDialog();
                 return false;
             }
@@ -538,7 +539,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     // ccm2 is a field. When the previous procedure is not a quality change, the
                     // value left from an earlier load is still tested.
-                    if (v_TramPrevio.IdTipoTramite == (int)TipoTramiteIMN.CambioCalMig)
+                    if (v_TramPrevio.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
                     {
                         ccm2 = Globales.ServicioRemoto.CambioCalMigLeer(v_TramPrevio.NumeroTramite, true);
                     }

@@ -5,6 +5,7 @@ using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm.UserControls;
 using CrystalDecisions.CrystalReports.Engine;
+using DateInterval = Microsoft.VisualBasic.DateInterval;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

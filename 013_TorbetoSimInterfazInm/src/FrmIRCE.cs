@@ -59,7 +59,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The old control is removed before adding the new one so the tab holds a single
                 // case control.
                 this.PageTramite.Controls.Remove(UT);
-                UT = new UserTramite(this.numB1, TipoTramiteIMN.InscripcionRCE);
+                UT = new UserTramite(this.numB1, TipoTramiteIMN.INS_RCE);
                 UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(UT_EtapasAprobar);
                 UT.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(UT_EtapasRegistrar);
                 UT.LimpiarControles += new UserTramite.LimpiarControlesDelegate(UT_LimpiarControles);
@@ -111,7 +111,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (UT.TramiteInm.IdDependencia != "100")
             {
                 ConsEnvNoti = Globales.ServicioRemoto.ConsultarEnvioNotificacion3(
-                            Convert.ToInt32(TipoTramiteIMN.InscripcionRCE),
+                            Convert.ToInt32(TipoTramiteIMN.INS_RCE),
                             UT.TramiteInm.NumeroTramite);
 
                 this.groupBox1.Visible = true;
@@ -530,11 +530,11 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Only while the beneficiary-association stage is in progress (I) does the movement
             // certificate open for entry; otherwise it opens read-only.
             if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && m_etapaActual.Estado == "I") {
-                FrmConstanciaMovMig frm = new FrmConstanciaMovMig(tramiteInmPruebita, EstadosForm.Nuevo, rd);
+                FrmConstanciaMovMig frm = new FrmConstanciaMovMig(tramiteInmPruebita, EstadosForm.Agregar, rd);
                 frm.ShowDialog();
             }
             else {
-                FrmConstanciaMovMig frm = new FrmConstanciaMovMig(tramiteInmPruebita, EstadosForm.Consulta, rd);
+                FrmConstanciaMovMig frm = new FrmConstanciaMovMig(tramiteInmPruebita, EstadosForm.Explorar, rd);
                 frm.ShowDialog();
             }
         }
@@ -684,7 +684,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (Beneficiario != null)
             {
-                FrmExtranjero frm = new FrmExtranjero(Beneficiario, EstadosForm.Nuevo, tramiteInmPruebita);
+                FrmExtranjero frm = new FrmExtranjero(Beneficiario, EstadosForm.Agregar, tramiteInmPruebita);
                 // The consultation is audited before the edit window opens.
                 AuditoriaConsultaData.registrarAuditoriaConsulta(Beneficiario.IdPersona, "" , this.Text.Trim(), "PE", "");
                 frm.ShowDialog();

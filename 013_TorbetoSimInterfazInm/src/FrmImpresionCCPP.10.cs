@@ -2,6 +2,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Entidad.Sine.Entity;
+using Notificacion = Torbeto.Sim.Entidad.Sine.Entity.Notificacion;
 using Torbeto.Sim.Entidad.Sine.Service;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;

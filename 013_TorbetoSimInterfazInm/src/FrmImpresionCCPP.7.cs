@@ -364,7 +364,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				return;
 			}
 
-            FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Mantenimiento);
+            FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Explorar);
 			TabPage pageMovMigra = frmExtranjero.PageMovMigra;
 			frmExtranjero.ExtranjeroTabControl.SelectedTab = pageMovMigra;
 			frmExtranjero.CargarMovMigra(m_persona.IdPersona);

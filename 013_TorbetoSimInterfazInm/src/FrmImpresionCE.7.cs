@@ -14,6 +14,7 @@ using System.Drawing.Imaging;
 using Gma.QrCodeNet.Encoding.Windows.Render;
 using Torbeto.Sim.Entidad.Sine.Service;
 using Torbeto.Sim.Entidad.Sine.Entity;
+using Notificacion = Torbeto.Sim.Entidad.Sine.Entity.Notificacion;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -502,7 +502,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void cmdMovMig_Click(object sender, EventArgs e)
         {
             if (m_persona == null) return;
-            FrmExtranjero frmDatosExtranjero = new FrmExtranjero(m_persona, Negocio.Comun.EstadosForm.Consultar);
+            FrmExtranjero frmDatosExtranjero = new FrmExtranjero(m_persona, Negocio.Comun.EstadosForm.Explorar);
             TabPage MovMig = frmDatosExtranjero.PageMovMigra;
             frmDatosExtranjero.ExtranjeroTabControl.SelectedTab = MovMig;
             frmDatosExtranjero.CargarMovMigra(m_persona.IdPersona);

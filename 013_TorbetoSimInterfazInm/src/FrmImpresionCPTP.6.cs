@@ -12,6 +12,7 @@ using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 using Newtonsoft.Json;
 using iTextSharp.text.pdf;
+using DateInterval = Microsoft.VisualBasic.DateInterval;
 
 
 

@@ -201,7 +201,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (m_persona == null)
                 return;
 
-            FrmExtranjero oFrmExt = new FrmExtranjero(m_persona, EstadosForm.Consulta);
+            FrmExtranjero oFrmExt = new FrmExtranjero(m_persona, EstadosForm.Explorar);
             TabPage tp = oFrmExt.PageMovMigra;
             oFrmExt.ExtranjeroTabControl.SelectedTab = tp;
             oFrmExt.CargarMovMigra(m_persona.IdPersona);

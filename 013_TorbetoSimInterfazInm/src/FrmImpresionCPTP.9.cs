@@ -6,6 +6,7 @@ using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad.Sine.Service;
 using Torbeto.Sim.Entidad.Sine.Entity;
+using Notificacion = Torbeto.Sim.Entidad.Sine.Entity.Notificacion;
 namespace Torbeto.Sim.Interfaz.Inm
 {
     partial class FrmImpresionCPTP

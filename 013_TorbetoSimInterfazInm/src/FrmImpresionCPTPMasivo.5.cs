@@ -8,6 +8,7 @@ using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun.UserControls;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 using iTextSharp.text.pdf;
+using DateInterval = Microsoft.VisualBasic.DateInterval;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -9,6 +9,7 @@ namespace Torbeto.Sim.Interfaz.Inm
     using System.Collections.Generic;
     using System.Drawing;
     using System.Windows.Forms;
+    using DateInterval = Microsoft.VisualBasic.DateInterval;
     
     internal partial class FrmImpresionCPTPMasivo : Form
     {
@@ -344,7 +345,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (this.m_persona != null)
             {
-                FrmExtranjero extranjero = new FrmExtranjero(this.m_persona, Torbeto.Sim.Negocio.Comun.EstadosForm.Consultar);
+                FrmExtranjero extranjero = new FrmExtranjero(this.m_persona, Torbeto.Sim.Negocio.Comun.EstadosForm.Explorar);
                 TabPage pageMovMigra = extranjero.PageMovMigra;
                 extranjero.ExtranjeroTabControl.SelectedTab = pageMovMigra;
                 extranjero.CargarMovMigra(this.m_persona.IdPersona);

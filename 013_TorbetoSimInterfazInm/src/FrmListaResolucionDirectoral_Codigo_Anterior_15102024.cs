@@ -230,14 +230,14 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (ctlBusquedaRapida.Text.Trim() != "")
             {
                 MemberMatch<DocumentoOficial> matchCCM = new MemberMatch<DocumentoOficial>();
-                matchCCM.FindClasses.Add(new FindClass("Ano", ctlBusquedaRapida.Text, TipoComparacion.Contains));
-                matchCCM.FindClasses.Add(new FindClass("IdDocOficial", ctlBusquedaRapida.Text, TipoComparacion.Contains));
-                matchCCM.FindClasses.Add(new FindClass("IdDocumento", ctlBusquedaRapida.Text, TipoComparacion.Contains));
-                matchCCM.FindClasses.Add(new FindClass("NumeroDoc", ctlBusquedaRapida.Text, TipoComparacion.Contains));
-                matchCCM.FindClasses.Add(new FindClass("NroDocRef", ctlBusquedaRapida.Text, TipoComparacion.Contains));
-                matchCCM.FindClasses.Add(new FindClass("Destinatario", ctlBusquedaRapida.Text, TipoComparacion.Contains));
-                matchCCM.FindClasses.Add(new FindClass("FechaEmision", ctlBusquedaRapida.Text, TipoComparacion.Contains));
-                matchCCM.FindClasses.Add(new FindClass("FechaEnvio", ctlBusquedaRapida.Text, TipoComparacion.Contains));
+                matchCCM.FindClasses.Add(new FindClass("Ano", ctlBusquedaRapida.Text, TipoComparacion.CadenaContiene));
+                matchCCM.FindClasses.Add(new FindClass("IdDocOficial", ctlBusquedaRapida.Text, TipoComparacion.CadenaContiene));
+                matchCCM.FindClasses.Add(new FindClass("IdDocumento", ctlBusquedaRapida.Text, TipoComparacion.CadenaContiene));
+                matchCCM.FindClasses.Add(new FindClass("NumeroDoc", ctlBusquedaRapida.Text, TipoComparacion.CadenaContiene));
+                matchCCM.FindClasses.Add(new FindClass("NroDocRef", ctlBusquedaRapida.Text, TipoComparacion.CadenaContiene));
+                matchCCM.FindClasses.Add(new FindClass("Destinatario", ctlBusquedaRapida.Text, TipoComparacion.CadenaContiene));
+                matchCCM.FindClasses.Add(new FindClass("FechaEmision", ctlBusquedaRapida.Text, TipoComparacion.CadenaContiene));
+                matchCCM.FindClasses.Add(new FindClass("FechaEnvio", ctlBusquedaRapida.Text, TipoComparacion.CadenaContiene));
                 // The search applies only to the last loaded range. Because CargarTodos rebinds
                 // the full list, a date change drops the filter until the text changes again.
                 List<DocumentoOficial> ListaDocumentoRapida = m_ListaDocumentoOficial.FindAll(matchCCM.Match);

@@ -143,7 +143,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 Persona beneficiario = (Persona)this.ctlTablaPersona.CurrentRow.DataBoundItem;
                 if (beneficiario != null)
                 {
-                    FrmExtranjero frmExtranjero = new FrmExtranjero(beneficiario, EstadosForm.Consulta);
+                    FrmExtranjero frmExtranjero = new FrmExtranjero(beneficiario, EstadosForm.Explorar);
                     // An audit entry of type "PE" is written before the person's record is opened
                     // read-only.
                     AuditoriaConsultaData.registrarAuditoriaConsulta(beneficiario.IdPersona, "", this.Text.Trim(), "PE", "");
@@ -324,7 +324,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return; 
             }
 
-            FrmExtranjeroBuscar frm = new FrmExtranjeroBuscar(EstadosForm.Asociar);
+            FrmExtranjeroBuscar frm = new FrmExtranjeroBuscar(EstadosForm.Seleccionar);
             frm.ShowDialog();
 
             if (frm.DialogResult == DialogResult.OK && frm.Resultado != null)

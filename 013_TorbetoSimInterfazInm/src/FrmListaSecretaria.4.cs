@@ -42,7 +42,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 MemberMatch<TipoTramite> cTipoTramite = new MemberMatch<TipoTramite>();
                 // Codes are padded to three characters before comparing, so typing "AB" matches a
                 // stored code "AB ".
-                cTipoTramite.FindClasses.Add(new FindClass("Sigla", this.ctlTipoTramite.Text.PadRight(3,' '), TipoComparacion.cmpIgual));
+                cTipoTramite.FindClasses.Add(new FindClass("Sigla", this.ctlTipoTramite.Text.PadRight(3,' '), TipoComparacion.Igual));
                 TipoTramite foundTipoTramite = this.m_colTipoTramite.Find(cTipoTramite.Match);
 
                 if (foundTipoTramite != null)
@@ -99,8 +99,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (m_tipo == "R" && ctlTablaExpedientes.Visible == true)
                 {
                     MemberMatch<Expediente> mexp = new MemberMatch<Expediente>();
-                    mexp.FindClasses.Add(new FindClass("NumeroTramite", this.ctlBusquedaRapida.Text, TipoComparacion.cmpContiene));
-                    mexp.FindClasses.Add(new FindClass("DescripcionTipoTramite", this.ctlBusquedaRapida.Text, TipoComparacion.cmpContiene));
+                    mexp.FindClasses.Add(new FindClass("NumeroTramite", this.ctlBusquedaRapida.Text, TipoComparacion.CadenaContiene));
+                    mexp.FindClasses.Add(new FindClass("DescripcionTipoTramite", this.ctlBusquedaRapida.Text, TipoComparacion.CadenaContiene));
                     List<Expediente> found = this.m_colExpedientes.FindAll(mexp.Match);
                     this.expedienteBindingSource.DataSource = found;
                     return;
@@ -110,9 +110,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     //Actualizar Grilla por el valor del Combo BUSQUEDA 
                     MemberMatch<TramiteInm> mTramite = new MemberMatch<TramiteInm>();
-                    mTramite.FindClasses.Add(new FindClass("NumeroTramite", this.ctlBusquedaRapida.Text, TipoComparacion.cmpContiene));
-                    mTramite.FindClasses.Add(new FindClass("DescTipoTramite", this.ctlBusquedaRapida.Text, TipoComparacion.cmpContiene));
-                    mTramite.FindClasses.Add(new FindClass("IdAreaActual", this.ctlBusquedaRapida.Text, TipoComparacion.cmpContiene));
+                    mTramite.FindClasses.Add(new FindClass("NumeroTramite", this.ctlBusquedaRapida.Text, TipoComparacion.CadenaContiene));
+                    mTramite.FindClasses.Add(new FindClass("DescTipoTramite", this.ctlBusquedaRapida.Text, TipoComparacion.CadenaContiene));
+                    mTramite.FindClasses.Add(new FindClass("IdAreaActual", this.ctlBusquedaRapida.Text, TipoComparacion.CadenaContiene));
                     List<TramiteInm> found = this.m_colTramiteInm.FindAll(mTramite.Match);
                     TramiteInmBindingSource.DataSource = found;
                     // With no matching procedure, the person detail is cleared so it does not keep
@@ -155,8 +155,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (m_tipo == "R" && ctlTablaExpedientes.Visible == true)
                 {
                     MemberMatch<Expediente> mexp = new MemberMatch<Expediente>();
-                    mexp.FindClasses.Add(new FindClass("NumeroTramite", this.ctlBusquedaRapida.Text, TipoComparacion.cmpContiene));
-                    mexp.FindClasses.Add(new FindClass("DescripcionTipoTramite", this.ctlBusquedaRapida.Text, TipoComparacion.cmpContiene));
+                    mexp.FindClasses.Add(new FindClass("NumeroTramite", this.ctlBusquedaRapida.Text, TipoComparacion.CadenaContiene));
+                    mexp.FindClasses.Add(new FindClass("DescripcionTipoTramite", this.ctlBusquedaRapida.Text, TipoComparacion.CadenaContiene));
                     List<Expediente> found = this.m_colExpedientes.FindAll(mexp.Match);
                     this.expedienteBindingSource.DataSource = found;
                     return;
@@ -166,9 +166,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     //Actualizar Grilla por el valor del Combo BUSQUEDA 
                     MemberMatch<TramiteInm> mTramite = new MemberMatch<TramiteInm>();
-                    mTramite.FindClasses.Add(new FindClass("NumeroTramite", this.ctlBusquedaRapida.Text, TipoComparacion.cmpContiene));
-                    mTramite.FindClasses.Add(new FindClass("DescTipoTramite", this.ctlBusquedaRapida.Text, TipoComparacion.cmpContiene));
-                    mTramite.FindClasses.Add(new FindClass("IdAreaActual", this.ctlBusquedaRapida.Text, TipoComparacion.cmpContiene));
+                    mTramite.FindClasses.Add(new FindClass("NumeroTramite", this.ctlBusquedaRapida.Text, TipoComparacion.CadenaContiene));
+                    mTramite.FindClasses.Add(new FindClass("DescTipoTramite", this.ctlBusquedaRapida.Text, TipoComparacion.CadenaContiene));
+                    mTramite.FindClasses.Add(new FindClass("IdAreaActual", this.ctlBusquedaRapida.Text, TipoComparacion.CadenaContiene));
                     List<TramiteInm> found = this.m_colTramiteInm.FindAll(mTramite.Match);
                     TramiteInmBindingSource.DataSource = found;
                     if (found.Count == 0)

@@ -254,7 +254,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         datos = InformacionComplementariaPersona(nIdInfoComplementariaPTP);
                         if (datos != null)
                         {
-                            FrmExtranjero formulario = new FrmExtranjero(datos, EstadosForm.Nuevo);
+                            FrmExtranjero formulario = new FrmExtranjero(datos, EstadosForm.Agregar);
                             formulario.ShowDialog(this);
                             // Guid.Empty means the dialog closed without saving a person.
                             if (formulario.idPersonaGrabada != Guid.Empty)
@@ -401,7 +401,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // nothing happens.
                 if (this.DgBeneficiario.RowCount > 0 && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSULTA PERSONAS"))
                 {
-                    FrmExtranjeroBuscar frmExtranjeroBuscar = new FrmExtranjeroBuscar(EstadosForm.SoloLectura);
+                    FrmExtranjeroBuscar frmExtranjeroBuscar = new FrmExtranjeroBuscar(EstadosForm.Explorar);
                     frmExtranjeroBuscar.ShowDialog();
 
                     if (frmExtranjeroBuscar.DialogResult == DialogResult.OK)
@@ -619,7 +619,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                 // Opens in update mode with both the pre-registration data and the
                                 // stored person, so the saved record can take values from either.
-                                FrmExtranjero formulario = new FrmExtranjero(datosPersona, datos, EstadosForm.Actualizar);
+                                FrmExtranjero formulario = new FrmExtranjero(datosPersona, datos, EstadosForm.Modificar);
                                 formulario.ShowDialog(this);
                                 if (formulario.idPersonaGrabada != Guid.Empty)
                                 {
@@ -919,7 +919,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     List<Parametro> lstTabla = new List<Parametro>();
                     Parametro oParametro = new Parametro();
 
-                    lstTabla = lstParametro.FindAll(MemberMatch<Parametro>.Create(x => x.Nombre, TipoComparacion.IgualQue, "PTP_NIV_EDU_00").Match);
+                    lstTabla = lstParametro.FindAll(MemberMatch<Parametro>.Create(x => x.Nombre, TipoComparacion.Igual, "PTP_NIV_EDU_00").Match);
                     if (lstTabla.Count > 0)
                     {
                         oParametro = lstTabla.Find(x => x.Valor == oInformacionPTP.sNivelEducativo.Trim());
@@ -929,7 +929,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     }
 
-                    lstTabla = lstParametro.FindAll(MemberMatch<Parametro>.Create(x => x.Nombre, TipoComparacion.IgualQue, "PTP_NIV_EDU_CULM_00").Match);
+                    lstTabla = lstParametro.FindAll(MemberMatch<Parametro>.Create(x => x.Nombre, TipoComparacion.Igual, "PTP_NIV_EDU_CULM_00").Match);
                     if (lstTabla.Count > 0)
                     {
                         oParametro = lstTabla.Find(x => x.Valor == oInformacionPTP.sSituacionNivelEducativo.Trim());
@@ -939,7 +939,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     }
 
-                    lstTabla = lstParametro.FindAll(MemberMatch<Parametro>.Create(x => x.Nombre, TipoComparacion.IgualQue, "PTP_GRAD_OBTEN_00").Match);
+                    lstTabla = lstParametro.FindAll(MemberMatch<Parametro>.Create(x => x.Nombre, TipoComparacion.Igual, "PTP_GRAD_OBTEN_00").Match);
                     if (lstTabla.Count > 0)
                     {
                         oParametro = lstTabla.Find(x => x.Valor == oInformacionPTP.sGradoNivelEducativo.Trim());

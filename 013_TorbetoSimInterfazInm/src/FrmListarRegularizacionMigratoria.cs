@@ -215,7 +215,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // matches, and evaluation stays disabled until a save.
             if (dgvPersonaReguMov != null && dgvPersonaReguMov.Rows.Count > 0)
             {
-                FrmExtranjeroBuscar frm = new FrmExtranjeroBuscar(EstadosForm.SoloBusqueda);
+                FrmExtranjeroBuscar frm = new FrmExtranjeroBuscar(EstadosForm.Seleccionar);
                 frm.ShowDialog();
                 if (frm.DialogResult == DialogResult.OK)
                 {
@@ -291,7 +291,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (dgvPersonaReguMov != null && dgvPersonaReguMov.Rows.Count > 0)
                 {
                     objPesonaPDASelec = (ActualizacionDatosPDA)dgvPersonaReguMov.CurrentRow.DataBoundItem;
-                    FrmExtranjero frm = new FrmExtranjero(objPesonaPDASelec, EstadosForm.Nuevo);
+                    FrmExtranjero frm = new FrmExtranjero(objPesonaPDASelec, EstadosForm.Agregar);
                     frm.ShowDialog(this);
                     // An empty Guid means the dialog closed without saving, so nothing is written
                     // back and the grids are left as they were.
@@ -341,7 +341,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (objPersona != null)
                 {
                     objPesonaPDASelec = (ActualizacionDatosPDA)dgvPersonaReguMov.CurrentRow.DataBoundItem;
-                    FrmExtranjero frm = new FrmExtranjero(objPesonaPDASelec, objPersona, EstadosForm.Editar);
+                    FrmExtranjero frm = new FrmExtranjero(objPesonaPDASelec, objPersona, EstadosForm.Modificar);
                     frm.ShowDialog(this);
                     if (frm.idPersonaGrabada != Guid.Empty)
                     {

@@ -173,7 +173,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 **************************************************************/
                 MemberMatch<TipoPago> tpd = new MemberMatch<TipoPago>();
                 // Only active payment types are offered.
-                tpd.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.IsEqual));
+                tpd.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
                 m_tipopago = m_tipopago.FindAll(tpd.Match);
 
                 MemberComparer<TipoPago> tpo = new MemberComparer<TipoPago>();

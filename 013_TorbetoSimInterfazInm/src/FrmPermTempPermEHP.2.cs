@@ -71,7 +71,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // and this procedure type. The new instance has none of the designer's event
                 // wiring, so every handler below has to be attached again.
                 this.tabPage1.Controls.Remove(this.userTramite1);
-                this.userTramite1 = new UserTramite(this.numB1, TipoTramiteIMN.SOLICITUD_CAMBIO_DE_CALIDAD_DE_PERMANENCIA_TEMPORAL_A_EMERGENCIA_HUMANITARIA_PERMANENTE);
+                this.userTramite1 = new UserTramite(this.numB1, TipoTramiteIMN.PER_TEM_PER_EHP);
                 // If any of these four subscriptions is dropped, the form stops reacting to stage
                 // approval, stage registration, clearing or loading from the replacement control.
                 userTramite1.EtapasAprobar += new UserTramite.CargaEtapasAprobar(userTramite1_EtapasAprobar);

@@ -709,28 +709,28 @@ namespace Torbeto.Sim.Interfaz.Inm
                         MemberMatch<CalidadMigratoria> mbTurista = new MemberMatch<CalidadMigratoria>();
                         mbTurista.FindClasses.Add(new FindClass("Activo", true));
                         mbTurista.FindClasses.Add(new FindClass("Tipo", "T"));
-                        mbTurista.UnionType = TipoUnion.And;
+                        mbTurista.UnionType = TipoUnion.All;
                         resultado = resultado.FindAll(mbTurista.Match);
                         break;
                     case "R":
                         MemberMatch<CalidadMigratoria> mbResidente = new MemberMatch<CalidadMigratoria>();
                         mbResidente.FindClasses.Add(new FindClass("Activo", true));
                         mbResidente.FindClasses.Add(new FindClass("Tipo", "R"));
-                        mbResidente.UnionType = TipoUnion.And;
+                        mbResidente.UnionType = TipoUnion.All;
                         resultado = resultado.FindAll(mbResidente.Match);
                         break;
                     case "I":
                         MemberMatch<CalidadMigratoria> mbDiplomatico = new MemberMatch<CalidadMigratoria>();
                         mbDiplomatico.FindClasses.Add(new FindClass("Activo", true));
                         mbDiplomatico.FindClasses.Add(new FindClass("Tipo", "I"));
-                        mbDiplomatico.UnionType = TipoUnion.And;
+                        mbDiplomatico.UnionType = TipoUnion.All;
                         resultado = resultado.FindAll(mbDiplomatico.Match);
                         break;
                     case "N":
                         MemberMatch<CalidadMigratoria> mbNacional = new MemberMatch<CalidadMigratoria>();
                         mbNacional.FindClasses.Add(new FindClass("Activo", true));
                         mbNacional.FindClasses.Add(new FindClass("Tipo", "N"));
-                        mbNacional.UnionType = TipoUnion.And;
+                        mbNacional.UnionType = TipoUnion.All;
                         resultado = resultado.FindAll(mbNacional.Match);
                         break;
                 }

@@ -340,7 +340,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (this.m_persona != null)
             {
-                FrmExtranjero frmExtranjero = new FrmExtranjero(this.m_persona, EstadosForm.EDICION);
+                FrmExtranjero frmExtranjero = new FrmExtranjero(this.m_persona, EstadosForm.Modificar);
                 // The consultation is audited before the dialog opens, even if the user cancels
                 // the edit.
                 AuditoriaConsultaData.registrarAuditoriaConsulta(this.m_persona.IdPersona, "", this.Text.Trim(), "PE", "");

@@ -651,28 +651,28 @@ namespace Torbeto.Sim.Interfaz.Inm
                         MemberMatch<CalidadMigratoria> _TempVisMatch = new MemberMatch<CalidadMigratoria>();
                         _TempVisMatch.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
                         _TempVisMatch.FindClasses.Add(new FindClass("Tipo", "T", TipoComparacion.Igual));
-                        _TempVisMatch.UnionType = TipoUnion.Ambos;
+                        _TempVisMatch.UnionType = TipoUnion.All;
                         VarCalMig = VarCalMig.FindAll(_TempVisMatch.Match);
                         break;
                     case "R":
                         MemberMatch<CalidadMigratoria> _ResVisMatch = new MemberMatch<CalidadMigratoria>();
                         _ResVisMatch.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
                         _ResVisMatch.FindClasses.Add(new FindClass("Tipo", "R", TipoComparacion.Igual));
-                        _ResVisMatch.UnionType = TipoUnion.Ambos;
+                        _ResVisMatch.UnionType = TipoUnion.All;
                         VarCalMig = VarCalMig.FindAll(_ResVisMatch.Match);
                         break;
                     case "I":
                         MemberMatch<CalidadMigratoria> _InmigranMatch = new MemberMatch<CalidadMigratoria>();
                         _InmigranMatch.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
                         _InmigranMatch.FindClasses.Add(new FindClass("Tipo", "I", TipoComparacion.Igual));
-                        _InmigranMatch.UnionType = TipoUnion.Ambos;
+                        _InmigranMatch.UnionType = TipoUnion.All;
                         VarCalMig = VarCalMig.FindAll(_InmigranMatch.Match);
                         break;
                     case "N":
                         MemberMatch<CalidadMigratoria> _NoinmigranMatch = new MemberMatch<CalidadMigratoria>();
                         _NoinmigranMatch.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
                         _NoinmigranMatch.FindClasses.Add(new FindClass("Tipo", "N", TipoComparacion.Igual));
-                        _NoinmigranMatch.UnionType = TipoUnion.Ambos;
+                        _NoinmigranMatch.UnionType = TipoUnion.All;
                         VarCalMig = VarCalMig.FindAll(_NoinmigranMatch.Match);
                         break;
 

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad;
+using DateInterval = Microsoft.VisualBasic.DateInterval;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -116,7 +116,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                 // This overload receives the whole list, which holds exactly one
                                 // appointment here.
-                                FrmExtranjero frmExtPTP = new FrmExtranjero(m_persona, EstadosForm.Editar, lstCitaEncontrada);
+                                FrmExtranjero frmExtPTP = new FrmExtranjero(m_persona, EstadosForm.Modificar, lstCitaEncontrada);
                                 frmExtPTP.ShowDialog(); return;
 
                             }
@@ -179,7 +179,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     MessageBox.Show("Recuerde que se visualizará los datos de la CITA-PTP en 'Rojo' y\r\n" +
                                                     "debe 'Grabar' los datos del extranjero");
 
-                                    FrmExtranjero frmExtPTP = new FrmExtranjero(m_persona, EstadosForm.Editar, citaEncontrada);
+                                    FrmExtranjero frmExtPTP = new FrmExtranjero(m_persona, EstadosForm.Modificar, citaEncontrada);
                                     frmExtPTP.ShowDialog();
                                     // The record is read again after the dialog closes to learn
                                     // whether the user actually saved. A null result means nothing
@@ -190,7 +190,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         if (MessageBox.Show("Se recuerda que el Extranjero no tiene sus datos actualizados, quiere actualizar sus datos ?",
                                                             "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                         {
-                                            FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Editar);
+                                            FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Modificar);
                                             frmExtranjero.ShowDialog();
                                         }
                                     }
@@ -200,7 +200,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     // Cancelling the appointment picker still opens the editor,
                                     // but with no appointment data.
                                     MessageBox.Show("El Extranjero no tiene los datos actualizados, debe ingresarlos de forma manual.");
-                                    FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Editar);
+                                    FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Modificar);
                                     frmExtranjero.ShowDialog();
                                     return;
                                 }
@@ -208,7 +208,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             else if (Cantidad == 0 && MessageBox.Show("Se recuerda que el Extranjero no tiene sus datos actualizados, quiere actualizar sus datos ?",
                                                                         "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
-                                FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Editar);
+                                FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Modificar);
                                 frmExtranjero.ShowDialog();
                                 return;
                             }// fin del if de cantidad == 0, preguntar si se tienen que actualizar
@@ -217,13 +217,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // This path runs when the user declines to use PTP appointments. The
                             // data is then entered by hand.
                             MessageBox.Show("El Extranjero no tiene los datos actualizados, debe ingresarlos de forma manual.");
-                            FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Editar);
+                            FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Modificar);
                             frmExtranjero.ShowDialog(); return;
                         }
                     } else
                     {
                         //Si la persona si tiene datos se muestra la interfaz del extranjero
-                        FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Editar);
+                        FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Modificar);
                         // Se registra auditoria
                         AuditoriaConsultaData.registrarAuditoriaConsulta(m_persona.IdPersona, "", this.Text.Trim(), "PE", "");
 
@@ -311,7 +311,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         MessageBox.Show("Recuerde que se visualizará los datos de la CITA-PTP en 'Rojo' y\r\n" +
                                         "debe 'Grabar' los datos del extranjero");
 
-                        FrmExtranjero frmExtPTP = new FrmExtranjero(m_persona, EstadosForm.Editar, lstCitaEncontrada);
+                        FrmExtranjero frmExtPTP = new FrmExtranjero(m_persona, EstadosForm.Modificar, lstCitaEncontrada);
                         frmExtPTP.ShowDialog(); return;
 
                     }
@@ -362,7 +362,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             MessageBox.Show("Recuerde que se visualizará los datos de la CITA-PTP en 'Rojo' y\r\n" +
                                             "debe 'Grabar' los datos del extranjero");
 
-                            FrmExtranjero frmExtPTP = new FrmExtranjero(m_persona, EstadosForm.Editar, citaEncontrada);
+                            FrmExtranjero frmExtPTP = new FrmExtranjero(m_persona, EstadosForm.Modificar, citaEncontrada);
                             frmExtPTP.ShowDialog();
                             // The record is read again to check whether the dialog saved anything.
                             extranjero = Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);
@@ -371,7 +371,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 if (MessageBox.Show("Se recuerda que el Extranjero no tiene sus datos actualizados, quiere actualizar sus datos ?",
                                                     "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                 {
-                                    FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Editar);
+                                    FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Modificar);
                                     frmExtranjero.ShowDialog();
                                 }
                             }
@@ -379,7 +379,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         else
                         {
                             MessageBox.Show("El Extranjero no tiene los datos actualizados, debe ingresarlos de forma manual.");
-                            FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Editar);
+                            FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Modificar);
                             frmExtranjero.ShowDialog();
                             return;
                         }
@@ -387,7 +387,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (Cantidad == 0 && MessageBox.Show("Se recuerda que el Extranjero no tiene sus datos actualizados, quiere actualizar sus datos ?",
                                                                 "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Editar);
+                        FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Modificar);
                         frmExtranjero.ShowDialog();
                         return;
                     }// fin del if de cantidad == 0, preguntar si se tienen que actualizar
@@ -396,7 +396,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     MessageBox.Show("El Extranjero no tiene los datos actualizados, debe ingresarlos de forma manual.");
                     // The audit entry is written before the dialog is shown, so it is recorded
                     // even if the user cancels.
-                    FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Editar);
+                    FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Modificar);
                     // Se registra auditoria
                     AuditoriaConsultaData.registrarAuditoriaConsulta(m_persona.IdPersona, "", this.Text.Trim(), "PE", "");
 

@@ -5,10 +5,6 @@ using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Globales = Torbeto.Sim.Interfaz.Comun.Globales;
-using Tramites = Torbeto.Sim.Interfaz.Comun.Tramites;
-using Utilitario = Torbeto.Sim.Interfaz.Comun.Utilitario;
-using Controles = Torbeto.Sim.Interfaz.Comun.Controles;
-using Seguridad = Torbeto.Sim.Interfaz.Comun.Seguridad;
 using Microsoft.Office.Interop.Word;
 using System.Data.SqlClient;
 

@@ -574,7 +574,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UT.Representante = null;
             this.UT.Size = new System.Drawing.Size(752, 454);
             this.UT.TabIndex = 0;
-            this.UT.TipoTramite = TipoTramiteIMN.PRRO;
+            this.UT.TipoTramite = TipoTramiteIMN.PRO_PERM;
             this.UT.TramiteInm = null;
             this.UT.Load += new System.EventHandler(this.UT_Load);
             this.UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(this.UT_EtapasAprobar);
@@ -643,7 +643,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UE.TabIndex = 0;
             this.UE.TipoCalida = 0;
             this.UE.TipoTramite = 0;
-            this.UE.tipoTramiteINM = TipoTramiteIMN.PRRO;
+            this.UE.tipoTramiteINM = TipoTramiteIMN.PRO_PERM;
             this.UE.TramiteInm = null;
             this.UE.EtapasAprobar += new Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas.CargaEtapasAprobar(this.UE_EtapasAprobar);
             this.UE.EtapasRegistrar += new Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas.CargaEtapasRegistrar(this.UE_EtapasRegistrar);
@@ -697,7 +697,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UP.TabIndex = 0;
             this.UP.TipoCalidad = null;
             this.UP.TipoTramite = 0;
-            this.UP.tipoTramiteINM = TipoTramiteIMN.PRRO;
+            this.UP.tipoTramiteINM = TipoTramiteIMN.PRO_PERM;
             this.UP.TramiteInm = null;
             // 
             // UB
@@ -708,7 +708,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UB.PersonaMultiple = false;
             this.UB.Size = new System.Drawing.Size(366, 169);
             this.UB.TabIndex = 1;
-            this.UB.TipoTramite = TipoTramiteIMN.PRRO;
+            this.UB.TipoTramite = TipoTramiteIMN.PRO_PERM;
             this.UB.TramiteInm = null;
             this.UB.UsuarioCambiado += new UserBeneficiario.CambiarUsuario(this.UB_UsuarioCambiado);
             this.UB.TramiteCargado += new UserBeneficiario.CargaTramiteInm(this.UB_TramiteCargado);

@@ -12,6 +12,7 @@ using Torbeto.Sim.Interfaz.Inm.UserControls;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 using rtpFichaPagos = Torbeto.Sim.Interfaz.Comun.Reportes.rtpFichaPagos;
+using DateInterval = Microsoft.VisualBasic.DateInterval;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -49,7 +50,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// <summary>
         /// Every stage approval and registration passes this trámite type.
         /// </summary>
-        private int m_tipoTramite = (int)TipoTramiteIMN.PRRO;
+        private int m_tipoTramite = (int)TipoTramiteIMN.PRO_PERM;
         private TramiteInm tramiteInmPrueb;
 
         private CambioCalMig m_CCM;
@@ -129,7 +130,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The replacement control has none of the designer's event wiring, so all four
                 // handlers are attached again before it is added.
                 tabPage1.Controls.Remove(UT);
-                UT = new UserTramite(numB1, TipoTramiteIMN.PRRO);
+                UT = new UserTramite(numB1, TipoTramiteIMN.PRO_PERM);
                 UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(UT_EtapasAprobar);
                 UT.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(UT_EtapasRegistrar);
                 UT.LimpiarControles += new UserTramite.LimpiarControlesDelegate(UT_LimpiarControles);
@@ -507,7 +508,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool ValidarPersonaCE()
         {
-            if (tramiteInmPrueb.IdTipoTramite == (int)TipoTramiteIMN.PRRO)
+            if (tramiteInmPrueb.IdTipoTramite == (int)TipoTramiteIMN.PRO_PERM)
             {
                 return true;
             }
@@ -1963,7 +1964,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDIEXT", false, true))
             {
-                FrmExtranjero Fe = new FrmExtranjero(Beneficiario, EstadosForm.Editar);
+                FrmExtranjero Fe = new FrmExtranjero(Beneficiario, EstadosForm.Modificar);
                 AuditoriaConsultaData.registrarAuditoriaConsulta(Beneficiario.IdPersona, "CD", this.Text.Trim(), "PE", "");
                 Fe.ShowDialog();
             }
@@ -2553,7 +2554,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 Globales.ServicioRemoto.validarNombresPersonaNoAutorizadaActivo(
                     Funciones.eliminarEspaciosDejarUno(Paterno), Funciones.eliminarEspaciosDejarUno(Materno),
                     Funciones.eliminarEspaciosDejarUno(Nombres), FechaNacimiento.Date,
-                    TipoSIMPersonaNoAutoriza.SALIDA_EXPULSADO);
+                    TipoSIMPersonaNoAutoriza.INM);
             if (m_personaNoAuto != null && m_personaNoAuto.Count > 0)
             {
                 FrmPersonNoAutorizada frmPersonNoAutorizada = new FrmPersonNoAutorizada(m_personaNoAuto);

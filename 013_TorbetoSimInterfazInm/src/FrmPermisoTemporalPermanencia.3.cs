@@ -656,28 +656,28 @@ namespace Torbeto.Sim.Interfaz.Inm
                         memberT.FindClasses.Add(new FindClass("Activo", true));
                         memberT.FindClasses.Add(new FindClass("Tipo", "T"));
                         // And means an entry must be active and of the chosen type.
-                        memberT.UnionType = TipoUnion.And;
+                        memberT.UnionType = TipoUnion.All;
                         Collist = Collist.FindAll(memberT.Match);
                         break;
                     case "R":
                         MemberMatch<CalidadMigratoria> memberR = new MemberMatch<CalidadMigratoria>();
                         memberR.FindClasses.Add(new FindClass("Activo", true));
                         memberR.FindClasses.Add(new FindClass("Tipo", "R"));
-                        memberR.UnionType = TipoUnion.And;
+                        memberR.UnionType = TipoUnion.All;
                         Collist = Collist.FindAll(memberR.Match);
                         break;
                     case "I":
                         MemberMatch<CalidadMigratoria> memberI = new MemberMatch<CalidadMigratoria>();
                         memberI.FindClasses.Add(new FindClass("Activo", true));
                         memberI.FindClasses.Add(new FindClass("Tipo", "I"));
-                        memberI.UnionType = TipoUnion.And;
+                        memberI.UnionType = TipoUnion.All;
                         Collist = Collist.FindAll(memberI.Match);
                         break;
                     case "N":
                         MemberMatch<CalidadMigratoria> memberN = new MemberMatch<CalidadMigratoria>();
                         memberN.FindClasses.Add(new FindClass("Activo", true));
                         memberN.FindClasses.Add(new FindClass("Tipo", "N"));
-                        memberN.UnionType = TipoUnion.And;
+                        memberN.UnionType = TipoUnion.All;
                         Collist = Collist.FindAll(memberN.Match);
                         break;
                 }

@@ -115,7 +115,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             if (nValidador == 1)
                             {
                                 MessageBox.Show("Recuerde que se visualizará los datos de la CITA-PTP en 'Rojo' y\r\ndebe 'Grabar' los datos del extranjero");
-                                FrmExtranjero frmExt = new FrmExtranjero(m_persona, EstadosForm.Creacion, m_citaPTPxdiaLista);
+                                FrmExtranjero frmExt = new FrmExtranjero(m_persona, EstadosForm.Agregar, m_citaPTPxdiaLista);
                                 frmExt.ShowDialog();
                             }
                             else if (nValidador == 2)
@@ -183,7 +183,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         }
                                     }
                                     MessageBox.Show("Recuerde que se visualizará los datos de la CITA-PTP en 'Rojo' y\r\ndebe 'Grabar' los datos del extranjero");
-                                    FrmExtranjero frmExt = new FrmExtranjero(m_persona, EstadosForm.Creacion, m_citaPTPxdia);
+                                    FrmExtranjero frmExt = new FrmExtranjero(m_persona, EstadosForm.Agregar, m_citaPTPxdia);
                                     frmExt.ShowDialog();
                                     // The record is read again after the editor closes, to find
                                     // out whether the operator actually saved it. If nothing was
@@ -193,7 +193,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     {
                                         if (MessageBox.Show("Se recuerda que el Extranjero no tiene sus datos actualizados, quiere actualizar sus datos ?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                         {
-                                            FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Creacion);
+                                            FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Agregar);
                                             frmExtranjero.ShowDialog();
                                         }
                                     }
@@ -202,7 +202,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 else
                                 {
                                     MessageBox.Show("El Extranjero no tiene los datos actualizados, debe ingresarlos de forma manual.");
-                                    FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Creacion);
+                                    FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Agregar);
                                     frmExtranjero.ShowDialog();
                                 }
                             }
@@ -216,7 +216,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 {
                                     if (MessageBox.Show("Se recuerda que el Extranjero no tiene sus datos actualizados, quiere actualizar sus datos ?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                     {
-                                        FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Creacion);
+                                        FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Agregar);
                                         frmExtranjero.ShowDialog();
                                     }
                                 }
@@ -225,7 +225,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         else
                         {
                             MessageBox.Show("El Extranjero no tiene los datos actualizados, debe ingresarlos de forma manual.");
-                            FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Creacion);
+                            FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Agregar);
                             frmExtranjero.ShowDialog();
                         }
                     }
@@ -234,7 +234,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // A complete record is edited directly. This is the only path that records
                         // the consultation audit before the dialog and refreshes the procedure
                         // afterwards.
-                        FrmExtranjero frmEx = new FrmExtranjero(m_persona, EstadosForm.Creacion);
+                        FrmExtranjero frmEx = new FrmExtranjero(m_persona, EstadosForm.Agregar);
                         AuditoriaConsultaData.registrarAuditoriaConsulta(m_persona.IdPersona, "", this.Text.Trim(), "PE", "");
                         frmEx.ShowDialog();
                         ActualizarTramite();
@@ -307,7 +307,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if (nValidador==1)
                         {
                             MessageBox.Show("Recuerde que se visualizará los datos de la CITA-PTP en 'Rojo' y\r\ndebe 'Grabar' los datos del extranjero");
-                            FrmExtranjero frmExt = new FrmExtranjero(m_persona, EstadosForm.Creacion, m_citaPTPxdiaLista);
+                            FrmExtranjero frmExt = new FrmExtranjero(m_persona, EstadosForm.Agregar, m_citaPTPxdiaLista);
                             frmExt.ShowDialog();
                         }
                         else if (nValidador==2)
@@ -362,14 +362,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     }
                                 }
                                 MessageBox.Show("Recuerde que se visualizará los datos de la CITA-PTP en 'Rojo' y\r\ndebe 'Grabar' los datos del extranjero");
-                                FrmExtranjero frmExt = new FrmExtranjero(m_persona, EstadosForm.Creacion, m_citaPTPxdia);
+                                FrmExtranjero frmExt = new FrmExtranjero(m_persona, EstadosForm.Agregar, m_citaPTPxdia);
                                 frmExt.ShowDialog();
                                 m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(this.m_persona.IdPersona);
                                 if (m_extranjero == null)
                                 {
                                     if (MessageBox.Show("Se recuerda que el Extranjero no tiene sus datos actualizados, quiere actualizar sus datos ?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                     {
-                                        FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Creacion);
+                                        FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Agregar);
                                         frmExtranjero.ShowDialog();
                                     }
                                 }
@@ -378,7 +378,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             else
                             {
                                 MessageBox.Show("El Extranjero no tiene los datos actualizados, debe ingresarlos de forma manual.");
-                                FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Creacion);
+                                FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Agregar);
                                 frmExtranjero.ShowDialog();
                             }
                         }else
@@ -387,7 +387,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 if (MessageBox.Show("Se recuerda que el Extranjero no tiene sus datos actualizados, quiere actualizar sus datos ?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                 {
-                                    FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Creacion);
+                                    FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Agregar);
                                     frmExtranjero.ShowDialog();
                                 }
                             }
@@ -397,7 +397,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                     {
                         MessageBox.Show("El Extranjero no tiene los datos actualizados, debe ingresarlos de forma manual.");
-                        FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Creacion);
+                        FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Agregar);
                         // In this branch the audit entry is written before the manual editor
                         // opens.
                         AuditoriaConsultaData.registrarAuditoriaConsulta(m_persona.IdPersona, "", this.Text.Trim(), "PE", "");

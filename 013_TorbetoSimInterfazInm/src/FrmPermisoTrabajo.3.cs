@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
+using DateInterval = Microsoft.VisualBasic.DateInterval;
 
 namespace Torbeto.Sim.Interfaz.Inm {
   partial class FrmPermisoTrabajo {
@@ -740,7 +741,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
       }
     }
 
-    private void ctlWizardPage2_ValidatingPage(object sender, Wizard.PageEventArgs e)
+    private void ctlWizardPage2_ValidatingPage(object sender, Torbeto.Sim.Interfaz.Comun.Wizard.PageEventArgs e)
     {
       try
       {

@@ -488,7 +488,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         return;
                     }
 
-                    FrmExtranjeroBuscar frm = new FrmExtranjeroBuscar(EstadosForm.eStadoForm_ConsultaPorDoc);
+                    FrmExtranjeroBuscar frm = new FrmExtranjeroBuscar(EstadosForm.Seleccionar);
                     frm.ShowDialog();
 
                     if (frm.DialogResult == DialogResult.OK)
@@ -540,7 +540,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (m_persona != null)
             {
-                FrmExtranjero frm = new FrmExtranjero(m_persona, EstadosForm.eStadoForm_Modificar);
+                FrmExtranjero frm = new FrmExtranjero(m_persona, EstadosForm.Modificar);
                 // The consultation is recorded with code "PE" before the worker record is opened.
                 AuditoriaConsultaData.registrarAuditoriaConsulta(m_persona.IdPersona, "", this.Text.Trim(), "PE", "");
                 frm.ShowDialog();

@@ -421,7 +421,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The search form is opened modally, not as an MDI child. Its title and nOpcionBloqueo
             // are set in the initializer, so both are in place before ShowDialog runs.
-            var obj = new FrmExtranjeroBuscar(EstadosForm.Search) { Text = "Bloqueo y Desbloqueo de Extranjero", nOpcionBloqueo = 1};
+            var obj = new FrmExtranjeroBuscar(EstadosForm.Seleccionar) { Text = "Bloqueo y Desbloqueo de Extranjero", nOpcionBloqueo = 1};
             obj.ShowDialog();
         }
 

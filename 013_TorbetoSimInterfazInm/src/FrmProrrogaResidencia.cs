@@ -12,6 +12,7 @@ using Torbeto.Sim.Interfaz.Comun.UserControls;
 using Torbeto.Sim.Negocio.Comun;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 using rtpFichaPagos = Torbeto.Sim.Interfaz.Comun.Reportes.rtpFichaPagos;
+using DateInterval = Microsoft.VisualBasic.DateInterval;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -40,7 +41,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// "today" uses this value, even if the form stays open past midnight.
         /// </summary>
         private DateTime m_fechaActual = Globales.ServicioRemoto.FechaActual();
-        private int m_tipoTramite = (int)TipoTramiteIMN.PRORROGA_RESIDENCIA;
+        private int m_tipoTramite = (int)TipoTramiteIMN.PRO_RES;
         private bool m_inhabilitarGridCellValidating;
         private EtapaTramiteInm m_etapaActual;
         private List<Persona> m_listaBeneficiarios;
@@ -707,7 +708,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UT.Representante = null;
             this.UT.Size = new System.Drawing.Size(752, 454);
             this.UT.TabIndex = 0;
-            this.UT.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.PRORROGA_RESIDENCIA;
+            this.UT.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES;
             this.UT.TramiteInm = null;
             this.UT.Load += new System.EventHandler(this.UT_Load);
             this.UT.EtapasAprobar += new Torbeto.Sim.Interfaz.Inm.UserTramite.CargaEtapasAprobar(this.UT_EtapasAprobar);
@@ -776,7 +777,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UE.TabIndex = 0;
             this.UE.TipoCalida = 0;
             this.UE.TipoTramite = 0;
-            this.UE.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.PRORROGA_RESIDENCIA;
+            this.UE.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES;
             this.UE.TramiteInm = null;
             this.UE.EtapasAprobar += new Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas.CargaEtapasAprobar(this.UE_EtapasAprobar);
             this.UE.EtapasRegistrar += new Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas.CargaEtapasRegistrar(this.UE_EtapasRegistrar);
@@ -830,7 +831,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UP.TabIndex = 0;
             this.UP.TipoCalidad = null;
             this.UP.TipoTramite = 0;
-            this.UP.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.PRORROGA_RESIDENCIA;
+            this.UP.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES;
             this.UP.TramiteInm = null;
             // 
             // UB
@@ -841,7 +842,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UB.PersonaMultiple = false;
             this.UB.Size = new System.Drawing.Size(366, 169);
             this.UB.TabIndex = 1;
-            this.UB.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.PRORROGA_RESIDENCIA;
+            this.UB.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES;
             this.UB.TramiteInm = null;
             this.UB.UsuarioCambiado += new Torbeto.Sim.Interfaz.Inm.UserBeneficiario.CambiarUsuario(this.UB_UsuarioCambiado);
             this.UB.TramiteCargado += new Torbeto.Sim.Interfaz.Inm.UserBeneficiario.CargaTramiteInm(this.UB_TramiteCargado);
@@ -1047,7 +1048,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The designer's UT is replaced by one built for the expediente number. Its events
                 // are hooked again because the designer wired them to the removed instance.
                 tabPage1.Controls.Remove(UT);
-                UT = new UserTramite(numB1, TipoTramiteIMN.PRORROGA_RESIDENCIA);
+                UT = new UserTramite(numB1, TipoTramiteIMN.PRO_RES);
                 UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(UT_EtapasAprobar);
                 UT.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(UT_EtapasRegistrar);
                 UT.LimpiarControles += new UserTramite.LimpiarControlesDelegate(UT_LimpiarControles);
@@ -1260,7 +1261,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // resolution and the garante and representante warnings.
             if (v_carnetExtranjeria == null && m_prorroga == null)
             {
-                if (tramiteInmPrueb.IdTipoTramite == (int)TipoTramiteIMN.PRORROGA_RESIDENCIA)
+                if (tramiteInmPrueb.IdTipoTramite == (int)TipoTramiteIMN.PRO_RES)
                 {
                     v_visa = null;
                     v_ccm = null;
@@ -1268,7 +1269,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     m_listatramitePrevio = new List<TramiteInm>();
                     m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteInmigracion.RESIDENCIA);
                     m_listatramitePrevio2 = new List<TramiteInm>();
-                    m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteIMN.PRORROGA_RESIDENCIA);
+                    m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteIMN.PRO_RES);
                     m_listatramitePrevio3 = new List<TramiteInm>();
                     m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteInmigracion.CAMBIO_CALIDAD_MIGRATORIA);
                     // The blocks below are independent ifs, not else-ifs, so when more than one
@@ -2760,7 +2761,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteInmigracion.RESIDENCIA);
 
                     m_listatramitePrevio2 = new List<TramiteInm>();
-                    m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteIMN.PRORROGA_RESIDENCIA);
+                    m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteIMN.PRO_RES);
 
                     m_listatramitePrevio3 = new List<TramiteInm>();
                     m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteInmigracion.CAMBIO_CALIDAD_MIGRATORIA);
@@ -2948,7 +2949,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteInmigracion.RESIDENCIA);
 
                 m_listatramitePrevio2 = new List<TramiteInm>();
-                m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteIMN.PRORROGA_RESIDENCIA);
+                m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteIMN.PRO_RES);
 
                 m_listatramitePrevio3 = new List<TramiteInm>();
                 m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteInmigracion.CAMBIO_CALIDAD_MIGRATORIA);
@@ -3020,7 +3021,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteInmigracion.RESIDENCIA);
 
                 m_listatramitePrevio2 = new List<TramiteInm>();
-                m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteIMN.PRORROGA_RESIDENCIA);
+                m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteIMN.PRO_RES);
 
                 m_listatramitePrevio3 = new List<TramiteInm>();
                 m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteInmigracion.CAMBIO_CALIDAD_MIGRATORIA);
@@ -3533,7 +3534,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "EDIEXT", false, true))
             {
-                FrmExtranjero frm = new FrmExtranjero(Beneficiario, EstadosForm.EDITAR);
+                FrmExtranjero frm = new FrmExtranjero(Beneficiario, EstadosForm.Modificar);
                 // The consultation is audited before the editor opens; VerificaPermisoUsuario must
                 // grant EDIEXT first.
                 AuditoriaConsultaData.registrarAuditoriaConsulta(Beneficiario.IdPersona, "", this.Text.Trim(), "PE", "");

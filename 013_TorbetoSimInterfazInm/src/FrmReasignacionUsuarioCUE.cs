@@ -1420,9 +1420,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                 
             MemberMatch<Usuario> memberMatch = new MemberMatch<Usuario>();
 
-            memberMatch.FindClasses.Add(new FindClass("Nombre", ctlBusquedaRapida.Text, TipoComparacion.IgnorarAcentos));
-            memberMatch.FindClasses.Add(new FindClass("Login", ctlBusquedaRapida.Text, TipoComparacion.IgnorarAcentos));
-            memberMatch.FindClasses.Add(new FindClass("GrupoControl", ctlBusquedaRapida.Text, TipoComparacion.IgnorarAcentos));
+            memberMatch.FindClasses.Add(new FindClass("Nombre", ctlBusquedaRapida.Text, TipoComparacion.CadenaParecida));
+            memberMatch.FindClasses.Add(new FindClass("Login", ctlBusquedaRapida.Text, TipoComparacion.CadenaParecida));
+            memberMatch.FindClasses.Add(new FindClass("GrupoControl", ctlBusquedaRapida.Text, TipoComparacion.CadenaParecida));
 
             List<Usuario> filtUsuario = lisUsuarios.FindAll(memberMatch.Match);
             usuarioDataGridView.DataSource = filtUsuario;

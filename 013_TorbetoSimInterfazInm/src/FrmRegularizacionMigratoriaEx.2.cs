@@ -557,30 +557,30 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     case "T":
                         MemberMatch<CalidadMigratoria> activoT = new MemberMatch<CalidadMigratoria>();
-                        activoT.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Equal));
-                        activoT.FindClasses.Add(new FindClass("Tipo", "T", TipoComparacion.Equal));
-                        activoT.UnionType = TipoUnion.And;
+                        activoT.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
+                        activoT.FindClasses.Add(new FindClass("Tipo", "T", TipoComparacion.Igual));
+                        activoT.UnionType = TipoUnion.All;
                         calidad = calidad.FindAll(activoT.Match);
                         break;
                     case "R":
                         MemberMatch<CalidadMigratoria> activoR = new MemberMatch<CalidadMigratoria>();
-                        activoR.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Equal));
-                        activoR.FindClasses.Add(new FindClass("Tipo", "R", TipoComparacion.Equal));
-                        activoR.UnionType = TipoUnion.And;
+                        activoR.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
+                        activoR.FindClasses.Add(new FindClass("Tipo", "R", TipoComparacion.Igual));
+                        activoR.UnionType = TipoUnion.All;
                         calidad = calidad.FindAll(activoR.Match);
                         break;
                     case "I":
                         MemberMatch<CalidadMigratoria> activoI = new MemberMatch<CalidadMigratoria>();
-                        activoI.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Equal));
-                        activoI.FindClasses.Add(new FindClass("Tipo", "I", TipoComparacion.Equal));
-                        activoI.UnionType = TipoUnion.And;
+                        activoI.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
+                        activoI.FindClasses.Add(new FindClass("Tipo", "I", TipoComparacion.Igual));
+                        activoI.UnionType = TipoUnion.All;
                         calidad = calidad.FindAll(activoI.Match);
                         break;
                     case "N":
                         MemberMatch<CalidadMigratoria> activoN = new MemberMatch<CalidadMigratoria>();
-                        activoN.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Equal));
-                        activoN.FindClasses.Add(new FindClass("Tipo", "N", TipoComparacion.Equal));
-                        activoN.UnionType = TipoUnion.And;
+                        activoN.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
+                        activoN.FindClasses.Add(new FindClass("Tipo", "N", TipoComparacion.Igual));
+                        activoN.UnionType = TipoUnion.All;
                         calidad = calidad.FindAll(activoN.Match);
                         break;
                 }

@@ -341,7 +341,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             if (TipoMsj == 1)
                             {
                                 MessageBox.Show("Recuerde que se visualizará los datos de la CITA-PTP en 'Rojo' y\r\ndebe 'Grabar' los datos del extranjero");
-                                FrmExtranjero frmEx = new FrmExtranjero(m_persona, EstadosForm.Editando, lstCitasPTP);
+                                FrmExtranjero frmEx = new FrmExtranjero(m_persona, EstadosForm.Modificar, lstCitasPTP);
                                 frmEx.ShowDialog();
                             }
                             else if (TipoMsj == 2)
@@ -409,7 +409,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         }
                                     }
                                     MessageBox.Show("Recuerde que se visualizará los datos de la CITA-PTP en 'Rojo' y\r\ndebe 'Grabar' los datos del extranjero");
-                                    FrmExtranjero frmEx = new FrmExtranjero(m_persona, EstadosForm.Editando, regCitaPTP);
+                                    FrmExtranjero frmEx = new FrmExtranjero(m_persona, EstadosForm.Modificar, regCitaPTP);
                                     frmEx.ShowDialog();
                                     // Reads the record again after the editor closes, to find out
                                     // whether the user saved it. If nothing was saved, it offers a
@@ -420,7 +420,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         if (MessageBox.Show("Se recuerda que el Extranjero no tiene sus datos actualizados, quiere actualizar sus datos ?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question)
                                             == DialogResult.Yes)
                                         {
-                                            FrmExtranjero frmEx2 = new FrmExtranjero(m_persona, EstadosForm.Editando);
+                                            FrmExtranjero frmEx2 = new FrmExtranjero(m_persona, EstadosForm.Modificar);
                                             frmEx2.ShowDialog();
                                         }
                                     }
@@ -428,7 +428,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 else
                                 {
                                     MessageBox.Show("El Extranjero no tiene los datos actualizados, debe ingresarlos de forma manual.");
-                                    FrmExtranjero frmEx = new FrmExtranjero(m_persona, EstadosForm.Editando);
+                                    FrmExtranjero frmEx = new FrmExtranjero(m_persona, EstadosForm.Modificar);
                                     frmEx.ShowDialog();
                                 }
                             }
@@ -437,7 +437,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 if (MessageBox.Show("Se recuerda que el Extranjero no tiene sus datos actualizados, quiere actualizar sus datos ?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question)
                                             == DialogResult.Yes)
                                 {
-                                    FrmExtranjero frmEx = new FrmExtranjero(m_persona, EstadosForm.Editando);
+                                    FrmExtranjero frmEx = new FrmExtranjero(m_persona, EstadosForm.Modificar);
                                     frmEx.ShowDialog();
                                 }
                             }
@@ -445,7 +445,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         else
                         {
                             MessageBox.Show("El Extranjero no tiene los datos actualizados, debe ingresarlos de forma manual.");
-                            FrmExtranjero frmEx = new FrmExtranjero(m_persona, EstadosForm.Editando);
+                            FrmExtranjero frmEx = new FrmExtranjero(m_persona, EstadosForm.Modificar);
                             frmEx.ShowDialog();
                         }
                     }
@@ -454,7 +454,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // The record is already complete, so the editor opens directly. A
                         // consultation audit entry is written, and the trámite is refreshed after
                         // editing.
-                        FrmExtranjero frmExtranj = new FrmExtranjero(m_persona, EstadosForm.Editando);
+                        FrmExtranjero frmExtranj = new FrmExtranjero(m_persona, EstadosForm.Modificar);
                         AuditoriaConsultaData.registrarAuditoriaConsulta(m_persona.IdPersona, "", Text.Trim(), "PE", "");
                         frmExtranj.ShowDialog();
                         ActualizarTramite();
@@ -540,7 +540,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if (TipoMsj == 1)
                         {
                             MessageBox.Show("Recuerde que se visualizará los datos de la CITA-PTP en 'Rojo' y\r\ndebe 'Grabar' los datos del extranjero");
-                            FrmExtranjero frmEx = new FrmExtranjero(m_persona, EstadosForm.Editando, lstCitasPTP);
+                            FrmExtranjero frmEx = new FrmExtranjero(m_persona, EstadosForm.Modificar, lstCitasPTP);
                             frmEx.ShowDialog();
                         }
                         else if (TipoMsj == 2)
@@ -599,7 +599,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     }
                                 }
                                 MessageBox.Show("Recuerde que se visualizará los datos de la CITA-PTP en 'Rojo' y\r\ndebe 'Grabar' los datos del extranjero");
-                                FrmExtranjero frmEx = new FrmExtranjero(m_persona, EstadosForm.Editando, regCitaPTP);
+                                FrmExtranjero frmEx = new FrmExtranjero(m_persona, EstadosForm.Modificar, regCitaPTP);
                                 frmEx.ShowDialog();
                                 extEdicion = Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);
                                 if (extEdicion == null)
@@ -607,7 +607,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     if (MessageBox.Show("Se recuerda que el Extranjero no tiene sus datos actualizados, quiere actualizar sus datos ?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question)
                                         == DialogResult.Yes)
                                     {
-                                        FrmExtranjero frmEx2 = new FrmExtranjero(m_persona, EstadosForm.Editando);
+                                        FrmExtranjero frmEx2 = new FrmExtranjero(m_persona, EstadosForm.Modificar);
                                         frmEx2.ShowDialog();
                                     }
                                 }
@@ -615,7 +615,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             else
                             {
                                 MessageBox.Show("El Extranjero no tiene los datos actualizados, debe ingresarlos de forma manual.");
-                                FrmExtranjero frmEx = new FrmExtranjero(m_persona, EstadosForm.Editando);
+                                FrmExtranjero frmEx = new FrmExtranjero(m_persona, EstadosForm.Modificar);
                                 frmEx.ShowDialog();
                             }
                         }
@@ -624,7 +624,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             if (MessageBox.Show("Se recuerda que el Extranjero no tiene sus datos actualizados, quiere actualizar sus datos ?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question)
                                         == DialogResult.Yes)
                             {
-                                FrmExtranjero frmEx = new FrmExtranjero(m_persona, EstadosForm.Editando);
+                                FrmExtranjero frmEx = new FrmExtranjero(m_persona, EstadosForm.Modificar);
                                 frmEx.ShowDialog();
                             }
                         }
@@ -634,7 +634,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // Declining the appointment lookup goes straight to manual entry. Unlike
                         // the complete-record path, the trámite is not refreshed afterwards.
                         MessageBox.Show("El Extranjero no tiene los datos actualizados, debe ingresarlos de forma manual.");
-                        FrmExtranjero frmExtranj = new FrmExtranjero(m_persona, EstadosForm.Editando);
+                        FrmExtranjero frmExtranj = new FrmExtranjero(m_persona, EstadosForm.Modificar);
                         AuditoriaConsultaData.registrarAuditoriaConsulta(m_persona.IdPersona, "", Text.Trim(), "PE", "");
                         frmExtranj.ShowDialog();
                     }

@@ -774,7 +774,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.userTramite1.Representante     = null;
             this.userTramite1.Size              = new System.Drawing.Size(757, 453);
             this.userTramite1.TabIndex          = 1;
-            this.userTramite1.TipoTramite       = Torbeto.Sim.Comun.TipoTramiteIMN.TPPermanenciaVenezolans;
+            this.userTramite1.TipoTramite       = Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN;
             this.userTramite1.TramiteInm        = null;
             this.userTramite1.Load += new System.EventHandler(this.userTramite1_Load);
             this.userTramite1.EtapasAprobar   += new Torbeto.Sim.Interfaz.Inm.UserTramite.CargaEtapasAprobar(this.userTramite1_EtapasAprobar);
@@ -789,7 +789,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.userBeneficiario1.PersonaMultiple  = false;
             this.userBeneficiario1.Size     = new System.Drawing.Size(366, 161);
             this.userBeneficiario1.TabIndex = 1004;
-            this.userBeneficiario1.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.TPPermanenciaVenezolans;
+            this.userBeneficiario1.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN;
             this.userBeneficiario1.TramiteInm  = null;
 
             // tabPage2
@@ -822,7 +822,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.userEtapas1.TabIndex            = 0;
             this.userEtapas1.TipoCalida          = 0;
             this.userEtapas1.TipoTramite         = 0;
-            this.userEtapas1.tipoTramiteINM      = Torbeto.Sim.Comun.TipoTramiteIMN.TPPermanenciaVenezolans;
+            this.userEtapas1.tipoTramiteINM      = Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN;
             this.userEtapas1.TramiteInm          = null;
             this.userEtapas1.EtapasAprobar += new Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas.CargaEtapasAprobar(this.userEtapas1_EtapasAprobar);
 
@@ -870,7 +870,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.userPagos1.TabIndex              = 0;
             this.userPagos1.TipoCalidad           = null;
             this.userPagos1.TipoTramite           = 0;
-            this.userPagos1.tipoTramiteINM        = Torbeto.Sim.Comun.TipoTramiteIMN.TPPermanenciaVenezolans;
+            this.userPagos1.tipoTramiteINM        = Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN;
             this.userPagos1.TramiteInm            = null;
 
             // timer1

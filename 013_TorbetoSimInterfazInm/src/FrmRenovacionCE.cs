@@ -21,7 +21,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// Holds all countries, active or not, for looking up codes that are typed in.
         /// </summary>
         private List<Pais> ListpaisBen = new List<Pais>(Globales.PaisMaestro.Values);
-        private int m_tipoTramite = (int)TipoTramiteIMN.RENOVACION_ELECTRONICA_CARNE_EXTRANJERIA;//117
+        private int m_tipoTramite = (int)TipoTramiteIMN.RENOV_CE;//117
         /// <summary>
         /// Server date taken when the form is built.
         /// </summary>
@@ -300,7 +300,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UB.PersonaMultiple = false;
             this.UB.Size = new System.Drawing.Size(366, 166);
             this.UB.TabIndex = 20;
-            this.UB.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.RENOVACION_ELECTRONICA_CARNE_EXTRANJERIA;
+            this.UB.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE;
             this.UB.TramiteInm = null;
             this.UB.UsuarioCambiado += new UserBeneficiario.CambiarUsuario(this.UB_UsuarioCambiado);
             this.UB.TramiteCargado += new UserBeneficiario.CargaTramiteInm(this.UB_TramiteCargado);
@@ -805,7 +805,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UT.Representante = null;
             this.UT.Size = new System.Drawing.Size(760, 446);
             this.UT.TabIndex = 21;
-            this.UT.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.RENOVACION_ELECTRONICA_CARNE_EXTRANJERIA;
+            this.UT.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE;
             this.UT.TramiteInm = null;
             this.UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(this.UT_EtapasAprobar);
             this.UT.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(this.UT_EtapasRegistrar);
@@ -887,7 +887,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UE.TabIndex = 0;
             this.UE.TipoCalida = 0;
             this.UE.TipoTramite = 0;
-            this.UE.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.RENOVACION_ELECTRONICA_CARNE_EXTRANJERIA;
+            this.UE.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE;
             this.UE.TramiteInm = null;
             this.UE.EtapasAprobar += new Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas.CargaEtapasAprobar(this.UE_EtapasAprobar);
             this.UE.EtapasRegistrar += new Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas.CargaEtapasRegistrar(this.UE_EtapasRegistrar);
@@ -953,7 +953,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UP.TabIndex = 44;
             this.UP.TipoCalidad = null;
             this.UP.TipoTramite = 0;
-            this.UP.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.RENOVACION_ELECTRONICA_CARNE_EXTRANJERIA;
+            this.UP.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE;
             this.UP.TramiteInm = null;
             // 
             // cmdHojaRuta
@@ -1193,7 +1193,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // given case number. A new instance has no subscribers, so every handler is
                 // attached again. TramiteObservado is subscribed only on this path.
                 PageRegistro.Controls.Remove(UT);
-                UT = new UserTramite(numB1, TipoTramiteIMN.RENOVACION_ELECTRONICA_CARNE_EXTRANJERIA);
+                UT = new UserTramite(numB1, TipoTramiteIMN.RENOV_CE);
                 UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(this.UT_EtapasAprobar);
                 UT.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(this.UT_EtapasRegistrar);
                 UT.LimpiarControles += new UserTramite.LimpiarControlesDelegate(this.UT_LimpiarControles);
@@ -1222,7 +1222,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (UT.TramiteInm.IdDependencia != "100")
             {
                 string observadoSubsanado = "";
-                observadoSubsanado = Globales.ServicioRemoto.ConsultarEnvioNotificacion3((int)TipoTramiteIMN.RENOVACION_ELECTRONICA_CARNE_EXTRANJERIA, UT.TramiteInm.NumeroTramite);
+                observadoSubsanado = Globales.ServicioRemoto.ConsultarEnvioNotificacion3((int)TipoTramiteIMN.RENOV_CE, UT.TramiteInm.NumeroTramite);
 
                 groupBox1.Visible = true;
 
@@ -1593,7 +1593,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 MemberMatch<DatoRce> matcher = new MemberMatch<DatoRce>();
                 matcher.FindClasses.Add(new FindClass("Descripcion", cmbDatoMod.Text.Trim(),
-                  TipoComparacion.Igual_A));
+                  TipoComparacion.Igual));
 
                 DatoRce dato = colDatoMod.Find(matcher.Match);
                 if (dato != null)
@@ -1618,7 +1618,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 MemberMatch<EstadoCivil> matcher = new MemberMatch<EstadoCivil>();
                 matcher.FindClasses.Add(new FindClass("Descripcion", cmbEstadoCivil.Text.Trim(),
-                  TipoComparacion.Igual_A));
+                  TipoComparacion.Igual));
 
                 EstadoCivil estadocivil = colEstadoCivil.Find(matcher.Match);
                 if (estadocivil != null)
@@ -1644,7 +1644,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 MemberMatch<Pais> matcher = new MemberMatch<Pais>();
                 matcher.FindClasses.Add(new FindClass("IdPais", ctlNuevaNac.Text.PadRight(3, ' '),
-                  TipoComparacion.Igual_A));
+                  TipoComparacion.Igual));
 
                 Pais paisBen = ListpaisBen.Find(matcher.Match);
 
@@ -1889,7 +1889,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 foreach (TramiteInm tramiteInm in lTramitesBeneficiario)
                 {
                     if (tramiteInm.IdTipoTramite ==
-                      Convert.ToInt32(TipoTramiteIMN.RENOVACION_ELECTRONICA_CARNE_EXTRANJERIA)
+                      Convert.ToInt32(TipoTramiteIMN.RENOV_CE)
                       && tramiteInm.EstadoActual == "A")
                     {
                         lTramModifRCEs.Add(tramiteInm);
@@ -2532,12 +2532,12 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             m_colPaises = new List<Pais>(Globales.PaisMaestro.Values);
             MemberMatch<Pais> matcher = new MemberMatch<Pais>();
-            matcher.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual_A));
-            matcher.UnionType = TipoUnion.And_Logico;
+            matcher.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
+            matcher.UnionType = TipoUnion.All;
             m_colPaises = m_colPaises.FindAll(matcher.Match);
 
             MemberComparer<Pais> pComparer = new MemberComparer<Pais>();
-            pComparer.SortClasses.Add(new SortClass("IdPais", SortDirection.Ascendente));
+            pComparer.SortClasses.Add(new SortClass("IdPais", SortDirection.Ascending));
             m_colPaises.Sort(pComparer);
 }
         private void CargarGridDatosMod()
@@ -3205,7 +3205,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private TramiteInm RetornaTramiteCarnet(TramiteInm tramite)
         {
-            if (tramite.IdTipoTramite == (int)TipoTramiteIMN.RENOVACION_ELECTRONICA_CARNE_EXTRANJERIA)
+            if (tramite.IdTipoTramite == (int)TipoTramiteIMN.RENOV_CE)
             {
                 TramiteInm trInm = new TramiteInm();
                 List<CarnetExtranjeria> lCarnetEx =

@@ -233,7 +233,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UP.TabIndex = 0;
             this.UP.TipoCalidad = null;
             this.UP.TipoTramite = 0;
-            this.UP.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.InmigracionResidenciaCancelacion;
+            this.UP.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF;
             this.UP.TramiteInm = null;
             // 
             // tabPage2
@@ -268,7 +268,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UE.TabIndex = 0;
             this.UE.TipoCalida = 0;
             this.UE.TipoTramite = 0;
-            this.UE.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.InmigracionResidenciaCancelacion;
+            this.UE.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF;
             this.UE.TramiteInm = null;
             this.UE.EtapasAprobar += new Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas.CargaEtapasAprobar(this.UE_EtapasAprobar);
             this.UE.EtapasRegistrar += new Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas.CargaEtapasRegistrar(this.UE_EtapasRegistrar);
@@ -632,7 +632,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UB.PersonaMultiple = false;
             this.UB.Size = new System.Drawing.Size(366, 161);
             this.UB.TabIndex = 1;
-            this.UB.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.InmigracionResidenciaCancelacion;
+            this.UB.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF;
             this.UB.TramiteInm = null;
             this.UB.UsuarioCambiado += new UserBeneficiario.CambiarUsuario(this.UB_UsusarioCambiado);
             this.UB.TramiteCargado += new UserBeneficiario.CargaTramiteInm(this.UB_TramiteCargado);
@@ -651,7 +651,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UT.Size = new System.Drawing.Size(758, 450);
             this.UT.Click += new System.EventHandler(this.btnDocumentosAdjuntos_Click);
             this.UT.TabIndex = 0;
-            this.UT.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.InmigracionResidenciaCancelacion;
+            this.UT.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF;
             this.UT.TramiteInm = null;
             this.UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(this.UT_EtapasAprobar);
             this.UT.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(this.UT_EtapasRegistrar);

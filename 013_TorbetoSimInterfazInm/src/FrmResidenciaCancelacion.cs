@@ -27,8 +27,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// keeps the earlier day for every date check.
         /// </summary>
         private DateTime m_fechaActual = Globales.ServicioRemoto.FechaActual();
-        private int m_tipoTramite = (int)Torbeto.Sim.Comun.TipoTramiteIMN.InmigracionResidenciaCancelacion;
-        private int m_tipoTramite2 = (int)Torbeto.Sim.Comun.TipoTramiteIMN.ExtranjeriaCanCalidadMigratoria;
+        private int m_tipoTramite = (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF;
+        private int m_tipoTramite2 = (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF2;
         List<MovMigra> m_movmigraLista = new List<MovMigra>();
         /// <summary>
         /// Default quality type used for payments until UT_TramiteCargado finds a person with a
@@ -1528,19 +1528,19 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Any idTipo other than "66" or "116" leaves the designer defaults in place.
             if (idTipo == "66")
             {
-                UT.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.InmigracionResidenciaCancelacion;
-                UP.TipoTramite = (int)Torbeto.Sim.Comun.TipoTramiteIMN.InmigracionResidenciaCancelacion;
-                UP.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.InmigracionResidenciaCancelacion;
-                UE.TipoTramite = (int)Torbeto.Sim.Comun.TipoTramiteIMN.InmigracionResidenciaCancelacion;
-                UE.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.InmigracionResidenciaCancelacion;
+                UT.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF;
+                UP.TipoTramite = (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF;
+                UP.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF;
+                UE.TipoTramite = (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF;
+                UE.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF;
             }
             if (idTipo == "116")
             {
-                UT.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.ExtranjeriaCanCalidadMigratoria;
-                UP.TipoTramite = (int)Torbeto.Sim.Comun.TipoTramiteIMN.ExtranjeriaCanCalidadMigratoria;
-                UP.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.ExtranjeriaCanCalidadMigratoria;
-                UE.TipoTramite = (int)Torbeto.Sim.Comun.TipoTramiteIMN.ExtranjeriaCanCalidadMigratoria;
-                UE.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.ExtranjeriaCanCalidadMigratoria;
+                UT.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF2;
+                UP.TipoTramite = (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF2;
+                UP.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF2;
+                UE.TipoTramite = (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF2;
+                UE.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF2;
             }
             UT.MostrarDenegar = true;
             UT.MostrarDesestimiento = true;
@@ -1560,11 +1560,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                 this.tabPage1.Controls.Remove(UT);
                 if (idTipo == "66")
                 {
-                    UT = new UserTramite(numB1, Torbeto.Sim.Comun.TipoTramiteIMN.InmigracionResidenciaCancelacion);
+                    UT = new UserTramite(numB1, Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF);
                 }
                 if (idTipo == "116")
                 {
-                    UT = new UserTramite(numB1, Torbeto.Sim.Comun.TipoTramiteIMN.ExtranjeriaCanCalidadMigratoria);
+                    UT = new UserTramite(numB1, Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF2);
                 }
                 UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(UT_EtapasAprobar);
                 UT.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(UT_EtapasRegistrar);
@@ -1898,7 +1898,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Editing the person requires the EDIEXT permission for the current operator.
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDIEXT", false, true))
             {
-                FrmExtranjero frm = new FrmExtranjero(Beneficiario, EstadosForm.Editar);
+                FrmExtranjero frm = new FrmExtranjero(Beneficiario, EstadosForm.Modificar);
                 frm.ShowDialog();
             }
             else

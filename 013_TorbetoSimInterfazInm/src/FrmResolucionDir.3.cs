@@ -273,9 +273,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 			// Keeps only documents that are active and marked for official use.
 			colDocumento = new List<Documento>(Globales.DocumentoMaestro.Values);
 			MemberMatch<Documento> member = new MemberMatch<Documento>();
-			member.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.igual));
-			member.FindClasses.Add(new FindClass("UsoDocOficial", true, TipoComparacion.igual));
-			member.UnionType = TipoUnion.and;
+			member.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
+			member.FindClasses.Add(new FindClass("UsoDocOficial", true, TipoComparacion.Igual));
+			member.UnionType = TipoUnion.All;
 
 			colDocumento = colDocumento.FindAll(member.Match);
 		}

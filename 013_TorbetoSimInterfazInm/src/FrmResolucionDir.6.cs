@@ -90,12 +90,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 		{
 			// The search runs on every keystroke. Validating then clears the code if no exact
 			// match exists.
-			BuscarDocumento(ctlIdDocumentoRef.Text, TipoComparacion.ConIgual);
+			BuscarDocumento(ctlIdDocumentoRef.Text, TipoComparacion.Igual);
 		}
 
 		private void ctlIdDocumentoRef_Validating(object sender, CancelEventArgs e)
 		{
-			if (!BuscarDocumento(ctlIdDocumentoRef.Text, TipoComparacion.ConIgual))
+			if (!BuscarDocumento(ctlIdDocumentoRef.Text, TipoComparacion.Igual))
 			{
 				ctlIdDocumentoRef.Text = "";
 			}

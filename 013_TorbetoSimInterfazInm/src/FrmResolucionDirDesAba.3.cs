@@ -598,14 +598,14 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The search runs on every keystroke with an exact match, so partial text finds
             // nothing until the full id is typed.
-            BuscarDocumento(ctlIdDocumentoRef.Text, TipoComparacion.Exacto);
+            BuscarDocumento(ctlIdDocumentoRef.Text, TipoComparacion.Igual);
         }
 
         private void ctlIdDocumentoRef_Validating(object sender, CancelEventArgs e)
         {
             // A code not found on leaving the field is cleared, so only a valid id or an empty
             // field remains.
-            if (!BuscarDocumento(ctlIdDocumentoRef.Text, TipoComparacion.Exacto))
+            if (!BuscarDocumento(ctlIdDocumentoRef.Text, TipoComparacion.Igual))
             {
                 ctlIdDocumentoRef.Text = "";
             }

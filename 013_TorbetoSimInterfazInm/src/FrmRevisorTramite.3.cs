@@ -654,7 +654,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void txtFiltro_TextChanged(object sender, EventArgs e)
         {
             MemberMatch<ExpedienteRevisor> lstExpRevAlter = new MemberMatch<ExpedienteRevisor>();
-            lstExpRevAlter.FindClasses.Add(new FindClass("sNumeroTramite", txtFiltro.Text.Trim(), TipoComparacion.MayorOigual));
+            lstExpRevAlter.FindClasses.Add(new FindClass("sNumeroTramite", txtFiltro.Text.Trim(), TipoComparacion.MayorIgual));
 
             m_ExpedientesRevAlt = m_ExpedientesRev.FindAll(lstExpRevAlter.Match);
 

@@ -316,7 +316,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             MemberMatch<ExpedienteRevisor> Item = new MemberMatch<ExpedienteRevisor>();
             // Like comparison on the trimmed filter text; an empty filter is expected to match
             // every file.
-            Item.FindClasses.Add(new FindClass("sNumeroTramite", txtFiltro.Text.Trim(), TipoComparacion.Like));
+            Item.FindClasses.Add(new FindClass("sNumeroTramite", txtFiltro.Text.Trim(), TipoComparacion.CadenaParecida));
             m_ExpedientesRevAlt = m_ExpedientesRev.FindAll(Item.Match);
 
             try

@@ -154,7 +154,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             MemberMatch<Pais> paisMatch = new MemberMatch<Pais>();
             paisMatch.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
-            paisMatch.UnionType = TipoUnion.Diferente;
+            paisMatch.UnionType = TipoUnion.All;
 
             m_colPaises = m_colPaises.FindAll(paisMatch.Match);
 
@@ -231,7 +231,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             MemberMatch<Ubigeo> ubigeoNMatch = new MemberMatch<Ubigeo>();
             ubigeoNMatch.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
             ubigeoNMatch.FindClasses.Add(new FindClass("Tipo", "Departamento", TipoComparacion.Igual));
-            ubigeoNMatch.UnionType = TipoUnion.Diferente;
+            ubigeoNMatch.UnionType = TipoUnion.All;
 
             m_colDepartamentoNacimiento = m_colDepartamentoNacimiento.FindAll(ubigeoNMatch.Match);
 

@@ -420,7 +420,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     return;
                 }
 
-                FrmExtranjero form = new FrmExtranjero(osPersona, Negocio.Comun.EstadosForm.Editar);
+                FrmExtranjero form = new FrmExtranjero(osPersona, Negocio.Comun.EstadosForm.Modificar);
                 form.ShowDialog();
             }
         }

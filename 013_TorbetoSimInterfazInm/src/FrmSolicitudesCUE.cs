@@ -88,11 +88,11 @@ namespace Torbeto.Sim.Interfaz.Inm
             // code order.
             m_colPaises = new List<Pais>(Globales.PaisMaestro.Values);
             var findClasses = new MemberMatch<Pais>();
-            findClasses.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.IGUAL));
-            findClasses.UnionType = TipoUnion.Y;
+            findClasses.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
+            findClasses.UnionType = TipoUnion.All;
             m_colPaises = m_colPaises.FindAll(findClasses.Match);
             var sortClasses = new MemberComparer<Pais>();
-            sortClasses.SortClasses.Add(new SortClass("IdPais", SortDirection.ASCENDING));
+            sortClasses.SortClasses.Add(new SortClass("IdPais", SortDirection.Ascending));
             m_colPaises.Sort(sortClasses);
 
             ctlCodNacionalidad.DataSource = m_colPaises;
@@ -344,12 +344,12 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void FiltrarOrdenarMaestros()
         {
             var findClasses = new MemberMatch<Documento>();
-            findClasses.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.IGUAL));
-            findClasses.FindClasses.Add(new FindClass("UsoViajeCmp", true, TipoComparacion.IGUAL));
-            findClasses.UnionType = TipoUnion.Y;
+            findClasses.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
+            findClasses.FindClasses.Add(new FindClass("UsoViajeCmp", true, TipoComparacion.Igual));
+            findClasses.UnionType = TipoUnion.All;
             m_colDocumento = m_colDocumento.FindAll(findClasses.Match);
             var sortClasses = new MemberComparer<Documento>();
-            sortClasses.SortClasses.Add(new SortClass("IdDocumento", SortDirection.ASCENDING));
+            sortClasses.SortClasses.Add(new SortClass("IdDocumento", SortDirection.Ascending));
             m_colDocumento.Sort(sortClasses);
 
             documentoBindingSource.DataSource = m_colDocumento;
@@ -388,7 +388,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (txtBuscar.Text.Trim() != "")
             {
                 var findClasses = new MemberMatch<Tramite>();
-                findClasses.FindClasses.Add(new FindClass("NumeroTramite", txtBuscar.Text, TipoComparacion.LIKE));
+                findClasses.FindClasses.Add(new FindClass("NumeroTramite", txtBuscar.Text, TipoComparacion.CadenaParecida));
                 var tramite = m_ListaTramiteCulmMasiva.FindAll(findClasses.Match);
                 dgvTramiteCulminacionMasiva.DataSource = tramite;
                 lbCantidad.Text = tramite.Count().ToString();

@@ -31,15 +31,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     MemberMatch<SolicitudCUE> mm = new MemberMatch<SolicitudCUE>();
                     // The same text is offered against each listed field. The matching rule is
-                    // left to MemberMatch and FindClass with TipoComparacion.Like.
-                    mm.FindClasses.Add(new FindClass("sNumSolicitudCUE", ctlBusquedaRapida.Text, TipoComparacion.Like));
-                    mm.FindClasses.Add(new FindClass("sNumeroTramite", ctlBusquedaRapida.Text, TipoComparacion.Like));
-                    mm.FindClasses.Add(new FindClass("sCodigoCue", ctlBusquedaRapida.Text, TipoComparacion.Like));
-                    mm.FindClasses.Add(new FindClass("sNombre", ctlBusquedaRapida.Text, TipoComparacion.Like));
-                    mm.FindClasses.Add(new FindClass("sPrimerApellido", ctlBusquedaRapida.Text, TipoComparacion.Like));
-                    mm.FindClasses.Add(new FindClass("sSegundoApellido", ctlBusquedaRapida.Text, TipoComparacion.Like));
-                    mm.FindClasses.Add(new FindClass("sNumDocumento", ctlBusquedaRapida.Text, TipoComparacion.Like));
-                    mm.FindClasses.Add(new FindClass("sIdPaisNacionalidad", ctlBusquedaRapida.Text, TipoComparacion.Like));
+                    // left to MemberMatch and FindClass with TipoComparacion.CadenaParecida.
+                    mm.FindClasses.Add(new FindClass("sNumSolicitudCUE", ctlBusquedaRapida.Text, TipoComparacion.CadenaParecida));
+                    mm.FindClasses.Add(new FindClass("sNumeroTramite", ctlBusquedaRapida.Text, TipoComparacion.CadenaParecida));
+                    mm.FindClasses.Add(new FindClass("sCodigoCue", ctlBusquedaRapida.Text, TipoComparacion.CadenaParecida));
+                    mm.FindClasses.Add(new FindClass("sNombre", ctlBusquedaRapida.Text, TipoComparacion.CadenaParecida));
+                    mm.FindClasses.Add(new FindClass("sPrimerApellido", ctlBusquedaRapida.Text, TipoComparacion.CadenaParecida));
+                    mm.FindClasses.Add(new FindClass("sSegundoApellido", ctlBusquedaRapida.Text, TipoComparacion.CadenaParecida));
+                    mm.FindClasses.Add(new FindClass("sNumDocumento", ctlBusquedaRapida.Text, TipoComparacion.CadenaParecida));
+                    mm.FindClasses.Add(new FindClass("sIdPaisNacionalidad", ctlBusquedaRapida.Text, TipoComparacion.CadenaParecida));
                     
                     List<SolicitudCUE> Lst_Resultado = oSolicitudCUE_Seleccionado.FindAll(mm.Match);
                     // The data source is cleared before Rows.Clear, because a DataGridView does

@@ -830,7 +830,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     Persona P = Globales.ServicioRemoto.PersonaLeer(p_uIdPersona);
                     // If no person is found, nothing is shown and no message is given.
                     if (P == null) { return; }
-                    Torbeto.Sim.Interfaz.Comun.FrmExtranjero formulario = new Torbeto.Sim.Interfaz.Comun.FrmExtranjero(P, EstadosForm.Consultar);
+                    Torbeto.Sim.Interfaz.Comun.FrmExtranjero formulario = new Torbeto.Sim.Interfaz.Comun.FrmExtranjero(P, EstadosForm.Explorar);
                     formulario.ShowDialog();
                 }
             }

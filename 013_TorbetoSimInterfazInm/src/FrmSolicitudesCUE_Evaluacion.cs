@@ -107,7 +107,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			m_colPaises = new List<Pais>(Globales.PaisMaestro.Values);
 			MemberMatch<Pais> mmPaisActivo = new MemberMatch<Pais>();
 			mmPaisActivo.FindClasses.Add(new FindClass(Utiles.PES2E_ACTIVO, true, TipoComparacion.Igual));
-			mmPaisActivo.UnionType = TipoUnion.AND;
+			mmPaisActivo.UnionType = TipoUnion.All;
 			m_colPaises = m_colPaises.FindAll(mmPaisActivo.Match);
 
 			MemberComparer<Pais> mcPaisIdPais = new MemberComparer<Pais>();
@@ -404,7 +404,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			MemberMatch<Documento> mmDocumentoActivo = new MemberMatch<Documento>();
 			mmDocumentoActivo.FindClasses.Add(new FindClass(Utiles.DOC2E_ACTVO, true, TipoComparacion.Igual));
 			mmDocumentoActivo.FindClasses.Add(new FindClass(Utiles.DOC2E_USO_VIAJE, true, TipoComparacion.Igual));
-			mmDocumentoActivo.UnionType = TipoUnion.AND;
+			mmDocumentoActivo.UnionType = TipoUnion.All;
 			m_colDocumento = m_colDocumento.FindAll(mmDocumentoActivo.Match);
 
 			MemberComparer<Documento> mcDocumentoIdDocumento = new MemberComparer<Documento>();
@@ -451,7 +451,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			if (txtBuscar.Text.Trim() != "")
 			{
 				MemberMatch<Tramite> mmClaseBuscar = new MemberMatch<Tramite>();
-				mmClaseBuscar.FindClasses.Add(new FindClass(Utiles.SOLCUE2E_NRO_TRAMITE, txtBuscar.Text, TipoComparacion.Semejante));
+				mmClaseBuscar.FindClasses.Add(new FindClass(Utiles.SOLCUE2E_NRO_TRAMITE, txtBuscar.Text, TipoComparacion.CadenaParecida));
 				List<Tramite> mcClaseBuscarDescripcion = m_ListaTramiteCulmMasiva.FindAll(mmClaseBuscar.Match);
 
 				dgvTramiteCulminacionMasiva.DataSource = mcClaseBuscarDescripcion;

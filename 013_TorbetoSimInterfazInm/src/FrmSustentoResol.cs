@@ -682,7 +682,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (m_Persona != null)
             {
-                FrmExtranjero frm = new FrmExtranjero(m_Persona, EstadosForm.Editar);
+                FrmExtranjero frm = new FrmExtranjero(m_Persona, EstadosForm.Modificar);
                 frm.ShowDialog();
             }
         }

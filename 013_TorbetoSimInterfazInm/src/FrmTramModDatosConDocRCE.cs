@@ -366,7 +366,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			this.UB.PersonaMultiple = false;
 			this.UB.Size = new Size(366, 166);
 			this.UB.TabIndex = 20;
-			this.UB.TipoTramite = TipoTramiteIMN.MODIFICACION_RCE_CON_EMISION_DE_DOCUMENTO;
+			this.UB.TipoTramite = TipoTramiteIMN.MODDAT_CONDOC_RCE;
 			this.UB.TramiteInm = null;
 			this.UB.UsuarioCambiado += new UserBeneficiario.CambiarUsuario(this.UB_UsuarioCambiado);
 			this.UB.TramiteCargado += new UserBeneficiario.CargaTramiteInm(this.UB_TramiteCargado);
@@ -759,7 +759,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			this.UT.Representante = null;
 			this.UT.Size = new Size(760, 444);
 			this.UT.TabIndex = 21;
-			this.UT.TipoTramite = TipoTramiteIMN.MODIFICACION_RCE_CON_EMISION_DE_DOCUMENTO;
+			this.UT.TipoTramite = TipoTramiteIMN.MODDAT_CONDOC_RCE;
 			this.UT.TramiteInm = null;
 			this.UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(this.UT_EtapasAprobar);
 			this.UT.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(this.UT_EtapasRegistrar);
@@ -826,7 +826,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			this.UE.TabIndex = 0;
 			this.UE.TipoCalida = 0;
 			this.UE.TipoTramite = 0;
-			this.UE.tipoTramiteINM = TipoTramiteIMN.MODIFICACION_RCE_CON_EMISION_DE_DOCUMENTO;
+			this.UE.tipoTramiteINM = TipoTramiteIMN.MODDAT_CONDOC_RCE;
 			this.UE.TramiteInm = null;
 			this.UE.EtapasAprobar += new UserControls.UserEtapas.CargaEtapasAprobar(this.UE_EtapasAprobar);
 			this.UE.EtapasRegistrar += new UserControls.UserEtapas.CargaEtapasRegistrar(this.UE_EtapasRegistrar);
@@ -880,7 +880,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			this.UP.TabIndex = 44;
 			this.UP.TipoCalidad = null;
 			this.UP.TipoTramite = 0;
-			this.UP.tipoTramiteINM = TipoTramiteIMN.MODIFICACION_RCE_CON_EMISION_DE_DOCUMENTO;
+			this.UP.tipoTramiteINM = TipoTramiteIMN.MODDAT_CONDOC_RCE;
 			this.UP.TramiteInm = null;
 			this.cmdHojaRuta.BackColor = SystemColors.Control;
 			this.cmdHojaRuta.Font = new Font("Microsoft Sans Serif", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -1066,7 +1066,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				// The designer-built UT is replaced by one created for numB1. Every handler has to
 				// be wired again, and TramiteObservado is wired only on this path.
 				this.PageRegistro.Controls.Remove(this.UT);
-				this.UT = new UserTramite(this.numB1, TipoTramiteIMN.MODIFICACION_RCE_CON_EMISION_DE_DOCUMENTO);
+				this.UT = new UserTramite(this.numB1, TipoTramiteIMN.MODDAT_CONDOC_RCE);
 				this.UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(this.UT_EtapasAprobar);
 				this.UT.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(this.UT_EtapasRegistrar);
 				this.UT.LimpiarControles += new UserTramite.LimpiarControlesDelegate(this.UT_LimpiarControles);
@@ -2355,7 +2355,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			this.m_colPaises = new List<Pais>(Globales.PaisMaestro.Values);
 			MemberMatch<Pais> memberMatch = new MemberMatch<Pais>();
 			memberMatch.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
-			memberMatch.UnionType = TipoUnion.And;
+			memberMatch.UnionType = TipoUnion.All;
 			// Only active countries are offered, ordered by IdPais, for the F12 list.
 			this.m_colPaises = this.m_colPaises.FindAll(new Predicate<Pais>(memberMatch.Match));
 			MemberComparer<Pais> memberComparer = new MemberComparer<Pais>();

@@ -187,7 +187,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UB.PersonaMultiple = false;
             this.UB.Size = new System.Drawing.Size(366, 166);
             this.UB.TabIndex = 20;
-            this.UB.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.Modificacion_de_datos_en_el_RCE;
+            this.UB.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.MODDAT_RCE;
             this.UB.TramiteInm = null;
             this.UB.UsuarioCambiado += new Torbeto.Sim.Interfaz.Inm.UserBeneficiario.CambiarUsuario(this.UB_UsuarioCambiado);
             this.UB.TramiteCargado += new Torbeto.Sim.Interfaz.Inm.UserBeneficiario.CargaTramiteInm(this.UB_TramiteCargado);
@@ -691,7 +691,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UT.Representante = null;
             this.UT.Size = new System.Drawing.Size(760, 444);
             this.UT.TabIndex = 21;
-            this.UT.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.Modificacion_de_datos_en_el_RCE;
+            this.UT.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.MODDAT_RCE;
             this.UT.TramiteInm = null;
             this.UT.EtapasAprobar += new Torbeto.Sim.Interfaz.Inm.UserTramite.CargaEtapasAprobar(this.UT_EtapasAprobar);
             this.UT.EtapasRegistrar += new Torbeto.Sim.Interfaz.Inm.UserTramite.CargaEtapasRegistrar(this.UT_EtapasRegistrar);
@@ -773,7 +773,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UE.TabIndex = 0;
             this.UE.TipoCalida = 0;
             this.UE.TipoTramite = 0;
-            this.UE.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.Modificacion_de_datos_en_el_RCE;
+            this.UE.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.MODDAT_RCE;
             this.UE.TramiteInm = null;
             this.UE.EtapasAprobar += new Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas.CargaEtapasAprobar(this.UE_EtapasAprobar);
             this.UE.EtapasRegistrar += new Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas.CargaEtapasRegistrar(this.UE_EtapasRegistrar);
@@ -839,7 +839,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UP.TabIndex = 44;
             this.UP.TipoCalidad = null;
             this.UP.TipoTramite = 0;
-            this.UP.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.Modificacion_de_datos_en_el_RCE;
+            this.UP.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.MODDAT_RCE;
             this.UP.TramiteInm = null;
             // 
             // cmdHojaRuta

@@ -61,7 +61,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // loading and stage approval or registration would no longer reach this form.
                 PageRegistro.Controls.Remove(UT);
 
-                UT = new UserTramite(numB1, TipoTramiteIMN.Modificacion_de_datos_en_el_RCE);
+                UT = new UserTramite(numB1, TipoTramiteIMN.MODDAT_RCE);
                 UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(UT_EtapasAprobar);
                 UT.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(UT_EtapasRegistrar);
                 UT.LimpiarControles += new UserTramite.LimpiarControlesDelegate(UT_LimpiarControles);
@@ -309,7 +309,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (cmbDatoMod.Text != "")
             {
                 MemberMatch<DatoRce> m = new MemberMatch<DatoRce>();
-                m.FindClasses.Add(new FindClass("Descripcion", cmbDatoMod.Text.Trim(), TipoComparacion.Equal));
+                m.FindClasses.Add(new FindClass("Descripcion", cmbDatoMod.Text.Trim(), TipoComparacion.Igual));
                 DatoRce oDatorce = colDatoMod.Find(m.Match);
 
                 if (oDatorce != null)
@@ -332,7 +332,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (cmbDatoMod.Text != "")
             {
                 MemberMatch<EstadoCivil> m = new MemberMatch<EstadoCivil>();
-                m.FindClasses.Add(new FindClass("Descripcion", cmbEstadoCivil.Text.Trim(), TipoComparacion.Equal));
+                m.FindClasses.Add(new FindClass("Descripcion", cmbEstadoCivil.Text.Trim(), TipoComparacion.Igual));
                 EstadoCivil e1 = colEstadoCivil.Find(m.Match);
 
                 if (e1 != null)
@@ -357,7 +357,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // Country codes are matched at three characters. PadRight turns a two-letter entry
                 // such as "AB" into "AB " so it can match a stored code of that width.
-                m1.FindClasses.Add(new FindClass("IdPais", ctlNuevaNac.Text.PadRight(3, ' '), TipoComparacion.Equal));
+                m1.FindClasses.Add(new FindClass("IdPais", ctlNuevaNac.Text.PadRight(3, ' '), TipoComparacion.Igual));
                 // Typed codes are looked up in ListpaisBen, the full country master. The F12 list
                 // offers only active countries sorted by code; see CargarPaises.
                 Pais oPais = ListpaisBen.Find(m1.Match);
@@ -1138,8 +1138,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             //Obtener 
             MemberMatch<Pais> match = new MemberMatch<Pais>();
-            match.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Equal));
-            match.UnionType = TipoUnion.And;
+            match.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
+            match.UnionType = TipoUnion.All;
 
             //Ordenar 
             m_colPaises = m_colPaises.FindAll(match.Match);

@@ -322,7 +322,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (cmbDatoMod.Text != "")
             {
                 MemberMatch<DatoRce> memberMatchDatoRce = new MemberMatch<DatoRce>();
-                memberMatchDatoRce.FindClasses.Add(new FindClass("Descripcion", cmbDatoMod.Text.Trim(), TipoComparacion.IgualQue));
+                memberMatchDatoRce.FindClasses.Add(new FindClass("Descripcion", cmbDatoMod.Text.Trim(), TipoComparacion.Igual));
 
                 DatoRce datorce = colDatoMod.Find(memberMatchDatoRce.Match);
                 if (datorce != null)
@@ -343,7 +343,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (cmbDatoMod.Text != "")
             {
                 MemberMatch<EstadoCivil> memberMatchEstadoCivil = new MemberMatch<EstadoCivil>();
-                memberMatchEstadoCivil.FindClasses.Add(new FindClass("Descripcion", cmbEstadoCivil.Text.Trim(), TipoComparacion.IgualQue));
+                memberMatchEstadoCivil.FindClasses.Add(new FindClass("Descripcion", cmbEstadoCivil.Text.Trim(), TipoComparacion.Igual));
 
                 EstadoCivil estciv = colEstadoCivil.Find(memberMatchEstadoCivil.Match);
                 if (estciv != null)
@@ -360,7 +360,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 MemberMatch<Pais> memberMatchPaisBen = new MemberMatch<Pais>();
                 // IdPais is matched at three characters, so shorter input is space-padded first.
                 // For example, "AB" is looked up as "AB ".
-                memberMatchPaisBen.FindClasses.Add(new FindClass("IdPais", ctlNuevaNac.Text.PadRight(3, ' '), TipoComparacion.IgualQue));
+                memberMatchPaisBen.FindClasses.Add(new FindClass("IdPais", ctlNuevaNac.Text.PadRight(3, ' '), TipoComparacion.Igual));
 
                 Pais matchpaisBen = ListpaisBen.Find(memberMatchPaisBen.Match);
                 if (matchpaisBen != null)
@@ -1130,8 +1130,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             m_colPaises = new List<Pais>(Globales.PaisMaestro.Values);
 
             MemberMatch<Pais> memberActivo = new MemberMatch<Pais>();
-            memberActivo.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.IgualQue));
-            memberActivo.UnionType = TipoUnion.AndAlso;
+            memberActivo.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
+            memberActivo.UnionType = TipoUnion.All;
             m_colPaises = m_colPaises.FindAll(memberActivo.Match);
 
             MemberComparer<Pais> memberIdPais = new MemberComparer<Pais>();

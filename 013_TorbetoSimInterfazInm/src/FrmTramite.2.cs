@@ -102,7 +102,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         "");
                 m_extranjero.IdPersona = m_persona.IdPersona;
                 // The id returned by the save replaces the one set just above.
-                m_extranjero.IdPersona = Globales.ServicioRemoto.ExtranjeroMantenimiento(m_extranjero, EstadosForm.Nuevo);
+                m_extranjero.IdPersona = Globales.ServicioRemoto.ExtranjeroMantenimiento(m_extranjero, EstadosForm.Agregar);
                 m_extranjero =Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);
             }
             // A person whose current status is of type "N" takes the status of the last entry only

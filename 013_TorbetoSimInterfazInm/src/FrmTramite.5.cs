@@ -390,7 +390,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         MessageBox.Show("No existe ningun tramite seleccionado, no puede asociar a una persona", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
-                    FrmExtranjeroBuscar frm = new FrmExtranjeroBuscar(EstadosForm.Edicion);
+                    FrmExtranjeroBuscar frm = new FrmExtranjeroBuscar(EstadosForm.Modificar);
                     frm.ShowDialog();
                     if (frm.DialogResult == System.Windows.Forms.DialogResult.OK)
                     {
@@ -426,7 +426,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     // Without a procedure number, a person is chosen and checked before any
                     // procedure is registered.
-                    FrmExtranjeroBuscar frm = new FrmExtranjeroBuscar(EstadosForm.Edicion);
+                    FrmExtranjeroBuscar frm = new FrmExtranjeroBuscar(EstadosForm.Modificar);
                     frm.ShowDialog();
                     if (frm.DialogResult == System.Windows.Forms.DialogResult.OK)
                     {
@@ -482,7 +482,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (m_persona != null)
             {
-                FrmExtranjero frm = new FrmExtranjero(m_persona, EstadosForm.Consulta, TipoModificacion.Ninguno);
+                FrmExtranjero frm = new FrmExtranjero(m_persona, EstadosForm.Explorar, TipoModificacion.Ninguno);
                 frm.StartPosition = FormStartPosition.CenterScreen;
 
                 // Every time the person record is viewed, an audit entry is written before the

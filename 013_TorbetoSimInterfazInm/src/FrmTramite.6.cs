@@ -462,7 +462,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             m_personaNoAuto = Globales.ServicioRemoto.validarNombresPersonaNoAutorizadaActivo(
                        Funciones.eliminarEspaciosDejarUno(Paterno),
                        Funciones.eliminarEspaciosDejarUno(Materno),
-                       Funciones.eliminarEspaciosDejarUno(Nombres), FechaNacimiento.Date, TipoSIMPersonaNoAutoriza.TRAMITE);
+                       Funciones.eliminarEspaciosDejarUno(Nombres), FechaNacimiento.Date, TipoSIMPersonaNoAutoriza.INM);
 
             // The result of the dialog is returned to the caller. An empty match returns
             // DialogResult.None and clears the cached list.

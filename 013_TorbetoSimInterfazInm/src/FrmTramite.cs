@@ -248,7 +248,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             MemberMatch<Documento> miBusqueda = new MemberMatch<Documento>();
             miBusqueda.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
             miBusqueda.FindClasses.Add(new FindClass("UsoControlMov", true, TipoComparacion.Igual));
-            miBusqueda.UnionType = TipoUnion.Or;
+            miBusqueda.UnionType = TipoUnion.Any;
             colDocumento = colDocumento.FindAll(miBusqueda.Match);
             colDependencia = Comun.Globales.ServicioRemoto.DependenciaListarRegistros();
         }
@@ -588,7 +588,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             Extranjero nuevoExtranjero = new Extranjero(m_persona.Nombre, m_persona.ApellidoPaterno, m_persona.ApellidoMaterno, m_persona.FechaNacimiento, m_persona.Sexo, m_persona.IdEstadoCivil, m_persona.IdProfesion, m_persona.IdCalidad, m_persona.IdPaisNacimiento, m_persona.IdPaisResidencia, m_persona.IdPaisNacionalidad, null, null, null, null, 0, null, false, null, null, "", true, "", "000000", "", 0, "", (DateTime?)null, (DateTime?)null, 1, 1, "NN", null, "");
                             nuevoExtranjero.IdPersona = m_persona.IdPersona;
-                            nuevoExtranjero.IdPersona = Comun.Globales.ServicioRemoto.ExtranjeroMantenimiento(nuevoExtranjero, Negocio.EstadosForm.Nuevo);
+                            nuevoExtranjero.IdPersona = Comun.Globales.ServicioRemoto.ExtranjeroMantenimiento(nuevoExtranjero, Negocio.EstadosForm.Agregar);
                             m_extranjero = Comun.Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);
                         }
 

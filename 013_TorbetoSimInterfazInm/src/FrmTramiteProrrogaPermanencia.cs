@@ -166,14 +166,14 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void ctlIdDocumento_TextChanged(object sender, EventArgs e)
         {
-            BuscarDocumento(ctlIdDocumento.Text, TipoComparacion.Exacta);
+            BuscarDocumento(ctlIdDocumento.Text, TipoComparacion.Igual);
         }
 
         private void ctlIdDocumento_Validating(object sender, CancelEventArgs e)
         {
             // A code with no exact match is cleared so an unknown document cannot stay in the
             // field.
-            if (BuscarDocumento(ctlIdDocumento.Text, TipoComparacion.Exacta) == false)
+            if (BuscarDocumento(ctlIdDocumento.Text, TipoComparacion.Igual) == false)
             {
                 ctlIdDocumento.Text = "";
             }

@@ -258,7 +258,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.userBeneficiario1.PersonaMultiple = false;
             this.userBeneficiario1.Size = new System.Drawing.Size(366, 161);
             this.userBeneficiario1.TabIndex = 81;
-            this.userBeneficiario1.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.TrasladoSellosDocViajeNuevo;
+            this.userBeneficiario1.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.TRAS_SELLOS_TU;
             this.userBeneficiario1.TramiteInm = null;
             this.userBeneficiario1.TramiteCargado += new UserBeneficiario.CargaTramiteInm(this.userBeneficiario1_TramiteCargado);
             // 
@@ -275,7 +275,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.userTramite1.Representante = null;
             this.userTramite1.Size = new System.Drawing.Size(743, 446);
             this.userTramite1.TabIndex = 0;
-            this.userTramite1.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.TrasladoSellosDocViajeNuevo;
+            this.userTramite1.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.TRAS_SELLOS_TU;
             this.userTramite1.TramiteInm = null;
             this.userTramite1.EtapasAprobar += new UserTramite.CargaEtapasAprobar(this.userTramite1_EtapasAprobar);
             this.userTramite1.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(this.userTramite1_EtapasRegistrar);
@@ -314,7 +314,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.userEtapas1.TabIndex = 0;
             this.userEtapas1.TipoCalida = 0;
             this.userEtapas1.TipoTramite = 0;
-            this.userEtapas1.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.TrasladoSellosDocViajeNuevo;
+            this.userEtapas1.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.TRAS_SELLOS_TU;
             this.userEtapas1.TramiteInm = null;
             this.userEtapas1.EtapasAprobar += new Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas.CargaEtapasAprobar(this.userEtapas1_EtapasAprobar);
             this.userEtapas1.EtapasRegistrar += new Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas.CargaEtapasRegistrar(this.userEtapas1_EtapasRegistrar);
@@ -365,7 +365,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.userPagos1.TabIndex = 0;
             this.userPagos1.TipoCalidad = null;
             this.userPagos1.TipoTramite = 0;
-            this.userPagos1.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.TrasladoSellosDocViajeNuevo;
+            this.userPagos1.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.TRAS_SELLOS_TU;
             this.userPagos1.TramiteInm = null;
             // 
             // EtapasBindingSource

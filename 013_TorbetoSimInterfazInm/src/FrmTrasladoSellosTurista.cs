@@ -28,7 +28,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// Always TrasladoSellosDocViajeNuevo. It is passed to CargarDatosAdicionales and the stage
         /// calls.
         /// </summary>
-        int m_tipoTramite = (int)Torbeto.Sim.Comun.TipoTramiteIMN.TrasladoSellosDocViajeNuevo;
+        int m_tipoTramite = (int)Torbeto.Sim.Comun.TipoTramiteIMN.TRAS_SELLOS_TU;
 
         string numB1 = "";
         /// <summary>
@@ -69,7 +69,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // numB1. The new instance carries none of the designer's handlers, so all four are
                 // attached again, at the designer's location.
                 tabPage1.Controls.Remove(userTramite1);
-                userTramite1 = new UserTramite(numB1,Torbeto.Sim.Comun.TipoTramiteIMN.TrasladoSellosDocViajeNuevo);
+                userTramite1 = new UserTramite(numB1,Torbeto.Sim.Comun.TipoTramiteIMN.TRAS_SELLOS_TU);
                 userTramite1.EtapasAprobar += new UserTramite.CargaEtapasAprobar(userTramite1_EtapasAprobar);
                 userTramite1.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(userTramite1_EtapasRegistrar);
                 userTramite1.LimpiarControles += new UserTramite.LimpiarControlesDelegate(userTramite1_LimpiarControles);
@@ -555,7 +555,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             switch (TipoTra)
             {
-                case (int)Torbeto.Sim.Comun.TipoTramiteIMN.TrasladoSellosDocViajeNuevo:
+                case (int)Torbeto.Sim.Comun.TipoTramiteIMN.TRAS_SELLOS_TU:
                     break;
                 default:
                     return;

@@ -179,7 +179,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                  if (RDINrectext.Text.Trim() != "")
                 {
                     MemberMatch<TramRDtraslado> miTramLiq = new MemberMatch<TramRDtraslado>();
-                    miTramLiq.FindClasses.Add(new FindClass("sNumeroTramite", RDINrectext.Text, TipoComparacion.Contiene));
+                    miTramLiq.FindClasses.Add(new FindClass("sNumeroTramite", RDINrectext.Text, TipoComparacion.CadenaContiene));
                     // The filtered list is kept in its own field, and the full list is never
                     // changed.
                     m_TramRDtL26 = m_TramRDtrasLista26.FindAll(miTramLiq.Match);
@@ -202,7 +202,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (RDINtext.Text.Trim() != "")
             {
                 MemberMatch<TramRDtraslado> misRT = new MemberMatch<TramRDtraslado>();
-                misRT.FindClasses.Add(new FindClass("sNumeroTramite", RDINtext.Text, TipoComparacion.Contiene));
+                misRT.FindClasses.Add(new FindClass("sNumeroTramite", RDINtext.Text, TipoComparacion.CadenaContiene));
                 m_TramRDRecib32 = m_TramRDtrasListaRecib3.FindAll(misRT.Match);
                 dgvRecibidos3.DataSource = m_TramRDRecib32;
             }
@@ -217,7 +217,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (EDGtext.Text.Trim() != "")
             {
                 MemberMatch<TramRDtraslado> misRT = new MemberMatch<TramRDtraslado>();
-                misRT.FindClasses.Add(new FindClass("sNumeroTramite", EDGtext.Text, TipoComparacion.Contiene));
+                misRT.FindClasses.Add(new FindClass("sNumeroTramite", EDGtext.Text, TipoComparacion.CadenaContiene));
                 m_TramRDRecib42 = m_TramRDtrasListaRecib4.FindAll(misRT.Match);
                 dgvRecibidosDG.DataSource = m_TramRDRecib42;
             }
@@ -232,7 +232,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (NEDGtext.Text.Trim() != "")
             {
                 MemberMatch<TramRDtraslado> miTramLiq = new MemberMatch<TramRDtraslado>();
-                miTramLiq.FindClasses.Add(new FindClass("sNumeroTramite", NEDGtext.Text, TipoComparacion.Contiene));
+                miTramLiq.FindClasses.Add(new FindClass("sNumeroTramite", NEDGtext.Text, TipoComparacion.CadenaContiene));
                 m_TramRDtLaRecib52 = m_TramRDtrasListaRecib5.FindAll(miTramLiq.Match);
                 dgvNListDG.DataSource = m_TramRDtLaRecib52;
             }
@@ -247,7 +247,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (RDGenvtext.Text.Trim() != "")
             {
                 MemberMatch<TramRDtraslado> misRT = new MemberMatch<TramRDtraslado>();
-                misRT.FindClasses.Add(new FindClass("sNumeroTramite", RDGenvtext.Text, TipoComparacion.Contiene));
+                misRT.FindClasses.Add(new FindClass("sNumeroTramite", RDGenvtext.Text, TipoComparacion.CadenaContiene));
                 m_TramRDRecib6a = m_TramRDtrasListaRecib6.FindAll(misRT.Match);
                 dgvLReg1DG6.DataSource = m_TramRDRecib6a;
             }
@@ -263,7 +263,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (RDGrectext.Text.Trim() != "")
             {
                 MemberMatch<TramRDtraslado> misRT = new MemberMatch<TramRDtraslado>();
-                misRT.FindClasses.Add(new FindClass("sNumeroTramite", RDGrectext.Text, TipoComparacion.Contiene));
+                misRT.FindClasses.Add(new FindClass("sNumeroTramite", RDGrectext.Text, TipoComparacion.CadenaContiene));
                 m_TramRDReg61b = m_TramRDtrasListaReg61.FindAll(misRT.Match);
                 dgvRecibid2DG6.DataSource = m_TramRDReg61b;
             }

@@ -131,7 +131,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
                         // The education level comes from the parameter rows in this group whose
                         // Valor equals the trimmed stored code. Trim runs before the comparison,
                         // so a null sNivelEducativo throws here and the error reaches the catch.
-                        vMatch.FindClasses.Add(new FindClass("Nombre", "PTP_NIV_EDU_00", TipoComparacion.EsIgual));
+                        vMatch.FindClasses.Add(new FindClass("Nombre", "PTP_NIV_EDU_00", TipoComparacion.Igual));
                         ParametroBuscar = Parametrolista.FindAll(vMatch.Match);
                         if (ParametroBuscar.Count > 0)
                         {
@@ -145,7 +145,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
                         // both the earlier criterion and this one. How several FindClass entries
                         // combine depends on MemberMatch.Match. The grade lookup below adds a
                         // third criterion in the same way.
-                        vMatch.FindClasses.Add(new FindClass("Nombre", "PTP_NIV_EDU_CULM_00", TipoComparacion.EsIgual));
+                        vMatch.FindClasses.Add(new FindClass("Nombre", "PTP_NIV_EDU_CULM_00", TipoComparacion.Igual));
                         ParametroBuscar = Parametrolista.FindAll(vMatch.Match);
                         if (ParametroBuscar.Count > 0)
                         {
@@ -155,7 +155,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
                                 rptInfo.SetParameterValue("sSituacionEducativa", ParametroSeleccionado.Descripcion);
                             }
                         }
-                        vMatch.FindClasses.Add(new FindClass("Nombre", "PTP_GRAD_OBTEN_00", TipoComparacion.EsIgual));
+                        vMatch.FindClasses.Add(new FindClass("Nombre", "PTP_GRAD_OBTEN_00", TipoComparacion.Igual));
                         ParametroBuscar = Parametrolista.FindAll(vMatch.Match);
                         if (ParametroBuscar.Count > 0)
                         {

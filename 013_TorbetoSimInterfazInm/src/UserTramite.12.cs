@@ -156,7 +156,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             DialogResult rpta = DialogResult.None;
 
             //Valida que la persona no se encuentre en Personas no Denunciadas o Personas no Autorizadas: Falsificaciones, Denuncia EXTERIOR, Denuncia en el ingreso al país 
-            m_personaNoAuto = Globales.ServicioRemoto.validarNombresPersonaNoAutorizadaActivo(Funciones.eliminarEspaciosDejarUno(Paterno), Funciones.eliminarEspaciosDejarUno(Materno), Funciones.eliminarEspaciosDejarUno(Nombres), FechaNacimiento.Date, TipoSIMPersonaNoAutoriza.PersonaNoAutorizada);
+            m_personaNoAuto = Globales.ServicioRemoto.validarNombresPersonaNoAutorizadaActivo(Funciones.eliminarEspaciosDejarUno(Paterno), Funciones.eliminarEspaciosDejarUno(Materno), Funciones.eliminarEspaciosDejarUno(Nombres), FechaNacimiento.Date, TipoSIMPersonaNoAutoriza.INM);
         
             // A non-empty list keeps m_personaNoAuto set to the matches for later use by this
             // control.

@@ -331,7 +331,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
 
                             break;
-                        case (int)TipoTramiteIMN.PermisoTemporalPermanencia:
+                        case (int)TipoTramiteIMN.PER_TEM_PTP:
                             Globales.ServicioRemoto.TramiteInmCulminarPTPEHP(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
                         case (int)TipoTramiteIMN.DuplicadoCarnePTP:

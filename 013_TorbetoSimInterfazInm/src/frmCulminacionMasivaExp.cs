@@ -305,7 +305,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (txtBuscar.Text.Trim() != "")
             {
                 MemberMatch<Tramite> Buscar = new MemberMatch<Tramite>();
-                Buscar.FindClasses.Add(new FindClass("NumeroTramite", txtBuscar.Text, TipoComparacion.Contiene));
+                Buscar.FindClasses.Add(new FindClass("NumeroTramite", txtBuscar.Text, TipoComparacion.CadenaContiene));
                 // The filter is a "contains" match on the file number over the full list. The grid
                 // is then bound to this new sub-list, which still holds the same Tramite objects,
                 // so ticks made here also reach the full list.

@@ -24,7 +24,7 @@ namespace Torbeto.Sim.Interfaz.Comun
     /// </summary>
     public static Torbeto.Sim.Entidad.TIPORESPUESTAPR Consultar(Torbeto.Sim.Entidad.PersonaReferida  ConsultaPR, string tipoMovimiento, ref int ID)
     {
-      Torbeto.Sim.Entidad.TIPORESPUESTAPR resultadoPR = Torbeto.Sim.Entidad.TIPORESPUESTAPR.ERROR;
+      Torbeto.Sim.Entidad.TIPORESPUESTAPR resultadoPR = Torbeto.Sim.Entidad.TIPORESPUESTAPR.ERRORCONSULTA;
       try
       {
         ConsultaPersonaReferida.tipoMovimiento = tipoMovimiento;
@@ -77,7 +77,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
     private static void consultaPersona()
     {
-      Torbeto.Sim.Entidad.TIPORESPUESTAPR resultadoPR = Torbeto.Sim.Entidad.TIPORESPUESTAPR.PENDIENTE_VALIDACION;
+      Torbeto.Sim.Entidad.TIPORESPUESTAPR resultadoPR = Torbeto.Sim.Entidad.TIPORESPUESTAPR.RESPUESTAPENDIENTE;
       string inconsistenciaPR = "";
       try
       {
@@ -104,7 +104,7 @@ namespace Torbeto.Sim.Interfaz.Comun
       // inconsistenciaPR is non-empty only when normalising a name threw while nextPaso was true.
       if (inconsistenciaPR != "")
       {
-        resultadoPR = Torbeto.Sim.Entidad.TIPORESPUESTAPR.ERROR;
+        resultadoPR = Torbeto.Sim.Entidad.TIPORESPUESTAPR.ERRORCONSULTA;
         m_Consulta.Error = m_Consulta.Error + " Pers:" + inconsistenciaPR;
       }
 
@@ -112,7 +112,7 @@ namespace Torbeto.Sim.Interfaz.Comun
     }
     private static Torbeto.Sim.Entidad.TIPORESPUESTAPR ProcesaPR()
     {
-      Torbeto.Sim.Entidad.TIPORESPUESTAPR resultadoPR = Torbeto.Sim.Entidad.TIPORESPUESTAPR.PENDIENTE_VALIDACION;
+      Torbeto.Sim.Entidad.TIPORESPUESTAPR resultadoPR = Torbeto.Sim.Entidad.TIPORESPUESTAPR.RESPUESTAPENDIENTE;
       Torbeto.Sim.Entidad.TIPORESPUESTAPR resultado;
 
       string trans;
@@ -150,7 +150,7 @@ namespace Torbeto.Sim.Interfaz.Comun
       }
       catch (Exception ex)
       {
-        resultadoPR = Torbeto.Sim.Entidad.TIPORESPUESTAPR.ERROR;
+        resultadoPR = Torbeto.Sim.Entidad.TIPORESPUESTAPR.ERRORCONSULTA;
         m_ConsultaPRCons = resultadoPR;
         // The exception text is appended after any error text already on the record, and the
         // record is still written back so the failure is stored with the lookup.
@@ -184,7 +184,7 @@ namespace Torbeto.Sim.Interfaz.Comun
       m_Consulta = null;
       if (hPR != null) hPR.Abort();
       if (hPRCONS != null) hPRCONS.Abort();
-      m_ConsultaPRCons = Torbeto.Sim.Entidad.TIPORESPUESTAPR.ERROR;
+      m_ConsultaPRCons = Torbeto.Sim.Entidad.TIPORESPUESTAPR.ERRORCONSULTA;
       identityPersona = 0;
       tInicio = 0;
       hPR = null;

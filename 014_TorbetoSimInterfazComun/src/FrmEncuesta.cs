@@ -663,7 +663,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
             m_ItemLista.BrowseColumns.Add(new BrowseColumnClass("IdPais", "Código", 50, 0));
             m_ItemLista.BrowseColumns.Add(new BrowseColumnClass("Nombre", "Nombre", 200, 1));
-            m_ItemLista.TipoComparacion = TipoComparacion.BeginString;
+            m_ItemLista.TipoComparacion = TipoComparacion.CadenaParecida;
 
             if (m_ItemLista.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -695,7 +695,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
             m_ItemLista.BrowseColumns.Add(new BrowseColumnClass("IdUbigeo", "IdUbigeo", 55, 0));
             m_ItemLista.BrowseColumns.Add(new BrowseColumnClass("Nombre", "Nombre", 300, 1));
-            m_ItemLista.TipoComparacion = TipoComparacion.BeginString;
+            m_ItemLista.TipoComparacion = TipoComparacion.CadenaParecida;
 
             if (m_ItemLista.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {

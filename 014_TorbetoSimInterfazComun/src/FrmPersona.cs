@@ -619,7 +619,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 m_peruano.NombreMadre = m_personareniec.NombreMadre.Trim();
                 m_peruano.IdUbigeoDomicilio = m_personareniec.IdUbigeoDomicilio.Trim();
                 // When consulting a procedure, the place of birth already on record is kept.
-                if (m_modo != EstadosForm.ConsultarTramite )
+                if (m_modo != EstadosForm.Explorar )
                 {
                     m_peruano.IdUbigeoNacimiento = m_personareniec.IdUbigeoNacimiento.Trim();
                 }   

@@ -723,11 +723,11 @@ namespace Torbeto.Sim.Interfaz.Comun
             PersonaIdentifica Identifica = new PersonaIdentifica(Globales.UsuarioActual, Globales.EstacionActual);
             string NumeroD = SdniDefecto;
             Torbeto.Sim.Entidad.Oblevan.TIPORESPUESTARENIEC tiporesreniec;
-            Globales.ServicioRemoto.consultarPersonaOblevanDNIMN(NumeroD, Torbeto.Sim.Entidad.Oblevan.TipoSubConsultaDNI.TITULAR,
-                                            Torbeto.Sim.Entidad.Oblevan.FormatoFirma.PNG, Identifica, out tiporesreniec);
+            Globales.ServicioRemoto.consultarPersonaOblevanDNIMN(NumeroD, Torbeto.Sim.Entidad.Oblevan.TipoSubConsultaDNI.ConsultaDatos,
+                                            Torbeto.Sim.Entidad.Oblevan.FormatoFirma.JPG, Identifica, out tiporesreniec);
             // m_EstadoOblevan is 0 only for TITULAR_NO_ENCONTRADO; every other response type sets
             // it to 1.
-            if (tiporesreniec == Torbeto.Sim.Entidad.Oblevan.TIPORESPUESTARENIEC.TITULAR_NO_ENCONTRADO)
+            if (tiporesreniec == Torbeto.Sim.Entidad.Oblevan.TIPORESPUESTARENIEC.DNINOVALIDO)
             {
                 m_EstadoOblevan = 0;
             }

@@ -499,13 +499,13 @@ namespace Torbeto.Sim.Interfaz.Comun
                 }
 
                 m_personaNoAuto = Globales.ServicioRemoto.validarNombresPersonaNoAutorizadaActivo(Funciones.eliminarEspaciosDejarUno(APaterno1),
-                        Funciones.eliminarEspaciosDejarUno(AMaterno1), Funciones.eliminarEspaciosDejarUno(Nombres1), m_personareniec.FechaNacimiento.Date, TipoSIMPersonaNoAutoriza.ExpedienteConObservacionPermanente);
+                        Funciones.eliminarEspaciosDejarUno(AMaterno1), Funciones.eliminarEspaciosDejarUno(Nombres1), m_personareniec.FechaNacimiento.Date, TipoSIMPersonaNoAutoriza.INM);
 
             }
             else
             {
                 m_personaNoAuto = Globales.ServicioRemoto.validarNombresPersonaNoAutorizadaActivo(Funciones.eliminarEspaciosDejarUno(Resultado.ApellidoPaterno),
-                        Funciones.eliminarEspaciosDejarUno(Resultado.ApellidoMaterno), Funciones.eliminarEspaciosDejarUno(Resultado.Nombre), Resultado.FechaNacimiento.Date, TipoSIMPersonaNoAutoriza.ExpedienteConObservacionPermanente);
+                        Funciones.eliminarEspaciosDejarUno(Resultado.ApellidoMaterno), Funciones.eliminarEspaciosDejarUno(Resultado.Nombre), Resultado.FechaNacimiento.Date, TipoSIMPersonaNoAutoriza.INM);
             }
 
             if (m_personaNoAuto != null && m_personaNoAuto.Count > 0)

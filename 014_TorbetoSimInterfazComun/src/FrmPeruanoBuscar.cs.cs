@@ -318,7 +318,7 @@ namespace Torbeto.Sim.Interfaz.Comun
         /// </summary>
         private int EjecutarBuscarNombres()
         {
-            bool m_consulta;
+            bool m_consulta = false;
             this.Cursor = Cursors.WaitCursor;
             LimpiarDatosPersona();
             LimpiarImagen();
@@ -337,7 +337,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             {
                 m_peruanoLista = Globales.ServicioRemoto.PeruanoBuscarPorNombre(ctlNombre.Text, ctlApellidoPaterno.Text, ctlApellidoMaterno.Text,
                                                                                 ctlAproximadoNombres.Checked, m_MaximoRegistroBusqueda,
-                                                                                out m_consulta, 2);
+                                                                                ref m_consulta, 2);
 
                 m_peruanoBusqueda = new List<Peruano>(m_peruanoLista);
                 ctlPeruanoDataGridView.DataSource = m_peruanoBusqueda;
@@ -783,7 +783,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                         }
                     }
 
-                    FrmPersona frm = new FrmPersona(m_peruanoOblevan, 2, Torbeto.Sim.Negocio.Comun.EstadosForm.Ver, false, 0, 1);
+                    FrmPersona frm = new FrmPersona(m_peruanoOblevan, 2, Torbeto.Sim.Negocio.Comun.EstadosForm.Explorar, false, 0, 1);
                     // The registry location names are looked up only for records marked as
                     // registry-checked.
                     if (m_peruano.ConsOblevan)

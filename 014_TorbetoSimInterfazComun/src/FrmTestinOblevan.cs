@@ -72,64 +72,64 @@ namespace Torbeto.Sim.Interfaz.Comun
             String tipodoc_identidad = ctlNumeroDocumento.Text;
             // The person object is only read after every listed pResult error has returned. Any
             // other pResult value falls through to the CodError check.
-            PersonaOblevanII _personareniec = Globales.ServicioRemoto.consultarPersonaOblevanDNIMN(tipodoc_identidad, TipoSubConsultaDNI.OPCION_FICHA_IMAGEN_FIRMA, FormatoFirma.Gif, persona, out pResult);
+            PersonaOblevanII _personareniec = Globales.ServicioRemoto.consultarPersonaOblevanDNIMN(tipodoc_identidad, TipoSubConsultaDNI.ConsultaDatosFotoFirma, FormatoFirma.JPG, persona, out pResult);
             //Errores de los Servicios Remotos
-            if (pResult == TIPORESPUESTARENIEC.java_error_read_timed_out)
+            if (pResult == TIPORESPUESTARENIEC.ERRORDNIOPERADOR)
             {
-                MessageBox.Show(TIPORESPUESTARENIEC.java_error_read_timed_out.ToString(), "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(TIPORESPUESTARENIEC.ERRORDNIOPERADOR.ToString(), "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             else
                 //Errores de Carga de XML
-                if (pResult == TIPORESPUESTARENIEC.error_cargar_xml)
+                if (pResult == TIPORESPUESTARENIEC.DNINOVALIDO)
                 {
-                    MessageBox.Show(TIPORESPUESTARENIEC.error_cargar_xml.ToString(), "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(TIPORESPUESTARENIEC.DNINOVALIDO.ToString(), "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
                 else
-                    if (pResult == TIPORESPUESTARENIEC.error_estacion_user)
+                    if (pResult == TIPORESPUESTARENIEC.ESTACION_USUARIONOREGISTRA)
                     {
                         MessageBox.Show("La Estacion y el Usuario no estan Registrados para Consultar OBLEVAN", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
                     else
-                        if (pResult == TIPORESPUESTARENIEC.error_java_crearPersona)
+                        if (pResult == TIPORESPUESTARENIEC.ERRORGENERARPERSONA)
                         {
                             MessageBox.Show("Error Generar Persona", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return;
                         }
                         else
-                            if (pResult == TIPORESPUESTARENIEC.error_java_generarTrama)
+                            if (pResult == TIPORESPUESTARENIEC.ERRORGENERARTRAMA)
                             {
                                 MessageBox.Show("Error Generar Trama", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 return;
                             }
                             else
-                                if (pResult == TIPORESPUESTARENIEC.error_oblevan)
+                                if (pResult == TIPORESPUESTARENIEC.ERRORRENIEC)
                                 {
                                     MessageBox.Show("Error OBLEVAN", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                     return;
                                 }
                                 else
-                                    if (pResult == TIPORESPUESTARENIEC.error_generar)
+                                    if (pResult == TIPORESPUESTARENIEC.NODEFINE)
                                     {
                                         MessageBox.Show("No Define", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                         return;
                                     }
                                     else
-                                        if (pResult == TIPORESPUESTARENIEC.error_horario)
+                                        if (pResult == TIPORESPUESTARENIEC.HORARIONOVALIDO)
                                         {
                                             MessageBox.Show("No esta dentro del Horario de Consultas a OBLEVAN", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                             return;
                                         }
                                         else
-                                            if (pResult == TIPORESPUESTARENIEC.user_no_autori)
+                                            if (pResult == TIPORESPUESTARENIEC.USUARIONOREGISTRA)
                                             {
                                                 MessageBox.Show("Usuario no esta Registrada para Consultar OBLEVAN", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                                 return;
                                             }
                                             else
-                                                if (pResult == TIPORESPUESTARENIEC.esta_no_autorizada)
+                                                if (pResult == TIPORESPUESTARENIEC.ESTACIONOREGISTRA)
                                                 {
                                                     MessageBox.Show("Estacion no esta Registrada para Consultar OBLEVAN", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                                     return;

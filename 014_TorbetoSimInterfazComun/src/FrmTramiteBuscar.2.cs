@@ -81,39 +81,39 @@ namespace Torbeto.Sim.Interfaz.Comun
             this.ctlObservaciones.Text = this.m_tramiteActual.Observaciones;
 
             /// Datos:
-            this.m_DocumentoResolucion = Globales.ServicioRemoto.LeerTipoTramitePorDocumentoOficial(TramiteSeleccionado.NumeroTramite, Globales.ParametroMaestro[Parametro.PARAMETRO_ID_DOC_RESOLDIREC]);
+            this.m_DocumentoResolucion = Globales.ServicioRemoto.LeerTipoTramitePorDocumentoOficial(TramiteSeleccionado.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]);
             // The resolution lookups form a priority chain: each runs only while nothing has been
             // found, so the first document type in this order that exists for the file is the one
             // shown. Reordering the blocks changes which resolution appears when a file has
             // several.
             if (this.m_DocumentoResolucion == null) 
             {
-                this.m_DocumentoResolucion = Globales.ServicioRemoto.LeerTipoTramitePorDocumentoOficial(TramiteSeleccionado.NumeroTramite, Globales.ParametroMaestro[Parametro.PARAMETRO_ID_DOC_RESOLDIREC_IN]);
+                this.m_DocumentoResolucion = Globales.ServicioRemoto.LeerTipoTramitePorDocumentoOficial(TramiteSeleccionado.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"]);
             }
 
             if (this.m_DocumentoResolucion == null) 
             {
-                this.m_DocumentoResolucion = Globales.ServicioRemoto.LeerTipoTramitePorDocumentoOficial(TramiteSeleccionado.NumeroTramite, Globales.ParametroMaestro[Parametro.PARAMETRO_ID_DOC_RESOLGERENC]);
+                this.m_DocumentoResolucion = Globales.ServicioRemoto.LeerTipoTramitePorDocumentoOficial(TramiteSeleccionado.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"]);
             }
 
             if (this.m_DocumentoResolucion == null) 
             {
-                this.m_DocumentoResolucion = Globales.ServicioRemoto.LeerTipoTramitePorDocumentoOficial(TramiteSeleccionado.NumeroTramite, Globales.ParametroMaestro[Parametro.PARAMETRO_ID_DOC_RESOLGERENC_PTP]);
+                this.m_DocumentoResolucion = Globales.ServicioRemoto.LeerTipoTramitePorDocumentoOficial(TramiteSeleccionado.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC_PTP"]);
             }
             if (this.m_DocumentoResolucion == null) 
             {
-                this.m_DocumentoResolucion = Globales.ServicioRemoto.LeerTipoTramitePorDocumentoOficial(TramiteSeleccionado.NumeroTramite, Globales.ParametroMaestro[Parametro.PARAMETRO_ID_DOC_RESOLTEMPO_PTP]);
+                this.m_DocumentoResolucion = Globales.ServicioRemoto.LeerTipoTramitePorDocumentoOficial(TramiteSeleccionado.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"]);
             }
             if (this.m_DocumentoResolucion == null) 
             {
-                this.m_DocumentoResolucion = Globales.ServicioRemoto.LeerTipoTramitePorDocumentoOficial(TramiteSeleccionado.NumeroTramite, Globales.ParametroMaestro[Parametro.PARAMETRO_ID_DOC_RESOLTEMPO_PTP_GEN]);
+                this.m_DocumentoResolucion = Globales.ServicioRemoto.LeerTipoTramitePorDocumentoOficial(TramiteSeleccionado.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP_GEN"]);
             }
             
             /*->  Resolucion de permiso de trabajo de Sub Gerencia*/
 
             if (this.m_DocumentoResolucion == null)
             {
-                this.m_DocumentoResolucion = Globales.ServicioRemoto.LeerTipoTramitePorDocumentoOficial(TramiteSeleccionado.NumeroTramite, Globales.ParametroMaestro[Parametro.PARAMETRO_ID_DOC_RESOL_SUB_GERENC]);
+                this.m_DocumentoResolucion = Globales.ServicioRemoto.LeerTipoTramitePorDocumentoOficial(TramiteSeleccionado.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOL_SUB_GERENC"]);
             }
 
             /*<- Resolucion de permiso de trabajo de Sub Gerencia*/
@@ -125,7 +125,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             // came from this step, so the label below can say notification instead of resolution.
             if (this.m_DocumentoResolucion == null) 
             {
-                this.m_DocumentoResolucion = Globales.ServicioRemoto.LeerTipoTramitePorDocumentoOficial(TramiteSeleccionado.NumeroTramite, Globales.ParametroMaestro[Parametro.PARAMETRO_ID_DOC_CEDULA_NOTIF_SM]);
+                this.m_DocumentoResolucion = Globales.ServicioRemoto.LeerTipoTramitePorDocumentoOficial(TramiteSeleccionado.NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"]);
                 if (this.m_DocumentoResolucion != null)
                 {
                     comprobador = true;
@@ -159,15 +159,15 @@ namespace Torbeto.Sim.Interfaz.Comun
 
             // Official letters use the same first-found-wins chain as resolutions, tried in this
             // fixed order.
-            this.m_DocumentoOficios = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(TramiteSeleccionado.NumeroTramite, Globales.ParametroMaestro[Parametro.PARAMETRO_ID_DOC_OFICIORREE]);
+            this.m_DocumentoOficios = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(TramiteSeleccionado.NumeroTramite, Globales.ParametroMaestro["ID_DOC_OFICIORREE"]);
             if (this.m_DocumentoOficios == null) 
             {
-                this.m_DocumentoOficios = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(TramiteSeleccionado.NumeroTramite, Globales.ParametroMaestro[Parametro.PARAMETRO_ID_DOC_OFICIORREE_DIN]);
+                this.m_DocumentoOficios = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(TramiteSeleccionado.NumeroTramite, Globales.ParametroMaestro["ID_DOC_OFICIORREE_DIN"]);
             }
 
             if (this.m_DocumentoOficios == null) 
             {
-                this.m_DocumentoOficios = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(TramiteSeleccionado.NumeroTramite, Globales.ParametroMaestro[Parametro.PARAMETRO_ID_DOC_OFICIORREE_SM_SGIN]);
+                this.m_DocumentoOficios = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(TramiteSeleccionado.NumeroTramite, Globales.ParametroMaestro["ID_DOC_OFICIORREE_SM_SGIN"]);
             }
             // When no letter or resolution is found, the fields keep the blank text and
             // "__/__/____" date mask set at the top of the method.
@@ -535,7 +535,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 if (gridPersonas.RowCount > 0 && gridPersonas.CurrentCell != null)
                 {
                     this.m_persona = (Persona)gridPersonas.CurrentRow.DataBoundItem;
-                    FrmExtranjero interfazExtranjero = new FrmExtranjero(this.m_persona, Negocio.Comun.EstadosForm.Visualizar);
+                    FrmExtranjero interfazExtranjero = new FrmExtranjero(this.m_persona, Negocio.Comun.EstadosForm.Explorar);
                     interfazExtranjero.StartPosition = FormStartPosition.CenterScreen;
                     AuditoriaConsultaData.registrarAuditoriaConsulta(this.m_persona.IdPersona, "", this.Text.Trim(),"PE","");
                     interfazExtranjero.ShowDialog();

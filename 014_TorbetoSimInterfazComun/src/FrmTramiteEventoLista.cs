@@ -57,7 +57,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             if (ctlBusquedaRapida.Text.Trim() != "")
             {
                 MemberMatch<TramiteInm> mb = new MemberMatch<TramiteInm>();
-                mb.FindClasses.Add(new FindClass("NumeroTramite", ctlBusquedaRapida.Text, TipoComparacion.Inicia));
+                mb.FindClasses.Add(new FindClass("NumeroTramite", ctlBusquedaRapida.Text, TipoComparacion.CadenaParecida));
                 // Filtering always starts from the full list, never the previous result, so
                 // deleting characters widens the list again. Typing "12" after "123" shows every
                 // filing starting with "12".

@@ -206,12 +206,12 @@ namespace Torbeto.Sim.Interfaz.Comun
             string lcDniDad = string.Empty;
             string lcDniMad = string.Empty;
             string sMensaje = string.Empty;
-            PersonaOblevanII dniCompleto = Globales.ServicioRemoto.consultarPersonaOblevanDNIMN(lcDni, TipoSubConsultaDNI.CONSULTA_INTRANET_RESTRICCION_FOTO_FIRMA, FormatoFirma.JPG, infoExtraPersona, out m_respuesta);
+            PersonaOblevanII dniCompleto = Globales.ServicioRemoto.consultarPersonaOblevanDNIMN(lcDni, TipoSubConsultaDNI.ConsultaDatosFotoFirma, FormatoFirma.JPG, infoExtraPersona, out m_respuesta);
             var messageOblevan = string.Empty;
             // Every response except OK sets lnpasoreniec to 0 and stops below with its message.
             switch (m_respuesta)
             {
-                case TIPORESPUESTARENIEC.NO_DEFINIDO:
+                case TIPORESPUESTARENIEC.NODEFINE:
                     messageOblevan = "No Define";
                     lnpasoreniec = 0;
                     break;
@@ -219,40 +219,40 @@ namespace Torbeto.Sim.Interfaz.Comun
                     lnpasoreniec = 0;
                     messageOblevan = "OK";
                     break;
-                case TIPORESPUESTARENIEC.ERROR_AL_GENERAR_PERSONA:
+                case TIPORESPUESTARENIEC.ERRORGENERARPERSONA:
                     messageOblevan = "Error al Generar Persona";
                     lnpasoreniec = 0;
                     break;
-                case TIPORESPUESTARENIEC.ERROR_OBLEVAN:
+                case TIPORESPUESTARENIEC.ERRORRENIEC:
                     messageOblevan = "Error OBLEVAN";
                     lnpasoreniec = 0;
                     break;
-                case TIPORESPUESTARENIEC.ESTACION_NO_ESTA_REGISTRADA:
+                case TIPORESPUESTARENIEC.ESTACIONOREGISTRA:
                     messageOblevan = "Estacion no esta Registrada para Consultar OBLEVAN";
                     lnpasoreniec = 0;
                     break;
-                case TIPORESPUESTARENIEC.USUARIO_NO_ESTA_REGISTRADO:
+                case TIPORESPUESTARENIEC.USUARIONOREGISTRA:
                     messageOblevan = "Usuario no esta Registrada para Consultar OBLEVAN";
                     lnpasoreniec = 0;
                     break;
-                case TIPORESPUESTARENIEC.NO_DENTRO_HORARIO_CONSULTAS_OBLEVAN:
+                case TIPORESPUESTARENIEC.HORARIONOVALIDO:
                     messageOblevan = "No esta dentro del Horario de Consultas a OBLEVAN";
                     lnpasoreniec = 0;
                     break;
-                case TIPORESPUESTARENIEC.NO_DENTRO_HORARIO_SISTEMA:
-                    messageOblevan = TIPORESPUESTARENIEC.NO_DENTRO_HORARIO_SISTEMA.ToString();
+                case TIPORESPUESTARENIEC.DNINOVALIDO:
+                    messageOblevan = TIPORESPUESTARENIEC.DNINOVALIDO.ToString();
                     lnpasoreniec = 0;
                     break;
-                case TIPORESPUESTARENIEC.ERROR_TRAMA_GERENCIA:
+                case TIPORESPUESTARENIEC.ERRORGENERARTRAMA:
                     messageOblevan = "Error al momento de Generar Trama";
                     lnpasoreniec = 0;
                     break;
-                case TIPORESPUESTARENIEC.ESTACION_USUARIO_NO_ESTAN_REGISTRADOS:
+                case TIPORESPUESTARENIEC.ESTACION_USUARIONOREGISTRA:
                     messageOblevan = "La Estacion y el Usuario no estan Registrados para Consultar OBLEVAN";
                     lnpasoreniec = 0;
                     break;
-                case TIPORESPUESTARENIEC.TIEMPO_EXCEDIDO:
-                    messageOblevan = TIPORESPUESTARENIEC.TIEMPO_EXCEDIDO.ToString();
+                case TIPORESPUESTARENIEC.ERRORDNIOPERADOR:
+                    messageOblevan = TIPORESPUESTARENIEC.ERRORDNIOPERADOR.ToString();
                     lnpasoreniec = 0;
                     break;
                 default:
@@ -358,11 +358,11 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                 if (dniCompleto.TipoDocumentoPadre == "01")
                 {
-                    person_Padre = Globales.ServicioRemoto.consultarPersonaOblevanDNIMN(lcDniDad, TipoSubConsultaDNI.CONSULTA_INTRANET_RESTRICCION_FOTO_FIRMA, FormatoFirma.JPG, infoExtraPersona, out m_respuesta);
+                    person_Padre = Globales.ServicioRemoto.consultarPersonaOblevanDNIMN(lcDniDad, TipoSubConsultaDNI.ConsultaDatosFotoFirma, FormatoFirma.JPG, infoExtraPersona, out m_respuesta);
                 }
                 if (dniCompleto.TipoDocumentoMadre == "01")
                 {
-                    person_Madre = Globales.ServicioRemoto.consultarPersonaOblevanDNIMN(lcDniMad, TipoSubConsultaDNI.CONSULTA_INTRANET_RESTRICCION_FOTO_FIRMA, FormatoFirma.JPG, infoExtraPersona, out m_respuesta);
+                    person_Madre = Globales.ServicioRemoto.consultarPersonaOblevanDNIMN(lcDniMad, TipoSubConsultaDNI.ConsultaDatosFotoFirma, FormatoFirma.JPG, infoExtraPersona, out m_respuesta);
                 }
             }
 
@@ -620,8 +620,8 @@ namespace Torbeto.Sim.Interfaz.Comun
 
             // Both place records are saved before the blank-field checks below. A record that then
             // fails those checks has still stored its place codes.
-            Globales.ServicioRemoto.UbigeoMantenimientoOblevan(xDDpmcilio, EstadosForm.NoDefinido);
-            Globales.ServicioRemoto.UbigeoMantenimientoOblevan(xDNacimiento, EstadosForm.NoDefinido);
+            Globales.ServicioRemoto.UbigeoMantenimientoOblevan(xDDpmcilio, EstadosForm.Agregar);
+            Globales.ServicioRemoto.UbigeoMantenimientoOblevan(xDNacimiento, EstadosForm.Agregar);
             // The blank checks test marital status, height, names and sex, in that order. The
             // first blank field stops the method with lnpasoreniec at 0.
             if (dniCompleto.EstadoCivil.Trim() == "")

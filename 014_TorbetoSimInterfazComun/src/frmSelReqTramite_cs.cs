@@ -119,7 +119,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             if (ctlBusquedaRapida.Text.Trim() != "")
             {
                 MemberMatch<Requisito> MatchExpediente = new MemberMatch<Requisito>();
-                MatchExpediente.FindClasses.Add(new FindClass("Descripcion", ctlBusquedaRapida.Text, TipoComparacion.LikeAlFinal));
+                MatchExpediente.FindClasses.Add(new FindClass("Descripcion", ctlBusquedaRapida.Text, TipoComparacion.CadenaParecida));
                 List<Requisito> colTemp = colRequisitos.FindAll(MatchExpediente.Match);
 
                 reqBindingSource.DataSource = colTemp;

@@ -96,24 +96,24 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
             colDependencia = new List<Dependencia>(Globales.DependenciaMaestro.Values);
 
             MemberMatch<Dependencia> m1 = new MemberMatch<Dependencia>();
-            m1.FindClasses.Add(new FindClass("IdTipoDependencia", 2, TipoComparacion.Igualdad));
+            m1.FindClasses.Add(new FindClass("IdTipoDependencia", 2, TipoComparacion.Igual));
             // Ids are compared as fixed strings, and the trailing space is part of the value being
             // matched.
-            m1.FindClasses.Add(new FindClass("IdDependencia", "27 ", TipoComparacion.Igualdad));
+            m1.FindClasses.Add(new FindClass("IdDependencia", "27 ", TipoComparacion.Igual));
 
             // These are the same permission names VerificaPermisoUsuario checks for MIR, LO and
             // LS. This keeps the F12 list and the later permission check in step.
             if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
             {
-                m1.FindClasses.Add(new FindClass("IdDependencia", "90 ", TipoComparacion.Igualdad));
+                m1.FindClasses.Add(new FindClass("IdDependencia", "90 ", TipoComparacion.Igual));
             }
             if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
             {
-                m1.FindClasses.Add(new FindClass("IdDependencia", "101", TipoComparacion.Igualdad));
+                m1.FindClasses.Add(new FindClass("IdDependencia", "101", TipoComparacion.Igual));
             }
             if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
             {
-                m1.FindClasses.Add(new FindClass("IdDependencia", "102", TipoComparacion.Igualdad));
+                m1.FindClasses.Add(new FindClass("IdDependencia", "102", TipoComparacion.Igual));
             }
 
             colDependencia = colDependencia.FindAll(m1.Match);
@@ -670,7 +670,7 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
             colTipoTramite.Add(tipoTramite);
 
             MemberComparer<TipoTramite> comparerApellidos = new MemberComparer<TipoTramite>();
-            comparerApellidos.SortClasses.Add(new SortClass("Descripcion", SortDirection.Ascendente));
+            comparerApellidos.SortClasses.Add(new SortClass("Descripcion", SortDirection.Ascending));
 
             for (int i = 0; i < colTipoTramite.Count; i++)
             {

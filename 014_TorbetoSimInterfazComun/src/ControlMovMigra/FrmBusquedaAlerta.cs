@@ -199,7 +199,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
 			ListaPersonaNoAutorizado = Globales.ServicioRemoto.validarNombresPersonaNoAutorizadaActivoTA(
 					Funciones.eliminarEspaciosDejarUno(Paterno),
 					Funciones.eliminarEspaciosDejarUno(Materno),
-					Funciones.eliminarEspaciosDejarUno(Nombres), FechaNacimiento.Date, TipoSIMPersonaNoAutoriza.NoEspecifica);
+					Funciones.eliminarEspaciosDejarUno(Nombres), FechaNacimiento.Date, TipoSIMPersonaNoAutoriza.INM);
 			bool Requisitoria = false; bool Restrictiva = false; bool InvFiscalizacion = false;
 			// The parameter key is the module permission set through AsignaValorPermiso. Only the
 			// value "S" turns on the investigation match below.

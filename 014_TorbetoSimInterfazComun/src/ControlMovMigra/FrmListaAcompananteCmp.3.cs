@@ -241,11 +241,11 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
             List<Documento> listaDocumento = new List<Documento>(Globales.DocumentoMaestro.Values);
 
             MemberMatch<Documento> DocumentoFind = new MemberMatch<Documento>();
-            DocumentoFind.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.IgualQue));
-            DocumentoFind.FindClasses.Add(new FindClass("UsoViajeCmp", true, TipoComparacion.IgualQue));
+            DocumentoFind.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
+            DocumentoFind.FindClasses.Add(new FindClass("UsoViajeCmp", true, TipoComparacion.Igual));
             // Both conditions must hold: only active document types that are also marked for this
             // kind of travel are offered.
-            DocumentoFind.UnionType = TipoUnion.Y;
+            DocumentoFind.UnionType = TipoUnion.All;
             listaDocumento = listaDocumento.FindAll(DocumentoFind.Match);
 
             MemberComparer<Documento> DocumentoComparer = new MemberComparer<Documento>();

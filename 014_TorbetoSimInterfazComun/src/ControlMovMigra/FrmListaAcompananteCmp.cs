@@ -204,10 +204,10 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                     if (m_peruanoBusqueda.Count > 0)
                     {
                         MemberMatch<Peruano> mm = new MemberMatch<Peruano>();
-                        mm.FindClasses.Add(new FindClass("ApellidoPaterno", valorInput, TipoComparacion.LIKE));
-                        mm.FindClasses.Add(new FindClass("ApellidoMaterno", valorInput, TipoComparacion.LIKE));
-                        mm.FindClasses.Add(new FindClass("Nombre", valorInput, TipoComparacion.LIKE));
-                        mm.FindClasses.Add(new FindClass("sPasNumero", valorInput, TipoComparacion.LIKE));
+                        mm.FindClasses.Add(new FindClass("ApellidoPaterno", valorInput, TipoComparacion.CadenaParecida));
+                        mm.FindClasses.Add(new FindClass("ApellidoMaterno", valorInput, TipoComparacion.CadenaParecida));
+                        mm.FindClasses.Add(new FindClass("Nombre", valorInput, TipoComparacion.CadenaParecida));
+                        mm.FindClasses.Add(new FindClass("sPasNumero", valorInput, TipoComparacion.CadenaParecida));
 
 
                         ctlPersonaDataGridView.DataSource = m_peruanoBusqueda.FindAll(mm.Match);

@@ -306,7 +306,7 @@ namespace Torbeto.Sim.Interfaz.Comun.PEBS
                             }
                             #endregion
                             #region Registrar Concepto de Pago
-                            Globales.ServicioRemoto.ConceptoPagoMantenimiento(ConceptoPago, Torbeto.Sim.Negocio.Comun.EstadosForm.NUEVO);
+                            Globales.ServicioRemoto.ConceptoPagoMantenimiento(ConceptoPago, Torbeto.Sim.Negocio.Comun.EstadosForm.Agregar);
                             ((frmAdminConceptoPago)this.Owner).Recuperar();
                             this.Close();
                             #endregion

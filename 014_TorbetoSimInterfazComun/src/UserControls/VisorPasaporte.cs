@@ -453,37 +453,37 @@ namespace Torbeto.Sim.Interfaz.Comun.UserControls
                             TIPORESPUESTARENIEC Resultado = new TIPORESPUESTARENIEC();
                             var NumDNI = this.m_tramitePas.NumeroDoc;
                             var formato = FormatoFirma.JPG;
-                            var SubConsulta = TipoSubConsultaDNI.CompletaConImagenes;
+                            var SubConsulta = TipoSubConsultaDNI.ConsultaDatosFotoFirma;
                             PersonaOblevanII PersonaOblevan = Globales.ServicioRemoto.consultarPersonaOblevanDNIMN(NumDNI, SubConsulta, formato, PersonaIdentifica, out Resultado);
 
                             // Every failed or blocking registry reply shows a notice, sets
                             // lnpasoreniec to 0 and returns at once. The passport signature ("M")
                             // and barcode ("O") below are then not loaded for this call.
-                            if (Resultado == TIPORESPUESTARENIEC.ENVIONOCLIENTE)
+                            if (Resultado == TIPORESPUESTARENIEC.ERRORDNIOPERADOR)
                             {
-                                MessageBox.Show(TIPORESPUESTARENIEC.ENVIONOCLIENTE.ToString(), "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                MessageBox.Show(TIPORESPUESTARENIEC.ERRORDNIOPERADOR.ToString(), "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 lnpasoreniec = 0;
                                 return;
                             }
-                            else if (Resultado == TIPORESPUESTARENIEC.ERRORENCOMUNICACION)
+                            else if (Resultado == TIPORESPUESTARENIEC.DNINOVALIDO)
                             {
-                                MessageBox.Show(TIPORESPUESTARENIEC.ERRORENCOMUNICACION.ToString(), "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                MessageBox.Show(TIPORESPUESTARENIEC.DNINOVALIDO.ToString(), "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 lnpasoreniec = 0;
                                 return;
                             }
-                            else if (Resultado == TIPORESPUESTARENIEC.DESCONECTADO)
+                            else if (Resultado == TIPORESPUESTARENIEC.ESTACION_USUARIONOREGISTRA)
                             {
                                 MessageBox.Show("La Estacion y el Usuario no estan Registrados para Consultar OBLEVAN", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 lnpasoreniec = 0;
                                 return;
                             }
-                            else if (Resultado == TIPORESPUESTARENIEC.ERRORENGENERARPERSONA)
+                            else if (Resultado == TIPORESPUESTARENIEC.ERRORGENERARPERSONA)
                             {
                                 MessageBox.Show("Error Generar Persona", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 lnpasoreniec = 0;
                                 return;
                             }
-                            else if (Resultado == TIPORESPUESTARENIEC.ERRORENGENERARTRAMA)
+                            else if (Resultado == TIPORESPUESTARENIEC.ERRORGENERARTRAMA)
                             {
                                 MessageBox.Show("Error Generar Trama", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 lnpasoreniec = 0;
@@ -495,25 +495,25 @@ namespace Torbeto.Sim.Interfaz.Comun.UserControls
                                 lnpasoreniec = 0;
                                 return;
                             }
-                            else if (Resultado == TIPORESPUESTARENIEC.NODEFINIDO)
+                            else if (Resultado == TIPORESPUESTARENIEC.NODEFINE)
                             {
                                 MessageBox.Show("No Define", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 lnpasoreniec = 0;
                                 return;
                             }
-                            else if (Resultado == TIPORESPUESTARENIEC.FUERADECONSULTA)
+                            else if (Resultado == TIPORESPUESTARENIEC.HORARIONOVALIDO)
                             {
                                 MessageBox.Show("No esta dentro del Horario de Consultas a OBLEVAN", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 lnpasoreniec = 0;
                                 return;
                             }
-                            else if (Resultado == TIPORESPUESTARENIEC.USUARIOINCORRECTO)
+                            else if (Resultado == TIPORESPUESTARENIEC.USUARIONOREGISTRA)
                             {
                                 MessageBox.Show("Usuario no esta Registrada para Consultar OBLEVAN", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 lnpasoreniec = 0;
                                 return;
                             }
-                            else if (Resultado == TIPORESPUESTARENIEC.ESTACIONINCORRECTA)
+                            else if (Resultado == TIPORESPUESTARENIEC.ESTACIONOREGISTRA)
                             {
                                 MessageBox.Show("Estacion no esta Registrada para Consultar OBLEVAN", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 lnpasoreniec = 0;

@@ -59,6 +59,7 @@ namespace Torbeto.Sim.Comun
         EXPEDICION_CE = 118,
         ACO_AMN = 124,
         PER_TEM_PTP = 126,
+        Ninguno = 0,
 
     }
 

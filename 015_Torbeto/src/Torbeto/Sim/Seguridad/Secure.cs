@@ -342,7 +342,7 @@ namespace Torbeto.Sim.Seguridad
                         {
                             try
                             {
-                                BZip2.Decompress(ms, outStream);
+                                BZip2.Decompress(ms, outStream, true);
                                 LoginRet = (Login)Formatter.Deserialize(new MemoryStream(outStream.ToArray()));
                                 Torbeto.Sim.Interfaz.Comun.Globales.HashBytes2 = StrHashBytes2;
                             }
@@ -361,7 +361,7 @@ namespace Torbeto.Sim.Seguridad
                                 try
                                 {
                                     Microsoft.Win32.RegistryKey RegCliente = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\SIM\Common\Data", true);
-                                    BZip2.Decompress(ms, outStream);
+                                    BZip2.Decompress(ms, outStream, true);
                                     Maestros = outStream.ToArray();
                                     RegCliente.SetValue(Torbeto.Sim.Interfaz.Comun.Globales.Puerto.ToString(), Maestros, Microsoft.Win32.RegistryValueKind.Binary);
                                     CargarMaestros(Maestros);
@@ -404,9 +404,11 @@ namespace Torbeto.Sim.Seguridad
 
                     InactividadUpdate = new Timer();
                     InactividadUpdate.Interval = 5000;
+                    InactividadUpdate.Tick += new EventHandler(LanzaVerificacionUpdate);
                     Posicion = new Point(0, 0);
                     ActividadActualUpdate = System.DateTime.Now;
                     Inactividad.Enabled = true;
+                    InactividadUpdate.Enabled = true;
                     Torbeto.Sim.Interfaz.Comun.Globales.AccesoUsuario = new AccesoUsuario();
                     Torbeto.Sim.Interfaz.Comun.Globales.IniciarUser(LoginRet);
                     Token = Convert.ToBase64String(LoginRet.Session.Token);
@@ -486,7 +488,7 @@ namespace Torbeto.Sim.Seguridad
 
         private static bool validacionInstall()
         {
-            if (Application.StartupPath.Substring(0, Application.StartupPath.LastIndexOf("\\")) == System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles) + "\\MIGRACIONES")
+            if (Application.StartupPath.Substring(0, Application.StartupPath.LastIndexOf(Path.DirectorySeparatorChar)) == System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles) + Path.DirectorySeparatorChar + "MIGRACIONES")
             {
                 return true;
             }

@@ -15,7 +15,6 @@ using IWshRuntimeLibrary;
 using System.Linq;
 using Tools;
 
-using Torbeto.Sim.Procedimiento;
 
 
 namespace Torbeto.Sim.Seguridad {
@@ -26,7 +25,7 @@ namespace Torbeto.Sim.Seguridad {
 
         private static ClassHttpUpdate classhttpVer;
 
-        private static string nomServ = "http://172.27.0.11/management/serverInstall/";
+        private static string nomServ = "http://" + Configuracion.Servidor + "/management/serverInstall/";
 
 
         internal static void updateVersionOffline(bool forConsul) {

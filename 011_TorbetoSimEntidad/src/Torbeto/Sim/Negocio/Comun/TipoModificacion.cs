@@ -8,6 +8,7 @@ namespace Torbeto.Sim.Negocio.Comun
         DatosCompletos,
         DatosNoSensibles,
         DatosCalidadMigratoria,
-        DatosCompletosVisa
+        DatosCompletosVisa,
+        Ninguno
     }
 }

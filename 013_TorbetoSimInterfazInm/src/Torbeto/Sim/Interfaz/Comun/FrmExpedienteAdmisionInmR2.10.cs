@@ -583,7 +583,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 lsrCalMigra.FindClasses.Add(new FindClass("Sigla", ctlCalMig.Text.PadRight(1), TipoComparacion.Igual));
                 // filtrar por activo de Calidad Migratoria
                 lsrCalMigra.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
-                lsrCalMigra.UnionType = TipoUnion.and;
+                lsrCalMigra.UnionType = TipoUnion.All;
                 CalidadMigratoria qCalMigra = colCalMig.Find(lsrCalMigra.Match);
 
                 if (qCalMigra != null)
@@ -613,7 +613,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 // filtrar por activo de Calidad Migratoria
                 MemberMatch<CalidadMigratoria> lsrCalMigra = new MemberMatch<CalidadMigratoria>();
                 lsrCalMigra.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
-                lsrCalMigra.UnionType = TipoUnion.and;
+                lsrCalMigra.UnionType = TipoUnion.All;
                 // Only active statuses are kept. An empty result shows a message and leaves
                 // colCalMig empty, so typed siglas will no longer match.
                 colCalMig = colCalMig.FindAll(lsrCalMigra.Match);

@@ -699,7 +699,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             //20230324 - Filtrar doc de IDENTIFIACION y Pasaporte SIMBio R2
             FiltroTipoDoc.FindClasses.Add(new FindClass("IdDocumento", "DNI", TipoComparacion.Diferente));
 
-            FiltroTipoDoc.UnionType = TipoUnion.AND;
+            FiltroTipoDoc.UnionType = TipoUnion.All;
             // FindAll replaces each collection with its filtered subset, so repeated calls narrow
             // the same list further and never restore removed items.
             m_colDocumento = m_colDocumento.FindAll(FiltroTipoDoc.Match);
@@ -718,7 +718,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             MemberMatch<Documento> FiltroTipoDocRep = new MemberMatch<Documento>();
             FiltroTipoDocRep.FindClasses.Add(new FindClass("Activo", true));
             FiltroTipoDocRep.FindClasses.Add(new FindClass("Identidad", true));
-            FiltroTipoDocRep.UnionType = TipoUnion.AND;
+            FiltroTipoDocRep.UnionType = TipoUnion.All;
             m_colDocumentoRep = m_colDocumentoRep.FindAll(FiltroTipoDocRep.Match);
 
             MemberComparer<Documento> DocOrdenRep = new MemberComparer<Documento>();

@@ -45,7 +45,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                         mmLista.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
                         mmLista.FindClasses.Add(new FindClass("Tipo", "T", TipoComparacion.Igual));
                         mmLista.FindClasses.Add(new FindClass("bEmiteSoloMRE", false, TipoComparacion.Igual));
-                        mmLista.UnionType = TipoUnion.MuchosNo;
+                        mmLista.UnionType = TipoUnion.All;
                         v_lcalidad = v_lcalidad.FindAll(mmLista.Match);
                         break;
                     case "R":
@@ -53,7 +53,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                         mmLista2.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
                         mmLista2.FindClasses.Add(new FindClass("Tipo", "R", TipoComparacion.Igual));
                         mmLista2.FindClasses.Add(new FindClass("bEmiteSoloMRE", false, TipoComparacion.Igual));
-                        mmLista2.UnionType = TipoUnion.MuchosNo;
+                        mmLista2.UnionType = TipoUnion.All;
                         v_lcalidad = v_lcalidad.FindAll(mmLista2.Match);
                         break;
                     case "I":
@@ -61,7 +61,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                         mmLista3.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
                         mmLista3.FindClasses.Add(new FindClass("Tipo", "I", TipoComparacion.Igual));
                         mmLista3.FindClasses.Add(new FindClass("bEmiteSoloMRE", false, TipoComparacion.Igual));
-                        mmLista3.UnionType = TipoUnion.MuchosNo;
+                        mmLista3.UnionType = TipoUnion.All;
                         v_lcalidad = v_lcalidad.FindAll(mmLista3.Match);
                         break;
                 }

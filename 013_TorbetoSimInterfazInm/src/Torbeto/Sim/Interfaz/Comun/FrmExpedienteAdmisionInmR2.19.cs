@@ -149,7 +149,7 @@ namespace Torbeto.Sim.Interfaz.Comun
         /// <param name="e"></param>
         private void cmdAsociarM_Click(object sender, EventArgs e)
         {
-            FrmExtranjeroBuscar _frm = new FrmExtranjeroBuscar(EstadosForm.ELEGIR);
+            FrmExtranjeroBuscar _frm = new FrmExtranjeroBuscar(EstadosForm.Seleccionar);
             _frm.tipotramiteSelecionado = (int)ctlTipoTramite.Tag;
             _frm.ShowDialog();
             if (_frm.DialogResult == DialogResult.OK)
@@ -565,7 +565,7 @@ namespace Torbeto.Sim.Interfaz.Comun
         {
             if (m_persona != null)
             {
-                FrmExtranjero _person = new FrmExtranjero(m_persona, EstadosForm.ACTUALIZAR);
+                FrmExtranjero _person = new FrmExtranjero(m_persona, EstadosForm.Modificar);
                 // The read of the person record is audited before the edit form opens, whether or
                 // not the edit is saved.
                 AuditoriaConsultaData.registrarAuditoriaConsulta(m_persona.IdPersona, "", this.Text.Trim(), "PE", "");
@@ -629,7 +629,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 calidad.FindClasses.Add(new FindClass("IdCalidad", 21, TipoComparacion.Diferente));
                 calidad.FindClasses.Add(new FindClass("IdGrupoCal", "PS", TipoComparacion.Diferente));
                 calidad.FindClasses.Add(new FindClass("Tipo", "N", TipoComparacion.Diferente));
-                calidad.UnionType = TipoUnion.Or;
+                calidad.UnionType = TipoUnion.Any;
                 Torbeto.Sim.Entidad.CalidadMigratoria _calidad = colCalidadMigratoria.Find(calidad.Match);
                 if (_calidad != null)
                 {

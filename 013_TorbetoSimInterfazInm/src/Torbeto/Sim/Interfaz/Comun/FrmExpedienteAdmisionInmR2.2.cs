@@ -78,13 +78,13 @@ namespace Torbeto.Sim.Interfaz.Comun
             // and area.
             switch (m_modo)
             {
-                case EstadosForm.Adicinar:
+                case EstadosForm.Agregar:
 
                     LimpiarControles01();
                     ctlExpediente.Visible = false;
                     grupoEstado.Visible = false;
                     break;
-                case EstadosForm.Actualizar:
+                case EstadosForm.Modificar:
                     cargarExpediente();
                     // For area MPA, states R1, R2 and R3 each lock a different section:
                     // beneficiaries, procedure type or requirements. R1 in area DI locks the whole
@@ -108,7 +108,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                         Habilitar(false);
                     }
                     break;
-                case EstadosForm.Consulta:
+                case EstadosForm.Explorar:
                     cargarExpediente();
                     // In Consulta, only state "E" disables the form. Other states stay editable.
                     if (m_estado == "E")

@@ -548,7 +548,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                 {
                                     Extranjero Extranjeroentidad = new Extranjero(li.Nombre, li.ApellidoPaterno, li.ApellidoMaterno, li.FechaNacimiento, li.Sexo, li.IdEstadoCivil, li.IdProfesion, li.IdCalidad, li.IdPaisNacimiento, li.IdPaisResidencia, li.IdPaisNacionalidad, null, null, null, null, 0, null, false, null, null, "", true, "", "000000", "", 0.0m, "", null, null, 1, 1, "NN", null, "");
                                     Extranjeroentidad.IdPersona = li.IdPersona;
-                                    Extranjeroentidad.IdPersona = Globales.ServicioRemoto.ExtranjeroMantenimiento(Extranjeroentidad, EstadosForm.Editar);
+                                    Extranjeroentidad.IdPersona = Globales.ServicioRemoto.ExtranjeroMantenimiento(Extranjeroentidad, EstadosForm.Modificar);
                                     persona = Globales.ServicioRemoto.ExtranjeroLeer(li.IdPersona); // actualizando
                                 }
                             }

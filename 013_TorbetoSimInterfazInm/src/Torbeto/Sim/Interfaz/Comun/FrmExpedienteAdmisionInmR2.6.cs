@@ -145,7 +145,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                 // instead.
                                 if (this.ctlApellidoPaterno.Text == "")
                                 {
-                                    FrmExtranjeroBuscar _frm = new FrmExtranjeroBuscar(Tipos.EstadosForm.Modificacion);
+                                    FrmExtranjeroBuscar _frm = new FrmExtranjeroBuscar(Tipos.EstadosForm.Modificar);
 
                                     PersonaPago _PersonaPago = new PersonaPago();
 
@@ -454,7 +454,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, Tipos.Permisos.ASOCIAR_EXTRAN_TRAMITE_INM.ToString(), false, true))
                     {
                         cboCCMTramites.Visible = false;
-                        FrmExtranjeroBuscar _frm = new FrmExtranjeroBuscar(Tipos.EstadosForm.Modificacion);
+                        FrmExtranjeroBuscar _frm = new FrmExtranjeroBuscar(Tipos.EstadosForm.Modificar);
 
 
                         PersonaPago _PersonaPago = new PersonaPago();

@@ -114,7 +114,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
             // Runs of spaces are collapsed to one before matching; only the date part of the birth
             // date is compared.
-            m_personaNoAuto = Globales.ServicioRemoto.validarNombresPersonaNoAutorizadaActivo(Funciones.eliminarEspaciosDejarUno(Paterno), Funciones.eliminarEspaciosDejarUno(Materno), Funciones.eliminarEspaciosDejarUno(Nombres), FechaNacimiento.Date, TipoSIMPersonaNoAutoriza.NoAuto);
+            m_personaNoAuto = Globales.ServicioRemoto.validarNombresPersonaNoAutorizadaActivo(Funciones.eliminarEspaciosDejarUno(Paterno), Funciones.eliminarEspaciosDejarUno(Materno), Funciones.eliminarEspaciosDejarUno(Nombres), FechaNacimiento.Date, TipoSIMPersonaNoAutoriza.INM);
 
             if (m_personaNoAuto != null && m_personaNoAuto.Count > 0)
             {

@@ -747,7 +747,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             // Details are only available once an applicant has been loaded.
             if (m_persona != null)
             {
-                FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Consultar);
+                FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, EstadosForm.Explorar);
                 frmExtranjero.ShowDialog();
             }
         }

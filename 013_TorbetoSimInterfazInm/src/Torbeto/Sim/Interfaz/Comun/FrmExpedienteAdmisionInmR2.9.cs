@@ -41,7 +41,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 // Sigla is compared after padding the entered text to three characters, so a one-
                 // or two-letter code still matches an entry whose Sigla is stored with trailing
                 // spaces.
-                mmTiposTramite.FindClasses.Add(new FindClass("Sigla", ctlTipoTramite.Text.PadRight(3, ' '), TipoComparacion.AND));
+                mmTiposTramite.FindClasses.Add(new FindClass("Sigla", ctlTipoTramite.Text.PadRight(3, ' '), TipoComparacion.Igual));
                 TipoTramite entTipoTramite = colTipoTramite.Find(new Predicate<TipoTramite>(mmTiposTramite.Match));
                 if (entTipoTramite != null)  //Existe el registro
                 {

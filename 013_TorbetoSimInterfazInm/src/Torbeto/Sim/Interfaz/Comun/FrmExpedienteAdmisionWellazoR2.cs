@@ -410,7 +410,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             {
                 m_pagosTramiteList = Globales.ServicioRemoto.PagoTramitePlantillaListInicial((int)ctlTipoTramite.Tag);
                 MemberMatch<PagoTramitePlantilla> memberMatch = new MemberMatch<PagoTramitePlantilla>();
-                memberMatch.FindClasses.Add(new FindClass("IdTipoPago", "1872", TipoComparacion.IgualQue));
+                memberMatch.FindClasses.Add(new FindClass("IdTipoPago", "1872", TipoComparacion.Igual));
                 m_pagosTramite = m_pagosTramiteList.Find(memberMatch.Match);
                 valorTemp = m_pagosTramite.IdTipoPago.ToString();
                 m_pagosTramiteMp = Globales.ServicioRemoto.PagoTramitePlantillaLeer((int)ctlTipoTramite.Tag, valorTemp);
@@ -447,7 +447,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             if ((int)ctlTipoTramite.Tag == 58 && fecha1 >= FechaCambNT)
             {
                 MemberMatch<PagoTramitePlantilla> memberMatch = new MemberMatch<PagoTramitePlantilla>();
-                memberMatch.FindClasses.Add(new FindClass("IdCalidad", Convert.ToInt32(ctlCodCalmigNueva.Tag), TipoComparacion.IgualQue));
+                memberMatch.FindClasses.Add(new FindClass("IdCalidad", Convert.ToInt32(ctlCodCalmigNueva.Tag), TipoComparacion.Igual));
                 PagoTramitePlantilla pagoTramitePl = m_pagosTramiteList.Find(memberMatch.Match);
                 valorTemp = pagoTramitePl.IdTipoPago.ToString();
                 m_pagosTramiteMp = Globales.ServicioRemoto.PagoTramitePlantillaLeer((int)ctlTipoTramite.Tag, valorTemp);
@@ -543,7 +543,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     if ((int)ctlTipoTramite.Tag == 58 && fecha1 >= FechaCambNT)
                     {
                         MemberMatch<PagoTramitePlantilla> memberMatch = new MemberMatch<PagoTramitePlantilla>();
-                        memberMatch.FindClasses.Add(new FindClass("IdCalidad", Convert.ToInt32(ctlCodCalmigNueva.Tag), TipoComparacion.IgualQue));
+                        memberMatch.FindClasses.Add(new FindClass("IdCalidad", Convert.ToInt32(ctlCodCalmigNueva.Tag), TipoComparacion.Igual));
                         PagoTramitePlantilla pagoTramitePl = m_pagosTramiteList.Find(memberMatch.Match);
                         valorTemp = pagoTramitePl.IdTipoPago.ToString();
                     }

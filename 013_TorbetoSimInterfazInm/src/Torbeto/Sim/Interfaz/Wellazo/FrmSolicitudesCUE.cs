@@ -27,14 +27,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // request number, case number, code, name, both surnames, document number or
                     // nationality.
                     Sim.Comun.MemberMatch<SolicitudCUE> match = new Sim.Comun.MemberMatch<SolicitudCUE>();
-                    match.FindClasses.Add(new Sim.Comun.FindClass("sNumSolicitudCUE", ctlBusquedaRapida.Text, Sim.Comun.TipoComparacion.Contiene));
-                    match.FindClasses.Add(new Sim.Comun.FindClass("sNumeroTramite", ctlBusquedaRapida.Text, Sim.Comun.TipoComparacion.Contiene));
-                    match.FindClasses.Add(new Sim.Comun.FindClass("sCodigoCue", ctlBusquedaRapida.Text, Sim.Comun.TipoComparacion.Contiene));
-                    match.FindClasses.Add(new Sim.Comun.FindClass("sNombre", ctlBusquedaRapida.Text, Sim.Comun.TipoComparacion.Contiene));
-                    match.FindClasses.Add(new Sim.Comun.FindClass("sPrimerApellido", ctlBusquedaRapida.Text, Sim.Comun.TipoComparacion.Contiene));
-                    match.FindClasses.Add(new Sim.Comun.FindClass("sSegundoApellido", ctlBusquedaRapida.Text, Sim.Comun.TipoComparacion.Contiene));
-                    match.FindClasses.Add(new Sim.Comun.FindClass("sNumDocumento", ctlBusquedaRapida.Text, Sim.Comun.TipoComparacion.Contiene));
-                    match.FindClasses.Add(new Sim.Comun.FindClass("sIdPaisNacionalidad", ctlBusquedaRapida.Text, Sim.Comun.TipoComparacion.Contiene));
+                    match.FindClasses.Add(new Sim.Comun.FindClass("sNumSolicitudCUE", ctlBusquedaRapida.Text, Sim.Comun.TipoComparacion.CadenaContiene));
+                    match.FindClasses.Add(new Sim.Comun.FindClass("sNumeroTramite", ctlBusquedaRapida.Text, Sim.Comun.TipoComparacion.CadenaContiene));
+                    match.FindClasses.Add(new Sim.Comun.FindClass("sCodigoCue", ctlBusquedaRapida.Text, Sim.Comun.TipoComparacion.CadenaContiene));
+                    match.FindClasses.Add(new Sim.Comun.FindClass("sNombre", ctlBusquedaRapida.Text, Sim.Comun.TipoComparacion.CadenaContiene));
+                    match.FindClasses.Add(new Sim.Comun.FindClass("sPrimerApellido", ctlBusquedaRapida.Text, Sim.Comun.TipoComparacion.CadenaContiene));
+                    match.FindClasses.Add(new Sim.Comun.FindClass("sSegundoApellido", ctlBusquedaRapida.Text, Sim.Comun.TipoComparacion.CadenaContiene));
+                    match.FindClasses.Add(new Sim.Comun.FindClass("sNumDocumento", ctlBusquedaRapida.Text, Sim.Comun.TipoComparacion.CadenaContiene));
+                    match.FindClasses.Add(new Sim.Comun.FindClass("sIdPaisNacionalidad", ctlBusquedaRapida.Text, Sim.Comun.TipoComparacion.CadenaContiene));
 
                     // The filter builds a new list, so the loaded list stays whole for the next
                     // search.

@@ -1,0 +1,36 @@
+// Fields (and members) the screen's own code reads but no piece declared; types as the sibling
+// screens sharing this code declare them.
+using System;
+using System.Collections.Generic;
+using Torbeto.Sim.Comun;
+using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Interfaz.Comun;
+
+namespace Torbeto.Sim.Interfaz.Inm
+{
+    partial class FrmCambioCalidadMigratoria
+    {
+        private bool bFlag;
+        private bool bTieneCertificadoFisicoINPE;
+        private bool bTieneDatosCompletosINPE;
+        private List<DocumentoOficial> col_Informe;
+        private bool etapaRetrocedida;
+        private Extranjero extranjero;
+        private CambioCalMig m_CambCalMigPer;
+        private CambioCalMig m_CCM;
+        private DocumentoOficial m_DocumentoResolucion;
+        private EtapaTramiteInm m_etapaActual;
+        private string m_motivoTramite;
+        private Notificacion m_notificacion;
+        private Organizacion m_organizacion;
+        private Persona m_persona;
+        private string m_tipoCalidad;
+        private Visa m_VisaPer;
+        private int nIdCertificadoCita;
+        private int nIdCitaVerificaINPE;
+        private bool RegFamPer;
+        private TramiteInm tramiteInmPruebita;
+        private TramiteInm v_tramite;
+        private TramiteInm v_TramPrevio;
+    }
+}

@@ -1,0 +1,21 @@
+// Fields (and members) the screen's own code reads but no piece declared; types as the sibling
+// screens sharing this code declare them.
+using System;
+using System.Collections.Generic;
+using Torbeto.Sim.Comun;
+using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Interfaz.Comun;
+
+namespace Torbeto.Sim.Interfaz.Inm
+{
+    partial class FrmCulminacionMasivaExp
+    {
+        private long a;
+        private int Contador;
+        private EtapaTramiteInm etapaActual;
+        private byte[] Imagen_Informe;
+        private List<Tramite> ListTramiteParaAproVinculada;
+        private System.Data.DataTable PersonaBeneficiaria;
+        private TramiteInm tramiteInmPruebita;
+    }
+}

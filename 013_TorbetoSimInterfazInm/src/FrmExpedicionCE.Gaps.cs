@@ -1,0 +1,36 @@
+// Fields (and members) the screen's own code reads but no piece declared; types as the sibling
+// screens sharing this code declare them.
+using System;
+using System.Collections.Generic;
+using Torbeto.Sim.Comun;
+using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Interfaz.Comun;
+
+namespace Torbeto.Sim.Interfaz.Inm
+{
+    partial class FrmExpedicionCE
+    {
+        private Persona Beneficiario;
+        private bool bFlag;
+        private CambioCalMig ccm2;
+        private int diasExcedidos;
+        private bool etapaRetrocedida;
+        private Extranjero extranjero;
+        private bool GraboInt;
+        private bool GraboMin;
+        private CambioCalMig m_CambCalMigPer;
+        private int m_diasMulta;
+        private EtapaTramiteInm m_etapaActual;
+        private List<TramiteInm> m_listatramitePrevio;
+        private List<TramiteInm> m_listatramitePrevio2;
+        private List<TramiteInm> m_listatramitePrevio3;
+        private string m_motivoTramite;
+        private bool m_multa;
+        private Visa m_VisaPer;
+        private string numB1;
+        private bool RegFamPer;
+        private Agregado rep;
+        private TramiteInm tramiteInmPruebita;
+        private TramiteInm v_TramPrevio;
+    }
+}
