@@ -13,7 +13,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool bFlag;
         private bool bTieneCertificadoFisicoINPE;
         private bool bTieneDatosCompletosINPE;
-        private List<DocumentoOficial> col_Informe;
+        private DocumentoOficial col_Informe;
         private bool etapaRetrocedida;
         private Extranjero extranjero;
         private CambioCalMig m_CambCalMigPer;
