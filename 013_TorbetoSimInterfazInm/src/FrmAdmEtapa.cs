@@ -78,7 +78,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             #region validacion para borrar etapas de los trámites (SW) de la WEB.
             // Only exoneración laboral cases whose number starts with "SW" are refused. Substring
             // throws for numbers under two characters.
-            if (v_tramite.IdTipoTramite == (int)TipoTramiteIMN.PL_EXONERACION_LABORAL && v_tramite.NumeroTramite.Substring(0, 2) == "SW")
+            if (v_tramite.IdTipoTramite == (int)TipoTramiteIMN.EXO_TAE && v_tramite.NumeroTramite.Substring(0, 2) == "SW")
             {
                 MessageBox.Show("NO se puede Eliminar etapas del trámite " + v_tramite.NumeroTramite + " porque es un trámite realizado vía WEB", "Atención", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -95,7 +95,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Only the first detail row's IdSesion decides. A missing expediente or an empty
             // detail list lets the case through.
             if (lstDetExpediente != null && lstDetExpediente.Count > 0 && idSesion == lstDetExpediente[0].IdSesion &&
-                v_tramite.IdTipoTramite == (int)TipoTramiteIMN.PL_TRABAJO)//válido únicamente para PT
+                v_tramite.IdTipoTramite == (int)TipoTramiteIMN.PER_TRAB)//válido únicamente para PT
             {
                 MessageBox.Show("NO se pueden eliminar etapas de trámites de Permiso de Trabajo, realizados por Agencia Virtual", "Atención", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -162,7 +162,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 #region RECONSIDERACION
                 // In deletion, Reconsideración is protected only for PR_C_CALIDAD_MIGRATORIA.
                 // Rolling back refuses it for every case type.
-                if ((Convert.ToInt32(TipoTramiteIMN.PR_C_CALIDAD_MIGRATORIA) == v_tramite.IdTipoTramite) && etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_RECONSIDERACION]))
+                if ((Convert.ToInt32(TipoTramiteIMN.CAM_CALMIG) == v_tramite.IdTipoTramite) && etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_RECONSIDERACION]))
                 {
                     MessageBox.Show("Esta Intentando Eliminar la Etapa de RECONSIDERACION. Esta etapa no se puede eliminar", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
@@ -175,7 +175,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     List<DocumentoRecurso> listaDocumentoRecApelacion = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(recursoModulo[0].IdRecursoAdm,Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.CDN_DEST_APEL]));
                     // Evaluación is kept when the appeal has a document in the CDN_DEST_APEL
                     // state.
-                    if (listaDocumentoRecApelacion.Count > 0 && Convert.ToInt32(TipoTramiteIMN.PR_C_CALIDAD_MIGRATORIA) == v_tramite.IdTipoTramite && ((etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_EVALUACION]))))
+                    if (listaDocumentoRecApelacion.Count > 0 && Convert.ToInt32(TipoTramiteIMN.CAM_CALMIG) == v_tramite.IdTipoTramite && ((etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_EVALUACION]))))
                     {
                         MessageBox.Show("Esta Intentando Eliminar la Etapa de EVALUACION. Esta etapa proviene de un recurso de apelación.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -201,7 +201,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 #region APELACION
                 // Deleting Apelación is refused only for these three case types. Rolling back
                 // refuses it for every type.
-                if ((Convert.ToInt32(TipoTramiteIMN.PR_C_CALIDAD_MIGRATORIA) == v_tramite.IdTipoTramite || Convert.ToInt32(TipoTramiteIMN.SO_REFUGIO) == v_tramite.IdTipoTramite || Convert.ToInt32(TipoTramiteIMN.RT_PRORROGA) == v_tramite.IdTipoTramite) && etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_APELACION]))
+                if ((Convert.ToInt32(TipoTramiteIMN.CAM_CALMIG) == v_tramite.IdTipoTramite || Convert.ToInt32(TipoTramiteIMN.REG_MIGRA_EX) == v_tramite.IdTipoTramite || Convert.ToInt32(TipoTramiteIMN.PRO_RES) == v_tramite.IdTipoTramite) && etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_APELACION]))
                 {
                     MessageBox.Show("Esta Intentando Eliminar la Etapa de APELACION. Esta etapa no se puede eliminar", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
@@ -209,7 +209,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 #endregion
 
                 // Warning only. The deletion still goes on to the confirmation.
-                if (Convert.ToInt32(TipoTramiteIMN.PR_CARNE_EXTRANJERIA) == v_tramite.IdTipoTramite)
+                if (Convert.ToInt32(TipoTramiteIMN.INS_RCE) == v_tramite.IdTipoTramite)
                 {
                     if (etapaImpresionAprobada == true)
                         MessageBox.Show("El carné de extranjería ya fue impreso.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -222,7 +222,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
                 // Conformidad Jefatura Zonal can still be deleted while it is not finished.
-                if (Convert.ToInt32(TipoTramiteIMN.SO_REFUGIO) == v_tramite.IdTipoTramite && etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_CONFOR_JZ])
+                if (Convert.ToInt32(TipoTramiteIMN.REG_MIGRA_EX) == v_tramite.IdTipoTramite && etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_CONFOR_JZ])
                     && etapasEli.Estado == "F")
                 {
                     MessageBox.Show("En el trámite 'REGULARIZACIÓN DE EXTRANJEROS', en la Etapa de 'Conformidad Jefatura Zonal', No se puede Eliminar mientras la Etapa esté en estado FINALIZADO."
@@ -322,7 +322,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
 
             #region validacion para borrar etapas de los trámites (SW) de la WEB.
-            if (v_tramite.IdTipoTramite == (int)TipoTramiteIMN.PL_EXONERACION_LABORAL && v_tramite.NumeroTramite.Substring(0, 2) == "SW")
+            if (v_tramite.IdTipoTramite == (int)TipoTramiteIMN.EXO_TAE && v_tramite.NumeroTramite.Substring(0, 2) == "SW")
             {
                 MessageBox.Show("NO se puede Retroceder etapas del trámite "+v_tramite.NumeroTramite+" porque es un trámite realizado vía WEB","Atención",MessageBoxButtons.OK,MessageBoxIcon.Error);
                 return;
@@ -334,7 +334,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             int idSesion = Convert.ToInt32(Globales.ServicioRemoto.ParametroLeerUnParam("ID_SESION_AG_VIRTUAL"));// Identificador de sesión para agencia virtual.
 
             if (lstDetExpediente != null && lstDetExpediente.Count > 0 && idSesion == lstDetExpediente[0].IdSesion &&
-                v_tramite.IdTipoTramite == (int)TipoTramiteIMN.PL_TRABAJO)//válido únicamente para PT
+                v_tramite.IdTipoTramite == (int)TipoTramiteIMN.PER_TRAB)//válido únicamente para PT
             {
                 MessageBox.Show("NO se pueden retroceder etapas de trámites de Permiso de Trabajo, realizados por Agencia Virtual", "Atención", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -509,7 +509,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 #endregion
 
                 // Warning only. The rollback still goes on to the confirmation.
-                if (Convert.ToInt32(TipoTramiteIMN.PR_CARNE_EXTRANJERIA) == v_tramite.IdTipoTramite)
+                if (Convert.ToInt32(TipoTramiteIMN.INS_RCE) == v_tramite.IdTipoTramite)
                 {
                     if (etapaImpresionAprobada == true)
                         MessageBox.Show("El carné de extranjería ya fue impreso.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -520,7 +520,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         MessageBox.Show("La etapa de impresión ya fue aprobada.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
 
-                if (Convert.ToInt32(TipoTramiteIMN.SO_REFUGIO) == v_tramite.IdTipoTramite && etapasRet.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_CONFOR_JZ])
+                if (Convert.ToInt32(TipoTramiteIMN.REG_MIGRA_EX) == v_tramite.IdTipoTramite && etapasRet.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_CONFOR_JZ])
                     && etapasRet.Estado == ConstantesComun.estadoFINALIZADO)
                 {
                     MessageBox.Show("En el trámite 'REGULARIZACIÓN DE EXTRANJEROS', en la Etapa de 'Conformidad Jefatura Zonal', No se puede Retroceder mientras la Etapa esté en estado FINALIZADO."
@@ -632,7 +632,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if(System.Windows.Forms.MessageBox.Show("¿ Desea cambiar a estado PENDIENTE el Trámite el Seleccionado ?", "Confirmación:", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         #region validacion de fechas PARA NOTIFICCIÓN CCM  
-                        if (v_tramite.IdTipoTramite == (int)TipoTramiteIMN.PR_C_CALIDAD_MIGRATORIA)
+                        if (v_tramite.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
                         {
                             string idDependencia = v_tramite.IdDependencia.Trim();
                             #region validacion notif. cccm
@@ -971,7 +971,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             DialogResult confirmacion;
             bool result = true;
             #region Prorroga
-            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.RT_PRORROGA))
+            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.PRO_RES))
             {
                 Prorroga prorroga = Globales.ServicioRemoto.ProrrogaLeer(v_tramite.NumeroTramite, false);
                 if (prorroga != null)
@@ -984,7 +984,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             } 
             #endregion
             #region ProrrogaAutorizacion
-            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.RT_DECLARACION_PERMANENCIA))
+            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.PRO_PERM))
             {
                 Prorroga prorroga = Globales.ServicioRemoto.ProrrogaLeer(v_tramite.NumeroTramite, false);
                 if (prorroga != null)
@@ -1006,7 +1006,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             #endregion
             #region CarnetExtranjeria
-            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.PR_CARNE_EXTRANJERIA))
+            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.INS_RCE))
             {
                 CarnetExtranjeria carnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(v_tramite.NumeroTramite);
                 if (carnetExt != null)
@@ -1023,7 +1023,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             #endregion
 
             #region Tasa Anual para Permisos
-            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.PERMISO_PERMANENCIA))
+            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.PAGO_TAE))
             {
                 List<PagoTasaAnual> listadoPagoConResultado = Globales.ServicioRemoto.PagoTasaAnualListarPorNroTramite(v_tramite.NumeroTramite);
                 if (listadoPagoConResultado.Count > 0)
@@ -1043,7 +1043,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             #endregion
             
             #region Exoneración Laboral
-            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.PL_EXONERACION_LABORAL))
+            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.EXO_TAE))
             {
                 List<PagoTasaAnual> listadoPagoConResultado = Globales.ServicioRemoto.PagoTasaAnualListarPorNroTramite(v_tramite.NumeroTramite);
                 if (listadoPagoConResultado.Count > 0)
@@ -1063,7 +1063,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             #endregion
 
             #region PermisoViaje
-            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.PERMISO_VIAJE))
+            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.PERVIAJE))
             {
                 Permiso permiso = Globales.ServicioRemoto.PermisoLeer(v_tramite.NumeroTramite, false);
                 if (permiso != null)
@@ -1082,7 +1082,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             #endregion
             #region PermisoTrabajo
-            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.PL_TRABAJO))
+            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.PER_TRAB))
             {
                 Permiso permiso = Globales.ServicioRemoto.PermisoLeer(v_tramite.NumeroTramite, false);
                 if (permiso != null)
@@ -1102,7 +1102,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             #endregion
 
             #region PermisoFirmaContratoTrabajo
-            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.PL_FIRMA_CONTRATO))
+            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.PERFIRCON))
             {
                 Permiso permiso = Globales.ServicioRemoto.PermisoLeer(v_tramite.NumeroTramite, false);
                 if (permiso != null)
@@ -1122,7 +1122,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             #endregion
 
             #region CambioCalidadMigratoria Refugiado
-            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.PR_C_CALIDAD_MIGRATORIA))
+            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.CAM_CALMIG))
             {
                 CambioCalMig cccm = Globales.ServicioRemoto.CambioCalMigLeer(v_tramite.NumeroTramite, false);
                 if (cccm != null)
@@ -1142,7 +1142,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             #endregion
 
             #region CambioCalidadMigratoria Regularizacion de Extranjeros
-            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.RT_CAMBIO_CALIDAD_REFUGIO))
+            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.REG_MIGRA_EX))
             {
                 CambioCalMig cccm = Globales.ServicioRemoto.CambioCalMigLeer(v_tramite.NumeroTramite, false);
                 if (cccm != null)
@@ -1162,7 +1162,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             #endregion
 
             #region Visa
-            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.SS_EXPEDICION_VISA))
+            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.SOL_VISA))
             {
                 Visa visa = Globales.ServicioRemoto.VisaLeer(v_tramite.NumeroTramite, false);
                 if (visa != null)
@@ -1206,7 +1206,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             #region otros
             // Refused with no option to confirm.
-            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.SS_TRAMITES_AGENCIA_VIRTUAL))
+            if (v_tramite.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.CAN_RESSALDEF))
             {
                 MessageBox.Show("El trámite " + v_tramite.NumeroTramite + " canceló los trámites pendientes y C.E. de la persona.\nNo es posible cambiar el trámite a estado pendiente."
                     , "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

@@ -103,7 +103,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // CodigoBarra field.
                 Barcode39 barcode = new Barcode39();
                 barcode.Code = var_tramite.NumeroTramite;
-                System.Drawing.Image bc128Image = barcode.CreateDrawingImage(Color.Black, Color.White);
+                System.Drawing.Image bc128Image = barcode.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
 
                 ImageConverter converter = new ImageConverter();
 
@@ -148,7 +148,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 CodigoBarraRpt codigobarrarpt = new CodigoBarraRpt();
                 Barcode39 barcode = new Barcode39();
                 barcode.Code = var_tramite.NumeroTramite;
-                System.Drawing.Image bc128Image = barcode.CreateDrawingImage(Color.Black, Color.White);
+                System.Drawing.Image bc128Image = barcode.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
 
                 ImageConverter converter = new ImageConverter();
 
@@ -195,7 +195,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 CodigoBarraRpt codigobarrarpt = new CodigoBarraRpt();
                 Barcode39 barcode = new Barcode39();
                 barcode.Code = var_tramite.NumeroTramite;
-                System.Drawing.Image bc128Image = barcode.CreateDrawingImage(Color.Black, Color.White);
+                System.Drawing.Image bc128Image = barcode.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
 
                 ImageConverter converter = new ImageConverter();
 
@@ -228,7 +228,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 CodigoBarraRpt codigobarrarpt = new CodigoBarraRpt();
                 Barcode39 barcode = new Barcode39();
                 barcode.Code = var_tramite.NumeroTramite;
-                System.Drawing.Image bc128Image = barcode.CreateDrawingImage(Color.Black, Color.White);
+                System.Drawing.Image bc128Image = barcode.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
 
                 ImageConverter converter = new ImageConverter();
 
@@ -261,7 +261,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 CodigoBarraRpt codigobarrarpt = new CodigoBarraRpt();
                 Barcode39 barcode = new Barcode39();
                 barcode.Code = var_tramite.NumeroTramite;
-                System.Drawing.Image bc128Image = barcode.CreateDrawingImage(Color.Black, Color.White);
+                System.Drawing.Image bc128Image = barcode.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
 
                 ImageConverter converter = new ImageConverter();
 
@@ -294,7 +294,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 CodigoBarraRpt codigobarrarpt = new CodigoBarraRpt();
                 Barcode39 barcode = new Barcode39();
                 barcode.Code = var_tramite.NumeroTramite;
-                System.Drawing.Image bc128Image = barcode.CreateDrawingImage(Color.Black, Color.White);
+                System.Drawing.Image bc128Image = barcode.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
 
                 ImageConverter converter = new ImageConverter();
 
@@ -327,7 +327,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 CodigoBarraRpt codigobarrarpt = new CodigoBarraRpt();
                 Barcode39 barcode = new Barcode39();
                 barcode.Code = var_tramite.NumeroTramite;
-                System.Drawing.Image bc128Image = barcode.CreateDrawingImage(Color.Black, Color.White);
+                System.Drawing.Image bc128Image = barcode.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
 
                 ImageConverter converter = new ImageConverter();
 
@@ -360,7 +360,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 CodigoBarraRpt codigobarrarpt = new CodigoBarraRpt();
                 Barcode39 barcode = new Barcode39();
                 barcode.Code = var_tramite.NumeroTramite;
-                System.Drawing.Image bc128Image = barcode.CreateDrawingImage(Color.Black, Color.White);
+                System.Drawing.Image bc128Image = barcode.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
 
                 ImageConverter converter = new ImageConverter();
 
@@ -393,7 +393,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 CodigoBarraRpt codigobarrarpt = new CodigoBarraRpt();
                 Barcode39 barcode = new Barcode39();
                 barcode.Code = var_tramite.NumeroTramite;
-                System.Drawing.Image bc128Image = barcode.CreateDrawingImage(Color.Black, Color.White);
+                System.Drawing.Image bc128Image = barcode.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
 
                 ImageConverter converter = new ImageConverter();
 

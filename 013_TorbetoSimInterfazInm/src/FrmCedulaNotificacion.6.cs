@@ -349,7 +349,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 					Barcode39 code39 = new Barcode39();
 					code39.Code = m_tramiteInm.NumeroTramite;
 
-					Image img = code39.CreateDrawingImage(Color.Black, Color.White);
+					Image img = code39.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
 
 					ImageConverter converter = new ImageConverter();
 					item.CodigoBarra = (byte[])converter.ConvertTo(img, typeof(byte[]));
@@ -591,7 +591,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 						Barcode39 code39 = new Barcode39();
 						code39.Code = m_tramiteInm.NumeroTramite;
 
-						Image img = code39.CreateDrawingImage(Color.Black, Color.White);
+						Image img = code39.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
 
 						ImageConverter converter = new ImageConverter();
 						item.CodigoBarra = (byte[])converter.ConvertTo(img, typeof(byte[]));
@@ -703,7 +703,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 								}
 								else
 								{
-									fileBytes = Globales.ServicioRemoto.GetNotificacionFirmado(intIdNotificacion, TipoTramiteNot.CAMBIO_CALIDAD);
+									fileBytes = Globales.ServicioRemoto.GetNotificacionFirmado(intIdNotificacion, TipoTramiteNot.CambioCalidadMigratoria);
 								}
 								SaveFileDialog save = new SaveFileDialog();
 								save.Filter = "Archivos PDF | *.pdf";
@@ -946,7 +946,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 						Barcode39 code39 = new Barcode39();
 						code39.Code = m_tramiteInm.NumeroTramite;
 
-						Image img = code39.CreateDrawingImage(Color.Black, Color.White);
+						Image img = code39.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
 
 						ImageConverter converter = new ImageConverter();
 						item.CodigoBarra = (byte[])converter.ConvertTo(img, typeof(byte[]));
@@ -1472,7 +1472,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 						Barcode39 code39 = new Barcode39();
 						code39.Code = m_tramiteInm.NumeroTramite;
 
-						Image img = code39.CreateDrawingImage(Color.Black, Color.White);
+						Image img = code39.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
 
 						ImageConverter converter = new ImageConverter();
 						item.CodigoBarra = (byte[])converter.ConvertTo(img, typeof(byte[]));
@@ -1713,7 +1713,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 							if (response == DialogResult.Yes)
 							{
-								fileBytes = Globales.ServicioRemoto.GetNotificacionFirmado(intIdNotificacion, TipoTramiteNot.CAMBIO_CALIDAD);
+								fileBytes = Globales.ServicioRemoto.GetNotificacionFirmado(intIdNotificacion, TipoTramiteNot.CambioCalidadMigratoria);
 								SaveFileDialog save = new SaveFileDialog();
 								save.Filter = "Archivos PDF | *.pdf";
 
@@ -1867,7 +1867,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 							if (response == DialogResult.Yes)
 							{
-								fileBytes = Globales.ServicioRemoto.GetNotificacionFirmado(intIdNotificacion, TipoTramiteNot.CAMBIO_CALIDAD);
+								fileBytes = Globales.ServicioRemoto.GetNotificacionFirmado(intIdNotificacion, TipoTramiteNot.CambioCalidadMigratoria);
 								SaveFileDialog save = new SaveFileDialog();
 								save.Filter = "Archivos PDF | *.pdf";
 
@@ -2098,7 +2098,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 						Barcode39 code39 = new Barcode39();
 						code39.Code = m_tramiteInm.NumeroTramite;
 
-						Image img = code39.CreateDrawingImage(Color.Black, Color.White);
+						Image img = code39.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
 
 						ImageConverter converter = new ImageConverter();
 						item.CodigoBarra = (byte[])converter.ConvertTo(img, typeof(byte[]));
@@ -2178,7 +2178,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 						rptNotificacion.SetParameterValue("texto_just_02", HttpUtility.HtmlDecode(parafos[5].Replace("<p>", "").Replace("</p>", "")));
 
 						//Notif -----------------------------------------------------------
-						int intIdNotificacion = Globales.ServicioRemoto.GetIdNotificacion(m_tramiteInm.NumeroTramite, Convert.ToInt32(meMapParametros["nNumeroDoc"]), TipoTramiteNot.CAMBIO_CALIDAD);
+						int intIdNotificacion = Globales.ServicioRemoto.GetIdNotificacion(m_tramiteInm.NumeroTramite, Convert.ToInt32(meMapParametros["nNumeroDoc"]), TipoTramiteNot.CambioCalidadMigratoria);
 						if (intIdNotificacion != 0)
 						{
 							DialogResult response = MessageBox.Show("La notificación ya ha sido enviada. Desea descargar la notificación?", "SIM-INM", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -2186,7 +2186,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 							if (response == DialogResult.Yes)
 							{
-								fileBytes = Globales.ServicioRemoto.GetNotificacionFirmado(intIdNotificacion, TipoTramiteNot.CAMBIO_CALIDAD);
+								fileBytes = Globales.ServicioRemoto.GetNotificacionFirmado(intIdNotificacion, TipoTramiteNot.CambioCalidadMigratoria);
 								SaveFileDialog save = new SaveFileDialog();
 								save.Filter = "Archivos PDF | *.pdf";
 
@@ -2210,7 +2210,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 						this.Cursor = Cursors.WaitCursor;
 
-						ExpedienteT01Out afiliado = Globales.ServicioRemoto.ConsultarUsuarioSine(m_tramiteInm.NumeroTramite, TipoTramiteNot.CAMBIO_CALIDAD); // Tipo de Tramite
+						ExpedienteT01Out afiliado = Globales.ServicioRemoto.ConsultarUsuarioSine(m_tramiteInm.NumeroTramite, TipoTramiteNot.CambioCalidadMigratoria); // Tipo de Tramite
 
 						if (afiliado != null && afiliado.resultado.codigo.Equals("00"))
 						{
@@ -2244,7 +2244,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 							request.opcionGuardar = 2;
 
-							CrearNotificacionOut response = Globales.ServicioRemoto.CrearNotificacionSine(request, TipoTramiteNot.CAMBIO_CALIDAD); // Tipo de Tramite
+							CrearNotificacionOut response = Globales.ServicioRemoto.CrearNotificacionSine(request, TipoTramiteNot.CambioCalidadMigratoria); // Tipo de Tramite
 
 							if (response != null && response.resultado.codigo.Equals("00"))
 							{
@@ -2411,7 +2411,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 						Barcode39 code39 = new Barcode39();
 						code39.Code = m_tramiteInm.NumeroTramite;
 
-						Image img = code39.CreateDrawingImage(Color.Black, Color.White);
+						Image img = code39.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
 
 						ImageConverter converter = new ImageConverter();
 						item.CodigoBarra = (byte[])converter.ConvertTo(img, typeof(byte[]));
@@ -2516,14 +2516,14 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
 						//Notif -----------------------------------------------------------
-						int intIdNotificacion = Globales.ServicioRemoto.GetIdNotificacion(m_tramiteInm.NumeroTramite, Convert.ToInt32(meMapParametros["nNumeroDoc"]), TipoTramiteNot.CAMBIO_CALIDAD);
+						int intIdNotificacion = Globales.ServicioRemoto.GetIdNotificacion(m_tramiteInm.NumeroTramite, Convert.ToInt32(meMapParametros["nNumeroDoc"]), TipoTramiteNot.CambioCalidadMigratoria);
 						if (intIdNotificacion != 0)
 						{
 							DialogResult response = MessageBox.Show("La notificación ya ha sido enviada. Desea descargar la notificación?", "SIM-INM", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
 							if (response == DialogResult.Yes)
 							{
-								byte[] fileBytes = Globales.ServicioRemoto.GetNotificacionFirmado(intIdNotificacion, TipoTramiteNot.CAMBIO_CALIDAD);
+								byte[] fileBytes = Globales.ServicioRemoto.GetNotificacionFirmado(intIdNotificacion, TipoTramiteNot.CambioCalidadMigratoria);
 								SaveFileDialog save = new SaveFileDialog();
 								save.Filter = "Archivos PDF | *.pdf";
 
@@ -2546,7 +2546,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 						this.Cursor = Cursors.WaitCursor;
 
-						ExpedienteT01Out afiliado = Globales.ServicioRemoto.ConsultarUsuarioSine(m_tramiteInm.NumeroTramite, TipoTramiteNot.CAMBIO_CALIDAD);
+						ExpedienteT01Out afiliado = Globales.ServicioRemoto.ConsultarUsuarioSine(m_tramiteInm.NumeroTramite, TipoTramiteNot.CambioCalidadMigratoria);
 
 						if (afiliado != null && afiliado.resultado.codigo.Equals("00"))
 						{
@@ -2701,7 +2701,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 								oStreamNotif.Read(bufferNotif, 0, Convert.ToInt32(oStreamNotif.Length - 1));
 
 								//cargando adjunto a sine
-								var fileUuid = Globales.ServicioRemoto.UploadFileSine(bufferNotif, TipoTramiteNot.CAMBIO_CALIDAD);
+								var fileUuid = Globales.ServicioRemoto.UploadFileSine(bufferNotif, TipoTramiteNot.CambioCalidadMigratoria);
 
 								System.Threading.Thread.Sleep(3000);
 
@@ -2721,7 +2721,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 							request.opcionGuardar = 2;
 
-							CrearNotificacionOut response = Globales.ServicioRemoto.CrearNotificacionSine(request, TipoTramiteNot.CAMBIO_CALIDAD);
+							CrearNotificacionOut response = Globales.ServicioRemoto.CrearNotificacionSine(request, TipoTramiteNot.CambioCalidadMigratoria);
 
 							if (response != null && response.resultado.codigo.Equals("00"))
 							{

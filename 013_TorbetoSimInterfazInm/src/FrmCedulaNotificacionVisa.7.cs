@@ -537,7 +537,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // can cut the text into fixed-position paragraphs.
                         p_mensaje = p_mensaje.Replace("<p style=\"text-align: justify;\">", "<p>").Replace("<p style=\"text-align: center;\">", "<p>");
 
-                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.PRORROGA_RESIDENCIA);
+                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.ProrrogaResidencia);
 
                         // A nonzero id means this notice was already sent. The code offers the
                         // signed PDF for download and then returns, so nothing is sent twice.
@@ -551,7 +551,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 // handles only type 57.
                                 if (((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdTipoTramite == 57)
                                 {
-                                    arrayByte = Globales.ServicioRemoto.GetNotificacionFirmado(IdNotif, TipoTramiteNot.PRORROGA_RESIDENCIA);
+                                    arrayByte = Globales.ServicioRemoto.GetNotificacionFirmado(IdNotif, TipoTramiteNot.ProrrogaResidencia);
                                 }
                                 else
                                 {
@@ -579,7 +579,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         // The applicant's mailbox account must resolve with code "00" before a
                         // notice can be built. Otherwise the code only shows a message.
-                        Torbeto.Sim.Entidad.Sine.Service.ExpedienteT01Out expO = Globales.ServicioRemoto.ConsultarUsuarioSine(m_tramiteInm.NumeroTramite, TipoTramiteNot.PRORROGA_RESIDENCIA);
+                        Torbeto.Sim.Entidad.Sine.Service.ExpedienteT01Out expO = Globales.ServicioRemoto.ConsultarUsuarioSine(m_tramiteInm.NumeroTramite, TipoTramiteNot.ProrrogaResidencia);
                         if (expO != null && expO.resultado.codigo.Equals("00"))
                         {
 
@@ -617,7 +617,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // opcionGuardar = 2 is passed to CrearNotificacionSine as is. It is
                             // the same value on every send path in this method.
                             _in.opcionGuardar = 2;
-                            CrearNotificacionOut result = Globales.ServicioRemoto.CrearNotificacionSine(_in, TipoTramiteNot.PRORROGA_RESIDENCIA);
+                            CrearNotificacionOut result = Globales.ServicioRemoto.CrearNotificacionSine(_in, TipoTramiteNot.ProrrogaResidencia);
                             if (result != null && result.resultado.codigo.Equals("00"))
                             {
                                 MessageBox.Show("Notificación enviada correctamente", "SINE", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -816,14 +816,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                         string p_mensaje = dicMSG["sParrafo"].ToString();
                         p_mensaje = p_mensaje.Replace("<p style=\"text-align: justify;\">", "<p>").Replace("<p style=\"text-align: center;\">", "<p>");
 
-                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.PRORROGA_RESIDENCIA);
+                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.ProrrogaResidencia);
 
                         if (IdNotif != 0)
                         {
                             DialogResult dialogResult = MessageBox.Show("La notificación ya ha sido enviada. Desea descargar la notificación?", "SIM-INM", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                             if (dialogResult == DialogResult.Yes)
                             {
-                                byte[] arrayByte = Globales.ServicioRemoto.GetNotificacionFirmado(IdNotif, TipoTramiteNot.PRORROGA_RESIDENCIA);
+                                byte[] arrayByte = Globales.ServicioRemoto.GetNotificacionFirmado(IdNotif, TipoTramiteNot.ProrrogaResidencia);
                                 SaveFileDialog vSaveFile = new SaveFileDialog();
                                 vSaveFile.Filter = "Archivos PDF | *.pdf";
                                 if (vSaveFile.ShowDialog() == DialogResult.OK)
@@ -842,7 +842,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         Cursor = Cursors.WaitCursor;
 
-                        Torbeto.Sim.Entidad.Sine.Service.ExpedienteT01Out expO = Globales.ServicioRemoto.ConsultarUsuarioSine(m_tramiteInm.NumeroTramite, TipoTramiteNot.PRORROGA_RESIDENCIA);
+                        Torbeto.Sim.Entidad.Sine.Service.ExpedienteT01Out expO = Globales.ServicioRemoto.ConsultarUsuarioSine(m_tramiteInm.NumeroTramite, TipoTramiteNot.ProrrogaResidencia);
                         if (expO != null && expO.resultado.codigo.Equals("00"))
                         {
 
@@ -983,7 +983,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 byte[] streamByteOrdenump = new byte[streamOrdenump.Length];
                                 streamOrdenump.Read(streamByteOrdenump, 0, Convert.ToInt32(streamOrdenump.Length));
 
-                                string fileRepo = Globales.ServicioRemoto.UploadFileSine(streamByteOrdenump, TipoTramiteNot.PRORROGA_RESIDENCIA);
+                                string fileRepo = Globales.ServicioRemoto.UploadFileSine(streamByteOrdenump, TipoTramiteNot.ProrrogaResidencia);
                                 // Fixed 3-second pause after the upload, before the notice that
                                 // points to the uploaded file is created.
                                 System.Threading.Thread.Sleep(3000);
@@ -1000,7 +1000,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             _in.notificacion = notificacion;
                             _in.opcionGuardar = 2;
-                            CrearNotificacionOut result = Globales.ServicioRemoto.CrearNotificacionSine(_in, TipoTramiteNot.PRORROGA_RESIDENCIA);
+                            CrearNotificacionOut result = Globales.ServicioRemoto.CrearNotificacionSine(_in, TipoTramiteNot.ProrrogaResidencia);
                             if (result != null && result.resultado.codigo.Equals("00"))
                             {
                                 MessageBox.Show("Notificación enviada correctamente", "SINE", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1224,14 +1224,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                         p_mensaje = p_mensaje.Replace("<p style=\"text-align: justify;\">", "<p>").Replace("<p style=\"text-align: center;\">", "<p>");
 
 
-                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.PRORROGA_RESIDENCIA);
+                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.ProrrogaResidencia);
 
                         if (IdNotif != 0)
                         {
                             DialogResult dialogResult = MessageBox.Show("La notificación ya ha sido enviada. Desea descargar la notificación?", "SIM-INM", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                             if (dialogResult == DialogResult.Yes)
                             {
-                                byte[] arrayByte = Globales.ServicioRemoto.GetNotificacionFirmado(IdNotif, TipoTramiteNot.PRORROGA_RESIDENCIA);
+                                byte[] arrayByte = Globales.ServicioRemoto.GetNotificacionFirmado(IdNotif, TipoTramiteNot.ProrrogaResidencia);
                                 SaveFileDialog vSaveFile = new SaveFileDialog();
                                 vSaveFile.Filter = "Archivos PDF | *.pdf";
                                 if (vSaveFile.ShowDialog() == DialogResult.OK)
@@ -1250,7 +1250,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         Cursor = Cursors.WaitCursor;
 
-                        Torbeto.Sim.Entidad.Sine.Service.ExpedienteT01Out expO = Globales.ServicioRemoto.ConsultarUsuarioSine(m_tramiteInm.NumeroTramite, TipoTramiteNot.PRORROGA_RESIDENCIA);
+                        Torbeto.Sim.Entidad.Sine.Service.ExpedienteT01Out expO = Globales.ServicioRemoto.ConsultarUsuarioSine(m_tramiteInm.NumeroTramite, TipoTramiteNot.ProrrogaResidencia);
                         if (expO != null && expO.resultado.codigo.Equals("00"))
                         {
 
@@ -1300,7 +1300,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             _in.notificacion = notificacion;
                             _in.opcionGuardar = 2;
-                            CrearNotificacionOut result = Globales.ServicioRemoto.CrearNotificacionSine(_in, TipoTramiteNot.PRORROGA_RESIDENCIA);
+                            CrearNotificacionOut result = Globales.ServicioRemoto.CrearNotificacionSine(_in, TipoTramiteNot.ProrrogaResidencia);
                             if (result != null && result.resultado.codigo.Equals("00"))
                             {
                                 MessageBox.Show("Notificación enviada correctamente", "SINE", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1343,7 +1343,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         string p_mensaje = dicMSG["sParrafo"].ToString();
                         p_mensaje = p_mensaje.Replace("<p style=\"text-align: justify;\">", "<p>").Replace("<p style=\"text-align: center;\">", "<p>");
 
-                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.PRORROGA_RESIDENCIA);
+                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.ProrrogaResidencia);
 
                         if (IdNotif != 0)
                         {
@@ -1410,7 +1410,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         Cursor = Cursors.WaitCursor;
 
-                        Torbeto.Sim.Entidad.Sine.Service.ExpedienteT01Out expO = Globales.ServicioRemoto.ConsultarUsuarioSine(m_tramiteInm.NumeroTramite, TipoTramiteNot.PRORROGA_RESIDENCIA);
+                        Torbeto.Sim.Entidad.Sine.Service.ExpedienteT01Out expO = Globales.ServicioRemoto.ConsultarUsuarioSine(m_tramiteInm.NumeroTramite, TipoTramiteNot.ProrrogaResidencia);
                         if (expO != null && expO.resultado.codigo.Equals("00"))
                         {
 
@@ -1440,7 +1440,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             // The permit PDF is uploaded and attached. Here the whole stream is
                             // read, and the recorded size equals the buffer length.
-                            string fileRepo = Globales.ServicioRemoto.UploadFileSine(buffOut, TipoTramiteNot.PRORROGA_RESIDENCIA);
+                            string fileRepo = Globales.ServicioRemoto.UploadFileSine(buffOut, TipoTramiteNot.ProrrogaResidencia);
                             System.Threading.Thread.Sleep(3000);
 
                             ArchivoAdjunto archivoAdjunto = new ArchivoAdjunto();
@@ -1454,7 +1454,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             notificacion.archivoAdjunto = ldatosAdjunto;
                             _in.notificacion = notificacion;
                             _in.opcionGuardar = 2;
-                            CrearNotificacionOut result = Globales.ServicioRemoto.CrearNotificacionSine(_in, TipoTramiteNot.PRORROGA_RESIDENCIA);
+                            CrearNotificacionOut result = Globales.ServicioRemoto.CrearNotificacionSine(_in, TipoTramiteNot.ProrrogaResidencia);
                             if (result != null && result.resultado.codigo.Equals("00"))
                             {
                                 MessageBox.Show("Notificación enviada correctamente", "SINE", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1478,7 +1478,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         string p_mensaje = dicMSG["sParrafo"].ToString();
                         p_mensaje = p_mensaje.Replace("<p style=\"text-align: justify;\">", "<p>").Replace("<p style=\"text-align: center;\">", "<p>");
 
-                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.PRORROGA_RESIDENCIA);
+                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.ProrrogaResidencia);
 
                         if (IdNotif != 0)
                         {
@@ -1501,7 +1501,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         Cursor = Cursors.WaitCursor;
 
-                        Torbeto.Sim.Entidad.Sine.Service.ExpedienteT01Out expO = Globales.ServicioRemoto.ConsultarUsuarioSine(m_tramiteInm.NumeroTramite, TipoTramiteNot.PRORROGA_RESIDENCIA);
+                        Torbeto.Sim.Entidad.Sine.Service.ExpedienteT01Out expO = Globales.ServicioRemoto.ConsultarUsuarioSine(m_tramiteInm.NumeroTramite, TipoTramiteNot.ProrrogaResidencia);
                         if (expO != null && expO.resultado.codigo.Equals("00"))
                         {
 
@@ -1531,7 +1531,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             _in.notificacion = notificacion;
                             _in.opcionGuardar = 2;
-                            CrearNotificacionOut result = Globales.ServicioRemoto.CrearNotificacionSine(_in, TipoTramiteNot.PRORROGA_RESIDENCIA);
+                            CrearNotificacionOut result = Globales.ServicioRemoto.CrearNotificacionSine(_in, TipoTramiteNot.ProrrogaResidencia);
                             if (result != null && result.resultado.codigo.Equals("00"))
                             {
                                 MessageBox.Show("Notificación enviada correctamente", "SINE", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

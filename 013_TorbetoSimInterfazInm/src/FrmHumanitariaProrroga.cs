@@ -81,7 +81,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private DateTime m_fechaActual = Globales.ServicioRemoto.FechaActual();
         private bool m_inhabilitarGridCellValidating = false;
-        private int m_tipoTramite = (int)TipoTramiteIMN.Prorroga_Humanitaria;
+        private int m_tipoTramite = (int)TipoTramiteIMN.PRO_HUMA_MRE;
         /// <summary>
         /// "R" is also restored when the form is cleared, and UT_TramiteCargado replaces it with
         /// the beneficiary's calidad type.
@@ -562,7 +562,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UT.Representante = null;
             this.UT.Size = new System.Drawing.Size(752, 454);
             this.UT.TabIndex = 0;
-            this.UT.TipoTramite = TipoTramiteIMN.Prorroga_Humanitaria;
+            this.UT.TipoTramite = TipoTramiteIMN.PRO_HUMA_MRE;
             this.UT.TramiteInm = null;
             // 
             // tabPage2
@@ -626,7 +626,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UE.TabIndex = 0;
             this.UE.TipoCalida = ((byte)(0));
             this.UE.TipoTramite = ((byte)(0));
-            this.UE.tipoTramiteINM = TipoTramiteIMN.Prorroga_Humanitaria;
+            this.UE.tipoTramiteINM = TipoTramiteIMN.PRO_HUMA_MRE;
             this.UE.TramiteInm = null;
             // 
             // tabPage3
@@ -677,7 +677,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UP.TabIndex = 0;
             this.UP.TipoCalidad = null;
             this.UP.TipoTramite = ((byte)(0));
-            this.UP.tipoTramiteINM = TipoTramiteIMN.Prorroga_Humanitaria;
+            this.UP.tipoTramiteINM = TipoTramiteIMN.PRO_HUMA_MRE;
             this.UP.TramiteInm = null;
             // 
             // gridPagos
@@ -755,7 +755,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UB.PersonaMultiple = false;
             this.UB.Size = new System.Drawing.Size(366, 169);
             this.UB.TabIndex = 1;
-            this.UB.TipoTramite = TipoTramiteIMN.Prorroga_Humanitaria;
+            this.UB.TipoTramite = TipoTramiteIMN.PRO_HUMA_MRE;
             this.UB.TramiteInm = null;
             this.UB.UsuarioCambiado += new Torbeto.Sim.Interfaz.Inm.UserBeneficiario.CambiarUsuario(this.UB_UsuarioCambiado);
             this.UB.TramiteCargado += new Torbeto.Sim.Interfaz.Inm.UserBeneficiario.CargaTramiteInm(this.UB_TramiteCargado);
@@ -860,7 +860,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             else
             {
                 this.tabPage1.Controls.Remove(this.UT);
-                this.UT = new UserTramite(this.numB1, TipoTramiteIMN.Prorroga_Humanitaria);
+                this.UT = new UserTramite(this.numB1, TipoTramiteIMN.PRO_HUMA_MRE);
 
                 this.UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(this.UT_EtapasAprobar);
                 this.UT.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(this.UT_EtapasRegistrar);

@@ -110,7 +110,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             var table = Globales.ServicioRemoto.NotificacionCedulaCarneCPPImpresion(2, m_tramite.NumeroTramite);
 
-            ExpedienteT01Out resultado = Globales.ServicioRemoto.ConsultarUsuarioSine(m_tramite.NumeroTramite, TipoTramiteNot.SURCUSCARNE);
+            ExpedienteT01Out resultado = Globales.ServicioRemoto.ConsultarUsuarioSine(m_tramite.NumeroTramite, TipoTramiteNot.RegularizacionExtra);
 
 
             // Only code "00" counts as success. A null result or any other code returns false, and
@@ -154,8 +154,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 CrearNotificacionOut notificacionCreada =
                     Globales.ServicioRemoto.CrearNotificacionSine(crearNotificacion,
                                                                   (m_tramite.IdTipoTramite == 113)
-                                                                      ? TipoTramiteNot.SURCUSCARNE
-                                                                      : TipoTramiteNot.DUPLICADOCARNE);
+                                                                      ? TipoTramiteNot.RegularizacionExtra
+                                                                      : TipoTramiteNot.DuplicadoCPP);
 
 
                 if (notificacionCreada != null && notificacionCreada.resultado.codigo.Equals("00"))
@@ -341,15 +341,15 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             string[] trozos = notificacion.Split(new string[] { "<p>" }, StringSplitOptions.None); 
 
-            TipoTramiteNot tipoTramite = TipoTramiteNot.ACTUALIZACIONCARNE;
+            TipoTramiteNot tipoTramite = TipoTramiteNot.ModificacionConDocRCE;
 
             if ( tramiteInm.IdTipoTramite == 111)
             {
-                tipoTramite = TipoTramiteNot.ACTUALIZACIONCARNE;
+                tipoTramite = TipoTramiteNot.ModificacionConDocRCE;
             }
             else if ( tramiteInm.IdTipoTramite ==  122 )
             {
-                tipoTramite = TipoTramiteNot.DUPLICADOCARNE;
+                tipoTramite = TipoTramiteNot.DuplicadoCPP;
             }
 
             //Verificar si ya no hay una notificacion para ese mensajebuzon.
@@ -401,7 +401,7 @@ namespace Torbeto.Sim.Interfaz.Inm
              Barcode39 code39 = new Barcode39();
              code39.Code = tramiteInm.NumeroTramite;
 
-             System.Drawing.Image img = code39.CreateDrawingImage(Color.Black, Color.White);
+             System.Drawing.Image img = code39.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
 
              ImageConverter converter = new ImageConverter();
 

@@ -30,7 +30,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             var rdlt = new rptCedulaNotifACDSI();
             Torbeto.Sim.Entidad.Persona persona = Globales.ServicioRemoto.PersonaLeer(tramiteInm.IdPersona);
             Torbeto.Sim.Entidad.Sine.Entity.TipoTramiteNot idTipoTramiteNot =
-                TipoTramiteNot.TIPO_6_REGISTRO_ACDSI;
+                TipoTramiteNot.ModificacionConDocRCE;
             DocumentoOficial docRelacion = new DocumentoOficial();
             try
             {
@@ -69,17 +69,17 @@ namespace Torbeto.Sim.Interfaz.Inm
                                    StringSplitOptions.None);
             if (tramiteInm.IdTipoTramite == 111)
             {
-                idTipoTramiteNot = TipoTramiteNot.TIPO_6_REGISTRO_ACDSI;
+                idTipoTramiteNot = TipoTramiteNot.ModificacionConDocRCE;
             }else if (tramiteInm.IdTipoTramite == 117)
             {
-                idTipoTramiteNot = TipoTramiteNot.TIPO_7_RENOVACION_ACDSI;
+                idTipoTramiteNot = TipoTramiteNot.RenovacionCE;
             }else if (tramiteInm.IdTipoTramite == 64)
             {
-                idTipoTramiteNot = TipoTramiteNot.TIPO_11_PRORROGAACDSI;
+                idTipoTramiteNot = TipoTramiteNot.DuplicadoCE;
             }
             else if (tramiteInm.IdTipoTramite == 95)
             {
-                idTipoTramiteNot = TipoTramiteNot.TIPO_12_DUPLICADOACDSI;
+                idTipoTramiteNot = TipoTramiteNot.DuplicadoPTP;
             }
 
             var idNotificacion = Globales.ServicioRemoto

@@ -410,7 +410,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             Barcode39 code128 = new Barcode39();
                             code128.Code = grdColaCE.Rows[i].Cells[3].Value.ToString();
 
-                            System.Drawing.Image imag = code128.CreateDrawingImage(Color.Black, Color.White);
+                            System.Drawing.Image imag = code128.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
 
                             Guid guid;
                             guid = new Guid(grdColaCE.Rows[i].Cells[14].Value.ToString());

@@ -59,7 +59,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 {
                                     Code = grdColaCE.Rows[index].Cells[3].Value.ToString()
                                 };
-                                Image drawingImage = barcode.CreateDrawingImage(Color.Black, Color.White);
+                                Image drawingImage = barcode.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                                 ImageConverter converter = new ImageConverter();
                                 ImageConverter converter2 = new ImageConverter();
                                 Guid idPersona = new Guid(grdColaCE.Rows[index].Cells[14].Value.ToString());

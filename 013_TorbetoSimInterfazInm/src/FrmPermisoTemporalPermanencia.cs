@@ -98,7 +98,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // 
             // userBeneficiario1
             // 
-            this.userBeneficiario1 = new Torbeto.Sim.Interfaz.Inm.UserControls.UserBeneficiario();
+            this.userBeneficiario1 = new Torbeto.Sim.Interfaz.Inm.UserBeneficiario();
             this.userBeneficiario1.Location = new System.Drawing.Point(1, 63);
             this.userBeneficiario1.Name = "userBeneficiario1";
             this.userBeneficiario1.Persona = null;

@@ -159,7 +159,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
                 sTipoAsunto = "SOLICITUD DE VISA";
                 rNotExpediente =
                     Globales.ServicioRemoto.ConsultarUsuarioSine(NumeroTramite,
-                        TipoTramiteNot.PRORROGA_DE_PERMANENCIA);
+                        TipoTramiteNot.ProrrogaPermanencia);
 
                 rBuscarUsuReceptorSine =
                     Globales.ServicioRemoto.ConsultarUsuarioSineSolicitudVisa(NumeroTramite.Trim());
@@ -169,17 +169,17 @@ namespace Torbeto.Sim.Interfaz.Inm {
                 sTipoAsunto = "CAMBIO DE CALIDAD MIGRATORIA";
                 rNotExpediente =
                     Globales.ServicioRemoto.ConsultarUsuarioSine(NumeroTramite,
-                        TipoTramiteNot.CAMBIO_DE_CALIDAD_MIGRATORIA);
+                        TipoTramiteNot.CambioCalidadMigratoria);
             } else if (idTipoTramite == "57") {
                 sTipoAsunto = "PRORROGA DE RESIDENCIA";
                 rNotExpediente =
                     Globales.ServicioRemoto.ConsultarUsuarioSine(NumeroTramite,
-                        TipoTramiteNot.PRORROGA_DE_RESIDENCIA);
+                        TipoTramiteNot.ProrrogaResidencia);
             } else if (idTipoTramite == "56") {
                 sTipoAsunto = "PRORROGA DE PERMANENCIA";
                 rNotExpediente =
                     Globales.ServicioRemoto.ConsultarUsuarioSine(NumeroTramite,
-                        TipoTramiteNot.PRORROGA_DE_PERMANENCIA);
+                        TipoTramiteNot.ProrrogaPermanencia);
             }
 
             // Blocks the UI thread for one second before the lookup result is checked.
@@ -302,7 +302,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
                 rq.opcionGuardar = 2;
 
                 CrearNotificacionOut rNotificacion =
-                    Globales.ServicioRemoto.CrearNotificacionSine(rq, TipoTramiteNot.PRORROGA_DE_RESIDENCIA);
+                    Globales.ServicioRemoto.CrearNotificacionSine(rq, TipoTramiteNot.ProrrogaResidencia);
                 if (rNotificacion != null && rNotificacion.resultado.codigo.Equals("00")) {
                     return true;
                 }
@@ -610,17 +610,17 @@ namespace Torbeto.Sim.Interfaz.Inm {
             if (this.tramiteInmPruebita.IdTipoTramite == 58) {
                 sTipoAsunto = "NOTIFICACIÓN DE CAMBIO DE CALIDAD MIGRATORIA";
                 rNotExpediente = Globales.ServicioRemoto.ConsultarUsuarioSine(this.tramiteInmPruebita.NumeroTramite,
-                    TipoTramiteNot.CAMBIO_DE_CALIDAD_MIGRATORIA);
+                    TipoTramiteNot.CambioCalidadMigratoria);
             }
             else if (this.tramiteInmPruebita.IdTipoTramite == 113) {
                 sTipoAsunto = "NOTIFICACIÓN DE REGULARIZACIÓN MIGRATORIA";
                 rNotExpediente = Globales.ServicioRemoto.ConsultarUsuarioSine(this.tramiteInmPruebita.NumeroTramite,
-                    TipoTramiteNot.REGULARIZACIÓN_EXTRAORDINARIA);
+                    TipoTramiteNot.RegularizacionExtra);
             }
             else if (this.tramiteInmPruebita.IdTipoTramite == 126) {
                 sTipoAsunto = "NOTIFICACIÓN DE PERMISO TEMPORAL DE PERMANENCIA";
                 rNotExpediente = Globales.ServicioRemoto.ConsultarUsuarioSine(this.tramiteInmPruebita.NumeroTramite,
-                    TipoTramiteNot.NOTIFICACIÓN_PTP);
+                    TipoTramiteNot.NuevoPTP);
             }
 
             if (rNotExpediente != null && rNotExpediente.resultado.codigo.Equals("00")) {
@@ -655,7 +655,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
                 rq.opcionGuardar = 2;
 
                 CrearNotificacionOut rNotificacion =
-                    Globales.ServicioRemoto.CrearNotificacionSine(rq, TipoTramiteNot.NOTIFICACIÓN_PTP);
+                    Globales.ServicioRemoto.CrearNotificacionSine(rq, TipoTramiteNot.NuevoPTP);
                 if (rNotificacion != null && rNotificacion.resultado.codigo.Equals("00")) {
                     return true;
                 }

@@ -38,7 +38,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // PRORROGA_CPP checks no permission. Any operator who can press the button
                     // approves whatever stage is current. The only extra step is forwarding to
                     // SIGE1 after the beneficiary-association stage.
-                    case TipoTramiteIMN.PRORROGA_CPP://31
+                    case TipoTramiteIMN.CAMCONVISA://31
                         {
                             #region InsertarAsociarBeneficiario (PRORROGA_CPP)
                             // One try covers approval, validation and forwarding. An exception
@@ -86,7 +86,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // own permission except embassy reception. An operator without the permission
                     // for the current stage gets no message. None of these blocks calls
                     // ValidaPerdidaCM.
-                    case TipoTramiteIMN.CAMBIO_DE_CATEGORIA_SUBCATEGORIA_PROF://43
+                    case TipoTramiteIMN.CERTVISA://43
                         {
                             #region InsertarAsociarBeneficiario (CAMBIO_DE_CATEGORIA_SUBCATEGORIA_PROF)
                             // The stage id lookup, the Convert.ToInt32, the cast of
@@ -208,7 +208,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     // SOLUCION_IMPLICA_CANCELACION mixes parameter stage ids with the literal ids
                     // 46 and 23. Its RD date stage uses a permission code of its own.
-                    case TipoTramiteIMN.SOLUCION_IMPLICA_CANCELACION://55
+                    case TipoTramiteIMN.SOL_VISA://55
                         {
                             #region InsertarAsociarBeneficiario (SOLUCION_IMPLICA_CANCELACION)
                             // The beneficiary-association block is followed by an else branch tied
@@ -334,7 +334,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // From this type on, most beneficiary and delivery blocks call ValidaPerdidaCM
                     // before approving. PRORROGA_CPP, CAMBIO_DE_CATEGORIA_SUBCATEGORIA_PROF and
                     // SOLUCION_IMPLICA_CANCELACION never do.
-                    case TipoTramiteIMN.CAMBIO_DE_CALIDAD_MIGRATORIA://56
+                    case TipoTramiteIMN.PRO_PERM://56
                         {
                             #region InsertarAsociarBeneficiario (CAMBIO_DE_CALIDAD_MIGRATORIA)
                             if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
@@ -425,9 +425,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     // Three types share the same stage rules and permission codes. Changing a
                     // block here changes all three.
-                    case TipoTramiteIMN.PTP_EHP://57
-                    case TipoTramiteIMN.ACTUALIZACION_DE_RESIDENCIA_DUPLICADOCPPEHP://66
-                    case TipoTramiteIMN.ACTUALIZACION_DE_RESIDENCIA_CEET://116
+                    case TipoTramiteIMN.PRO_RES://57
+                    case TipoTramiteIMN.CAN_RESSALDEF://66
+                    case TipoTramiteIMN.CAN_RESSALDEF2://116
                         {
                             #region InsertarAsociarBeneficiario
                             // Beneficiary association calls ValidaPerdidaCM, approves, and
@@ -543,7 +543,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // ACTUALIZACION_DE_RESIDENCIA_INTERNACION runs in two parts on every click.
                     // First come the stage blocks. Then, whatever they did, comes the office-based
                     // biometric enrollment check. Each part can approve a stage.
-                    case TipoTramiteIMN.ACTUALIZACION_DE_RESIDENCIA_INTERNACION://58
+                    case TipoTramiteIMN.CAM_CALMIG://58
                         {
                             #region APROBAR PROPIAS ETAPAS de INTERNACION
                             #region InsertarAsociarBeneficiario (ACTUALIZACION_DE_RESIDENCIA_INTERNACION)
@@ -872,7 +872,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // CAMBIO_DE_CATEGORIA_SUBCATEGORIA_MIG uses the _CCV permission codes for the
                     // Dirección and RD date stages. It also calls ValidaPerdidaCM at the Interpol
                     // stage.
-                    case TipoTramiteIMN.CAMBIO_DE_CATEGORIA_SUBCATEGORIA_MIG://59
+                    case TipoTramiteIMN.CAMCLAVISA://59
                         {
                             #region InsertarAsociarBeneficiario (CAMBIO_DE_CATEGORIA_SUBCATEGORIA_MIG)
                             if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
@@ -1015,7 +1015,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // authorization, pre-print, print, signature, delivery. The checks are
                     // separate ifs, and the biometric and delivery blocks can end the handler
                     // early.
-                    case TipoTramiteIMN.CALIDAD_MIGRATORIA_HUMANITARIA://62
+                    case TipoTramiteIMN.INS_RCE://62
                         {
                             #region InsertarAsociarBeneficiario (CALIDAD_MIGRATORIA_HUMANITARIA)
                             if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
@@ -1290,7 +1290,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     // ACTUALIZACION_DE_RESIDENCIA uses the _DCE permission codes for print
                     // authorization, print and delivery. It has no biometric stage.
-                    case TipoTramiteIMN.ACTUALIZACION_DE_RESIDENCIA://64
+                    case TipoTramiteIMN.DUP_CE://64
                         {
                             #region InsertarAsociarBeneficiario (ACTUALIZACION_DE_RESIDENCIA)
                             if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
@@ -1451,7 +1451,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     // ACTUALIZACION_DE_RESIDENCIA_DUPLICADOCPP has three stages: beneficiary, UCI
                     // conformity and filing. There is no print stage.
-                    case TipoTramiteIMN.ACTUALIZACION_DE_RESIDENCIA_DUPLICADOCPP://65
+                    case TipoTramiteIMN.EXO_TAE://65
                         {
                             #region APROBAR PROPIAS ETAPAS de DUPLICADO
                             #region InsertarAsociarBeneficiario (ACTUALIZACION_DE_RESIDENCIA_DUPLICADOCPP)
@@ -1542,7 +1542,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     // ACTUALIZACION_DE_RESIDENCIA_DUPLICADO has only beneficiary association and
                     // Subdirección conformity.
-                    case TipoTramiteIMN.ACTUALIZACION_DE_RESIDENCIA_DUPLICADO://67
+                    case TipoTramiteIMN.TRAS_SELLOS://67
                         {
                             #region APROBAR PROPIAS ETAPAS de DUPLICADO
                             #region InsertarAsociarBeneficiario (ACTUALIZACION_DE_RESIDENCIA_DUPLICADO)
@@ -1606,7 +1606,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     // ACTUALIZACION_DE_RESIDENCIA_PTP uses codes with the _PTPV suffix for every
                     // stage, so the general codes do not grant approval here.
-                    case TipoTramiteIMN.ACTUALIZACION_DE_RESIDENCIA_PTP://92
+                    case TipoTramiteIMN.PER_TEM_PER_VEN://92
                         {
                             #region APROBAR PROPIAS ETAPAS de PTP/CPP
                             #region InsertarAsociarBeneficiario (ACTUALIZACION_DE_RESIDENCIA_PTP)
@@ -1697,7 +1697,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     // ACTUALIZACION_DE_RESIDENCIA_PTPEHP uses codes with the _PTPEHP suffix. Like
                     // SOLUCION_IMPLICA_CANCELACION, it shows a message for the literal stage 46.
-                    case TipoTramiteIMN.ACTUALIZACION_DE_RESIDENCIA_PTPEHP://93
+                    case TipoTramiteIMN.PER_TEM_PER_EHP://93
                         {
                             #region APROBAR PROPIAS ETAPAS de PTP-EH
                             #region InsertarAsociarBeneficiario (ACTUALIZACION_DE_RESIDENCIA_PTPEHP)
@@ -1795,7 +1795,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     // ACTUALIZACION_DE_RESIDENCIA_CPTP has no beneficiary-association stage and
                     // never forwards to SIGE1. Print and delivery go through another option.
-                    case TipoTramiteIMN.ACTUALIZACION_DE_RESIDENCIA_CPTP://95
+                    case TipoTramiteIMN.DUP_CPTP://95
                         {
                             #region APROBAR PROPIAS ETAPAS de CPTP
                             // Data update is approved without ValidaPerdidaCM for this type.
@@ -1888,7 +1888,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     // ACTUALIZACION_DE_RESIDENCIA_DCCCPP has beneficiary association and a
                     // Subdirección stage keyed on ID_ETAPA_CONFOR_SUB_MOV.
-                    case TipoTramiteIMN.ACTUALIZACION_DE_RESIDENCIA_DCCCPP://97
+                    case TipoTramiteIMN.TRAS_SELLOS_TU://97
                         {
                             #region APROBAR PROPIAS ETAPAS de DCCPP
                             #region InsertarAsociarBeneficiario (ACTUALIZACION_DE_RESIDENCIA_DCCCPP)
@@ -1952,7 +1952,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     // ASILO_EXTRANJERO_INMIGRANTE has beneficiary association, data update and
                     // residence update. All three call ValidaPerdidaCM.
-                    case TipoTramiteIMN.ASILO_EXTRANJERO_INMIGRANTE://101
+                    case TipoTramiteIMN.PRO_HUMA_MRE://101
                         {
                             #region InsertarAsociarBeneficiario (ASILO_EXTRANJERO_INMIGRANTE)
                             if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
@@ -2034,7 +2034,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             break;
                         }
                     // SUSTITUCION_DE_RD has beneficiary association and one data-change stage.
-                    case TipoTramiteIMN.SUSTITUCION_DE_RD://110
+                    case TipoTramiteIMN.MODDAT_SINDOC_RCE://110
                         {
                             #region InsertarAsociarBeneficiario (SUSTITUCION_DE_RD)
                             if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
@@ -2102,7 +2102,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // MODIFICACION_DE_FILIACIONES registers data changes on the server before
                     // approval. It sends printing elsewhere and decides delivery from the person's
                     // last document.
-                    case TipoTramiteIMN.MODIFICACION_DE_FILIACIONES://111
+                    case TipoTramiteIMN.MODDAT_CONDOC_RCE://111
                         {
                             #region InsertarAsociarBeneficiario (MODIFICACION_DE_FILIACIONES)
                             if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
@@ -2237,8 +2237,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // RECTIFICACION_DE_RD and PTP_EH share this case. Neither calls
                     // ValidaPerdidaCM nor forwards to SIGE1, and all codes after the beneficiary
                     // one end in _REG_MIG_EX.
-                    case TipoTramiteIMN.RECTIFICACION_DE_RD://113
-                    case TipoTramiteIMN.PTP_EH://126
+                    case TipoTramiteIMN.REG_MIGRA_EX://113
+                    case TipoTramiteIMN.PER_TEM_PTP://126
                         {
                             #region InsertarAsociarBeneficiario
                             // Beneficiary association here approves only. There is no SIGE1
@@ -2405,7 +2405,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     // SOLICITUD_DE_CAMBIO_DE_CONDICION_MIGRATORIA combines the server-registered
                     // data change with the _DCE print codes and the general delivery code.
-                    case TipoTramiteIMN.SOLICITUD_DE_CAMBIO_DE_CONDICION_MIGRATORIA://117
+                    case TipoTramiteIMN.RENOV_CE://117
                         {
                             #region InsertarAsociarBeneficiario (SOLICITUD_DE_CAMBIO_DE_CONDICION_MIGRATORIA)
                             if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
@@ -2584,7 +2584,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // ACTUALIZACION_DE_RESIDENCIA_EXTRANJERIA has the same stage sequence as the
                     // humanitarian type. It differs in the biometric gate and has no biometric
                     // validation before delivery.
-                    case TipoTramiteIMN.ACTUALIZACION_DE_RESIDENCIA_EXTRANJERIA://118
+                    case TipoTramiteIMN.EXPEDICION_CE://118
                         {
                             #region APROBAR PROPIAS ETAPAS de EXTRANJERIA
                             #region InsertarAsociarBeneficiario (ACTUALIZACION_DE_RESIDENCIA_EXTRANJERIA)
@@ -2844,7 +2844,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     // ACTUALIZACION_DE_DNI starts at the data-update stage. It has no
                     // ID_ETAPA_ASOC_BENEF block and never calls DerivarSIGE1 or ValidaPerdidaCM.
-                    case TipoTramiteIMN.ACTUALIZACION_DE_DNI://122
+                    case TipoTramiteIMN.DUP_CPP://122
                         {
                             #region InsertarAsociarBeneficiario (ACTUALIZACION_DE_DNI)
                             if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ACTDATBEN"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAACTDATOS_BEN"))
@@ -2935,7 +2935,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // ACTUALIZACION_DE_RESIDENCIA_FALSIFICADO has beneficiary association and one
                     // data-change stage. Its position last in the switch has no effect on
                     // matching.
-                    case TipoTramiteIMN.ACTUALIZACION_DE_RESIDENCIA_FALSIFICADO://36
+                    case TipoTramiteIMN.MODDAT_RCE://36
                         {
                             #region APROBAR PROPIAS ETAPAS de FALSIFICADO
                             #region InsertarAsociarBeneficiario (ACTUALIZACION_DE_RESIDENCIA_FALSIFICADO)

@@ -82,7 +82,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 #region INICIO - CCM
                 //------------------------INICIO - NO PRESENTADA CCM -----------------------------------
-                if (sTipoFinalizacion == "N" && m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.CambioCalificacionMigratoria)
+                if (sTipoFinalizacion == "N" && m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
                 {
 
                     string sCodDependenciaBD = m_tramiteInm.IdDependencia.Trim();
@@ -196,7 +196,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 //------------------------FIN - NO PRESENTADA CCM -----------------------------------
                 //------------------------INICIO - ABANDONO CCM -----------------------------------
-                if (sTipoFinalizacion == "B" && m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.CambioCalificacionMigratoria)
+                if (sTipoFinalizacion == "B" && m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
                 {
 
                     string sCodDependenciaBD = m_tramiteInm.IdDependencia.Trim();
@@ -248,73 +248,73 @@ namespace Torbeto.Sim.Interfaz.Inm
                     switch (m_tramiteInm.IdTipoTramite)
                     {
 
-                        case (int)TipoTramiteIMN.CanjeLicenciaConducirPorPasaporte:
+                        case (int)TipoTramiteIMN.INS_RCE:
                             Globales.ServicioRemoto.TramiteInmCulminarInscripcionRce(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.ProrrogaPermanencia:
+                        case (int)TipoTramiteIMN.PRO_PERM:
                             Globales.ServicioRemoto.TramiteInmCulminarProrrogaPermanencia(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.ProrrogaResidencia:
+                        case (int)TipoTramiteIMN.PRO_RES:
                             Globales.ServicioRemoto.TramiteInmCulminarProrrogaResidencia(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.DuplicadoCarnet:
+                        case (int)TipoTramiteIMN.DUP_CE:
                             Globales.ServicioRemoto.TramiteInmCulminarDuplicadoCarnet(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.SolicituddeVisa:
+                        case (int)TipoTramiteIMN.SOL_VISA:
                             Globales.ServicioRemoto.TramiteInmCulminarSolicitudVisa(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.OrdenSalida:
+                        case (int)TipoTramiteIMN.ORD_SALEXP:
                             Globales.ServicioRemoto.TramiteInmCulminarOrdenSalida(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.CambioConsulado:
+                        case (int)TipoTramiteIMN.CAMCONVISA:
                             Globales.ServicioRemoto.TramiteInmCulminarCambioConsulado(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.CancelacionResidenciaPorPrescripcion:
+                        case (int)TipoTramiteIMN.CAN_RESSALDEF:
                             Globales.ServicioRemoto.TramiteInmCulminarCancelacionResidencia(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.CancelacionResidenciaPorPrescripcionHumanitaria:
+                        case (int)TipoTramiteIMN.CAN_RESSALDEF2:
                             Globales.ServicioRemoto.TramiteInmCulminarCancelacionResidencia(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.CancelacionResidenciaPorOficio:
+                        case (int)TipoTramiteIMN.CAN_PERRESXOF:
                             // The by-office cancellation also sends the field fecha to the
                             // service.
                             Globales.ServicioRemoto.TramiteInmCulminarCancelacionResidenciaOficio(m_tramiteInm.NumeroTramite, fecha, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.ModificacionDatosRCE:
+                        case (int)TipoTramiteIMN.MODDAT_RCE:
                             Globales.ServicioRemoto.TramiteInmCulminarModificacionDatosRce(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.SolicituddeCertificaciondeVisa:
+                        case (int)TipoTramiteIMN.CERTVISA:
                             Globales.ServicioRemoto.TramiteInmCulminarCertificadoVisa(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.PermisoFirmarContratos:
+                        case (int)TipoTramiteIMN.PERFIRCON:
                             Globales.ServicioRemoto.TramiteInmCulminarPermisoFirmarContratos(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.PermisoTrabajo:
+                        case (int)TipoTramiteIMN.PER_TRAB:
                             Globales.ServicioRemoto.TramiteInmCulminarPermisoTrabajo(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.PermisoViaje:
+                        case (int)TipoTramiteIMN.PERVIAJE:
                             Globales.ServicioRemoto.TramiteInmCulminarPermisoViaje(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.TrasladodeSellos:
+                        case (int)TipoTramiteIMN.TRAS_SELLOS:
                             Globales.ServicioRemoto.TramiteInmCulminarTrasladoSellos(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.TrasladodeFlujocorrespondientea97:
+                        case (int)TipoTramiteIMN.TRAS_SELLOS_TU:
                             Globales.ServicioRemoto.TramiteInmCulminarTrasladoSellos(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.CambioCalificacionMigratoria:
+                        case (int)TipoTramiteIMN.CAM_CALMIG:
                             Globales.ServicioRemoto.TramiteInmCulminarCCM(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.ExoneracionTAE:
+                        case (int)TipoTramiteIMN.EXO_TAE:
                             // No annual fee payment is sent when an exoneration is closed this
                             // way.
                             Globales.ServicioRemoto.TramiteInmCulminarExoneracionTAE(m_tramiteInm.NumeroTramite, (PagoTasaAnual)null, sTipoFinalizacion);
 
                             break;
-                        case (int)TipoTramiteIMN.ExoneracionTAE2019:
+                        case (int)TipoTramiteIMN.CAMCLAVISA:
                             Globales.ServicioRemoto.TramiteInmCulminarCCM(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.TrasladodeFlujoCambioCalidadMigratoria:
-                            if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.TrasladodeFlujoCambioCalidadMigratoria)
+                        case (int)TipoTramiteIMN.PER_TEM_PER_VEN:
+                            if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
                             {
                                 CambioCalMig objCambioCalMig = Globales.ServicioRemoto.CambioCalMigLeer(m_tramiteInm.NumeroTramite, true);
                                 // Closing a flow-transfer procedure needs the resolution form to
@@ -331,24 +331,24 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
 
                             break;
-                        case (int)TipoTramiteIMN.PER_TEM_PTP:
+                        case (int)TipoTramiteIMN.PER_TEM_PER_EHP:
                             Globales.ServicioRemoto.TramiteInmCulminarPTPEHP(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.DuplicadoCarnePTP:
+                        case (int)TipoTramiteIMN.DUP_CPTP:
                             Globales.ServicioRemoto.TramiteInmCulminarDuplicadoCarnePTP(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.ProrrogaResidenciaHumanitaria:
+                        case (int)TipoTramiteIMN.PRO_HUMA_MRE:
                             Globales.ServicioRemoto.TramiteInmCulminarProrrogaResidenciaHumanitaria(m_tramiteInm.NumeroTramite, sTipoFinalizacion, null);
                             break;
                         //TIPO VISA
-                        case (int) TipoTramiteIMN.RegularizacionVisaRefugiados:
+                        case (int) TipoTramiteIMN.REG_MIGRA_EX:
 
                             // For the refugee visa regularisation flow the closing kind is passed
                             // to the motive form as a number: 3 for an abandonment ("B") and 4 for
                             // a not-presented closing ("N"). The form height follows that number,
                             // 118 for 3 and 210 for 4.
                             int intsTipoFinalizacion = (sTipoFinalizacion == "B")?3:4;
-                              FrmMotivoEvaluacionTramite frmProrroga =new Inm.FrmMotivoEvaluacionTramite(m_tramiteInm.NumeroTramite, intsTipoFinalizacion, (int)TipoTramiteIMN.RegularizacionVisaRefugiados );
+                              FrmMotivoEvaluacionTramite frmProrroga =new Inm.FrmMotivoEvaluacionTramite(m_tramiteInm.NumeroTramite, intsTipoFinalizacion, (int)TipoTramiteIMN.REG_MIGRA_EX );
                             if (intsTipoFinalizacion == 3)
                             {
                                 frmProrroga.Size = new System.Drawing.Size(434, 118);
@@ -373,27 +373,27 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 Globales.ServicioRemoto.TramiteInmCulminarRegulaMigraEx(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             }
                             break;
-                        case (int)TipoTramiteIMN.ActualizacuondeDatosSinRCE:
+                        case (int)TipoTramiteIMN.MODDAT_SINDOC_RCE:
                             Globales.ServicioRemoto.TramiteInmCulminarActualizacionDatosSinRce(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.ActualizacuondeDatosConRCE:
+                        case (int)TipoTramiteIMN.MODDAT_CONDOC_RCE:
                             Globales.ServicioRemoto.TramiteInmCulminarActualizacionDatosConRce(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-                        case (int)TipoTramiteIMN.RenovacióndeCarnetdeExtranjeria:
+                        case (int)TipoTramiteIMN.RENOV_CE:
                             Globales.ServicioRemoto.TramiteInmCulminarRenovacionCE(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
                             break;
-						case (int)TipoTramiteIMN.DuplicadoCarnetCalidadPermanente:
+						case (int)TipoTramiteIMN.DUP_CPP:
                         Globales.ServicioRemoto.TramiteInmCulminarDuplicadoCarneCPP(m_tramiteInm.NumeroTramite, sTipoFinalizacion);
 						break;
             
 					    // TIPO VISA PTP
-					  case (int)TipoTramiteIMN.PermisoTemporalPermanenciaCVEV:
+					  case (int)TipoTramiteIMN.PER_TEM_PTP:
 
                             // This reuses the variable declared in the refugee visa case, since
                             // both cases share one switch scope. The mapping is the same: "B"
                             // gives 3 and any other kind gives 4.
                             intsTipoFinalizacion = (sTipoFinalizacion == "B") ? 3 : 4;
-                            FrmMotivoEvaluacionTramite frmPTP = new Inm.FrmMotivoEvaluacionTramite(m_tramiteInm.NumeroTramite, intsTipoFinalizacion, (int)TipoTramiteIMN.PermisoTemporalPermanenciaCVEV);
+                            FrmMotivoEvaluacionTramite frmPTP = new Inm.FrmMotivoEvaluacionTramite(m_tramiteInm.NumeroTramite, intsTipoFinalizacion, (int)TipoTramiteIMN.PER_TEM_PTP);
                             if (intsTipoFinalizacion == 3)
                             {
                                 frmPTP.Size = new System.Drawing.Size(434, 210);
@@ -528,7 +528,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // For flow-transfer procedures an abandonment is blocked when an approval resolution
             // or a PTP card already exists. In both cases the screen is cleared. The not-presented
             // button has no such check.
-            if(m_tramiteInm != null && m_tramiteInm.IdTipoTramite==(int)TipoTramiteIMN.TrasladodeFlujoCambioCalidadMigratoria)
+            if(m_tramiteInm != null && m_tramiteInm.IdTipoTramite==(int)TipoTramiteIMN.PER_TEM_PER_VEN)
             {
                 if(!ValidarResolucionAprob())
                 {
@@ -588,7 +588,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
 
             //VALIDA QUE SI ES TIPO CAMBIO DE CALIDAD MIGRATORIA PERMITE OMITIR LA FECHA DE CONTROL
-            if (tipoTramite == (int)TipoTramiteIMN.CambioCalificacionMigratoria)
+            if (tipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
             {
                 // Stage ids are compared with values from the master parameter table, so these
                 // keys must exist and hold integers.
@@ -686,7 +686,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     objEtapaTipoTramite = Globales.ServicioRemoto.EtapaTipoTramiteLeerSiguiente(tipoTramite, etapaActual_IdEtapa);
                 }
             }
-            else if (tipoTramite == (int)TipoTramiteIMN.ProrrogaResidencia)
+            else if (tipoTramite == (int)TipoTramiteIMN.PRO_RES)
             {
                 //Flujo de Pago por Sistema - A parir de la FECHA_NUEVO_FLUJO_PRR
                 //ETAPA 14 1. DESCARGO DE PAGO DEL PROGRAMA
@@ -715,7 +715,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     objEtapaTipoTramite = Globales.ServicioRemoto.EtapaTipoTramiteLeerSiguiente(tipoTramite, etapaActual_IdEtapa);
                 }
             }
-            else if (tipoTramite == (int)TipoTramiteIMN.TrasladodeFlujocorrespondientea97 && etapaActual_IdEtapa == 65)
+            else if (tipoTramite == (int)TipoTramiteIMN.TRAS_SELLOS_TU && etapaActual_IdEtapa == 65)
             {
                 // Stage 65 of the flow-97 transfer has no following stage, so callers must handle
                 // a null result.

@@ -199,12 +199,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                         o_oficioRree.NumTramite = m_tramiteInm.NumeroTramite.Trim();
                         o_oficioRree.FechaEmision = m_tramiteInm.FechaHoraReg.ToShortDateString().Trim();
 
-                        if (m_tramiteInm.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.CambioDeCalidad))
+                        if (m_tramiteInm.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.CAM_CALMIG))
                         {
                             o_oficioRree.TipoTramSumilla = "Cambio de Calidad Migratoria";
                             o_oficioRree.TipoTram = "Cambio de Calidad Migratoria";
                         }
-                        else if (m_tramiteInm.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.CambioDeVisa))
+                        else if (m_tramiteInm.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.CAMCLAVISA))
                         {
                             o_oficioRree.TipoTramSumilla = "Cambio de Clase de Visa";
                             o_oficioRree.TipoTram = "Cambio de Clase de Visa";

@@ -245,22 +245,22 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {                    
                     switch (m_tramiteInm.IdTipoTramite)
                     {
-                        case (int)TipoTramiteIMN.RegistroCentralExtrangeria:
+                        case (int)TipoTramiteIMN.INS_RCE:
                             
                             Globales.ServicioRemoto.TramiteInmCulminarInscripcionRce(m_tramiteInm.NumeroTramite, "D");
                             break;
 
-                        case (int)TipoTramiteIMN.ProrrogaPermanencia:
+                        case (int)TipoTramiteIMN.PRO_PERM:
             
                             Globales.ServicioRemoto.TramiteInmCulminarProrrogaPermanencia(m_tramiteInm.NumeroTramite, "D");
                             break;
 
-                        case (int)TipoTramiteIMN.ProrrogaResidencia:
+                        case (int)TipoTramiteIMN.PRO_RES:
                             
                             Globales.ServicioRemoto.TramiteInmCulminarProrrogaResidencia(m_tramiteInm.NumeroTramite, "D");
                             break;
 
-                        case (int)TipoTramiteIMN.DuplicadoCarnetExtranjeria:
+                        case (int)TipoTramiteIMN.DUP_CE:
    
                             Globales.ServicioRemoto.TramiteInmCulminarDuplicadoCarnet(m_tramiteInm.NumeroTramite, "D");
                             // Duplicate cards and renewals also notify the WS3 service after the
@@ -268,89 +268,89 @@ namespace Torbeto.Sim.Interfaz.Inm
                             WS3DenegarDesestimarTramite();
                             break;
 
-                        case (int)TipoTramiteIMN.SolicitudVisa:
+                        case (int)TipoTramiteIMN.SOL_VISA:
                             
                             Globales.ServicioRemoto.TramiteInmCulminarSolicitudVisa(m_tramiteInm.NumeroTramite, "D");
                             break;
 
-                        case (int)TipoTramiteIMN.OrdenSalida:
+                        case (int)TipoTramiteIMN.ORD_SALEXP:
    
                             Globales.ServicioRemoto.TramiteInmCulminarOrdenSalida(m_tramiteInm.NumeroTramite, "D");
                             break;
 
-                        case (int)TipoTramiteIMN.CambioConsulado:
+                        case (int)TipoTramiteIMN.CAMCONVISA:
                             
                             Globales.ServicioRemoto.TramiteInmCulminarCambioConsulado(m_tramiteInm.NumeroTramite, "D");
                             break;
 
-                        case (int)TipoTramiteIMN.CancelacionResidencia:
+                        case (int)TipoTramiteIMN.CAN_RESSALDEF:
                             
                             Globales.ServicioRemoto.TramiteInmCulminarCancelacionResidencia(m_tramiteInm.NumeroTramite, "D");
                             break;
-                        case (int)TipoTramiteIMN.CancelacionResidenciaReposicion:
+                        case (int)TipoTramiteIMN.CAN_RESSALDEF2:
                             
                             Globales.ServicioRemoto.TramiteInmCulminarCancelacionResidencia(m_tramiteInm.NumeroTramite, "D");
                             break;
 
-                        case (int)TipoTramiteIMN.CancelacionResidenciaOficio:
+                        case (int)TipoTramiteIMN.CAN_PERRESXOF:
                             // Ex-officio cancellation takes the server's current date rather than
                             // the local clock.
                             fecha = Globales.ServicioRemoto.FechaActual();
                             Globales.ServicioRemoto.TramiteInmCulminarCancelacionResidenciaOficio(m_tramiteInm.NumeroTramite, fecha, "D");
                             break;
 
-                        case (int)TipoTramiteIMN.ModificacionDatosRCE:
+                        case (int)TipoTramiteIMN.MODDAT_RCE:
                             
                             Globales.ServicioRemoto.TramiteInmCulminarModificacionDatosRce(m_tramiteInm.NumeroTramite, "D");
                             break;
 
-                        case (int)TipoTramiteIMN.CertificadoVisa:
+                        case (int)TipoTramiteIMN.CERTVISA:
                             
                             Globales.ServicioRemoto.TramiteInmCulminarCertificadoVisa(m_tramiteInm.NumeroTramite, "D");
                             break;
 
-                        case (int)TipoTramiteIMN.PermisoFirmarContratos:
+                        case (int)TipoTramiteIMN.PERFIRCON:
                             
                             Globales.ServicioRemoto.TramiteInmCulminarPermisoFirmarContratos(m_tramiteInm.NumeroTramite, "D");
                             break;
 
-                        case (int)TipoTramiteIMN.Permiso_TrabajoNoProrrogable:
+                        case (int)TipoTramiteIMN.PER_TRAB:
                             
                             Globales.ServicioRemoto.TramiteInmCulminarPermisoTrabajo(m_tramiteInm.NumeroTramite, "D");
                             break;
 
-                        case (int)TipoTramiteIMN.PermisoViaje:
+                        case (int)TipoTramiteIMN.PERVIAJE:
                                                        
 
                             Globales.ServicioRemoto.TramiteInmCulminarPermisoViaje(m_tramiteInm.NumeroTramite, "D");
                             break;
 
-                        case (int)TipoTramiteIMN.TrasladoSello:
+                        case (int)TipoTramiteIMN.TRAS_SELLOS:
    
                             Globales.ServicioRemoto.TramiteInmCulminarTrasladoSellos(m_tramiteInm.NumeroTramite, "D");
                             break;
 
-                        case (int)TipoTramiteIMN.CarneTrabajoSello:
+                        case (int)TipoTramiteIMN.TRAS_SELLOS_TU:
    
                             Globales.ServicioRemoto.TramiteInmCulminarTrasladoSellos(m_tramiteInm.NumeroTramite, "D");
                             break;
 
-                        case (int)TipoTramiteIMN.ControlCompromisoMigratorio:
+                        case (int)TipoTramiteIMN.CAM_CALMIG:
    
                             Globales.ServicioRemoto.TramiteInmCulminarCCM(m_tramiteInm.NumeroTramite, "D");
                             break;
                         
-                        case (int)TipoTramiteIMN.ExoneracionTasaEmigracion:
+                        case (int)TipoTramiteIMN.EXO_TAE:
                         
                             Globales.ServicioRemoto.TramiteInmCulminarExoneracionTAE(m_tramiteInm.NumeroTramite, null, "D");
                             break;
 
-                        case (int)TipoTramiteIMN.Calificacion_CCM:
+                        case (int)TipoTramiteIMN.CAMCLAVISA:
    
                             Globales.ServicioRemoto.TramiteInmCulminarCCM(m_tramiteInm.NumeroTramite, "D");
                             break;
 
-                        case (int)TipoTramiteIMN.Permiso_TemporalPTP_Virtual:
+                        case (int)TipoTramiteIMN.PER_TEM_PER_VEN:
                             // This inner test repeats the type already matched by the case label,
                             // so the resolution dialog runs only for type 92; cancelling the
                             // dialog records nothing, yet the screen still refreshes below.
@@ -367,26 +367,26 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             break;
 
-                        case (int)TipoTramiteIMN.Permiso_TemporalPTP_Empadronamiento:
+                        case (int)TipoTramiteIMN.PER_TEM_PER_EHP:
 
                             Globales.ServicioRemoto.TramiteInmCulminarPTPEHP(m_tramiteInm.NumeroTramite, "D");
                             break;
 
-                        case (int)TipoTramiteIMN.Duplicado_Carnet_PTP:
+                        case (int)TipoTramiteIMN.DUP_CPTP:
    
                             Globales.ServicioRemoto.TramiteInmCulminarDuplicadoCarnePTP(m_tramiteInm.NumeroTramite, "D");
                             break;
 
-                        case (int)TipoTramiteIMN.ProrrogaResidenciaHumanitaria:
+                        case (int)TipoTramiteIMN.PRO_HUMA_MRE:
    
                             Globales.ServicioRemoto.TramiteInmCulminarProrrogaResidenciaHumanitaria(m_tramiteInm.NumeroTramite, "D", null);
                             break;
-                        case (int)TipoTramiteIMN.RegulacionMigratoriaExtraordinaria:
+                        case (int)TipoTramiteIMN.REG_MIGRA_EX:
                                 
                                 // If the pre-evaluation is recorded, the method returns at once,
                                 // so the final denial is not recorded and the screen refresh below
                                 // is skipped.
-                                FrmMotivoEvaluacionTramite frmMotivoTramiteRME = new FrmMotivoEvaluacionTramite(m_tramiteInm.NumeroTramite, 0, (int)TipoTramiteIMN.RegulacionMigratoriaExtraordinaria);
+                                FrmMotivoEvaluacionTramite frmMotivoTramiteRME = new FrmMotivoEvaluacionTramite(m_tramiteInm.NumeroTramite, 0, (int)TipoTramiteIMN.REG_MIGRA_EX);
                             if (frmMotivoTramiteRME.ShowDialog() == DialogResult.OK)
                             {
                                 string aprobadoPreEv = this.cmdGuarPreEvaluacionCPP("D");
@@ -396,16 +396,16 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
 
                             break;
-                        case (int)TipoTramiteIMN.ActualizacionDatosSinRCE:
+                        case (int)TipoTramiteIMN.MODDAT_SINDOC_RCE:
 
                             Globales.ServicioRemoto.TramiteInmCulminarActualizacionDatosSinRce(m_tramiteInm.NumeroTramite, "D");
                             break;
 
-                        case (int)TipoTramiteIMN.ActualizacionDatosConRCE:
+                        case (int)TipoTramiteIMN.MODDAT_CONDOC_RCE:
 
                             Globales.ServicioRemoto.TramiteInmCulminarActualizacionDatosConRce(m_tramiteInm.NumeroTramite, "D");
                             break;
-                        case (int)TipoTramiteIMN.RenovacionCarnetExtranjeria:
+                        case (int)TipoTramiteIMN.RENOV_CE:
 
                             Globales.ServicioRemoto.TramiteInmCulminarRenovacionCE(m_tramiteInm.NumeroTramite, "D");
                             WS3DenegarDesestimarTramite();
@@ -414,9 +414,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             Globales.ServicioRemoto.TramiteInmCulminarDuplicadoCarnePTP(m_tramiteInm.NumeroTramite, "D");
                             break;
-                        case (int)TipoTramiteIMN.CPP:
+                        case (int)TipoTramiteIMN.PER_TEM_PTP:
 
-                            FrmMotivoEvaluacionTramite frmMotivoTramite = new FrmMotivoEvaluacionTramite(m_tramiteInm.NumeroTramite, 0, (int)TipoTramiteIMN.CPP);
+                            FrmMotivoEvaluacionTramite frmMotivoTramite = new FrmMotivoEvaluacionTramite(m_tramiteInm.NumeroTramite, 0, (int)TipoTramiteIMN.PER_TEM_PTP);
                             // The motive dialog is resized before showing; cancelling it records
                             // nothing.
                             frmMotivoTramite.Size = new Size(434, 210);

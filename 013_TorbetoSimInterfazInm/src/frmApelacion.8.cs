@@ -166,7 +166,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // report as a one-row data source.
                         Barcode39 barCode = new Barcode39();
                         barCode.Code = var_tramite.NumeroTramite;
-                        System.Drawing.Image img = barCode.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White);
+                        System.Drawing.Image img = barCode.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White).ImagenDrawing();
                         ImageConverter converter = new ImageConverter();
                         codigoBarra.CodigoBarra = (Byte[])converter.ConvertTo(img, typeof(Byte[]));
                         lCodigoBarra.Add(codigoBarra);

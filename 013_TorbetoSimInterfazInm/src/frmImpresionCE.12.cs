@@ -56,7 +56,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
             DocumentoOficial documentoOficial;
             // Defaults to NN_ACT_DATOS. The guard at 39 ensures one of the three branches below
             // always overwrites it.
-            TipoTramiteNot iTipoTramiteNot = TipoTramiteNot.NN_ACT_DATOS;
+            TipoTramiteNot iTipoTramiteNot = TipoTramiteNot.ModificacionConDocRCE;
 
             try
             {
@@ -112,15 +112,15 @@ namespace Torbeto.Sim.Interfaz.Inm {
             #region InsertarNotificacion 2014
             if (tramiteInm.IdTipoTramite == 111)
             {
-                iTipoTramiteNot = TipoTramiteNot.NN_ACT_DATOS;
+                iTipoTramiteNot = TipoTramiteNot.ModificacionConDocRCE;
             }
             else if (tramiteInm.IdTipoTramite == 117)
             {
-                iTipoTramiteNot = TipoTramiteNot.CE_RENOVACION;
+                iTipoTramiteNot = TipoTramiteNot.RenovacionCE;
             }
             else if (tramiteInm.IdTipoTramite == 064)
             {
-                iTipoTramiteNot = TipoTramiteNot.CE_DUPLICADO;
+                iTipoTramiteNot = TipoTramiteNot.DuplicadoCE;
             }
             
             // A non-zero id means a notice already exists for this trámite, notice number and
@@ -179,7 +179,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
             // because the report data source carries the barcode as bytes.
             Barcode39 code39 = new Barcode39();
             code39.Code = tramiteInm.NumeroTramite;
-            System.Drawing.Image img = code39.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White);
+            System.Drawing.Image img = code39.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White).ImagenDrawing();
             ImageConverter converter = new ImageConverter();
             codigoBarra.CodigoBarra = (byte[])converter.ConvertTo(img, typeof(byte[]));
             codigoBarraColl.Add(codigoBarra);

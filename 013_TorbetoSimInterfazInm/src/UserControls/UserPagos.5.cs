@@ -26,13 +26,13 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                 // For RESIDENTE_IRCE, the last grid row is left out of the check unless diasMulta
                 // is non-zero or the grid has exactly one row. For example, IRCE with diasMulta 0
                 // and 4 rows checks rows 0 to 2. Every other procedure type checks all rows.
-                if (tipoTramite != (int)TipoTramiteIMN.RESIDENTE_IRCE)
+                if (tipoTramite != (int)TipoTramiteIMN.INS_RCE)
                     num_rows = gridPagos.Rows.Count;
                 else 
                 {
-                    if (tipoTramite == (int)TipoTramiteIMN.RESIDENTE_IRCE && diasMulta != 0)
+                    if (tipoTramite == (int)TipoTramiteIMN.INS_RCE && diasMulta != 0)
                         num_rows = gridPagos.Rows.Count;
-                    else if (tipoTramite == (int)TipoTramiteIMN.RESIDENTE_IRCE && gridPagos.Rows.Count == 1)
+                    else if (tipoTramite == (int)TipoTramiteIMN.INS_RCE && gridPagos.Rows.Count == 1)
                         num_rows = gridPagos.Rows.Count;
                     else
                         num_rows = gridPagos.Rows.Count - 1;
@@ -156,28 +156,28 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
             // The default is false, so a procedure type with no branch below is always denied.
             Boolean validacion=false;
             //Validaciones por codigo de permisos
-            if(tipoTramiteInm==TipoTramiteIMN.RESIDENTE_IRCE)
+            if(tipoTramiteInm==TipoTramiteIMN.INS_RCE)
             {
                 if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REGISTRAR_PAGO_IRCE", true, true))
                 {
                     validacion = true;
                 } 
             }
-            if (tipoTramiteInm == TipoTramiteIMN.PRORROGA_RESIDENCIAL)
+            if (tipoTramiteInm == TipoTramiteIMN.PRO_RES)
             {
                 if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REG_PAGO_PRORR_RESIDE", true, true))
                 {
                     validacion = true;
                 }
             }
-            if (tipoTramiteInm == TipoTramiteIMN.DUPLICADO_CE)
+            if (tipoTramiteInm == TipoTramiteIMN.DUP_CE)
             {
                 if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REG_PAGO_DUPLIC_CE", true, true))
                 {
                     validacion = true;
                 }
             }
-            if (tipoTramiteInm == TipoTramiteIMN.CANJEXRESIDENCIA_SALIDADEFINITIVA)
+            if (tipoTramiteInm == TipoTramiteIMN.CAN_RESSALDEF)
             {
                 if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REG_PAGO_CANRESI_SALDEF", true, true))
                 {
@@ -363,7 +363,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
         /// </summary>
         private void btnOtrosPagos_Click(object sender, EventArgs e)
         {
-            if (tipoTramiteInm == TipoTramiteIMN.CALIDAD_MIGRATORIA && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REG_PAGO_CAM_CALMIG", true, true))
+            if (tipoTramiteInm == TipoTramiteIMN.CAM_CALMIG && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REG_PAGO_CAM_CALMIG", true, true))
             {
                 int tipoForm = 1;
                 FrmPagosOtros MV = new FrmPagosOtros(tipoForm,tramiteInm);

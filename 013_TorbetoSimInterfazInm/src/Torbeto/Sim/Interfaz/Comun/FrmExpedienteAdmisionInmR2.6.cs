@@ -129,7 +129,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                 }
                                 // These three procedure types link their beneficiary inside their
                                 // own screens, so they are turned away here.
-                                if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.RegularizacionCadIdentidad || m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.Refugio || m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.PermisoTemporal)
+                                if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.RegularizacionCadIdentidad || m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.Refugio || m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.PER_TEM_PTP)
                                 {
                                     MessageBox.Show("Los datos del Beneficiario se Asocian dentro de este Trámite", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     return;
@@ -187,7 +187,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                             // For these exemption-bearing types, the exemption
                                             // record names the one person it was granted to.
                                             // Linking anyone else is refused.
-                                            if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.VulnerabilHonorifica || m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.RCE || m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.Honorifica48)
+                                            if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.VulnerabilHonorifica || m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.INS_RCE || m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.Honorifica48)
                                             {
                                                 ExoPagTramVulner _exonerPagTram = new ExoPagTramVulner();
                                                 _exonerPagTram = Globales.ServicioRemoto.LeerExoDerPagTram(this.lblNumTram.Text);
@@ -211,7 +211,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                             }
                                         }
 
-                                        if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.RCE)
+                                        if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.INS_RCE)
                                         {
                                             // Persona (Extranjero)
                                             if (m_persona.IdPaisNacionalidad != "ARN" && ctlCodCalmigNueva.Text == Tipos.CalidadMigratoria.AIA.ToString())
@@ -237,7 +237,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                             // Only the latest RCE procedure of the person counts,
                                             // and only if its state is A and its status change has
                                             // RegularResidencia set.
-                                            m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, (int)TipoTramiteIMN.RCE);
+                                            m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, (int)TipoTramiteIMN.INS_RCE);
                                             if (m_listatramitePrevio2 != null && m_listatramitePrevio2.Count > 0 && m_listatramitePrevio2[0].EstadoActual == EstadoTramiteIMN.A.ToString())
                                             {
                                                 m_CCM = Globales.ServicioRemoto.CambioCalMigLeer(m_listatramitePrevio2[0].NumeroTramite, false);
@@ -265,7 +265,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                             m_listatramitePrevio2 = null;
                                         }
 
-                                        if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.PTP_VENEZOLANOS)
+                                        if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.PER_TEM_PER_VEN)
                                         {
                                             // Persona (Extranjero)
                                             if (m_persona.IdPaisNacionalidad != "VEN")
@@ -275,7 +275,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                             }
                                         }
                                         //Si es prórroga de residencia, valida el ubigeo del domicilio de la persona
-                                        if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.ProrrogasResidentes)
+                                        if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.PRO_RES)
                                         {
                                             String _ubigeoN = "";
                                             m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);
@@ -366,8 +366,8 @@ namespace Torbeto.Sim.Interfaz.Comun
                                         // was stored.
                                         this.CargarDatosPersona();
 
-                                        if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.ProrrogasResidentes ||
-                                            m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PTP_VENEZOLANOS ||
+                                        if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PRO_RES ||
+                                            m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN ||
                                             m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PTP_VENEZOLANOSMENOR12)
                                         {
                                             // A reviewer entry is updated only when one already
@@ -387,7 +387,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                                     // the service which update to run.
                                                     _expedienteRevisor.opcion = 16;
                                                     _expedienteRevisor.sNumeroTramite = lblNumTram.Text;
-                                                    if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PTP_VENEZOLANOS)
+                                                    if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
                                                     {
                                                         // PTP VENEZOLANOS MAYORES DE EDAD
                                                         _expedienteRevisor.nIdCalidad = 287;
@@ -474,9 +474,9 @@ namespace Torbeto.Sim.Interfaz.Comun
                         }
                         // ctlTipoTramite.Tag must hold a boxed int. Any other value throws
                         // InvalidCastException, which the outer catch handles.
-                        if ((int)ctlTipoTramite.Tag == (int)TipoTramiteIMN.Humanitaria)
+                        if ((int)ctlTipoTramite.Tag == (int)TipoTramiteIMN.PRO_HUMA_MRE)
                         {
-                            String _tipoTramiteHuma = Convert.ToString(TipoTramiteIMN.Humanitaria);
+                            String _tipoTramiteHuma = Convert.ToString(TipoTramiteIMN.PRO_HUMA_MRE);
                             // For humanitarian procedures the search dialog is told the procedure
                             // type before it opens.
                             _frm.AsignaVariableHumanitaria(_tipoTramiteHuma);
@@ -530,7 +530,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                 }
 
                             }
-                            else if ((int)ctlTipoTramite.Tag == (int)Tipos.TipoTramiteIMN.Humanitaria)
+                            else if ((int)ctlTipoTramite.Tag == (int)Tipos.TipoTramiteIMN.PRO_HUMA_MRE)
                             {
                                 // Carné de Extranjería
                                 DateTime _Fechahoy = Globales.ServicioRemoto.FechaActual();
@@ -571,7 +571,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                     return;
                                 }
                             }
-                            else if ((int)ctlTipoTramite.Tag == (int)Tipos.TipoTramiteIMN.RegularizacionMigratoria)
+                            else if ((int)ctlTipoTramite.Tag == (int)Tipos.TipoTramiteIMN.REG_MIGRA_EX)
                             {
                                 // TRH and TUR are turned away for migratory regularization.
                                 if (_Persona.IdCalidad == (int)Tipos.CalidadMigratoria.TRH || _Persona.IdCalidad == (int)Tipos.CalidadMigratoria.TUR)
@@ -696,7 +696,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                     }
                                 }
                             }
-                            else if ((int)ctlTipoTramite.Tag == (int)Tipos.TipoTramiteIMN.RenovacionCarne)
+                            else if ((int)ctlTipoTramite.Tag == (int)Tipos.TipoTramiteIMN.RENOV_CE)
                             {
                                 DateTime _Fechahoy = Globales.ServicioRemoto.FechaActual();
 
@@ -971,7 +971,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                     return;
                                 }
 
-                                if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.RCE)
+                                if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.INS_RCE)
                                 {
                                     // Persona (Extranjero)
                                     if (m_persona.IdPaisNacionalidad != "ARN" && ctlCodCalmigNueva.Text == Tipos.CalidadMigratoria.AIA.ToString())
@@ -991,7 +991,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                                 if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.VulnerabilHonorifica || m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.Honorifica48)
                                 {
-                                    m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, (int)TipoTramiteIMN.RCE);
+                                    m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, (int)TipoTramiteIMN.INS_RCE);
                                     if (m_listatramitePrevio2 != null && m_listatramitePrevio2.Count > 0 && m_listatramitePrevio2[0].EstadoActual == EstadoTramiteIMN.A.ToString())
                                     {
                                         m_CCM = Globales.ServicioRemoto.CambioCalMigLeer(m_listatramitePrevio2[0].NumeroTramite, false);
@@ -1012,7 +1012,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                     m_CCM = null;
                                     m_listatramitePrevio2 = null;
                                 }
-                                if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.PTP_VENEZOLANOS)
+                                if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.PER_TEM_PER_VEN)
                                 {
                                     // A PTP procedure for Venezuelans requires the person's
                                     // nationality to be "VEN".
@@ -1024,7 +1024,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                 }
 
                                 //Si es prórroga de residencia, valida el ubigeo del domicilio de la persona
-                                if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.ProrrogasResidentes)
+                                if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.PRO_RES)
                                 {
                                     String _ubigeoN = "";
                                     m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);
@@ -1091,7 +1091,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                 m_tramiteInm = Globales.ServicioRemoto.TramiteInmLeer(this.lblNumTram.Text, false);
                                 if (m_tramiteInm != null)
                                 {
-                                    if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.RCE)
+                                    if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.INS_RCE)
                                     {
                                         if (m_persona.IdPaisNacionalidad != "ARN" && ctlCodCalmigNueva.Text == Tipos.CalidadMigratoria.AIA.ToString())
                                         {
@@ -1110,7 +1110,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                                     if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.VulnerabilHonorifica || m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.Honorifica48)
                                     {
-                                        m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, (int)TipoTramiteIMN.RCE);
+                                        m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, (int)TipoTramiteIMN.INS_RCE);
                                         if (m_listatramitePrevio2 != null && m_listatramitePrevio2.Count > 0 && m_listatramitePrevio2[0].EstadoActual == EstadoTramiteIMN.A.ToString())
                                         {
                                             m_CCM = Globales.ServicioRemoto.CambioCalMigLeer(m_listatramitePrevio2[0].NumeroTramite, false);
@@ -1132,7 +1132,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
 
                                     //Si es prórroga de residencia, valida el ubigeo del domicilio de la persona
-                                    if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.ProrrogasResidentes)
+                                    if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.PRO_RES)
                                     {
                                         String _ubigeoN = "";
                                         m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);

@@ -1,0 +1,95 @@
+// Controls, fields and members the screen's own code uses but no piece declared: controls typed as
+// InitializeComponent creates them, fields as the sibling screens sharing this code declare them.
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Interfaz.Inm.UserControls;
+
+namespace Torbeto.Sim.Interfaz.Inm
+{
+    partial class FrmPermisoTemporalPermanencia
+    {
+        private System.Windows.Forms.Button CmdGrabar;
+        private System.Windows.Forms.DataGridViewImageColumn Column5;
+        private System.Windows.Forms.BindingSource EtapasBindingSource;
+        private System.Windows.Forms.BindingSource PagosBindingSource;
+        private System.Windows.Forms.TabControl TabCCM;
+        private System.Windows.Forms.Button btnRevDoc;
+        private System.Windows.Forms.Button btnRptAlertas;
+        private System.Windows.Forms.Button btnVerificarAlertas;
+        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.CheckBox chkAMSur;
+        private System.Windows.Forms.CheckBox chkCArg;
+        private System.Windows.Forms.CheckBox chkRegResid;
+        private System.Windows.Forms.ComboBox cmbLugarEntrega;
+        private System.Windows.Forms.Button cmdEntidad;
+        private System.Windows.Forms.Button cmdFichaEntidad;
+        private System.Windows.Forms.Button cmdQuitarEntidad;
+        private System.Windows.Forms.ComboBox cmdTipoCalidad;
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Label ctlCalMigNueva;
+        private System.Windows.Forms.TextBox ctlCodCalmigActual;
+        private System.Windows.Forms.TextBox ctlCodCalmigNueva;
+        private System.Windows.Forms.TextBox ctlCodEntidad;
+        private System.Windows.Forms.Label ctlDesCalmigActual;
+        private System.Windows.Forms.Label ctlDesTipoCalActual;
+        private System.Windows.Forms.Label ctlDescTipoCal;
+        private System.Windows.Forms.Label ctlEntidad;
+        private Torbeto.Sim.Interfaz.Comun.MaskedTexto ctlFecha;
+        private Torbeto.Sim.Interfaz.Comun.MaskedTexto ctlFechaApro;
+        private Torbeto.Sim.Interfaz.Comun.MaskedTexto ctlFechaVenci;
+        private Torbeto.Sim.Interfaz.Comun.Texto ctlTiempoVisa;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
+        private System.Windows.Forms.DataGridView dgvAlertas;
+        private System.Windows.Forms.GroupBox gbxAlertas;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox grupoCCM;
+        private System.Windows.Forms.Label grupoCal;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label lblAmpliacionPlazoCPP;
+        private System.Windows.Forms.Label lblApelacion;
+        private System.Windows.Forms.Label lbleval;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.RadioButton rbtObservado;
+        private System.Windows.Forms.RadioButton rbtSubsanado;
+        private System.Windows.Forms.DataGridViewTextBoxColumn sNombreAlerta;
+        private System.Windows.Forms.DataGridViewTextBoxColumn sNumeroTram;
+        private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.TabPage tabPage2;
+        private System.Windows.Forms.TabPage tabPage3;
+        private System.Windows.Forms.Timer timer1;
+        private Torbeto.Sim.Interfaz.Inm.UserBeneficiario userBeneficiario1;
+        private Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas userEtapas1;
+        private Torbeto.Sim.Interfaz.Inm.UserControls.UserPagos userPagos1;
+        private UserTramite userTramite1;
+
+        private int EstadoFichaInterpol;
+        private int Sw_alerta;
+        private bool bFlag;
+        private DocumentoOficial col_Informe;
+        private CambioCalMig m_CCM;
+        private DocumentoOficial m_DocumentoResolucion;
+        private EtapaTramiteInm m_etapaActual;
+        private Notificacion m_notificacion;
+        private Organizacion m_organizacion;
+        private Persona m_persona;
+        private string m_tipoCalidad;
+        private Agregado representante;
+        private TramiteInm tramiteInmPruebita;
+        private TramiteInm v_tramite;
+        private VerificacionAntecedentesInm verificacionAntecedentesResult;
+    }
+}
