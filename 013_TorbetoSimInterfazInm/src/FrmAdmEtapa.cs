@@ -103,7 +103,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             #endregion
 
             // Permission first, then the office check, both before any grid row is read.
-            if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, ConstantesPermisosMantenimientos.ELIMINAR_ETAPA_TRAMITE_INM, true, true))      
+            if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "ELIMINAR_ETAPA_TRAMITE_INM", true, true))      
                 return;
             
             if (validadDependenciaTram() == false)
@@ -121,7 +121,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 EtapaTramiteInm etapa = (EtapaTramiteInm)row.DataBoundItem;
                 // Computed over all rows, not only the selected ones, so the printed-card warnings
                 // below reflect the whole case.
-                if (etapa.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_IMPRESION]) && etapa.Estado == ConstantesComun.estadoFINALIZADO)
+                if (etapa.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]) && etapa.Estado == "F")
                     etapaImpresionAprobada = true;
 
                 // Parse accepts both the int 0 seeded in RowsAdded and the "1"/"0" strings the
@@ -146,14 +146,14 @@ namespace Torbeto.Sim.Interfaz.Inm
             foreach (EtapaTramiteInm etapasEli in etapasEliminar)
             {
                 #region ETAPA MESA DE PARTES
-                if (etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_MESA_PARTES]))
+                if (etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_MESA_PARTES"]))
                 {
                     MessageBox.Show("Esta Intentando Eliminar la Etapa de Recepción de Mesa de Partes. Esta etapa no se puede eliminar", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
                 #endregion
                 #region ETAPA RECEPCION DINM
-                if (etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_RECEPCION_DINM]))
+                if (etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_RECEPCION_DINM"]))
                 {                    MessageBox.Show("Esta Intentando Eliminar la Etapa de RECEPCIÓN DINM. Esta etapa no se puede eliminar", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); 
                     return;
                 }               
@@ -162,20 +162,20 @@ namespace Torbeto.Sim.Interfaz.Inm
                 #region RECONSIDERACION
                 // In deletion, Reconsideración is protected only for PR_C_CALIDAD_MIGRATORIA.
                 // Rolling back refuses it for every case type.
-                if ((Convert.ToInt32(TipoTramiteIMN.CAM_CALMIG) == v_tramite.IdTipoTramite) && etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_RECONSIDERACION]))
+                if ((Convert.ToInt32(TipoTramiteIMN.CAM_CALMIG) == v_tramite.IdTipoTramite) && etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_RECONSIDERACION"]))
                 {
                     MessageBox.Show("Esta Intentando Eliminar la Etapa de RECONSIDERACION. Esta etapa no se puede eliminar", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
 
-                List<RecursoAdm> recursoModulo = Globales.ServicioRemoto.RecursoAdmLeerporTipoRecurso(v_tramite.NumeroTramite, Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_TIPO_RECURSO_APELA]));
+                List<RecursoAdm> recursoModulo = Globales.ServicioRemoto.RecursoAdmLeerporTipoRecurso(v_tramite.NumeroTramite, Convert.ToInt32(Globales.ParametroMaestro["ID_TIPO_RECURSO_APELA"]));
                 // The appeal checks below apply only when the case has an appeal-type recurso.
                 if (recursoModulo.Count > 0)
                 {
-                    List<DocumentoRecurso> listaDocumentoRecApelacion = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(recursoModulo[0].IdRecursoAdm,Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.CDN_DEST_APEL]));
+                    List<DocumentoRecurso> listaDocumentoRecApelacion = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(recursoModulo[0].IdRecursoAdm,Convert.ToInt32(Globales.ParametroMaestro["CDN_DEST_APEL"]));
                     // Evaluación is kept when the appeal has a document in the CDN_DEST_APEL
                     // state.
-                    if (listaDocumentoRecApelacion.Count > 0 && Convert.ToInt32(TipoTramiteIMN.CAM_CALMIG) == v_tramite.IdTipoTramite && ((etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_EVALUACION]))))
+                    if (listaDocumentoRecApelacion.Count > 0 && Convert.ToInt32(TipoTramiteIMN.CAM_CALMIG) == v_tramite.IdTipoTramite && ((etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_EVALUACION"]))))
                     {
                         MessageBox.Show("Esta Intentando Eliminar la Etapa de EVALUACION. Esta etapa proviene de un recurso de apelación.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -185,12 +185,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                     cantApelaciones = Globales.ServicioRemoto.Existe_PorNroTramite_Apelacion(v_tramite.NumeroTramite);
                     // An Evaluación or Impresión stage that follows an Apelación stage is kept
                     // while any appeal record exists.
-                    if (cantApelaciones > 0 && ((etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_EVALUACION])) && (etapasEli.IdEtapaAnterior == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_APELACION]))))
+                    if (cantApelaciones > 0 && ((etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_EVALUACION"])) && (etapasEli.IdEtapaAnterior == Convert.ToInt32(Globales.ParametroMaestro["ID_APELACION"]))))
                     {
                         MessageBox.Show("Esta Intentando Eliminar la Etapa de EVALUACION II. Esta etapa proviene de un recurso de apelación.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
                     }
-                    if (cantApelaciones > 0 && ((etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_IMPRESION])) && (etapasEli.IdEtapaAnterior == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_APELACION]))))
+                    if (cantApelaciones > 0 && ((etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"])) && (etapasEli.IdEtapaAnterior == Convert.ToInt32(Globales.ParametroMaestro["ID_APELACION"]))))
                     {
                         MessageBox.Show("Esta Intentando Eliminar la Etapa de IMPRESIÓN II. Esta etapa proviene de un recurso de apelación.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -201,7 +201,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 #region APELACION
                 // Deleting Apelación is refused only for these three case types. Rolling back
                 // refuses it for every type.
-                if ((Convert.ToInt32(TipoTramiteIMN.CAM_CALMIG) == v_tramite.IdTipoTramite || Convert.ToInt32(TipoTramiteIMN.REG_MIGRA_EX) == v_tramite.IdTipoTramite || Convert.ToInt32(TipoTramiteIMN.PRO_RES) == v_tramite.IdTipoTramite) && etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_APELACION]))
+                if ((Convert.ToInt32(TipoTramiteIMN.CAM_CALMIG) == v_tramite.IdTipoTramite || Convert.ToInt32(TipoTramiteIMN.REG_MIGRA_EX) == v_tramite.IdTipoTramite || Convert.ToInt32(TipoTramiteIMN.PRO_RES) == v_tramite.IdTipoTramite) && etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_APELACION"]))
                 {
                     MessageBox.Show("Esta Intentando Eliminar la Etapa de APELACION. Esta etapa no se puede eliminar", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
@@ -222,7 +222,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
                 // Conformidad Jefatura Zonal can still be deleted while it is not finished.
-                if (Convert.ToInt32(TipoTramiteIMN.REG_MIGRA_EX) == v_tramite.IdTipoTramite && etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_CONFOR_JZ])
+                if (Convert.ToInt32(TipoTramiteIMN.REG_MIGRA_EX) == v_tramite.IdTipoTramite && etapasEli.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_JZ"])
                     && etapasEli.Estado == "F")
                 {
                     MessageBox.Show("En el trámite 'REGULARIZACIÓN DE EXTRANJEROS', en la Etapa de 'Conformidad Jefatura Zonal', No se puede Eliminar mientras la Etapa esté en estado FINALIZADO."
@@ -257,7 +257,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 // Indexing [0] throws on an empty list, and the catch reports it.
                                 if (m_listarexpediente[0].IdTipoTramite == 55 || m_listarexpediente[0].IdTipoTramite == 58 || m_listarexpediente[0].IdTipoTramite == 59)
                                 {
-                                    if (m_listarexpediente[0].EstadoUnica.ToString() == ConstantesComun.estadoINICIADO || m_listarexpediente[0].EstadoUnica.ToString() == ConstantesComun.estadoFINALIZADO)//i.  Visa estado I o F
+                                    if (m_listarexpediente[0].EstadoUnica.ToString() == "I" || m_listarexpediente[0].EstadoUnica.ToString() == "F")//i.  Visa estado I o F
                                     {
                                         ExpedienteRevisor ExpedienteRevisor = new ExpedienteRevisor();
 
@@ -340,7 +340,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
             }
             #endregion
-            if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, ConstantesPermisosMantenimientos.REINICIAR_ETAPA_TRAMITE_INM, true, true))
+            if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REINICIAR_ETAPA_TRAMITE_INM", true, true))
                 return;
             
             if (validadDependenciaTram() == false)
@@ -364,29 +364,29 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // the check on ASOC_BENEF sees 2 > 1 and refuses. This line runs before the
                 // selection test, so the ASOC row itself is not counted here. The count assumes
                 // the grid rows are in the service's stage order.
-                if (etapasActivas >= 1 && etapa.Estado == ConstantesComun.estadoFINALIZADO)
+                if (etapasActivas >= 1 && etapa.Estado == "F")
                     etapasActivas++;
 
-                if (etapa.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_FIRMA_INM])
-                    && etapa.Estado == ConstantesComun.estadoFINALIZADO)
+                if (etapa.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_FIRMA_INM"])
+                    && etapa.Estado == "F")
                     firmaPorSED = true;
 
-                if (etapa.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_CONFOR_DINM])
-                    && etapa.Estado == ConstantesComun.estadoFINALIZADO)
+                if (etapa.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_DINM"])
+                    && etapa.Estado == "F")
                     conformidadDinm = true;
 
-                if (etapa.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_CONFOR_SUB_DINM])
-                    && etapa.Estado == ConstantesComun.estadoFINALIZADO)
+                if (etapa.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"])
+                    && etapa.Estado == "F")
                     conformidadSubDinm = true;
 
-                if (etapa.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_IMPRESION])
-                    && etapa.Estado == ConstantesComun.estadoFINALIZADO)
+                if (etapa.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"])
+                    && etapa.Estado == "F")
                     etapaImpresionAprobada = true;
                 
                 // Same Sel cell parsing as in cmdEliminar_Click, seeded by RowsAdded.
                 if (Int32.Parse(row.Cells["seleccionar"].Value.ToString()) == 1)
                 {
-                    if (etapa.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_ASOC_BENEF]))
+                    if (etapa.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]))
                         etapasActivas++;
 
                     etapasRetroceder.Add((EtapaTramiteInm)row.DataBoundItem);
@@ -410,21 +410,21 @@ namespace Torbeto.Sim.Interfaz.Inm
                 bool etapaEntregaCE = false;
                 #region ETAPA INICIADA
                 // Only finalized stages can be rolled back.
-                if (etapasRet.Estado == ConstantesComun.estadoINICIADO)
+                if (etapasRet.Estado == "I")
                 {
                     MessageBox.Show("La etapa seleccionada se encuentra en estado INICIADO. La etapa no se puede retroceder.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
                 #endregion
                 #region ETAPA MESA DE PARTES
-                if (etapasRet.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_MESA_PARTES]))
+                if (etapasRet.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_MESA_PARTES"]))
                 {
                     MessageBox.Show("Esta Intentando Retroceder la Etapa de Recepcion de Mesa de Partes. Esta etapa no se puede retroceder.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
                 #endregion
                 #region ETAPA RECEPCIÓN DINM
-                if (etapasRet.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_RECEPCION_DINM]))
+                if (etapasRet.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_RECEPCION_DINM"]))
                 {         
                     MessageBox.Show("Esta Intentando Retroceder la Etapa de RECEPCIÓN DINM. Esta etapa no se puede retroceder.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
@@ -432,14 +432,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                 #endregion
 
 
-                if (etapasRet.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_ASOC_BENEF]) && etapasActivas > 1)
+                if (etapasRet.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && etapasActivas > 1)
                 {
                     MessageBox.Show("Esta Intentando Retroceder la Etapa de ASOCIACION BENEFICIARIO \nexistiendo etapas posteriores registradas.VERIFICAR.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
                 #region RECONSIDERACION
                 // Refused for every case type.
-                if (etapasRet.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_RECONSIDERACION]))
+                if (etapasRet.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_RECONSIDERACION"]))
                 {
                     MessageBox.Show("Esta Intentando Retroceder la Etapa de RECONSIDERACION \nno se puede realizar esta acción.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
@@ -447,7 +447,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 #endregion
                 #region APELACION
                 // Refused for every case type.
-                if (etapasRet.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_APELACION]))
+                if (etapasRet.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_APELACION"]))
                 {
                     MessageBox.Show("Esta Intentando Retroceder la Etapa de APELACION \nno se puede realizar esta acción.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
@@ -456,7 +456,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // Set before the Firma check that reads it. Moving it below that check would
                 // remove the Entrega CE exemption.
-                if (etapasRet.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_ENTREGA_CE]))
+                if (etapasRet.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CE"]))
                     etapaEntregaCE = true;
 
                 #region ETAPA FIRMA SELLO DIRECTOR INMIGRACION
@@ -465,7 +465,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // past. A Pago RD stage is stopped here even though the Conformidad DINM check
                 // would let it through.
                 if (firmaPorSED == true
-                    && etapasRet.IdEtapa != Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_FIRMA_INM])
+                    && etapasRet.IdEtapa != Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_FIRMA_INM"])
                     && etapaEntregaCE == false)
                 {
                     MessageBox.Show("La Etapa de FIRMA SELLO DIR. INMIGRACION se encuentra aprobada.\nNo se puede retroceder mientras esta etapa esté en estado FINALIZADO."
@@ -475,12 +475,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                 #endregion
 
                 // Set before the Conformidad DINM check that reads it, for the same reason.
-                if (etapasRet.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_PAGO_FECHA_RD]))
+                if (etapasRet.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_PAGO_FECHA_RD"]))
                     etapaPago_RD = true;
 
                 #region ETAPA CONFORMIDAD DINM			
                 if (conformidadDinm == true
-                    && etapasRet.IdEtapa != Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_CONFOR_DINM])
+                    && etapasRet.IdEtapa != Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_DINM"])
                     && etapaPago_RD == false)
                 {                    
                     MessageBox.Show("La Etapa de CONFORMIDAD DIREC.INMGRACION se encuentra aprobada.\nNo se puede retroceder mientras esta etapa esté en estado FINALIZADO."
@@ -491,15 +491,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Marks that the stage being rolled back is the finalized Conformidad DINM itself.
                 // This also exempts it from the Sub-DINM check that follows.
                 if (conformidadDinm == true
-                    && etapasRet.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_CONFOR_DINM]))
+                    && etapasRet.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_DINM"]))
                     etapaConformidadDINM = true;
                 #region ETAPA CONFORMIDAD SUB DINM       
                 // While Sub-DINM is finalized, only four stages may be rolled back: that stage, a
                 // finalized Conformidad DINM, Entrega CE, or Pago RD.
                 if (conformidadSubDinm == true
-                    && etapasRet.IdEtapa != Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_CONFOR_SUB_DINM])
+                    && etapasRet.IdEtapa != Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"])
                     && etapaConformidadDINM == false
-                    && etapasRet.IdEtapa != Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_ENTREGA_CE])
+                    && etapasRet.IdEtapa != Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CE"])
                     && etapaPago_RD == false)
                 {
                     MessageBox.Show("La Etapa de CONFORMIDAD SUB-DIREC.INMGRACION se encuentra aprobada.\nNo se puede retroceder mientras esta etapa esté en estado FINALIZADO."
@@ -520,8 +520,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                         MessageBox.Show("La etapa de impresión ya fue aprobada.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
 
-                if (Convert.ToInt32(TipoTramiteIMN.REG_MIGRA_EX) == v_tramite.IdTipoTramite && etapasRet.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_CONFOR_JZ])
-                    && etapasRet.Estado == ConstantesComun.estadoFINALIZADO)
+                if (Convert.ToInt32(TipoTramiteIMN.REG_MIGRA_EX) == v_tramite.IdTipoTramite && etapasRet.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_JZ"])
+                    && etapasRet.Estado == "F")
                 {
                     MessageBox.Show("En el trámite 'REGULARIZACIÓN DE EXTRANJEROS', en la Etapa de 'Conformidad Jefatura Zonal', No se puede Retroceder mientras la Etapa esté en estado FINALIZADO."
                         , "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -542,8 +542,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                         int cantApelaciones = Globales.ServicioRemoto.Existe_PorNroTramite_Apelacion(v_tramite.NumeroTramite);
                         if (cantApelaciones <= 0)//No Existe Trámite de Apelación
                         {
-                            if (etapasRet.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_EVALUACION])
-                              && etapasRet.IdEtapaAnterior == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_APELACION]))
+                            if (etapasRet.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_EVALUACION"])
+                              && etapasRet.IdEtapaAnterior == Convert.ToInt32(Globales.ParametroMaestro["ID_APELACION"]))
                             {
                                 Globales.ServicioRemoto.ActivarEtapaTramiteInm_Apelacion(v_tramite.NumeroTramite, etapasRet.IdEtapa);
                             }
@@ -562,7 +562,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             m_listarexpediente = new List<Expediente>();
                             m_listarexpediente = Globales.ServicioRemoto.expedientelistarnumeroestado(v_tramite.NumeroTramite);
-                            if (m_listarexpediente[0].EstadoUnica.ToString() == ConstantesComun.estadoINICIADO || m_listarexpediente[0].EstadoUnica.ToString() == ConstantesComun.estadoFINALIZADO)//i.  Visa estado I o F
+                            if (m_listarexpediente[0].EstadoUnica.ToString() == "I" || m_listarexpediente[0].EstadoUnica.ToString() == "F")//i.  Visa estado I o F
                             {
                                 snumeroexpediente = m_listarexpediente[0].NumeroExpediente.ToString();
                                 snumerotramite = m_listarexpediente[0].NumeroTramite.ToString();
@@ -578,7 +578,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 m_listarexpediente = Globales.ServicioRemoto.expedientelistarnumeroestado(v_tramite.NumeroTramite);
                                 if (m_listarexpediente[0].IdTipoTramite == 55 || m_listarexpediente[0].IdTipoTramite == 58 || m_listarexpediente[0].IdTipoTramite == 59)
                                 {
-                                    if (m_listarexpediente[0].EstadoUnica.ToString() == ConstantesComun.estadoINICIADO || m_listarexpediente[0].EstadoUnica.ToString() == ConstantesComun.estadoFINALIZADO)//i.  Visa estado I o F
+                                    if (m_listarexpediente[0].EstadoUnica.ToString() == "I" || m_listarexpediente[0].EstadoUnica.ToString() == "F")//i.  Visa estado I o F
                                     {
                                         ExpedienteRevisor expedienteRevisor = new ExpedienteRevisor();
                                         expedienteRevisor.sNumeroTramite = m_listarexpediente[0].NumeroTramite;
@@ -620,9 +620,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // The reopen path runs only when the box is ticked and the case is not already
                 // PENDIENTE. Otherwise Aceptar only offers to save observations.
-                if (chkActivado.Checked == true && v_tramite.EstadoActual != ConstantesComun.estadoPENDIENTE)
+                if (chkActivado.Checked == true && v_tramite.EstadoActual != "P")
                 {
-                    if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, ConstantesPermisosMantenimientos.EDITAR_ESTADO_TRAMITE_INM, true, true))
+                    if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_ESTADO_TRAMITE_INM", true, true))
                         return;
                     
                     
@@ -662,7 +662,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // below reports it and the case is not reopened.
                             DateTime fechaFin_EvaluacionCCM = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECH_FIN_EVALUA_CCM_" + idDependencia));
                             if (v_tramite.FechaHora >= fechaFin_EvaluacionCCM.Date &&
-                                ultimaFechaEvaluacion != null && v_tramite.EstadoActual != ConstantesComun.estadoPENDIENTE && v_tramite.EstadoActual != ConstantesComun.estadoANULADO)
+                                ultimaFechaEvaluacion != null && v_tramite.EstadoActual != "P" && v_tramite.EstadoActual != "R")
                             {
                                 MessageBox.Show("NO se puede reactivar el trámite " + v_tramite.NumeroTramite + " de Cambio de Calidad Migratoria, porque ya se ha Notificado."
                                         , "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -678,7 +678,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // office the "1" flag alone decides.
                             DateTime fechaHoraEnviaDocBuzon = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECH_ENVIA_DOC_BUZON_" + v_tramite.IdDependencia.Trim()));
                             if (depEnviaDocBuzon == "1" && v_tramite.FechaHora >= fechaHoraEnviaDocBuzon.Date &&
-                                v_tramite.EstadoActual != ConstantesComun.estadoPENDIENTE && v_tramite.EstadoActual != ConstantesComun.estadoANULADO)
+                                v_tramite.EstadoActual != "P" && v_tramite.EstadoActual != "R")
                             {
                                 MessageBox.Show("NO se puede reactivar el trámite " + v_tramite.NumeroTramite + " de Cambio de Calidad Migratoria, porque ya se ha enviado Documentos al buzón Electrónico."
                                     , "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -690,14 +690,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                         #region validacion de fechas PARA ESTADO APROBADO
                         // Runs only for APROBADO cases. It may stop the reopen outright or ask the
                         // user to confirm.
-                        if (v_tramite.EstadoActual == ConstantesComun.estadoAPROBADO && !validaRehacerTram())
+                        if (v_tramite.EstadoActual == "A" && !validaRehacerTram())
                         {
                             return;
                         }
                         #endregion
                         #region validacion pagos estado Anulado o no presentado 
-                        if (v_tramite.EstadoActual == ConstantesComun.estadoANULADO ||
-                            v_tramite.EstadoActual == ConstantesComun.estadoNO_PRESENTADA)
+                        if (v_tramite.EstadoActual == "R" ||
+                            v_tramite.EstadoActual == "N")
                         {
                             ExoPagTramVulner exoneracion = new ExoPagTramVulner();
                             // An exoneration record replaces the payment requirement. With one, an
@@ -732,27 +732,27 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 EtapaTramiteInm etapa = (EtapaTramiteInm)row.DataBoundItem;
                                 if (tamañoEtapa == etapasActivas)
                                 {
-                                    if (etapa.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ConstantesParametros.ID_ETAPA_ARCHIVADO_DINM]))
+                                    if (etapa.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ARCHIVADO_DINM"]))
                                     {
-                                        if (etapa.Estado == ConstantesComun.estadoFINALIZADO || etapa.Estado == ConstantesComun.estadoINICIADO)
+                                        if (etapa.Estado == "F" || etapa.Estado == "I")
                                         {
                                             if (etapa.Activo == true)
                                             {
                                                 etapasEliminar.Add((EtapaTramiteInm)row.DataBoundItem);
-                                                Globales.ServicioRemoto.TramiteInmActualizarEstadoActual(v_tramite.NumeroTramite, ConstantesComun.estadoPENDIENTE, v_tramite.IdTipoTramite);
+                                                Globales.ServicioRemoto.TramiteInmActualizarEstadoActual(v_tramite.NumeroTramite, "P", v_tramite.IdTipoTramite);
                                                 Globales.ServicioRemoto.EliminarEtapaTramiteInm(etapasEliminar);
                                                 MessageBox.Show("El Trámite está en estado 'PENDIENTE' y la Etapa 'Archivado' está desactivada.", "Atención", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                                 continue;
                                             }
                                         }
                                     }
-                                    Globales.ServicioRemoto.TramiteInmActualizarEstadoActual(v_tramite.NumeroTramite, ConstantesComun.estadoPENDIENTE, v_tramite.IdTipoTramite);
+                                    Globales.ServicioRemoto.TramiteInmActualizarEstadoActual(v_tramite.NumeroTramite, "P", v_tramite.IdTipoTramite);
                                 }
                             }
                         }
                         else
                         {
-                            Globales.ServicioRemoto.TramiteInmActualizarEstadoActual(v_tramite.NumeroTramite, ConstantesComun.estadoPENDIENTE, v_tramite.IdTipoTramite);
+                            Globales.ServicioRemoto.TramiteInmActualizarEstadoActual(v_tramite.NumeroTramite, "P", v_tramite.IdTipoTramite);
                         }
                         #endregion
                         // Blank text leaves the stored observations untouched. Whitespace-only
@@ -819,7 +819,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // When permission is refused, the tick is flipped back.
             bool seleccion = chkActivado.Checked;
 
-            if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, ConstantesPermisosMantenimientos.EDITAR_ESTADO_TRAMITE_INM, true, true))
+            if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_ESTADO_TRAMITE_INM", true, true))
             {
                 chkActivado.Checked = !seleccion;
                 return;
@@ -890,28 +890,28 @@ namespace Torbeto.Sim.Interfaz.Inm
             switch (e)
             {
                 // PENDIENTE enables the controls but never changes chkActivado's visibility.
-                case ConstantesComun.estadoPENDIENTE:
+                case "P":
                     this.activarControles(true);
                     return "Pendiente";
 
-                case ConstantesComun.estadoDENEGADO:
+                case "D":
                     this.chkActivado.Visible = true;
                     this.activarControles(false);
                     return "Denegado";
-                case ConstantesComun.estadoAPROBADO:
+                case "A":
                     this.chkActivado.Visible = true;
                     this.activarControles(false);
                     return "Aprobado";
-                case ConstantesComun.estadoDESISTIDO:
+                case "E":
                     this.chkActivado.Visible = true; this.activarControles(false);
                     return "Desistido";
-                case ConstantesComun.estadoANULADO:
+                case "R":
                     this.chkActivado.Visible = true; this.activarControles(false);
                     return "Anulado";
-                case ConstantesComun.estadoABANDONO:
+                case "B":
                     this.chkActivado.Visible = true; this.activarControles(false);
                     return "Abandono";
-                case ConstantesComun.estadoNO_PRESENTADA:
+                case "N":
                     this.chkActivado.Visible = true; this.activarControles(false);
                     return "No Presentada";
                 default:
@@ -936,8 +936,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     ctlEtapa.Text = etapaActual.NombreEtapa;
                     // Any state other than INICIADO is shown as FINALIZADO, together with the end
                     // date.
-                    ctlEstadoEtapa.Text = etapaActual.Estado == ConstantesComun.estadoINICIADO ? "INICIADO" : "FINALIZADO";
-                    ctlFechaEtapa.Text = etapaActual.Estado == ConstantesComun.estadoINICIADO ? etapaActual.FechaHoraInicio.ToString() : etapaActual.FechaHoraFin.ToString();
+                    ctlEstadoEtapa.Text = etapaActual.Estado == "I" ? "INICIADO" : "FINALIZADO";
+                    ctlFechaEtapa.Text = etapaActual.Estado == "I" ? etapaActual.FechaHoraInicio.ToString() : etapaActual.FechaHoraFin.ToString();
                 }
             }
             catch (Exception ex)
@@ -1188,7 +1188,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 string nroPasaporte = v_tramite.NroDocSalida;
                 // Always APROBADO here, since the only caller tests that state first.
-                if (v_tramite.EstadoActual == ConstantesComun.estadoAPROBADO && nroPasaporte != null && nroPasaporte.Trim() != string.Empty)
+                if (v_tramite.EstadoActual == "A" && nroPasaporte != null && nroPasaporte.Trim() != string.Empty)
                 {
                     confirmacion = MessageBox.Show("A la persona se registró con este trámite el pasaporte " + nroPasaporte.ToString() + ".\n¿ DESEA CAMBIAR A ESTADO PENDIENTE EL TRÁMITE ?"
                         , "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -1238,7 +1238,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             // Tested before the prefix comparison. A user holding ADMINISTRAR_ETAPAS_SEDES may act
             // on cases from any office.
-            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, ConstantesPermisosMantenimientos.ADMINISTRAR_ETAPAS_SEDES, false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "ADMINISTRAR_ETAPAS_SEDES", false, true))
                 return true;
 
             // A case whose first two characters differ from the configured office's PrefijoTramite

@@ -303,7 +303,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             PdfContentByte canvas = stamper.GetOverContent(pageNumber);
             canvas.SaveState();
-            canvas.SetColorFill(iTextSharp.text.Color.WHITE);
+            canvas.SetColorFill(new iTextSharp.text.BaseColor(255, 255, 255));
             canvas.Rectangle(boxArea.Left, boxArea.Bottom, boxArea.Width, boxArea.Height);
             canvas.Fill();
 
@@ -363,7 +363,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             AcroFields fields = reader.AcroFields;
             System.Collections.ArrayList names = new System.Collections.ArrayList();
 
-            names = fields.GetSignatureNames();
+            names = new System.Collections.ArrayList(new List<string>(fields.GetSignatureNames()));
 
             // A signature field counts only if its name contains "Firma" or "Signature",
             // case-sensitive. The first match returns true at once. A PDF with no signature

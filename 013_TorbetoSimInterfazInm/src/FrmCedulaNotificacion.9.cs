@@ -509,7 +509,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             CambioCalMig objCambioCalMig = Globales.ServicioRemoto.CambioCalMigLeer(m_tramiteInm.NumeroTramite, true);
             //Cuando es cambio de calidad de cancelación a residente, se pide el certificado REEntradas migratorias.
-            if (objCambioCalMig != null && objCambioCalMig.IdCalAnterior == CalidadesInm.Cancelado && objCambioCalMig.IdCalSolicitada == CalidadesInm.Residente)
+            if (objCambioCalMig != null && objCambioCalMig.IdCalAnterior == (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Cancelado && objCambioCalMig.IdCalSolicitada == (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Residente)
             {
                 bReentrada = true;
             }

@@ -17,5 +17,6 @@ namespace Torbeto.Sim.Interfaz.Inm
         private List<Tramite> ListTramiteParaAproVinculada;
         private System.Data.DataTable PersonaBeneficiaria;
         private TramiteInm tramiteInmPruebita;
+        private TramiteInm tramiteInmObservado;
     }
 }

@@ -214,43 +214,43 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // FVencimiento unset when the person has no previous card.
                 switch (m_persona.IdCalidad)
                 {
-                    case (int)Comun.Constantes.CalidadMigratoria.TRAA_CIENT_INVE_U_DOC:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TRAA_CIENT_INVE_U_DOC:
                         oCarnet.FVencimiento = "Venc. Residencia:" + "\t" + "Consultar en la página web  www.consultas.example";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_REFUGIADO:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_REFUGIADO:
                         oCarnet.FVencimiento = "Venc. Residencia:" + "\t" + "Consultar en la página web  www.consultas.example";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_ASILADO:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_ASILADO:
                         oCarnet.FVencimiento = "Venc. Residencia:" + "\t" + "Consultar en la página web  www.consultas.example";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUBSE_CIENT:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUBSE_CIENT:
                         oCarnet.FVencimiento = "Venc. Residencia:" + "\t" + "Consultar en la página web  www.consultas.example";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_COND_ART_IMMLE:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_COND_ART_IMMLE:
                         oCarnet.FVencimiento = "Venc. Residencia:" + "\t" + "Consultar en la página web  www.consultas.example";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUB_ASIG_RREE:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_RREE:
                         oCarnet.FVencimiento = "Venc. Residencia:" + "\t" + "Consultar en la página web  www.consultas.example";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUB_ASIG_INM:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_INM:
                         oCarnet.FVencimiento = "Venc. Residencia:" + "\t" + "Consultar en la página web  www.consultas.example";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_INMIGRA:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_INMIGRA:
                         oCarnet.FVencimiento = "Venc. Residencia:" + "\t" + "Consultar en la página web  www.consultas.example";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_OFICIAL:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_OFICIAL:
                         oCarnet.FVencimiento = "Venc. Residencia:" + "\t" + "Consultar en la página web  www.consultas.example";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_HUMAN_OFICIAL:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_HUMAN_OFICIAL:
                         oCarnet.FVencimiento = "Venc. Residencia:" + "\t" + "Consultar en la página web  www.consultas.example";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_PADRES:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_PADRES:
                         oCarnet.FVencimiento = "Venc. Residencia:" + "\t" + "Consultar en la página web  www.consultas.example";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_CIR_REFUGIADO:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_CIR_REFUGIADO:
                         oCarnet.FVencimiento = "Venc. Residencia:" + "\t" + "Consultar en la página web  www.consultas.example";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.RESID_ASILADO:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.RESID_ASILADO:
                         oCarnet.FVencimiento = "Venc. Residencia:" + "\t" + "Consultar en la página web  www.consultas.example";
                         break;
                     case 314:
@@ -294,43 +294,43 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // matches the one above plus 314 and 315.
                 switch (m_persona.IdCalidad)
                 {
-                    case (int)Comun.Constantes.CalidadMigratoria.TRAA_CIENT_INVE_U_DOC:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TRAA_CIENT_INVE_U_DOC:
                         oCarnet.TextoProrroga = "";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_REFUGIADO:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_REFUGIADO:
                         oCarnet.TextoProrroga = "";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_ASILADO:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_ASILADO:
                         oCarnet.TextoProrroga = "";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUBSE_CIENT:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUBSE_CIENT:
                         oCarnet.TextoProrroga = "";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_COND_ART_IMMLE:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_COND_ART_IMMLE:
                         oCarnet.TextoProrroga = "";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUB_ASIG_RREE:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_RREE:
                         oCarnet.TextoProrroga = "";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUB_ASIG_INM:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_INM:
                         oCarnet.TextoProrroga = "";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_INMIGRA:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_INMIGRA:
                         oCarnet.TextoProrroga = "";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_OFICIAL:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_OFICIAL:
                         oCarnet.TextoProrroga = "";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_HUMAN_OFICIAL:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_HUMAN_OFICIAL:
                         oCarnet.TextoProrroga = "";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_PADRES:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_PADRES:
                         oCarnet.TextoProrroga = "";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_CIR_REFUGIADO:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_CIR_REFUGIADO:
                         oCarnet.TextoProrroga = "";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.RESID_ASILADO:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.RESID_ASILADO:
                         oCarnet.TextoProrroga = "";
                         break;
                     case 314:
@@ -659,34 +659,34 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     switch (m_persona.IdCalidad)
                     {
-                        case (int)Comun.Constantes.CalidadMigratoria.TAE_REFUGIADO:
+                        case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_REFUGIADO:
                             oCarnet.AniosTAE = "E  X  O  N  E  R  A  D  O     L  E  Y     2 8 0 7 2";
                             break;
-                        case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_ASILADO:
+                        case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_ASILADO:
                             oCarnet.AniosTAE = "E  X  O  N  E  R  A  D  O     L  E  Y     2 8 0 7 2";
                             break;
-                        case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUBSE_CIENT:
+                        case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUBSE_CIENT:
                             oCarnet.AniosTAE = "E  X  O  N  E  R  A  D  O     L  E  Y     2 8 0 7 2";
                             break;
-                        case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_COND_ART_IMMLE:
+                        case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_COND_ART_IMMLE:
                             oCarnet.AniosTAE = "E  X  O  N  E  R  A  D  O     L  E  Y     2 8 0 7 2";
                             break;
-                        case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUB_ASIG_RREE:
+                        case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_RREE:
                             oCarnet.AniosTAE = "E  X  O  N  E  R  A  D  O     L  E  Y     2 8 0 7 2";
                             break;
-                        case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUB_ASIG_INM:
+                        case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_INM:
                             oCarnet.AniosTAE = "E  X  O  N  E  R  A  D  O     L  E  Y     2 8 0 7 2";
                             break;
-                        case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_INMIGRA:
+                        case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_INMIGRA:
                             oCarnet.AniosTAE = "E  X  O  N  E  R  A  D  O     L  E  Y     2 8 0 7 2";
                             break;
-                        case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_OFICIAL:
+                        case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_OFICIAL:
                             oCarnet.AniosTAE = "E  X  O  N  E  R  A  D  O     L  E  Y     2 8 0 7 2";
                             break;
-                        case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_HUMAN_OFICIAL:
+                        case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_HUMAN_OFICIAL:
                             oCarnet.AniosTAE = "E  X  O  N  E  R  A  D  O     L  E  Y     2 8 0 7 2";
                             break;
-                        case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_PADRES:
+                        case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_PADRES:
                             oCarnet.AniosTAE = "E  X  O  N  E  R  A  D  O     L  E  Y     2 8 0 7 2";
                             break;
                         default:
@@ -703,19 +703,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // outside the exempt list, the category is not 315, and the last card has
                     // FechaVencRes. Otherwise it stays null, and the default AniosPro column
                     // prints year 0002 onward. The inner null check repeats the outer one.
-                    if (m_persona.IdCalidad != (int)Comun.Constantes.CalidadMigratoria.TRAA_CIENT_INVE_U_DOC &&
-                        m_persona.IdCalidad != (int)Comun.Constantes.CalidadMigratoria.TAE_REFUGIADO &&
-                        m_persona.IdCalidad != (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_ASILADO &&
-                        m_persona.IdCalidad != (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUBSE_CIENT &&
-                        m_persona.IdCalidad != (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_COND_ART_IMMLE &&
-                        m_persona.IdCalidad != (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUB_ASIG_RREE &&
-                        m_persona.IdCalidad != (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUB_ASIG_INM &&
-                        m_persona.IdCalidad != (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_INMIGRA &&
-                        m_persona.IdCalidad != (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_OFICIAL &&
-                        m_persona.IdCalidad != (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_HUMAN_OFICIAL &&
-                        m_persona.IdCalidad != (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_PADRES &&
-                        m_persona.IdCalidad != (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_CIR_REFUGIADO &&
-                        m_persona.IdCalidad != (int)Comun.Constantes.CalidadMigratoria.RESID_ASILADO &&
+                    if (m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TRAA_CIENT_INVE_U_DOC &&
+                        m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_REFUGIADO &&
+                        m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_ASILADO &&
+                        m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUBSE_CIENT &&
+                        m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_COND_ART_IMMLE &&
+                        m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_RREE &&
+                        m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_INM &&
+                        m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_INMIGRA &&
+                        m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_OFICIAL &&
+                        m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_HUMAN_OFICIAL &&
+                        m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_PADRES &&
+                        m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_CIR_REFUGIADO &&
+                        m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.RESID_ASILADO &&
                         m_persona.IdCalidad != 314)
                     {
                         // m_CarnetExtrUlt is dereferenced here without a null test. This path
@@ -735,34 +735,34 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     switch (m_persona.IdCalidad)
                     {
-                        case (int)Comun.Constantes.CalidadMigratoria.TAE_REFUGIADO:
+                        case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_REFUGIADO:
                             oCarnet.AniosTAE = "E  X  O  N  E  R  A  D  O     L  E  Y     2 8 0 7 2";
                             break;
-                        case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_ASILADO:
+                        case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_ASILADO:
                             oCarnet.AniosTAE = "E  X  O  N  E  R  A  D  O     L  E  Y     2 8 0 7 2";
                             break;
-                        case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUBSE_CIENT:
+                        case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUBSE_CIENT:
                             oCarnet.AniosTAE = "E  X  O  N  E  R  A  D  O     L  E  Y     2 8 0 7 2";
                             break;
-                        case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_COND_ART_IMMLE:
+                        case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_COND_ART_IMMLE:
                             oCarnet.AniosTAE = "E  X  O  N  E  R  A  D  O     L  E  Y     2 8 0 7 2";
                             break;
-                        case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUB_ASIG_RREE:
+                        case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_RREE:
                             oCarnet.AniosTAE = "E  X  O  N  E  R  A  D  O     L  E  Y     2 8 0 7 2";
                             break;
-                        case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUB_ASIG_INM:
+                        case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_INM:
                             oCarnet.AniosTAE = "E  X  O  N  E  R  A  D  O     L  E  Y     2 8 0 7 2";
                             break;
-                        case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_INMIGRA:
+                        case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_INMIGRA:
                             oCarnet.AniosTAE = "E  X  O  N  E  R  A  D  O     L  E  Y     2 8 0 7 2";
                             break;
-                        case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_OFICIAL:
+                        case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_OFICIAL:
                             oCarnet.AniosTAE = "E  X  O  N  E  R  A  D  O     L  E  Y     2 8 0 7 2";
                             break;
-                        case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_HUMAN_OFICIAL:
+                        case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_HUMAN_OFICIAL:
                             oCarnet.AniosTAE = "E  X  O  N  E  R  A  D  O     L  E  Y     2 8 0 7 2";
                             break;
-                        case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_PADRES:
+                        case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_PADRES:
                             oCarnet.AniosTAE = "E  X  O  N  E  R  A  D  O     L  E  Y     2 8 0 7 2";
                             break;
                         default:
@@ -779,7 +779,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 switch (m_persona.IdCalidad)
                 {
-                    case (int)Comun.Constantes.CalidadMigratoria.TRAA_CIENT_INVE_U_DOC:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TRAA_CIENT_INVE_U_DOC:
                         // Under 60, the prorogation row reads "INDEFINIDO". From 60 on, it prints
                         // the years five to eight ahead. With dNow in 2024, that is 2029, 2030,
                         // 2031 and 2032, led by seven spaces and separated by 16.
@@ -798,7 +798,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 + spaceCol1 + dNow.AddYears(8).Year;
                         }
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.RESID_ASILADO:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.RESID_ASILADO:
                         int Edad313 = 0;
                         Edad313 = Torbeto.Sim.Interfaz.Comun.Funciones.CalcularEdad(m_persona.FechaNacimiento.Date, m_fechaActual.Date);
                         if (Edad313 < 60)
@@ -814,37 +814,37 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 + spaceCol1 + dNow.AddYears(8).Year;
                         }
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_REFUGIADO:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_REFUGIADO:
                         oCarnet.AniosPro = "       I      N      D      E      F      I      N      I      D      O";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_ASILADO:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_ASILADO:
                         oCarnet.AniosPro = "       I      N      D      E      F      I      N      I      D      O";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUBSE_CIENT:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUBSE_CIENT:
                         oCarnet.AniosPro = "       I      N      D      E      F      I      N      I      D      O";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_COND_ART_IMMLE:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_COND_ART_IMMLE:
                         oCarnet.AniosPro = "       I      N      D      E      F      I      N      I      D      O";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUB_ASIG_RREE:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_RREE:
                         oCarnet.AniosPro = "       I      N      D      E      F      I      N      I      D      O";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUB_ASIG_INM:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_INM:
                         oCarnet.AniosPro = "       I      N      D      E      F      I      N      I      D      O";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_INMIGRA:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_INMIGRA:
                         oCarnet.AniosPro = "       I      N      D      E      F      I      N      I      D      O";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_OFICIAL:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_OFICIAL:
                         oCarnet.AniosPro = "       I      N      D      E      F      I      N      I      D      O";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_HUMAN_OFICIAL:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_HUMAN_OFICIAL:
                         oCarnet.AniosPro = "       I      N      D      E      F      I      N      I      D      O";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_PADRES:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_PADRES:
                         oCarnet.AniosPro = "       I      N      D      E      F      I      N      I      D      O";
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_CIR_REFUGIADO:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_CIR_REFUGIADO:
                         oCarnet.AniosPro = "       I      N      D      E      F      I      N      I      D      O";
                         break;
                     default:
@@ -866,7 +866,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // lines blank.
                 switch (m_persona.IdCalidad)
                 {
-                    case (int)Comun.Constantes.CalidadMigratoria.TRAA_CIENT_INVE_U_DOC:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TRAA_CIENT_INVE_U_DOC:
                         int Edad209 = 0;
                         Edad209 = Torbeto.Sim.Interfaz.Comun.Funciones.CalcularEdad(m_persona.FechaNacimiento.Date, m_fechaActual.Date);
                         if (Edad209 < 60)
@@ -883,7 +883,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             oCarnet.ColCabEstat = "Cab.: " + Globales.FisonomiaMaestro[oExtranjero.IdColorCabello].Descripcion.ToUpper() + ", Estat.: " + oExtranjero.Estatura.ToString();
                         }
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.RESID_ASILADO:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.RESID_ASILADO:
                         int Edad313 = 0;
                         Edad313 = Torbeto.Sim.Interfaz.Comun.Funciones.CalcularEdad(m_persona.FechaNacimiento.Date, m_fechaActual.Date);
                         if (Edad313 < 60)
@@ -898,57 +898,57 @@ namespace Torbeto.Sim.Interfaz.Inm
                             oCarnet.ColCabEstat = "Cab.: " + Globales.FisonomiaMaestro[oExtranjero.IdColorCabello].Descripcion.ToUpper() + ", Estat.: " + oExtranjero.Estatura.ToString();
                         }
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_REFUGIADO:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_REFUGIADO:
                         oCarnet.Next = "";
                         oCarnet.ColOjos = "Ojos: " + Globales.FisonomiaMaestro[oExtranjero.IdColorOjos].Descripcion.ToUpper();
                         oCarnet.ColCabEstat = "Cab.: " + Globales.FisonomiaMaestro[oExtranjero.IdColorCabello].Descripcion.ToUpper() + ", Estat.: " + oExtranjero.Estatura.ToString();
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_ASILADO:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_ASILADO:
                         oCarnet.Next = "";
                         oCarnet.ColOjos = "Ojos: " + Globales.FisonomiaMaestro[oExtranjero.IdColorOjos].Descripcion.ToUpper();
                         oCarnet.ColCabEstat = "Cab.: " + Globales.FisonomiaMaestro[oExtranjero.IdColorCabello].Descripcion.ToUpper() + ", Estat.: " + oExtranjero.Estatura.ToString();
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUBSE_CIENT:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUBSE_CIENT:
                         oCarnet.Next = "";
                         oCarnet.ColOjos = "Ojos: " + Globales.FisonomiaMaestro[oExtranjero.IdColorOjos].Descripcion.ToUpper();
                         oCarnet.ColCabEstat = "Cab.: " + Globales.FisonomiaMaestro[oExtranjero.IdColorCabello].Descripcion.ToUpper() + ", Estat.: " + oExtranjero.Estatura.ToString();
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_COND_ART_IMMLE:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_COND_ART_IMMLE:
                         oCarnet.Next = "";
                         oCarnet.ColOjos = "Ojos: " + Globales.FisonomiaMaestro[oExtranjero.IdColorOjos].Descripcion.ToUpper();
                         oCarnet.ColCabEstat = "Cab.: " + Globales.FisonomiaMaestro[oExtranjero.IdColorCabello].Descripcion.ToUpper() + ", Estat.: " + oExtranjero.Estatura.ToString();
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUB_ASIG_RREE:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_RREE:
                         oCarnet.Next = "";
                         oCarnet.ColOjos = "Ojos: " + Globales.FisonomiaMaestro[oExtranjero.IdColorOjos].Descripcion.ToUpper();
                         oCarnet.ColCabEstat = "Cab.: " + Globales.FisonomiaMaestro[oExtranjero.IdColorCabello].Descripcion.ToUpper() + ", Estat.: " + oExtranjero.Estatura.ToString();
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUB_ASIG_INM:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_INM:
                         oCarnet.Next = "";
                         oCarnet.ColOjos = "Ojos: " + Globales.FisonomiaMaestro[oExtranjero.IdColorOjos].Descripcion.ToUpper();
                         oCarnet.ColCabEstat = "Cab.: " + Globales.FisonomiaMaestro[oExtranjero.IdColorCabello].Descripcion.ToUpper() + ", Estat.: " + oExtranjero.Estatura.ToString();
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_INMIGRA:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_INMIGRA:
                         oCarnet.Next = "";
                         oCarnet.ColOjos = "Ojos: " + Globales.FisonomiaMaestro[oExtranjero.IdColorOjos].Descripcion.ToUpper();
                         oCarnet.ColCabEstat = "Cab.: " + Globales.FisonomiaMaestro[oExtranjero.IdColorCabello].Descripcion.ToUpper() + ", Estat.: " + oExtranjero.Estatura.ToString();
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_OFICIAL:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_OFICIAL:
                         oCarnet.Next = "";
                         oCarnet.ColOjos = "Ojos: " + Globales.FisonomiaMaestro[oExtranjero.IdColorOjos].Descripcion.ToUpper();
                         oCarnet.ColCabEstat = "Cab.: " + Globales.FisonomiaMaestro[oExtranjero.IdColorCabello].Descripcion.ToUpper() + ", Estat.: " + oExtranjero.Estatura.ToString();
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_HUMAN_OFICIAL:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_HUMAN_OFICIAL:
                         oCarnet.Next = "";
                         oCarnet.ColOjos = "Ojos: " + Globales.FisonomiaMaestro[oExtranjero.IdColorOjos].Descripcion.ToUpper();
                         oCarnet.ColCabEstat = "Cab.: " + Globales.FisonomiaMaestro[oExtranjero.IdColorCabello].Descripcion.ToUpper() + ", Estat.: " + oExtranjero.Estatura.ToString();
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_PADRES:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_PADRES:
                         oCarnet.Next = "";
                         oCarnet.ColOjos = "Ojos: " + Globales.FisonomiaMaestro[oExtranjero.IdColorOjos].Descripcion.ToUpper();
                         oCarnet.ColCabEstat = "Cab.: " + Globales.FisonomiaMaestro[oExtranjero.IdColorCabello].Descripcion.ToUpper() + ", Estat.: " + oExtranjero.Estatura.ToString();
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_CIR_REFUGIADO:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_CIR_REFUGIADO:
                         oCarnet.Next = "";
                         oCarnet.ColOjos = "Ojos: " + Globales.FisonomiaMaestro[oExtranjero.IdColorOjos].Descripcion.ToUpper();
                         oCarnet.ColCabEstat = "Cab.: " + Globales.FisonomiaMaestro[oExtranjero.IdColorCabello].Descripcion.ToUpper() + ", Estat.: " + oExtranjero.Estatura.ToString();
@@ -968,7 +968,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // keep the expiry of the person's last card.
                 switch (m_persona.IdCalidad)
                 {
-                    case (int)Comun.Constantes.CalidadMigratoria.TRAA_CIENT_INVE_U_DOC:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TRAA_CIENT_INVE_U_DOC:
                         oCarnet.FInscripcion = "Fec. Inscripción:"
                             + "\t"
                             + RetornaDia(oCarnetExt.FechaInscripcion)
@@ -1044,7 +1044,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.RESID_ASILADO:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.RESID_ASILADO:
                         oCarnet.FInscripcion = "Fec. Inscripción:"
                             + "\t"
                             + RetornaDia(oCarnetExt.FechaInscripcion)
@@ -1163,7 +1163,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                         }
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_REFUGIADO:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_REFUGIADO:
                         oCarnet.FInscripcion = "Fec. Inscripción:"
                             + "\t"
                             + RetornaDia(oCarnetExt.FechaInscripcion)
@@ -1246,7 +1246,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_ASILADO:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_ASILADO:
                         oCarnet.FInscripcion = "Fec. Inscripción:"
                             + "\t"
                             + RetornaDia(oCarnetExt.FechaInscripcion)
@@ -1341,7 +1341,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUBSE_CIENT:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUBSE_CIENT:
                         oCarnet.FInscripcion = "Fec. Inscripción:"
                             + "\t"
                             + RetornaDia(oCarnetExt.FechaInscripcion)
@@ -1433,7 +1433,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_COND_ART_IMMLE:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_COND_ART_IMMLE:
                         oCarnet.FInscripcion = "Fec. Inscripción:"
                             + "\t"
                             + RetornaDia(oCarnetExt.FechaInscripcion)
@@ -1525,7 +1525,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUB_ASIG_RREE:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_RREE:
                         oCarnet.FInscripcion = "Fec. Inscripción:"
                             + "\t"
                             + RetornaDia(oCarnetExt.FechaInscripcion)
@@ -1617,7 +1617,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_SUB_ASIG_INM:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_INM:
                         oCarnet.FInscripcion = "Fec. Inscripción:"
                             + "\t"
                             + RetornaDia(oCarnetExt.FechaInscripcion)
@@ -1709,7 +1709,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_INMIGRA:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_INMIGRA:
                         oCarnet.FInscripcion = "Fec. Inscripción:"
                             + "\t"
                             + RetornaDia(oCarnetExt.FechaInscripcion)
@@ -1801,7 +1801,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_OFICIAL:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_OFICIAL:
                         oCarnet.FInscripcion = "Fec. Inscripción:"
                             + "\t"
                             + RetornaDia(oCarnetExt.FechaInscripcion)
@@ -1893,7 +1893,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_FAM_HUMAN_OFICIAL:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_HUMAN_OFICIAL:
                         oCarnet.FInscripcion = "Fec. Inscripción:"
                             + "\t"
                             + RetornaDia(oCarnetExt.FechaInscripcion)
@@ -1985,7 +1985,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_PADRES:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_PADRES:
                         oCarnet.FInscripcion = "Fec. Inscripción:"
                             + "\t"
                             + RetornaDia(oCarnetExt.FechaInscripcion)
@@ -2077,7 +2077,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
                         break;
-                    case (int)Comun.Constantes.CalidadMigratoria.TAE_RESID_CIR_REFUGIADO:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_CIR_REFUGIADO:
                         oCarnet.FInscripcion = "Fec. Inscripción:"
                             + "\t"
                             + RetornaDia(oCarnetExt.FechaInscripcion)
@@ -2171,7 +2171,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         break;
                     // The passport text is the same for PNA documents and others. The report
                     // receives NroPas either way.
-                    case (int)Comun.Constantes.CalidadMigratoria.VISA_HUMANITARIA:
+                    case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.VISA_HUMANITARIA:
                         string NroPas = NumeroPasaporte(m_persona);
                         if (NroPas == "")
                         {

@@ -24,5 +24,80 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             InitializeComponent();
         }
+
+        /// <summary>
+        /// Shows the card's front when p is true, otherwise its back (as FrmImpresionCCPP does).
+        /// </summary>
+        private void VerAnverso(bool p)
+        {
+            lblFrontApellidos.Visible = p;
+            lblFrontNombres.Visible = p;
+            lblFrontNacionalidad.Visible = p;
+            lblFrontFechaN.Visible = p;
+            lblFrontSexo.Visible = p;
+            lblFrontEstadoC.Visible = p;
+            lblFrontEmision.Visible = p;
+            lblFrontCaducidad.Visible = p;
+            lblApellidos.Visible = p;
+            lblNoTrab.Visible = p;
+            lblCarAnt.Visible = false;
+            lblCalMig.Visible = p;
+            lblCE_Ant.Visible = p;
+            lblEstadoC.Visible = p;
+            lblFechaN.Visible = p;
+            lblNacionalidad.Visible = p;
+            lblNombres.Visible = p;
+            lblNroCE.Visible = p;
+            lblSexo.Visible = p;
+            picAnverso.Visible = p;
+            picFirma.Visible = p;
+            picRostro.Visible = p;
+            rdbAnverso.Checked = p;
+            lblFechaVenc.Visible = p;
+            lblRev_Cabello.Visible = p;
+
+            lblRev_Escaner.Visible = !p;
+            pbxRev_codigoQR.Visible = !p;
+            lvlRev_Residencia.Visible = !p;
+            picHuella.Visible = !p;
+            picReverso.Visible = !p;
+            lblRev_ProRes.Visible = false;
+            lblRev_TAE.Visible = false;
+            lblFrontDocumentoViaje.Visible = !p;
+            lblRev_Pasaporte.Visible = !p;
+            lblOCRB1.Visible = !p;
+            lblOCRB2.Visible = !p;
+            lblOCRB3.Visible = !p;
+            rdbReverso.Checked = !p;
+            lblConvenios.Visible = !p;
+            lblDistrito.Visible = !p;
+            lblDireccion.Visible = !p;
+            lblDirec2.Visible = !p;
+
+            TipMadreT.Visible = !p;
+            NomMadUsuMenEdadT.Visible = !p;
+            DocMadUsuMenEdadT.Visible = !p;
+            NumDocMadUsMeEdT.Visible = !p;
+            TipPadreT.Visible = !p;
+            NomPadUsuMenEdadT.Visible = !p;
+            DocPadUsuMenEdadT.Visible = !p;
+            NumDocPadUsMeEdT.Visible = !p;
+
+            lblNombreDedo.Visible = !p;
+
+            string sDataTEHOR_INCL = labelTextBoxHorizontal.Text;
+
+            if (sDataTEHOR_INCL != "" && !p)
+            {
+                lblNombreDedo.Visible = false;
+                labelTextBoxHorizontal.Habilitar_visible(true);
+                labelTextBoxInclinado.Habilitar_visible(true);
+            }
+            else
+            {
+                labelTextBoxHorizontal.Habilitar_visible(false);
+                labelTextBoxInclinado.Habilitar_visible(false);
+            }
+        }
     }
 }

@@ -38,6 +38,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private System.Windows.Forms.Label lblCalMigNR;
         private System.Windows.Forms.TextBox txtCEEntreg;
         private System.Windows.Forms.TextBox txtCEImp;
+        private System.Windows.Forms.TextBox ObservReport;
         private System.Windows.Forms.TextBox txtCantCEMal;
         private System.Windows.Forms.TextBox txtMotivo1;
         private System.Windows.Forms.TextBox txtNCCEModMod;
@@ -85,6 +86,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.lblCalMigNR = new System.Windows.Forms.Label();
             this.txtCEEntreg = new System.Windows.Forms.TextBox();
             this.txtCEImp = new System.Windows.Forms.TextBox();
+            this.ObservReport = new System.Windows.Forms.TextBox();
             this.txtCantCEMal = new System.Windows.Forms.TextBox();
             this.txtMotivo1 = new System.Windows.Forms.TextBox();
             this.txtNCCEModMod = new System.Windows.Forms.TextBox();
@@ -220,6 +222,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.txtCEImp.Name = "txtCEImp";
             this.txtCEImp.Location = new System.Drawing.Point(802, 557);
             this.txtCEImp.Size = new System.Drawing.Size(150, 22);
+            this.ObservReport.Name = "ObservReport";
+            this.ObservReport.Location = new System.Drawing.Point(802, 587);
+            this.ObservReport.Size = new System.Drawing.Size(150, 22);
             this.txtCantCEMal.Name = "txtCantCEMal";
             this.txtCantCEMal.Location = new System.Drawing.Point(12, 715);
             this.txtCantCEMal.Size = new System.Drawing.Size(150, 22);
@@ -266,7 +271,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.btnBuscarRep.Click += new System.EventHandler(this.btnBuscarRep_Click);
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(972, 700);
-            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.ObservacionesR, this.btnBuscarMod, this.btnBuscarR, this.btnBuscarRep, this.btnGRABAR, this.btnLimpiar1, this.btnLimpiar22, this.btnModificarMod, this.btnSalir2, this.btnSalir3, this.button1, this.button2, this.checkBNCCEA, this.checkBTrA, this.checkMalImpCE, this.cmdGuardar, this.cmdImprimir, this.cmdSalir22, this.ctlCalMigR, this.ctlHasta, this.ctlNSerieR, this.ctlNroControlCE1, this.ctlNroControlCE2, this.ctlNroControlCE3, this.ctlNroControlCE4, this.ctlNroInterno, this.ctlNumCEr, this.dGdLaminaCEMod, this.dGdLaminaCEReg, this.dGdLaminaCERep, this.dtFecReg, this.groupBox4, this.lblCalMigNR, this.txtCEEntreg, this.txtCEImp, this.txtCantCEMal, this.txtMotivo1, this.txtNCCEModMod, this.txtNCCERegMod, this.txtNTramMod, this.txtNumTra1, this.txtNumTra2, this.txtNumTra3, this.txtNumTra4 });
+            this.Controls.AddRange(new System.Windows.Forms.Control[] { this.ObservReport, this.ObservacionesR, this.btnBuscarMod, this.btnBuscarR, this.btnBuscarRep, this.btnGRABAR, this.btnLimpiar1, this.btnLimpiar22, this.btnModificarMod, this.btnSalir2, this.btnSalir3, this.button1, this.button2, this.checkBNCCEA, this.checkBTrA, this.checkMalImpCE, this.cmdGuardar, this.cmdImprimir, this.cmdSalir22, this.ctlCalMigR, this.ctlHasta, this.ctlNSerieR, this.ctlNroControlCE1, this.ctlNroControlCE2, this.ctlNroControlCE3, this.ctlNroControlCE4, this.ctlNroInterno, this.ctlNumCEr, this.dGdLaminaCEMod, this.dGdLaminaCEReg, this.dGdLaminaCERep, this.dtFecReg, this.groupBox4, this.lblCalMigNR, this.txtCEEntreg, this.txtCEImp, this.txtCantCEMal, this.txtMotivo1, this.txtNCCEModMod, this.txtNCCERegMod, this.txtNTramMod, this.txtNumTra1, this.txtNumTra2, this.txtNumTra3, this.txtNumTra4 });
             this.Name = "FrmLaminaCE";
             this.Text = "Lamina CE";
             this.Load += new System.EventHandler(this.FrmLaminaCE_Load);

@@ -93,3 +93,57 @@ namespace Torbeto.Sim.Interfaz.Inm
         private VerificacionAntecedentesInm verificacionAntecedentesResult;
     }
 }
+
+namespace Torbeto.Sim.Interfaz.Inm
+{
+    // Request bodies of the alerts (SCM) REST service that ConsultarAlertaRqRest serializes to JSON:
+    // the login (station, module, credentials) and the person query.
+    public class LoginRequest
+    {
+        public estacion estacion { get; set; }
+        public modulo modulo { get; set; }
+        public string password { get; set; }
+        public string username { get; set; }
+    }
+
+    public class estacion
+    {
+        public string sDireccionIp { get; set; }
+        public string sDireccionMac { get; set; }
+        public string sNombrePc { get; set; }
+        public string sDominio { get; set; }
+        public string sSerieHdd { get; set; }
+        public string sSistemaOperativo { get; set; }
+    }
+
+    public class modulo
+    {
+        public string sModulo { get; set; }
+        public string[] sModulosPermiso { get; set; }
+    }
+
+    public class rqRequest
+    {
+        public int nIdProceso { get; set; }
+        public string sTipoControlMigratorio { get; set; }
+        public persona persona { get; set; }
+    }
+
+    public class persona
+    {
+        public System.DateTime dFechaNacimiento { get; set; }
+        public string sCorreoElectronico { get; set; }
+        public string sIdDocumento { get; set; }
+        public string sIdEstadoCivil { get; set; }
+        public string sIdPaisNacimiento { get; set; }
+        public string sIdPaisNacionalidad { get; set; }
+        public string sIdPaisResidencia { get; set; }
+        public string sIdPersona { get; set; }
+        public string sIdProfesion { get; set; }
+        public string sPaterno { get; set; }
+        public string sMaterno { get; set; }
+        public string sNombres { get; set; }
+        public string sNumeroDocumento { get; set; }
+        public string sSexo { get; set; }
+    }
+}

@@ -25,5 +25,23 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             InitializeComponent();
         }
+        /// <summary>
+        /// Only the operator the procedure is assigned to may work on it, and it needs a person
+        /// (as FrmProrrogaResidencia checks).
+        /// </summary>
+        private bool ValidarTramite()
+        {
+            if (m_tramiteInm.IdUsrActual != ((Operador)Globales.UsuarioActual).IdOperador)
+            {
+                System.Windows.Forms.MessageBox.Show("El trámite actual se encuentra asignado a otro Operador", "Atención:", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                return false;
+            }
+            if (m_persona == null)
+            {
+                System.Windows.Forms.MessageBox.Show("El trámite no tiene persona asociada, por favor asociar una persona", "Atención;", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                return false;
+            }
+            return true;
+        }
     }
 }

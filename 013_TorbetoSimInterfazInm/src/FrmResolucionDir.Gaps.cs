@@ -32,6 +32,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private DocumentoOficial g_DocumentoResolucion;
         private DocumentoOficial m_DocumentoResolucion;
         private EtapaTramiteInm etapaActual;
+        private List<EtapaTramiteInm> m_listaEtapaTramite;
         private string m_TipoRes;
         private bool RegRG;
         private int datosEdad;

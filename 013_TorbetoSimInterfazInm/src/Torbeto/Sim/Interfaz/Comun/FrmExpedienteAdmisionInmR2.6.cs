@@ -6,7 +6,6 @@ using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz;
 using Torbeto.Sim.Negocio.Comun;
-using Tipos = Torbeto.Sim.Comun.Tipos;
 using Word = Microsoft.Office.Interop.Word;
 using Entidades = Torbeto.Sim.Entidad;
 using NPOI.OpenXmlFormats.Dml.Chart;
@@ -99,7 +98,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                     // Without the ASOCIAR_EXTRAN_TRAMITE_INM permission nothing happens and no
                     // message is shown.
-                    if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, Tipos.Permisos.ASOCIAR_EXTRAN_TRAMITE_INM.ToString(), false, true))
+                    if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "ASOCIAR_EXTRAN_TRAMITE_INM", false, true))
                     {
                         #region Verifica Permisos
                         if (lblNumTram.Text.Length > 0)
@@ -116,20 +115,20 @@ namespace Torbeto.Sim.Interfaz.Comun
                             // Association is allowed only in two states: AsociacionBeneficiario
                             // with state "I", or AdministracionValores with state "F". Any other
                             // stage or state gets the message in the else branch.
-                            if ((m_etapaActual.IdEtapa == (int)Tipos.EtapasInm.AsociacionBeneficiario && m_etapaActual.Estado == "I") || (m_etapaActual.IdEtapa == (int)Tipos.EtapasInm.AdministracionValores && m_etapaActual.Estado == "F"))
+                            if ((m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && m_etapaActual.Estado == "I") || (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ADM_VALORES"]) && m_etapaActual.Estado == "F"))
                             {
                                 // The procedure is read again from the server so the pending-state
                                 // check uses current data, not the copy cached in m_tramiteInm.
                                 m_tramiteInm = Globales.ServicioRemoto.TramiteInmLeer(lblNumTram.Text, false);
                                 // Only a procedure in state P (pending) may take a beneficiary.
-                                if (m_tramiteInm != null && m_tramiteInm.EstadoActual != EstadoTramiteIMN.P.ToString())
+                                if (m_tramiteInm != null && m_tramiteInm.EstadoActual != "P")
                                 {
                                     MessageBox.Show("Sólo cuando el Trámite se encuentre en 'Estado Pendiente' se puede asociar los datos del beneficiario con el trámite.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     return;
                                 }
                                 // These three procedure types link their beneficiary inside their
                                 // own screens, so they are turned away here.
-                                if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.RegularizacionCadIdentidad || m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.Refugio || m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.PER_TEM_PTP)
+                                if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.RegularizacionCadIdentidad || m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.Refugio || m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
                                 {
                                     MessageBox.Show("Los datos del Beneficiario se Asocian dentro de este Trámite", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     return;
@@ -145,7 +144,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                 // instead.
                                 if (this.ctlApellidoPaterno.Text == "")
                                 {
-                                    FrmExtranjeroBuscar _frm = new FrmExtranjeroBuscar(Tipos.EstadosForm.Modificar);
+                                    FrmExtranjeroBuscar _frm = new FrmExtranjeroBuscar(EstadosForm.Modificar);
 
                                     PersonaPago _PersonaPago = new PersonaPago();
 
@@ -187,7 +186,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                             // For these exemption-bearing types, the exemption
                                             // record names the one person it was granted to.
                                             // Linking anyone else is refused.
-                                            if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.VulnerabilHonorifica || m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.INS_RCE || m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.Honorifica48)
+                                            if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.VulnerabilHonorifica || m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE || m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.Honorifica48)
                                             {
                                                 ExoPagTramVulner _exonerPagTram = new ExoPagTramVulner();
                                                 _exonerPagTram = Globales.ServicioRemoto.LeerExoDerPagTram(this.lblNumTram.Text);
@@ -211,10 +210,10 @@ namespace Torbeto.Sim.Interfaz.Comun
                                             }
                                         }
 
-                                        if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.INS_RCE)
+                                        if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE)
                                         {
                                             // Persona (Extranjero)
-                                            if (m_persona.IdPaisNacionalidad != "ARN" && ctlCodCalmigNueva.Text == Tipos.CalidadMigratoria.AIA.ToString())
+                                            if (m_persona.IdPaisNacionalidad != "ARN" && ctlCodCalmigNueva.Text == CalidadMigratoriaIMN.AIA.ToString())
                                             {
                                                 MessageBox.Show("La Persona no tiene nacionalidad Argentina.\r\nNo puede realizar el tramite con la calidad de\r\nAcuerdos Internacionales - Argentina.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                                 return;
@@ -232,13 +231,13 @@ namespace Torbeto.Sim.Interfaz.Comun
                                             }
                                         }
 
-                                        if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.VulnerabilHonorifica || m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.Honorifica48)
+                                        if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.VulnerabilHonorifica || m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.Honorifica48)
                                         {
                                             // Only the latest RCE procedure of the person counts,
                                             // and only if its state is A and its status change has
                                             // RegularResidencia set.
                                             m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, (int)TipoTramiteIMN.INS_RCE);
-                                            if (m_listatramitePrevio2 != null && m_listatramitePrevio2.Count > 0 && m_listatramitePrevio2[0].EstadoActual == EstadoTramiteIMN.A.ToString())
+                                            if (m_listatramitePrevio2 != null && m_listatramitePrevio2.Count > 0 && m_listatramitePrevio2[0].EstadoActual == "A")
                                             {
                                                 m_CCM = Globales.ServicioRemoto.CambioCalMigLeer(m_listatramitePrevio2[0].NumeroTramite, false);
                                                 if (m_CCM != null && m_CCM.RegularResidencia == true)
@@ -265,7 +264,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                             m_listatramitePrevio2 = null;
                                         }
 
-                                        if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.PER_TEM_PER_VEN)
+                                        if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
                                         {
                                             // Persona (Extranjero)
                                             if (m_persona.IdPaisNacionalidad != "VEN")
@@ -275,7 +274,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                             }
                                         }
                                         //Si es prórroga de residencia, valida el ubigeo del domicilio de la persona
-                                        if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.PRO_RES)
+                                        if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PRO_RES)
                                         {
                                             String _ubigeoN = "";
                                             m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);
@@ -451,10 +450,10 @@ namespace Torbeto.Sim.Interfaz.Comun
                 }
                 else
                 {
-                    if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, Tipos.Permisos.ASOCIAR_EXTRAN_TRAMITE_INM.ToString(), false, true))
+                    if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "ASOCIAR_EXTRAN_TRAMITE_INM", false, true))
                     {
                         cboCCMTramites.Visible = false;
-                        FrmExtranjeroBuscar _frm = new FrmExtranjeroBuscar(Tipos.EstadosForm.Modificar);
+                        FrmExtranjeroBuscar _frm = new FrmExtranjeroBuscar(EstadosForm.Modificar);
 
 
                         PersonaPago _PersonaPago = new PersonaPago();
@@ -492,7 +491,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                             bool _Valndcita = false;
                             _Persona = _frm.Resultado;
 
-                            if (_Persona.IdCalidad == (int)Tipos.CalidadMigIMN.Humanitaria && (int)ctlTipoTramite.Tag == (int)Tipos.TipoTramiteIMN.VulnerabilHonorifica && !_Valndcita)
+                            if (_Persona.IdCalidad == (int)CalidadMigratoriaIMN.Humanitaria && (int)ctlTipoTramite.Tag == (int)TipoTramiteIMN.VulnerabilHonorifica && !_Valndcita)
                             {
                                 // If no humanitarian record exists for the person, an appointment
                                 // must be found and confirmed in the next dialog.
@@ -530,14 +529,14 @@ namespace Torbeto.Sim.Interfaz.Comun
                                 }
 
                             }
-                            else if ((int)ctlTipoTramite.Tag == (int)Tipos.TipoTramiteIMN.PRO_HUMA_MRE)
+                            else if ((int)ctlTipoTramite.Tag == (int)TipoTramiteIMN.PRO_HUMA_MRE)
                             {
                                 // Carné de Extranjería
                                 DateTime _Fechahoy = Globales.ServicioRemoto.FechaActual();
                                 // The day count is stored as a text parameter. A value that is not
                                 // numeric makes Convert.ToInt32 throw, which ends in the outer
                                 // catch.
-                                int DiasValidaPerHuman = Convert.ToInt32(Globales.ServicioRemoto.ParametroLeerUnParam(Tipos.Parametro.DIAS_ANT_VENC_RES_PHUM.ToString()));
+                                int DiasValidaPerHuman = Convert.ToInt32(Globales.ServicioRemoto.ParametroLeerUnParam("DIAS_ANT_VENC_RES_PHUM"));
 
                                 // Only the person's latest alien card is checked, and only that it
                                 // exists.
@@ -550,7 +549,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                     return;
                                 }
 
-                                if (_Persona.IdCalidad == (int)Tipos.CalidadMigIMN.Humanitaria)
+                                if (_Persona.IdCalidad == (int)CalidadMigratoriaIMN.Humanitaria)
                                 {
                                     // The stay must be inside its final window before a new
                                     // humanitarian procedure is allowed. Example: a stay ending on
@@ -571,16 +570,16 @@ namespace Torbeto.Sim.Interfaz.Comun
                                     return;
                                 }
                             }
-                            else if ((int)ctlTipoTramite.Tag == (int)Tipos.TipoTramiteIMN.REG_MIGRA_EX)
+                            else if ((int)ctlTipoTramite.Tag == (int)TipoTramiteIMN.REG_MIGRA_EX)
                             {
                                 // TRH and TUR are turned away for migratory regularization.
-                                if (_Persona.IdCalidad == (int)Tipos.CalidadMigratoria.TRH || _Persona.IdCalidad == (int)Tipos.CalidadMigratoria.TUR)
+                                if (_Persona.IdCalidad == (int)CalidadMigratoriaIMN.TRH || _Persona.IdCalidad == (int)CalidadMigratoriaIMN.TUR)
                                 {
                                     MessageBox.Show("La persona seleccionada tiene Calidad Migratoria Turista, para este trámite no es permitido.", "Informa:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     return;
                                 }
                             }
-                            else if ((int)ctlTipoTramite.Tag == (int)Tipos.TipoTramiteIMN.ProrrogaCTP)
+                            else if ((int)ctlTipoTramite.Tag == (int)TipoTramiteIMN.ProrrogaCTP)
                             {
                                 DateTime _Fechahoy = Globales.ServicioRemoto.FechaActual();
 
@@ -588,10 +587,10 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                                 bool EsttramiteExonerado = false;
 
-                                if (_Persona.IdCalidad != (int)Tipos.CalidadMigratoria.CTP ||
-                                    _Persona.IdCalidad != (int)Tipos.CalidadMigratoria.PTP ||
-                                    _Persona.IdCalidad != (int)Tipos.CalidadMigratoria.CPP ||
-                                    _Persona.IdCalidad != (int)Tipos.CalidadMigratoria.PPP)
+                                if (_Persona.IdCalidad != (int)CalidadMigratoriaIMN.CTP ||
+                                    _Persona.IdCalidad != (int)CalidadMigratoriaIMN.PTP ||
+                                    _Persona.IdCalidad != (int)CalidadMigratoriaIMN.CPP ||
+                                    _Persona.IdCalidad != (int)CalidadMigratoriaIMN.PPP)
                                 {
                                     EsttramiteExonerado = true;
                                 }
@@ -696,7 +695,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                     }
                                 }
                             }
-                            else if ((int)ctlTipoTramite.Tag == (int)Tipos.TipoTramiteIMN.RENOV_CE)
+                            else if ((int)ctlTipoTramite.Tag == (int)TipoTramiteIMN.RENOV_CE)
                             {
                                 DateTime _Fechahoy = Globales.ServicioRemoto.FechaActual();
 
@@ -833,7 +832,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                     }
                                 }
                             }
-                            else if ((int)ctlTipoTramite.Tag == (int)Tipos.TipoTramiteIMN.RetornoVencido)
+                            else if ((int)ctlTipoTramite.Tag == (int)TipoTramiteIMN.RetornoVencido)
                             {
                                 DateTime _Fechahoy = Globales.ServicioRemoto.FechaActual();
 
@@ -896,7 +895,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                             if (ctlTipoTramite.Text == "CCM")
                             {
                                 // Extranjero - Persona
-                                if (m_persona.IdPaisNacionalidad != "ARN" && ctlCodCalmigNueva.Text == Tipos.CalidadMigratoria.AIA.ToString())
+                                if (m_persona.IdPaisNacionalidad != "ARN" && ctlCodCalmigNueva.Text == CalidadMigratoriaIMN.AIA.ToString())
                                 {
                                     MessageBox.Show("La Persona no tiene nacionalidad Argentina.\r\nNo puede realizar el tramite con la calidad de\r\nAcuerdos Internacionales - Argentina.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     return;
@@ -965,16 +964,16 @@ namespace Torbeto.Sim.Interfaz.Comun
                             {
                                 // The same pending-state rule applies here. The message mentions
                                 // unlinking, but the check blocks linking.
-                                if (m_tramiteInm.EstadoActual != EstadoTramiteIMN.P.ToString())
+                                if (m_tramiteInm.EstadoActual != "P")
                                 {
                                     MessageBox.Show("Sólo cuando el Trámite se encuentre en 'Estado Pendiente' se puede desasociar los datos del beneficiario con el trámite.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     return;
                                 }
 
-                                if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.INS_RCE)
+                                if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE)
                                 {
                                     // Persona (Extranjero)
-                                    if (m_persona.IdPaisNacionalidad != "ARN" && ctlCodCalmigNueva.Text == Tipos.CalidadMigratoria.AIA.ToString())
+                                    if (m_persona.IdPaisNacionalidad != "ARN" && ctlCodCalmigNueva.Text == CalidadMigratoriaIMN.AIA.ToString())
                                     {
                                         MessageBox.Show("La Persona no tiene nacionalidad Argentina.\r\nNo puede realizar el tramite con la calidad de\r\nAcuerdos Internacionales - Argentina.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                         return;
@@ -989,10 +988,10 @@ namespace Torbeto.Sim.Interfaz.Comun
                                     }
                                 }
 
-                                if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.VulnerabilHonorifica || m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.Honorifica48)
+                                if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.VulnerabilHonorifica || m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.Honorifica48)
                                 {
                                     m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, (int)TipoTramiteIMN.INS_RCE);
-                                    if (m_listatramitePrevio2 != null && m_listatramitePrevio2.Count > 0 && m_listatramitePrevio2[0].EstadoActual == EstadoTramiteIMN.A.ToString())
+                                    if (m_listatramitePrevio2 != null && m_listatramitePrevio2.Count > 0 && m_listatramitePrevio2[0].EstadoActual == "A")
                                     {
                                         m_CCM = Globales.ServicioRemoto.CambioCalMigLeer(m_listatramitePrevio2[0].NumeroTramite, false);
                                         if (m_CCM != null && m_CCM.RegularResidencia == true)
@@ -1012,7 +1011,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                     m_CCM = null;
                                     m_listatramitePrevio2 = null;
                                 }
-                                if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.PER_TEM_PER_VEN)
+                                if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
                                 {
                                     // A PTP procedure for Venezuelans requires the person's
                                     // nationality to be "VEN".
@@ -1024,7 +1023,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                 }
 
                                 //Si es prórroga de residencia, valida el ubigeo del domicilio de la persona
-                                if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.PRO_RES)
+                                if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PRO_RES)
                                 {
                                     String _ubigeoN = "";
                                     m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);
@@ -1091,9 +1090,9 @@ namespace Torbeto.Sim.Interfaz.Comun
                                 m_tramiteInm = Globales.ServicioRemoto.TramiteInmLeer(this.lblNumTram.Text, false);
                                 if (m_tramiteInm != null)
                                 {
-                                    if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.INS_RCE)
+                                    if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE)
                                     {
-                                        if (m_persona.IdPaisNacionalidad != "ARN" && ctlCodCalmigNueva.Text == Tipos.CalidadMigratoria.AIA.ToString())
+                                        if (m_persona.IdPaisNacionalidad != "ARN" && ctlCodCalmigNueva.Text == CalidadMigratoriaIMN.AIA.ToString())
                                         {
                                             MessageBox.Show("La Persona no tiene nacionalidad Argentina.\r\nNo puede realizar el tramite con la calidad de\r\nAcuerdos Internacionales - Argentina.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                             return;
@@ -1108,10 +1107,10 @@ namespace Torbeto.Sim.Interfaz.Comun
                                         }
                                     }
 
-                                    if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.VulnerabilHonorifica || m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.Honorifica48)
+                                    if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.VulnerabilHonorifica || m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.Honorifica48)
                                     {
                                         m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, (int)TipoTramiteIMN.INS_RCE);
-                                        if (m_listatramitePrevio2 != null && m_listatramitePrevio2.Count > 0 && m_listatramitePrevio2[0].EstadoActual == EstadoTramiteIMN.A.ToString())
+                                        if (m_listatramitePrevio2 != null && m_listatramitePrevio2.Count > 0 && m_listatramitePrevio2[0].EstadoActual == "A")
                                         {
                                             m_CCM = Globales.ServicioRemoto.CambioCalMigLeer(m_listatramitePrevio2[0].NumeroTramite, false);
                                             if (m_CCM != null && m_CCM.RegularResidencia == true)
@@ -1132,7 +1131,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
 
                                     //Si es prórroga de residencia, valida el ubigeo del domicilio de la persona
-                                    if (m_tramiteInm.IdTipoTramite == (int)Tipos.TipoTramiteIMN.PRO_RES)
+                                    if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PRO_RES)
                                     {
                                         String _ubigeoN = "";
                                         m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);
