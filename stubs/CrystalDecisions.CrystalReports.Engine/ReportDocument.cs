@@ -114,7 +114,10 @@ namespace CrystalDecisions.CrystalReports.Engine
                  .Append(", \"copies\": ").Append(nCopies)
                  .Append(", \"collated\": ").Append(collated ? "true" : "false")
                  .Append(", \"startPage\": ").Append(startPageN)
-                 .Append(", \"endPage\": ").Append(endPageN).Append("}");
+                 .Append(", \"endPage\": ").Append(endPageN)
+                 .Append(", \"margins\": [").Append(_printOptions.PageMargins.leftMargin).Append(", ")
+                 .Append(_printOptions.PageMargins.topMargin).Append(", ").Append(_printOptions.PageMargins.rightMargin)
+                 .Append(", ").Append(_printOptions.PageMargins.bottomMargin).Append("]}");
             string file = Path.Combine(dir, ReportName + "-" + DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + "-print.json");
             File.WriteAllText(file, ToListing(null, print.ToString()), Encoding.UTF8);
         }
@@ -196,5 +199,11 @@ namespace CrystalDecisions.CrystalReports.Engine
     public class PrintOptions
     {
         public string PrinterName { get; set; }
+        public PageMargins PageMargins { get; private set; }
+
+        public void ApplyPageMargins(PageMargins margins)
+        {
+            PageMargins = margins;
+        }
     }
 }

@@ -18,6 +18,23 @@ namespace CrystalDecisions.Shared
     }
 
     /// <summary>Where and in what format ReportDocument.Export writes.</summary>
+    /// <summary>Page margins in twips (1/1440 inch), as PrintOptions.ApplyPageMargins takes them.</summary>
+    public struct PageMargins
+    {
+        public int leftMargin;
+        public int topMargin;
+        public int rightMargin;
+        public int bottomMargin;
+
+        public PageMargins(int leftMargin, int topMargin, int rightMargin, int bottomMargin)
+        {
+            this.leftMargin = leftMargin;
+            this.topMargin = topMargin;
+            this.rightMargin = rightMargin;
+            this.bottomMargin = bottomMargin;
+        }
+    }
+
     public class ExportOptions
     {
         public ExportDestinationType ExportDestinationType { get; set; }
