@@ -289,7 +289,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // The case number is drawn as a Code 39 barcode and passed to the report as
                     // the one-row data source. Code 39 accepts only a limited character set.
                     barcode39.Code = this.m_tramiteInm.NumeroTramite;
-                    var image = barcode39.CreateDrawingImage(Color.Black, Color.White);
+                    var image = barcode39.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                     var imageConverter = new ImageConverter();
                     entity.CodigoBarra = (byte[])imageConverter.ConvertTo(image, typeof(byte[]));
                     entCodigoBarra.Add(entity);
@@ -471,7 +471,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         var entity = new Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt();
                         var barcode39 = new Barcode39();
                         barcode39.Code = ((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite;
-                        var image = barcode39.CreateDrawingImage(Color.Black, Color.White);
+                        var image = barcode39.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                         var imageConverter = new ImageConverter();
                         entity.CodigoBarra = (byte[])imageConverter.ConvertTo(image, typeof(byte[]));
                         entCodigoBarra.Add(entity);
@@ -754,7 +754,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         var entity = new Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt();
                         var barcode39 = new Barcode39();
                         barcode39.Code = ((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite;
-                        var image = barcode39.CreateDrawingImage(Color.Black, Color.White);
+                        var image = barcode39.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                         var imageConverter = new ImageConverter();
                         entity.CodigoBarra = (byte[])imageConverter.ConvertTo(image, typeof(byte[]));
                         entCodigoBarra.Add(entity);
@@ -1149,7 +1149,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         var entity = new Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt();
                         var barcode39 = new Barcode39();
                         barcode39.Code = ((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite;
-                        var image = barcode39.CreateDrawingImage(Color.Black, Color.White);
+                        var image = barcode39.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                         var imageConverter = new ImageConverter();
                         entity.CodigoBarra = (byte[])imageConverter.ConvertTo(image, typeof(byte[]));
                         entCodigoBarra.Add(entity);
@@ -1683,7 +1683,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         var entity = new Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt();
                         var barcode39 = new Barcode39();
                         barcode39.Code = ((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite;
-                        var image = barcode39.CreateDrawingImage(Color.Black, Color.White);
+                        var image = barcode39.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                         var imageConverter = new ImageConverter();
                         entity.CodigoBarra = (byte[])imageConverter.ConvertTo(image, typeof(byte[]));
                         entCodigoBarra.Add(entity);
@@ -1948,7 +1948,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         var entity = new Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt();
                         var barcode39 = new Barcode39();
                         barcode39.Code = ((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite;
-                        var image = barcode39.CreateDrawingImage(Color.Black, Color.White);
+                        var image = barcode39.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                         var imageConverter = new ImageConverter();
                         entity.CodigoBarra = (byte[])imageConverter.ConvertTo(image, typeof(byte[]));
                         entCodigoBarra.Add(entity);

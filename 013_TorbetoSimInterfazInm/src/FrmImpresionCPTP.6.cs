@@ -78,7 +78,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // The barcode encodes column 3 of the row, while the trámite number comes
                         // from column 0.
                         barCode.Code = grdColaCE.Rows[i].Cells[3].Value.ToString();
-                        var barCodeImage = barCode.CreateDrawingImage(Color.Black, Color.White);
+                        var barCodeImage = barCode.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                         // Column 2 must hold a Guid string, or the constructor throws and ends the
                         // batch through the catch.
                         var idPersona = new System.Guid(grdColaCE.Rows[i].Cells[2].Value.ToString());
@@ -378,7 +378,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         //Codigo de Barras para la Ficha
                         var barCode = new Barcode39();
                         barCode.Code = grdColaCE.Rows[i].Cells[3].Value.ToString();
-                        var barCodeImage = barCode.CreateDrawingImage(Color.Black, Color.White);
+                        var barCodeImage = barCode.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                         var idPersona = new System.Guid(grdColaCE.Rows[i].Cells[2].Value.ToString());
                         strTram = grdColaCE.Rows[i].Cells[0].Value.ToString();
                         m_persona = Globales.ServicioRemoto.PersonaLeer(idPersona);

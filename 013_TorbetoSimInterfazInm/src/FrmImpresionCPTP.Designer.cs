@@ -117,7 +117,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             Barcode39 barcode = new Barcode39();
 
             barcode.Code = tramiteInm.NumeroTramite;
-            System.Drawing.Image img = barcode.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White);
+            System.Drawing.Image img = barcode.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White).ImagenDrawing();
             System.Drawing.ImageConverter converter = new System.Drawing.ImageConverter();
             codigoBarra.CodigoBarra = (byte[])converter.ConvertTo(img, typeof(byte[]));
             codigoBarras.Add(codigoBarra);

@@ -152,7 +152,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // The Code 39 barcode encodes the procedure number. It is turned into
                             // a byte array so the report can bind it as an image field.
                             code39.Code = m_tramiteInm.NumeroTramite;
-                            System.Drawing.Image code39Image = code39.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White);
+                            System.Drawing.Image code39Image = code39.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White).ImagenDrawing();
                             ImageConverter imgconvert_code39 = new ImageConverter();
 
                             documentoRREE.CodigoBarra = (byte[])imgconvert_code39.ConvertTo(code39Image, typeof(byte[]));
@@ -317,7 +317,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 Barcode39 code395 = new Barcode39();
 
                                 code395.Code = m_tramiteInm.NumeroTramite;
-                                System.Drawing.Image code39Image5 = code395.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White);
+                                System.Drawing.Image code39Image5 = code395.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White).ImagenDrawing();
                                 ImageConverter imgconvert_code395 = new ImageConverter();
                                 rptOficio_RREE.CodigoBarra = (byte[])imgconvert_code395.ConvertTo(code39Image5, typeof(byte[]));
                                 rptOficio_RREE.Pasaporte = NumeroPasaporte(persona.IdPersona);

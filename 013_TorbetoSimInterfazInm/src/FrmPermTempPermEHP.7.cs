@@ -216,7 +216,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 p.Code = eTramite.NumeroTramite;
 
                 System.Drawing.Image a;
-                a = p.CreateDrawingImage(Color.Black, Color.White);
+                a = p.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
 
                 System.Drawing.ImageConverter c = new ImageConverter();
                 eCodigo.CodigoBarra = (byte[])c.ConvertTo(a, typeof(byte[]));

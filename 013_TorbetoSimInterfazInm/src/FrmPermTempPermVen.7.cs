@@ -108,7 +108,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     // parameters.
                                     iTextSharp.text.pdf.Barcode39 c39 = new iTextSharp.text.pdf.Barcode39();
                                     c39.Code = tramTemp.NumeroTramite;
-                                    System.Drawing.Image imagenCodigo = c39.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White);
+                                    System.Drawing.Image imagenCodigo = c39.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White).ImagenDrawing();
                                     System.Drawing.ImageConverter converter = new System.Drawing.ImageConverter();
                                     rbCodigoBarra.CodigoBarra = (byte[])converter.ConvertTo(imagenCodigo, typeof(byte[]));
                                     ListaTramite.Add(rbCodigoBarra);
@@ -493,7 +493,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     // data source.
                                     iTextSharp.text.pdf.Barcode39 c39 = new iTextSharp.text.pdf.Barcode39();
                                     c39.Code = tramTemp.NumeroTramite;
-                                    System.Drawing.Image imagenCodigo = c39.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White);
+                                    System.Drawing.Image imagenCodigo = c39.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White).ImagenDrawing();
                                     System.Drawing.ImageConverter converter = new System.Drawing.ImageConverter();
                                     rbCodigoBarra.CodigoBarra = (byte[])converter.ConvertTo(imagenCodigo, typeof(byte[]));
                                     ListaTramite.Add(rbCodigoBarra);
@@ -865,7 +865,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     // data source.
                                     iTextSharp.text.pdf.Barcode39 c39 = new iTextSharp.text.pdf.Barcode39();
                                     c39.Code = tramTemp.NumeroTramite;
-                                    System.Drawing.Image imagenCodigo = c39.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White);
+                                    System.Drawing.Image imagenCodigo = c39.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White).ImagenDrawing();
                                     System.Drawing.ImageConverter converter = new System.Drawing.ImageConverter();
                                     rbCodigoBarra.CodigoBarra = (byte[])converter.ConvertTo(imagenCodigo, typeof(byte[]));
                                     ListaTramite.Add(rbCodigoBarra);

@@ -109,7 +109,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 iTextSharp.text.pdf.Barcode39 barcode39_fr = new iTextSharp.text.pdf.Barcode39();
                 barcode39_fr.Code = var_tramite.NumeroTramite;
 
-                System.Drawing.Image image_fr = barcode39_fr.CreateDrawingImage(Color.Black, Color.White);
+                System.Drawing.Image image_fr = barcode39_fr.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                 ImageConverter converter_fr = new ImageConverter();
                 codigoBarra_fr.CodigoBarra = (Byte[])converter_fr.ConvertTo(image_fr, typeof(Byte[]));
                 ////// fin codigo de barra ///////
@@ -175,7 +175,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 iTextSharp.text.pdf.Barcode39 barcode39_subs_recon = new iTextSharp.text.pdf.Barcode39();
                 barcode39_subs_recon.Code = var_tramite.NumeroTramite;
 
-                System.Drawing.Image image = barcode39_subs_recon.CreateDrawingImage(Color.Black, Color.White);
+                System.Drawing.Image image = barcode39_subs_recon.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                 ImageConverter converter = new ImageConverter();
                 codigoBarra_subs_recons.CodigoBarra = (Byte[])converter.ConvertTo(image, typeof(Byte[]));
                 ////// fin codigo de barra ///////
@@ -240,7 +240,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 iTextSharp.text.pdf.Barcode39 barcode39_fun = new iTextSharp.text.pdf.Barcode39();
                 barcode39_fun.Code = var_tramite.NumeroTramite;
 
-                System.Drawing.Image image_fun = barcode39_fun.CreateDrawingImage(Color.Black, Color.White);
+                System.Drawing.Image image_fun = barcode39_fun.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                 ImageConverter converter_fun = new ImageConverter();
                 codigoBarra_fun.CodigoBarra = (Byte[])converter_fun.ConvertTo(image_fun, typeof(Byte[]));
                 ////// fin codigo de barra ///////
@@ -291,7 +291,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 iTextSharp.text.pdf.Barcode39 barcode39_improceden = new iTextSharp.text.pdf.Barcode39();
                 barcode39_improceden.Code = var_tramite.NumeroTramite;
 
-                System.Drawing.Image image_improceden = barcode39_improceden.CreateDrawingImage(Color.Black, Color.White);
+                System.Drawing.Image image_improceden = barcode39_improceden.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                 ImageConverter converter_improceden = new ImageConverter();
                 codigoBarra_improceden.CodigoBarra = (Byte[])converter_improceden.ConvertTo(image_improceden, typeof(Byte[]));
                 ////// fin codigo de barra ///////
@@ -341,7 +341,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 iTextSharp.text.pdf.Barcode39 barcode39_fun = new iTextSharp.text.pdf.Barcode39();
                 barcode39_fun.Code = var_tramite.NumeroTramite;
 
-                System.Drawing.Image image_fun = barcode39_fun.CreateDrawingImage(Color.Black, Color.White);
+                System.Drawing.Image image_fun = barcode39_fun.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                 ImageConverter converter_fun = new ImageConverter();
                 codigoBarra_fun.CodigoBarra = (Byte[])converter_fun.ConvertTo(image_fun, typeof(Byte[]));
                 ////// fin codigo de barra ///////
@@ -394,7 +394,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 iTextSharp.text.pdf.Barcode39 barcode39_fun = new iTextSharp.text.pdf.Barcode39();
                 barcode39_fun.Code = var_tramite.NumeroTramite;
 
-                System.Drawing.Image image_fun = barcode39_fun.CreateDrawingImage(Color.Black, Color.White);
+                System.Drawing.Image image_fun = barcode39_fun.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                 ImageConverter converter_fun = new ImageConverter();
                 codigoBarra_fun.CodigoBarra = (Byte[])converter_fun.ConvertTo(image_fun, typeof(Byte[]));
                 ////// fin codigo de barra ///////

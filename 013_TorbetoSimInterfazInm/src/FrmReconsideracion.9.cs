@@ -552,7 +552,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // number, converted to bytes for the report's data source.
                             Barcode39 cod128 = new Barcode39();
                             cod128.Code = this.var_tramite.NumeroTramite;
-                            Image im = cod128.CreateDrawingImage(Color.Black, Color.White);
+                            Image im = cod128.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                             ImageConverter b1 = new ImageConverter();
                             cbrt.CodigoBarra = (byte[])b1.ConvertTo(im, typeof(byte[]));
                             dc.Add(cbrt);

@@ -108,7 +108,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // The Code 39 barcode encodes the case number, so the printed notice
                             // can be scanned back to its case.
                             code39Ext.Code = var_tramite.NumeroTramite;
-                            System.Drawing.Image img = code39Ext.CreateDrawingImage(Color.Black, Color.White);
+                            System.Drawing.Image img = code39Ext.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                             ImageConverter converter = new ImageConverter();
                             // ImageConverter serialises the bitmap to bytes because the report
                             // data source holds the barcode as a byte array.
@@ -142,7 +142,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             CodigoBarraRpt FichaHuellaSoporte2 = new CodigoBarraRpt();
                             Barcode39 code39Ext = new Barcode39();
                             code39Ext.Code = var_tramite.NumeroTramite;
-                            System.Drawing.Image img = code39Ext.CreateDrawingImage(Color.Black, Color.White);
+                            System.Drawing.Image img = code39Ext.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                             ImageConverter converter = new ImageConverter();
                             FichaHuellaSoporte2.CodigoBarra = (byte[])converter.ConvertTo(img, typeof(byte[]));
                             lsFichaProcesoSoporte.Add(FichaHuellaSoporte2);

@@ -88,7 +88,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // field of its single data row.
                 codbar.Code = var_tramite.NumeroTramite;
 
-                nsCsharp::Drawing.Image bitmap = codbar.CreateDrawingImage(nsCsharp::Drawing.Color.Black, nsCsharp::Drawing.Color.White);
+                nsCsharp::Drawing.Image bitmap = codbar.CreateDrawingImage(nsCsharp::Drawing.Color.Black, nsCsharp::Drawing.Color.White).ImagenDrawing();
 
                 nsCsharp::Drawing.ImageConverter converter = new nsCsharp::Drawing.ImageConverter();
 
@@ -142,7 +142,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 iTextSharp.text.pdf.Barcode39 codbar = new iTextSharp.text.pdf.Barcode39();
                 codbar.Code = var_tramite.NumeroTramite;
 
-                nsCsharp::Drawing.Image bitmap = codbar.CreateDrawingImage(nsCsharp::Drawing.Color.Black, nsCsharp::Drawing.Color.White);
+                nsCsharp::Drawing.Image bitmap = codbar.CreateDrawingImage(nsCsharp::Drawing.Color.Black, nsCsharp::Drawing.Color.White).ImagenDrawing();
 
                 nsCsharp::Drawing.ImageConverter converter = new nsCsharp::Drawing.ImageConverter();
 
@@ -197,7 +197,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 iTextSharp.text.pdf.Barcode39 codbar = new iTextSharp.text.pdf.Barcode39();
                 codbar.Code = var_tramite.NumeroTramite;
 
-                nsCsharp::Drawing.Image bitmap = codbar.CreateDrawingImage(nsCsharp::Drawing.Color.Black, nsCsharp::Drawing.Color.White);
+                nsCsharp::Drawing.Image bitmap = codbar.CreateDrawingImage(nsCsharp::Drawing.Color.Black, nsCsharp::Drawing.Color.White).ImagenDrawing();
 
                 nsCsharp::Drawing.ImageConverter converter = new nsCsharp::Drawing.ImageConverter();
 
@@ -242,7 +242,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 iTextSharp.text.pdf.Barcode39 codbar = new iTextSharp.text.pdf.Barcode39();
                 codbar.Code = var_tramite.NumeroTramite;
 
-                nsCsharp::Drawing.Image bitmap = codbar.CreateDrawingImage(nsCsharp::Drawing.Color.Black, nsCsharp::Drawing.Color.White);
+                nsCsharp::Drawing.Image bitmap = codbar.CreateDrawingImage(nsCsharp::Drawing.Color.Black, nsCsharp::Drawing.Color.White).ImagenDrawing();
 
                 nsCsharp::Drawing.ImageConverter converter = new nsCsharp::Drawing.ImageConverter();
 
@@ -286,7 +286,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 iTextSharp.text.pdf.Barcode39 codbar = new iTextSharp.text.pdf.Barcode39();
                 codbar.Code = var_tramite.NumeroTramite;
 
-                nsCsharp::Drawing.Image bitmap = codbar.CreateDrawingImage(nsCsharp::Drawing.Color.Black, nsCsharp::Drawing.Color.White);
+                nsCsharp::Drawing.Image bitmap = codbar.CreateDrawingImage(nsCsharp::Drawing.Color.Black, nsCsharp::Drawing.Color.White).ImagenDrawing();
 
                 nsCsharp::Drawing.ImageConverter converter = new nsCsharp::Drawing.ImageConverter();
 
@@ -331,7 +331,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 iTextSharp.text.pdf.Barcode39 codbar = new iTextSharp.text.pdf.Barcode39();
                 codbar.Code = var_tramite.NumeroTramite;
 
-                nsCsharp::Drawing.Image bitmap = codbar.CreateDrawingImage(nsCsharp::Drawing.Color.Black, nsCsharp::Drawing.Color.White);
+                nsCsharp::Drawing.Image bitmap = codbar.CreateDrawingImage(nsCsharp::Drawing.Color.Black, nsCsharp::Drawing.Color.White).ImagenDrawing();
 
                 nsCsharp::Drawing.ImageConverter converter = new nsCsharp::Drawing.ImageConverter();
 

@@ -701,7 +701,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // data source.
                             var barcode = new Barcode39();
                             barcode.Code = var_tramite.NumeroTramite;
-                            var img = barcode.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White);
+                            var img = barcode.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White).ImagenDrawing();
                             var converter = new ImageConverter();
                             codigorpt.CodigoBarra = (Byte[])converter.ConvertTo(img, typeof(Byte[]));
                             list.Add(codigorpt);
@@ -737,7 +737,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 CodigoBarraRpt codigorpt = new CodigoBarraRpt();
                                 Barcode39 barcode = new Barcode39();
                                 barcode.Code = var_tramite.NumeroTramite;
-                                Image img = barcode.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White);
+                                Image img = barcode.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White).ImagenDrawing();
                                 ImageConverter converter = new ImageConverter();
                                 codigorpt.CodigoBarra = (Byte[])converter.ConvertTo(img, typeof(Byte[]));
                                 list.Add(codigorpt);

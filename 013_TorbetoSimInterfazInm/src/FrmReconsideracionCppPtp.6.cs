@@ -164,7 +164,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // report binds to.
                 Barcode39 barcode39 = new Barcode39();
                 barcode39.Code = var_tramite.NumeroTramite;
-                Image imgBarCode = barcode39.CreateDrawingImage(Color.Black, Color.White);
+                Image imgBarCode = barcode39.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                 ImageConverter Conv = new ImageConverter();
                 cb.CodigoBarra = (byte[])Conv.ConvertTo(imgBarCode, typeof(byte[]));
                 lisCB.Add(cb);

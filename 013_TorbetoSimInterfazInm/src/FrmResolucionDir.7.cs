@@ -145,7 +145,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // The barcode carries the case number, so the number must contain only characters that
             // Code 39 accepts.
             bc39.Code = tramiteInmOnline.NumeroTramite;
-            System.Drawing.Image imgBarCod = bc39.CreateDrawingImage(Color.Black, Color.White);
+            System.Drawing.Image imgBarCod = bc39.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
             ImageConverter imageConverter = new ImageConverter();
             barraCod.CodigoBarra = (byte[])imageConverter.ConvertTo(imgBarCod, typeof(byte[]));
             barraCod.FirmaGerente = FirmaGerente;

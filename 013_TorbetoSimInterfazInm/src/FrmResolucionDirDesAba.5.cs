@@ -121,7 +121,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // CodigoBarraRpt row.
             Barcode39 code39 = new Barcode39();
             code39.Code = tramiteInm.NumeroTramite;
-            Image imgCodigoBarra = code39.CreateDrawingImage(Color.Black, Color.White);
+            Image imgCodigoBarra = code39.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
             ImageConverter converter = new ImageConverter();
             entidadCarnet.CodigoBarra = (byte[])converter.ConvertTo(imgCodigoBarra, typeof(byte[]));
             entidadCarnet.FirmaGerente = firmaGerente;

@@ -194,7 +194,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // bytes.
             iTextSharp.text.pdf.Barcode39 mDes = new iTextSharp.text.pdf.Barcode39();
             mDes.Code = m_tramiteInm.NumeroTramite;
-            System.Drawing.Image img = mDes.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White);
+            System.Drawing.Image img = mDes.CreateDrawingImage(System.Drawing.Color.Black, System.Drawing.Color.White).ImagenDrawing();
 
             System.Drawing.ImageConverter converter = new System.Drawing.ImageConverter();
             r.CodigoBarra = (byte[])converter.ConvertTo(img, typeof(byte[]));

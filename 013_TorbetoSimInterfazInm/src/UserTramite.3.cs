@@ -327,7 +327,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // for the report.
                         Barcode39 codigoBarras = new Barcode39();
                         codigoBarras.Code = m_tramiteInm.NumeroTramite;
-                        System.Drawing.Image img = codigoBarras.CreateDrawingImage(Color.Black, Color.White);
+                        System.Drawing.Image img = codigoBarras.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                         ImageConverter imgConvert = new ImageConverter();
                         o_oficioRree.CodigoBarra = (byte[])imgConvert.ConvertTo(img, typeof(byte[]));
 

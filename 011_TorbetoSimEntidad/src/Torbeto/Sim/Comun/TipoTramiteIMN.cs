@@ -60,6 +60,27 @@ namespace Torbeto.Sim.Comun
         ACO_AMN = 124,
         PER_TEM_PTP = 126,
         Ninguno = 0,
+        // Procedure types the screens branch on that no number elsewhere names; their values are
+        // picked above the others and the server's seed uses the same.
+        RenovacionCarnetPTP = 201,
+        PS_PASAPORTE = 202,
+        RP_PERMISO_COMPETENCIA_DESLEAL = 203,
+        RP_RENOVACION_TRABAJO_CON_CUOTA = 204,
+        RP_RENOVACION_TRABAJO_SIN_CUOTA = 205,
+        RP_SUSTITUCION_TRABAJO = 206,
+        HOMOLOGACION_VISA_POR_TARJ_RESID_CANJE_VISAS = 207,
+        CANCELACION_VISA = 208,
+        CARNET_ANTERIOR = 209,
+        CANCELACION_CE = 210,
+        LIBERADO_CE = 211,
+        SERVICIO_INM = 212,
+        PTP_VENEZOLANOSMENOR12 = 213,
+        VulnerabilHonorifica = 214,
+        Honorifica48 = 215,
+        Refugio = 216,
+        RegularizacionCadIdentidad = 217,
+        ProrrogaCTP = 218,
+        RetornoVencido = 219,
 
     }
 

@@ -386,7 +386,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     bc39.Code = lblNumTram.Text;  //Your Code to Generate
                     System.Drawing.Image ImagenBarcode;
                     ImagenBarcode = bc39.CreateDrawingImage(System.Drawing.Color.Black,
-                    System.Drawing.Color.White);
+                    System.Drawing.Color.White).ImagenDrawing();
                     System.Drawing.ImageConverter _ImageConverter = new System.Drawing.ImageConverter();
                     Entity.CodigoBarra = (byte[])_ImageConverter.ConvertTo(ImagenBarcode, typeof(byte[]));
                     MyListEntitys.Add(Entity);
@@ -596,7 +596,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     bc39.Code = lblNumTram.Text;  //Your Code to Generate
                     System.Drawing.Image ImagenBarcode;
                     ImagenBarcode = bc39.CreateDrawingImage(System.Drawing.Color.Black,
-                    System.Drawing.Color.White);
+                    System.Drawing.Color.White).ImagenDrawing();
                     System.Drawing.ImageConverter _ImageConverter = new System.Drawing.ImageConverter();
                     Entity.CodigoBarra = (byte[])_ImageConverter.ConvertTo(ImagenBarcode, typeof(byte[]));
                     MyListEntitys.Add(Entity);

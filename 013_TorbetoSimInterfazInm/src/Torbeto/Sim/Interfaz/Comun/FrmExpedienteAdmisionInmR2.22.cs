@@ -33,7 +33,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
             Barcode39 code1 = new Barcode39();
             code1.Code = sNumeroTramite;            
-            System.Drawing.Image imgBarCode1 = code1.CreateDrawingImage(Color.Black, Color.White);
+            System.Drawing.Image imgBarCode1 = code1.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
             ImageConverter converter = new ImageConverter();
             obj1.CodigoBarra = (byte[])converter.ConvertTo(imgBarCode1, typeof(byte[]));
             lstReporteCodigoBarra.Add(obj1);
