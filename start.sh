@@ -1,0 +1,53 @@
+#!/bin/bash
+# Start command of the Inm client: builds the program and the
+# server stand-in, installs the program where Secure.Init's install-path check looks, writes the registry
+# settings Configuracion and Secure read, serves the update listing, starts the server stand-in and then the
+# client under Mono. Run from the repository root.
+set -e
+INM_PROJ=013_TorbetoSimInterfazInm/Torbeto.Sim.Interfaz.Inm.csproj
+SERVER_PROJ=stubs/SimServer/SimServer.csproj
+export DISPLAY=${DISPLAY:-:99}
+export MONO_IOMAP=all
+# The update check reads the desktop folder by the installed UI language ("es": %AllUsersProfile%\Escritorio).
+export LANG=${LANG_SIM:-es_PE.UTF-8}
+export AllUsersProfile=${AllUsersProfile:-$HOME/.sim}
+mkdir -p "$AllUsersProfile/Escritorio"
+
+dotnet build "$INM_PROJ" -o build/inm
+dotnet build "$SERVER_PROJ" -o build/server
+
+# Secure.Init accepts only <ProgramFiles>\MIGRACIONES\<folder>\; Mono gives "" for ProgramFiles on Linux,
+# so this is /MIGRACIONES/<folder>.
+PF=$(csharp -e 'print(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles))')
+DEST="$PF/MIGRACIONES/SIM-INM"
+rm -rf "$DEST" && mkdir -p "$DEST" && cp -r build/inm/. "$DEST/"
+
+# Registry (files under Mono): Software\SIM (Configuracion.Iniciar), Software\SIM\Default (per-user defaults;
+# FrmPersonaBuscar_Siempre must be a string), Software\SIM\Common (Secure.Init: station configured; its Data
+# subkey caches the reference tables) and HKCU\Software.
+csharp -e '
+var sim = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\SIM");
+sim.SetValue("Servidor", "127.0.0.1");
+sim.SetValue("huellero", 0);
+sim.SetValue("TipoMovimiento", "A");
+sim.Close();
+var def = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\SIM\Default");
+def.SetValue("FrmPersonaBuscar_Siempre", "");
+def.Close();
+Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\SIM\Common\Data").Close();
+Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\SIM").Close();
+'
+
+# Update listing at the server stand-in's SERVIDOR_UPDATEVERSION (http://127.0.0.1:7780/management/serverInstall/):
+# one folder per version of each module; only the installed one, so nothing is newer.
+UPD=build/update/management/serverInstall/SIM-INM
+mkdir -p "$UPD/SIM-INM 0.0"
+python3 -m http.server 7780 --bind 127.0.0.1 --directory build/update >/dev/null 2>&1 &
+HTTP_PID=$!
+
+(cd build/server && mono SimServer.exe 127.0.0.1 7702) &
+SERVER_PID=$!
+trap 'kill $SERVER_PID $HTTP_PID 2>/dev/null' EXIT
+for i in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/7702) 2>/dev/null && break; sleep 0.2; done
+
+cd "$DEST" && mono Torbeto.Sim.Interfaz.Inm.exe
