@@ -77,18 +77,18 @@ namespace Torbeto.Sim.Interfaz.Inm
             DocumentoRecurso.IdDependencia = Torbeto.Sim.Interfaz.Comun.Globales.DependenciaConfigurada;
             DocumentoRecurso.EstadoActual = estado;
 
-            // Branch order matters. Each state code is read from Seguridad.ParametroMaestro and
+            // Branch order matters. Each state code is read from Globales.ParametroMaestro and
             // parsed with Int32.Parse, top to bottom, and the first match wins. If two parameters
             // hold the same number, only the earlier branch ever runs. A parameter that is not
             // numeric throws FormatException here, even when estado would have matched a later
             // branch.
-            if (estado == System.Int32.Parse(Seguridad.ParametroMaestro["CDN_PLAZ_APEL"]))
+            if (estado == System.Int32.Parse(Globales.ParametroMaestro["CDN_PLAZ_APEL"]))
             {
                 // This branch passes the configured CDN_PLAZ_APEL code twice, once in the fifth
                 // argument and again in the last. The FUND, IPRC, DEST, NULD, SUST and DESI
                 // branches instead pass a fixed result word and estado.ToString(). The eighth
                 // argument is true here, as in those branches.
-                Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "Holi", Seguridad.ParametroMaestro["CDN_PLAZ_APEL"].ToString(), documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, Seguridad.ParametroMaestro["CDN_PLAZ_APEL"].ToString());
+                Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "Holi", Globales.ParametroMaestro["CDN_PLAZ_APEL"].ToString(), documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, Globales.ParametroMaestro["CDN_PLAZ_APEL"].ToString());
                 rptCedulaNotifRE obj_rptCedulaRE = new rptCedulaNotifRE();
 
                 // The cedula body is the returned "cuerpo", "usuario" and "gerencia" entries,
@@ -134,12 +134,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                 stream.Read(byteArray, 0, Convert.ToInt32(stream.Length - 1));
                 DocumentoRecurso.ImagenDocumento = byteArray;
             }
-            else if (estado == System.Int32.Parse(Seguridad.ParametroMaestro["CDN_SUBS_APEL"]))
+            else if (estado == System.Int32.Parse(Globales.ParametroMaestro["CDN_SUBS_APEL"]))
             {
                 // Unlike the other notification branches, this one sends the operator's txtOpinion
                 // text and passes false as the eighth argument. It passes the configured
                 // CDN_SUBS_APEL code in the same two places as the CDN_PLAZ_APEL branch.
-                Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, txtOpinion.Text, Seguridad.ParametroMaestro["CDN_SUBS_APEL"].ToString(), documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), false, Seguridad.ParametroMaestro["CDN_SUBS_APEL"].ToString());
+                Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, txtOpinion.Text, Globales.ParametroMaestro["CDN_SUBS_APEL"].ToString(), documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), false, Globales.ParametroMaestro["CDN_SUBS_APEL"].ToString());
                 rptCedulaNotifRE obj_rptCedulaRE = new rptCedulaNotifRE();
 
                 string fMensaje = mapBitacora["cuerpo"].ToString() + "\n\n" + mapBitacora["usuario"].ToString() + "\n\n" + mapBitacora["gerencia"].ToString();
@@ -172,7 +172,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 stream.Read(byteArray, 0, Convert.ToInt32(stream.Length - 1));
                 DocumentoRecurso.ImagenDocumento = byteArray;
             }
-            else if (estado == System.Int32.Parse(Seguridad.ParametroMaestro["INF_OPE_APEL"]))
+            else if (estado == System.Int32.Parse(Globales.ParametroMaestro["INF_OPE_APEL"]))
             {
                 // Report state: there is no PDF generation here. Imagen_Informe must already be
                 // loaded, and when it is null the document keeps no image.
@@ -181,7 +181,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     DocumentoRecurso.ImagenDocumento = Imagen_Informe;
                 }
             }
-            else if (estado == System.Int32.Parse(Seguridad.ParametroMaestro["CDN_FUND_APEL"]))
+            else if (estado == System.Int32.Parse(Globales.ParametroMaestro["CDN_FUND_APEL"]))
             {
                 // The result word passed in the fifth argument names the outcome for the service.
                 // Here and in the following outcome branches, the raw estado is sent as the last
@@ -217,7 +217,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 stream.Read(byteArray, 0, Convert.ToInt32(stream.Length - 1));
                 DocumentoRecurso.ImagenDocumento = byteArray;
             }
-            else if (estado == System.Int32.Parse(Seguridad.ParametroMaestro["CDN_IPRC_APEL"]))
+            else if (estado == System.Int32.Parse(Globales.ParametroMaestro["CDN_IPRC_APEL"]))
             {
                 Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "Holi", "IMPROCEDENTE", documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, estado.ToString());
                 rptCedulaNotifRE obj_rptCedulaRE = new rptCedulaNotifRE();
@@ -250,7 +250,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 stream.Read(byteArray, 0, Convert.ToInt32(stream.Length - 1));
                 DocumentoRecurso.ImagenDocumento = byteArray;
             }
-            else if (estado == System.Int32.Parse(Seguridad.ParametroMaestro["CDN_DEST_APEL"]))
+            else if (estado == System.Int32.Parse(Globales.ParametroMaestro["CDN_DEST_APEL"]))
             {
                 Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "Holi", "DESESTIMADO", documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, estado.ToString());
                 rptCedulaNotifRE obj_rptCedulaRE = new rptCedulaNotifRE();
@@ -283,7 +283,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 stream.Read(byteArray, 0, Convert.ToInt32(stream.Length - 1));
                 DocumentoRecurso.ImagenDocumento = byteArray;
             }
-            else if (estado == System.Int32.Parse(Seguridad.ParametroMaestro["CDN_INFD_APEL"]))
+            else if (estado == System.Int32.Parse(Globales.ParametroMaestro["CDN_INFD_APEL"]))
             {
                 Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "Holi", "INFUNDADO", documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, estado.ToString());
                 rptCedulaNotifRE obj_rptCedulaRE = new rptCedulaNotifRE();
@@ -316,7 +316,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 stream.Read(byteArray, 0, Convert.ToInt32(stream.Length - 1));
                 DocumentoRecurso.ImagenDocumento = byteArray;
             }
-            else if (estado == System.Int32.Parse(Seguridad.ParametroMaestro["CDN_NULD_APEL"]))
+            else if (estado == System.Int32.Parse(Globales.ParametroMaestro["CDN_NULD_APEL"]))
             {
                 Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "Holi", "NULIDAD", documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, estado.ToString());
                 rptCedulaNotifRE obj_rptCedulaRE = new rptCedulaNotifRE();
@@ -349,7 +349,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 stream.Read(byteArray, 0, Convert.ToInt32(stream.Length - 1));
                 DocumentoRecurso.ImagenDocumento = byteArray;
             }
-            else if (estado == System.Int32.Parse(Seguridad.ParametroMaestro["CDN_SUST_APEL"]))
+            else if (estado == System.Int32.Parse(Globales.ParametroMaestro["CDN_SUST_APEL"]))
             {
                 Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "Holi", "SUSTRACCION", documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, estado.ToString());
                 rptCedulaNotifRE obj_rptCedulaRE = new rptCedulaNotifRE();
@@ -382,7 +382,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 stream.Read(byteArray, 0, Convert.ToInt32(stream.Length - 1));
                 DocumentoRecurso.ImagenDocumento = byteArray;
             }
-            else if (estado == System.Int32.Parse(Seguridad.ParametroMaestro["CDN_DESI_APEL"]))
+            else if (estado == System.Int32.Parse(Globales.ParametroMaestro["CDN_DESI_APEL"]))
             {
                 Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "Holi", "DESISTIDO", documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, estado.ToString());
                 rptCedulaNotifRE obj_rptCedulaRE = new rptCedulaNotifRE();
@@ -415,7 +415,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 stream.Read(byteArray, 0, Convert.ToInt32(stream.Length - 1));
                 DocumentoRecurso.ImagenDocumento = byteArray;
             }
-            else if (estado == System.Int32.Parse(Seguridad.ParametroMaestro["RE_SM_INFD_APEL"]))
+            else if (estado == System.Int32.Parse(Globales.ParametroMaestro["RE_SM_INFD_APEL"]))
             {
                 // Resolution states attach the preloaded Imagen_Resolucion as is. A null image
                 // leaves ImagenDocumento unset rather than failing.
@@ -424,44 +424,44 @@ namespace Torbeto.Sim.Interfaz.Inm
                     DocumentoRecurso.ImagenDocumento = Imagen_Resolucion;
                 }
             }
-            else if (estado == System.Int32.Parse(Seguridad.ParametroMaestro["RE_SM_FUND_APEL"])
-                || estado == System.Int32.Parse(Seguridad.ParametroMaestro["RE_SM_FUND_APEL_APRO"])
-                || estado == System.Int32.Parse(Seguridad.ParametroMaestro["RE_SM_FUND_APEL_PRON"]))
+            else if (estado == System.Int32.Parse(Globales.ParametroMaestro["RE_SM_FUND_APEL"])
+                || estado == System.Int32.Parse(Globales.ParametroMaestro["RE_SM_FUND_APEL_APRO"])
+                || estado == System.Int32.Parse(Globales.ParametroMaestro["RE_SM_FUND_APEL_PRON"]))
             {
                 if (Imagen_Resolucion != null)
                 {
                     DocumentoRecurso.ImagenDocumento = Imagen_Resolucion;
                 }
             }
-            else if (estado == System.Int32.Parse(Seguridad.ParametroMaestro["RE_SM_IPRC_APEL"]))
+            else if (estado == System.Int32.Parse(Globales.ParametroMaestro["RE_SM_IPRC_APEL"]))
             {
                 if (Imagen_Resolucion != null)
                 {
                     DocumentoRecurso.ImagenDocumento = Imagen_Resolucion;
                 }
             }
-            else if (estado == System.Int32.Parse(Seguridad.ParametroMaestro["RE_SM_DEST_APEL"]))
+            else if (estado == System.Int32.Parse(Globales.ParametroMaestro["RE_SM_DEST_APEL"]))
             {
                 if (Imagen_Resolucion != null)
                 {
                     DocumentoRecurso.ImagenDocumento = Imagen_Resolucion;
                 }
             }
-            else if (estado == System.Int32.Parse(Seguridad.ParametroMaestro["RE_SM_NULD_APEL"]))
+            else if (estado == System.Int32.Parse(Globales.ParametroMaestro["RE_SM_NULD_APEL"]))
             {
                 if (Imagen_Resolucion != null)
                 {
                     DocumentoRecurso.ImagenDocumento = Imagen_Resolucion;
                 }
             }
-            else if (estado == System.Int32.Parse(Seguridad.ParametroMaestro["RE_SM_SUST_APEL"]))
+            else if (estado == System.Int32.Parse(Globales.ParametroMaestro["RE_SM_SUST_APEL"]))
             {
                 if (Imagen_Resolucion != null)
                 {
                     DocumentoRecurso.ImagenDocumento = Imagen_Resolucion;
                 }
             }
-            else if (estado == System.Int32.Parse(Seguridad.ParametroMaestro["RE_SM_DESI_APEL"]))
+            else if (estado == System.Int32.Parse(Globales.ParametroMaestro["RE_SM_DESI_APEL"]))
             {
                 if (Imagen_Resolucion != null)
                 {

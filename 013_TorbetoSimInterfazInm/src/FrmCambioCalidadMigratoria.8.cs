@@ -135,7 +135,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             catch (Exception ex)
             {
-                ex.LanzarError();
+                SimException.LanzarError(ex);
             }
             return true;
         }
@@ -318,7 +318,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             catch (Exception ex)
             {
-                ex.LanzarError();
+                SimException.LanzarError(ex);
                 return "";
             }
             return FechaCalculada;

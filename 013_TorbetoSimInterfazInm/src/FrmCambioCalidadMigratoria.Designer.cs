@@ -87,6 +87,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.TabPage tabPage3;
+        private System.Windows.Forms.TabPage tabPage4;
+        private Torbeto.Sim.Interfaz.Inm.UserControls.UserAlertas oControlAlerta;
         private Torbeto.Sim.Interfaz.Comun.Texto txtNumPreImpreso;
         private Torbeto.Sim.Interfaz.Inm.UserBeneficiario userBeneficiario1;
         private Torbeto.Sim.Interfaz.Inm.UserBeneficiario userBeneficiario2;
@@ -180,6 +182,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.tabPage3 = new System.Windows.Forms.TabPage();
+            this.tabPage4 = new System.Windows.Forms.TabPage();
+            this.oControlAlerta = new Torbeto.Sim.Interfaz.Inm.UserControls.UserAlertas();
             this.txtNumPreImpreso = new Torbeto.Sim.Interfaz.Comun.Texto();
             this.userBeneficiario1 = new Torbeto.Sim.Interfaz.Inm.UserBeneficiario();
             this.userBeneficiario2 = new Torbeto.Sim.Interfaz.Inm.UserBeneficiario();
@@ -508,6 +512,11 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.tabPage2.Text = "Page2";
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Text = "Page3";
+            this.tabPage4.Name = "tabPage4";
+            this.tabPage4.Text = "Alertas";
+            this.oControlAlerta.Name = "oControlAlerta";
+            this.oControlAlerta.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabPage4.Controls.Add(this.oControlAlerta);
             this.txtNumPreImpreso.Name = "txtNumPreImpreso";
             this.txtNumPreImpreso.Location = new System.Drawing.Point(652, 1072);
             this.txtNumPreImpreso.Size = new System.Drawing.Size(150, 22);
@@ -526,7 +535,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.userTramite1.Name = "userTramite1";
             this.userTramite1.Location = new System.Drawing.Point(12, 1638);
             this.userTramite1.Size = new System.Drawing.Size(460, 260);
-            this.TabCCM.Controls.AddRange(new System.Windows.Forms.Control[] { this.tabPage1, this.tabPage2, this.tabPage3 });
+            this.TabCCM.Controls.AddRange(new System.Windows.Forms.Control[] { this.tabPage1, this.tabPage2, this.tabPage3, this.tabPage4 });
             this.cmdTipoCalidad.TextChanged += new System.EventHandler(this.cmdTipoCalidad_TextChanged);
             this.cmdTipoCalidad.SelectedIndexChanged += new System.EventHandler(this.cmdTipoCalidad_SelectedIndexChanged);
             this.grupoCal.TextChanged += new System.EventHandler(this.grupoCal_TextChanged);

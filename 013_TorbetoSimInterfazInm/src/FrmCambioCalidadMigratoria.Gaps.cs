@@ -34,3 +34,17 @@ namespace Torbeto.Sim.Interfaz.Inm
         private TramiteInm v_TramPrevio;
     }
 }
+
+namespace Torbeto.Sim.Interfaz.Inm
+{
+    /// <summary>
+    /// Stage ids of the migratory-quality change the screen opens its evaluation box for (numbers as
+    /// the screen's own comments give them).
+    /// </summary>
+    internal enum EtapasTramite
+    {
+        DINM_CAL_RVSR_REVISION_EXPEDIENTE = 4,
+        DINM_CAL_CDLEO_APROB_DESAPROB = 15,
+        DINM_CAL_RVSR_REVISION_sSUBSANADO = 46
+    }
+}

@@ -120,9 +120,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // when a later check fails.
                 ctlNroInforme.Enabled = false;
                 // Both non-presented and abandonment procedures skip the reference document check.
-                if (m_tramiteInm.IdTipoTramite != (int)Torbeto.Sim.Common.Enums.TipoTramite.TRAS_NO_PRESENTADA_DE_ISOLCION)
+                if (m_tramiteInm.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.TRAS_NO_PRESENTADA_DE_ISOLCION)
                 {
-                    if (m_tramiteInm.IdTipoTramite != (int)Torbeto.Sim.Common.Enums.TipoTramite.TRAS_DE_ABANDONO_DE_ISOLICITUD)
+                    if (m_tramiteInm.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.TRAS_DE_ABANDONO_DE_ISOLICITUD)
                     {
                         if (!ValidarDocumentoRef())
                             return false;
@@ -131,7 +131,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // Non-presented procedures register an official document instead of calling
                 // Grabar; every other type, abandonment included, goes through Grabar.
-                if (m_tramiteInm.IdTipoTramite != (int)Torbeto.Sim.Common.Enums.TipoTramite.TRAS_NO_PRESENTADA_DE_ISOLCION)
+                if (m_tramiteInm.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.TRAS_NO_PRESENTADA_DE_ISOLCION)
                 {
                     if (Grabar())
                     {
@@ -149,7 +149,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 else
                 {
-                    if (m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Common.Enums.TipoTramite.TRAS_NO_PRESENTADA_DE_ISOLCION)
+                    if (m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.TRAS_NO_PRESENTADA_DE_ISOLCION)
                     {
                         if (RegistrarDocumentoOficial())
                         {

@@ -112,19 +112,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         return;
                     }
-                    // Only CCM, PRORROGA_RESIDENCIA and CAMBIO_CALIDAD_A_RESIDENTE are closed by
-                    // type here. CAMBIO_CALIDAD_A_RESIDENTE goes through the work-permit close
+                    // Only CAM_CALMIG, PRO_RES and PER_TRAB are closed by
+                    // type here. PER_TRAB goes through the work-permit close
                     // call with "D". Other types fall through with no close, yet the stage is
                     // still finished and the file still released.
                     switch (oTramiteActual.IdTipoTramite)
                     {
-                        case TiposTramiteInm.CCM:
+                        case (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG:
                             Globales.ServicioRemoto.TramiteInmCulminarCCM(sNumTram, "D"); // Denegado
                             break;
-                        case TiposTramiteInm.PRORROGA_RESIDENCIA:
+                        case (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES:
                             Globales.ServicioRemoto.TramiteInmCulminarProrrogaResidencia(sNumTram, "D"); // Denegado
                             break;
-                        case TiposTramiteInm.CAMBIO_CALIDAD_A_RESIDENTE:
+                        case (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TRAB:
                             Globales.ServicioRemoto.TramiteInmCulminarPermisoTrabajo(sNumTram, "D"); // Denegado
                             break;
                     }
@@ -206,19 +206,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     return;
                 }
-                // PRORROGA_PERMANENCIA is handled here but not in the denial switch.
-                // CAMBIO_CALIDAD_A_RESIDENTE is handled in the denial switch but not here. Any
+                // PRO_PERM is handled here but not in the denial switch.
+                // PER_TRAB is handled in the denial switch but not here. Any
                 // other type is not closed by a type-specific call, and the method still goes on
                 // to finish the stage and release the file.
                 switch (oTramiteActual.IdTipoTramite)
                 {
-                    case TiposTramiteInm.CCM:
+                    case (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG:
                         Globales.ServicioRemoto.TramiteInmCulminarCCM(sNumTram, "B"); // Abandono
                         break;
-                    case TiposTramiteInm.PRORROGA_RESIDENCIA:
+                    case (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES:
                         Globales.ServicioRemoto.TramiteInmCulminarProrrogaResidencia(sNumTram, "B"); // Abandono
                         break;
-                    case TiposTramiteInm.PRORROGA_PERMANENCIA:
+                    case (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_PERM:
                         Globales.ServicioRemoto.TramiteInmCulminarProrrogaPermanencia(sNumTram, "B"); // Abandono
                         break;
                 }
@@ -286,13 +286,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 switch (oTramiteActual.IdTipoTramite)
                 {
-                    case TiposTramiteInm.CCM:
+                    case (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG:
                         Globales.ServicioRemoto.TramiteInmCulminarCCM(sNumTram, "N"); // No Presentada
                         break;
-                    case TiposTramiteInm.PRORROGA_RESIDENCIA:
+                    case (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES:
                         Globales.ServicioRemoto.TramiteInmCulminarProrrogaResidencia(sNumTram, "N"); // No Presentada
                         break;
-                    case TiposTramiteInm.PRORROGA_PERMANENCIA:
+                    case (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_PERM:
                         Globales.ServicioRemoto.TramiteInmCulminarProrrogaPermanencia(sNumTram, "N"); // No Presentada
                         break;
                 }
@@ -360,13 +360,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 switch (oTramiteActual.IdTipoTramite)
                 {
-                    case TiposTramiteInm.CCM:
+                    case (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG:
                         Globales.ServicioRemoto.TramiteInmCulminarCCM(sNumTram, "E"); // Desistido
                         break;
-                    case TiposTramiteInm.PRORROGA_RESIDENCIA:
+                    case (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES:
                         Globales.ServicioRemoto.TramiteInmCulminarProrrogaResidencia(sNumTram, "E"); // Desistido
                         break;
-                    case TiposTramiteInm.PRORROGA_PERMANENCIA:
+                    case (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_PERM:
                         Globales.ServicioRemoto.TramiteInmCulminarProrrogaPermanencia(sNumTram, "E"); // Desistido
                         break;
                 }

@@ -211,7 +211,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (tramiteActual.IdGarante.HasValue)
             {
                 Entidad.Agregado garante = Globales.ServicioRemoto.AgregadoLeer(tramiteActual.IdGarante.Value);
-                if (garante != null && !garante.IdNacionalidad.HasValue)
+                if (garante != null && garante.IdNacionalidad == null)
                 {
                     // This warning is informational only and does not stop the calculation.
                     MessageBox.Show("El garante no registra nacionalidad. Corregir.","Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -220,7 +220,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (tramiteActual.IdRepresentante.HasValue)
             {
                 Entidad.Agregado Representante = Globales.ServicioRemoto.AgregadoLeer(tramiteActual.IdRepresentante.Value);
-                if ((Representante != null) && !Representante.IdNacionalidad.HasValue)
+                if ((Representante != null) && Representante.IdNacionalidad == null)
                 {
                     MessageBox.Show("El representante no registra nacionalidad. Corregir.","Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }

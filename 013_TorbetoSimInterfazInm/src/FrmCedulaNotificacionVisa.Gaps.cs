@@ -61,5 +61,17 @@ namespace Torbeto.Sim.Interfaz.Inm
         private TramiteInm tramiteInmPrueb;
         private CarnetExtranjeria v_carnetExtranjeria;
         private byte[] xArchivo;
+
+        // States of the criminal-record certificate request (nIdEstadoCertiAntePenal), with the
+        // numbers the approval check gives beside each case.
+        private enum EstadoCertificadoAntecedentePenal
+        {
+            NO_PROCEDE = -1,
+            NO_DERIVADO = 0,
+            CON_ANTECEDENTES = 1,
+            GESTION_REGULARIZAN = 2,
+            SE_NOTIFICO = 3,
+            EN_REVISON = 4
+        }
     }
 }

@@ -725,8 +725,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (e.KeyCode == Keys.F12)
             {
                 FrmListaSmall<Dependencia> f = new FrmListaSmall<Dependencia>(colDependencia, "Dependencia");
-                f.BrowseColumns.Add(new BrowseColumnClass("Sigla", "Código", 50));
-                f.BrowseColumns.Add(new BrowseColumnClass("Nombre", "Nombre", 200));
+                f.BrowseColumns.Add(new BrowseColumnClass("Sigla", "Código", 50, 0));
+                f.BrowseColumns.Add(new BrowseColumnClass("Nombre", "Nombre", 200, 1));
 
                 if (f.ShowDialog() == DialogResult.OK)
                 {

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Entidad.Sine.Entity;
 using Notificacion = Torbeto.Sim.Entidad.Sine.Entity.Notificacion;
@@ -22,15 +23,15 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool mtd_notificar_out_date(String iddocumento)
         {
             Dictionary<string, Object> objeto = new Dictionary<string, Object>();
-            if (tramiteInmPruebita.IdTipoTramite == (int)eTipoTramiteInm.CambioCalidadMigratoria)
+            if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
             {
                  objeto = Globales.ServicioRemoto.NotificacionCedulaCCMTemporal(tramiteInmPruebita.NumeroTramite);
             }
-            else if (tramiteInmPruebita.IdTipoTramite == (int)eTipoTramiteInm.RegularizacionExcepcional)
+            else if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.REG_MIGRA_EX)
             {
                 objeto = Globales.ServicioRemoto.NotificacionRegExt(NotifiOpcion, tramiteInmPruebita.NumeroTramite);
             }
-            else if (tramiteInmPruebita.IdTipoTramite == (int)eTipoTramiteInm.PermisoTemporalPermanencia)
+            else if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
             {
                 objeto = Globales.ServicioRemoto.NotificacionNuevoPTP(NotifiOpcion, tramiteInmPruebita.NumeroTramite);
             }
@@ -38,19 +39,19 @@ namespace Torbeto.Sim.Interfaz.Inm
             ExpedienteT01Out usuarioSine = new ExpedienteT01Out();
             string tituloSine = "";
 
-            if (tramiteInmPruebita.IdTipoTramite == (int)eTipoTramiteInm.CambioCalidadMigratoria)
+            if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
             {
                 tituloSine = "NOTIFICACIÓN DE CAMBIO DE CALIDAD MIGRATORIA";
                 usuarioSine = Globales.ServicioRemoto.ConsultarUsuarioSine(tramiteInmPruebita.NumeroTramite,
                 TipoTramiteNot.Notificacion);
             }
-            else if (tramiteInmPruebita.IdTipoTramite == (int)eTipoTramiteInm.RegularizacionExcepcional)
+            else if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.REG_MIGRA_EX)
             {
                 tituloSine = "NOTIFICACIÓN DE REGULARIZACIÓN MIGRATORIA";
                 usuarioSine = Globales.ServicioRemoto.ConsultarUsuarioSine(tramiteInmPruebita.NumeroTramite,
                             TipoTramiteNot.CartaCitacionCCM);
             }
-            else if (tramiteInmPruebita.IdTipoTramite == (int)eTipoTramiteInm.PermisoTemporalPermanencia)
+            else if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
             {
                 tituloSine = "NOTIFICACIÓN DE PERMISO TEMPORAL DE PERMANENCIA";
                 usuarioSine = Globales.ServicioRemoto.ConsultarUsuarioSine(tramiteInmPruebita.NumeroTramite,
@@ -409,12 +410,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
                     //validar si es CCM, CVT, REN, PTP, NVI - MCM
-                    if (ltsTramiteMasivoAprobar[x].IdTipoTramite == (int)eTipoTramiteInm.CambioCalidadMigratoria ||
-                    ltsTramiteMasivoAprobar[x].IdTipoTramite == (int)eTipoTramiteInm.RenovacionCalidadMigratori ||
-                    ltsTramiteMasivoAprobar[x].IdTipoTramite == (int)eTipoTramiteInm.RenovacionVisaTransitoria ||
-                    ltsTramiteMasivoAprobar[x].IdTipoTramite == (int)eTipoTramiteInm.RegularizacionExcepcional ||
-                    ltsTramiteMasivoAprobar[x].IdTipoTramite == (int)eTipoTramiteInm.PermisoTemporalPermanencia ||
-                    ltsTramiteMasivoAprobar[x].IdTipoTramite == (int)eTipoTramiteInm.SolicitudVisaTemporal)
+                    if (ltsTramiteMasivoAprobar[x].IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG ||
+                    ltsTramiteMasivoAprobar[x].IdTipoTramite == (int)TipoTramiteIMN.RenovacionCalidadMigratori ||
+                    ltsTramiteMasivoAprobar[x].IdTipoTramite == (int)TipoTramiteIMN.RenovacionVisaTransitoria ||
+                    ltsTramiteMasivoAprobar[x].IdTipoTramite == (int)TipoTramiteIMN.REG_MIGRA_EX ||
+                    ltsTramiteMasivoAprobar[x].IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP ||
+                    ltsTramiteMasivoAprobar[x].IdTipoTramite == (int)TipoTramiteIMN.SOL_VISA)
                     {
                         List<TramiteObservadosDnv> lstConsulta = new List<TramiteObservadosDnv>();
                         // xTipo 3 selects the kind of lookup. The two dates are left null so they

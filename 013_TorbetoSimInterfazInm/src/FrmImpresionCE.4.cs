@@ -26,7 +26,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // procedure's type, number and images feed each card field.
             m_tramite = Globales.ServicioRemoto.TramiteInmLeer(sNroTram, true);
             m_tramiteDuplicado = m_tramite;
-            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                 || EsTramiteModificacionDatos(m_tramite))
             {
 
@@ -76,7 +76,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // record. The listed IdCalidad values and the "HUM" sigla are excluded.
                 // CalidadMigratoriaLeer is evaluated last and only when all the id checks pass, so
                 // && short-circuiting skips that remote call for the excluded ids.
-                if (m_tramiteDuplicado.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.INSC_REG_CE
+                if (m_tramiteDuplicado.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE
                 && m_persona.IdCalidad != 189
                 && m_persona.IdCalidad != 215
                 && m_persona.IdCalidad != 275
@@ -102,8 +102,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             string sNombres = m_persona.ApellidoPaterno + " " + m_persona.ApellidoMaterno;
 
-            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.INSC_REG_CE ||
-                m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.CAMBIO_CALIDAD_MIGRATORIA)
+            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE ||
+                m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
             {
                 // Only a new registration or a category change needs the biometrics at this step.
                 // Other procedure types may proceed with an empty image list and print without
@@ -120,7 +120,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // own record. This undoes the earlier swap for that type only.
             oTramiteInmTmp = Globales.ServicioRemoto.TramiteInmLeer(sNroTram, true);
 
-            if (oTramiteInmTmp.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.REEMPLAZO_PRORROGA)
+            if (oTramiteInmTmp.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
             {
                 m_tramite = oTramiteInmTmp;
             }
@@ -363,7 +363,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // Images are read from the procedure that produced the card when reprinting a
                 // duplicate or data change. The fee and type checks used the requested procedure.
-                if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                     || EsTramiteModificacionDatos(m_tramite))
                 {
                     m_tramite = RetornaTramiteCarnet(m_tramite);
@@ -545,9 +545,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 oCarnet.TipoTramite = "";
 
-                if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.INSC_REG_CE
-                     || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.CAMBIO_CALIDAD_MIGRATORIA
-                    || m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REG_CE_AGE_INM_ELE)
+                if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE
+                     || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG
+                    || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                 {
                     // With a motive recorded, the previous number is taken from the registration.
                     // A previous number equal to the new one is blanked so the card does not print
@@ -597,7 +597,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         oCarnet.NroCEOld = NumeroCarnetAnteriorRecarnet(m_tramite);
                     }
                 }
-                else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                     || EsTramiteModificacionDatos(m_tramite))
                 {
                     // Duplicates and data changes print the "invalidates the previous card"
@@ -607,8 +607,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     oCarnet.TipoTramite1 = "ESTE CARNÉ";
                     oCarnet.TipoTramiteDuplicado = "DUPLICADO";
 
-                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.REEMPLAZO_PRORROGA ||
-                                     m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.MODIFICACION_DATOS)
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE ||
+                                     m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.MODDAT_CONDOC_RCE)
                     {
                         oCarnet.TipoTramiteDuplicado = "";
                     }
@@ -654,7 +654,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 string spaceRCol = "       ";
                 string spaceCol1 = "                ";
 
-                if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                     || EsTramiteModificacionDatos(m_tramite))
                 {
                     switch (m_persona.IdCalidad)
@@ -977,7 +977,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + oCarnetExt.FechaInscripcion.Year;
 
-                        if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                         || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FExpedicion = "Fec. Emisión:"
@@ -1009,9 +1009,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                             oCarnet.NroPasaporte = NumeroPasaporte(m_persona);
                         }
 
-                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.INSC_REG_CE
-                            || m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REEMPLAZO_PRORROGA
-                            || m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REG_CE_AGE_INM_ELE)
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE
+                            || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE
+                            || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         {
                             // Category 209 does not check age: every new card gets four years.
                             oCarnet.FCaducidad = "Caducidad C.E. :"
@@ -1022,7 +1022,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                              + " "
                              + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                             || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
@@ -1033,7 +1033,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.CAMBIO_CALIDAD_MIGRATORIA)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1053,7 +1053,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + oCarnetExt.FechaInscripcion.Year;
 
-                        if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                         || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FExpedicion = "Fec. Emisión:"
@@ -1093,9 +1093,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // match no branch, so FCaducidad stays unset for them.
                         if (Edad313 >= 18)
                         {
-                            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.INSC_REG_CE
-                                || m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REEMPLAZO_PRORROGA
-                                || m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REG_CE_AGE_INM_ELE)
+                            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE
+                                || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE
+                                || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
                                 + "\t"
@@ -1105,7 +1105,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 + " "
                                 + m_fechaActual.AddYears(5).Year;
                             }
-                            else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                            else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                                 || EsTramiteModificacionDatos(m_tramite))
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
@@ -1116,7 +1116,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                             }
-                            else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.CAMBIO_CALIDAD_MIGRATORIA)
+                            else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1129,8 +1129,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         else
                         {
-                            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.INSC_REG_CE
-                                || m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REEMPLAZO_PRORROGA)
+                            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE
+                                || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
                                     + "\t"
@@ -1140,7 +1140,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     + " "
                                     + m_fechaActual.AddYears(3).Year;
                             }
-                            else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                            else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                                 || EsTramiteModificacionDatos(m_tramite))
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
@@ -1151,7 +1151,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                             }
-                            else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.CAMBIO_CALIDAD_MIGRATORIA)
+                            else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1172,7 +1172,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + oCarnetExt.FechaInscripcion.Year;
 
-                        if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                         || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FExpedicion = "Fec. Emisión:"
@@ -1203,8 +1203,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                             oCarnet.NroPasaporte = NumeroPasaporte(m_persona);
                         }
 
-                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.INSC_REG_CE
-                            || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.REEMPLAZO_PRORROGA)
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE
+                            || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1214,7 +1214,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REG_CE_AGE_INM_ELE)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1224,7 +1224,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                             || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
@@ -1235,7 +1235,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.CAMBIO_CALIDAD_MIGRATORIA)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1255,7 +1255,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + oCarnetExt.FechaInscripcion.Year;
 
-                        if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                         || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FExpedicion = "Fec. Emisión:"
@@ -1289,7 +1289,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // For TAE_RESID_ASILADO and the categories after it, new registration,
                         // agency registration and replacement-prorogation all give four years.
                         // Only the order of the tests differs between these cases.
-                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.INSC_REG_CE)
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1299,7 +1299,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REG_CE_AGE_INM_ELE)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1309,7 +1309,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REEMPLAZO_PRORROGA)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1319,7 +1319,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                             || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
@@ -1330,7 +1330,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.CAMBIO_CALIDAD_MIGRATORIA)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1350,7 +1350,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + oCarnetExt.FechaInscripcion.Year;
 
-                        if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                         || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FExpedicion = "Fec. Emisión:"
@@ -1381,7 +1381,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             oCarnet.NroPasaporte = NumeroPasaporte(m_persona);
                         }
 
-                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.INSC_REG_CE)
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1391,7 +1391,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REG_CE_AGE_INM_ELE)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1401,7 +1401,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                             || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
@@ -1412,7 +1412,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REEMPLAZO_PRORROGA)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1422,7 +1422,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.CAMBIO_CALIDAD_MIGRATORIA)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1442,7 +1442,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + oCarnetExt.FechaInscripcion.Year;
 
-                        if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                         || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FExpedicion = "Fec. Emisión:"
@@ -1473,7 +1473,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             oCarnet.NroPasaporte = NumeroPasaporte(m_persona);
                         }
 
-                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.INSC_REG_CE)
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1483,7 +1483,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REG_CE_AGE_INM_ELE)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1493,7 +1493,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                             || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
@@ -1504,7 +1504,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REEMPLAZO_PRORROGA)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1514,7 +1514,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.CAMBIO_CALIDAD_MIGRATORIA)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1534,7 +1534,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + oCarnetExt.FechaInscripcion.Year;
 
-                        if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                         || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FExpedicion = "Fec. Emisión:"
@@ -1565,7 +1565,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             oCarnet.NroPasaporte = NumeroPasaporte(m_persona);
                         }
 
-                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.INSC_REG_CE)
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1575,7 +1575,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REG_CE_AGE_INM_ELE)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1585,7 +1585,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                             || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
@@ -1596,7 +1596,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REEMPLAZO_PRORROGA)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1606,7 +1606,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.CAMBIO_CALIDAD_MIGRATORIA)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1626,7 +1626,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + oCarnetExt.FechaInscripcion.Year;
 
-                        if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                         || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FExpedicion = "Fec. Emisión:"
@@ -1657,7 +1657,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             oCarnet.NroPasaporte = NumeroPasaporte(m_persona);
                         }
 
-                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.INSC_REG_CE)
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1667,7 +1667,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REG_CE_AGE_INM_ELE)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1677,7 +1677,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                             || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
@@ -1688,7 +1688,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REEMPLAZO_PRORROGA)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1698,7 +1698,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.CAMBIO_CALIDAD_MIGRATORIA)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1718,7 +1718,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + oCarnetExt.FechaInscripcion.Year;
 
-                        if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                         || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FExpedicion = "Fec. Emisión:"
@@ -1749,7 +1749,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             oCarnet.NroPasaporte = NumeroPasaporte(m_persona);
                         }
 
-                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.INSC_REG_CE)
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1759,7 +1759,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REG_CE_AGE_INM_ELE)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1769,7 +1769,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                             || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
@@ -1780,7 +1780,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REEMPLAZO_PRORROGA)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1790,7 +1790,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.CAMBIO_CALIDAD_MIGRATORIA)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1810,7 +1810,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + oCarnetExt.FechaInscripcion.Year;
 
-                        if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                         || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FExpedicion = "Fec. Emisión:"
@@ -1841,7 +1841,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             oCarnet.NroPasaporte = NumeroPasaporte(m_persona);
                         }
 
-                        if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.INSC_REG_CE)
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1851,7 +1851,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REG_CE_AGE_INM_ELE)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1861,7 +1861,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                             || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
@@ -1872,7 +1872,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REEMPLAZO_PRORROGA)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1882,7 +1882,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.CAMBIO_CALIDAD_MIGRATORIA)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1902,7 +1902,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + oCarnetExt.FechaInscripcion.Year;
 
-                        if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                         || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FExpedicion = "Fec. Emisión:"
@@ -1933,7 +1933,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             oCarnet.NroPasaporte = NumeroPasaporte(m_persona);
                         }
 
-                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.INSC_REG_CE)
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1943,7 +1943,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REG_CE_AGE_INM_ELE)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1953,7 +1953,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                             || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
@@ -1964,7 +1964,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REEMPLAZO_PRORROGA)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1974,7 +1974,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.CAMBIO_CALIDAD_MIGRATORIA)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -1994,7 +1994,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + oCarnetExt.FechaInscripcion.Year;
 
-                        if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                         || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FExpedicion = "Fec. Emisión:"
@@ -2025,7 +2025,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             oCarnet.NroPasaporte = NumeroPasaporte(m_persona);
                         }
 
-                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.INSC_REG_CE)
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -2035,7 +2035,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REG_CE_AGE_INM_ELE)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -2045,7 +2045,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                             || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
@@ -2056,7 +2056,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REEMPLAZO_PRORROGA)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -2066,7 +2066,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.CAMBIO_CALIDAD_MIGRATORIA)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -2086,7 +2086,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + oCarnetExt.FechaInscripcion.Year;
 
-                        if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                         || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FExpedicion = "Fec. Emisión:"
@@ -2117,7 +2117,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             oCarnet.NroPasaporte = NumeroPasaporte(m_persona);
                         }
 
-                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.INSC_REG_CE)
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -2127,7 +2127,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REG_CE_AGE_INM_ELE)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -2137,7 +2137,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                             || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
@@ -2148,7 +2148,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REEMPLAZO_PRORROGA)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -2158,7 +2158,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                         }
-                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Interfaz.Comun.Constantes.TipoTramiteInm.CAMBIO_CALIDAD_MIGRATORIA)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         {
                             oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -2197,7 +2197,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + oCarnetExt.FechaInscripcion.Year;
 
-                        if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                             || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FExpedicion = "Fec. Emisión:"
@@ -2211,7 +2211,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // This is inside the duplicate or data-change branch, so only the
                             // DUPLICADO_CE or modification test below can match. The other tests
                             // in this block do not run for this branch.
-                            if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.INSC_REG_CE)
+                            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
                                    + "\t"
@@ -2221,7 +2221,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                    + " "
                                    + m_fechaActual.AddYears(4).ToString().Substring(6, 4);
                             }
-                            else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REG_CE_AGE_INM_ELE)
+                            else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
                                    + "\t"
@@ -2231,7 +2231,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                    + " "
                                    + m_fechaActual.AddYears(4).ToString().Substring(6, 4);
                             }
-                            else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                            else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                                 || EsTramiteModificacionDatos(m_tramite))
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
@@ -2242,7 +2242,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 + " "
                                 + m_CarnetExtrUlt.FechaCaducidad.Year;
                             }
-                            else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REEMPLAZO_PRORROGA)
+                            else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
                                + "\t"
@@ -2252,7 +2252,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                + " "
                                + m_fechaActual.AddYears(4).ToString().Substring(6, 4);
                             }
-                            else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.CAMBIO_CALIDAD_MIGRATORIA)
+                            else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
                                 + "\t"
@@ -2274,7 +2274,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 + " "
                                 + m_fechaActual.Year;
 
-                            if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.INSC_REG_CE)
+                            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
                                 + "\t"
@@ -2287,7 +2287,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // This test starts a new if-chain, not an else-if. An INSC_REG_CE
                             // request is first set by the line above, and the chain that follows
                             // cannot overwrite it because none of its tests match that type.
-                            if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REG_CE_AGE_INM_ELE)
+                            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
                                 + "\t"
@@ -2297,7 +2297,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 + " "
                                 + m_fechaActual.AddYears(4).Year;
                             }
-                            else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                            else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                                 || EsTramiteModificacionDatos(m_tramite))
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
@@ -2308,7 +2308,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 + " "
                                 + m_CarnetExtrUlt.FechaCaducidad.Year;
                             }
-                            else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REEMPLAZO_PRORROGA)
+                            else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
                                 + "\t"
@@ -2318,7 +2318,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 + " "
                                 + m_fechaActual.AddYears(4).Year;
                             }
-                            else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.CAMBIO_CALIDAD_MIGRATORIA)
+                            else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
                                 + "\t"
@@ -2350,7 +2350,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + oCarnetExt.FechaInscripcion.Year;
 
-                        if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                         || EsTramiteModificacionDatos(m_tramite))
                         {
                             oCarnet.FExpedicion = "Fec. Emisión:"
@@ -2361,9 +2361,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.Year;
 
-                            if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.INSC_REG_CE
-                            || m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REEMPLAZO_PRORROGA
-                            || m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REG_CE_AGE_INM_ELE)
+                            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE
+                            || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE
+                            || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
                            + "\t"
@@ -2373,7 +2373,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                            + " "
                            + (m_fechaActual.AddYears(4)).ToString().Substring(6, 4);
                             }
-                            else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                            else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                             || EsTramiteModificacionDatos(m_tramite))
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
@@ -2384,7 +2384,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                            + " "
                            + m_CarnetExtrUlt.FechaCaducidad.Year;
                             }
-                            else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.CAMBIO_CALIDAD_MIGRATORIA)
+                            else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
                                 + "\t"
@@ -2405,7 +2405,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.Year;
 
-                            if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.INSC_REG_CE)
+                            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -2415,7 +2415,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                             }
-                            else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REG_CE_AGE_INM_ELE)
+                            else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -2425,7 +2425,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                             }
-                            else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                            else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                             || EsTramiteModificacionDatos(m_tramite))
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
@@ -2436,7 +2436,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_CarnetExtrUlt.FechaCaducidad.Year;
                             }
-                            else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.REEMPLAZO_PRORROGA)
+                            else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -2446,7 +2446,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             + " "
                             + m_fechaActual.AddYears(4).Year;
                             }
-                            else if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.CAMBIO_CALIDAD_MIGRATORIA)
+                            else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                             {
                                 oCarnet.FCaducidad = "Caducidad C.E. :"
                             + "\t"
@@ -3183,7 +3183,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // when there are no given names. This overwrites what the general
                             // tutor block wrote in the same pass. CalidadMigratoriaLeer is called
                             // once for each family member.
-                            if (m_tramite.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.INSC_REG_CE
+                            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE
                                 && m_persona.IdPaisNacionalidad == "VEN"
                                 && Globales.ServicioRemoto.CalidadMigratoriaLeer(m_persona.IdCalidad).Sigla == "HUM")
                             {
@@ -3424,7 +3424,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // duplicates and data changes. Mercosur takes precedence over the Peru–Argentina
                 // agreement, and with neither the text is blank. A missing registration leaves
                 // ConvenioIRCE unset.
-                if (m_tramiteDuplicado.IdTipoTramite == (int)Comun.Constantes.TipoTramiteInm.DUPLICADO_CE
+                if (m_tramiteDuplicado.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                     || EsTramiteModificacionDatos(m_tramite))
                 {
                     ObjTramiteInm = RetornaTramiteCarnet(m_tramite);

@@ -276,7 +276,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if (m_FichaIns != null)
                     {
                         // The lookup is logged for audit before the preview is loaded.
-                        AuditoriaConsultaData.registrarAuditoriaConsulta(m_tramite.IdPersona, m_tramite.NumeroTramite, ref idPersonaValidarPersona, ref docDetalleValidar, this.Text.Trim(), "CETR");
+                        AuditoriaConsultaData.registrarAuditoriaConsulta(m_tramite.IdPersona, m_tramite.NumeroTramite, ref idPersonaValidarPersona, ref docDetalleValidar, this.Text.Trim(), "CETR", "");
                         CargarCE(m_tramite.NumeroTramite, m_FichaIns, false);
                     }
                     else

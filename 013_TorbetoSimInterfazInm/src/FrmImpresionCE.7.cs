@@ -101,7 +101,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // Here m_tramite is swapped for the original card procedure. It is
                         // restored from m_tramiteDuplicado after the report row is filled, so
                         // later steps see the procedure that was read.
-                        if (m_tramite.IdTipoTramite == (int)TipoTramite.ModificacionDatos || EsTramiteModificacionDatos(m_tramite))
+                        if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         {
                             // obtenemos el trámite original si es Modificación de datos y/o Expedición (CCE)
                             m_tramite = RetornaTramiteCarnet(m_tramite);
@@ -119,7 +119,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // ValidaReImpDup accepts the original procedure. All other procedures are
                         // always verified. A false result returns from the whole handler, so
                         // nothing is printed, even for rows already collected.
-                        if (m_tramite.IdTipoTramite == (int)TipoTramite.ModificacionDatos || EsTramiteModificacionDatos(m_tramite)) // = 64
+                        if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite)) // = 64
                         {
                             // obtenemos el trámite original si es Modificación de datos y/o Expedición (CCE)
                             m_tramite = RetornaTramiteCarnet(m_tramite);
@@ -224,7 +224,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     persona = Globales.ServicioRemoto.PersonaLeer(g_idpersona);
                     m_tramite = Globales.ServicioRemoto.TramiteInmLeer(numTramite, true);
                     m_tramiteDuplicado = m_tramite;
-                    if (m_tramite.IdTipoTramite == (int)TipoTramite.ModificacionDatos || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                     {
                         // obtenemos el trámite original si es Modificación de datos y/o Expedición (CCE)
                         m_tramite = RetornaTramiteCarnet(m_tramite);
@@ -251,7 +251,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // record created on the spot. All other types fall back to every
                             // pending card record. The IdCarnet match below then picks the one for
                             // this card.
-                            if (m_tramite.IdTipoTramite == (int)TipoTramite.Exportacion || m_tramite.IdTipoTramite == (int)TipoTramite.Actualizacion || m_tramite.IdTipoTramite == (int)TipoTramite.ModificacionDatos)
+                            if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.RENOV_CE || m_tramite.IdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE || m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CE)
                             {
                                 GrabarPreImpresionCE(m_tramite);
                                 lstIR = Globales.ServicioRemoto.ImpresionRceListarNumTram("C", "P", m_tramite.NumeroTramite);
@@ -290,7 +290,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // is not registered for this record.
                         if (extramiteyExoneracion == null)
                         {
-                            if (m_tramiteDuplicado.IdTipoTramite == (int)TipoTramite.Prorroga && persona.IdCalidad != (int)CalidadMigratoria.Bajo_Convenio_humanitarios_DS_23 && persona.IdCalidad != (int)CalidadMigratoria.Bajo_Convenio_humanitarios_PTL && persona.IdCalidad != (int)CalidadMigratoria.Bajo_Convenio_tuberculosis_DS_23 && persona.IdCalidad != (int)CalidadMigratoria.Bajo_Convenio_tuberculosis_PTL && persona.IdCalidad != (int)CalidadMigratoria.Bajo_Convenio_seguridad_DS_23 && persona.IdCalidad != (int)CalidadMigratoria.Bajo_Convenio_seguridad_PTL && persona.IdCalidad != (int)CalidadMigratoria.Supervenientes_Convenio_humanitarios_DS_23 && persona.IdCalidad != (int)CalidadMigratoria.Supervenientes_Convenio_humanitarios_PTL && (Globales.ServicioRemoto.CalidadMigratoriaLeer(persona.IdCalidad).Sigla != "HUM"))
+                            if (m_tramiteDuplicado.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE && persona.IdCalidad != (int)CalidadMigratoriaIMN.Bajo_Convenio_humanitarios_DS_23 && persona.IdCalidad != (int)CalidadMigratoriaIMN.Bajo_Convenio_humanitarios_PTL && persona.IdCalidad != (int)CalidadMigratoriaIMN.Bajo_Convenio_tuberculosis_DS_23 && persona.IdCalidad != (int)CalidadMigratoriaIMN.Bajo_Convenio_tuberculosis_PTL && persona.IdCalidad != (int)CalidadMigratoriaIMN.Bajo_Convenio_seguridad_DS_23 && persona.IdCalidad != (int)CalidadMigratoriaIMN.Bajo_Convenio_seguridad_PTL && persona.IdCalidad != (int)CalidadMigratoriaIMN.Supervenientes_Convenio_humanitarios_DS_23 && persona.IdCalidad != (int)CalidadMigratoriaIMN.Supervenientes_Convenio_humanitarios_PTL && (Globales.ServicioRemoto.CalidadMigratoriaLeer(persona.IdCalidad).Sigla != "HUM"))
                             {
                                 Pagos pagoPro = new Pagos();
                                 pagoPro = Globales.ServicioRemoto.PagosLeer(m_tramiteDuplicado.NumeroTramite, "1872");
@@ -325,7 +325,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             m_CarnetExtrUlt = Globales.ServicioRemoto.CarnetExtranjeriaLeerUltimo(persona.IdPersona);
 
                             ce = new CarnetExtranjeria();
-                            if (m_tramite.IdTipoTramite == (int)TipoTramite.Actualizacion || m_tramite.IdTipoTramite == (int)TipoTramite.Exportacion)
+                            if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE || m_tramite.IdTipoTramite == (int)TipoTramiteIMN.RENOV_CE)
                             {
                                 Globales.ServicioRemoto.CarnetExtranjeriaActualizarImpresion(m_CarnetExtrUlt.IdCarnet);
                             }
@@ -336,7 +336,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             m_tramiteDuplicado = m_tramite;
 
-                            if (m_tramite.IdTipoTramite != (int)TipoTramite.ModificacionDatos)
+                            if (m_tramite.IdTipoTramite != (int)TipoTramiteIMN.DUP_CE)
                             {
                                 if (EsTramiteModificacionDatos(m_tramite))
                                 {
@@ -349,14 +349,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
 
                                 // Years of validity counted from the server date.
-                                // TemporalNoResidente_Mayor_de_edad gets 5 years at age 18 or over
+                                // Quality 313 (RESID_ASILADO) gets 5 years at age 18 or over
                                 // and 3 years under 18. Every other quality gets 4 years. For
                                 // example, an adult printed on 2024-05-10 gets an expiry of
                                 // 2029-05-10. Update procedures keep their expiry.
                                 int fCadu = 0;
                                 switch (persona.IdCalidad)
                                 {
-                                    case (int)CalidadMigratoria.TemporalNoResidente_Mayor_de_edad:
+                                    case (int)CalidadMigratoriaIMN.RESID_ASILADO:
                                         int edad = 0;
                                         edad = Funciones.CalcularEdad(persona.FechaNacimiento.Date, m_fechaActual.Date);
 
@@ -378,7 +378,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                 // The new expiry is written to the latest card, which may not be
                                 // the card whose issue date was set above.
-                                if (m_tramite.IdTipoTramite != (int)TipoTramite.Actualizacion)
+                                if (m_tramite.IdTipoTramite != (int)TipoTramiteIMN.MODDAT_CONDOC_RCE)
                                 {
                                     Globales.ServicioRemoto.CarnetExtranjeriaActualizarFechaCaducidad(m_CarnetExtrUlt.IdCarnet, Globales.ServicioRemoto.FechaActual().AddYears(fCadu));
                                 }
@@ -387,7 +387,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 var tram = Globales.ServicioRemoto.TramiteInmLeer(numTramite, false);
                                 // etapasigt is always looked up with the extension type, whatever
                                 // type the procedure is.
-                                EtapaTipoTramiteInm etapasigt = Globales.ServicioRemoto.EtapaTipoTramiteLeerSiguiente((int)TipoTramite.Prorroga, epactual.IdEtapa);
+                                EtapaTipoTramite etapasigt = Globales.ServicioRemoto.EtapaTipoTramiteLeerSiguiente((int)TipoTramiteIMN.INS_RCE, epactual.IdEtapa);
 
                                 // The print stage is closed only while it is still open ("I"). The
                                 // notices that follow are sent only in that case, so a second pass
@@ -446,11 +446,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             else
                             {
-                                if (m_tramite.IdTipoTramite == (int)TipoTramite.ModificacionDatos || EsTramiteModificacionDatos(m_tramite))
+                                if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                                 {
                                     EtapaTramiteInm epactual = CargarEtapaActual(m_tramite);
                                     TramiteInm tram = Globales.ServicioRemoto.TramiteInmLeer(numTramite, false);
-                                    EtapaTipoTramiteInm etapasigt = Globales.ServicioRemoto.EtapaTipoTramiteLeerSiguiente((int)TipoTramite.Prorroga, epactual.IdEtapa);
+                                    EtapaTipoTramite etapasigt = Globales.ServicioRemoto.EtapaTipoTramiteLeerSiguiente((int)TipoTramiteIMN.INS_RCE, epactual.IdEtapa);
 
                                     if (epactual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]) && epactual.Estado == "I")
                                     {
@@ -469,7 +469,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         Globales.ServicioRemoto.TramiteInmEnviar(lstTramites, Globales.DependenciaConfigurada, Globales.ServicioRemoto.ParametroLeerUnParam("ID_AREA_INMIGRACION"), Globales.UsuarioActual.IdOperador, motivoenviar, "CARNET IMPRESO");
                                     }
 
-                                    if (m_tramite.IdTipoTramite == (int)TipoTramite.ModificacionDatos || EsTramiteModificacionDatos(m_tramite))
+                                    if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                                     {
                                         CarnetExtranjeria carnetModidato = new CarnetExtranjeria();
                                         carnetModidato = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(m_tramite.NumeroTramite);

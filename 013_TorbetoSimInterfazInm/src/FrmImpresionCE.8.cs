@@ -71,7 +71,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 
                 bLoop = true;
 
-                int plazoImpresion = Convert.ToInt32(Interfaz.Comun.DateAndTime.DateDiff(Interfaz.Comun.DateInterval.DayOfYear, m_fechaActual.Date, m_fechaActual.Date.AddDays(10)));
+                int plazoImpresion = Convert.ToInt32(Interfaz.Comun.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.DayOfYear, m_fechaActual.Date, m_fechaActual.Date.AddDays(10)));
 
                 if (grdColaCE.SelectedRows.Count == 0)
                 {

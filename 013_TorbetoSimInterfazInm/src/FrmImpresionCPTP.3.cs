@@ -84,7 +84,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 TramiteInm m_tramite = Globales.ServicioRemoto.TramiteInmLeer(this.ctlNroTramite.Text.Trim(), true);
 
-                if (m_tramite.IdTipoTramite == Convert.ToInt32(Enumerados.TipoTramiteInm.DUPLICADO_PTP_ELECTRONICO) || EsTramiteModificacionDatos(this.m_tramite))
+                if (m_tramite.IdTipoTramite == Convert.ToInt32(Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CPTP) || EsTramiteModificacionDatos(this.m_tramite))
                 {
                     // For duplicate or data-change procedures, the procedure tied to the card is
                     // used instead. A null result means none was found.

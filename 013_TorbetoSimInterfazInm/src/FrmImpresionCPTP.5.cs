@@ -23,7 +23,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private TramiteInm tramiteconimagenes(Guid uidpersona)
         {
             TramiteInm otramiteconimagen = new TramiteInm();
-            List<TramiteInm> listatram = Globales.ServicioRemoto.TramiteInmLeerElUltimo(uidpersona, Convert.ToInt32(Tipo_tramite_inm.CARNET_PTP));
+            List<TramiteInm> listatram = Globales.ServicioRemoto.TramiteInmLeerElUltimo(uidpersona, Convert.ToInt32(Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN));
             if (listatram.Count > 0)
             {
                 int vcert=0;
@@ -79,7 +79,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // This lookup runs after the card-permit one, so a data-modification case with photos
             // overrides whatever was chosen above.
-            List<TramiteInm> listatramm = Globales.ServicioRemoto.TramiteInmLeerElUltimo(uidpersona, Convert.ToInt32(Tipo_tramite_inm.MODIFICACIÓN_DATOS));
+            List<TramiteInm> listatramm = Globales.ServicioRemoto.TramiteInmLeerElUltimo(uidpersona, Convert.ToInt32(Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CPTP));
             if (listatramm.Count > 0)
             {
                 var otramiteconimagen1 = Globales.ServicioRemoto.TramiteInmLeer(listatramm[0].NumeroTramite, true);
@@ -343,11 +343,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                         return;
                     }
 
-                    if (m_tramite.IdTipoTramite != (int)Tipo_tramite_inm.CARNET_PTP
-                        && m_tramite.IdTipoTramite != (int)Tipo_tramite_inm.RENOVACION_PTP
-                        && m_tramite.IdTipoTramite != (int)Tipo_tramite_inm.MODIFICACIÓN_DATOS
+                    if (m_tramite.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN
+                        && m_tramite.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.RenovacionCarnetPTP
+                        && m_tramite.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CPTP
                         && !EsTramiteModificacionDatos(m_tramite)
-                        && m_tramite.IdTipoTramite != (int)Tipo_tramite_inm.MODIF_COND_PERM)
+                        && m_tramite.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.MODIF_COND_PERM)
                     {
                         
                         MessageBox.Show("El tipo de trámite " + Globales.TipoTramiteMaestro[m_tramite.IdTipoTramite].Descripcion + " con Número " + ctlNroTramite.Text + "\r\nno requiere Impresión del Carné P.T.P.",
@@ -423,8 +423,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 var tramiteTemp = Globales.ServicioRemoto.TramiteInmLeer(sNroTram, false);
                 // The last type test uses m_tramite, not the case read here from sNroTram.
-                if (tramiteTemp.IdTipoTramite == Convert.ToInt32(Tipo_tramite_inm.RENOVACION_PTP) || tramiteTemp.IdTipoTramite == Convert.ToInt32(Tipo_tramite_inm.CARNET_PTP)
-                    || tramiteTemp.IdTipoTramite == Convert.ToInt32(Tipo_tramite_inm.MODIFICACIÓN_DATOS) || EsTramiteModificacionDatos(m_tramite))
+                if (tramiteTemp.IdTipoTramite == Convert.ToInt32(Torbeto.Sim.Comun.TipoTramiteIMN.RenovacionCarnetPTP) || tramiteTemp.IdTipoTramite == Convert.ToInt32(Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN)
+                    || tramiteTemp.IdTipoTramite == Convert.ToInt32(Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CPTP) || EsTramiteModificacionDatos(m_tramite))
                 {
                     var vCarnetPTP = Globales.ServicioRemoto.CarnetPTPLeerPorNumeroTramite(sNroTram);
                     // bImpresoNotificacion is reset on every call and set again only when the

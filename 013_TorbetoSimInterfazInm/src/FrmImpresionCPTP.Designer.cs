@@ -16,6 +16,7 @@ using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 using System.Web;
 using Microsoft.VisualBasic;
+using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
 namespace Torbeto.Sim.Interfaz.Inm
 {
     partial class FrmImpresionCPTP

@@ -77,7 +77,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 // Chain: barcode image to bytes, then GetImageFromDB, then back to
                                 // bytes. This gives the report a byte array it can bind as a
                                 // picture.
-                                ptpInfo.CodigoBarra = (byte[]) converter2.ConvertTo(this.GetImageFromDB((byte[]) converter.ConvertTo(drawingImage, typeof(byte[]))), typeof(byte[]));
+                                ptpInfo.CodigoBarra = (byte[]) converter2.ConvertTo(GetImageFromDB((byte[]) converter.ConvertTo(drawingImage, typeof(byte[]))), typeof(byte[]));
                                 ptpInfo.NroTramite = grdColaCE.Rows[index].Cells[3].Value.ToString();
                                 list.Add(ptpInfo);
                             }

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -55,7 +56,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // Passport procedures skip the grid. Its controls are hidden, and the
                 // justification box is moved up under the header, next to the notification date.
-                if (nTipoTramite == (int)EnumAAM.TipoTramite.Inm_PasaporteFT)
+                if (nTipoTramite == (int)TipoTramiteIMN.PS_PASAPORTE)
                 {
                     listMotivosOtro = Globales.ServicioRemoto.MotivoListarporTipo(13);
                     DeshabilitarBotones(false);            
@@ -86,7 +87,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 ListMotivo = Globales.ServicioRemoto.ListarMotivosEvaluacion(sNumTram);
 
                 ///////////////////// PASAPORTES /////////////////////
-                if (nTipoTramite == (int)EnumAAM.TipoTramite.Inm_PasaporteFT)
+                if (nTipoTramite == (int)TipoTramiteIMN.PS_PASAPORTE)
                 {
                     listMotivosOtro = Globales.ServicioRemoto.MotivoListarporTipo(13);
                     DeshabilitarBotones(false);
@@ -168,7 +169,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // non-passport case.
                 listMotivosOtro = Globales.ServicioRemoto.MotivoListarporTipo(14);
 
-                if (nTipoTramite == (int)EnumAAM.TipoTramite.Inm_PasaporteFT)
+                if (nTipoTramite == (int)TipoTramiteIMN.PS_PASAPORTE)
                 {
                     DeshabilitarBotones(false);
                     lblSustento.Visible = true;
@@ -199,7 +200,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 this.Text = "Fecha de Abandono";
                 listMotivosOtro = Globales.ServicioRemoto.MotivoListarporTipo(15);
 
-                if (nTipoTramite == (int)EnumAAM.TipoTramite.Inm_PasaporteFT)
+                if (nTipoTramite == (int)TipoTramiteIMN.PS_PASAPORTE)
                 {
                     DeshabilitarBotones(false);
                     lblSustento.Visible = true;
@@ -229,7 +230,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 this.Text = "Motivo de No Presentada";
                 listMotivosOtro = Globales.ServicioRemoto.MotivoListarporTipo(16);
 
-                if (nTipoTramite == (int)EnumAAM.TipoTramite.Inm_PasaporteFT)
+                if (nTipoTramite == (int)TipoTramiteIMN.PS_PASAPORTE)
                 {
                     DeshabilitarBotones(false);
                     lblSustento.Visible = true;
@@ -259,7 +260,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (xTipo == 5)
             {
                 this.Text = "Motivos de Sustracción";
-                if (nTipoTramite == (int)EnumAAM.TipoTramite.Inm_PasaporteFT)
+                if (nTipoTramite == (int)TipoTramiteIMN.PS_PASAPORTE)
                 {
                     listMotivosOtro = Globales.ServicioRemoto.MotivoListarporTipo(18);
                     DeshabilitarBotones(false);
@@ -466,7 +467,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // for passports. All other modes save every motive in listMotivosOtro.
             if (xTipo == 0 || xTipo == 5)
             {
-                if (nTipoTramite == (int)EnumAAM.TipoTramite.Inm_PasaporteFT)
+                if (nTipoTramite == (int)TipoTramiteIMN.PS_PASAPORTE)
                 {
                     MotivoEvaluacionTramite motiveval = new MotivoEvaluacionTramite();
                     motiveval.sNumeroTramite = sNumTram.ToUpper();
@@ -551,7 +552,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             else
             {
-                if (nTipoTramite == (int)EnumAAM.TipoTramite.Inm_PasaporteFT)
+                if (nTipoTramite == (int)TipoTramiteIMN.PS_PASAPORTE)
                 {
                     MotivoEvaluacionTramite motiveval = new MotivoEvaluacionTramite();
                     motiveval.sNumeroTramite = sNumTram.ToUpper();

@@ -696,7 +696,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 if (cmdTipoCalidad.Text == "")
                 {
-                    MessageBox.Show("Debe Seleccionar el Tipo de Calidad Migratoria.", Mensaje.Mensaje.MensajeAlerta,
+                    MessageBox.Show("Debe Seleccionar el Tipo de Calidad Migratoria.", "Mensaje",
                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     cmdTipoCalidad.Focus(); 
                     return;

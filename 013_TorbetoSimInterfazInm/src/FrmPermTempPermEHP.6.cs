@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Comun;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Comun.Reportes;
 using DateInterval = Microsoft.VisualBasic.DateInterval;
@@ -21,7 +22,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             switch (TipoTra)
             {
-                case (int)TramitesInmigracion.EXT_PERMANENCIA_TEMPORAL_PERMANENTE_EHP:
+                case (int)TipoTramiteIMN.PER_TEM_PER_EHP:
                     ctlInterpol.Text = tramiteInmPruebita.NroDocSalida == null ? "" : tramiteInmPruebita.NroDocSalida;
                     ctlFechaInterpol.Text = tramiteInmPruebita.FechaDocSalida == null ? "" : tramiteInmPruebita.FechaDocSalida.ToString();
                     // The organization is read from the service only when the request has one;

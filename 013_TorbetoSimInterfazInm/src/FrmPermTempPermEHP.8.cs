@@ -3,7 +3,6 @@ namespace Torbeto.Sim.Interfaz.Inm
 {
     using System;
     using System.Collections.Generic;
-    using System.Windows;
     using System.Windows.Forms;
     using Torbeto.Sim.Entidad;
     using Torbeto.Sim.Interfaz.Comun;

@@ -1075,8 +1075,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.userEtapas1.RepresentanteTemp = null;
             this.userEtapas1.Size = new System.Drawing.Size(743, 397);
             this.userEtapas1.TabIndex = 0;
-            this.userEtapas1.TipoCalida = ((Torbeto.Sim.Entidad.TipoCalidadEmum)(0));
-            this.userEtapas1.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.Ninguno;
+            this.userEtapas1.TipoCalida = 0;
+            this.userEtapas1.TipoTramite = 0;
             this.userEtapas1.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.Ninguno;
             this.userEtapas1.TramiteInm = null;
             this.userEtapas1.EtapasAprobar += new Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas.CargaEtapasAprobar(this.userEtapas1_EtapasAprobar);
@@ -1124,7 +1124,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.userPagos1.SoloLecturaGrilla = false;
             this.userPagos1.TabIndex = 0;
             this.userPagos1.TipoCalidad = null;
-            this.userPagos1.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.Ninguno;
+            this.userPagos1.TipoTramite = 0;
             this.userPagos1.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.Ninguno;
             this.userPagos1.TramiteInm = null;
             // 

@@ -9,6 +9,7 @@ using Torbeto.Sim.Interfaz.Inm.Reportes;
 using System.IO;
 using Torbeto.Sim.Entidad.Sine.Service;
 using Torbeto.Sim.Entidad.Sine.Entity;
+using Notificacion = Torbeto.Sim.Entidad.Sine.Entity.Notificacion;
 
 
 namespace Torbeto.Sim.Interfaz.Inm

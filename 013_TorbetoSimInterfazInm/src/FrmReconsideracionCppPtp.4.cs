@@ -3,6 +3,7 @@ namespace Torbeto.Sim.Interfaz.Inm
     using Torbeto.Sim.Entidad;
     using Torbeto.Sim.Entidad.Sine.Entity;
     using Torbeto.Sim.Entidad.Sine.Service;
+    using Notificacion = Torbeto.Sim.Entidad.Sine.Entity.Notificacion;
     using Torbeto.Sim.Interfaz.Comun;
     using System;
     using System.Collections.Generic;

@@ -14,6 +14,7 @@ using Torbeto.Sim.Interfaz.Inm.Reportes;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Text.RegularExpressions;
+using DateInterval = Microsoft.VisualBasic.DateInterval;
 
 
 namespace Torbeto.Sim.Interfaz.Inm

@@ -115,7 +115,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 		{
 			if (!(ctlNroTramite.Text == ""))
 			{
-				m_tramiteInm = Globales.ServicioRemoto.TramiteInmLeer(ctlNroTramite.Text, soloNro: false);
+				m_tramiteInm = Globales.ServicioRemoto.TramiteInmLeer(ctlNroTramite.Text, especial: false);
 				// Types 92 and 93 get fixed PTP labels. Every other type shows the description
 				// from the server.
 				if (m_tramiteInm.IdTipoTramite == 92)

@@ -106,24 +106,24 @@ namespace Torbeto.Sim.Interfaz.Inm
 			// Only active countries are offered, ordered by country id.
 			m_colPaises = new List<Pais>(Globales.PaisMaestro.Values);
 			MemberMatch<Pais> mmPaisActivo = new MemberMatch<Pais>();
-			mmPaisActivo.FindClasses.Add(new FindClass(Utiles.PES2E_ACTIVO, true, TipoComparacion.Igual));
+			mmPaisActivo.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
 			mmPaisActivo.UnionType = TipoUnion.All;
 			m_colPaises = m_colPaises.FindAll(mmPaisActivo.Match);
 
 			MemberComparer<Pais> mcPaisIdPais = new MemberComparer<Pais>();
-			mcPaisIdPais.SortClasses.Add(new SortClass(Utiles.PES2E_IDPAIS, SortDirection.Ascending));
+			mcPaisIdPais.SortClasses.Add(new SortClass("IdPais", SortDirection.Ascending));
 			m_colPaises.Sort(mcPaisIdPais);
 
 			List<Pais> lTemporal = new List<Pais>(m_colPaises);
 			List<Pais> lTemporal2 = new List<Pais>(m_colPaises);
 
 			ctlCodNacionalidad.DataSource = m_colPaises;
-			ctlCodNacionalidad.ValueMember = Utiles.PES2E_IDPAIS;
-			ctlCodNacionalidad.DisplayMember = Utiles.PES2E_IDPAIS;
+			ctlCodNacionalidad.ValueMember = "IdPais";
+			ctlCodNacionalidad.DisplayMember = "IdPais";
 
 			// The nationality name is bound to the same data source as the code combo, so it
 			// follows the selected country.
-			ctlNacionalidad.DataBindings.Add("Text", ctlCodNacionalidad.DataSource, Utiles.PES2E_NOMBRE);
+			ctlNacionalidad.DataBindings.Add("Text", ctlCodNacionalidad.DataSource, "Nombre");
 
 			// "NNN" and "<NO DEFINIDO>" are the initial display values when no country is chosen.
 			ctlCodNacionalidad.Text = "NNN";
@@ -402,21 +402,21 @@ namespace Torbeto.Sim.Interfaz.Inm
 		private void FiltrarOrdenarMaestros()
 		{
 			MemberMatch<Documento> mmDocumentoActivo = new MemberMatch<Documento>();
-			mmDocumentoActivo.FindClasses.Add(new FindClass(Utiles.DOC2E_ACTVO, true, TipoComparacion.Igual));
-			mmDocumentoActivo.FindClasses.Add(new FindClass(Utiles.DOC2E_USO_VIAJE, true, TipoComparacion.Igual));
+			mmDocumentoActivo.FindClasses.Add(new FindClass("Activo", true, TipoComparacion.Igual));
+			mmDocumentoActivo.FindClasses.Add(new FindClass("UsoViajeCmp", true, TipoComparacion.Igual));
 			mmDocumentoActivo.UnionType = TipoUnion.All;
 			m_colDocumento = m_colDocumento.FindAll(mmDocumentoActivo.Match);
 
 			MemberComparer<Documento> mcDocumentoIdDocumento = new MemberComparer<Documento>();
-			mcDocumentoIdDocumento.SortClasses.Add(new SortClass(Utiles.DOC2E_ID_DOCUMENTO, SortDirection.Ascending));
+			mcDocumentoIdDocumento.SortClasses.Add(new SortClass("IdDocumento", SortDirection.Ascending));
 			m_colDocumento.Sort(mcDocumentoIdDocumento);
 
 			documentoBindingSource.DataSource = m_colDocumento;
 
 			ctlTipoDocumentoCUE.DataSource = documentoBindingSource;
-			ctlTipoDocumentoCUE.DisplayMember = Utiles.DOC2E_ID_DOCUMENTO;
-			ctlTipoDocumentoCUE.DisplayMember2 = Utiles.DOC2E_DESCRIPCION;
-			ctlTipoDocumentoCUE.ValueMember = Utiles.DOC2E_ID_DOCUMENTO;
+			ctlTipoDocumentoCUE.DisplayMember = "IdDocumento";
+			ctlTipoDocumentoCUE.DisplayMember2 = "Descripcion";
+			ctlTipoDocumentoCUE.ValueMember = "IdDocumento";
 		}
 
 
@@ -451,7 +451,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			if (txtBuscar.Text.Trim() != "")
 			{
 				MemberMatch<Tramite> mmClaseBuscar = new MemberMatch<Tramite>();
-				mmClaseBuscar.FindClasses.Add(new FindClass(Utiles.SOLCUE2E_NRO_TRAMITE, txtBuscar.Text, TipoComparacion.CadenaParecida));
+				mmClaseBuscar.FindClasses.Add(new FindClass("NumeroTramite", txtBuscar.Text, TipoComparacion.CadenaParecida));
 				List<Tramite> mcClaseBuscarDescripcion = m_ListaTramiteCulmMasiva.FindAll(mmClaseBuscar.Match);
 
 				dgvTramiteCulminacionMasiva.DataSource = mcClaseBuscarDescripcion;

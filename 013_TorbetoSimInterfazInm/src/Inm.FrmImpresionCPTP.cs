@@ -58,10 +58,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             else
             {
-                // The receipt for the fee is demanded only for cANE cases. Persons whose IdCalidad
+                // The receipt for the fee is demanded only for INS_RCE (62) cases. Persons whose IdCalidad
                 // is one of the six listed values are exempt. The message names the groups that
                 // are exempt from the fee.
-                if(m_tramite.IdTipoTramite == (int)TipoTramite.cANE && m_persona.IdCalidad != 189 && m_persona.IdCalidad != 215 &&
+                if(m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && m_persona.IdCalidad != 189 && m_persona.IdCalidad != 215 &&
                     m_persona.IdCalidad != 275 && m_persona.IdCalidad != 276 && m_persona.IdCalidad != 277 &&
                         m_persona.IdCalidad != 278)
                 {
@@ -92,11 +92,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // m_tramiteDuplicado. m_tramite is then switched to the case returned by
                     // RetornaTramiteCarnet. From here on, the enrolment, inscription and card
                     // reads use that case's number, not the one selected in the grid.
-                    if (m_tramite.IdTipoTramite == (int)TipoTramite.cMD || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                     {
                         m_tramiteDuplicado = m_tramite;
                     }
-                    if (m_tramite.IdTipoTramite == (int)TipoTramite.cMD || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                     {
                         m_tramite = RetornaTramiteCarnet(m_tramite);
                     }
@@ -209,7 +209,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     m_tramite = m_tramiteDuplicado;
                 }
 
-                if (m_tramite.IdTipoTramite == (int)TipoTramite.cMD || EsTramiteModificacionDatos(m_tramite))
+                if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                 {
                     m_tramite = RetornaTramiteCarnet(m_tramite);
                     fichaRpt.FInscripcion = carnetExt.FechaInscripcion.ToShortDateString();
@@ -325,24 +325,24 @@ namespace Torbeto.Sim.Interfaz.Inm
                 TramiteInm tramiteDoc = new TramiteInm();
                 List<DocumentoOficial> listaDoc = new List<DocumentoOficial>();
 
-                // The motive letter chooses which earlier case type to look for: L is cCP, C is
-                // cCC and V is cRV. When no letter matches, tramiteDoc stays the freshly
+                // The motive letter chooses which earlier case type to look for: L is SOL_VISA (55), C is
+                // CAM_CALMIG (58) and V is CAMCLAVISA (59). When no letter matches, tramiteDoc stays the freshly
                 // constructed instance, not null. When the lookup finds nothing, tramiteDoc
                 // becomes null and the default "NO REGISTRA" is kept.
                 tipoMotivo = TramiteMotivo(m_tramite);
                 if (tipoMotivo == "L") 
                 {
-                    TramiteInm tramiteInm = Globales.ServicioRemoto.TramiteInmLeerUltimo(extrajero.IdPersona, (int)TipoTramite.cCP);
+                    TramiteInm tramiteInm = Globales.ServicioRemoto.TramiteInmLeerUltimo(extrajero.IdPersona, (int)Torbeto.Sim.Comun.TipoTramiteIMN.SOL_VISA);
                     tramiteDoc = tramiteInm;
                 }
                 if (tipoMotivo == "C")
                 {
-                    TramiteInm tramiteInm = Globales.ServicioRemoto.TramiteInmLeerUltimo(extrajero.IdPersona, (int)TipoTramite.cCC);
+                    TramiteInm tramiteInm = Globales.ServicioRemoto.TramiteInmLeerUltimo(extrajero.IdPersona, (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG);
                     tramiteDoc = tramiteInm;
                 }
                 if (tipoMotivo == "V")
                 {
-                    TramiteInm tramiteInm = Globales.ServicioRemoto.TramiteInmLeerUltimo(extrajero.IdPersona, (int)TipoTramite.cRV);
+                    TramiteInm tramiteInm = Globales.ServicioRemoto.TramiteInmLeerUltimo(extrajero.IdPersona, (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAMCLAVISA);
                     tramiteDoc = tramiteInm;
                 }
 
@@ -417,17 +417,17 @@ namespace Torbeto.Sim.Interfaz.Inm
                 tipoMotivo = TramiteMotivo(m_tramite);
                 if (tipoMotivo == "L")
                 {
-                    TramiteInm tramiteInm = Globales.ServicioRemoto.TramiteInmLeerUltimo(extrajero.IdPersona, (int)TipoTramite.cCP);
+                    TramiteInm tramiteInm = Globales.ServicioRemoto.TramiteInmLeerUltimo(extrajero.IdPersona, (int)Torbeto.Sim.Comun.TipoTramiteIMN.SOL_VISA);
                     tramiteOfi = tramiteInm;
                 }
                 if (tipoMotivo == "C")
                 {
-                    TramiteInm tramiteInm = Globales.ServicioRemoto.TramiteInmLeerUltimo(extrajero.IdPersona, (int)TipoTramite.cCC);
+                    TramiteInm tramiteInm = Globales.ServicioRemoto.TramiteInmLeerUltimo(extrajero.IdPersona, (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG);
                     tramiteOfi = tramiteInm;
                 }
                 if (tipoMotivo == "V")
                 {
-                    TramiteInm tramiteInm = Globales.ServicioRemoto.TramiteInmLeerUltimo(extrajero.IdPersona, (int)TipoTramite.cRV);
+                    TramiteInm tramiteInm = Globales.ServicioRemoto.TramiteInmLeerUltimo(extrajero.IdPersona, (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAMCLAVISA);
                     tramiteOfi = tramiteInm;
                 }
 
@@ -474,7 +474,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     m_tramite = m_tramiteDuplicado;
                 }
 
-                if (m_tramite.IdTipoTramite == (int)TipoTramite.cMD || EsTramiteModificacionDatos(m_tramite))
+                if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                 {
                     m_tramite = RetornaTramiteCarnet(m_tramite);
                 }

@@ -5,7 +5,7 @@ using Torbeto.Sim.Interfaz.Comun;
 namespace Torbeto.Sim.Interfaz.Inm
 {
     /// <summary>Citas Migraciones: the rows CitasxDiaInmListar gives for the dates and filter.</summary>
-    public class FrmAdmModuloTram : FrmListaPorFechas
+    public partial class FrmAdmModuloTram : FrmListaPorFechas
     {
         public FrmAdmModuloTram()
         {

@@ -76,8 +76,8 @@ namespace Torbeto.Sim.Interfaz.Comun.wssige {
     [System.SerializableAttribute()]
     [XmlTypeAttribute(AnonymousType = true, Namespace = "http://localhost:8080/axis2/services/wssige/")]
     public partial class derivarDocumentoResponse {
-        [XmlElementAttribute(IsNullable = true)]
-        public string @return { get; set; }
+        /// <summary>The id of the new route the document was forwarded on (0 when the route is unknown).</summary>
+        public int @return { get; set; }
     }
 
     /// <summary>Sets the sender of the document registered for a procedure number.</summary>

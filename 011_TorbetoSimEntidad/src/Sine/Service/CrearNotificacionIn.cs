@@ -19,8 +19,8 @@ namespace Torbeto.Sim.Entidad.Sine.Service
         /// </summary>
         public int opcionGuardar { get => _opcionGuardar; set => _opcionGuardar = value; }
 
-        private Notificacion _notificacion;
+        private Sine.Entity.Notificacion _notificacion;
 
-        public Notificacion notificacion { get => _notificacion; set => _notificacion = value; }
+        public Sine.Entity.Notificacion notificacion { get => _notificacion; set => _notificacion = value; }
     }
 }

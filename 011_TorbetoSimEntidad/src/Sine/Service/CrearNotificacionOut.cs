@@ -9,7 +9,7 @@ namespace Torbeto.Sim.Entidad.Sine.Service {
         private Resultado resultadoField;
 
         /// <remarks/>
-        private Notificacion notificacionField;
+        private Sine.Entity.Notificacion notificacionField;
 
         /// <remarks/>
         public Resultado resultado {
@@ -24,7 +24,7 @@ namespace Torbeto.Sim.Entidad.Sine.Service {
         }
 
         /// <remarks/>
-        public Notificacion notificacion {
+        public Sine.Entity.Notificacion notificacion {
             get {
                 return this.notificacionField;
             }

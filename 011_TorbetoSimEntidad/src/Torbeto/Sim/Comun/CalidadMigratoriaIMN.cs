@@ -32,5 +32,15 @@ namespace Torbeto.Sim.Comun
         PTP = 409,
         TRH = 410,
         VISA_HUMANITARIA = 411,
+        // The agreement qualities exempt from the 1872 fee; FrmImpresionCE compares the same ids
+        // by number in this order.
+        Bajo_Convenio_humanitarios_DS_23 = 189,
+        Bajo_Convenio_humanitarios_PTL = 215,
+        Bajo_Convenio_tuberculosis_DS_23 = 275,
+        Bajo_Convenio_tuberculosis_PTL = 276,
+        Bajo_Convenio_seguridad_DS_23 = 277,
+        Bajo_Convenio_seguridad_PTL = 278,
+        Supervenientes_Convenio_humanitarios_DS_23 = 294,
+        Supervenientes_Convenio_humanitarios_PTL = 295,
     }
 }

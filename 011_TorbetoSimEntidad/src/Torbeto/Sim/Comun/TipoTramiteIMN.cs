@@ -81,6 +81,9 @@ namespace Torbeto.Sim.Comun
         RegularizacionCadIdentidad = 217,
         ProrrogaCTP = 218,
         RetornoVencido = 219,
+        MODIF_COND_PERM = 220,
+        TRAS_NO_PRESENTADA_DE_ISOLCION = 221,
+        TRAS_DE_ABANDONO_DE_ISOLICITUD = 222,
 
     }
 
