@@ -526,7 +526,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void rbtObservado_Click(object sender, EventArgs e)
         {
-            int Beneficiario = this.tramiteInmPrueb.IdPersona;
+            Guid Beneficiario = this.tramiteInmPrueb.IdPersona;
             Extranjero extr = Globales.ServicioRemoto.ExtranjeroLeer(this.tramiteInmPrueb.IdPersona);
             if (extr == null)
             {

@@ -173,15 +173,15 @@ namespace Torbeto.Sim.Interfaz.Inm
             // the highest id first.
             colMotivoTramite2 = new List<MotivoTramite>(Globales.MotivoTramiteMaestro.Values);
 
-            Comun.MemberMatch<MotivoTramite> fm = new Comun.MemberMatch<MotivoTramite>();
+            Sim.Comun.MemberMatch<MotivoTramite> fm = new Sim.Comun.MemberMatch<MotivoTramite>();
 
-            fm.FindClasses.Add(new Comun.FindClass("Activo", true, Comun.TipoComparacion.Igual));
+            fm.FindClasses.Add(new Sim.Comun.FindClass("Activo", true, Sim.Comun.TipoComparacion.Igual));
 
             colMotivoTramite2 = colMotivoTramite2.FindAll(fm.Match);
 
-            Comun.MemberComparer<MotivoTramite> mc = new Comun.MemberComparer<Torbeto.Sim.Entidad.MotivoTramite>();
+            Sim.Comun.MemberComparer<MotivoTramite> mc = new Sim.Comun.MemberComparer<Torbeto.Sim.Entidad.MotivoTramite>();
 
-            mc.SortClasses.Add(new Comun.SortClass("IdMotivoTramite", Comun.SortDirection.Descending));
+            mc.SortClasses.Add(new Sim.Comun.SortClass("IdMotivoTramite", Sim.Comun.SortDirection.Descending));
 
             colMotivoTramite2.Sort(mc);
 

@@ -125,3 +125,25 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
     }
 }
+
+namespace Torbeto.Sim.Interfaz.Inm
+{
+    /// <summary>Kind of fingerprint check a dependency enables its reader for (1 PTP and 2 CE are
+    /// the values the other screens send; delivery is the next).</summary>
+    internal enum TipoVerificacion
+    {
+        Entrega = 3
+    }
+
+    /// <summary>VerificarBiometriaWsq's answers (1 when the fingers match, as FrmValidarHuellasEntregaCE reads it).</summary>
+    internal enum TipoTransaccion
+    {
+        HuellaCorrecta = 1
+    }
+
+    /// <summary>Which text of a motive MotivoListarporTipo returns.</summary>
+    internal enum CTipoMotivo : byte
+    {
+        Mensaje = 1
+    }
+}

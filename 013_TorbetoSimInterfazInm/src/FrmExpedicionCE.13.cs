@@ -53,7 +53,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void rbtObservado_Click(object sender, EventArgs e)
         {
-            int iIdPersona = this.tramiteInmPruebita.IdPersona;
+            Guid iIdPersona = this.tramiteInmPruebita.IdPersona;
             Extranjero extranjero = Comun.Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPruebita.IdPersona);
             if (extranjero == null)
             {

@@ -116,7 +116,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
 
             TramiteInm oTramiteInmTmp = new TramiteInm();
-            // The procedure is read a second time so that a REEMPLAZO_PRORROGA request uses its
+            // The procedure is read a second time so that a RENOV_CE (117) request uses its
             // own record. This undoes the earlier swap for that type only.
             oTramiteInmTmp = Globales.ServicioRemoto.TramiteInmLeer(sNroTram, true);
 
@@ -1089,7 +1089,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         // Asylee cards (313) last five years for adults and three for minors, at
                         // 18 by CalcularEdad. For example, an adult issued on 15 March 2024 gets
-                        // March 2029 and a minor gets March 2027. Minors with REG_CE_AGE_INM_ELE
+                        // March 2029 and a minor gets March 2027. Minors with EXPEDICION_CE (118)
                         // match no branch, so FCaducidad stays unset for them.
                         if (Edad313 >= 18)
                         {

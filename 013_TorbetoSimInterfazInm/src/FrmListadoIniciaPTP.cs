@@ -919,7 +919,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     List<Parametro> lstTabla = new List<Parametro>();
                     Parametro oParametro = new Parametro();
 
-                    lstTabla = lstParametro.FindAll(MemberMatch<Parametro>.Create(x => x.Nombre, TipoComparacion.Igual, "PTP_NIV_EDU_00").Match);
+                    lstTabla = lstParametro.FindAll(new MemberMatch<Parametro>("Nombre", "PTP_NIV_EDU_00", TipoComparacion.Igual).Match);
                     if (lstTabla.Count > 0)
                     {
                         oParametro = lstTabla.Find(x => x.Valor == oInformacionPTP.sNivelEducativo.Trim());
@@ -929,7 +929,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     }
 
-                    lstTabla = lstParametro.FindAll(MemberMatch<Parametro>.Create(x => x.Nombre, TipoComparacion.Igual, "PTP_NIV_EDU_CULM_00").Match);
+                    lstTabla = lstParametro.FindAll(new MemberMatch<Parametro>("Nombre", "PTP_NIV_EDU_CULM_00", TipoComparacion.Igual).Match);
                     if (lstTabla.Count > 0)
                     {
                         oParametro = lstTabla.Find(x => x.Valor == oInformacionPTP.sSituacionNivelEducativo.Trim());
@@ -939,7 +939,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     }
 
-                    lstTabla = lstParametro.FindAll(MemberMatch<Parametro>.Create(x => x.Nombre, TipoComparacion.Igual, "PTP_GRAD_OBTEN_00").Match);
+                    lstTabla = lstParametro.FindAll(new MemberMatch<Parametro>("Nombre", "PTP_GRAD_OBTEN_00", TipoComparacion.Igual).Match);
                     if (lstTabla.Count > 0)
                     {
                         oParametro = lstTabla.Find(x => x.Valor == oInformacionPTP.sGradoNivelEducativo.Trim());

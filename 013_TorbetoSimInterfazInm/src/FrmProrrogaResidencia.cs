@@ -1267,11 +1267,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     v_ccm = null;
 
                     m_listatramitePrevio = new List<TramiteInm>();
-                    m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteInmigracion.RESIDENCIA);
+                    m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteIMN.SOL_VISA);
                     m_listatramitePrevio2 = new List<TramiteInm>();
                     m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteIMN.PRO_RES);
                     m_listatramitePrevio3 = new List<TramiteInm>();
-                    m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteInmigracion.CAMBIO_CALIDAD_MIGRATORIA);
+                    m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteIMN.CAM_CALMIG);
                     // The blocks below are independent ifs, not else-ifs, so when more than one
                     // matches, the last one that writes ctlFechaProrroga wins. Two years are added
                     // for the DIFERIDA_FAMILIA_RESIDENTE_PERUANO visa motive or a change of
@@ -1566,8 +1566,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             if (m_persona.IdCalidad == 304 || m_persona.IdCalidad == 305 || m_persona.IdCalidad == 306 || m_persona.IdCalidad == 307 ||
                                                 m_persona.IdCalidad == 308 || m_persona.IdCalidad == 309 || m_persona.IdCalidad == 310 || m_persona.IdCalidad == 311)
                                             {
-                                                int VarIdTipTra1 = (int)TipoTramiteInmigracion.RESIDENCIA;
-                                                int VarIdTipTra3 = (int)TipoTramiteInmigracion.CAMBIO_CALIDAD_MIGRATORIA;
+                                                int VarIdTipTra1 = (int)TipoTramiteIMN.SOL_VISA;
+                                                int VarIdTipTra3 = (int)TipoTramiteIMN.CAM_CALMIG;
                                                 v_visa = null;
                                                 v_ccm = null;
                                                 m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, VarIdTipTra1);
@@ -2758,13 +2758,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (v_carnetextranjeria == null)
                 {
                     m_listatramitePrevio = new List<TramiteInm>();
-                    m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteInmigracion.RESIDENCIA);
+                    m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteIMN.SOL_VISA);
 
                     m_listatramitePrevio2 = new List<TramiteInm>();
                     m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteIMN.PRO_RES);
 
                     m_listatramitePrevio3 = new List<TramiteInm>();
-                    m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteInmigracion.CAMBIO_CALIDAD_MIGRATORIA);
+                    m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteIMN.CAM_CALMIG);
                     if (m_listatramitePrevio.Count == 1 && m_listatramitePrevio2.Count == 0 && m_listatramitePrevio3.Count == 0)
                     {
                         if (m_listatramitePrevio[0].FechaHora <= FechaCambReglaPRR)
@@ -2946,13 +2946,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (v_carnetextranjeria == null)
             {
                 m_listatramitePrevio = new List<TramiteInm>();
-                m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteInmigracion.RESIDENCIA);
+                m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteIMN.SOL_VISA);
 
                 m_listatramitePrevio2 = new List<TramiteInm>();
                 m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteIMN.PRO_RES);
 
                 m_listatramitePrevio3 = new List<TramiteInm>();
-                m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteInmigracion.CAMBIO_CALIDAD_MIGRATORIA);
+                m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteIMN.CAM_CALMIG);
 
                 if (m_listatramitePrevio.Count == 1 && m_listatramitePrevio2.Count == 0 && m_listatramitePrevio3.Count == 0 && (m_listatramitePrevio[0].FechaHora <= FechaCambReglaPRR))
                     habilitado = true;
@@ -3018,13 +3018,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (v_carnetextranjeria == null)
             {
                 m_listatramitePrevio = new List<TramiteInm>();
-                m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteInmigracion.RESIDENCIA);
+                m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteIMN.SOL_VISA);
 
                 m_listatramitePrevio2 = new List<TramiteInm>();
                 m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteIMN.PRO_RES);
 
                 m_listatramitePrevio3 = new List<TramiteInm>();
-                m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteInmigracion.CAMBIO_CALIDAD_MIGRATORIA);
+                m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, (int)TipoTramiteIMN.CAM_CALMIG);
                 // MismoUbigeoRegistrado is the last operand, so the && short-circuit means its
                 // check and message only happen for the matching combinations. Other combinations
                 // pass with no domicile check.
