@@ -12,6 +12,15 @@ namespace Torbeto.Sim.Entidad
 	[Serializable]
 	public class EtapaTramiteInm
 	{
+		/// <summary>Stage ids the PTP screens test (the numbers their sibling screens compare).</summary>
+		public enum Etapas
+		{
+			AdmitirTramite = 2,
+			ProgramarCertificadoMedico = 11,
+			ProgramarExamenMedico = 12,
+			RegularizarCambioCalidad = 23
+		}
+
 		private Int32 m_IdEtapaTramite;
 		private String m_NumeroTramite;
 		private Int32 m_IdEtapa;

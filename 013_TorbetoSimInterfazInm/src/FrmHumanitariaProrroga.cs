@@ -1953,8 +1953,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void UT_LimpiarControles(object sender, ref bool Cancelar)
         {
             this.UB.LimpiarControlBeneficiario();
-            Funciones.LimpiarControles(this.grupoCE, true);
-            Funciones.LimpiarControles(this.grupoProrroga, true);            
+            Funciones.LimpiarControles(this.grupoCE, true, false, false);
+            Funciones.LimpiarControles(this.grupoProrroga, true, false, false);            
             EtapasBindingSource = null;
             this.UE.LimpiarControlEtapas();
             this.UT.ActivarControlesporEstado(true);
@@ -2364,7 +2364,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void UB_UsuarioCambiado(object sender, Persona persona, Extranjero extranjero, ref bool Cancelar)
         {
             Beneficiario = persona;
-            Funciones.LimpiarControles(this.grupoCE, true);
+            Funciones.LimpiarControles(this.grupoCE, true, false, false);
             this.CargarDatosCarExt(Beneficiario.IdPersona);
             this.UE.ControlEtapaModoLectura(false);
             this.UB.ActivarControlesporEstado(true);

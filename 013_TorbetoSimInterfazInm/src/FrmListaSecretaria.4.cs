@@ -281,7 +281,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         Console.WriteLine(" filas afectadas : " + oDERD.@return);
                         // The count returned by the service is stored against the procedure, which
                         // is the only record that forwarding happened.
-                        int irpt = (Int32)oDERD.@return;
+                        int irpt = Convert.ToInt32(oDERD.@return);
                         Comun.Globales.ServicioRemoto.TramiteActualizaNroSige(numerotramite, "-1" , irpt);
                     }
 

@@ -96,7 +96,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 System.Console.WriteLine("[FECHA] " + parFechaFirma);
                                 System.Console.WriteLine(" filas afectadas : " + pardocwsResult.@return);
 
-                                int pardocwsResultNum1 = pardocwsResult.@return;
+                                int pardocwsResultNum1 = Convert.ToInt32(pardocwsResult.@return);
                                 // "-1" is passed as the destination route together with the number
                                 // the service returned. This records the application as having
                                 // been derived.
@@ -300,7 +300,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         System.Console.WriteLine("[FECHA] " + parFechaFirma);
                         System.Console.WriteLine(" filas afectadas : " + pardocwsResult.@return);
 
-                        int pardocwsResultNum1 = pardocwsResult.@return;
+                        int pardocwsResultNum1 = Convert.ToInt32(pardocwsResult.@return);
 
                         // As with a normal finish, "-1" plus the service's returned count is
                         // written back to the application.

@@ -369,7 +369,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // SaveState and RestoreState keep the white fill colour from carrying over into later
             // drawing on the same layer.
             cb.SaveState();
-            cb.SetColorFill(iTextSharp.text.Color.WHITE);
+            cb.SetColorFill(new iTextSharp.text.BaseColor(255, 255, 255));
             cb.Rectangle(boxArea.Left, boxArea.Bottom, boxArea.Width, boxArea.Height);
             cb.Fill();
             cb.RestoreState();
@@ -442,7 +442,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             PdfReader reader = new PdfReader(nombre);
             iTextSharp.text.pdf.AcroFields fields = reader.AcroFields;
             System.Collections.ArrayList names = new System.Collections.ArrayList();
-            names = fields.GetSignatureNames();
+            names = new System.Collections.ArrayList(fields.GetSignatureNames());
 
             for (int i = 0; i < names.Count; ++i)
             {

@@ -2576,7 +2576,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Datos desde Expediente
 
             int calidad = Beneficiario.IdCalidad;
-            if (calidad == (int)CalidadMigratoria.REFUGIADO_COMO_NO_DOMICILIADO)
+            if (calidad == (int)CalidadMigratoriaIMN.REFUGIADO_COMO_NO_DOMICILIADO)
             {
                 int miedad = 0;
                 miedad = Funciones.CalcularEdad(Beneficiario.FechaNacimiento.Date, m_fechaActual.Date);
@@ -3291,7 +3291,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // years, a younger refugee + 3 years, and every other status + 4 years. For
                 // example, a refugee aged 17 gets server date + 3 years.
                 int calidad = Beneficiario.IdCalidad;
-                if (calidad == (int)CalidadMigratoria.REFUGIADO_COMO_NO_DOMICILIADO)
+                if (calidad == (int)CalidadMigratoriaIMN.REFUGIADO_COMO_NO_DOMICILIADO)
                 {
                     int miedad = 0;
                     miedad = Funciones.CalcularEdad(Beneficiario.FechaNacimiento.Date, fecha.Date);

@@ -464,7 +464,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             cb.SaveState();
 
             // Dibujo y pinto de color blanco el rectangulo que me va a servir para escribir texto
-            cb.SetColorFill(iTextSharp.text.Color.WHITE);
+            cb.SetColorFill(new iTextSharp.text.BaseColor(255, 255, 255));
             // Width and height are passed as extents from the lower-left corner, not as a second
             // corner.
             cb.Rectangle(boxArea.Left, boxArea.Bottom, boxArea.Width, boxArea.Height);

@@ -136,7 +136,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.TxtSustento.Name = "TxtSustento";
             this.TxtSustento.Size = new System.Drawing.Size(429, 86);
             this.TxtSustento.TabIndex = 340;
-            this.TxtSustento.TextEnabled = false;
+            this.TxtSustento.Enabled = false;
             // 
             // label4
             // 

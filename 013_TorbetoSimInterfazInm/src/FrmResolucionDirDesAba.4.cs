@@ -219,7 +219,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Convert.ToDateTime throws if the stored parameter is not a valid date, which
                 // would end this handler after the save has already succeeded.
                 DateTime l_FechaGrabAntesCierre = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECH_ENVIA_DOC_BUZON_" + m_tramiteInm.IdDependencia.Trim()));
-                Torbeto.Sim.Entidad.ImprAbantDoc l_p = Globales.ServicioRemoto.DocOficialRGImprAbanLeer(m_tramiteInm.NumeroTramite, 2);
+                Torbeto.Sim.Entidad.DocOficialRGImprAban l_p = Globales.ServicioRemoto.DocOficialRGImprAbanLeer(m_tramiteInm.NumeroTramite, 2);
                 #endregion
                 // Locks the initial fields once saved so the recorded data cannot be edited before
                 // printing.

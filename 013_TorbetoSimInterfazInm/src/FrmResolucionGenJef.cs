@@ -313,7 +313,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.Cursor = Cursors.WaitCursor;
             Torbeto.Sim.Interfaz.Inm.Reportes.rptConstanciaHologramaPR Reporte = new Torbeto.Sim.Interfaz.Inm.Reportes.rptConstanciaHologramaPR();
 
-            int IdPaisNacionalidad = 0;
+            string IdPaisNacionalidad = null;
 
             Persona objPersona = Globales.ServicioRemoto.PersonaLeer(objTram.IdPersona);
 

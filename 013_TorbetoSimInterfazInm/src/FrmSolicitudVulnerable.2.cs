@@ -39,7 +39,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The returned request is never used below; the call still costs a round trip to the
             // remote service each time a row is entered.
-            SolicitudInm solicitudAux = Globales.ServicioRemoto.TramiteInmLeer(etapa.NumeroTramite, false);
+            TramiteInm solicitudAux = Globales.ServicioRemoto.TramiteInmLeer(etapa.NumeroTramite, false);
 
             this.txtSolNombreEtapa.Text = etapa.NombreEtapa;
             this.txtSolOperadorIniEtapa.Text = etapa.NombreUsrInicia;

@@ -297,7 +297,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         // Asks the server for the stage that follows the current one in the
                         // vulnerable person shelter or refuge procedure.
-                        etapaSiguiente = Globales.ServicioRemoto.EtapaTipoTramiteLeerSiguiente((int)EnumTipoTramite.PERSONA_VULNERABLE_ACOGIMIENTO_REFUGIO, etapaActual.IdEtapa);
+                        etapaSiguiente = Globales.ServicioRemoto.EtapaTipoTramiteLeerSiguiente((int)TipoTramiteIMN.Refugio, etapaActual.IdEtapa);
 
                         // The registration stage has finished ("F"), so the next stage is recorded
                         // as started. The state code is the first letter of the enum name, so

@@ -3118,16 +3118,16 @@ namespace Torbeto.Sim.Interfaz.Inm
 					num = Funciones.CalcularEdad(this.Beneficiario.FechaNacimiento.Date, date.Date);
 					if (num >= 18)
 					{
-						inscripcionRce.FechaCaducidad = new DateTime?(date.AddYears(5));
+						inscripcionRce.FechaCaducidad = date.AddYears(5);
 					}
 					else
 					{
-						inscripcionRce.FechaCaducidad = new DateTime?(date.AddYears(3));
+						inscripcionRce.FechaCaducidad = date.AddYears(3);
 					}
 				}
 				else
 				{
-					inscripcionRce.FechaCaducidad = new DateTime?(date.AddYears(4));
+					inscripcionRce.FechaCaducidad = date.AddYears(4);
 				}
                 inscripcionRce.Automatico = this.tramiteInmPruebita.Automatico;
 				inscripcionRce.Cancelado = this.tramiteInmPruebita.Cancelado;

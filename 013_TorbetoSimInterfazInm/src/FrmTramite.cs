@@ -588,7 +588,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             Extranjero nuevoExtranjero = new Extranjero(m_persona.Nombre, m_persona.ApellidoPaterno, m_persona.ApellidoMaterno, m_persona.FechaNacimiento, m_persona.Sexo, m_persona.IdEstadoCivil, m_persona.IdProfesion, m_persona.IdCalidad, m_persona.IdPaisNacimiento, m_persona.IdPaisResidencia, m_persona.IdPaisNacionalidad, null, null, null, null, 0, null, false, null, null, "", true, "", "000000", "", 0, "", (DateTime?)null, (DateTime?)null, 1, 1, "NN", null, "");
                             nuevoExtranjero.IdPersona = m_persona.IdPersona;
-                            nuevoExtranjero.IdPersona = Comun.Globales.ServicioRemoto.ExtranjeroMantenimiento(nuevoExtranjero, Negocio.EstadosForm.Agregar);
+                            nuevoExtranjero.IdPersona = Comun.Globales.ServicioRemoto.ExtranjeroMantenimiento(nuevoExtranjero, Negocio.Comun.EstadosForm.Agregar);
                             m_extranjero = Comun.Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);
                         }
 

@@ -120,9 +120,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             // The synchronized accessors lock on the instance, so subscribing and unsubscribing
             // from other threads do not lose handlers.
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { ck += value; }
+            add { m_tramiteInmDelegate += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { ck -= value; }
+            remove { m_tramiteInmDelegate -= value; }
         }
         /// <summary>
         /// The handler field is read twice, so a handler removed between the null check and the
@@ -131,11 +131,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         protected virtual void OnTramiteCargado(Torbeto.Sim.Entidad.TramiteInm m_tramiteInm)
         {
-            if (ck != null)
+            if (m_tramiteInmDelegate != null)
             {
                 try
                 {
-                    ck(this, m_tramiteInm);
+                    m_tramiteInmDelegate(this, m_tramiteInm);
                 }
                 finally { }
             }
@@ -144,17 +144,17 @@ namespace Torbeto.Sim.Interfaz.Inm
         public event TramiteInmObservado TramiteObservado
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { cl += value; }
+            add { m_tramiteInmObservado += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { cl -= value; }
+            remove { m_tramiteInmObservado -= value; }
         }
 
         public event LimpiarControlesDelegate LimpiarControles
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { cm += value; }
+            add { m_limpiarControles += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { cm -= value; }
+            remove { m_limpiarControles -= value; }
         }
         /// <summary>
         /// Handlers can set Cancelar to stop the clearing. The value is passed back by ref to the
@@ -162,11 +162,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         protected virtual void OnLimpiarControles(ref bool Cancelar)
         {
-            if (cm != null)
+            if (m_limpiarControles != null)
             {
                 try
                 {
-                    cm(this, ref Cancelar);
+                    m_limpiarControles(this, ref Cancelar);
                 }
                 finally { }
             }
@@ -175,20 +175,20 @@ namespace Torbeto.Sim.Interfaz.Inm
         public event CargaEtapasAprobar EtapasAprobar
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { cn += value; }
+            add { m_cargaEtapasAprobar += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { cn -= value; }
+            remove { m_cargaEtapasAprobar -= value; }
         }
         /// <summary>
         /// Lets subscribers veto the stage approval through the ref Cancelar flag.
         /// </summary>
         protected virtual void OnEtapasAprobar(Torbeto.Sim.Entidad.TramiteInm tramiteInm, ref bool Cancelar)
         {
-            if (cn != null)
+            if (m_cargaEtapasAprobar != null)
             {
                 try
                 {
-                    cn(this, tramiteInm, ref Cancelar);
+                    m_cargaEtapasAprobar(this, tramiteInm, ref Cancelar);
                 }
                 finally { }
             }
@@ -197,20 +197,20 @@ namespace Torbeto.Sim.Interfaz.Inm
         public event CargaEtapasRegistrar EtapasRegistrar
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { co += value; }
+            add { m_cargaEtapasRegistrar += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { co -= value; }
+            remove { m_cargaEtapasRegistrar -= value; }
         }
         /// <summary>
         /// Lets subscribers veto the stage registration through the ref Cancelar flag.
         /// </summary>
         protected virtual void OnEtapasRegistrar(Torbeto.Sim.Entidad.TramiteInm tramiteInm, ref bool Cancelar)
         {
-            if (co != null)
+            if (m_cargaEtapasRegistrar != null)
             {
                 try
                 {
-                    co(this, tramiteInm, ref Cancelar);
+                    m_cargaEtapasRegistrar(this, tramiteInm, ref Cancelar);
                 }
                 finally { }
             }

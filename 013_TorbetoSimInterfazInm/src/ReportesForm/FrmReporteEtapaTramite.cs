@@ -1076,10 +1076,10 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
                     // Anchored from column 1, row 0. Resize then sets the picture to its natural
                     // size.
                     HSSFClientAnchor anchor = new HSSFClientAnchor(10, 10, 10, 30, 1, 0, 0, 0);
-                    anchor.AnchorType = 1;
+                    anchor.AnchorType = (NPOI.SS.UserModel.AnchorType)1;
                     HSSFPicture pic = (HSSFPicture)patriarch.CreatePicture(anchor, LoadImage(workbook));
                     pic.Resize();
-                    pic.LineStyle = HSSFShape.LINESTYLE_DASHDOTGEL;
+                    pic.LineStyle = (NPOI.SS.UserModel.LineStyle)HSSFShape.LINESTYLE_DASHDOTGEL;
 
                     //lo centramos
                     for (j = 0; j < oData.Columns.Count; j++)

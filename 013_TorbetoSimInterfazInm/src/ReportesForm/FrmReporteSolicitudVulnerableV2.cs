@@ -381,7 +381,7 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
         private DateTime fecAct;
         private void FrmReporteEtapaTramite_Load(object sender, EventArgs e)
         {
-            fecAct = Funciones.ObtieneFechaActual();
+            fecAct = Globales.ServicioRemoto.FechaActual();
             // Both pickers start on the same day, so the default query covers a single day.
             ctlFecIni.Value = fecAct.Date;
             ctlFecFin.Value = fecAct.Date;
@@ -1021,12 +1021,12 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
                     // Arguments are dx1, dy1, dx2, dy2, col1, row1, col2, row2. The picture starts
                     // at column 1, row 0, and Resize then sizes it from its own dimensions.
                     NPOI.HSSF.UserModel.HSSFClientAnchor anchor = new NPOI.HSSF.UserModel.HSSFClientAnchor(10, 10, 10, 30, 1, 0, 0, 0);
-                    anchor.AnchorType = 1;
+                    anchor.AnchorType = (NPOI.SS.UserModel.AnchorType)1;
 
                     NPOI.HSSF.UserModel.HSSFPicture pict = (NPOI.HSSF.UserModel.HSSFPicture)
                         patriarch.CreatePicture(anchor, LoadImage(excel));
                     pict.Resize();
-                    pict.LineStyle = NPOI.HSSF.UserModel.HSSFShape.LINESTYLE_DASHDOTGEL;
+                    pict.LineStyle = (NPOI.SS.UserModel.LineStyle)NPOI.HSSF.UserModel.HSSFShape.LINESTYLE_DASHDOTGEL;
 
                     for (int j = 0; j < oData.Columns.Count; j++)
                     {

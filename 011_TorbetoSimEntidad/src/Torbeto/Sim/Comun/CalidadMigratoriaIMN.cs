@@ -32,6 +32,7 @@ namespace Torbeto.Sim.Comun
         PTP = 409,
         TRH = 410,
         VISA_HUMANITARIA = 411,
+        REFUGIADO_COMO_NO_DOMICILIADO = 412,
         // The agreement qualities exempt from the 1872 fee; FrmImpresionCE compares the same ids
         // by number in this order.
         Bajo_Convenio_humanitarios_DS_23 = 189,

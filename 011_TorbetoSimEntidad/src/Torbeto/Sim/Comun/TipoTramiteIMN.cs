@@ -81,6 +81,8 @@ namespace Torbeto.Sim.Comun
         RegularizacionCadIdentidad = 217,
         ProrrogaCTP = 218,
         RetornoVencido = 219,
+        RenovacionCalidadMigratori = 220,
+        RenovacionVisaTransitoria = 221,
         MODIF_COND_PERM = 220,
         TRAS_NO_PRESENTADA_DE_ISOLCION = 221,
         TRAS_DE_ABANDONO_DE_ISOLICITUD = 222,

@@ -529,7 +529,7 @@ namespace Torbeto.Sim.Negocio.Comun
         string MovMigratorioCalcularProrroga(Guid guid);
         int mtd_cargar_documento(byte[] imagen_documento, string sNumTramite, string p3);
         byte[] mtd_cargar_documento_defaul(byte[] byteArchivo, string p2);
-        byte[] mtd_descargar_documento(int a);
+        byte[] mtd_descargar_documento(long a);
         JefaturaZonalDep NombObtenerDepJefatZonalDep(string nombreDepartamento);
         Dictionary<string, object> NotificacionCedulaApelacion(string numeroTramite, string p2, int idOperador, string opinion, string p5, string iddocumento, string id_tipo_apelacion, bool p8, string estado);
         Dictionary<string, string> NotificacionCedulaCarneCCMImpresion(string numeroTramite);
@@ -712,7 +712,7 @@ namespace Torbeto.Sim.Negocio.Comun
         void RegistroFichaInscripcionGeneral(InscripcionRceDocumento documento, EventoTramite tramite);
         string RegistroIrceObservacion(IrceObservacion observacion);
         int RegistroTramiteGrupoNotificacion(int p1, string sTramitesGrupalesTodo);
-        void RegistroTramiteNotificacionesPorLote(int reginsertado, string p2);
+        string RegistroTramiteNotificacionesPorLote(int reginsertado, string p2);
         DataTable ReporteBeneficiarioAECID(DateTime dFechaInicio, DateTime dFechaFin, string sIdDependencia, int nIdUsuario, string sEstado, int nTipoSolicitud);
         void ReqTramiteActualizarObligatorio(int idTipoTramite, int idRequisito, bool p3);
         void ReqTramiteCalidadActualizarObligatorio(int idTipoTramite, int idRequisito, int idCalidad, bool p4);
@@ -929,5 +929,10 @@ namespace Torbeto.Sim.Negocio.Comun
         byte[] VisualizarCita(string sNumeroTramite);
         byte[] VisualizarCitaVulnerable(int p1);
         byte[] VisualizarOficio(string sNumeroTramite);
+        List<AuditoriaEstadoAntecedentesInm> AuditoriaEstadoAntecedentesListarPorPersona(Guid idPersona, int nReferencia);
+        void ImagenTripulanteRegistrar(ImagenTripulante imagen);
+        void InforPersResolRegistrar(InforPersResol informacion);
+        void TramiteRequisitoAnexoRegistrar(string numeroTramite, int idEtapaTramite, int idRequisito, byte[] archivo, int idSesion);
+        void TripulanteActualizar(Tripulante tripulante);
     }
 }

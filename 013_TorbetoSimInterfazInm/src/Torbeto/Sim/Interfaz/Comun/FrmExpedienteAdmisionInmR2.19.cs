@@ -149,7 +149,7 @@ namespace Torbeto.Sim.Interfaz.Comun
         /// <param name="e"></param>
         private void cmdAsociarM_Click(object sender, EventArgs e)
         {
-            FrmExtranjeroBuscar _frm = new FrmExtranjeroBuscar(EstadosForm.Seleccionar);
+            Inm.FrmExtranjeroBuscar _frm = new Inm.FrmExtranjeroBuscar(EstadosForm.Seleccionar);
             _frm.tipotramiteSelecionado = (int)ctlTipoTramite.Tag;
             _frm.ShowDialog();
             if (_frm.DialogResult == DialogResult.OK)

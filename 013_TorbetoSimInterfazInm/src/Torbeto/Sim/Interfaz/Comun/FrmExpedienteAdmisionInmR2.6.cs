@@ -144,7 +144,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                 // instead.
                                 if (this.ctlApellidoPaterno.Text == "")
                                 {
-                                    FrmExtranjeroBuscar _frm = new FrmExtranjeroBuscar(EstadosForm.Modificar);
+                                    Inm.FrmExtranjeroBuscar _frm = new Inm.FrmExtranjeroBuscar(EstadosForm.Modificar);
 
                                     PersonaPago _PersonaPago = new PersonaPago();
 
@@ -453,7 +453,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "ASOCIAR_EXTRAN_TRAMITE_INM", false, true))
                     {
                         cboCCMTramites.Visible = false;
-                        FrmExtranjeroBuscar _frm = new FrmExtranjeroBuscar(EstadosForm.Modificar);
+                        Inm.FrmExtranjeroBuscar _frm = new Inm.FrmExtranjeroBuscar(EstadosForm.Modificar);
 
 
                         PersonaPago _PersonaPago = new PersonaPago();

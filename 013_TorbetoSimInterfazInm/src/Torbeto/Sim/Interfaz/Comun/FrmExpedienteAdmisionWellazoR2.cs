@@ -251,12 +251,12 @@ namespace Torbeto.Sim.Interfaz.Comun
             m_pagosTramiteList = Globales.ServicioRemoto.PagoTramitePlantillaListFechaInicial((int)ctlTipoTramite.Tag, FechaCambNT.Date);
 
             bool m_esExistePlantilla = false;
+            int reciboIdCitaCCI = 0;
+            int reciboIdCitaCCM = 0;
+            int reciboIdCitaTRAMiGRACIA = 0;
             if (valorTemp == "")
             {
                 #region "Validar Nuevo Plantilla TUPA"
-                int reciboIdCitaCCI = 0;
-                int reciboIdCitaCCM = 0;
-                int reciboIdCitaTRAMiGRACIA = 0;
 
 
                 if (cmdTipoCalidadSolicVisa.Text == "T" && ctlCodCalmigNueva.Text == "R32")

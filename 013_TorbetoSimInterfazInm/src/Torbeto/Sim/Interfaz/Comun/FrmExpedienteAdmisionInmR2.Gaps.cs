@@ -1,0 +1,61 @@
+namespace Torbeto.Sim.Interfaz.Comun
+{
+    /// <summary>
+    /// Code tables FrmExpedienteAdmisionInmR2 names and no part holds, written from their uses.
+    /// </summary>
+    public partial class FrmExpedienteAdmisionInmR2
+    {
+        /// <summary>
+        /// Procedure type ids (IdTipoTramite, keys of Globales.TipoTramiteMaestro) the screen
+        /// compares ctlTipoTramite.Tag with, named by their siglas. No number elsewhere names them;
+        /// the server's seed must hold procedure types with these ids.
+        /// </summary>
+        enum eTipoTramiteInm
+        {
+            R = 401, PT1, RPA1, RPA2D, RPA2IV, RPA3P, CA1D, TH1ME, TH1MP, TAR,
+            RSPRE1, RSPRE2, RSPRE3, RSPRE4, CS1, PC1, PH, PR1
+        }
+
+        /// <summary>Procedure type ids of the exceptional regularization types (see eTipoTramiteInm).</summary>
+        enum Tipo_Tram_Inm
+        {
+            RRE_CCM_INDEFINIDO_P_NAC = 431, RRE_CCM_INDEFINIDO_P_ANIO, RRE_RC_TEMPO_P_YM, RRE_RC_TEMPORAL_BIO_P, RRE_TEMP_VISA_9A
+        }
+
+        /// <summary>Procedure type id of the temporary-to-permanent pass (see eTipoTramiteInm).</summary>
+        enum Tipo_Expediente
+        {
+            PASE_TEMPORAL_POR_PERMANENTE = 441
+        }
+
+        /// <summary>
+        /// Representative relation of an appointment (nIdTipoRelacion) and the relative code the
+        /// file stores for it: the same mapping piece .2 makes by number (1 gives 2, 2 gives 3,
+        /// any other 11).
+        /// </summary>
+        enum TipoRelacionRegExt
+        {
+            Apoderado = 1,
+            Tutor = 2
+        }
+
+        enum Familiar_Parentesco
+        {
+            APODERADO = 2,
+            TUTOR = 3,
+            AGRADADO = 11
+        }
+    }
+
+    public static partial class Constantes
+    {
+        // Procedure type codes whose number is in their name (TipoTramiteIMN: SOL_VISA 55,
+        // PRO_RES 57, CAM_CALMIG 58, CAMCLAVISA 59, PER_TEM_PER_VEN 92, PER_TEM_PER_EHP 93).
+        public const int INM_EXPEDIENTE_CODIGO_TIPOTRAMITE_55 = 55;
+        public const int INM_EXPEDIENTE_CODIGO_TIPOTRAMITE_57 = 57;
+        public const int INM_EXPEDIENTE_CODIGO_TIPOTRAMITE_58 = 58;
+        public const int INM_EXPEDIENTE_CODIGO_TIPOTRAMITE_59 = 59;
+        public const int INM_EXPEDIENTE_CODIGO_TIPOTRAMITE_92 = 92;
+        public const int INM_EXPEDIENTE_CODIGO_TIPOTRAMITE_93 = 93;
+    }
+}
