@@ -8,6 +8,7 @@ using System;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Drawing.Printing;
+using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Comun.UserControls;
 using DV1Generator;
 using System.Drawing.Drawing2D;

@@ -31,4 +31,19 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
         }
     }
+
+    /// <summary>
+    /// Identity document type ids (IdDocIdentidad / IdDocumento) that FrmImpresionCCPP labels, the
+    /// same codes the sibling FrmImpresionCE compares as literals.
+    /// </summary>
+    internal static class Documentacion
+    {
+        internal static class TipoDocIdenEnt
+        {
+            public const string Pasaporte = "PAS";
+            public const string Pna = "PNA";
+            public const string Cip = "CIP";
+            public const string Dni = "DNI";
+        }
+    }
 }

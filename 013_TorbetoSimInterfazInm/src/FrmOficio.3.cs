@@ -383,7 +383,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     m_listaBeneficiarios = Globales.ServicioRemoto.PersonaListarPorNroTramiteInmig(tramite);
                 }
 
-                m_listaBeneficiarios02 = new SortableSearchableList<Persona>(m_listaBeneficiarios);
+                m_listaBeneficiarios02 = new Torbeto.Sim.Comun.SortableSearchableList<Persona>(m_listaBeneficiarios);
                 this.personaBindingSource.DataSource = m_listaBeneficiarios02;
                 // An empty list makes this index throw, so m_persona is not set and the error is
                 // reported through the catch.

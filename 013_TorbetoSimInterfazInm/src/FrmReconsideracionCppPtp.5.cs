@@ -442,7 +442,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             PdfReader reader = new PdfReader(nombre);
             iTextSharp.text.pdf.AcroFields fields = reader.AcroFields;
             System.Collections.ArrayList names = new System.Collections.ArrayList();
-            names = new System.Collections.ArrayList(fields.GetSignatureNames());
+            names = new System.Collections.ArrayList(new System.Collections.Generic.List<string>(fields.GetSignatureNames()));
 
             for (int i = 0; i < names.Count; ++i)
             {

@@ -511,7 +511,7 @@ namespace Torbeto.Sim.Negocio.Comun
         System.Collections.IList ModoVerificaAntecedenteInmListar(string filtro);
         Moneda MonedaLeer(int idMoneda);
         List<Moneda> MonedaListar1();
-        object MostrarAntecedentePenal(object objAntecedente);
+        AntecedentesPenales MostrarAntecedentePenal(AntecedentesPenales objAntecedente);
         EvaluarTramiteInmDetalleMetaData MostrarDetalleMetaData(int nIdDetRequisito);
         int MotivoActualizacionCERegistrar(MotivoActualizacionCE motivo);
         List<MotivoExoneracion> MotivoExoneracionListar();
