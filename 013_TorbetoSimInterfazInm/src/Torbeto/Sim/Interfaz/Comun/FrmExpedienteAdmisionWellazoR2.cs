@@ -23,7 +23,7 @@ using Newtonsoft.Json;
 using Microsoft.Office.Interop.Word;
 namespace Torbeto.Sim.Interfaz.Comun
 {
-    public partial class FrmExpedienteAdmisionWellazoR2 : Form
+    public partial class FrmExpedienteAdmisionInmR2 : Form
     {
         private void ctlNumeroDocumentoRep_Validated(object sender, EventArgs e)
         {
