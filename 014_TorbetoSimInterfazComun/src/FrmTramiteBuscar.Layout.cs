@@ -397,6 +397,8 @@ namespace Torbeto.Sim.Interfaz.Comun
             this.gridtramite.AllowUserToAddRows = false;
             this.gridtramite.ReadOnly = true;
             this.gridtramite.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.tramiteInmBindingSource1.DataSource = typeof(TramiteInm);
+            this.gridtramite.DataSource = this.tramiteInmBindingSource1;
             grids.Controls.Add(this.gridtramite);
             this.gridPersonas.Dock = DockStyle.Fill;
             this.gridPersonas.Name = "gridPersonas";

@@ -292,6 +292,9 @@ namespace SimServer
             if (a.Length >= 5 && abreviado)
                 foreach (string n in Miembros.Nombres(fila))
                     if (Miembros.Normal(n).StartsWith(a)) return n;
+            // a one-letter type prefix written in lower case ("cpaterno": ApellidoPaterno)
+            if (a.Length > 5 && "csnibdxo".IndexOf(a[0]) >= 0 && arg.Length > 1 && char.IsLower(arg[1]))
+                return Miembro(fila, arg.Substring(1), false, abreviado);
             return null;
         }
 

@@ -1,0 +1,75 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Torbeto.Sim.Entidad;
+using Xunit;
+
+namespace Torbeto.Sim.Interfaz.Comun.Tests
+{
+    /// <summary>The common screens of part 014 as the program opens them, each doing its own search or save
+    /// through its button's handler on the server stand-in (stubs/SimServer, seeded from seed.json).</summary>
+    public class PantallasComunesTests : IClassFixture<ServidorEnProceso>
+    {
+        [Fact]
+        public void BuscarTramite_PorNumero_MuestraElTramiteSembrado_YUnNumeroInexistenteDaSuAviso()
+        {
+            List<string> avisos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (FrmTramiteBuscar frm = new FrmTramiteBuscar())
+                {
+                    frm.Show();
+                    Pantalla.Control<CheckBox>(frm, "chkEstaDependencia").Checked = false;
+                    Pantalla.Control<TextBox>(frm, "ctlNumeroExpediente").Text = "LM240000101";
+                    Pantalla.Pulsar(frm, "cmdBuscarExpendiente_Click");
+                    TramiteInm hallado = (TramiteInm)Assert.Single(Pantalla.Control<DataGridView>(frm, "gridtramite").Rows.Cast<DataGridViewRow>()).DataBoundItem;
+                    Assert.Equal("CARLOS", hallado.Nombre);
+                    Assert.Equal(new System.Guid("6f1c2a40-0000-4000-8000-000000000001"), hallado.IdPersona);
+
+                    Pantalla.Control<TextBox>(frm, "ctlNumeroExpediente").Text = "LM249999999";
+                    Pantalla.Pulsar(frm, "cmdBuscarExpendiente_Click");
+                }
+            });
+            Assert.StartsWith("El Nro. de Expediente 'LM249999999'", Assert.Single(avisos));
+        }
+
+        [Fact]
+        public void BuscarPersona_PorNombre_HallaLaSembrada_YSinCoincidenciasDaSuAviso()
+        {
+            List<string> avisos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (FrmPeruanoBuscar frm = new FrmPeruanoBuscar(0))
+                {
+                    frm.Show();
+                    Pantalla.Control<TextBox>(frm, "ctlApellidoPaterno").Text = "QUISPE";
+                    Pantalla.Control<TextBox>(frm, "ctlNombre").Text = "JUAN";
+                    Pantalla.Pulsar(frm, "cmdBuscarNombres_Click");
+                    Peruano hallado = (Peruano)Assert.Single(Pantalla.Control<DataGridView>(frm, "ctlPeruanoDataGridView").Rows.Cast<DataGridViewRow>()).DataBoundItem;
+                    Assert.Equal("MAMANI", hallado.ApellidoMaterno);
+
+                    Pantalla.Control<TextBox>(frm, "ctlApellidoPaterno").Text = "NADIE";
+                    Pantalla.Pulsar(frm, "cmdBuscarNombres_Click");
+                    Assert.Empty(Pantalla.Control<DataGridView>(frm, "ctlPeruanoDataGridView").Rows);
+                }
+            });
+            Assert.StartsWith("No se encontraron Registros coincidentes", Assert.Single(avisos));
+        }
+
+        [Fact]
+        public void VerificaPermisoUsuario_LaSesionYElServidorDecidenPorElUsuario()
+        {
+            List<string> avisos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("REVISOR", "revisor123");
+                // Cached: the logged-in user's effective procedures, whatever id is given.
+                Assert.True(Funciones.VerificaPermisoUsuario(1, "CONSHOJARUTA", false));
+                Assert.False(Funciones.VerificaPermisoUsuario(1, "EDIEXT", false));
+                // Server: the user named decides.
+                Assert.True(Funciones.VerificaPermisoUsuario(1, "EDIEXT", false, true));
+                Assert.False(Funciones.VerificaPermisoUsuario(2, "EDIEXT", true, true));
+            });
+            Assert.Equal("Usuario no Autorizado a Ejecutar este Procedimiento.", Assert.Single(avisos));
+        }
+    }
+}

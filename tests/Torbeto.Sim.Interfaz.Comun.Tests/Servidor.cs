@@ -1,0 +1,100 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Tcp;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Torbeto.Sim.Interfaz.Comun;
+using Torbeto.Sim.Negocio.Comun;
+using Torbeto.Sim.Seguridad;
+using Xunit;
+
+namespace Torbeto.Sim.Interfaz.Comun.Tests
+{
+    /// <summary>The server stand-in hosted in this process on its own port, reached through a client channel
+    /// built as Secure.Init builds it (binary formatter, then SimClientSink).</summary>
+    public sealed class ServidorEnProceso : IDisposable
+    {
+        const string Uri = "tcp://127.0.0.1:7716/SIM";
+
+        public ServidorEnProceso()
+        {
+            SimServer.Servidor.Start("127.0.0.1", 7716, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json"));
+            Hashtable props = new Hashtable(5);
+            props.Add("name", "SimCliente");
+            BinaryClientFormatterSinkProvider csp = new BinaryClientFormatterSinkProvider();
+            SimClientSinkProvider.AddSinkProvider(typeof(SimClientSink), Uri);
+            csp.Next = new SimClientSinkProvider();
+            ChannelServices.RegisterChannel(new TcpClientChannel(props, csp), false);
+            Globales.ServicioRemoto = (IServicio)Activator.GetObject(typeof(IServicio), Uri);
+            Globales.IdModulo = "SIM-INM";
+            // Secure.login keeps the reference tables under this key (the start command creates it).
+            Registry.LocalMachine.CreateSubKey(@"Software\SIM\Common\Data").Close();
+        }
+
+        public void Dispose() { SimServer.Servidor.Stop(); }
+
+        /// <summary>Logs in through Secure's own login, which fills Globales.</summary>
+        public static void Entrar(string usuario, string clave)
+        {
+            MethodInfo login = typeof(Secure).GetMethod("login", BindingFlags.NonPublic | BindingFlags.Static);
+            Assert.True((bool)login.Invoke(null, new object[] { usuario, clave }), "login " + usuario);
+        }
+    }
+
+    /// <summary>Runs a screen on its own STA thread under a timeout, answering each message box the screen shows
+    /// (Mono's MessageBoxForm) with the button given and keeping its text.</summary>
+    public static class Pantalla
+    {
+        public static List<string> Ejecutar(Action prueba, DialogResult respuesta = DialogResult.OK)
+        {
+            var mensajes = new List<string>();
+            Exception error = null;
+            Thread hilo = new Thread(() =>
+            {
+                var reloj = new System.Windows.Forms.Timer { Interval = 100 };
+                reloj.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f.GetType().Name == "MessageBoxForm")
+                        {
+                            mensajes.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                            f.DialogResult = respuesta;
+                        }
+                };
+                reloj.Start();
+                // An error in a form's Load reaches here (Mono then drops the form without a word).
+                System.Threading.ThreadExceptionEventHandler fallo = (s, e) => { if (error == null) error = e.Exception; };
+                Application.ThreadException += fallo;
+                try { prueba(); } catch (Exception e) { if (error == null) error = e; }
+                finally { reloj.Dispose(); Application.ThreadException -= fallo; }
+            }) { IsBackground = true };
+            hilo.SetApartmentState(ApartmentState.STA);
+            hilo.Start();
+            Assert.True(hilo.Join(TimeSpan.FromSeconds(90)), "The screen did not return.");
+            if (error != null) throw new Exception("Messages shown: " + string.Join(" | ", mensajes), error);
+            return mensajes;
+        }
+
+        /// <summary>Invokes a form's own private handler, as its button's Click does.</summary>
+        public static void Pulsar(Form form, string manejador)
+        {
+            MethodInfo m = form.GetType().GetMethod(manejador, BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.NotNull(m);
+            m.Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+
+        /// <summary>A control of the form by its field name (the designer does not name them all).</summary>
+        public static T Control<T>(Form form, string campo) where T : class
+        {
+            FieldInfo f = form.GetType().GetField(campo, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            Assert.NotNull(f);
+            return (T)f.GetValue(form);
+        }
+    }
+}
