@@ -15,7 +15,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 {
     // Fields and methods the reconsideration screen's own code uses and no piece held. The
     // CPP/PTP reconsideration screen (FrmReconsideracionCppPtp) was copied from this one and
-    // holds them; they are repeated here as written there.
+    // holds them; they are repeated here as written there. The section locks follow the
+    // appeal screen (FrmApelacion), which shares this screen's controls: true enables a section.
     public partial class FrmReconsideracion
     {
         private int id_etapa_reconsideracion = Convert.ToInt32(Globales.ParametroMaestro["ID_RECONSIDERACION"]);
@@ -36,8 +37,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         private byte[] Imagen_Cedula_Subsanar;
         private byte[] Imagen_Cedula_Resolucion;
         private int tipoTramite;
+        private string sFecha = "";
 
-        // As in FrmReconsideracionCppPtp (FrmReconsideracionCppPtp.Gaps.cs).
+        // As in FrmReconsideracionCppPtp.
         /// <summary>
         /// Closes the residence extension with the given state.
         /// </summary>
@@ -47,47 +49,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             return true;
         }
 
-        // As in FrmReconsideracionCppPtp (FrmReconsideracionCppPtp.Gaps.cs).
-        private void bloquear_datos_recurso(bool bloquear)
-        {
-            groupBox2.Enabled = !bloquear;
-        }
-
-        // As in FrmReconsideracionCppPtp (FrmReconsideracionCppPtp.2.cs).
-        public void car_datos_persona(Persona beneficario)
-        {
-            txtNombre.Text = beneficario.Nombre;
-            txtPaterno.Text = beneficario.ApellidoPaterno;
-            txtMaterno.Text = beneficario.ApellidoMaterno;
-            txtFechaNacimiento.Text = beneficario.FechaNacimiento.ToShortDateString();
-            lblcalidadActual.Text = Globales.ServicioRemoto.CalidadMigratoriaLeer(beneficario.IdCalidad).Descripcion;
-
-            label9.Visible = false;
-            ctlCalMigNueva.Visible = false;
-
-            // For procedure type 57 the requested-status controls stay hidden and empty. For every
-            // other type they show the requested status of the status-change record, or blank when
-            // there is none.
-            if (tipoTramite != 57)
-            {
-                CambioCalMig cambioCalmig = new CambioCalMig();
-                cambioCalmig = Globales.ServicioRemoto.CambioCalMigLeer(txtNroTramite.Text, false);
-                lblCalidadSolicitada.Text = cambioCalmig != null ? Globales.ServicioRemoto.CalidadMigratoriaLeer(cambioCalmig.IdCalSolicitada).Descripcion : "";
-                ctlCalMigNueva.Text = cambioCalmig != null ? Globales.ServicioRemoto.CalidadMigratoriaLeer(cambioCalmig.IdCalSolicitada).Descripcion : "";
-                lblTipoCalidad.Text = cambioCalmig != null ? Globales.ServicioRemoto.CalidadMigratoriaLeer(cambioCalmig.IdCalSolicitada).Tipo : "";
-
-                label9.Visible = true;
-                ctlCalMigNueva.Visible = true;
-            }
-
-            lblPais_Persona.Text = Globales.ServicioRemoto.PaisLeer(beneficario.IdPaisNacionalidad).Nombre;
-            lblTipoTramite.Text = Globales.ServicioRemoto.TipoTramiteLeer(var_tramite.IdTipoTramite).Descripcion;
-            lblFechaInicio.Text = var_tramite.FechaHora.ToShortDateString();
-            lblEstadoActual.Text = nombre_estado(var_tramite_inm.EstadoActual);
-            txtasunto.Text = "";
-        }
-
-        // As in FrmReconsideracionCppPtp (FrmReconsideracionCppPtp.2.cs).
+        // As in FrmReconsideracionCppPtp.
         public void cargar_etapa_actual()
         {
             List<EtapaTramiteInm> lista_etapa = new List<EtapaTramiteInm>();
@@ -108,7 +70,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
         }
 
-        // As in FrmReconsideracionCppPtp (FrmReconsideracionCppPtp.Gaps.cs).
+        // As in FrmReconsideracionCppPtp.
         /// <summary>
         /// A recourse filed out of time can only be registered as not admitted.
         /// </summary>
@@ -119,7 +81,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             chbAdmitido.Enabled = false;
         }
 
-        // As in FrmReconsideracionCppPtp (FrmReconsideracionCppPtp.2.cs).
+        // As in FrmReconsideracionCppPtp.
         public bool evaluar_dependencia(string iddependencia)
         {
             string numerodependencia ="";
@@ -159,7 +121,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
         }
 
-        // As in FrmReconsideracionCppPtp (FrmReconsideracionCppPtp.2.cs).
+        // As in FrmReconsideracionCppPtp.
         public bool fuera_plazo_reconsideracion()
         {
 
@@ -202,209 +164,15 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         }
 
-        // As in FrmReconsideracionCppPtp (FrmReconsideracionCppPtp.2.cs).
-        public void limpiar_datos_persona()
+        // As in FrmReconsideracionCppPtp.
+        private void si_admitir()
         {
-            txtNombre.Text = "";
-            txtPaterno.Text = "";
-            txtMaterno.Text = "";
-            txtFechaNacimiento.Text = "";
-            lblcalidadActual.Text = "";
-            lblCalidadSolicitada.Text = "";
-            lblTipoTramite.Text = "";
-            lblFechaInicio.Text = "";
-            lblEstadoActual.Text = "";
-            lblPais_Persona.Text = "";
-            lblTipoCalidad.Text= "";
-            ctlCalMigNueva.Text= "";
-
-            var_tramite = new Tramite();
-            var_tramite_inm = new TramiteInm();
-            var_persona = new Persona();
-
+            chbAdmitido.Enabled = true;
+            chbAdmitido.Checked = true;
+            chbNoAdmitido.Checked = false;
         }
 
-        // As in FrmReconsideracionCppPtp (FrmReconsideracionCppPtp.2.cs).
-        /// <summary>
-        /// Resets every field tied to the current appeal, including the stored notice PDFs. Without
-        /// this, the preview button would reuse another procedure's file.
-        /// </summary>
-        public void limpiar_datos_recurso()
-        {
-            //datos impugnador
-
-            lblError.Text = "";
-            txtNombreIm.Text = "";
-            txtPaternoIm.Text = "";
-            txtMaternoIm.Text = "";
-            txtsexo_impugnador.Text = "";
-
-            txtNombreIm.ReadOnly = false;
-            txtPaternoIm.ReadOnly = false;
-            txtMaternoIm.ReadOnly = false;
-            txtsexo_impugnador.ReadOnly = false;
-
-            txtNroDoc.Text = "";
-            txtNroReferencia.Text = "";
-
-            txtOpinion.Visible = false;
-            txtOpinion.Text = "";
-            btnNotificacion.Enabled = false;
-
-            dtpFechaRecepcion.Value = DateTime.Today;
-
-            txtNroInforme.Text = "";
-            txtFechaEmisionInforme.Text = "";
-            txtOperador.Text = "";
-            txtDestinatario.Text = "";
-            txtNumeroTramite_Informe.Text = "";
-
-            txtNroResolucion.Text = "";
-            txtNumTramite.Text = "";
-            mtbFechaResolucion.Text = "";
-
-            etapa_actual = new EtapaTramiteInm();
-            recurso_reconsideracion = new RecursoAdm();
-            documento_impugnar = new DocumentoOficial();
-
-            idRecurso_reconsideracion = 0;
-
-            Imagen_Informe = null;
-            Imagen_Resolucion = null;
-            Imagen_Cedula_Fuera_Plazo = null;
-            Imagen_Cedula_Subsanar = null;
-
-            dependencia_resolver = new Dependencia();
-
-            lblFechaNotificación.Text = "";
-            lblNroNotificacion.Text = "";
-
-            nombre_desestimado.Text = "";
-            paterno_desestimado.Text = "";
-            materno_desestimado.Text = "";
-            cmbpais_desestimado.Text = "";
-            cmbdocidentif_deses.Text = "";
-            nroidentif_desestimado.Text = "";
-            txt_sexodesestimador.Text = "";
-            cmbdocpresenta_desemtimado.Text = "";
-            nrodocumento_desestimado.Text = "";
-            dtprecepciondesestimado.Text = "";
-            chbtitular_desestimado.Checked = false;
-
-            btnNotificacion.Text = "Vista Previa";
-            btn_visualizar_resolucion.Text = "Vista Previa - Resolución";
-            btnCedulaResolucion.Text = "Vista Previa - Cédula";
-
-            if (this.dgvDocumentos.Columns.Count > 0)
-            {
-                this.dgvDocumentos.DataSource = null;
-                this.dgvDocumentos.Columns.Clear();
-                this.dgvDocumentos.Refresh();
-            }
-
-            if (dgvCedulaNotificacion.Columns.Count > 0)
-            {
-                dgvCedulaNotificacion.Columns.Clear();
-            }
-
-            txtNroCedula.Text = "";
-            txtDependencia.Text = "";
-            txtNroTramiteAgregar.Text = "";
-            txtDestinatarios.Text = "";
-
-            txtTipoDocumento.Text = "";
-            documento_resolucion = new DocumentoOficial();
-            documento_informe = new DocumentoOficial();
-
-            inm_ListaDocumento = null;
-            txtasunto.Text = "";
-            lblCambioTexto.Text = "";
-        }
-
-        // As in FrmReconsideracionCppPtp (FrmReconsideracionCppPtp.Gaps.cs).
-        private void mtd_bloquearDocumentos(bool bloquear)
-        {
-            dgvDocumentos.Enabled = !bloquear;
-            btnEliminar.Enabled = !bloquear;
-        }
-
-        // As in FrmReconsideracionCppPtp (FrmReconsideracionCppPtp.Gaps.cs).
-        // The "bloquear" methods lock (true) or unlock (false) one section of the screen.
-        private void mtd_bloquearInforme(bool bloquear)
-        {
-            Documentos.Enabled = !bloquear;
-        }
-
-        // As in FrmReconsideracionCppPtp (FrmReconsideracionCppPtp.Gaps.cs).
-        private void mtd_bloquearResolucion(bool bloquear)
-        {
-            grp_Resolucion.Enabled = !bloquear;
-        }
-
-        // As in FrmReconsideracionCppPtp (FrmReconsideracionCppPtp.Gaps.cs).
-        /// <summary>
-        /// Shows a registered recourse in the filing section, as recurso_adm reads it back.
-        /// </summary>
-        public void mtd_cargar_datos_recurso(RecursoAdm recurso)
-        {
-            idRecurso_reconsideracion = recurso.IdRecursoAdm;
-            chbTitular.Checked = recurso.Titular;
-            if (recurso.Titular)
-            {
-                txtNombreIm.Text = recurso.NombreTitular;
-                txtPaternoIm.Text = recurso.PaternoTitular;
-                txtMaternoIm.Text = recurso.MaternoTitular;
-                cmbTipoDocIde.Text = recurso.IdDocTitular;
-                txtNroDoc.Text = recurso.NumDocTitular;
-                cmb_Nacionalidad_impugnar.SelectedValue = recurso.IdPaisTitular ?? "";
-                txtsexo_impugnador.Text = recurso.SexoTitular;
-            }
-            else
-            {
-                txtNombreIm.Text = recurso.NombreApoderado;
-                txtPaternoIm.Text = recurso.PaternoApoderado;
-                txtMaternoIm.Text = recurso.MaternoApoderado;
-                cmbTipoDocIde.Text = recurso.IdDocApoderado;
-                txtNroDoc.Text = recurso.NumDocApoderado;
-                cmb_Nacionalidad_impugnar.SelectedValue = recurso.IdPaisApoderado ?? "";
-                txtsexo_impugnador.Text = recurso.SexoApoderado;
-            }
-            if (recurso.IdDocRecurso != null)
-                cmbTipoDocumento.SelectedValue = recurso.IdDocRecurso;
-            txtNroReferencia.Text = recurso.NumDocRecurso;
-            if (recurso.FecRecepRecurso.HasValue)
-                dtpFechaRecepcion.Value = recurso.FecRecepRecurso.Value;
-            chbAdmitido.Checked = recurso.Admitido;
-            chbNoAdmitido.Checked = !recurso.Admitido;
-            bloquear_datos_recurso(true);
-        }
-
-        // As in FrmReconsideracionCppPtp (FrmReconsideracionCppPtp.2.cs).
-        public void mtd_doc_impugnar()
-        {
-            documento_impugnar = Globales.ServicioRemoto.DocumentoRecursoLeerCedulaDenegadoCppPtp(var_tramite.NumeroTramite); //DOC A IMPUGNAR
-            // At dependency 112, the notice number gets a fixed suffix only for notices from 26,
-            // 27 or 112. For notices from any other dependency the label keeps its previous text.
-            // Elsewhere the suffix is the issuing dependency's PrefijoTramite.
-            if (int.Parse(Globales.DependenciaConfigurada) == 112)
-            {
-                if (documento_impugnar.IdDependencia == "26" || documento_impugnar.IdDependencia == "27" || documento_impugnar.IdDependencia == "112")
-                {
-                    lblNroNotificacion.Text = documento_impugnar.NumeroDoc + "-" + documento_impugnar.IdDocumento + "-" + "JZ17CALLAO";
-                }
-            }
-            else
-            {
-                lblNroNotificacion.Text = documento_impugnar.NumeroDoc + "-" + documento_impugnar.IdDocumento + "-" + Globales.ServicioRemoto.DependenciaLeer(documento_impugnar.IdDependencia).PrefijoTramite;
-            }
-            // FechaEnvio must have a value here. Reading .Value on an empty date throws.
-            lblFechaNotificación.Text = mtd_datetime_texto(documento_impugnar.FechaEnvio.Value);
-
-            // Cargamos el control de Estados
-            lblEstadoActual.Text = nombre_estado(Globales.ServicioRemoto.TramiteInmLeer(var_tramite.NumeroTramite, false).EstadoActual);
-        }
-
-        // As in FrmReconsideracionCppPtp (FrmReconsideracionCppPtp.Gaps.cs).
+        // As in FrmReconsideracionCppPtp.
         /// <summary>
         /// Signs off the resolution: registers its notice and notifies it through the mailbox.
         /// </summary>
@@ -416,12 +184,180 @@ namespace Torbeto.Sim.Interfaz.Inm
                 lblCargando.Text = "No se pudo notificar la resolución.";
         }
 
-        // As in FrmReconsideracionCppPtp (FrmReconsideracionCppPtp.Gaps.cs).
-        private void si_admitir()
+        // As in FrmApelacion.
+        // The bloquear methods set the Enabled state of a section (false = blocked).
+        public void mtd_bloquearInforme(bool estado)
         {
-            chbAdmitido.Enabled = true;
-            chbAdmitido.Checked = true;
-            chbNoAdmitido.Checked = false;
+            btnGenerar_Informe.Enabled = estado;
+            btnProyectar_Informe.Enabled = estado;
+            btnVisualizar_Informe.Enabled = estado;
+            txtQue_informe_01.Enabled = estado;
+        }
+
+        // As in FrmApelacion, without the lines for controls this screen does not have (rdb_nulidad, rdb_sustraccion, rdb_desistido).
+        public void mtd_bloquearResolucion(bool estado)
+        {
+            rdb_Fundado.Enabled = estado;
+            rdb_infundado.Enabled = estado;
+            rdb_improcedente.Enabled = estado;
+            btn_Proyectar.Enabled = estado;
+            btnProyectar_Resolucion.Enabled = estado;
+            btnAprobar_Resolucion.Enabled = estado;
+            btn_visualizar_resolucion.Enabled = estado;
+            btnCedulaResolucion.Enabled = estado;
+            btn_NotificarResolucion.Enabled = estado;
+        }
+
+        // As in FrmApelacion.
+        public void mtd_bloquearDocumentos(bool estado)
+        {
+            dgvDocumentos.Enabled = estado;
+            btnVisualizar.Enabled = estado;
+            btnEliminar.Enabled = estado;
+        }
+
+        // As in FrmApelacion, without the lines for controls this screen does not have (chkPreExtemporaneo).
+        public void bloquear_datos_recurso(bool estado)
+        {
+            txtNombreIm.Enabled = estado;
+            txtPaternoIm.Enabled = estado;
+            txtMaternoIm.Enabled = estado;
+            txtsexo_impugnador.Enabled = estado;
+            cmb_Nacionalidad_impugnar.Enabled = estado;
+            cmbTipoDocumento.Enabled = estado;
+            txtNroReferencia.Enabled = estado;
+            dtpFechaRecepcion.Enabled = estado;
+            btnNotificacion.Enabled = estado;
+            btnGrabar.Enabled = estado;
+        }
+
+        // As in FrmApelacion, without the lines for controls this screen does not have (chkPreExtemporaneo).
+        /// <summary>
+        /// Shows the stored appeal: who filed it (holder or representative), the filing document
+        /// and its reception date.
+        /// </summary>
+        public void mtd_cargar_datos_recurso(RecursoAdm recurso)
+        {
+            if (recurso.Titular)
+            {
+                txtNombreIm.Text = recurso.NombreTitular;
+                txtPaternoIm.Text = recurso.PaternoTitular;
+                txtMaternoIm.Text = recurso.MaternoTitular;
+                txtsexo_impugnador.Text = recurso.SexoTitular;
+                cmb_Nacionalidad_impugnar.SelectedValue = recurso.IdPaisTitular ?? "";
+            }
+            else
+            {
+                txtNombreIm.Text = recurso.NombreApoderado;
+                txtPaternoIm.Text = recurso.PaternoApoderado;
+                txtMaternoIm.Text = recurso.MaternoApoderado;
+                txtsexo_impugnador.Text = recurso.SexoApoderado;
+                cmb_Nacionalidad_impugnar.SelectedValue = recurso.IdPaisApoderado ?? "";
+            }
+            cmbTipoDocumento.SelectedValue = recurso.IdDocRecurso ?? "";
+            txtNroReferencia.Text = recurso.NumDocRecurso;
+            if (recurso.FecRecepRecurso.HasValue)
+                dtpFechaRecepcion.Value = recurso.FecRecepRecurso.Value;
+            bloquear_datos_recurso(false);
+        }
+
+        // As in FrmApelacion.
+        /// <summary>
+        /// Loads the denial notice the appeal contests and shows its date.
+        /// </summary>
+        public void mtd_doc_impugnar()
+        {
+            documento_impugnar = Globales.ServicioRemoto.DocumentoRecursoLeerCedulaDenegado(var_tramite.NumeroTramite);
+            if (documento_impugnar != null && documento_impugnar.FechaEnvio.HasValue)
+            {
+                lblFechaNotificación.Text = mtd_datetime_texto(documento_impugnar.FechaEnvio.Value);
+            }
+        }
+
+        // As in FrmApelacion, without its appeal-only state (estado_Temporal, Resultado_Opcion_Apelacion).
+        /// <summary>
+        /// Resets every field tied to the current appeal, including the stored document images.
+        /// </summary>
+        public void limpiar_datos_recurso()
+        {
+            lblError.Text = "";
+            txtNombreIm.Text = "";
+            txtPaternoIm.Text = "";
+            txtMaternoIm.Text = "";
+            txtsexo_impugnador.Text = "";
+            txtNroReferencia.Text = "";
+            txtOpinion.Visible = false;
+            txtOpinion.Text = "";
+            btnNotificacion.Enabled = false;
+            dtpFechaRecepcion.Value = DateTime.Today;
+
+            txtNroInforme.Text = "";
+            txtFechaEmisionInforme.Text = "";
+            txtOperador.Text = "";
+            txtDestinatario.Text = "";
+            txtNumeroTramite_Informe.Text = "";
+            txtNroResolucion.Text = "";
+            txtNumTramite.Text = "";
+            mtbFechaResolucion.Text = "";
+
+            etapa_actual = new EtapaTramiteInm();
+            recurso_reconsideracion = new RecursoAdm();
+            documento_impugnar = new DocumentoOficial();
+            documento_resolucion = new DocumentoOficial();
+            dependencia_resolver = new Dependencia();
+
+            Imagen_Informe = null;
+            Imagen_Resolucion = null;
+            Imagen_Cedula_Fuera_Plazo = null;
+            Imagen_Cedula_Subsanar = null;
+            Imagen_Cedula_Resolucion = null;
+
+            lblFechaNotificación.Text = "";
+            chbtitular_desestimado.Checked = false;
+            btnNotificacion.Text = "Vista Previa";
+            btn_visualizar_resolucion.Text = "Vista Previa - Resolución";
+            btnCedulaResolucion.Text = "Vista Previa - Cédula";
+
+            if (dgvDocumentos.Columns.Count > 0)
+            {
+                dgvDocumentos.DataSource = null;
+                dgvDocumentos.Columns.Clear();
+                dgvDocumentos.Refresh();
+            }
+            if (dgvCedulaNotificacion.Columns.Count > 0)
+            {
+                dgvCedulaNotificacion.Columns.Clear();
+            }
+            txtNroCedula.Text = "";
+            txtDependencia.Text = "";
+            txtNroTramiteAgregar.Text = "";
+            txtDestinatarios.Text = "";
+            txtTipoDocumento.Text = "";
+            inm_ListaDocumento = null;
+            txtasunto.Text = "";
+            lblCambioTexto.Text = "";
+        }
+
+        // As in FrmReconsideracionCppPtp, without the lines for controls this screen does not have (txtFechaNacimiento, lblcalidadActual, label9, ctlCalMigNueva, lblCalidadSolicitada, lblTipoCalidad, lblPais_Persona, lblTipoTramite, lblFechaInicio, lblEstadoActual).
+        public void car_datos_persona(Persona beneficario)
+        {
+            txtNombre.Text = beneficario.Nombre;
+            txtPaterno.Text = beneficario.ApellidoPaterno;
+            txtMaterno.Text = beneficario.ApellidoMaterno;
+            txtasunto.Text = "";
+        }
+
+        // As in FrmReconsideracionCppPtp, without the lines for controls this screen does not have (txtFechaNacimiento, lblcalidadActual, label9, ctlCalMigNueva, lblCalidadSolicitada, lblTipoCalidad, lblPais_Persona, lblTipoTramite, lblFechaInicio, lblEstadoActual).
+        public void limpiar_datos_persona()
+        {
+            txtNombre.Text = "";
+            txtPaterno.Text = "";
+            txtMaterno.Text = "";
+
+            var_tramite = new Tramite();
+            var_tramite_inm = new TramiteInm();
+            var_persona = new Persona();
+
         }
     }
 }

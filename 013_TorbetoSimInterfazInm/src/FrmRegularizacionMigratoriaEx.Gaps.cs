@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
+using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Entidad = Torbeto.Sim.Entidad;
@@ -37,6 +39,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         private TramiteInm tramiteInmPruebita;
         private TramiteInm v_tramite;
         private VerificacionAntecedentesInm verificacionAntecedentesResult;
+        // Set by the constructor (FrmRegularizacionMigratoriaEx.Ctor.cs); null opens the search.
+        string numB1 = "";
+
 
         // As in FrmPermisoTemporalPermanencia.
         /// <summary>

@@ -163,7 +163,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.ListarHistorialExtranjeAnte();
         }
 
-        // Same as FrmRevisorTramiteVisa.ListarHistorialExtranjeAnte.
+        // Same as FrmRevisorTramiteVisa.ListarHistorialExtranjeAnte (this screen keeps the applicant in obj_person).
         private void ListarHistorialExtranjeAnte()
         {
             if (this.dgwTramitesAsignados.Rows.Count == 0)
@@ -180,7 +180,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             Persona persona = new Persona();
             // History is read only when the persona field is set; otherwise the default Persona
             // built above is used.
-            if (this.persona != null)
+            if (this.obj_person != null)
             {
                 persona = Globales.ServicioRemoto.PersonaLeerAnteceLeer(expendienteRevisor.uIdPersona);
             }

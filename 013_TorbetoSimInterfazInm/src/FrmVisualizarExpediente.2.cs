@@ -13,6 +13,7 @@ using Torbeto.Sim.Entidad.AgenciaVirtual;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
+using Torbeto.Sim.Interfaz.Comun.ReportesForm;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -565,7 +565,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
                 if (m_ExpedientesRev != null && m_ExpedientesRev.Count > 0)
                 {
                     txtdFechaTramite.Text = m_ExpedientesRev[0].dFechaRegistro.ToString();
-                    lblDescTram = tramiteInm.DescTipoTramite;
+                    lblDescTram.Text = tramiteInm.DescTipoTramite;
                     CargarTramite();
 
                     if (tramiteInm.IdRepresentante != null)

@@ -811,6 +811,9 @@ namespace Torbeto.Sim.Interfaz.Comun
             this.cmdTipoCalidadSolicVisa.SelectedIndexChanged += new System.EventHandler(this.cmdTipoCalidadSolicVisa_SelectedIndexChanged);
             this.cmdTipoCalidadSolicVisa.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmdTipoCalidadSolicVisa_KeyDown);
             this.ctlFechaRecibo.Validating += new System.ComponentModel.CancelEventHandler(this.ctlFechaRecibo_Validating);
+            this.ctlNumRecibo.Validating += new System.ComponentModel.CancelEventHandler(this.ctlNumRecibo_Validating);
+            this.ctlNumRecibo.Validated += new System.EventHandler(this.ctlNumRecibo_Validated);
+            this.ctlNumeroDocumentoRep.Validated += new System.EventHandler(this.ctlNumeroDocumentoRep_Validated);
             this.ctlLugarNacimiento.Validated += new System.EventHandler(this.ctlLugarNacimiento_Validated);
             this.ctlLugarNacimiento.TextChanged += new System.EventHandler(this.ctlLugarNacimiento_TextChanged);
             this.ctlLugarNacimiento.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ctlLugarNacimiento_KeyDown);
@@ -830,6 +833,10 @@ namespace Torbeto.Sim.Interfaz.Comun
             this.grdBeneficiario.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdBeneficiario_RowEnter);
             this.grdBeneficiario.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.grdBeneficiario_RowsAdded);
             this.cmdImprimir.Click += new System.EventHandler(this.cmdImprimir_Click);
+            this.btnImprimir.Click += new System.EventHandler(this.btnImprimir_Click);
+            this.rbtnBancoNacion.Click += new System.EventHandler(this.ValidaBancoNacion);
+            this.rbtnPOS.Click += new System.EventHandler(this.validaReciboPOS);
+            this.Load += new System.EventHandler(this.FrmExpedienteAdmision_Load);
             this.chkReq.CheckedChanged += new System.EventHandler(this.chkReq_CheckedChanged);
             this.eliminarExpedienteToolStripMenuItem.Click += new System.EventHandler(this.eliminarExpedienteToolStripMenuItem_Click);
             this.cmdBuscarTramite.Click += new System.EventHandler(this.cmdBuscarTramite_Click);

@@ -1,3 +1,7 @@
+using System;
+using System.Windows.Forms;
+using Torbeto.Sim.Entidad;
+
 namespace Torbeto.Sim.Interfaz.Comun
 {
     /// <summary>
@@ -5,6 +9,62 @@ namespace Torbeto.Sim.Interfaz.Comun
     /// </summary>
     public partial class FrmExpedienteAdmisionInmR2
     {
+        /// <summary>Duplicity message for TIR receipts; empty when none is set.</summary>
+        private string sMsgDuplicidad = string.Empty;
+        /// <summary>Procedure id of the fee template the tax check matched; 0 when none.</summary>
+        private int iIdTramitePlantillas;
+
+        /// <summary>
+        /// The admission form whose TIR procedure control the receipt check reads: this form (it
+        /// compares it with its own ctlCodTipoTramiteTIR elsewhere).
+        /// </summary>
+        FrmExpedienteAdmisionInmR2 m_NuevoExpedienteBN { get { return this; } }
+
+        /// <summary>
+        /// Procedure type ids, in Tag, of the TIR credential and of the four grace procedures
+        /// (nationality, recognition, quality, registration) the receipt check tells apart by their
+        /// fee templates. No procedure type of the installation is one of them, so each holds 0,
+        /// the id of none (TipoTramiteIMN.Ninguno), and those branches stay off.
+        /// </summary>
+        private Texto ctlCodTipoTramiteTIR = new Texto { Tag = 0 };
+        private Texto ctlCodTipoTramiteNacionalidad = new Texto { Tag = 0 };
+        private Texto ctlCodTipoTramiteReconocimiento = new Texto { Tag = 0 };
+        private Texto ctlCodTipoTramiteCalidad = new Texto { Tag = 0 };
+        private Texto ctlCodTipoTramiteInscripcion = new Texto { Tag = 0 };
+
+        /// <summary>
+        /// Prints the admission format of the procedure shown in lblNumTram: the report of its type
+        /// (113/126 regularization, 64/95/122 duplicate card), else the document the digital agency
+        /// generated for it. After a save it is called with a button tagged "directo", which prints
+        /// without the "no document" warning.
+        /// </summary>
+        private void btnImprimir_Click(object sender, EventArgs e)
+        {
+            Button btn = (Button)sender;
+            if (lblNumTram.Text.Trim() == "")
+            {
+                MessageBox.Show("Trámite no identificado, debe buscar trámite o generar.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            Tramite obj_tramiteInm = Globales.ServicioRemoto.TramiteLeer(lblNumTram.Text.Trim());
+            switch (obj_tramiteInm.IdTipoTramite)
+            {
+                case 113:
+                case 126:
+                    GeneraFormatoExpedienteREG_MIGRA_EX(obj_tramiteInm, btn);
+                    break;
+                case 64:
+                case 95:
+                case 122:
+                    GeneraFormatoExpedienteDuplicadoCE_PTP_CPP(obj_tramiteInm, btn);
+                    break;
+                default:
+                    MostrarDocumentoAgencia(obj_tramiteInm, (string)btn.Tag != "directo");
+                    break;
+            }
+        }
+
         /// <summary>
         /// Procedure type ids (IdTipoTramite, keys of Globales.TipoTramiteMaestro) the screen
         /// compares ctlTipoTramite.Tag with, named by their siglas. No number elsewhere names them;

@@ -1,0 +1,16 @@
+namespace Torbeto.Sim.Interfaz.Inm
+{
+    public partial class FrmRegularizacionMigratoriaEx
+    {
+        /// <summary>
+        /// Opens the screen on a procedure number (the admission screen's "Editar"): with a number,
+        /// Load binds the procedure control to it instead of asking the user to search (as
+        /// FrmPermisoTemporalPermanencia does).
+        /// </summary>
+        public FrmRegularizacionMigratoriaEx(string num1)
+        {
+            this.numB1 = num1;
+            InitializeComponent();
+        }
+    }
+}
