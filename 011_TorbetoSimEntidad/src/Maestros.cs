@@ -63,6 +63,8 @@ namespace Torbeto.Sim.Entidad
 
         public MrpFormato[] MrpMaestro;
 
+        public FormatoInm[] FormatosInmMaestro;
+
         public ObservacionPas[] ObservacionPasMaestro;
 
         public Pais[] PaisMaestro;

@@ -9,6 +9,10 @@ namespace Torbeto.Sim.Entidad
     [Serializable()]
     public class MotivoVisa
     {
+        /// <summary>Motive id of the deferred visa for a family member of a Peruvian resident (the
+        /// MotivoVisa table's row for it must carry this id).</summary>
+        public const int DIFERIDA_FAMILIA_RESIDENTE_PERUANO = 90;
+
         private int m_IdMotivoVisa;
         private string m_Descripcion;
         private bool m_Activo;

@@ -14,6 +14,7 @@ namespace Torbeto.Sim.Entidad {
         decimal m_Importe;
         bool m_PagoInicial;
         string m_TipoResidencia;
+        string m_CodTupa;
 
         #region AdicionalesParaReportesAdministrativos
         /// <summary>
@@ -96,6 +97,13 @@ namespace Torbeto.Sim.Entidad {
         {
             get { return m_TipoResidencia; }
             set { m_TipoResidencia = value; }
+        }
+
+        /// <summary>TUPA fee code of the template (e.g. "VT34").</summary>
+        public string CodTupa
+        {
+            get { return m_CodTupa; }
+            set { m_CodTupa = value; }
         }
 
         public string DescTipoTramite

@@ -413,6 +413,14 @@ namespace Torbeto.Sim.Entidad
         private string sCodTributo;
         private DateTime dFechaVigencia;
         private string sResultadoSql;
+        private int nNumCorrelativo;
+
+        /// <summary>Correlative of the matched tax payment; 0 when none.</summary>
+        public int NumCorrelativo
+        {
+            get { return nNumCorrelativo; }
+            set { nNumCorrelativo = value; }
+        }
 
         public string SResultadoSql
         {

@@ -56,6 +56,12 @@ namespace CrystalDecisions.CrystalReports.Engine
             _rows = rows;
         }
 
+        /// <summary>Takes the rows of a table, reading each row's values now.</summary>
+        public void SetDataSource(System.Data.DataTable dataTable)
+        {
+            SetDataSource(dataTable != null ? dataTable.Rows : null);
+        }
+
         public void SetParameterValue(string name, object val)
         {
             string text = Listing.Value(val);

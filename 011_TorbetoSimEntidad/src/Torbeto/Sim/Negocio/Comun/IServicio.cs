@@ -550,7 +550,7 @@ namespace Torbeto.Sim.Negocio.Comun
         byte[] ObtenerArchivoDocExoPago(string sNumeroTramite, string uIdPersona);
         BeneficiarioAECID ObtenerBeneficiarioAECID(BeneficiarioAECID beneficiario);
         CitaRegistroRegExt ObtenerCitaBiometricaRecojoDocumento(string sNumeroTramite, int tipo);
-        object ObtenerDocumentoGeneradoAgenciaDigital(object obj_generado);
+        DocumentoGenerado ObtenerDocumentoGeneradoAgenciaDigital(DocumentoGenerado obj_generado);
         List<SolicitudCUE> ObtenerEtapaSolicitudCUE_Lista(SolicitudCUE oSoliCUE_Eta);
         JefaturaZonalDep ObtenerJefaturaZonalDep(string idDep);
         LugarEntregaDependencia ObtenerLugarEntrega(string numeroTramite);
@@ -934,5 +934,7 @@ namespace Torbeto.Sim.Negocio.Comun
         void InforPersResolRegistrar(InforPersResol informacion);
         void TramiteRequisitoAnexoRegistrar(string numeroTramite, int idEtapaTramite, int idRequisito, byte[] archivo, int idSesion);
         void TripulanteActualizar(Tripulante tripulante);
+        List<CitaVisaHumanitaria> CitaVisaHumanitariaListarPorDocumento(string sIdDocBeneficiario, string sNumDocBeneficiario);
+        Voucher VoucherLeerPorCodVoucher(string codVoucher, string tipoVoucher, string idModuloOrigen);
     }
 }

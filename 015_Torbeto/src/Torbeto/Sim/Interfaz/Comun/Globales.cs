@@ -37,6 +37,17 @@ namespace Torbeto.Sim.Interfaz.Comun
         public static Boolean bOnline;
 
         /// <summary>
+        /// Whether the TIR credential integration is on (S.I). Nothing sets it, so it stays off (S.N).
+        /// </summary>
+        public static S IntegracionWellazo = S.N;
+
+        /// <summary>Left-pads a code with zeros to the given width: ("5", 2) gives "05".</summary>
+        public static string ZeroPad(string valor, int longitud)
+        {
+            return valor.PadLeft(longitud, '0');
+        }
+
+        /// <summary>
         /// Set from the login result by IniciarUser; null before that.
         /// </summary>
         public static Dictionary<String, String> ProcEfectivos;
@@ -70,6 +81,7 @@ namespace Torbeto.Sim.Interfaz.Comun
         internal static Dictionary<int, MotivoImpresion> m_MotivoImpresionMaestro = null;
         internal static Dictionary<string, string> m_ParametroMaestro = null;
         internal static Dictionary<string, MrpFormato> m_MrpMaestro = null;
+        internal static Dictionary<int, FormatoInm> m_FormatosInmMaestro = null;
         /// <summary>
         /// Private, unlike the other tables, so it can only be reached through GrupoMaestro and is
         /// always loaded lazily from the service.
@@ -281,6 +293,11 @@ namespace Torbeto.Sim.Interfaz.Comun
                 // lookup in MrpMaestro must build the key in exactly this way. Two formats that
                 // produce the same string make Add throw.
                 m_MrpMaestro.Add(Elemento.SiglaDocumento + Elemento.CantidadLineas.ToString() + (Elemento.IdPais==null?"---":Elemento.IdPais), Elemento);
+            }
+            m_FormatosInmMaestro = new Dictionary<int, FormatoInm>();
+            foreach (FormatoInm Elemento in Master.FormatosInmMaestro)
+            {
+                m_FormatosInmMaestro.Add(Elemento.IdFormatoInm, Elemento);
             }
 
             m_ViaTransporteMaestro = new Dictionary<string, ViaTransporte>();
@@ -631,6 +648,11 @@ namespace Torbeto.Sim.Interfaz.Comun
               #endregion
           }
 
+          public static Dictionary<int, FormatoInm> FormatosInmMaestro
+          {
+              get { return m_FormatosInmMaestro; }
+          }
+
           public static Dictionary<int, Grupo> GrupoMaestro
           {
               #region
@@ -900,4 +922,6 @@ namespace Torbeto.Sim.Interfaz.Comun
     }
 
    
+    /// <summary>On/off value of the Globales switches: I is on, N is off.</summary>
+    public enum S { N, I }
 }
