@@ -35,6 +35,7 @@ namespace SimServer
         static Almacen db;
         static Motor motor;
         static Seguridad seguridad;
+        static Ruta ruta;
         static TcpServerChannel canal;
         static ServicioBase servicio;
 
@@ -47,6 +48,7 @@ namespace SimServer
             db.Sembrar(seedFile);
             motor = new Motor(db, () => Seguridad.Actual);
             seguridad = new Seguridad(db, motor);
+            ruta = new Ruta(db);
 
             Hashtable props = new Hashtable();
             props["name"] = "SimServidor";
@@ -74,7 +76,7 @@ namespace SimServer
             try
             {
                 object r;
-                if (!seguridad.Atender(m, args, out r)) r = motor.Ejecutar(m, args);
+                if (!seguridad.Atender(m, args, out r) && !ruta.Atender(m, args, out r)) r = motor.Ejecutar(m, args);
                 return r;
             }
             catch (Exception e)

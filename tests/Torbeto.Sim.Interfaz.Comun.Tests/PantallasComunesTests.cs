@@ -57,6 +57,38 @@ namespace Torbeto.Sim.Interfaz.Comun.Tests
         }
 
         [Fact]
+        public void PasarTramite_AlUsuario_LoListaRecibirDe_YAlRecibirloQuedaASuCargo()
+        {
+            TramiteInm leido = null;
+            RutaTramite ruta = null;
+            List<string> avisos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("REVISOR", "revisor123");
+                // "Pasar a...": the call FrmTramitePasar makes, the case addressed to the logged-in user.
+                var lstTramites = new List<TramiteInm> { Globales.ServicioRemoto.TramiteInmLeer("LM240000102", true) };
+                Globales.ServicioRemoto.TramiteInmEnviar(lstTramites, Globales.DependenciaConfigurada, Globales.ServicioRemoto.ParametroLeerUnParam("ID_AREA_INMIGRACION"),
+                    Globales.UsuarioActual.IdOperador, System.Convert.ToInt32(Globales.ServicioRemoto.ParametroLeerUnParam("ID_MOT_ASIGNARTRAM")), "PASAR TRAMITE");
+                using (FrmTramiteRecibir frm = new FrmTramiteRecibir())
+                {
+                    frm.Show();
+                    DataGridViewRow fila = Assert.Single(Pantalla.Control<DataGridView>(frm, "grdAceptarExp").Rows.Cast<DataGridViewRow>());
+                    Assert.Equal("LM240000102", ((TramiteInm)fila.DataBoundItem).NumeroTramite);
+                    fila.Cells["recibido"].Value = "1";
+                    Pantalla.Pulsar(frm, "cmdRecibir_Click");
+                }
+                leido = Globales.ServicioRemoto.TramiteInmLeer("LM240000102", true);
+                ruta = Globales.ServicioRemoto.RutaTramiteLeer(leido.IdUltimoEvento.Value);
+            }, DialogResult.Yes);
+            // Received by the user: the case is in their charge and its last route, read by its key, is closed.
+            Assert.Equal(2, leido.IdUsrActual);
+            Assert.Equal("LM240000102", ruta.NumeroTramite);
+            Assert.Equal("ASIGNAR TRAMITE", ruta.MotEventoDesc);
+            Assert.NotNull(ruta.FechaRecepcion);
+            // Received: the relisting finds nothing more for this user.
+            Assert.Equal("Ud. No existen Tramites para Recepcionar", avisos.Last());
+        }
+
+        [Fact]
         public void VerificaPermisoUsuario_LaSesionYElServidorDecidenPorElUsuario()
         {
             List<string> avisos = Pantalla.Ejecutar(() =>
