@@ -10,7 +10,7 @@ namespace Torbeto.Sim.Entidad
 	/// stored format.
 	/// </summary>
 	[Serializable]
-	public class EtapaTramiteInm
+	public partial class EtapaTramiteInm
 	{
 		/// <summary>Stage ids the PTP screens test (the numbers their sibling screens compare).</summary>
 		public enum Etapas

@@ -7,7 +7,7 @@ namespace Torbeto.Sim.Entidad
     /// Procedure type; TipoDescripcion is derived from Tipo and cannot be set directly.
     /// </summary>
     [Serializable()]
-    public class TipoTramite
+    public partial class TipoTramite
     {
         private int m_IdTipoTramite;
         private string m_Descripcion;

@@ -8,7 +8,7 @@ namespace Torbeto.Sim.Entidad
     /// TramiteCm, is part of the serialized shape.
     /// </summary>
     [Serializable]
-    public class Tramite
+    public partial class Tramite
     {
         private string m_sAlertaDnv;
         public string sAlertaDnv

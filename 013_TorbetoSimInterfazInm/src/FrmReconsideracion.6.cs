@@ -48,7 +48,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
             // The emission date, number, year and send date are filled only when the official
-            // document has an IdDocOficial; otherwise they stay null. A null NumeroDoc or Ano
+            // document has an IdDocOficial; otherwise they stay null (the year 0). A null NumeroDoc or Ano
             // becomes 0, but a non-numeric one makes int.Parse throw. FechaEnvio reuses
             // FechaEmision, so both dates are always equal.
             DocumentoRecurso ack = new DocumentoRecurso()
@@ -58,7 +58,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 IdDocOficial = (documento_rec.IdDocOficial != null) ? documento_rec.IdDocOficial : documento_rec.IdDocOficial,
                 FechaEmision = (documento_rec.IdDocOficial != null) ? documento_rec.FechaEmision : (DateTime?)null,
                 NumeroDoc = (documento_rec.IdDocOficial != null) ? (documento_rec.NumeroDoc == null ? 0 : int.Parse(documento_rec.NumeroDoc)) : (int?)null,
-                Ano = (documento_rec.IdDocOficial != null) ? (documento_rec.Ano == null ? 0 : int.Parse(documento_rec.Ano)) : (int?)null,
+                Ano = (documento_rec.IdDocOficial != null) ? (documento_rec.Ano == null ? 0 : int.Parse(documento_rec.Ano)) : 0,
                 FechaEnvio = (documento_rec.IdDocOficial != null) ? documento_rec.FechaEmision : (DateTime?)null,
                 IdDocRef = cmbTipoDocumento.Text,
                 NroDocRef = txtNroReferencia.Text,

@@ -128,7 +128,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             //Whiten the colour of the rectangle prior to redrawing
             overContent.SaveState();
-            overContent.SetColorFill(iTextSharp.text.Color.WHITE);
+            overContent.SetColorFill(new iTextSharp.text.BaseColor(255, 255, 255));
             overContent.Rectangle(boxArea.Left, boxArea.Bottom, boxArea.Width, boxArea.Height);
             overContent.Fill();
             overContent.RestoreState();
@@ -200,7 +200,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Returns true on the first signature whose field name contains "Firma" or "Signature"
             // and whose PKCS#7 data checks out. A PDF with no signatures, or with only unmatched
             // names, returns false.
-            listafirmas = formulario.GetSignatureNames();
+            listafirmas = new ArrayList(new List<string>(formulario.GetSignatureNames()));
 
             for (int j = 0; j < listafirmas.Count; j++)
             {

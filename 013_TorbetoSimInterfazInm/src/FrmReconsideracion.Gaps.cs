@@ -39,6 +39,19 @@ namespace Torbeto.Sim.Interfaz.Inm
         private int tipoTramite;
         private string sFecha = "";
 
+        // Constructors as in FrmReconsideracionCppPtp (this screen has no cargar_documentos).
+        public FrmReconsideracion()
+        {
+            InitializeComponent();
+            this.FormBorderStyle = FormBorderStyle.FixedSingle;
+        }
+
+        /// <summary>Opens the reconsideration screen for one procedure type (57 from the menu).</summary>
+        public FrmReconsideracion(int ntipoTramite) : this()
+        {
+            tipoTramite = ntipoTramite;
+        }
+
         // As in FrmReconsideracionCppPtp.
         /// <summary>
         /// Closes the residence extension with the given state.

@@ -27,7 +27,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     validacionTramite_.nIdDetRequisito = itemSDE.nIdDetRequisito;
                     validacionTramite_.nIdverifExp = itemSDE.nIdverifExp;
                     validacionTramite_.nIdRequisito = itemSDE.nIdRequisito;
-                    List<ValidacionTramite> lstRespues = Globales.ServicioRemoto.ListarValidarTramite(validacionTramite_, out validacionTramite_);
+                    List<ValidacionTramite> lstRespues = Globales.ServicioRemoto.ListarValidarTramite(validacionTramite_, ref validacionTramite_);
                     // Either branch sets the flag when the returned validation state is "V". The
                     // response count does not change the outcome, so for requirement 145 the state
                     // alone decides it.
@@ -58,7 +58,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     validacionTramite_.nIdDetRequisito = itemSDE.nIdDetRequisito;
                     validacionTramite_.nIdverifExp = itemSDE.nIdverifExp;
                     validacionTramite_.nIdRequisito = itemSDE.nIdRequisito;
-                    List<ValidacionTramite> lstRespues = Globales.ServicioRemoto.ListarValidarTramite(validacionTramite_, out validacionTramite_);
+                    List<ValidacionTramite> lstRespues = Globales.ServicioRemoto.ListarValidarTramite(validacionTramite_, ref validacionTramite_);
                     if (validacionTramite_.sidEstadoValidacion == "V" && lstRespues.Count > 0)
                     {
 

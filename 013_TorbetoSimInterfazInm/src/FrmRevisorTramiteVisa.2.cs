@@ -7,6 +7,7 @@ using System.Data.SqlClient;
 using System.Data.Common;
 
 using System.Drawing.Drawing2D;
+using static Torbeto.Sim.Interfaz.Inm.Enums;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {

@@ -30,6 +30,12 @@ namespace Torbeto.Sim.Interfaz.Comun
             m_alerta = alerta;
         }
 
+        public FrmSubSanacionAlertas(TramiteTripulante tripulante, AlertaTramite alerta)
+            : this(tripulante == null ? "" : tripulante.sNombre + " " + tripulante.sPaterno + " " + tripulante.sMaterno, alerta.sNumeroTramite, alerta.sNombreAlerta + " - " + alerta.sMensajeAlerta, alerta.sObservacion, alerta.xArchivoSustento)
+        {
+            m_alerta = alerta;
+        }
+
         public FrmSubSanacionAlertas(TramiteTripulante tripulante, DocumentoSubsanar documento)
             : this(tripulante == null ? "" : tripulante.sNombre + " " + tripulante.sPaterno + " " + tripulante.sMaterno, documento.sNumeroTramite ?? (tripulante == null ? "" : tripulante.sNumeroTramite), documento.sDescDoc, documento.sObservacion, documento.xArchivoSustento)
         {
