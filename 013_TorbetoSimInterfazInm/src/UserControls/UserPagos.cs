@@ -28,6 +28,11 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
 
         public event CargaPagos PagosCargado;
 
+        public UserPagos()
+        {
+            InitializeComponent();
+        }
+
         protected virtual void OnPagosCargado(Torbeto.Sim.Entidad.TramiteInm tramiteInm, int tipoTramite, string tipoCalidad, bool multa, int diasMulta)
         {
             if (PagosCargado != null) PagosCargado(this, tramiteInm, tipoTramite, tipoCalidad, multa, diasMulta);

@@ -1,0 +1,133 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Tcp;
+using System.Threading;
+using System.Windows.Forms;
+using CrystalDecisions.Windows.Forms;
+using Microsoft.Win32;
+using Torbeto.Sim.Interfaz.Comun;
+using Torbeto.Sim.Negocio.Comun;
+using Torbeto.Sim.Seguridad;
+using Xunit;
+
+namespace Inm.Pantallas.Tests
+{
+    /// <summary>One server for every test class of this assembly (the port is listened on once).</summary>
+    [CollectionDefinition("Servidor")]
+    public sealed class ColeccionServidor : ICollectionFixture<ServidorEnProceso> { }
+
+    /// <summary>The server stand-in hosted in this process on its own port, reached through a client channel
+    /// built as Secure.Init builds it (binary formatter, then SimClientSink).</summary>
+    public sealed class ServidorEnProceso : IDisposable
+    {
+        const string Uri = "tcp://127.0.0.1:7719/SIM";
+
+        public ServidorEnProceso()
+        {
+            SimServer.Servidor.Start("127.0.0.1", 7719, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json"));
+            Hashtable props = new Hashtable(5);
+            props.Add("name", "SimCliente");
+            BinaryClientFormatterSinkProvider csp = new BinaryClientFormatterSinkProvider();
+            SimClientSinkProvider.AddSinkProvider(typeof(SimClientSink), Uri);
+            csp.Next = new SimClientSinkProvider();
+            ChannelServices.RegisterChannel(new TcpClientChannel(props, csp), false);
+            Globales.ServicioRemoto = (IServicio)Activator.GetObject(typeof(IServicio), Uri);
+            Globales.IdModulo = "SIM-INM";
+            // Secure.login keeps the reference tables under this key (the start command creates it).
+            Registry.LocalMachine.CreateSubKey(@"Software\SIM\Common\Data").Close();
+        }
+
+        public void Dispose() { SimServer.Servidor.Stop(); }
+
+        /// <summary>Logs in through Secure's own login, which fills Globales.</summary>
+        public static void Entrar(string usuario, string clave)
+        {
+            MethodInfo login = typeof(Secure).GetMethod("login", BindingFlags.NonPublic | BindingFlags.Static);
+            Assert.True((bool)login.Invoke(null, new object[] { usuario, clave }), "login " + usuario);
+        }
+    }
+
+    /// <summary>What a screen showed while it ran: the text of each message box and the listing of each report
+    /// preview (the viewer's report), in order.</summary>
+    public sealed class Vistos
+    {
+        public readonly List<string> Mensajes = new List<string>();
+        public readonly List<string> Reportes = new List<string>();
+    }
+
+    /// <summary>Runs a screen on its own STA thread under a timeout, answering each message box the screen shows
+    /// (Mono's MessageBoxForm) with the button given and keeping its text; a report preview (a form holding the
+    /// Crystal viewer) is read and closed.</summary>
+    public static class Pantalla
+    {
+        public static Vistos Ejecutar(Action prueba, DialogResult respuesta = DialogResult.OK, Action<Form> dialogo = null)
+        {
+            var vistos = new Vistos();
+            Exception error = null;
+            string abiertas = "";
+            Thread hilo = new Thread(() =>
+            {
+                var reloj = new System.Windows.Forms.Timer { Interval = 100 };
+                reloj.Tick += (s, e) =>
+                {
+                    abiertas = string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Modal ? "(modal: " + f.Text + ")" : "")));
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f.GetType().Name == "MessageBoxForm")
+                        {
+                            vistos.Mensajes.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                            f.DialogResult = respuesta;
+                        }
+                        else if (f.Modal)
+                        {
+                            CrystalReportViewer visor = f.Controls.OfType<CrystalReportViewer>().FirstOrDefault();
+                            if (visor != null)
+                            {
+                                vistos.Reportes.Add(visor.ReportSource == null ? null : visor.ReportSource.ToString());
+                                f.DialogResult = DialogResult.Cancel;
+                            }
+                            else if (dialogo != null && f.Visible && f.Tag as string != "atendido")
+                            {
+                                f.Tag = "atendido";
+                                dialogo(f);
+                            }
+                        }
+                };
+                reloj.Start();
+                // An error in a form's Load reaches here (Mono then drops the form without a word).
+                ThreadExceptionEventHandler fallo = (s, e) => { if (error == null) error = e.Exception; };
+                Application.ThreadException += fallo;
+                try { prueba(); } catch (Exception e) { if (error == null) error = e; }
+                finally { reloj.Dispose(); Application.ThreadException -= fallo; }
+            }) { IsBackground = true };
+            // The program runs under the start command's LANG=es_PE.UTF-8: its dates are written dd/MM/yyyy.
+            hilo.CurrentCulture = hilo.CurrentUICulture = new System.Globalization.CultureInfo("es-PE");
+            hilo.SetApartmentState(ApartmentState.STA);
+            hilo.Start();
+            Assert.True(hilo.Join(TimeSpan.FromSeconds(90)), "The screen did not return; open: " + abiertas + "; messages: " + string.Join(" | ", vistos.Mensajes));
+            if (error != null) throw new Exception("Messages shown: " + string.Join(" | ", vistos.Mensajes), error);
+            return vistos;
+        }
+
+        /// <summary>Invokes a form's or control's own private handler, as its button's Click does.</summary>
+        public static void Pulsar(Control control, string manejador)
+        {
+            MethodInfo m = control.GetType().GetMethod(manejador, BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.NotNull(m);
+            try { m.Invoke(control, new object[] { control, EventArgs.Empty }); }
+            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+        }
+
+        /// <summary>A control of the form by its field name (the designer does not name them all).</summary>
+        public static T Control<T>(Control control, string campo) where T : class
+        {
+            FieldInfo f = control.GetType().GetField(campo, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            Assert.NotNull(f);
+            return (T)f.GetValue(control);
+        }
+    }
+}
