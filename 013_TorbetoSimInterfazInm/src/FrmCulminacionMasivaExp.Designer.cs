@@ -75,6 +75,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.btnVerificarDNV.Location = new System.Drawing.Point(342, 12);
             this.btnVerificarDNV.Size = new System.Drawing.Size(100, 25);
             this.cmbCantidadSelec.Name = "cmbCantidadSelec";
+            this.cmbCantidadSelec.Items.AddRange(new object[] { "00 - Ninguno", "10 - Los 10 primeros", "20 - Los 20 primeros", "50 - Los 50 primeros" });
             this.cmbCantidadSelec.Location = new System.Drawing.Point(452, 12);
             this.cmbCantidadSelec.Size = new System.Drawing.Size(150, 22);
             this.cmbDependencia.Name = "cmbDependencia";
@@ -84,6 +85,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.cmbEstado.Location = new System.Drawing.Point(772, 12);
             this.cmbEstado.Size = new System.Drawing.Size(150, 22);
             this.cmbEstadoEtapa.Name = "cmbEstadoEtapa";
+            this.cmbEstadoEtapa.Items.AddRange(new object[] { "I - Iniciado ", "F - Finalizado" });
             this.cmbEstadoEtapa.Location = new System.Drawing.Point(12, 45);
             this.cmbEstadoEtapa.Size = new System.Drawing.Size(150, 22);
             this.cmbTipoTramite.Name = "cmbTipoTramite";

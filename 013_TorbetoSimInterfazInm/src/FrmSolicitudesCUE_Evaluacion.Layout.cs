@@ -224,6 +224,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.groupBox4.Location = new System.Drawing.Point(12, 632);
             this.groupBox4.Size = new System.Drawing.Size(300, 150);
             this.cmbEstadoCUE.Name = "cmbEstadoCUE";
+            this.cmbEstadoCUE.Items.AddRange(new object[] { "TODOS", "INICIADO", "FINALIZADO", "OBSERVADO", "SUBSANADO" });
             this.cmbEstadoCUE.Location = new System.Drawing.Point(322, 632);
             this.cmbEstadoCUE.Size = new System.Drawing.Size(150, 22);
             this.label13.Name = "label13";
@@ -235,6 +236,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.label12.Location = new System.Drawing.Point(642, 632);
             this.label12.Size = new System.Drawing.Size(150, 22);
             this.cmbEtapaCUE.Name = "cmbEtapaCUE";
+            this.cmbEtapaCUE.Items.AddRange(new object[] { "TODOS", "ANALISIS", "EVALUACION" });
             this.cmbEtapaCUE.Location = new System.Drawing.Point(802, 632);
             this.cmbEtapaCUE.Size = new System.Drawing.Size(150, 22);
             this.dtpFechaFin.Name = "dtpFechaFin";
@@ -269,6 +271,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.label15.Location = new System.Drawing.Point(492, 820);
             this.label15.Size = new System.Drawing.Size(150, 22);
             this.cmbPrioridadCUE.Name = "cmbPrioridadCUE";
+            this.cmbPrioridadCUE.Items.AddRange(new object[] { "SELECCIONAR", "ALTO", "MEDIO", "BAJO" });
             this.cmbPrioridadCUE.Location = new System.Drawing.Point(652, 820);
             this.cmbPrioridadCUE.Size = new System.Drawing.Size(150, 22);
             this.txtSegundoApellidoCUE.Name = "txtSegundoApellidoCUE";
@@ -308,6 +311,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.lblEvaluacionFinCUE.Location = new System.Drawing.Point(642, 883);
             this.lblEvaluacionFinCUE.Size = new System.Drawing.Size(150, 22);
             this.ctlTipoDocumentoCUE.Name = "ctlTipoDocumentoCUE";
+            this.ctlTipoDocumentoCUE.Items.AddRange(new object[] { "SELECCIONE", "CE", "CIP", "DNI", "LBC", "LBE", "LIB", "OTR", "PAS", "PNA", "SF", "SLV" });
             this.ctlTipoDocumentoCUE.Location = new System.Drawing.Point(802, 883);
             this.ctlTipoDocumentoCUE.Size = new System.Drawing.Size(150, 22);
             this.tabControl_Eva.Name = "tabControl_Eva";
@@ -330,6 +334,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.chkRolAdminSoliCUE.Location = new System.Drawing.Point(702, 1091);
             this.chkRolAdminSoliCUE.Size = new System.Drawing.Size(150, 22);
             this.cmbTipoTramiteCUE.Name = "cmbTipoTramiteCUE";
+            this.cmbTipoTramiteCUE.Items.AddRange(new object[] { "TODOS", "DUPLICADO DE CARNÉ DE EXTRANJERÍA", "RENOVACIÓN DE CARNÉ DE EXTRANJERÍA" });
             this.cmbTipoTramiteCUE.Location = new System.Drawing.Point(12, 1359);
             this.cmbTipoTramiteCUE.Size = new System.Drawing.Size(150, 22);
             this.label31.Name = "label31";
@@ -337,6 +342,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.label31.Location = new System.Drawing.Point(172, 1359);
             this.label31.Size = new System.Drawing.Size(150, 22);
             this.cmbConfRectCUE.Name = "cmbConfRectCUE";
+            this.cmbConfRectCUE.Items.AddRange(new object[] { "TODOS", "CONFIRMAR CUE", "RECTIFICAR CUE" });
             this.cmbConfRectCUE.Location = new System.Drawing.Point(332, 1359);
             this.cmbConfRectCUE.Size = new System.Drawing.Size(150, 22);
             this.label32.Name = "label32";

@@ -11,7 +11,10 @@ namespace Torbeto.Sim.Interfaz.Comun.XPExplorerBar {
 	/// ExpandedHeight is the height it takes when unfolded.
 	/// </summary>
 	[TypeConverter(typeof(ExpandoConverter))]
-	public class Expando : Panel {
+	public class Expando : Panel, ISupportInitialize {
+		// The designer brackets its setup with BeginInit/EndInit: layout waits until it ends.
+		public void BeginInit() { this.SuspendLayout(); }
+		public void EndInit() { this.ResumeLayout(true); }
 		private const int AltoTitulo = 25;
 		private bool collapsed;
 		private bool canCollapse = true;

@@ -9,7 +9,10 @@ namespace Torbeto.Sim.Interfaz.Comun.XPExplorerBar {
 	/// A scrolling pane that stacks its Expandos from the top, one under the other, and closes
 	/// the gaps when one folds or is hidden.
 	/// </summary>
-	public class TaskPane : Panel {
+	public class TaskPane : Panel, ISupportInitialize {
+		// The designer brackets its setup with BeginInit/EndInit: layout waits until it ends.
+		public void BeginInit() { this.SuspendLayout(); }
+		public void EndInit() { this.ResumeLayout(true); }
 		private const int Margen = 12;
 		private readonly ExpandoCollection expandos;
 
