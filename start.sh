@@ -22,6 +22,19 @@ PF=$(csharp -e 'print(Environment.GetFolderPath(Environment.SpecialFolder.Progra
 DEST="$PF/MIGRACIONES/SIM-INM"
 rm -rf "$DEST" && mkdir -p "$DEST" && cp -r build/inm/. "$DEST/"
 
+# The card printing screens (FrmImpresionCE, FrmImpresionCCPP) list the printer models of the program's
+# appSetting ModeloImpresoraList (ImpresoraLocal.Listar: a JSON array of {Nombre, Codigo}); the build's
+# .exe.config holds only binding redirects, so the installed one gets the setting.
+python3 - "$DEST/Torbeto.Sim.Interfaz.Inm.exe.config" <<'EOF'
+import sys
+from xml.sax.saxutils import quoteattr
+ruta = sys.argv[1]
+modelos = '[{"Nombre": "Impresora de tarjetas", "Codigo": "tarjeta"}]'
+texto = open(ruta, encoding='utf-8').read()
+ajuste = '<configuration>\n  <appSettings>\n    <add key="ModeloImpresoraList" value=%s />\n  </appSettings>' % quoteattr(modelos)
+open(ruta, 'w', encoding='utf-8').write(texto.replace('<configuration>', ajuste, 1))
+EOF
+
 # Registry (files under Mono): Software\SIM (Configuracion.Iniciar), Software\SIM\Default (per-user defaults;
 # FrmPersonaBuscar_Siempre must be a string), Software\SIM\Common (Secure.Init: station configured; its Data
 # subkey caches the reference tables) and HKCU\Software.

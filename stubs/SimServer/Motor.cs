@@ -7,6 +7,7 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Text.RegularExpressions;
 using Torbeto.Sim.Entidad;
 
@@ -518,6 +519,8 @@ namespace SimServer
                         // a single record asked for by arguments that are all empty: none
                         if (ps.Any(x => !x.IsOut) && filtros.Count == 0 && !sinCoincidir && !coleccion) filas.Clear();
                         r = Dar(ret, filas, p, filtros);
+                        // a query (a member set that is no key) answered by a class of counts: the counts
+                        if (r == null && Almacen.EsEntidad(ret) && filtros.Any(f => !f.Clave)) r = Cuentas(ret, p, args);
                         break;
                     case Accion.Insertar:
                         r = Insertar(p, ps, args, ret);
@@ -869,6 +872,52 @@ namespace SimServer
                 return Miembros.Convertir(filas.Count, ret);
             if (u == typeof(string) && fila != null && clave != null) return Texto(Miembros.Leer(fila, clave));
             return Defecto(ret);
+        }
+
+        /// <summary>A summary the returned class is made of: each "Word_Word..._Count" member counts the table's rows
+        /// every word describes (a value it names or a state code abbreviating it; "Asig": the asking operator's;
+        /// "Fech": dated in the query's range). Null when the class has no counts.</summary>
+        object Cuentas(Type ret, Plan p, object[] args)
+        {
+            var cuentas = Miembros.De(ret).Keys.Where(n => n.EndsWith("_Count") && Miembros.TipoMiembro(ret, n) == typeof(int)).ToList();
+            object q = args.FirstOrDefault(a => a != null && ret.IsInstanceOfType(a));
+            if (cuentas.Count == 0 || q == null) return null;
+            var oper = Miembros.Nombres(q).Where(n => Miembros.Normal(n).Contains("oper")).Select(n => Miembros.Leer(q, n))
+                .Where(v => v is int && Miembros.TieneValor(v)).ToList();
+            Func<string, DateTime?> fecha = patron => Miembros.Nombres(q).Where(n => Regex.IsMatch(Miembros.Normal(n), patron))
+                .Select(n => Miembros.Leer(q, n) as DateTime?).FirstOrDefault(d => d.HasValue);
+            DateTime? desde = fecha("^fecha(inicio|ini|desde)$"), hasta = fecha("^fecha(final|fin|hasta)$");
+            List<object> filas = Tabla(p);
+            object r = Miembros.Nuevo(ret);
+            foreach (string c in cuentas)
+            {
+                string[] palabras = c.Split('_').Where(x => x.Length > 0 && x != "Count").Select(Plano).ToArray();
+                Miembros.Asignar(r, c, filas.Count(f => palabras.All(w =>
+                {
+                    if (w.StartsWith("asig"))
+                        return Miembros.Nombres(f).Any(n => Miembros.Normal(n).Contains("oper") && oper.Contains(Miembros.Leer(f, n)));
+                    if (w.StartsWith("fech"))
+                    {
+                        string m = FechaPrincipal(f);
+                        DateTime? d = m == null ? null : Miembros.Leer(f, m) as DateTime?;
+                        return d.HasValue && (desde == null || d >= desde) && (hasta == null || d < hasta);
+                    }
+                    return Miembros.Nombres(f).Any(n =>
+                    {
+                        string v = Miembros.Leer(f, n) as string;
+                        if (string.IsNullOrWhiteSpace(v)) return false;
+                        v = Plano(v.Trim());
+                        return v == w || (v.Length <= 2 && w.StartsWith(v) && Regex.IsMatch(Miembros.Normal(n), "estado|etapa"));
+                    });
+                })));
+            }
+            return r;
+        }
+
+        /// <summary>Lower case without accents.</summary>
+        static string Plano(string s)
+        {
+            return new string(s.Normalize(NormalizationForm.FormD).Where(ch => CharUnicodeInfo.GetUnicodeCategory(ch) != UnicodeCategory.NonSpacingMark).ToArray()).ToLowerInvariant();
         }
 
         /// <summary>The member of fila a scalar result reads: the words after the verb name it ("ObtenerNombre"),
