@@ -455,7 +455,7 @@ namespace SimServer
                 string x = Miembros.Normal(n);
                 return x == "fechahora" ? 0 : x.StartsWith("fechahora") ? 1 : x == "fecharegistro" || x == "fechatramite" ? 2
                     : Regex.IsMatch(x, "reg|tramite|solicitud|inicio") ? 3 : 4;
-            }).FirstOrDefault();
+            }).ThenBy(n => Miembros.TieneValor(Miembros.Leer(fila, n)) ? 0 : 1).FirstOrDefault();   // of dates named alike, one the row fills
         }
 
         /// <summary>An argument the table lacks, found in another table that carries the table's key:
