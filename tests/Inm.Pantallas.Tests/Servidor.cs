@@ -25,11 +25,22 @@ namespace Inm.Pantallas.Tests
     /// built as Secure.Init builds it (binary formatter, then SimClientSink).</summary>
     public sealed class ServidorEnProceso : IDisposable
     {
-        const string Uri = "tcp://127.0.0.1:7719/SIM";
+        // A free port of this machine, so that two runs of these tests side by side don't meet.
+        static readonly int Puerto = PuertoLibre();
+        static readonly string Uri = "tcp://127.0.0.1:" + Puerto + "/SIM";
+
+        static int PuertoLibre()
+        {
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            l.Start();
+            int puerto = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return puerto;
+        }
 
         public ServidorEnProceso()
         {
-            SimServer.Servidor.Start("127.0.0.1", 7719, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json"));
+            SimServer.Servidor.Start("127.0.0.1", Puerto, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json"));
             Hashtable props = new Hashtable(5);
             props.Add("name", "SimCliente");
             BinaryClientFormatterSinkProvider csp = new BinaryClientFormatterSinkProvider();
