@@ -83,9 +83,9 @@ namespace Torbeto.Sim.Comun
         RetornoVencido = 219,
         RenovacionCalidadMigratori = 220,
         RenovacionVisaTransitoria = 221,
-        MODIF_COND_PERM = 220,
-        TRAS_NO_PRESENTADA_DE_ISOLCION = 221,
-        TRAS_DE_ABANDONO_DE_ISOLICITUD = 222,
+        MODIF_COND_PERM = 223,
+        TRAS_NO_PRESENTADA_DE_ISOLCION = 224,
+        TRAS_DE_ABANDONO_DE_ISOLICITUD = 225,
 
     }
 
