@@ -733,9 +733,13 @@ namespace SimServer
                     string clave = ClaveDe(ej);
                     var locs = new List<KeyValuePair<string, string>>();   // arg, member
                     var vals = new List<KeyValuePair<string, string>>();
+                    string porResto = p.Accion == Accion.Modificar ? MiembroAbreviado(ej, p.Resto) : null;
                     foreach (var kv in escalares)
                     {
                         string mm = Miembro(ej, kv.Key, false);
+                        // a value whose name says nothing goes to the member the words after the verb name
+                        if (mm == null && porResto != null && kv.Value != null && Compatible(Miembros.TipoDe(ej, porResto), kv.Value.GetType()))
+                        { mm = porResto; porResto = null; vals.Add(new KeyValuePair<string, string>(kv.Key, mm)); continue; }
                         if (mm == null) continue;
                         if (mm == clave) locs.Insert(0, new KeyValuePair<string, string>(kv.Key, mm));
                         else if (EsClaveNombre(mm) && ((p.Accion != Accion.Modificar && p.Accion != Accion.Desasociar) || locs.Count == 0) && !Comodin(kv.Value)) locs.Add(new KeyValuePair<string, string>(kv.Key, mm));
@@ -783,7 +787,12 @@ namespace SimServer
                             & !Marcar(g, "bActivo", false) & !Marcar(g, "Estado", "A"))
                             db.Quitar(g);
                         break;
-                    case Accion.Activar: Marcar(g, "Activo", true); Marcar(g, "bActivo", true); Marcar(g, "Anulado", false); break;
+                    case Accion.Activar:
+                        Marcar(g, "Activo", true); Marcar(g, "bActivo", true); Marcar(g, "Anulado", false);
+                        // a finished stage activated again is open once more (the stage moved back)
+                        if (Miembros.Leer(g, "Estado") as string == "F" && Miembros.TipoDe(g, "IdEtapa") != null)
+                        { Marcar(g, "Estado", "I"); Marcar(g, "FechaHoraFin", null); Marcar(g, "IdUsrFinaliza", null); }
+                        break;
                     case Accion.Finalizar:
                         Marcar(g, "Culminado", true);
                         if (Miembros.Leer(g, "Estado") as string == "I") Marcar(g, "Estado", "F");
@@ -800,6 +809,17 @@ namespace SimServer
             if (ret == typeof(bool)) return tocadas.Count > 0;
             if (ret == typeof(int) || ret == typeof(long)) return Miembros.Convertir(tocadas.Count, ret);
             return Dar(ret, tocadas, p, null);
+        }
+
+        /// <summary>The member whose words the given words abbreviate to ("DependenciaOrigen": IdDepOrigen).</summary>
+        static string MiembroAbreviado(object fila, string[] palabras)
+        {
+            if (palabras.Length == 0) return null;
+            return Miembros.Nombres(fila).FirstOrDefault(n =>
+            {
+                string[] w = Palabras(n).Where(x => x != "Id").ToArray();
+                return w.Length == palabras.Length && w.Select((x, i) => palabras[i].StartsWith(x, StringComparison.OrdinalIgnoreCase)).All(b => b);
+            });
         }
 
         static bool Marcar(object fila, string miembro, object valor)
