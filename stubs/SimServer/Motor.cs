@@ -715,6 +715,19 @@ namespace SimServer
                     else if (g != null && p.Accion != Accion.Eliminar && p.Accion != Accion.Desasociar) Miembros.Fusionar(g, e);
                     if (g != null) tocadas.Add(g);
                 }
+                // a record written for a table the name gives after the verb (a verification's state change):
+                // that table's row whose key it carries takes its values too
+                if (p.Accion == Accion.Modificar)
+                    foreach (object e in entidades)
+                        for (int k = 0; k < p.Resto.Length; k++)
+                        {
+                            Type otra = Resolver(p.Resto.Skip(k).Where(x => !verbos.ContainsKey(x)).ToArray());
+                            if (otra == null || otra.IsInstanceOfType(e) || !ClaveInfo(otra).Value || Miembros.TipoDe(e, Clave(otra)) == null) continue;
+                            object id = Miembros.Leer(e, Clave(otra));
+                            foreach (object f in db.Filas.Where(f => otra.IsInstanceOfType(f) && Coincide(Miembros.Leer(f, Clave(otra)), id, true)).ToList())
+                                Miembros.Fusionar(f, e);
+                            break;
+                        }
                 // scalar arguments are the values to set on them
                 foreach (object g in tocadas)
                     foreach (var kv in escalares)
