@@ -416,6 +416,12 @@ namespace SimServer
                     continue;
                 }
                 if (!EsSimple(v.GetType())) continue;
+                if (v is string && Miembros.Normal(nombre) == "filtro" && (ej == null || Miembro(ej, nombre, true) == null))
+                {   // a free filter: the rows any text of which holds it
+                    string fv = ((string)v).Trim();
+                    r.Add(new Filtro { Arg = nombre, Valor = v, Prueba = f => Miembros.Nombres(f).Any(n => { string t = Miembros.Leer(f, n) as string; return t != null && t.IndexOf(fv, StringComparison.OrdinalIgnoreCase) >= 0; }) });
+                    continue;
+                }
                 string mm = ej == null ? null : i == porClave ? clave : Miembro(ej, nombre, false, false);
                 if (Regex.IsMatch(Miembros.Normal(nombre), "^(max|maximo|top|limite|cantidad)")) continue;
                 if (mm == null && ej != null)   // a name that says nothing (p1, date): what "...PorX" names
@@ -887,6 +893,7 @@ namespace SimServer
             if (ret == typeof(DataTable)) return Tabla(filas, p);
             if (ret == typeof(DataSet)) { var ds = new DataSet(); ds.Tables.Add(Tabla(filas, p)); return ds; }
             Type el = Elemento(ret);
+            if (el == typeof(IList) || el == typeof(ICollection) || el == typeof(IEnumerable)) el = p.Tipo ?? typeof(object);   // a list of no stated class: of the table's
             if (ret != typeof(string) && ret != typeof(byte[]) && typeof(IEnumerable).IsAssignableFrom(ret))
                 return Coleccion(ret, el, filas);
             if (Almacen.EsEntidad(ret))
