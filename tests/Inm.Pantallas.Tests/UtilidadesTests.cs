@@ -1,0 +1,239 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Interfaz.Comun;
+using Torbeto.Sim.Interfaz.Inm;
+using Xunit;
+
+namespace Inm.Pantallas.Tests
+{
+    /// <summary>The Utilidades menu's screens of part 013 (and the toolbar's Secretaría and background-check
+    /// screens) doing their work on the server stand-in, opened as their menu handlers open them.</summary>
+    [Collection("Servidor")]
+    public class UtilidadesTests
+    {
+        /// <summary>An internal screen of 013, created as MostrarMdi creates it.</summary>
+        static Form Crear(string nombre, params object[] args)
+        {
+            return (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm." + nombre), args);
+        }
+
+        /// <summary>A handler the screen's base class declares, invoked as its button's Click does.</summary>
+        static void PulsarBase(Form frm, Type clase, string manejador)
+        {
+            try { clase.GetMethod(manejador, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { frm, EventArgs.Empty }); }
+            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+        }
+
+        [Fact]
+        public void Restricciones_BuscarPorApellido_HallaLaRestriccionRegistrada()
+        {
+            ExtranjeroNoTramites hallada = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (FrmRestriccionExtranjero frm = new FrmRestriccionExtranjero())
+                {
+                    frm.Show();
+                    Pantalla.Control<TextBox>(frm, "txtFiltro").Text = "WANG";
+                    PulsarBase(frm, typeof(FrmListaPorFechas), "btnBuscar_Click");
+                    hallada = (ExtranjeroNoTramites)Assert.Single(Pantalla.Control<DataGridView>(frm, "dgvDatos").Rows.Cast<DataGridViewRow>()).DataBoundItem;
+                }
+            });
+            Assert.Empty(vistos.Mensajes);
+            Assert.Equal("E55667788", hallada.sNroDocumento);
+            Assert.Equal("MANDATO JUDICIAL", hallada.bMotivosRestriccion);
+        }
+
+        [Fact]
+        public void TipoCambio_SinValores_DaSuAviso_YConValoresSeGrabaYSeLeeDeVuelta()
+        {
+            TipoCambio leido = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (FrmTipoCambio frm = new FrmTipoCambio())
+                {
+                    frm.Show();
+                    Pantalla.Pulsar(frm, "btnGrabar_Click");
+                    Pantalla.Control<NumericUpDown>(frm, "nudCompra").Value = 3.712m;
+                    Pantalla.Control<NumericUpDown>(frm, "nudVenta").Value = 3.725m;
+                    Pantalla.Pulsar(frm, "btnGrabar_Click");
+                }
+                leido = Globales.ServicioRemoto.TipoCambioLeer(DateTime.Today.ToString("dd/MM/yyyy"));
+            });
+            Assert.Equal(new[] { "Ingrese el tipo de cambio de compra y de venta.", "Tipo de cambio registrado." }, vistos.Mensajes);
+            Assert.Equal(3.712m, leido.nCompra);
+            Assert.Equal(3.725m, leido.nVenta);
+        }
+
+        [Fact]
+        public void RetrocederEtapa_EtapaFinalizadaMarcada_VuelveAIniciada()
+        {
+            EtapaTramiteInm evaluacion = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (FrmAdmEtapa frm = new FrmAdmEtapa("LM240000801"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    // The evaluation (17) is ticked; under Mono the bound grid drops the 0 RowsAdded seeds.
+                    foreach (DataGridViewRow fila in Pantalla.Control<DataGridView>(frm, "gridEtapasTramite").Rows)
+                        fila.Cells["seleccionar"].Value = ((EtapaTramiteInm)fila.DataBoundItem).IdEtapa == 17 ? "1" : "0";
+                    Pantalla.Pulsar(frm, "cmdRetroceder_Click");
+                }
+                evaluacion = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240000801").Single(x => x.IdEtapa == 17);
+            }, DialogResult.Yes);
+            Assert.Equal(new[] { "¿ Desea Retroceder las Etapas Seleccionadas ?" }, vistos.Mensajes);
+            Assert.Equal("I", evaluacion.Estado);
+            Assert.Null(evaluacion.FechaHoraFin);
+        }
+
+        [Fact]
+        public void CambioDeDependencia_YPasarA_GrabanLaNuevaDependenciaYElEnvio()
+        {
+            TramiteInm tramite = null;
+            RutaTramite ruta = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (FrmManCambioSede frm = new FrmManCambioSede())
+                {
+                    frm.Show();
+                    Pantalla.Control<TextBox>(frm, "txtNumeroTramite").Text = "LM240000802";
+                    PulsarBase(frm, typeof(FrmTramiteProceso), "btnBuscar_Click");
+                    Pantalla.Control<ComboBox>(frm, "cboDependencia").SelectedValue = "25";
+                    PulsarBase(frm, typeof(FrmTramiteProceso), "btnProcesar_Click");
+                }
+                using (FrmTramitePasar frm = new FrmTramitePasar())
+                {
+                    frm.Show();
+                    Pantalla.Control<TextBox>(frm, "txtNumeroTramite").Text = "LM240000802";
+                    PulsarBase(frm, typeof(FrmTramiteProceso), "btnBuscar_Click");
+                    PulsarBase(frm, typeof(FrmTramiteProceso), "btnProcesar_Click");
+                }
+                tramite = Globales.ServicioRemoto.TramiteInmLeer("LM240000802", false);
+                ruta = Globales.ServicioRemoto.RutaTramiteLeer(tramite.IdUltimoEvento.Value);
+            }, DialogResult.Yes);
+            Assert.Equal("25", tramite.IdDepOrigen);
+            Assert.Equal("INM", ruta.IdAreaDestino);
+            Assert.Equal("27", ruta.IdDepDestino);
+            Assert.Equal(new[] { "¿Desea continuar con el trámite LM240000802?", "Proceso realizado.", "¿Desea continuar con el trámite LM240000802?", "Proceso realizado." }, vistos.Mensajes);
+        }
+
+        [Fact]
+        public void Secretaria_DistribuyeElTramiteRecibido_EImprimeLaDistribucion()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Crear("FrmListaSecretaria"))
+                {
+                    frm.Show();
+                    Pantalla.Control<DateTimePicker>(frm, "ctlFecIni").Value = new DateTime(2024, 1, 1);
+                    Pantalla.Control<CheckBox>(frm, "ctlFiltrar").Checked = true;
+                    Pantalla.Control<RadioButton>(frm, "ctlDistribuir").Checked = true;
+                    Pantalla.Pulsar(frm, "ctlDistribuir_Click");
+                    // The received procedure (its last event the reception, 115) is ticked and given to REVISOR (2).
+                    DataGridViewRow fila = Pantalla.Control<DataGridView>(frm, "ctlTablaTramites").Rows.Cast<DataGridViewRow>()
+                        .Single(r => ((TramiteInm)r.DataBoundItem).NumeroTramite == "LM240000801");
+                    fila.Cells["SeleccionColumn"].Value = "1";
+                    fila.Cells["IdOperadorColumn"].Value = "2";
+                    Pantalla.Pulsar(frm, "cmdProcesar_Click");
+                }
+                Assert.Contains(Globales.ServicioRemoto.TramiteInmListarEnviadosAUsuario(2), t => t.NumeroTramite == "LM240000801");
+            }, DialogResult.Yes);
+            Assert.Contains("Se distribuyeron satisfactoriamente 1 de 1 seleccionados", vistos.Mensajes);
+            string reporte = Assert.Single(vistos.Reportes);
+            Assert.Contains("\"report\": \"rptDistribuirExpediente\"", reporte);
+            Assert.Contains("\"NumeroTramite\": \"LM240000801\"", reporte);
+        }
+
+        [Fact]
+        public void DesbloqueoAntecedentes_SinObservacionDaSuAviso_YLaVerificacionPositivaSeGraba()
+        {
+            VerificacionAntecedentesInm leida = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Crear("FrmDesbloqueoVerificacionAntecedentes"))
+                {
+                    frm.Show();
+                    Pantalla.Control<TextBox>(frm, "txtFiltro").Text = "LM240000801";
+                    Pantalla.Pulsar(frm, "btnBuscarExpedinte_Click");
+                    DataGridView grid = Pantalla.Control<DataGridView>(frm, "dgwTramitesConsultados");
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    Assert.Equal("LI", Pantalla.Control<Label>(frm, "lblNombres").Text);
+                    Pantalla.Pulsar(frm, "cmdPositivo_Click");
+                    Pantalla.Control<TextBox>(frm, "txtObservaciones").Text = "SIN ANTECEDENTES";
+                    Pantalla.Pulsar(frm, "cmdPositivo_Click");
+                }
+                leida = Globales.ServicioRemoto.getConsultaVerificacionPorTramite("LM240000801");
+            }, DialogResult.Yes);
+            Assert.Equal("El campo observaciones es requerido, ingrese un texto.", vistos.Mensajes[0]);
+            Assert.Equal("Se grabaron los datos correctamente.", vistos.Mensajes.Last());
+            Assert.Equal(4, leida.nIdEstadoVerificacion);   // ESTADO_VERIFICADO_POSITIVO
+            Assert.Equal("SIN ANTECEDENTES", leida.sObservaciones);
+        }
+
+        [Fact]
+        public void ConstanciaDeCita_ImprimeLosDatosDeLaCitaBiometrica()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the file viewer's appointment button opens it for the case loaded.
+                using (FrmOpcionesCitas frm = new FrmOpcionesCitas("LM240000801"))
+                {
+                    frm.Show();
+                    Pantalla.Pulsar(frm, "btnDatosBiometricos_Click");
+                }
+            });
+            string reporte = Assert.Single(vistos.Reportes);
+            Assert.Contains("\"sNombres\": \"LI WANG \"", reporte);
+            Assert.Contains("\"sFechaCita\": \"20/08/2024\"", reporte);
+            Assert.Contains("\"sFechaHorarioCita\": \"09:00 - 09:30\"", reporte);
+        }
+
+        [Fact]
+        public void ObservacionesDeConsulta_MuestraElTramiteYSuEvaluadorAsignado()
+        {
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the change-of-status screen opens it to show a reviewer's remarks (type 58, evaluator 2).
+                using (FrmObservacionAllInm frm = new FrmObservacionAllInm("Revisores/Evaluadores: Observaciones.   LM240000801", 58, "FALTA CONTRATO", 2, "1"))
+                {
+                    frm.Show();
+                    Assert.Equal("CAMBIO DE CALIDAD MIGRATORIA : LM240000801", Pantalla.Control<Label>(frm, "lblTitulo2").Text);
+                    Assert.Equal("Evaluador Asignado: REVISOR DE EXPEDIENTES", Pantalla.Control<Label>(frm, "lblOperador").Text);
+                    Assert.True(Pantalla.Control<TextBox>(frm, "txtObser").ReadOnly);
+                }
+            });
+        }
+
+        [Fact]
+        public void CitaVisaHumanitaria_AceptarDevuelveLaCitaDelDocumento()
+        {
+            CitaVisaHumanitaria cita = null;
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                Persona persona = Globales.ServicioRemoto.PersonaLeer(new Guid("6f1c2a40-0000-4000-8000-000000000001"));
+                using (FrmConsultaCitaVisaHumanitaria frm = new FrmConsultaCitaVisaHumanitaria(persona, "PAS", "V1234567"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Control<Button>(frm, "btnAceptar").PerformClick();
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                    cita = frm.oCita;
+                }
+            });
+            Assert.Equal("VH2400801", cita.sCodCitaWeb);
+            Assert.Equal(new DateTime(2024, 9, 2), cita.dFechaCita);
+        }
+    }
+}
