@@ -416,6 +416,12 @@ namespace SimServer
                     continue;
                 }
                 if (!EsSimple(v.GetType())) continue;
+                if (v is string && Miembros.Normal(nombre) == "filtro" && (ej == null || Miembro(ej, nombre, true) == null))
+                {   // a free filter: the rows any text of which holds it
+                    string fv = ((string)v).Trim();
+                    r.Add(new Filtro { Arg = nombre, Valor = v, Prueba = f => Miembros.Nombres(f).Any(n => { string t = Miembros.Leer(f, n) as string; return t != null && t.IndexOf(fv, StringComparison.OrdinalIgnoreCase) >= 0; }) });
+                    continue;
+                }
                 string mm = ej == null ? null : i == porClave ? clave : Miembro(ej, nombre, false, false);
                 if (Regex.IsMatch(Miembros.Normal(nombre), "^(max|maximo|top|limite|cantidad)")) continue;
                 if (mm == null && ej != null)   // a name that says nothing (p1, date): what "...PorX" names
@@ -715,6 +721,19 @@ namespace SimServer
                     else if (g != null && p.Accion != Accion.Eliminar && p.Accion != Accion.Desasociar) Miembros.Fusionar(g, e);
                     if (g != null) tocadas.Add(g);
                 }
+                // a record written for a table the name gives after the verb (a verification's state change):
+                // that table's row whose key it carries takes its values too
+                if (p.Accion == Accion.Modificar)
+                    foreach (object e in entidades)
+                        for (int k = 0; k < p.Resto.Length; k++)
+                        {
+                            Type otra = Resolver(p.Resto.Skip(k).Where(x => !verbos.ContainsKey(x)).ToArray());
+                            if (otra == null || otra.IsInstanceOfType(e) || !ClaveInfo(otra).Value || Miembros.TipoDe(e, Clave(otra)) == null) continue;
+                            object id = Miembros.Leer(e, Clave(otra));
+                            foreach (object f in db.Filas.Where(f => otra.IsInstanceOfType(f) && Coincide(Miembros.Leer(f, Clave(otra)), id, true)).ToList())
+                                Miembros.Fusionar(f, e);
+                            break;
+                        }
                 // scalar arguments are the values to set on them
                 foreach (object g in tocadas)
                     foreach (var kv in escalares)
@@ -733,9 +752,13 @@ namespace SimServer
                     string clave = ClaveDe(ej);
                     var locs = new List<KeyValuePair<string, string>>();   // arg, member
                     var vals = new List<KeyValuePair<string, string>>();
+                    string porResto = p.Accion == Accion.Modificar ? MiembroAbreviado(ej, p.Resto) : null;
                     foreach (var kv in escalares)
                     {
                         string mm = Miembro(ej, kv.Key, false);
+                        // a value whose name says nothing goes to the member the words after the verb name
+                        if (mm == null && porResto != null && kv.Value != null && Compatible(Miembros.TipoDe(ej, porResto), kv.Value.GetType()))
+                        { mm = porResto; porResto = null; vals.Add(new KeyValuePair<string, string>(kv.Key, mm)); continue; }
                         if (mm == null) continue;
                         if (mm == clave) locs.Insert(0, new KeyValuePair<string, string>(kv.Key, mm));
                         else if (EsClaveNombre(mm) && ((p.Accion != Accion.Modificar && p.Accion != Accion.Desasociar) || locs.Count == 0) && !Comodin(kv.Value)) locs.Add(new KeyValuePair<string, string>(kv.Key, mm));
@@ -783,7 +806,12 @@ namespace SimServer
                             & !Marcar(g, "bActivo", false) & !Marcar(g, "Estado", "A"))
                             db.Quitar(g);
                         break;
-                    case Accion.Activar: Marcar(g, "Activo", true); Marcar(g, "bActivo", true); Marcar(g, "Anulado", false); break;
+                    case Accion.Activar:
+                        Marcar(g, "Activo", true); Marcar(g, "bActivo", true); Marcar(g, "Anulado", false);
+                        // a finished stage activated again is open once more (the stage moved back)
+                        if (Miembros.Leer(g, "Estado") as string == "F" && Miembros.TipoDe(g, "IdEtapa") != null)
+                        { Marcar(g, "Estado", "I"); Marcar(g, "FechaHoraFin", null); Marcar(g, "IdUsrFinaliza", null); }
+                        break;
                     case Accion.Finalizar:
                         Marcar(g, "Culminado", true);
                         if (Miembros.Leer(g, "Estado") as string == "I") Marcar(g, "Estado", "F");
@@ -800,6 +828,17 @@ namespace SimServer
             if (ret == typeof(bool)) return tocadas.Count > 0;
             if (ret == typeof(int) || ret == typeof(long)) return Miembros.Convertir(tocadas.Count, ret);
             return Dar(ret, tocadas, p, null);
+        }
+
+        /// <summary>The member whose words the given words abbreviate to ("DependenciaOrigen": IdDepOrigen).</summary>
+        static string MiembroAbreviado(object fila, string[] palabras)
+        {
+            if (palabras.Length == 0) return null;
+            return Miembros.Nombres(fila).FirstOrDefault(n =>
+            {
+                string[] w = Palabras(n).Where(x => x != "Id").ToArray();
+                return w.Length == palabras.Length && w.Select((x, i) => palabras[i].StartsWith(x, StringComparison.OrdinalIgnoreCase)).All(b => b);
+            });
         }
 
         static bool Marcar(object fila, string miembro, object valor)
@@ -854,6 +893,7 @@ namespace SimServer
             if (ret == typeof(DataTable)) return Tabla(filas, p);
             if (ret == typeof(DataSet)) { var ds = new DataSet(); ds.Tables.Add(Tabla(filas, p)); return ds; }
             Type el = Elemento(ret);
+            if (el == typeof(IList) || el == typeof(ICollection) || el == typeof(IEnumerable)) el = p.Tipo ?? typeof(object);   // a list of no stated class: of the table's
             if (ret != typeof(string) && ret != typeof(byte[]) && typeof(IEnumerable).IsAssignableFrom(ret))
                 return Coleccion(ret, el, filas);
             if (Almacen.EsEntidad(ret))
