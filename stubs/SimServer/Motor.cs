@@ -294,7 +294,7 @@ namespace SimServer
                 foreach (string n in Miembros.Nombres(fila))
                     if (Miembros.Normal(n).StartsWith(a)) return n;
             // a one-letter type prefix written in lower case ("cpaterno": ApellidoPaterno)
-            if (a.Length > 5 && "csnibdxo".IndexOf(a[0]) >= 0 && arg.Length > 1 && char.IsLower(arg[1]))
+            if (a.Length > 5 && "csnibdxo".IndexOf(a[0]) >= 0 && arg.Length > 1 && char.IsLower(arg[1]) && !a.StartsWith("numero"))   // "numTram": a word
                 return Miembro(fila, arg.Substring(1), false, abreviado);
             return null;
         }
@@ -432,6 +432,13 @@ namespace SimServer
                 {
                     bool k = EsClaveNombre(mm) || EsClaveNombre(nombre);
                     r.Add(new Filtro { Arg = nombre, Valor = v, Clave = k || mm == clave, Prueba = f => Coincide(Miembros.Leer(f, mm), v, k) });
+                    continue;
+                }
+                if (Miembros.Normal(nombre) == "filtro" && v is string)   // a free filter: rows with a text member holding it
+                {
+                    string fv = ((string)v).Trim();
+                    r.Add(new Filtro { Arg = nombre, Valor = v, Prueba = f => Miembros.Nombres(f).Any(n =>
+                        { string g = Miembros.Leer(f, n) as string; return g != null && g.IndexOf(fv, StringComparison.OrdinalIgnoreCase) >= 0; }) });
                     continue;
                 }
                 Func<object, bool> union = null;
@@ -646,6 +653,10 @@ namespace SimServer
                 if ((t == typeof(DateTime) || t == typeof(DateTime?)) && Regex.IsMatch(x, "^(fechahora|fechahorareg|fechahoraaud|fecharegistro|fechahorainicio|fechaaud)$")
                     && !Miembros.TieneValor(Miembros.Leer(fila, n)))
                     Miembros.Asignar(fila, n, DateTime.Now);
+                // a date named for a flag the row sets ("dFechaDINEnv" beside bDINEnv = true): when it was set
+                else if ((t == typeof(DateTime) || t == typeof(DateTime?)) && x.StartsWith("fecha") && x.Length > 5 && !Miembros.TieneValor(Miembros.Leer(fila, n))
+                    && Miembros.Nombres(fila).Any(b => Miembros.Normal(b) == x.Substring(5) && true.Equals(Miembros.Leer(fila, b))))
+                    Miembros.Asignar(fila, n, DateTime.Now);
             }
             db.Agregar(fila);
             Etapa(fila, true);
@@ -854,6 +865,7 @@ namespace SimServer
             if (ret == typeof(DataTable)) return Tabla(filas, p);
             if (ret == typeof(DataSet)) { var ds = new DataSet(); ds.Tables.Add(Tabla(filas, p)); return ds; }
             Type el = Elemento(ret);
+            if (el == ret && p.Tipo != null) el = p.Tipo;   // a plain IList: rows of the plan's table
             if (ret != typeof(string) && ret != typeof(byte[]) && typeof(IEnumerable).IsAssignableFrom(ret))
                 return Coleccion(ret, el, filas);
             if (Almacen.EsEntidad(ret))
