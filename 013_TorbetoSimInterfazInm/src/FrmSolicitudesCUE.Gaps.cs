@@ -249,7 +249,6 @@ namespace Torbeto.Sim.Interfaz.Inm
                         null,
                         null,
                         null,
-                        null,
                         oSolicitudCUE_Resul.nIdSolicitudCUE,
                         oSolicitudCUE_Resul.sNumSolicitudCUE,
                         oSolicitudCUE_Resul.dFechaSolicitud,
@@ -406,7 +405,6 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
 
                     DgSolicitudCUE.Rows.Add(
-                    null,
                     null,
                     null,
                     null,
@@ -894,7 +892,7 @@ namespace Torbeto.Sim.Interfaz.Inm
           // cmbPrioridadCUE shows.
           DgSolicitudCUE.Rows.Add
           (
-              null, null, null, null,
+              null, null, null,
               item.nIdSolicitudCUE,
               item.sNumSolicitudCUE,
               item.dFechaSolicitud,

@@ -301,6 +301,17 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.DgSolicitudCUE.Name = "DgSolicitudCUE";
             this.DgSolicitudCUE.Location = new System.Drawing.Point(12, 883);
             this.DgSolicitudCUE.Size = new System.Drawing.Size(460, 200);
+            // Columns in the order the search's Rows.Add fills them: the four action columns the
+            // CellContentClick handler names, then the request's fields (names as in FrmSolicitudesCUE).
+            this.DgSolicitudCUE.AllowUserToAddRows = false;
+            this.DgSolicitudCUE.ReadOnly = true;
+            foreach (string c in new[] { "btnReporte", "ImagAnalisisSolCUE", "ImageDecJurIde", "DatosPersonaExt" })
+                this.DgSolicitudCUE.Columns.Add(new System.Windows.Forms.DataGridViewImageColumn { Name = c, HeaderText = c });
+            foreach (string c in new[] { "nIdSolicitudCUEB", "sNumSolicitudCUEB", "dFechaSolicitudB", "sEtapa", "sEstado", "nIdOperadorB", "sNombreUsuarioB",
+                "nIdOperEvaluadorB", "sNombreUsuarioEvaluadorB", "sNumeroTramiteB", "dFechaHoraRegTram", "sDesTramite", "sCodigoCue", "sProceso", "sIdDocumento",
+                "sNumDocumento", "sNombre", "sPrimerApellido", "sSegundoApellido", "sIdPaisNacionalidad", "uIdPersona", "sPrioridad" })
+                this.DgSolicitudCUE.Columns.Add(c, c);
+            this.DgSolicitudCUE.Columns.Add(new System.Windows.Forms.DataGridViewCheckBoxColumn { Name = "dataGridViewCheckBoxColumn1", HeaderText = "" });
             this.contextMenuStrip2.Name = "contextMenuStrip2";
             this.lblAnalisisObsCUE.Name = "lblAnalisisObsCUE";
             this.lblAnalisisObsCUE.Text = "Analisis Obs CUE";

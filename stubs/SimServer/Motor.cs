@@ -383,6 +383,7 @@ namespace SimServer
                     {
                         object x = Miembros.Leer(v, n);
                         if (!EsSimple(x == null ? null : x.GetType()) || x is DateTime || !Miembros.TieneValor(x) || Miembros.TipoDe(ej, n) == null) continue;
+                        if (!EsClaveNombre(n) && !muestra.Any(f => Miembros.TieneValor(Miembros.Leer(f, n)))) continue;   // a query option no stored row carries ("sTipo")
                         string nn = n; object xx = x;
                         r.Add(new Filtro { Arg = n, Valor = x, Clave = EsClaveNombre(n), Prueba = f => Coincide(Miembros.Leer(f, nn), xx, EsClaveNombre(nn)) });
                     }
