@@ -1,0 +1,293 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Interfaz.Comun;
+using Torbeto.Sim.Interfaz.Inm;
+using Torbeto.Sim.Negocio.Comun;
+using Xunit;
+
+namespace Inm.Pantallas.Tests
+{
+    /// <summary>The Gestión menu's screens and the Utilidades searches, on the server stand-in (the procedures
+    /// LM2400013xx are seeded for these tests only).</summary>
+    [Collection("Servidor")]
+    public class GestionTests
+    {
+        /// <summary>A screen internal to the program, made as the menu makes it, by its type.</summary>
+        static Form Nueva(string nombre)
+        {
+            return (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm." + nombre, true));
+        }
+
+        /// <summary>Pantalla.Pulsar for a handler the screen inherits from its base form.</summary>
+        static void PulsarBase(Control c, string manejador)
+        {
+            for (Type t = c.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(manejador, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (m == null) continue;
+                try { m.Invoke(c, new object[] { c, EventArgs.Empty }); }
+                catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+                return;
+            }
+            Assert.True(false, manejador);
+        }
+
+        static string Celda(DataGridView g, int fila, string columna)
+        {
+            return Convert.ToString(g.Rows[fila].Cells[columna].Value);
+        }
+
+        [Fact]
+        public void Entidad_SinNombreDaSuAviso_GrabadaLaHallaLaBusqueda()
+        {
+            Organizacion hallada = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Nueva("FrmEntidadMant"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    // The property grid edits the entity it shows.
+                    var org = (Organizacion)Pantalla.Control<PropertyGrid>(frm, "ctlDatosPropertyGrid").SelectedObject;
+                    Pantalla.Pulsar(frm, "cmdGrabar_Click");
+                    org.Nombre = "NAVIERA DEL PACIFICO S.A.";
+                    org.NumeroDoc = "20500000013";
+                    Pantalla.Pulsar(frm, "cmdGrabar_Click");
+                }
+                using (Form frm = Nueva("FrmEntidadBuscar"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Control<Control>(frm, "ctlNombre").Text = "naviera del";
+                    Pantalla.Pulsar(frm, "cmdBuscar_Click");
+                    Pantalla.Pulsar(frm, "cmdAceptar_Click");
+                    hallada = (Organizacion)frm.GetType().GetField("Resultado").GetValue(frm);
+                }
+            });
+            Assert.Equal(new[] { "Ingrese el nombre de la entidad.", "Entidad grabada." }, vistos.Mensajes);
+            Assert.Equal("NAVIERA DEL PACIFICO S.A.", hallada.Nombre);
+            Assert.Equal("20500000013", hallada.NumeroDoc);
+            Assert.NotEqual(0, hallada.IdOrganizacion);
+        }
+
+        [Fact]
+        public void ListasPorFiltro_AgenciasPersonasHistoricasYPagosTAE_HallanLasFilasDelFiltro()
+        {
+            var primeras = new Dictionary<string, string>();
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                foreach (var caso in new[] { new[] { "FrmListadoAgenciaMaritima", "EMPRESA DE", "Nombre" }, new[] { "FrmPersonaHistoricoBuscar", "WANG", "NumDocViaje" },
+                                              new[] { "FrmConsultaPagosTAEHistorico", "PEREZ", "sValorBN" } })
+                    using (Form frm = Nueva(caso[0]))
+                    {
+                        frm.Show();
+                        Application.DoEvents();
+                        Pantalla.Control<Control>(frm, "txtFiltro").Text = caso[1];
+                        PulsarBase(frm, "btnBuscar_Click");
+                        DataGridView g = Pantalla.Control<DataGridView>(frm, "dgvDatos");
+                        Assert.Equal(1, g.Rows.Count);
+                        primeras[caso[0]] = Celda(g, 0, caso[2]);
+                    }
+            });
+            Assert.Empty(vistos.Mensajes);
+            Assert.Equal("EMPRESA DE PRUEBA S.A.C.", primeras["FrmListadoAgenciaMaritima"]);
+            Assert.Equal("E55667788", primeras["FrmPersonaHistoricoBuscar"]);
+            Assert.Equal("0013001", primeras["FrmConsultaPagosTAEHistorico"]);
+        }
+
+        [Fact]
+        public void BuscarPersona_SinDatosDaSuAviso_PorApellidoDevuelveALaPersona()
+        {
+            Persona elegida = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (FrmExtranjeroBuscar frm = new FrmExtranjeroBuscar(EstadosForm.Explorar))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Pulsar(frm, "cmdBuscar_Click");
+                    Pantalla.Control<Control>(frm, "ctlApellidoPaterno").Text = "rodriguez";
+                    Pantalla.Pulsar(frm, "cmdBuscar_Click");
+                    Pantalla.Pulsar(frm, "cmdAceptar_Click");
+                    elegida = frm.Resultado;
+                }
+            });
+            Assert.Equal(new[] { "Ingrese los apellidos y nombres o el número de documento." }, vistos.Mensajes);
+            Assert.Equal("MARIA", elegida.Nombre);
+            Assert.Equal("AX998877", elegida.NumDocViaje);
+        }
+
+        [Fact]
+        public void EliminarExpediente_LoBorra_YConstanciaPR_ApruebaLaEtapaAbierta()
+        {
+            TramiteInm borrado = null;
+            List<EtapaTramiteInm> etapas = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                foreach (var caso in new[] { new[] { "FrmExpedienteEliminar", "LM240001301" }, new[] { "FrmConstanciaPR", "LM240001303" } })
+                    using (Form frm = Nueva(caso[0]))
+                    {
+                        frm.Show();
+                        Application.DoEvents();
+                        Pantalla.Control<Control>(frm, "txtNumeroTramite").Text = caso[1];
+                        PulsarBase(frm, "btnBuscar_Click");
+                        PulsarBase(frm, "btnProcesar_Click");
+                    }
+                borrado = Globales.ServicioRemoto.TramiteInmLeer("LM240001301", true);
+                etapas = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240001303");
+            }, DialogResult.Yes);
+            Assert.Null(borrado);
+            Assert.Equal("F", Assert.Single(etapas).Estado);
+            Assert.Equal(new[] { "¿Desea continuar con el trámite LM240001301?", "Proceso realizado.", "No existe el trámite LM240001301.",
+                                 "¿Desea continuar con el trámite LM240001303?", "Proceso realizado." }, vistos.Mensajes);
+        }
+
+        [Fact]
+        public void TrasladoTramiteRG_EnviaElAprobadoDelDia_LoHallaPorNumero_EImprimeElLote()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Nueva("FrmTrasladoTramRD"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    // The procedures whose RD stage ended that day.
+                    Pantalla.Control<DateTimePicker>(frm, "dpFecInicial").Value = new DateTime(2024, 8, 13);
+                    Pantalla.Pulsar(frm, "btnBuscar1_Click");
+                    DataGridView lista = Pantalla.Control<DataGridView>(frm, "dGListadoTramRD");
+                    Assert.Equal("LM240001302", Celda(Assert.Single(lista.Rows.Cast<DataGridViewRow>()).DataGridView, 0, "numeroTramiteDataGridV"));
+                    lista.Rows[0].Cells["checkDinDirgen"].Value = "1";
+                    Pantalla.Pulsar(frm, "btnENVIAR_D_DG_Click");
+                    // Search tab: the transfer stored for the number.
+                    Pantalla.Control<Control>(frm, "txtNumTram").Text = "LM240001302";
+                    Pantalla.Pulsar(frm, "btnBuscTram_Click");
+                    Assert.Equal(1, Pantalla.Control<DataGridView>(frm, "dgvBusTram").Rows.Count);
+                    // Sent tab: today's batch, its detail printed.
+                    Pantalla.Control<CheckBox>(frm, "check1DIN2").Checked = true;
+                    Pantalla.Pulsar(frm, "btn2BuscEnv_Click");
+                    Pantalla.Pulsar(frm, "btnIMP1ENV2_Click");
+                }
+            });
+            Assert.Equal(new[] { "Trámite(s) Enviados(s) Correctamente." }, vistos.Mensajes);
+            string reporte = Assert.Single(vistos.Reportes);
+            Assert.Contains("\"report\": \"rptTrasTramDIN\"", reporte);
+            Assert.Contains("\"CantidadTram\": \"1\"", reporte);
+            Assert.Contains("\"snumerotramite\": \"LM240001302\"", reporte);
+        }
+
+        [Fact]
+        public void ListaTramitesAprobadosRG_ImprimeLosDelDia()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Nueva("FrmListaTramAprobRG"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Control<DateTimePicker>(frm, "dtFechaBN5").Value = new DateTime(2024, 8, 13);
+                    Pantalla.Pulsar(frm, "btnImprimir_Click");
+                }
+            });
+            Assert.Empty(vistos.Mensajes);
+            string reporte = Assert.Single(vistos.Reportes);
+            Assert.Contains("\"Titulo\": \"TRÁMITES APROBADOS EL 13/08/2024", reporte);
+            Assert.Contains("{\"Item\": \"1\", \"NumeroTramite\": \"LM240001302\", \"DesTipoTramite\": \"CAMBIO DE CALIDAD MIGRATORIA\"", reporte);
+        }
+
+        [Fact]
+        public void ApelacionTramite_SinObservacionDaSuAviso_RegistraYNoAdmiteOtraVez()
+        {
+            List<ApelacionTramite> guardadas = null;
+            int listadas = 0;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Nueva("FrmApelacionTramite"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Control<Control>(frm, "txtTramRegDIN").Text = "LM240001304";
+                    Pantalla.Pulsar(frm, "btnRegDIN_Click");
+                    Pantalla.Control<Control>(frm, "txtObservDINdin").Text = "APELA LA DENEGATORIA";
+                    Pantalla.Pulsar(frm, "btnRegDIN_Click");
+                    listadas = Pantalla.Control<DataGridView>(frm, "dgvListadoDIN").Rows.Count;
+                    Pantalla.Control<Control>(frm, "txtTramRegDIN").Text = "LM240001304";
+                    Pantalla.Pulsar(frm, "btnRegDIN_Click");
+                }
+                guardadas = Globales.ServicioRemoto.ListTramRegApeladosDINDG("LM240001304");
+            }, DialogResult.Yes);
+            Assert.Equal(1, listadas);
+            ApelacionTramite a = Assert.Single(guardadas);
+            Assert.Equal("APELA LA DENEGATORIA", a.sObservacionesINM);
+            Assert.Equal(58, a.nIdTipoTramite);
+            Assert.Equal(new[] { "FALTA INGRESAR LAS OBSERVACIONES.", "¿ Desea Registrar el Trámite ' LM240001304 '\npara su APELACIÓN ?",
+                                 "EL Trámite ' LM240001304 ' ya está registrado,\npresione boton 'LISTAR'" }, vistos.Mensajes);
+        }
+
+        [Fact]
+        public void ContratosMTPE_SinDocumentoDaSuAviso_PorDocumentoHallaElContrato()
+        {
+            string ruc = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Nueva("FrmContratosMTPE"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Pulsar(frm, "cmdBuscar_Click");
+                    Pantalla.Control<Control>(frm, "ctlNumeroDoc").Text = "E55667788";
+                    Pantalla.Pulsar(frm, "cmdBuscar_Click");
+                    DataGridView g = Pantalla.Control<DataGridView>(frm, "ctlContratosDataGridView");
+                    ruc = ((ContratoTrabajoMetaData)Assert.Single(g.Rows.Cast<DataGridViewRow>()).DataBoundItem).sNumeroRUC;
+                }
+            });
+            Assert.Equal(new[] { "Ingrese el número de documento." }, vistos.Mensajes);
+            Assert.Equal("20100000001", ruc);
+        }
+
+        [Fact]
+        public void SolicitudesCUE_AnalisisYEvaluacion_ListanLaSolicitud_YSuDeclaracionJuradaMuestraLaIdentidad()
+        {
+            var numeros = new List<string>();
+            var identidades = new List<string>();
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                foreach (string n in new[] { "FrmSolicitudesCUE", "FrmSolicitudesCUE_Evaluacion" })
+                    using (Form frm = Nueva(n))
+                    {
+                        frm.Show();
+                        Application.DoEvents();
+                        Pantalla.Control<DateTimePicker>(frm, "dtpFechaInicio").Value = DateTime.Today.AddDays(-30);
+                        Pantalla.Control<DateTimePicker>(frm, "dtpFechaFin").Value = DateTime.Today;
+                        Pantalla.Pulsar(frm, "btnBuscarCUE_DdS_Click");
+                        DataGridView g = Pantalla.Control<DataGridView>(frm, "DgSolicitudCUE");
+                        numeros.AddRange(g.Rows.Cast<DataGridViewRow>().Select(r => Celda(g, r.Index, "sNumSolicitudCUEB")));
+                        // The sworn-declaration cell of the request, as a click on it.
+                        g.CurrentCell = g.Rows[0].Cells["ImageDecJurIde"];
+                        frm.GetType().GetMethod("DgSolicitudCUE_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(frm, new object[] { g, new DataGridViewCellEventArgs(g.Columns["ImageDecJurIde"].Index, 0) });
+                    }
+            }, dialogo: f =>
+            {
+                DataGridView datos = Pantalla.Control<DataGridView>(f, "dgvDatos");
+                identidades.AddRange(datos.Rows.Cast<DataGridViewRow>().Select(r => Celda(datos, r.Index, "sNombre") + " " + Celda(datos, r.Index, "sPrimerApellido")));
+                f.Close();
+            });
+            Assert.Empty(vistos.Mensajes);
+            Assert.Equal(new[] { "CUE240000001", "CUE240000001" }, numeros);
+            Assert.Equal(new[] { "MARIA RODRIGUEZ", "MARIA RODRIGUEZ" }, identidades);
+        }
+    }
+}
