@@ -294,7 +294,7 @@ namespace SimServer
                 foreach (string n in Miembros.Nombres(fila))
                     if (Miembros.Normal(n).StartsWith(a)) return n;
             // a one-letter type prefix written in lower case ("cpaterno": ApellidoPaterno)
-            if (a.Length > 5 && "csnibdxo".IndexOf(a[0]) >= 0 && arg.Length > 1 && char.IsLower(arg[1]))
+            if (a.Length > 5 && "csnibdxo".IndexOf(a[0]) >= 0 && arg.Length > 1 && char.IsLower(arg[1]) && !a.StartsWith("numero"))   // "numTram": a word
                 return Miembro(fila, arg.Substring(1), false, abreviado);
             return null;
         }
@@ -383,6 +383,7 @@ namespace SimServer
                     {
                         object x = Miembros.Leer(v, n);
                         if (!EsSimple(x == null ? null : x.GetType()) || x is DateTime || !Miembros.TieneValor(x) || Miembros.TipoDe(ej, n) == null) continue;
+                        if (!EsClaveNombre(n) && !muestra.Any(f => Miembros.TieneValor(Miembros.Leer(f, n)))) continue;   // a query option no stored row carries ("sTipo")
                         string nn = n; object xx = x;
                         r.Add(new Filtro { Arg = n, Valor = x, Clave = EsClaveNombre(n), Prueba = f => Coincide(Miembros.Leer(f, nn), xx, EsClaveNombre(nn)) });
                     }
@@ -438,6 +439,13 @@ namespace SimServer
                 {
                     bool k = EsClaveNombre(mm) || EsClaveNombre(nombre);
                     r.Add(new Filtro { Arg = nombre, Valor = v, Clave = k || mm == clave, Prueba = f => Coincide(Miembros.Leer(f, mm), v, k) });
+                    continue;
+                }
+                if (Miembros.Normal(nombre) == "filtro" && v is string)   // a free filter: rows with a text member holding it
+                {
+                    string fv = ((string)v).Trim();
+                    r.Add(new Filtro { Arg = nombre, Valor = v, Prueba = f => Miembros.Nombres(f).Any(n =>
+                        { string g = Miembros.Leer(f, n) as string; return g != null && g.IndexOf(fv, StringComparison.OrdinalIgnoreCase) >= 0; }) });
                     continue;
                 }
                 Func<object, bool> union = null;
@@ -651,6 +659,10 @@ namespace SimServer
                     Miembros.Asignar(fila, n, s.IdSesion);
                 if ((t == typeof(DateTime) || t == typeof(DateTime?)) && Regex.IsMatch(x, "^(fechahora|fechahorareg|fechahoraaud|fecharegistro|fechahorainicio|fechaaud)$")
                     && !Miembros.TieneValor(Miembros.Leer(fila, n)))
+                    Miembros.Asignar(fila, n, DateTime.Now);
+                // a date named for a flag the row sets ("dFechaDINEnv" beside bDINEnv = true): when it was set
+                else if ((t == typeof(DateTime) || t == typeof(DateTime?)) && x.StartsWith("fecha") && x.Length > 5 && !Miembros.TieneValor(Miembros.Leer(fila, n))
+                    && Miembros.Nombres(fila).Any(b => Miembros.Normal(b) == x.Substring(5) && true.Equals(Miembros.Leer(fila, b))))
                     Miembros.Asignar(fila, n, DateTime.Now);
             }
             db.Agregar(fila);
