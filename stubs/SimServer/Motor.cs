@@ -854,6 +854,8 @@ namespace SimServer
             if (ret == typeof(DataTable)) return Tabla(filas, p);
             if (ret == typeof(DataSet)) { var ds = new DataSet(); ds.Tables.Add(Tabla(filas, p)); return ds; }
             Type el = Elemento(ret);
+            // a plain list (IList, IEnumerable): of the table's rows
+            if ((ret == typeof(IList) || ret == typeof(IEnumerable) || ret == typeof(ICollection)) && p.Tipo != null) el = p.Tipo;
             if (ret != typeof(string) && ret != typeof(byte[]) && typeof(IEnumerable).IsAssignableFrom(ret))
                 return Coleccion(ret, el, filas);
             if (Almacen.EsEntidad(ret))

@@ -1,12 +1,15 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using Torbeto.Sim.Interfaz.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
     /// <summary>
     /// List and report screens opened from the main menu: a date range and a free filter, one
-    /// service call, the rows in a grid. Screens that list without dates hide the range.
+    /// service call, the rows in a grid. Screens that list without dates hide the range. Screens
+    /// with a report show the print button, which fills their report with the rows listed.
     /// </summary>
     public abstract class FrmListaPorFechas : Form
     {
@@ -19,6 +22,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         private Label lblFiltro;
         private Button btnBuscar;
         private Button btnCerrar;
+        /// <summary>Hidden unless the screen has a report (Reporte).</summary>
+        protected Button btnImprimir;
 
         protected FrmListaPorFechas()
         {
@@ -65,6 +70,25 @@ namespace Torbeto.Sim.Interfaz.Inm
             Buscar();
         }
 
+        /// <summary>The screen's report filled with the rows listed, and its parameters.</summary>
+        protected virtual ReportDocument Reporte(IList datos)
+        {
+            return null;
+        }
+
+        private void btnImprimir_Click(object sender, EventArgs e)
+        {
+            IList datos = dgvDatos.DataSource as IList;
+            if (datos == null || datos.Count == 0)
+            {
+                MessageBox.Show("No hay registros para imprimir.", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            ReportDocument rpt = Reporte(datos);
+            if (rpt != null)
+                Impresion.Preliminar(new ParametrosDevice(true), rpt, this);
+        }
+
         private void btnCerrar_Click(object sender, EventArgs e)
         {
             Close();
@@ -81,6 +105,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.btnBuscar = new Button();
             this.dgvDatos = new DataGridView();
             this.btnCerrar = new Button();
+            this.btnImprimir = new Button();
             ((System.ComponentModel.ISupportInitialize)(this.dgvDatos)).BeginInit();
             this.SuspendLayout();
             this.lblDesde.AutoSize = true;
@@ -123,6 +148,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.btnCerrar.Size = new System.Drawing.Size(75, 24);
             this.btnCerrar.Text = "&Cerrar";
             this.btnCerrar.Click += new EventHandler(this.btnCerrar_Click);
+            this.btnImprimir.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.btnImprimir.Location = new System.Drawing.Point(616, 410);
+            this.btnImprimir.Name = "btnImprimir";
+            this.btnImprimir.Size = new System.Drawing.Size(75, 24);
+            this.btnImprimir.Text = "&Imprimir";
+            this.btnImprimir.Visible = false;
+            this.btnImprimir.Click += new EventHandler(this.btnImprimir_Click);
             this.AcceptButton = this.btnBuscar;
             this.ClientSize = new System.Drawing.Size(784, 442);
             this.Controls.Add(this.lblDesde);
@@ -134,6 +166,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.Controls.Add(this.btnBuscar);
             this.Controls.Add(this.dgvDatos);
             this.Controls.Add(this.btnCerrar);
+            this.Controls.Add(this.btnImprimir);
             ((System.ComponentModel.ISupportInitialize)(this.dgvDatos)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

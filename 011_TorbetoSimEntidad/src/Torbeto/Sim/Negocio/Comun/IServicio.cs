@@ -338,8 +338,8 @@ namespace Torbeto.Sim.Negocio.Comun
         void FirmarDocumento(int idDocumentoRecurso, byte[] imagen_Resolucion);
         byte[] firmar_documento_datosSolicitudVisa(string numeroTramite);
         string GeneradorAlfanumerico();
-        List<VerificacionAntecedentesInm> getConsultaTramites(string sIdDependencia, DateTime fecIncial, DateTime fecFinal, int p4, string sNumTramite);
-        List<VerificacionAntecedentesInm> getConsultaVerificacionPorEstado(string sIdDependencia, int p2, DateTime fecIncial, DateTime fecFinal);
+        List<VerificacionAntecedentesInm> getConsultaTramites(string sIdDependencia, DateTime fecInicial, DateTime fecFinal, int p4, string sNumTramite);
+        List<VerificacionAntecedentesInm> getConsultaVerificacionPorEstado(string sIdDependencia, int p2, DateTime fecInicial, DateTime fecFinal);
         VerificacionAntecedentesInm getConsultaVerificacionPorIdVerificacion(int nIdVerificacionAntecedentes);
         List<VerificacionAntecedentesInm> getConsultaVerificacionPorNumeroTramite(string sIdDependencia, int p2, string sNumeroTramite);
         VerificacionAntecedentesInm getConsultaVerificacionPorTramite(string sNumeroTramite);

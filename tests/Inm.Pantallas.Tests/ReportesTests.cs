@@ -1,0 +1,181 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Interfaz.Inm;
+using Xunit;
+
+namespace Inm.Pantallas.Tests
+{
+    /// <summary>Report screens of part 013 (issue 18): each fills its report from the server stand-in (seed.json)
+    /// and hands it to the Crystal Reports stand-in, whose listing the preview shows.</summary>
+    [Collection("Servidor")]
+    public class ReportesTests
+    {
+        /// <summary>The screens' own messages: without the notice of the login's update check (Secure's idle timer
+        /// asks the update server, which this machine lacks, once a screen has run a few seconds).</summary>
+        static string[] Propios(Vistos vistos)
+        {
+            return vistos.Mensajes.Where(m => !m.StartsWith("Error: ConnectFailure")).ToArray();
+        }
+
+        static Form Abrir(string tipo)
+        {
+            return (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm." + tipo, true));
+        }
+
+        [Fact]
+        public void ListaTramiteAgencia_CadaReporteDelMenuHallaLosTramitesDeSuClase()
+        {
+            // As the Procesos menu entries open it: the kind of procedure, then Show.
+            var clases = new[] { 67, 97, 36, 110, 111, 117, 122, 64, 95 };
+            var hallados = new System.Collections.Generic.List<string>();
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                foreach (int clase in clases)
+                    using (var frm = new FrmListaTramiteAgencia())
+                    {
+                        frm.nIdTipoTramite = clase;
+                        frm.Show();
+                        Pantalla.Control<DateTimePicker>(frm, "dtpDesde").Value = new DateTime(2024, 8, 1);
+                        Pantalla.Control<DateTimePicker>(frm, "dtpHasta").Value = new DateTime(2024, 8, 31);
+                        Pantalla.Pulsar(frm, "cmdBuscar_Click");
+                        var grid = Pantalla.Control<DataGridView>(frm, "DgTramite");
+                        hallados.Add(string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => ((Tramite)r.DataBoundItem).NumeroTramite)));
+                    }
+            });
+            Assert.Equal(Enumerable.Range(1, 9).Select(i => "LM2400002" + i.ToString("00")), hallados);
+            Assert.Empty(Propios(vistos));
+        }
+
+        [Fact]
+        public void ReporteEtapaTramite_ElReporteLlevaLosTramitesDeLaEtapaElegida()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Abrir("ReportesForm.FrmReporteEtapaTramite"))
+                {
+                    frm.Show();
+                    Pantalla.Control<DateTimePicker>(frm, "ctlFecIni").Value = new DateTime(2024, 8, 1);
+                    Pantalla.Control<DateTimePicker>(frm, "ctlFecFin").Value = new DateTime(2024, 8, 31);
+                    Pantalla.Control<CheckBox>(frm, "ctlTodosUsr").Checked = true;
+                    // Data update with document issue, its first stage (EVALUACION), started.
+                    Pantalla.Control<ComboBox>(frm, "ctlTipoTramite").SelectedValue = 111;
+                    Pantalla.Pulsar(frm, "cmdAceptar_Click");
+                }
+            });
+            string reporte = Assert.Single(vistos.Reportes);
+            Assert.Contains("\"report\": \"RptEtapaTramiteInmAct\"", reporte);
+            Assert.Contains("\"EtapaTramite\": \"EVALUACION - INICIADO\"", reporte);
+            Assert.Contains("\"RangoFechas\": \"01/08/2024 Al 31/08/2024\"", reporte);
+            Assert.Contains("{\"sNumeroTramite\": \"LM240000205\", \"sSiglaTipoTramite\": \"ADE\", \"sNombres\": \"LI\", \"sPaterno\": \"WANG\"", reporte);
+        }
+
+        [Fact]
+        public void VerificacionAntecedentes_LaConsultaHallaLaVerificacionYSuReporteLaLleva()
+        {
+            string tiempoReal = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Abrir("FrmConsultaVerificaAntecRealizadas"))
+                {
+                    frm.Show();
+                    Pantalla.Control<DateTimePicker>(frm, "dpFecIncial").Value = new DateTime(2024, 5, 1);
+                    Pantalla.Control<DateTimePicker>(frm, "dpFecFinal").Value = new DateTime(2024, 5, 31);
+                    Pantalla.Pulsar(frm, "btnBuscarTramiteFecha_Click");
+                    Application.DoEvents();   // the first row becomes current: its case is the report's
+                    Pantalla.Pulsar(frm, "cmdVerDetalleConsulta_Click");
+                    // Without an office the search is refused with the screen's own message.
+                    Pantalla.Control<Control>(frm, "ctlCodDependencia").Text = "";
+                    Pantalla.Pulsar(frm, "btnBuscarTramiteFecha_Click");
+                }
+                using (Form frm = Abrir("FrmConsultaTiempoRealAntecedentes"))
+                {
+                    frm.Show();
+                    Pantalla.Control<DateTimePicker>(frm, "dpFecIncial").Value = new DateTime(2024, 5, 1);
+                    Pantalla.Control<DateTimePicker>(frm, "dpFecFinal").Value = new DateTime(2024, 5, 31);
+                    Pantalla.Pulsar(frm, "btnBuscarTramiteFecha_Click");
+                    DataGridViewRow fila = Pantalla.Control<DataGridView>(frm, "dgwTramitesConsultados").Rows.Cast<DataGridViewRow>().Single();
+                    tiempoReal = fila.Cells[0].Value + " " + fila.Cells[4].Value;
+                }
+            });
+            string reporte = Assert.Single(vistos.Reportes);
+            Assert.Contains("\"report\": \"RptAntecedentes\"", reporte);
+            Assert.Contains("\"sEstadoVerificacion_VA\": \"SIN ANTECEDENTES\"", reporte);
+            Assert.Contains("\"sNumeroTramite_VA\": \"LM240000101\"", reporte);
+            Assert.Contains("\"sApepat_JU\": \"PEREZ\"", reporte);
+            Assert.Equal(new[] { "Ingrese la Dependencia a Consultar" }, Propios(vistos));
+            Assert.Equal("LM240000101 PEREZ", tiempoReal);
+        }
+
+        [Fact]
+        public void ReporteSolicitudVulnerable_ElReporteLlevaLasSolicitudesPendientes()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Abrir("ReportesForm.FrmReporteSolicitudVulnerableV2"))
+                {
+                    frm.Show();
+                    Pantalla.Control<DateTimePicker>(frm, "ctlFecIni").Value = new DateTime(2024, 5, 1);
+                    Pantalla.Control<DateTimePicker>(frm, "ctlFecFin").Value = new DateTime(2024, 5, 20);
+                    Pantalla.Pulsar(frm, "cmdAceptar_Click");
+                }
+            });
+            string reporte = Assert.Single(vistos.Reportes);
+            Assert.Contains("\"report\": \"RptSolicitudVulnerableV2\"", reporte);
+            Assert.Contains("\"Total\": \"1\"", reporte);
+            Assert.Contains("{\"sNumeroSolicitud\": \"SV240000001\", \"sFechaSolicitud\": \"12/05/2024\", \"sDependencia\": \"LIMA\"", reporte);
+            Assert.Contains("\"sPaterno\": \"RODRIGUEZ\"", reporte);
+        }
+
+        static readonly BindingFlags Privado = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        [Fact]
+        public void ListasPorFechas_CadaReporteHallaSusFilas_YLosQueImprimenLlevanLasFilasAlReporte()
+        {
+            var pantallas = new[] { "FrmEstadisticaAtencion", "ReportesForm.FrmReporteTramitesInm", "ReportesForm.FrmReporteImpresionTramWebCE",
+                "FrmTramitesIRCE_Archivo", "FrmConsultaTramitesObservados", "ReportesForm.FrmReporteSubsanacionAtencPolicial", "FrmRecaudacionPagos",
+                "ReportesForm.FrmReporteLiberarRecibo", "FrmListarTramiteSubsanadosAgenciaDigital", "FrmListarTramiteObservadoDnv",
+                "FrmListarTramiteRevertidos", "FrmConsultaCanResidencia", "FrmFraccioReporte" };
+            var vacias = new System.Collections.Generic.List<string>();
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                foreach (string pantalla in pantallas)
+                    using (Form frm = Abrir(pantalla))
+                    {
+                        if (frm is FrmListarTramiteObservadoDnv) ((FrmListarTramiteObservadoDnv)frm).xTipo = 1;
+                        frm.Show();
+                        var desde = (DateTimePicker)typeof(FrmListaPorFechas).GetField("dtpDesde", Privado).GetValue(frm);
+                        var hasta = (DateTimePicker)typeof(FrmListaPorFechas).GetField("dtpHasta", Privado).GetValue(frm);
+                        desde.Value = new DateTime(2024, 5, 1);
+                        hasta.Value = new DateTime(2024, 8, 31);
+                        typeof(FrmListaPorFechas).GetMethod("btnBuscar_Click", Privado).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                        if (((DataGridView)typeof(FrmListaPorFechas).GetField("dgvDatos", Privado).GetValue(frm)).Rows.Count == 0) vacias.Add(pantalla);
+                        if (((Button)typeof(FrmListaPorFechas).GetField("btnImprimir", Privado).GetValue(frm)).Visible)
+                            typeof(FrmListaPorFechas).GetMethod("btnImprimir_Click", Privado).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                        if (pantalla == "FrmRecaudacionPagos")
+                        {
+                            // A range that ends before it starts: the screens' own warning.
+                            desde.Value = new DateTime(2024, 9, 1);
+                            typeof(FrmListaPorFechas).GetMethod("btnBuscar_Click", Privado).Invoke(frm, new object[] { frm, EventArgs.Empty });
+                        }
+                    }
+            });
+            Assert.Empty(vacias);
+            Assert.Equal(new[] { "La fecha inicial no puede ser mayor a la fecha final." }, Propios(vistos));
+            Assert.Equal(2, vistos.Reportes.Count);
+            Assert.Contains("\"report\": \"RptReporteAtencionTramInm_Exo\"", vistos.Reportes[0]);
+            Assert.Contains("{\"NumeroTramite\": \"LM240000101\", \"IdTipoTramite\": \"1\", \"SiglaTramite\": null, \"DescripcionTipoTramite\": \"CAMBIO DE CALIDAD MIGRATORIA\"", vistos.Reportes[0]);
+            Assert.Contains("\"report\": \"rptTramitesIRCE\"", vistos.Reportes[1]);
+            Assert.Contains("\"cantidadExpedientes\": \"12\"", vistos.Reportes[1]);
+            Assert.Contains("\"FechaTramite\": \"05/08/2024\"", vistos.Reportes[1]);
+            Assert.Contains("\"NumeroTramite\": \"LM240000205\", \"IdEtapaActual\": \"21\", \"ApellidoPaterno\": \"WANG\"", vistos.Reportes[1]);
+        }
+    }
+}
