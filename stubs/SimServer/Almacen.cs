@@ -53,14 +53,26 @@ namespace SimServer
 
         public bool Quitar(object fila) { return filas.Remove(fila); }
 
+        /// <summary>A procedure's detail record (Prorroga, Visa, Permiso...: a class derived from TramiteInm) is kept
+        /// in its own table beside the procedure's row, under the same number: it is no row of the procedure's table.</summary>
+        public static bool Detalle(Type t)
+        {
+            return t != typeof(TramiteInm) && typeof(TramiteInm).IsAssignableFrom(t);
+        }
+
+        static bool DeTabla(Type t, object f)
+        {
+            return t.IsInstanceOfType(f) && (Detalle(t) || !Detalle(f.GetType()));
+        }
+
         /// <summary>Rows of type t (and its subclasses), or of the free table named tabla.</summary>
         public List<object> De(Type t, string tabla)
         {
-            if (t != null) return filas.Where(f => t.IsInstanceOfType(f)).ToList();
+            if (t != null) return filas.Where(f => DeTabla(t, f)).ToList();
             return filas.OfType<Registro>().Where(r => string.Equals(r.Tabla, tabla, StringComparison.OrdinalIgnoreCase)).Cast<object>().ToList();
         }
 
-        public IEnumerable<T> De<T>() { return filas.OfType<T>(); }
+        public IEnumerable<T> De<T>() { return filas.OfType<T>().Where(f => DeTabla(typeof(T), f)); }
 
         /// <summary>Reads seed.json: { "EntityType": [ { "Property": value, ... }, ... ], ... }.</summary>
         public void Sembrar(string ruta)

@@ -692,6 +692,7 @@ namespace SimServer
             Registro r = fila as Registro;
             return db.Filas.FirstOrDefault(f => f != fila
                 && (r != null ? f is Registro && ((Registro)f).Tabla == r.Tabla
+                    : Almacen.Detalle(f.GetType()) || Almacen.Detalle(fila.GetType()) ? f.GetType() == fila.GetType()
                     : f.GetType().IsInstanceOfType(fila) || fila.GetType().IsInstanceOfType(f))
                 && valores.All(kv => Coincide(Miembros.Leer(f, kv.Key), kv.Value, true)));
         }
@@ -706,7 +707,15 @@ namespace SimServer
             var enlaces = p.Tipo == null ? new List<object>() : entidades.Where(e => !p.Tipo.IsInstanceOfType(e) && !e.GetType().IsAssignableFrom(p.Tipo)).ToList();
             if (entidades.Count > enlaces.Count) entidades = entidades.Except(enlaces).ToList();
             else enlaces.Clear();
-            if (entidades.Count > 0)
+            // "XModificar(X nuevo, X anterior)": the stored record as it was locates, the first holds the new values
+            if (p.Accion == Accion.Modificar && entidades.Count == 2 && entidades[0].GetType() == entidades[1].GetType())
+            {
+                object g = Localizar(entidades[1]) ?? Localizar(entidades[0]);
+                if (g != null) Miembros.Fusionar(g, entidades[0]);
+                else g = Guardar(entidades[0], null, true);
+                tocadas.Add(g);
+            }
+            else if (entidades.Count > 0)
             {
                 foreach (object e in entidades)
                 {

@@ -1,7 +1,8 @@
 // Stand-in for the application server's procedure routing: sending a procedure writes a RutaTramite (an
 // EventoTramite of the send event) addressed to the office, area and user the call names and makes it the
 // procedure's last event; the "sent to" lists read each procedure's last route still unreceived; receiving
-// marks that route received and moves the procedure to the receiver; a route is read by its record's key.
+// marks that route received and moves the procedure to the receiver; a route is read by its record's key;
+// a procedure type's next stage is the one after the given stage in its sequence.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -42,6 +43,18 @@ namespace SimServer
                         {
                             int id = (int)a[0];
                             r = db.De<RutaTramite>().FirstOrDefault(x => x.IdEventoTramite == id);
+                            return true;
+                        }
+                    case "EtapaTipoTramiteLeerSiguiente":       // (tipo de trámite, etapa actual): the stage after it
+                    case "EtapaTipoTramiteLeerSiguientePROV":
+                        {
+                            int tipo = (int)a[0], etapa = (int)a[1];
+                            List<EtapaTipoTramite> pasos = db.De<EtapaTipoTramite>().Where(x => x.IdTipoTramite == tipo).OrderBy(x => x.Secuencia).ToList();
+                            int i = pasos.FindIndex(x => x.IdEtapa == etapa);
+                            EtapaTipoTramite sig = i >= 0 && i + 1 < pasos.Count ? pasos[i + 1] : null;
+                            Etapa nombre = sig == null ? null : db.De<Etapa>().FirstOrDefault(x => x.IdEtapa == sig.IdEtapa);
+                            if (sig != null && string.IsNullOrEmpty(sig.DescEtapa) && nombre != null) sig.DescEtapa = nombre.Descripcion;
+                            r = sig;
                             return true;
                         }
                     case "TramiteInmRecibir":   // (tramites, dependencia, area, idOperador, _)

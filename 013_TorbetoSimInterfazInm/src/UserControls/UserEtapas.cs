@@ -802,7 +802,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                 MessageBox.Show("No existe ningún Trámite seleccionado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            RegistrarEtapas(tramiteInm, EtapaActual(tramiteInm), tipoTramite);
+            RegistrarEtapas(tramiteInm, EtapaActual(tramiteInm), tipoTramite != 0 ? tipoTramite : (int)tipoTramiteInm);
         }
 
         private void cmdAprobarEtapa_Click(object sender, EventArgs e)
@@ -812,7 +812,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                 MessageBox.Show("No existe ningún Trámite seleccionado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            AprobarEtapas(tramiteInm, EtapaActual(tramiteInm), tipoTramite);
+            AprobarEtapas(tramiteInm, EtapaActual(tramiteInm), tipoTramite != 0 ? tipoTramite : (int)tipoTramiteInm);
         }
 
         /// <summary>

@@ -770,7 +770,7 @@ namespace Torbeto.Sim.Negocio.Comun
         void TramiteActualizaNroSige(string nroExpediente, string p2, string p3);
         void TramiteActualizarMotivo(string numeroTramite, int idMotivoTramite3);
         void TramiteActualizarMotivoCancelacion(string numeroTramite);
-        void TramiteActualizarObservaciones(string numeroTramite, string observaciones00);
+        void TramiteActualizarObservaciones(string numeroTramite, string observaciones);
         void TramiteActualizarObservacionesAdmEtapas(string numeroTramite, string ctlobservacion);
         void TramiteActualizarTramiteOrigen(string numeroTramite, string numeroTramite2, string p3);
         List<Tramite> TramiteBuscarPorTramite(string numeroTramite);
