@@ -859,7 +859,7 @@ namespace SimServer
             if (Almacen.EsEntidad(ret))
             {
                 object f = filas.FirstOrDefault();
-                return f == null ? null : Miembros.Como(f, ret);
+                return f == null ? null : Hijas(Miembros.Como(f, ret));
             }
             Type u = Nullable.GetUnderlyingType(ret) ?? ret;
             if (u == typeof(bool)) return filas.Count > 0;
@@ -872,6 +872,26 @@ namespace SimServer
                 return Miembros.Convertir(filas.Count, ret);
             if (u == typeof(string) && fila != null && clave != null) return Texto(Miembros.Leer(fila, clave));
             return Defecto(ret);
+        }
+
+        /// <summary>A record's list of another class that it leaves empty (null) is given that class's rows that
+        /// carry the record's key (a procedure's images: the images of its number), on a copy of the stored row.</summary>
+        object Hijas(object o)
+        {
+            string clave = ClaveDe(o);
+            object valor = clave != null ? Miembros.Leer(o, clave) : null;
+            if (!Miembros.TieneValor(valor)) return o;
+            object copia = null;
+            foreach (PropertyInfo pi in o.GetType().GetProperties())
+            {
+                Type t = pi.PropertyType;
+                if (!pi.CanWrite || !t.IsGenericType || t.GetGenericTypeDefinition() != typeof(List<>) || pi.GetValue(o) != null) continue;
+                Type el = t.GetGenericArguments()[0];
+                if (!Almacen.EsEntidad(el) || !Miembros.De(el).ContainsKey(clave)) continue;
+                copia = copia ?? typeof(object).GetMethod("MemberwiseClone", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, null);
+                pi.SetValue(copia, Coleccion(t, el, db.De(el, null).Where(r => Equals(Miembros.Leer(r, clave), valor)).ToList()));
+            }
+            return copia ?? o;
         }
 
         /// <summary>A summary the returned class is made of: each "Word_Word..._Count" member counts the table's rows

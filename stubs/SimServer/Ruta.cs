@@ -2,6 +2,7 @@
 // EventoTramite of the send event) addressed to the office, area and user the call names and makes it the
 // procedure's last event; the "sent to" lists read each procedure's last route still unreceived; receiving
 // marks that route received and moves the procedure to the receiver; a route is read by its record's key.
+// A PTP procedure's card delivery place is kept in the free table LugarEntregaTramite (number -> place).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -44,12 +45,32 @@ namespace SimServer
                             r = db.De<RutaTramite>().FirstOrDefault(x => x.IdEventoTramite == id);
                             return true;
                         }
+                    case "AgregarLugarEntregaPTP":   // (numeroTramite, lugar): where the procedure's card is delivered
+                        {
+                            string num = (string)a[0];
+                            Registro reg = LugarDe(num);
+                            if (reg == null) { reg = new Registro("LugarEntregaTramite"); reg.Campos["Id"] = db.Siguiente(); reg.Campos["NumeroTramite"] = num; db.Agregar(reg); }
+                            reg.Campos["IdLugarEntregaDep"] = (int)a[1];
+                            return true;
+                        }
+                    case "ObtenerLugarEntrega":   // the place recorded for the procedure; an empty one when none is
+                        {
+                            Registro reg = LugarDe((string)a[0]);
+                            int id = reg == null ? 0 : Convert.ToInt32(reg.Campos["IdLugarEntregaDep"]);
+                            r = db.De<LugarEntregaDependencia>().FirstOrDefault(x => reg != null && x.IdLugarEntregaDep == id) ?? new LugarEntregaDependencia();
+                            return true;
+                        }
                     case "TramiteInmRecibir":   // (tramites, dependencia, area, idOperador, _)
                         Recibir((IEnumerable<TramiteInm>)a[0], (string)a[1], (string)a[2], (int)a[3]);
                         return true;
                 }
             }
             return false;
+        }
+
+        Registro LugarDe(string numero)
+        {
+            return db.De(null, "LugarEntregaTramite").Cast<Registro>().FirstOrDefault(x => x.Campos["NumeroTramite"] as string == numero);
         }
 
         TramiteInm Tramite(string numero)

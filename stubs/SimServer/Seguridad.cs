@@ -81,6 +81,12 @@ namespace SimServer
                             r = u != null && Permisos(u).ContainsKey(a.OfType<string>().First());
                             return true;
                         }
+                    case "UsuarioObtenerFirma":   // the user's scanned signature, as the image class the callers read
+                        {
+                            Usuario u = db.De<Usuario>().FirstOrDefault(x => x.IdOperador == a.OfType<int>().First());
+                            r = u != null && u.Firma != null ? new Img(u.Firma) : null;
+                            return true;
+                        }
                     case "SeguridadCerrarSesion":
                         {
                             int id = a.OfType<int>().First();

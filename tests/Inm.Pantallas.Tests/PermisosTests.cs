@@ -1,0 +1,181 @@
+using System;
+using System.Configuration;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Interfaz.Comun;
+using Torbeto.Sim.Interfaz.Inm;
+using Xunit;
+
+namespace Inm.Pantallas.Tests
+{
+    /// <summary>Procesos > Permisos and the PTP/CPP entries of part 013 (permits, the PTP procedure, the card
+    /// printing and delivery), run through their own handlers on the server stand-in.</summary>
+    [Collection("Servidor")]
+    public class PermisosTests
+    {
+        /// <summary>A handler of the screen or of the screen class it derives from (the process screens keep
+        /// theirs in their base).</summary>
+        static void Pulsar(Control control, string manejador, object emisor = null)
+        {
+            for (Type t = control.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(manejador, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (m == null) continue;
+                try { m.Invoke(control, new object[] { emisor ?? control, EventArgs.Empty }); }
+                catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+                return;
+            }
+            Assert.Fail("no handler " + manejador);
+        }
+
+        static T Control<T>(Control control, string campo) where T : class
+        {
+            for (Type t = control.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(campo, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(control);
+            }
+            Assert.Fail("no control " + campo);
+            return null;
+        }
+
+        static Form Pantalla013(string clase)
+        {
+            return (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm." + clase));
+        }
+
+        [Fact]
+        public void PermisoFirmarContratos_SinNumeroDaSuAviso_YAprobarFinalizaLaEtapaAbierta()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (var frm = new FrmPermisoFirmarContratos())
+                {
+                    frm.Show();
+                    Pulsar(frm, "btnBuscar_Click");
+                    Control<TextBox>(frm, "txtNumeroTramite").Text = "LM240060001";
+                    Pulsar(frm, "btnBuscar_Click");
+                    Pulsar(frm, "btnProcesar_Click");
+                }
+            }, DialogResult.Yes);
+            Assert.Equal(new[] { "Ingrese el número de trámite.", "¿Desea continuar con el trámite LM240060001?", "Proceso realizado." }, vistos.Mensajes);
+            EtapaTramiteInm etapa = Assert.Single(Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240060001"));
+            Assert.Equal("F", etapa.Estado);
+            Assert.Equal(1, etapa.IdUsrFinaliza);
+        }
+
+        [Fact]
+        public void PTPVenezolanos_SinTipoDeCalidadDaSuAviso_YGrabaLosDatosDeLaResolucion()
+        {
+            string aviso = null;
+            int busquedas = 0;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the menu opens it: with no number, the search comes up first; the first one is closed.
+                using (var frm = new FrmPermTempPermVen())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pulsar(frm, "CmdGrabar_Click");
+                    aviso = Control<Label>(frm, "label1").Text;
+                }
+                using (var frm = new FrmPermTempPermVen())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Assert.Equal("PTP", Control<Control>(frm, "ctlCodCalmigNueva").Text);
+                    Control<CheckBox>(frm, "chkInterdicto").Checked = true;
+                    Control<Control>(frm, "txtVinculoFam").Text = "HIJO";
+                    Pulsar(frm, "btnGrabarRL_Click");
+                }
+            }, DialogResult.OK, f =>
+            {
+                Assert.Equal("FrmTramiteBuscar", f.GetType().Name);
+                if (busquedas++ == 0) { Pulsar(f, "cmdCerrar_Click"); return; }
+                Control<Control>(f, "ctlNumeroExpediente").Text = "LM240060004";
+                Pulsar(f, "cmdBuscarExpendiente_Click");
+                Pulsar(f, "cmdAceptar_Click");
+            });
+            Assert.Equal("Debe Seleccionar el Tipo de Calidad Migratoria.", aviso);
+            Assert.Equal(new[] { "Registro Grabado." }, vistos.Mensajes);
+            PermTempPermaResol resol = Globales.ServicioRemoto.LeerPermTempPerma("LM240060004");
+            Assert.True(resol.bInterdicto);
+            Assert.Equal("HIJO", resol.sVincFamiliar);
+            Assert.Null(resol.nIdRepresentLeg);
+        }
+
+        [Fact]
+        public void ImpresionCarneCPP_LaVistaPreviaLlevaLosDatosYLasLineasMRZDelCarne()
+        {
+            // The start command gives the installed program these settings (printer models; the card's margins
+            // on the model); here they go into the configuration Mono's ConfigurationManager already read.
+            object sistema = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var conf = (System.Configuration.Configuration)sistema.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(sistema);
+            foreach (string clave in new[] { "ModeloImpresoraList", "ConfiguracionDocumentoImpresionList" }) conf.AppSettings.Settings.Remove(clave);
+            conf.AppSettings.Settings.Add("ModeloImpresoraList", "[{\"Nombre\": \"Impresora de tarjetas\", \"Codigo\": \"tarjeta\"}]");
+            conf.AppSettings.Settings.Add("ConfiguracionDocumentoImpresionList", "[{\"Codigo\": \"tarjeta\", \"Documento\": \"rptCPPMayorEdad\"}]");
+            string[] lineas = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // The login of the director whose signature the card carries (a registry setting of the station).
+                FieldInfo director = typeof(Configuracion).GetField("_Director", BindingFlags.NonPublic | BindingFlags.Static);
+                object antes = director.GetValue(null);
+                director.SetValue(null, "DIRECTOR");
+                try
+                {
+                    using (Form frm = Pantalla013("FrmImpresionCCPP"))
+                    {
+                        frm.Show();
+                        Application.DoEvents();
+                        Control nro = Control<Control>(frm, "ctlNroTramite");
+                        nro.Text = "LM240060002";
+                        Pulsar(frm, "ctlNroTramite_Validated", nro);
+                        Control<CheckBox>(frm, "chkCE_Cola").Checked = true;
+                        Pulsar(frm, "cmdEnviarCola_Click");
+                        DataGridView cola = Control<DataGridView>(frm, "grdColaCE");
+                        Assert.Equal("000601234", Assert.Single(cola.Rows.Cast<DataGridViewRow>()).Cells[3].Value);
+                        cola.Rows[0].Selected = true;
+                        Control<ComboBox>(frm, "cbImpresoraLista").SelectedIndex = 0;
+                        Pulsar(frm, "cmdPreviewCE_Click");
+                        lineas = new[] { "lblOCRB1", "lblOCRB2", "lblOCRB3" }.Select(l => Control<Label>(frm, l).Text).ToArray();
+                    }
+                }
+                finally { director.SetValue(null, antes); }
+            });
+            Assert.Equal(new[] { "Ha seleccionado el modelo de impresora Impresora de tarjetas", "Listo para visualizar el Carné CPP." }, vistos.Mensajes);
+            // The MRZ of DV1Generator: document number with its check digit, birth date, sex, expiry, nationality; names.
+            Assert.Equal(new[] { "CPVEN0006012340<<<<<<<<<<<<<<<", "8503149M2808026VEN<<<<<<<<<<<", "PEREZ<<CARLOS<<<<<<<<<<<<<<<<<" }, lineas);
+            string reporte = Assert.Single(vistos.Reportes);
+            Assert.Contains("\"report\": \"rptCPPMayorEdad\"", reporte);
+            Assert.Contains("\"Apellidos\": \"PEREZ GOMEZ\", \"Nombres\": \"CARLOS\"", reporte);
+            Assert.Contains("\"NroCE\": \"000601234\"", reporte);
+            Assert.Contains("\"Linea1\": \"" + lineas[0] + "\", \"Linea2\": \"" + lineas[1] + "\", \"Linea3\": \"" + lineas[2] + "\"", reporte);
+        }
+
+        [Fact]
+        public void EntregaCarnePTP_FinalizaLaEtapaDeEntregaDelTramite()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (var frm = new FrmEntregaCarnetPTP())
+                {
+                    frm.Show();
+                    Control<TextBox>(frm, "txtNumeroTramite").Text = "LM240060003";
+                    Pulsar(frm, "btnBuscar_Click");
+                    Pulsar(frm, "btnProcesar_Click");
+                    Assert.Equal("F", ((EtapaTramiteInm)Control<DataGridView>(frm, "dgvEtapas").Rows[0].DataBoundItem).Estado);
+                }
+            }, DialogResult.Yes);
+            Assert.Equal(new[] { "¿Desea continuar con el trámite LM240060003?", "Proceso realizado." }, vistos.Mensajes);
+            EtapaTramiteInm entrega = Assert.Single(Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240060003"));
+            Assert.Equal(15, entrega.IdEtapa);
+            Assert.Equal("F", entrega.Estado);
+        }
+    }
+}
