@@ -151,6 +151,12 @@ namespace SimServer
             PropertyInfo p = mi as PropertyInfo;
             if (p == null) { FieldInfo f = (FieldInfo)mi; f.SetValue(fila, Convertir(valor, f.FieldType)); return true; }
             object v = Convertir(valor, p.PropertyType);
+            // a property a subclass hides (Prorroga.IdTipoTramite over TramiteInm's): the base's copy too
+            for (Type b = p.DeclaringType.BaseType; b != null && b != typeof(object); b = b.BaseType)
+            {
+                PropertyInfo oculta = b.GetProperty(p.Name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (oculta != null && oculta.PropertyType == p.PropertyType && oculta.CanWrite && oculta.GetSetMethod() != null) oculta.SetValue(fila, v, null);
+            }
             if (p.CanWrite && p.GetSetMethod() != null) { p.SetValue(fila, v, null); return true; }
             // A read-only property: its backing field (m_name, _name or name).
             for (Type b = fila.GetType(); b != null; b = b.BaseType)

@@ -359,7 +359,8 @@ namespace SimServer
         {
             var r = new List<Filtro>();
             sinCoincidir = false;
-            object ej = muestra.FirstOrDefault() ?? (p.Tipo != null ? Miembros.Nuevo(p.Tipo) : null);
+            // a row of the class asked for (not of a subclass, whose own members the arguments don't name)
+            object ej = muestra.FirstOrDefault(f => f.GetType() == p.Tipo) ?? muestra.FirstOrDefault() ?? (p.Tipo != null ? Miembros.Nuevo(p.Tipo) : null);
             string clave = p.Tipo != null ? Clave(p.Tipo) : "Id";
             // hints a directly matched argument already covers are spent
             var pistas = ej == null ? new List<string>() : p.Pistas.Where(h =>
@@ -486,6 +487,9 @@ namespace SimServer
             if (filas.Count == 0 && p.Tipo != null)
                 for (Type b = p.Tipo.BaseType; b != null && b != typeof(object) && filas.Count == 0; b = b.BaseType)
                     filas = db.De(b, null).Where(f => f.GetType() == b).ToList();
+            // a procedure's extension record (Prorroga, Permiso, CambioCalMig): the procedures not yet extended read as it too
+            else if (p.Tipo != null && p.Tipo.BaseType == typeof(TramiteInm))
+                filas.AddRange(db.De<TramiteInm>().Where(f => f.GetType() == typeof(TramiteInm)));
             return filas;
         }
 
@@ -690,10 +694,18 @@ namespace SimServer
             var valores = pares.Select(n => new KeyValuePair<string, object>(n, Miembros.Leer(fila, n))).Where(kv => Miembros.TieneValor(kv.Value)).ToList();
             if (valores.Count == 0 || (Fuerte(fila) && valores.Count < pares.Length)) return null;
             Registro r = fila as Registro;
-            return db.Filas.FirstOrDefault(f => f != fila
+            object g = db.Filas.FirstOrDefault(f => f != fila
                 && (r != null ? f is Registro && ((Registro)f).Tabla == r.Tabla
                     : f.GetType().IsInstanceOfType(fila) || fila.GetType().IsInstanceOfType(f))
                 && valores.All(kv => Coincide(Miembros.Leer(f, kv.Key), kv.Value, true)));
+            // a row of a base class written as its subclass (a procedure's Prorroga) becomes that subclass, keeping its own members
+            if (g != null && r == null && g.GetType() != fila.GetType() && g.GetType().IsInstanceOfType(fila))
+            {
+                object sub = Miembros.Como(g, fila.GetType());
+                db.Filas[db.Filas.IndexOf(g)] = sub;
+                g = sub;
+            }
+            return g;
         }
 
         /// <summary>Updates, removes or marks the rows the arguments locate, by the verb.</summary>
@@ -711,6 +723,7 @@ namespace SimServer
                 foreach (object e in entidades)
                 {
                     object g = Localizar(e);
+                    if (tocadas.Contains(g)) continue;   // (new, previous) sent for one row: the first is written
                     if (g == null && p.Accion == Accion.Modificar) g = Guardar(e, null, true);
                     else if (g != null && p.Accion != Accion.Eliminar && p.Accion != Accion.Desasociar) Miembros.Fusionar(g, e);
                     if (g != null) tocadas.Add(g);
@@ -727,7 +740,7 @@ namespace SimServer
             {
                 // scalar arguments: the key (or the id-like ones) locate, the rest are values to set
                 List<object> filas = Tabla(p);
-                object ej = filas.FirstOrDefault();
+                object ej = filas.FirstOrDefault(f => f.GetType() == p.Tipo) ?? filas.FirstOrDefault();
                 if (ej != null)
                 {
                     string clave = ClaveDe(ej);
