@@ -38,8 +38,28 @@ namespace Inm.Pantallas.Tests
             return puerto;
         }
 
+        // The update listing the program's idle check reads, served here as the start command serves it: only
+        // the installed version, so nothing is newer.
+        static readonly int PuertoActualizacion = PuertoLibre();
+        static System.Net.HttpListener actualizaciones;
+
         public ServidorEnProceso()
         {
+            actualizaciones = new System.Net.HttpListener();
+            actualizaciones.Prefixes.Add("http://127.0.0.1:" + PuertoActualizacion + "/");
+            actualizaciones.Start();
+            new Thread(() =>
+            {
+                while (actualizaciones.IsListening)
+                    try
+                    {
+                        var c = actualizaciones.GetContext();
+                        byte[] b = System.Text.Encoding.UTF8.GetBytes("<a href=\"SIM-INM%200.0/\">SIM-INM 0.0/</a>");
+                        c.Response.OutputStream.Write(b, 0, b.Length);
+                        c.Response.Close();
+                    }
+                    catch (Exception) { }
+            }) { IsBackground = true }.Start();
             SimServer.Servidor.Start("127.0.0.1", Puerto, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json"));
             Hashtable props = new Hashtable(5);
             props.Add("name", "SimCliente");
@@ -53,7 +73,20 @@ namespace Inm.Pantallas.Tests
             Registry.LocalMachine.CreateSubKey(@"Software\SIM\Common\Data").Close();
         }
 
-        public void Dispose() { SimServer.Servidor.Stop(); }
+        public void Dispose() { SimServer.Servidor.Stop(); actualizaciones.Stop(); }
+
+        /// <summary>The store back to the seed (sessions kept), so that what one test stored doesn't reach another.</summary>
+        public static void Sembrar()
+        {
+            SimServer.Almacen db = SimServer.Servidor.Datos;
+            lock (db.Cerrojo)
+            {
+                db.Filas.RemoveAll(f => !(f is Torbeto.Sim.Entidad.Sesion));
+                db.Sembrar(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json"));
+                foreach (Torbeto.Sim.Entidad.Parametro p in db.De<Torbeto.Sim.Entidad.Parametro>().Where(x => x.Nombre == "SERVIDOR_UPDATEVERSION"))
+                    p.Valor = "http://127.0.0.1:" + PuertoActualizacion + "/management/serverInstall/";
+            }
+        }
 
         /// <summary>Logs in through Secure's own login, which fills Globales.</summary>
         public static void Entrar(string usuario, string clave)
@@ -78,6 +111,7 @@ namespace Inm.Pantallas.Tests
     {
         public static Vistos Ejecutar(Action prueba, DialogResult respuesta = DialogResult.OK, Action<Form> dialogo = null)
         {
+            ServidorEnProceso.Sembrar();
             var vistos = new Vistos();
             Exception error = null;
             string abiertas = "";
