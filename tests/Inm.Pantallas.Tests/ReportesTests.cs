@@ -177,5 +177,49 @@ namespace Inm.Pantallas.Tests
             Assert.Contains("\"FechaTramite\": \"05/08/2024\"", vistos.Reportes[1]);
             Assert.Contains("\"NumeroTramite\": \"LM240000205\", \"IdEtapaActual\": \"21\", \"ApellidoPaterno\": \"WANG\"", vistos.Reportes[1]);
         }
+
+        [Fact]
+        public void EstadisticaEvaluadores_ElReporteLlevaLosExpedientesAsignadosEnLaEtapa()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the reviewers' screen opens it; the procedure types come from TRAM_REPOR_REVI_INM.
+                using (Form frm = Abrir("ReportesForm.FrmEstadisticaEvaluadores"))
+                {
+                    frm.Show();
+                    Pantalla.Control<ComboBox>(frm, "CboEtapa").SelectedValue = 17;
+                    Pantalla.Control<CheckBox>(frm, "chkBoxUsuarioT").Checked = true;
+                    Pantalla.Control<ComboBox>(frm, "cmbEstadoTram7").SelectedIndex = 1;   // P - PENDIENTES
+                    Pantalla.Control<DateTimePicker>(frm, "ctlDesde").Value = new DateTime(2024, 7, 1);
+                    Pantalla.Control<DateTimePicker>(frm, "ctlHasta").Value = new DateTime(2024, 7, 31);
+                    Pantalla.Pulsar(frm, "cmdAceptar_Click_1");
+                }
+            });
+            string reporte = Assert.Single(vistos.Reportes);
+            Assert.Contains("\"report\": \"rptEstadisticaExpRevisor\"", reporte);
+            Assert.Contains("\"NombreTramite\": \"PRORROGA DE RESIDENCIA\"", reporte);
+            Assert.Contains("\"Tramite\": \"LM240000103\", \"dFechaProgram\": \"------------\", \"sEstado\": \"INICIADO\"", reporte);
+            Assert.Contains("\"sEstadoActual\": \"PENDIENTE\"", reporte);
+            Assert.Contains("\"sNombrePersona\": \"MARIA RODRIGUEZ SILVA\"", reporte);
+        }
+
+        [Fact]
+        public void ReporteNotificacion_ListaLasNotificacionesDelTramite()
+        {
+            string fila = null;
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the file viewer opens it: the procedure and its current stage.
+                using (var frm = new Torbeto.Sim.Interfaz.Inm.ReportesForm.FrmReporteNotificacion("LM240000209", 21))
+                {
+                    frm.Show();
+                    DataGridViewRow r = Pantalla.Control<DataGridView>(frm, "dgvDatos").Rows.Cast<DataGridViewRow>().Single();
+                    fila = r.Cells[0].Value + " " + r.Cells[2].Value;
+                }
+            });
+            Assert.Equal("000045-2024 PRESENTAR FOTOGRAFIA ACTUALIZADA", fila);
+        }
     }
 }
