@@ -194,14 +194,27 @@ namespace Inm.Pantallas.Tests
                     Pantalla.Control<DateTimePicker>(frm, "ctlDesde").Value = new DateTime(2024, 7, 1);
                     Pantalla.Control<DateTimePicker>(frm, "ctlHasta").Value = new DateTime(2024, 7, 31);
                     Pantalla.Pulsar(frm, "cmdAceptar_Click_1");
+                    // The second tab: the stage's procedures of every office, started, pending.
+                    Pantalla.Control<CheckBox>(frm, "ctlDependenciaTodos").Checked = true;
+                    Pantalla.Control<CheckBox>(frm, "chkBoxUsuarioT2").Checked = true;
+                    Pantalla.Control<ComboBox>(frm, "CboEtapa2").SelectedValue = 17;
+                    Pantalla.Control<ComboBox>(frm, "CboEstadoEtapa").SelectedIndex = 1;   // I - INICIADO
+                    Pantalla.Control<ComboBox>(frm, "cmbEsTram2").SelectedIndex = 1;       // P - PENDIENTES
+                    Pantalla.Control<DateTimePicker>(frm, "dtDesde2").Value = new DateTime(2024, 7, 1);
+                    Pantalla.Control<DateTimePicker>(frm, "dtHasta2").Value = new DateTime(2024, 7, 31);
+                    Pantalla.Pulsar(frm, "cmdVER2_Click");
                 }
             });
-            string reporte = Assert.Single(vistos.Reportes);
+            Assert.Equal(2, vistos.Reportes.Count);
+            string reporte = vistos.Reportes[0];
             Assert.Contains("\"report\": \"rptEstadisticaExpRevisor\"", reporte);
             Assert.Contains("\"NombreTramite\": \"PRORROGA DE RESIDENCIA\"", reporte);
             Assert.Contains("\"Tramite\": \"LM240000103\", \"dFechaProgram\": \"------------\", \"sEstado\": \"INICIADO\"", reporte);
             Assert.Contains("\"sEstadoActual\": \"PENDIENTE\"", reporte);
             Assert.Contains("\"sNombrePersona\": \"MARIA RODRIGUEZ SILVA\"", reporte);
+            Assert.Contains("\"report\": \"rptListadoExpRevisorTram\"", vistos.Reportes[1]);
+            Assert.Contains("\"sEtapaDescripcion\": \"EVALUACION - I\", \"sNombreOperador\": null, \"sNombreBeneficiario\": \"MARIA RODRIGUEZ SILVA\"", vistos.Reportes[1]);
+            Assert.Contains("\"Tramite\": \"LM240000103\"", vistos.Reportes[1]);
         }
 
         [Fact]

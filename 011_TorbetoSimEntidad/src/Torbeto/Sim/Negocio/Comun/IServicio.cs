@@ -431,7 +431,7 @@ namespace Torbeto.Sim.Negocio.Comun
         List<ExpedienteRevisorDetalle> ListaDocRequisitoAdjuntos_FileReq_FileVeri(int nIdDetRequisito);
         List<Persona> ListadoPersonaRegularizacion(Persona persona);
         List<ActualizacionDatosPDA> ListadoPersonaRegularizacionPDA(ActualizacionDatosPDA filtro);
-        List<ExpedienteRevisor> ListadoRevisoresEstadisticaTramite(int itipoTramite, int p2, int IDdependenciaEval, int idDependencia, string sEstadoE, DateTime dtInicio, DateTime dtFinal, string sEstado, string nDependencia, int nIdEtapa2);
+        List<ExpedienteRevisor> ListadoRevisoresEstadisticaTramite(int nIdTipoTramite, int p2, int nIndicadorUsuario, int nIdOperadorDesig, string sEstado, DateTime dtInicio, DateTime dtFinal, string sEstadoActual, string sTodas, int nIdEtapa);
         List<ExpedienteRevisor> ListadoRevisoresEstadisticaTramiteActualizado(string p1, string p2, int nIdTipoTramite, int nIdEtapa, DateTime desde, DateTime hasta, int? nUsuarioEva, string sEstadoActual, string sEstado, bool bAsignacion);
         List<InscripcionRceDocumento> ListaFichaInscripcion(InscripcionRceDocumento oInscripcion);
         List<FichaInterpolRep> ListaFichaInterpolRep(DateTime? dtFechaInicio, DateTime? dtFechaFin, string codDependencia, bool bbus_dependencia, int nTipoDocumento, bool bBusquedaNumeroTramite, string sNumero);
