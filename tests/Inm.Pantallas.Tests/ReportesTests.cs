@@ -61,12 +61,15 @@ namespace Inm.Pantallas.Tests
                     frm.Show();
                     Pantalla.Control<DateTimePicker>(frm, "ctlFecIni").Value = new DateTime(2024, 8, 1);
                     Pantalla.Control<DateTimePicker>(frm, "ctlFecFin").Value = new DateTime(2024, 8, 31);
+                    // Neither a user nor "all users": the screen's own refusal.
+                    Pantalla.Pulsar(frm, "cmdAceptar_Click");
                     Pantalla.Control<CheckBox>(frm, "ctlTodosUsr").Checked = true;
                     // Data update with document issue, its first stage (EVALUACION), started.
                     Pantalla.Control<ComboBox>(frm, "ctlTipoTramite").SelectedValue = 111;
                     Pantalla.Pulsar(frm, "cmdAceptar_Click");
                 }
             });
+            Assert.Equal(new[] { "Seleccione un usuario." }, Propios(vistos));
             string reporte = Assert.Single(vistos.Reportes);
             Assert.Contains("\"report\": \"RptEtapaTramiteInmAct\"", reporte);
             Assert.Contains("\"EtapaTramite\": \"EVALUACION - INICIADO\"", reporte);
@@ -122,10 +125,14 @@ namespace Inm.Pantallas.Tests
                 {
                     frm.Show();
                     Pantalla.Control<DateTimePicker>(frm, "ctlFecIni").Value = new DateTime(2024, 5, 1);
+                    // More than the 30 days a query may span: the screen's own refusal.
+                    Pantalla.Control<DateTimePicker>(frm, "ctlFecFin").Value = new DateTime(2024, 5, 31);
+                    Pantalla.Pulsar(frm, "cmdAceptar_Click");
                     Pantalla.Control<DateTimePicker>(frm, "ctlFecFin").Value = new DateTime(2024, 5, 20);
                     Pantalla.Pulsar(frm, "cmdAceptar_Click");
                 }
             });
+            Assert.Equal(new[] { "Se excedió el rango de dias permitidos para la consulta." }, Propios(vistos));
             string reporte = Assert.Single(vistos.Reportes);
             Assert.Contains("\"report\": \"RptSolicitudVulnerableV2\"", reporte);
             Assert.Contains("\"Total\": \"1\"", reporte);
