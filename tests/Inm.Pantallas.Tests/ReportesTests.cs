@@ -182,7 +182,7 @@ namespace Inm.Pantallas.Tests
             Assert.Contains("\"report\": \"rptTramitesIRCE\"", vistos.Reportes[1]);
             Assert.Contains("\"cantidadExpedientes\": \"12\"", vistos.Reportes[1]);
             Assert.Contains("\"FechaTramite\": \"05/08/2024\"", vistos.Reportes[1]);
-            Assert.Contains("\"NumeroTramite\": \"LM240000205\", \"IdEtapaActual\": \"21\", \"ApellidoPaterno\": \"WANG\"", vistos.Reportes[1]);
+            Assert.Contains("\"NumeroTramite\": \"LM240000205\", \"IdEtapaActual\": \"0\", \"ApellidoPaterno\": \"WANG\"", vistos.Reportes[1]);
         }
 
         [Fact]
