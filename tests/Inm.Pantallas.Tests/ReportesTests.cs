@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm;
 using Xunit;
 
@@ -78,9 +79,10 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
-        public void VerificacionAntecedentes_LaConsultaHallaLaVerificacionYSuReporteLaLleva()
+        public void VerificacionAntecedentes_LaConsultaHallaLaVerificacionSuReporteLaLlevaYSeObserva()
         {
             string tiempoReal = null;
+            VerificacionAntecedentesInm leida = null;
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
@@ -92,10 +94,16 @@ namespace Inm.Pantallas.Tests
                     Pantalla.Pulsar(frm, "btnBuscarTramiteFecha_Click");
                     Application.DoEvents();   // the first row becomes current: its case is the report's
                     Pantalla.Pulsar(frm, "cmdVerDetalleConsulta_Click");
+                    // Observing the check: remarks are required, then it is confirmed and stored.
+                    Pantalla.Control<TextBox>(frm, "txtObservaciones").Text = "";
+                    Pantalla.Pulsar(frm, "cmdObservar_Click");
+                    Pantalla.Control<TextBox>(frm, "txtObservaciones").Text = "HOMONIMIA POR REVISAR";
+                    Pantalla.Pulsar(frm, "cmdObservar_Click");
                     // Without an office the search is refused with the screen's own message.
                     Pantalla.Control<Control>(frm, "ctlCodDependencia").Text = "";
                     Pantalla.Pulsar(frm, "btnBuscarTramiteFecha_Click");
                 }
+                leida = Globales.ServicioRemoto.getConsultaVerificacionPorTramiteDetallado("LM240000101");
                 using (Form frm = Abrir("FrmConsultaTiempoRealAntecedentes"))
                 {
                     frm.Show();
@@ -105,13 +113,17 @@ namespace Inm.Pantallas.Tests
                     DataGridViewRow fila = Pantalla.Control<DataGridView>(frm, "dgwTramitesConsultados").Rows.Cast<DataGridViewRow>().Single();
                     tiempoReal = fila.Cells[0].Value + " " + fila.Cells[4].Value;
                 }
-            });
+            }, DialogResult.Yes);
             string reporte = Assert.Single(vistos.Reportes);
             Assert.Contains("\"report\": \"RptAntecedentes\"", reporte);
             Assert.Contains("\"sEstadoVerificacion_VA\": \"SIN ANTECEDENTES\"", reporte);
             Assert.Contains("\"sNumeroTramite_VA\": \"LM240000101\"", reporte);
             Assert.Contains("\"sApepat_JU\": \"PEREZ\"", reporte);
-            Assert.Equal(new[] { "Ingrese la Dependencia a Consultar" }, Propios(vistos));
+            Assert.Equal(new[] { "El campo observaciones es requerido, ingrese un texto.",
+                "Se procederá a registrar la consulta como .\nVERIFICACIÓN OBSERVADA\n¿Desea continuar?", "Se grabaron los datos correctamente.",
+                "Ingrese la Dependencia a Consultar" }, Propios(vistos));
+            Assert.Equal(3, leida.nIdEstadoVerificacion);   // observed
+            Assert.Equal("HOMONIMIA POR REVISAR", leida.sObservaciones);
             Assert.Equal("LM240000101 PEREZ", tiempoReal);
         }
 
