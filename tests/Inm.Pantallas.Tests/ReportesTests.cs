@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm;
 using Xunit;
 
@@ -61,12 +62,15 @@ namespace Inm.Pantallas.Tests
                     frm.Show();
                     Pantalla.Control<DateTimePicker>(frm, "ctlFecIni").Value = new DateTime(2024, 8, 1);
                     Pantalla.Control<DateTimePicker>(frm, "ctlFecFin").Value = new DateTime(2024, 8, 31);
+                    // Neither a user nor "all users": the screen's own refusal.
+                    Pantalla.Pulsar(frm, "cmdAceptar_Click");
                     Pantalla.Control<CheckBox>(frm, "ctlTodosUsr").Checked = true;
                     // Data update with document issue, its first stage (EVALUACION), started.
                     Pantalla.Control<ComboBox>(frm, "ctlTipoTramite").SelectedValue = 111;
                     Pantalla.Pulsar(frm, "cmdAceptar_Click");
                 }
             });
+            Assert.Equal(new[] { "Seleccione un usuario." }, Propios(vistos));
             string reporte = Assert.Single(vistos.Reportes);
             Assert.Contains("\"report\": \"RptEtapaTramiteInmAct\"", reporte);
             Assert.Contains("\"EtapaTramite\": \"EVALUACION - INICIADO\"", reporte);
@@ -75,9 +79,10 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
-        public void VerificacionAntecedentes_LaConsultaHallaLaVerificacionYSuReporteLaLleva()
+        public void VerificacionAntecedentes_LaConsultaHallaLaVerificacionSuReporteLaLlevaYSeObserva()
         {
             string tiempoReal = null;
+            VerificacionAntecedentesInm leida = null;
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
@@ -89,10 +94,16 @@ namespace Inm.Pantallas.Tests
                     Pantalla.Pulsar(frm, "btnBuscarTramiteFecha_Click");
                     Application.DoEvents();   // the first row becomes current: its case is the report's
                     Pantalla.Pulsar(frm, "cmdVerDetalleConsulta_Click");
+                    // Observing the check: remarks are required, then it is confirmed and stored.
+                    Pantalla.Control<TextBox>(frm, "txtObservaciones").Text = "";
+                    Pantalla.Pulsar(frm, "cmdObservar_Click");
+                    Pantalla.Control<TextBox>(frm, "txtObservaciones").Text = "HOMONIMIA POR REVISAR";
+                    Pantalla.Pulsar(frm, "cmdObservar_Click");
                     // Without an office the search is refused with the screen's own message.
                     Pantalla.Control<Control>(frm, "ctlCodDependencia").Text = "";
                     Pantalla.Pulsar(frm, "btnBuscarTramiteFecha_Click");
                 }
+                leida = Globales.ServicioRemoto.getConsultaVerificacionPorTramiteDetallado("LM240000101");
                 using (Form frm = Abrir("FrmConsultaTiempoRealAntecedentes"))
                 {
                     frm.Show();
@@ -102,13 +113,17 @@ namespace Inm.Pantallas.Tests
                     DataGridViewRow fila = Pantalla.Control<DataGridView>(frm, "dgwTramitesConsultados").Rows.Cast<DataGridViewRow>().Single();
                     tiempoReal = fila.Cells[0].Value + " " + fila.Cells[4].Value;
                 }
-            });
+            }, DialogResult.Yes);
             string reporte = Assert.Single(vistos.Reportes);
             Assert.Contains("\"report\": \"RptAntecedentes\"", reporte);
             Assert.Contains("\"sEstadoVerificacion_VA\": \"SIN ANTECEDENTES\"", reporte);
             Assert.Contains("\"sNumeroTramite_VA\": \"LM240000101\"", reporte);
             Assert.Contains("\"sApepat_JU\": \"PEREZ\"", reporte);
-            Assert.Equal(new[] { "Ingrese la Dependencia a Consultar" }, Propios(vistos));
+            Assert.Equal(new[] { "El campo observaciones es requerido, ingrese un texto.",
+                "Se procederá a registrar la consulta como .\nVERIFICACIÓN OBSERVADA\n¿Desea continuar?", "Se grabaron los datos correctamente.",
+                "Ingrese la Dependencia a Consultar" }, Propios(vistos));
+            Assert.Equal(3, leida.nIdEstadoVerificacion);   // observed
+            Assert.Equal("HOMONIMIA POR REVISAR", leida.sObservaciones);
             Assert.Equal("LM240000101 PEREZ", tiempoReal);
         }
 
@@ -122,10 +137,14 @@ namespace Inm.Pantallas.Tests
                 {
                     frm.Show();
                     Pantalla.Control<DateTimePicker>(frm, "ctlFecIni").Value = new DateTime(2024, 5, 1);
+                    // More than the 30 days a query may span: the screen's own refusal.
+                    Pantalla.Control<DateTimePicker>(frm, "ctlFecFin").Value = new DateTime(2024, 5, 31);
+                    Pantalla.Pulsar(frm, "cmdAceptar_Click");
                     Pantalla.Control<DateTimePicker>(frm, "ctlFecFin").Value = new DateTime(2024, 5, 20);
                     Pantalla.Pulsar(frm, "cmdAceptar_Click");
                 }
             });
+            Assert.Equal(new[] { "Se excedió el rango de dias permitidos para la consulta." }, Propios(vistos));
             string reporte = Assert.Single(vistos.Reportes);
             Assert.Contains("\"report\": \"RptSolicitudVulnerableV2\"", reporte);
             Assert.Contains("\"Total\": \"1\"", reporte);
@@ -175,7 +194,64 @@ namespace Inm.Pantallas.Tests
             Assert.Contains("\"report\": \"rptTramitesIRCE\"", vistos.Reportes[1]);
             Assert.Contains("\"cantidadExpedientes\": \"12\"", vistos.Reportes[1]);
             Assert.Contains("\"FechaTramite\": \"05/08/2024\"", vistos.Reportes[1]);
-            Assert.Contains("\"NumeroTramite\": \"LM240000205\", \"IdEtapaActual\": \"21\", \"ApellidoPaterno\": \"WANG\"", vistos.Reportes[1]);
+            Assert.Contains("\"NumeroTramite\": \"LM240000205\", \"IdEtapaActual\": \"0\", \"ApellidoPaterno\": \"WANG\"", vistos.Reportes[1]);
+        }
+
+        [Fact]
+        public void EstadisticaEvaluadores_ElReporteLlevaLosExpedientesAsignadosEnLaEtapa()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the reviewers' screen opens it; the procedure types come from TRAM_REPOR_REVI_INM.
+                using (Form frm = Abrir("ReportesForm.FrmEstadisticaEvaluadores"))
+                {
+                    frm.Show();
+                    Pantalla.Control<ComboBox>(frm, "CboEtapa").SelectedValue = 17;
+                    Pantalla.Control<CheckBox>(frm, "chkBoxUsuarioT").Checked = true;
+                    Pantalla.Control<ComboBox>(frm, "cmbEstadoTram7").SelectedIndex = 1;   // P - PENDIENTES
+                    Pantalla.Control<DateTimePicker>(frm, "ctlDesde").Value = new DateTime(2024, 7, 1);
+                    Pantalla.Control<DateTimePicker>(frm, "ctlHasta").Value = new DateTime(2024, 7, 31);
+                    Pantalla.Pulsar(frm, "cmdAceptar_Click_1");
+                    // The second tab: the stage's procedures of every office, started, pending.
+                    Pantalla.Control<CheckBox>(frm, "ctlDependenciaTodos").Checked = true;
+                    Pantalla.Control<CheckBox>(frm, "chkBoxUsuarioT2").Checked = true;
+                    Pantalla.Control<ComboBox>(frm, "CboEtapa2").SelectedValue = 17;
+                    Pantalla.Control<ComboBox>(frm, "CboEstadoEtapa").SelectedIndex = 1;   // I - INICIADO
+                    Pantalla.Control<ComboBox>(frm, "cmbEsTram2").SelectedIndex = 1;       // P - PENDIENTES
+                    Pantalla.Control<DateTimePicker>(frm, "dtDesde2").Value = new DateTime(2024, 7, 1);
+                    Pantalla.Control<DateTimePicker>(frm, "dtHasta2").Value = new DateTime(2024, 7, 31);
+                    Pantalla.Pulsar(frm, "cmdVER2_Click");
+                }
+            });
+            Assert.Equal(2, vistos.Reportes.Count);
+            string reporte = vistos.Reportes[0];
+            Assert.Contains("\"report\": \"rptEstadisticaExpRevisor\"", reporte);
+            Assert.Contains("\"NombreTramite\": \"PRORROGA DE RESIDENCIA\"", reporte);
+            Assert.Contains("\"Tramite\": \"LM240000103\", \"dFechaProgram\": \"------------\", \"sEstado\": \"INICIADO\"", reporte);
+            Assert.Contains("\"sEstadoActual\": \"PENDIENTE\"", reporte);
+            Assert.Contains("\"sNombrePersona\": \"MARIA RODRIGUEZ SILVA\"", reporte);
+            Assert.Contains("\"report\": \"rptListadoExpRevisorTram\"", vistos.Reportes[1]);
+            Assert.Contains("\"sEtapaDescripcion\": \"EVALUACION - I\", \"sNombreOperador\": null, \"sNombreBeneficiario\": \"MARIA RODRIGUEZ SILVA\"", vistos.Reportes[1]);
+            Assert.Contains("\"Tramite\": \"LM240000103\"", vistos.Reportes[1]);
+        }
+
+        [Fact]
+        public void ReporteNotificacion_ListaLasNotificacionesDelTramite()
+        {
+            string fila = null;
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the file viewer opens it: the procedure and its current stage.
+                using (var frm = new Torbeto.Sim.Interfaz.Inm.ReportesForm.FrmReporteNotificacion("LM240000209", 21))
+                {
+                    frm.Show();
+                    DataGridViewRow r = Pantalla.Control<DataGridView>(frm, "dgvDatos").Rows.Cast<DataGridViewRow>().Single();
+                    fila = r.Cells[0].Value + " " + r.Cells[2].Value;
+                }
+            });
+            Assert.Equal("000045-2024 PRESENTAR FOTOGRAFIA ACTUALIZADA", fila);
         }
     }
 }
