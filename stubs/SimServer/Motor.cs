@@ -317,7 +317,7 @@ namespace SimServer
             for (int i = 0; i < ps.Length; i++)
             {
                 if (ps[i].IsOut || args[i] == null || !EsSimple(args[i].GetType()) || args[i] is bool) continue;
-                string exacto = Miembro(ej, ps[i].Name, true);
+                string exacto = Miembro(ej, ps[i].Name, true) ?? Miembro(ej, ps[i].Name, false, false);   // "tramite": NumeroTramite
                 return (exacto == null || exacto == clave) && Compatible(Miembros.TipoDe(ej, clave), args[i].GetType()) && !Comodin(args[i]) ? i : -1;
             }
             return -1;

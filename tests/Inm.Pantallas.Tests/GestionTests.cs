@@ -289,5 +289,28 @@ namespace Inm.Pantallas.Tests
             Assert.Equal(new[] { "CUE240000001", "CUE240000001" }, numeros);
             Assert.Equal(new[] { "MARIA RODRIGUEZ", "MARIA RODRIGUEZ" }, identidades);
         }
+
+        [Fact]
+        public void ResolucionGenJef_CcmAprobadoConInforme_AbreSuResolucion()
+        {
+            string abierta = null;
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Nueva("FrmResolucionGenJef"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Control<Control>(frm, "txtTramite").Text = "LM240001305";
+                    Pantalla.Pulsar(frm, "btnBuscar1_Click");
+                }
+            }, dialogo: f =>
+            {
+                // The resolution screen, opened on the procedure read again (its own work is not this test's).
+                abierta = f.GetType().Name + " " + Pantalla.Control<TramiteInm>(f, "m_tramiteInm").NumeroTramite;
+                f.DialogResult = DialogResult.Cancel;
+            });
+            Assert.Equal("FrmResolucionDir LM240001305", abierta);
+        }
     }
 }
