@@ -257,10 +257,11 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
-        public void SolicitudesCUE_AnalisisYEvaluacion_ListanLaSolicitud_YSuDeclaracionJuradaMuestraLaIdentidad()
+        public void SolicitudesCUE_AnalisisYEvaluacion_ListanLasSolicitudes_SusDialogosMuestranIdentidadYCoincidencias()
         {
             var numeros = new List<string>();
-            var identidades = new List<string>();
+            var dialogos = new List<string>();
+            List<PersonaCUE> elegidas = null;
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
@@ -273,21 +274,42 @@ namespace Inm.Pantallas.Tests
                         Pantalla.Control<DateTimePicker>(frm, "dtpFechaFin").Value = DateTime.Today;
                         Pantalla.Pulsar(frm, "btnBuscarCUE_DdS_Click");
                         DataGridView g = Pantalla.Control<DataGridView>(frm, "DgSolicitudCUE");
-                        numeros.AddRange(g.Rows.Cast<DataGridViewRow>().Select(r => Celda(g, r.Index, "sNumSolicitudCUEB")));
-                        // The sworn-declaration cell of the request, as a click on it.
-                        g.CurrentCell = g.Rows[0].Cells["ImageDecJurIde"];
-                        frm.GetType().GetMethod("DgSolicitudCUE_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                            .Invoke(frm, new object[] { g, new DataGridViewCellEventArgs(g.Columns["ImageDecJurIde"].Index, 0) });
+                        numeros.Add(string.Join(",", g.Rows.Cast<DataGridViewRow>().Select(r => Celda(g, r.Index, "sNumSolicitudCUEB")).OrderBy(x => x)));
+                        int fila = g.Rows.Cast<DataGridViewRow>().First(r => Celda(g, r.Index, "sNumSolicitudCUEB") == "CUE240000001").Index;
+                        // A click on a row's sworn-declaration cell; in the analysis, also on the own request's analysis cell.
+                        var columnas = new List<string> { "ImageDecJurIde" };
+                        if (n == "FrmSolicitudesCUE") columnas.Add("ImagAnalisisSolCUE");
+                        foreach (string c in columnas)
+                        {
+                            if (c == "ImagAnalisisSolCUE") fila = g.Rows.Cast<DataGridViewRow>().First(r => Celda(g, r.Index, "sNumSolicitudCUEB") == "CUE240001301").Index;
+                            g.CurrentCell = g.Rows[fila].Cells[c];
+                            frm.GetType().GetMethod("DgSolicitudCUE_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                                .Invoke(frm, new object[] { g, new DataGridViewCellEventArgs(g.Columns[c].Index, fila) });
+                        }
                     }
             }, dialogo: f =>
             {
-                DataGridView datos = Pantalla.Control<DataGridView>(f, "dgvDatos");
-                identidades.AddRange(datos.Rows.Cast<DataGridViewRow>().Select(r => Celda(datos, r.Index, "sNombre") + " " + Celda(datos, r.Index, "sPrimerApellido")));
-                f.Close();
+                DataGridView datos = f.Controls.OfType<DataGridView>().FirstOrDefault() ?? Pantalla.Control<DataGridView>(f, "dgvDatos");
+                dialogos.Add(f.GetType().Name + ": " + string.Join(",", datos.Rows.Cast<DataGridViewRow>().Select(r =>
+                    Convert.ToString(r.Cells[datos.Columns.Contains("sNombre") ? "sNombre" : datos.Columns[1].Name].Value))));
+                if (f is FrmSolicitudCUEBuscarPersonas)
+                {
+                    // The analyst ticks the person found and accepts.
+                    datos.Rows[0].Cells["colSel"].Value = true;
+                    Pantalla.Control<Button>(f, "btnAceptar").PerformClick();
+                    elegidas = ((FrmSolicitudCUEBuscarPersonas)f).lstMotivoImpMovMig;
+                }
+                else
+                    f.DialogResult = DialogResult.Cancel;
             });
             Assert.Empty(vistos.Mensajes);
-            Assert.Equal(new[] { "CUE240000001", "CUE240000001" }, numeros);
-            Assert.Equal(new[] { "MARIA RODRIGUEZ", "MARIA RODRIGUEZ" }, identidades);
+            PersonaCUE elegida = Assert.Single(elegidas);
+            Assert.Equal(1301, elegida.nIdSolicitud);
+            Assert.Equal("AN", elegida.sProcedencia);
+            Assert.Equal("WANG", elegida.sPrimerApellido);
+            Assert.Equal(new[] { "CUE240000001,CUE240001301", "CUE240000001,CUE240001301" }, numeros);
+            // The person matching the request's names (the analysis' search) and the identity declared.
+            Assert.Equal(new[] { "FrmDecJurIdenCUE: MARIA", "FrmSolicitudCUEBuscarPersonas: LI", "FrmDecJurIdenCUE: MARIA" }, dialogos);
         }
 
         [Fact]
