@@ -383,7 +383,8 @@ namespace SimServer
                     {
                         object x = Miembros.Leer(v, n);
                         if (!EsSimple(x == null ? null : x.GetType()) || x is DateTime || !Miembros.TieneValor(x) || Miembros.TipoDe(ej, n) == null) continue;
-                        if (!EsClaveNombre(n) && !muestra.Any(f => Miembros.TieneValor(Miembros.Leer(f, n)))) continue;   // a query option no stored row carries ("sTipo")
+                        // a query option: the kind of query ("sTipo"), or a member no stored row carries
+                        if (Miembros.Normal(n) == "tipo" || (!EsClaveNombre(n) && !muestra.Any(f => Miembros.TieneValor(Miembros.Leer(f, n))))) continue;
                         string nn = n; object xx = x;
                         r.Add(new Filtro { Arg = n, Valor = x, Clave = EsClaveNombre(n), Prueba = f => Coincide(Miembros.Leer(f, nn), xx, EsClaveNombre(nn)) });
                     }
@@ -429,6 +430,11 @@ namespace SimServer
                         { mm = mp; pistas.Remove(pista); break; }
                     }
                 if (mm == null && ej != null) mm = Miembro(ej, nombre, false);
+                if (mm != null && !muestra.Any(f => Miembros.TieneValor(Miembros.Leer(f, mm))))
+                {   // a member no stored row fills gives way to its id ("dependencia": IdDependencia)
+                    string id = Miembros.Nombres(ej).FirstOrDefault(n => Miembros.Normal(n) == "id" + Miembros.Normal(mm));
+                    if (id != null) mm = id;
+                }
                 if (mm != null)
                 {
                     bool k = EsClaveNombre(mm) || EsClaveNombre(nombre);

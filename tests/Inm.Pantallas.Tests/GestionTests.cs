@@ -313,6 +313,39 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void SolicitudCUE_ReasignarUsuario_GuardaElNuevoAnalista()
+        {
+            SolicitudCUE leida = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Nueva("FrmSolicitudesCUE"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Pulsar(frm, "btnBuscarCUE_DdS_Click");
+                    DataGridView g = Pantalla.Control<DataGridView>(frm, "DgSolicitudCUE");
+                    // The row the right click chose, then the context menu's "Reasignar usuario".
+                    frm.GetType().GetField("DgSolicitudCUE_filaSeleccionada", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .SetValue(frm, g.Rows.Cast<DataGridViewRow>().First(r => Celda(g, r.Index, "sNumSolicitudCUEB") == "CUE240001301").Index);
+                    Pantalla.Pulsar(frm, "toolReasignarUsuMenuItem1_Click");
+                }
+                leida = Globales.ServicioRemoto.ObtenerSolicitudCUE(new SolicitudCUE { nIdSolicitudCUE = 1301 });
+            }, DialogResult.Yes, f =>
+            {
+                // The reviewer (operator 2) marked as the new analyst.
+                DataGridView usuarios = Pantalla.Control<DataGridView>(f, "usuarioDataGridView");
+                foreach (DataGridViewRow r in usuarios.Rows)
+                    r.Cells["seleccionadoDataGridViewTextBoxColumn"].Value = ((Usuario)r.DataBoundItem).IdOperador == 2 ? 1 : 0;
+                // Clicked after this tick returns, so that the confirmation it asks is answered.
+                f.BeginInvoke((Action)(() => Pantalla.Pulsar(f, "btnRegistrarUsuAsig_Click")));
+            });
+            Assert.Equal(new[] { "¿Está seguro de reasignar la Solicitud CUE N°: CUE240001301 ?" }, vistos.Mensajes);
+            Assert.Equal(2, leida.nIdOperadorCUE);
+            Assert.Equal(1, leida.nIdOperador);
+        }
+
+        [Fact]
         public void ResolucionGenJef_CcmAprobadoConInforme_AbreSuResolucion()
         {
             string abierta = null;
