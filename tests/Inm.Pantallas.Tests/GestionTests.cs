@@ -205,7 +205,7 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
-        public void ApelacionTramite_SinObservacionDaSuAviso_RegistraYNoAdmiteOtraVez()
+        public void ApelacionTramite_SinObservacionDaSuAviso_RegistraNoAdmiteOtraVez_YLaDireccionLaResuelve()
         {
             List<ApelacionTramite> guardadas = null;
             int listadas = 0;
@@ -223,6 +223,14 @@ namespace Inm.Pantallas.Tests
                     listadas = Pantalla.Control<DataGridView>(frm, "dgvListadoDIN").Rows.Count;
                     Pantalla.Control<Control>(frm, "txtTramRegDIN").Text = "LM240001304";
                     Pantalla.Pulsar(frm, "btnRegDIN_Click");
+                    // The director's tab: the appeal listed, chosen, resolved in favour.
+                    Pantalla.Pulsar(frm, "btnListarDG_Click");
+                    DataGridView dg = Pantalla.Control<DataGridView>(frm, "dgvListadoDG");
+                    int fila = dg.Rows.Cast<DataGridViewRow>().First(r => ((ApelacionTramite)r.DataBoundItem).sNumeroTramite == "LM240001304").Index;
+                    frm.GetType().GetMethod("dgvListadoDG_RowEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { dg, new DataGridViewCellEventArgs(0, fila) });
+                    Pantalla.Control<Control>(frm, "txtObservDGdg").Text = "PROCEDE";
+                    Pantalla.Control<CheckBox>(frm, "chkDesApelDG").Checked = true;
+                    Pantalla.Pulsar(frm, "btnRegApelDG_Click");
                 }
                 guardadas = Globales.ServicioRemoto.ListTramRegApeladosDINDG("LM240001304");
             }, DialogResult.Yes);
@@ -230,8 +238,11 @@ namespace Inm.Pantallas.Tests
             ApelacionTramite a = Assert.Single(guardadas);
             Assert.Equal("APELA LA DENEGATORIA", a.sObservacionesINM);
             Assert.Equal(58, a.nIdTipoTramite);
+            Assert.Equal("PROCEDE", a.sObservacionesDG);
+            Assert.True(a.bApelacion);
             Assert.Equal(new[] { "FALTA INGRESAR LAS OBSERVACIONES.", "¿ Desea Registrar el Trámite ' LM240001304 '\npara su APELACIÓN ?",
-                                 "EL Trámite ' LM240001304 ' ya está registrado,\npresione boton 'LISTAR'" }, vistos.Mensajes);
+                                 "EL Trámite ' LM240001304 ' ya está registrado,\npresione boton 'LISTAR'",
+                                 "¿ Desea GRABAR el Trámite ' LM240001304 ' con código ' " + a.sIdTramApelac + " ' ?" }, vistos.Mensajes);
         }
 
         [Fact]
