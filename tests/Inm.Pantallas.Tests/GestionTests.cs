@@ -164,7 +164,8 @@ namespace Inm.Pantallas.Tests
                     Pantalla.Control<DateTimePicker>(frm, "dpFecInicial").Value = new DateTime(2024, 8, 13);
                     Pantalla.Pulsar(frm, "btnBuscar1_Click");
                     DataGridView lista = Pantalla.Control<DataGridView>(frm, "dGListadoTramRD");
-                    Assert.Equal("LM240001302", Celda(Assert.Single(lista.Rows.Cast<DataGridViewRow>()).DataGridView, 0, "numeroTramiteDataGridV"));
+                    Assert.Equal(1, lista.Rows.Count);
+                    Assert.Equal("LM240001302", Celda(lista, 0, "numeroTramiteDataGridV"));
                     lista.Rows[0].Cells["checkDinDirgen"].Value = "1";
                     Pantalla.Pulsar(frm, "btnENVIAR_D_DG_Click");
                     // Search tab: the transfer stored for the number.
@@ -181,7 +182,7 @@ namespace Inm.Pantallas.Tests
             string reporte = Assert.Single(vistos.Reportes);
             Assert.Contains("\"report\": \"rptTrasTramDIN\"", reporte);
             Assert.Contains("\"CantidadTram\": \"1\"", reporte);
-            Assert.Contains("\"snumerotramite\": \"LM240001302\"", reporte);
+            Assert.Contains("{\"snumerotramite\": \"LM240001302\", \"nombre_tram\": null, \"dfecha_DIN_env\": \"" + DateTime.Today.ToString("yyyy-MM-dd"), reporte);
         }
 
         [Fact]
