@@ -164,7 +164,8 @@ namespace Inm.Pantallas.Tests
                     Pantalla.Control<DateTimePicker>(frm, "dpFecInicial").Value = new DateTime(2024, 8, 13);
                     Pantalla.Pulsar(frm, "btnBuscar1_Click");
                     DataGridView lista = Pantalla.Control<DataGridView>(frm, "dGListadoTramRD");
-                    Assert.Equal("LM240001302", Celda(Assert.Single(lista.Rows.Cast<DataGridViewRow>()).DataGridView, 0, "numeroTramiteDataGridV"));
+                    Assert.Equal(1, lista.Rows.Count);
+                    Assert.Equal("LM240001302", Celda(lista, 0, "numeroTramiteDataGridV"));
                     lista.Rows[0].Cells["checkDinDirgen"].Value = "1";
                     Pantalla.Pulsar(frm, "btnENVIAR_D_DG_Click");
                     // Search tab: the transfer stored for the number.
@@ -181,7 +182,7 @@ namespace Inm.Pantallas.Tests
             string reporte = Assert.Single(vistos.Reportes);
             Assert.Contains("\"report\": \"rptTrasTramDIN\"", reporte);
             Assert.Contains("\"CantidadTram\": \"1\"", reporte);
-            Assert.Contains("\"snumerotramite\": \"LM240001302\"", reporte);
+            Assert.Contains("{\"snumerotramite\": \"LM240001302\", \"nombre_tram\": null, \"dfecha_DIN_env\": \"" + DateTime.Today.ToString("yyyy-MM-dd"), reporte);
         }
 
         [Fact]
@@ -205,7 +206,7 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
-        public void ApelacionTramite_SinObservacionDaSuAviso_RegistraYNoAdmiteOtraVez()
+        public void ApelacionTramite_SinObservacionDaSuAviso_RegistraNoAdmiteOtraVez_YLaDireccionLaResuelve()
         {
             List<ApelacionTramite> guardadas = null;
             int listadas = 0;
@@ -223,6 +224,14 @@ namespace Inm.Pantallas.Tests
                     listadas = Pantalla.Control<DataGridView>(frm, "dgvListadoDIN").Rows.Count;
                     Pantalla.Control<Control>(frm, "txtTramRegDIN").Text = "LM240001304";
                     Pantalla.Pulsar(frm, "btnRegDIN_Click");
+                    // The director's tab: the appeal listed, chosen, resolved in favour.
+                    Pantalla.Pulsar(frm, "btnListarDG_Click");
+                    DataGridView dg = Pantalla.Control<DataGridView>(frm, "dgvListadoDG");
+                    int fila = dg.Rows.Cast<DataGridViewRow>().First(r => ((ApelacionTramite)r.DataBoundItem).sNumeroTramite == "LM240001304").Index;
+                    frm.GetType().GetMethod("dgvListadoDG_RowEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { dg, new DataGridViewCellEventArgs(0, fila) });
+                    Pantalla.Control<Control>(frm, "txtObservDGdg").Text = "PROCEDE";
+                    Pantalla.Control<CheckBox>(frm, "chkDesApelDG").Checked = true;
+                    Pantalla.Pulsar(frm, "btnRegApelDG_Click");
                 }
                 guardadas = Globales.ServicioRemoto.ListTramRegApeladosDINDG("LM240001304");
             }, DialogResult.Yes);
@@ -230,8 +239,11 @@ namespace Inm.Pantallas.Tests
             ApelacionTramite a = Assert.Single(guardadas);
             Assert.Equal("APELA LA DENEGATORIA", a.sObservacionesINM);
             Assert.Equal(58, a.nIdTipoTramite);
+            Assert.Equal("PROCEDE", a.sObservacionesDG);
+            Assert.True(a.bApelacion);
             Assert.Equal(new[] { "FALTA INGRESAR LAS OBSERVACIONES.", "¿ Desea Registrar el Trámite ' LM240001304 '\npara su APELACIÓN ?",
-                                 "EL Trámite ' LM240001304 ' ya está registrado,\npresione boton 'LISTAR'" }, vistos.Mensajes);
+                                 "EL Trámite ' LM240001304 ' ya está registrado,\npresione boton 'LISTAR'",
+                                 "¿ Desea GRABAR el Trámite ' LM240001304 ' con código ' " + a.sIdTramApelac + " ' ?" }, vistos.Mensajes);
         }
 
         [Fact]
@@ -257,10 +269,11 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
-        public void SolicitudesCUE_AnalisisYEvaluacion_ListanLaSolicitud_YSuDeclaracionJuradaMuestraLaIdentidad()
+        public void SolicitudesCUE_AnalisisYEvaluacion_ListanLasSolicitudes_SusDialogosMuestranIdentidadYCoincidencias()
         {
             var numeros = new List<string>();
-            var identidades = new List<string>();
+            var dialogos = new List<string>();
+            List<PersonaCUE> elegidas = null;
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
@@ -273,21 +286,98 @@ namespace Inm.Pantallas.Tests
                         Pantalla.Control<DateTimePicker>(frm, "dtpFechaFin").Value = DateTime.Today;
                         Pantalla.Pulsar(frm, "btnBuscarCUE_DdS_Click");
                         DataGridView g = Pantalla.Control<DataGridView>(frm, "DgSolicitudCUE");
-                        numeros.AddRange(g.Rows.Cast<DataGridViewRow>().Select(r => Celda(g, r.Index, "sNumSolicitudCUEB")));
-                        // The sworn-declaration cell of the request, as a click on it.
-                        g.CurrentCell = g.Rows[0].Cells["ImageDecJurIde"];
-                        frm.GetType().GetMethod("DgSolicitudCUE_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                            .Invoke(frm, new object[] { g, new DataGridViewCellEventArgs(g.Columns["ImageDecJurIde"].Index, 0) });
+                        numeros.Add(string.Join(",", g.Rows.Cast<DataGridViewRow>().Select(r => Celda(g, r.Index, "sNumSolicitudCUEB")).OrderBy(x => x)));
+                        int fila = g.Rows.Cast<DataGridViewRow>().First(r => Celda(g, r.Index, "sNumSolicitudCUEB") == "CUE240000001").Index;
+                        // A click on a row's sworn-declaration cell; in the analysis, also on the own request's analysis cell.
+                        var columnas = new List<string> { "ImageDecJurIde" };
+                        if (n == "FrmSolicitudesCUE") columnas.Add("ImagAnalisisSolCUE");
+                        foreach (string c in columnas)
+                        {
+                            if (c == "ImagAnalisisSolCUE") fila = g.Rows.Cast<DataGridViewRow>().First(r => Celda(g, r.Index, "sNumSolicitudCUEB") == "CUE240001301").Index;
+                            g.CurrentCell = g.Rows[fila].Cells[c];
+                            frm.GetType().GetMethod("DgSolicitudCUE_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                                .Invoke(frm, new object[] { g, new DataGridViewCellEventArgs(g.Columns[c].Index, fila) });
+                        }
                     }
             }, dialogo: f =>
             {
-                DataGridView datos = Pantalla.Control<DataGridView>(f, "dgvDatos");
-                identidades.AddRange(datos.Rows.Cast<DataGridViewRow>().Select(r => Celda(datos, r.Index, "sNombre") + " " + Celda(datos, r.Index, "sPrimerApellido")));
-                f.Close();
+                DataGridView datos = f.Controls.OfType<DataGridView>().FirstOrDefault() ?? Pantalla.Control<DataGridView>(f, "dgvDatos");
+                dialogos.Add(f.GetType().Name + ": " + string.Join(",", datos.Rows.Cast<DataGridViewRow>().Select(r =>
+                    Convert.ToString(r.Cells[datos.Columns.Contains("sNombre") ? "sNombre" : datos.Columns[1].Name].Value))));
+                if (f is FrmSolicitudCUEBuscarPersonas)
+                {
+                    // The analyst ticks the person found and accepts.
+                    datos.Rows[0].Cells["colSel"].Value = true;
+                    Pantalla.Control<Button>(f, "btnAceptar").PerformClick();
+                    elegidas = ((FrmSolicitudCUEBuscarPersonas)f).lstMotivoImpMovMig;
+                }
+                else
+                    f.DialogResult = DialogResult.Cancel;
             });
             Assert.Empty(vistos.Mensajes);
-            Assert.Equal(new[] { "CUE240000001", "CUE240000001" }, numeros);
-            Assert.Equal(new[] { "MARIA RODRIGUEZ", "MARIA RODRIGUEZ" }, identidades);
+            PersonaCUE elegida = Assert.Single(elegidas);
+            Assert.Equal(1301, elegida.nIdSolicitud);
+            Assert.Equal("AN", elegida.sProcedencia);
+            Assert.Equal("WANG", elegida.sPrimerApellido);
+            Assert.Equal(new[] { "CUE240000001,CUE240001301", "CUE240000001,CUE240001301" }, numeros);
+            // The person matching the request's names (the analysis' search) and the identity declared.
+            Assert.Equal(new[] { "FrmDecJurIdenCUE: MARIA", "FrmSolicitudCUEBuscarPersonas: LI", "FrmDecJurIdenCUE: MARIA" }, dialogos);
+        }
+
+        [Fact]
+        public void SolicitudCUE_ReasignarUsuario_GuardaElNuevoAnalista()
+        {
+            SolicitudCUE leida = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Nueva("FrmSolicitudesCUE"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Pulsar(frm, "btnBuscarCUE_DdS_Click");
+                    DataGridView g = Pantalla.Control<DataGridView>(frm, "DgSolicitudCUE");
+                    // The row the right click chose, then the context menu's "Reasignar usuario".
+                    frm.GetType().GetField("DgSolicitudCUE_filaSeleccionada", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .SetValue(frm, g.Rows.Cast<DataGridViewRow>().First(r => Celda(g, r.Index, "sNumSolicitudCUEB") == "CUE240001301").Index);
+                    Pantalla.Pulsar(frm, "toolReasignarUsuMenuItem1_Click");
+                }
+                leida = Globales.ServicioRemoto.ObtenerSolicitudCUE(new SolicitudCUE { nIdSolicitudCUE = 1301 });
+            }, DialogResult.Yes, f =>
+            {
+                // The reviewer (operator 2) marked as the new analyst.
+                DataGridView usuarios = Pantalla.Control<DataGridView>(f, "usuarioDataGridView");
+                foreach (DataGridViewRow r in usuarios.Rows)
+                    r.Cells["seleccionadoDataGridViewTextBoxColumn"].Value = ((Usuario)r.DataBoundItem).IdOperador == 2 ? 1 : 0;
+                // Clicked after this tick returns, so that the confirmation it asks is answered.
+                f.BeginInvoke((Action)(() => Pantalla.Pulsar(f, "btnRegistrarUsuAsig_Click")));
+            });
+            Assert.Equal(new[] { "¿Está seguro de reasignar la Solicitud CUE N°: CUE240001301 ?" }, vistos.Mensajes);
+            Assert.Equal(2, leida.nIdOperadorCUE);
+            Assert.Equal(1, leida.nIdOperador);
+        }
+
+        [Fact]
+        public void ResolucionGenJef_CcmAprobadoConInforme_AbreSuResolucion()
+        {
+            string abierta = null;
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Nueva("FrmResolucionGenJef"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Control<Control>(frm, "txtTramite").Text = "LM240001305";
+                    Pantalla.Pulsar(frm, "btnBuscar1_Click");
+                }
+            }, dialogo: f =>
+            {
+                // The resolution screen, opened on the procedure read again (its own work is not this test's).
+                abierta = f.GetType().Name + " " + Pantalla.Control<TramiteInm>(f, "m_tramiteInm").NumeroTramite;
+                f.DialogResult = DialogResult.Cancel;
+            });
+            Assert.Equal("FrmResolucionDir LM240001305", abierta);
         }
     }
 }
