@@ -427,7 +427,9 @@ namespace SimServer
                 if (mm == null && ej != null)   // a name that says nothing (p1, date): what "...PorX" names
                     foreach (string pista in pistas)
                     {
-                        string mp = Miembro(ej, pista, false);
+                        // else the member its words abbreviate ("UltimoTipoEvento": IdUltTipoEvento), else a code one of its words ends ("Area": CodigoArea)
+                        string mp = Miembro(ej, pista, false) ?? MiembroAbreviado(ej, Palabras(pista))
+                            ?? Palabras(pista).Select(w => Miembros.Nombres(ej).FirstOrDefault(n => n.EndsWith(w, StringComparison.OrdinalIgnoreCase) && EsClaveNombre(n))).FirstOrDefault(n => n != null);
                         Type tm = mp == null ? null : Miembros.TipoDe(ej, mp);
                         tm = tm == null ? null : Nullable.GetUnderlyingType(tm) ?? tm;
                         if (mp != null && (tm == typeof(object) || tm == v.GetType() || (tm == typeof(string) && !(v is int || v is long))))

@@ -235,5 +235,69 @@ namespace Inm.Pantallas.Tests
             Assert.Equal("VH2400801", cita.sCodCitaWeb);
             Assert.Equal(new DateTime(2024, 9, 2), cita.dFechaCita);
         }
+
+        [Fact]
+        public void Secretaria_AsignarSinReferenciaDaSuAviso_YConReferenciaEnviaAlOperadorElegido()
+        {
+            RutaTramite ruta = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Crear("FrmListaSecretaria"))
+                {
+                    frm.Show();
+                    Pantalla.Control<DateTimePicker>(frm, "ctlFecIni").Value = new DateTime(2024, 1, 1);
+                    Pantalla.Control<RadioButton>(frm, "ctlTodos").Checked = true;
+                    Pantalla.Control<CheckBox>(frm, "ctlFiltrar").Checked = true;
+                    Pantalla.Pulsar(frm, "ctlFiltrar_Click");
+                    DataGridView grid = Pantalla.Control<DataGridView>(frm, "ctlTablaTramites");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((TramiteInm)r.DataBoundItem).NumeroTramite == "LM240000803").Cells[1];
+                    Pantalla.Pulsar(frm, "asignarAToolStripMenuItem_Click");
+                }
+                ruta = Globales.ServicioRemoto.RutaTramiteLeer(Globales.ServicioRemoto.TramiteInmLeer("LM240000803", false).IdUltimoEvento.Value);
+            }, DialogResult.Yes, f =>
+            {
+                if (f.GetType().Name.StartsWith("FrmListaSmall"))
+                {
+                    // The operators of the area: REVISOR is picked.
+                    DataGridView usuarios = Pantalla.Control<DataGridView>(f, "ctlDataGridView");
+                    usuarios.CurrentCell = usuarios.Rows.Cast<DataGridViewRow>().Single(r => ((Usuario)r.DataBoundItem).Login == "REVISOR").Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Pantalla.Pulsar(f, "cmdAceptar_Click");
+                }
+                else
+                {
+                    Assert.Equal("FrmSolicitaReferencia", f.GetType().Name);
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        Pantalla.Pulsar(f, "cmdAceptar_Click");
+                        Pantalla.Control<TextBox>(f, "ctlReferencia").Text = "expediente urgente";
+                        Pantalla.Pulsar(f, "cmdAceptar_Click");
+                    }));
+                }
+            });
+            Assert.Equal(new[] { "¿ Desea Asignar el Expediente ?", "Ingrese la referencia." }, vistos.Mensajes);
+            Assert.Equal(2, ruta.IdUsrDestino);
+            Assert.Equal("EXPEDIENTE URGENTE", ruta.Observaciones);
+        }
+
+        [Fact]
+        public void DocumentosAdjuntos_ListaLosDelTramite_YVerSinArchivoDaSuAviso()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the CE screens open it for their procedure.
+                using (FrmDocumentosAdjuntos frm = new FrmDocumentosAdjuntos("LM240000801"))
+                {
+                    frm.Show();
+                    DataGridView grid = Pantalla.Control<DataGridView>(frm, "ctlDocumentosDataGridView");
+                    DocumentoAdjunto doc = (DocumentoAdjunto)Assert.Single(grid.Rows.Cast<DataGridViewRow>()).DataBoundItem;
+                    Assert.Equal("COPIA DEL PASAPORTE", doc.DescRequisito);
+                    grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Pantalla.Pulsar(frm, "cmdVer_Click");
+                }
+            });
+            Assert.Equal(new[] { "El documento no tiene archivo adjunto." }, vistos.Mensajes);
+        }
     }
 }
