@@ -30,6 +30,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         private System.Windows.Forms.ToolStripMenuItem smi_agregar;
         private Torbeto.Sim.Interfaz.Comun.Texto txtdFechaTramite;
 
+        public FrmVisualizarExpediente()
+        {
+            InitializeComponent();
+        }
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -107,6 +112,12 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.dgwAlertaTramite.Location = new System.Drawing.Point(282, 45);
             this.dgwAlertaTramite.Size = new System.Drawing.Size(460, 200);
             this.dgwRequisitoTramite.Name = "dgwRequisitoTramite";
+            // The requirement columns the code reads by name (as the reviewer screen's grid has them).
+            this.dgwRequisitoTramite.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "nomRequisitoDataGridViewTextBoxColumn", DataPropertyName = "NomRequisito", HeaderText = "Requisito", ReadOnly = true, Width = 250 });
+            this.dgwRequisitoTramite.Columns.Add(new System.Windows.Forms.DataGridViewComboBoxColumn { Name = "listaDocumentos", HeaderText = "Documentos", Width = 150 });
+            this.dgwRequisitoTramite.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "nIdDetRequisitoDataGridViewTextBoxColumn", DataPropertyName = "nIdDetRequisito", Visible = false });
+            this.dgwRequisitoTramite.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "nIdverifExp", DataPropertyName = "nIdverifExp", Visible = false });
+            this.dgwRequisitoTramite.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "nIdRequisitoDataGridViewTextBoxColumn", DataPropertyName = "nIdRequisito", Visible = false });
             this.dgwRequisitoTramite.Location = new System.Drawing.Point(12, 253);
             this.dgwRequisitoTramite.Size = new System.Drawing.Size(460, 200);
             this.label19.Name = "label19";
@@ -169,6 +180,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.Name = "FrmVisualizarExpediente";
             this.Text = "Visualizar Expediente";
             this.Load += new System.EventHandler(this.FrmVisualizarExpediente_Load);
+            // The number typed is read as the screen reads it on opening.
+            this.ctlTramite.KeyDown += (s, e) => { if (e.KeyCode == System.Windows.Forms.Keys.Enter) this.FrmVisualizarExpediente_Load(s, e); };
             this.cmsRequisito.ResumeLayout(false);
             this.contextMenuStrip1.ResumeLayout(false);
             this.pnRepresentante.ResumeLayout(false);

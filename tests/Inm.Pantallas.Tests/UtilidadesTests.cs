@@ -299,5 +299,27 @@ namespace Inm.Pantallas.Tests
             });
             Assert.Equal(new[] { "El documento no tiene archivo adjunto." }, vistos.Mensajes);
         }
+
+        [Fact]
+        public void VisualizarExpediente_PorNumero_MuestraAlSolicitanteYSusRequisitos()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Crear("FrmVisualizarExpediente"))
+                {
+                    frm.Show();
+                    // As the menu opens it, empty: the number typed is read on Enter.
+                    TextBox numero = Pantalla.Control<TextBox>(frm, "ctlTramite");
+                    numero.Text = "LM240000801";
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(numero, new object[] { new KeyEventArgs(Keys.Enter) });
+                    Assert.Equal("WANG", Pantalla.Control<Label>(frm, "lblApellido").Text);
+                    Assert.Equal("CHINA", Pantalla.Control<Label>(frm, "lblNacionalidad").Text);
+                    DataGridView requisitos = Pantalla.Control<DataGridView>(frm, "dgwRequisitoTramite");
+                    Assert.Equal("COPIA DEL PASAPORTE", ((ExpedienteRevisorDetalle)Assert.Single(requisitos.Rows.Cast<DataGridViewRow>()).DataBoundItem).NomRequisito);
+                }
+            });
+            Assert.Empty(vistos.Mensajes);
+        }
     }
 }
