@@ -321,5 +321,30 @@ namespace Inm.Pantallas.Tests
             });
             Assert.Empty(vistos.Mensajes);
         }
+
+        [Fact]
+        public void OrdenCobranza_GrabaElImporte_SeLeeDeVuelta_YSeImprime()
+        {
+            OrdenCobranza leida = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the payments control opens it for its procedure (the template of type 1 gives its payment types).
+                using (Form frm = Crear("FrmOrdenCobranza", Globales.ServicioRemoto.TramiteInmLeer("LM240000803", true)))
+                {
+                    frm.Show();
+                    Pantalla.Control<TextBox>(frm, "ctlImporte").Text = "150";
+                    Pantalla.Pulsar(frm, "cmdGrabar_Click");
+                    leida = Globales.ServicioRemoto.OrdenCobranzaLeerNumTramite("LM240000803");
+                    Pantalla.Pulsar(frm, "cmdImprimir_Click");
+                }
+            });
+            Assert.Equal(150m, leida.Importe);
+            Assert.Equal("01", leida.IdTipoPago);
+            string reporte = Assert.Single(vistos.Reportes);
+            Assert.Contains("\"report\": \"rptOrdenCobranza\"", reporte);
+            Assert.Contains("\"Numero Tramite\": \"LM240000803\"", reporte);
+            Assert.Contains("\"Monto\": \"150\"", reporte);
+        }
     }
 }
