@@ -235,5 +235,116 @@ namespace Inm.Pantallas.Tests
             Assert.Equal("VH2400801", cita.sCodCitaWeb);
             Assert.Equal(new DateTime(2024, 9, 2), cita.dFechaCita);
         }
+
+        [Fact]
+        public void Secretaria_AsignarSinReferenciaDaSuAviso_YConReferenciaEnviaAlOperadorElegido()
+        {
+            RutaTramite ruta = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Crear("FrmListaSecretaria"))
+                {
+                    frm.Show();
+                    Pantalla.Control<DateTimePicker>(frm, "ctlFecIni").Value = new DateTime(2024, 1, 1);
+                    Pantalla.Control<RadioButton>(frm, "ctlTodos").Checked = true;
+                    Pantalla.Control<CheckBox>(frm, "ctlFiltrar").Checked = true;
+                    Pantalla.Pulsar(frm, "ctlFiltrar_Click");
+                    DataGridView grid = Pantalla.Control<DataGridView>(frm, "ctlTablaTramites");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((TramiteInm)r.DataBoundItem).NumeroTramite == "LM240000803").Cells[1];
+                    Pantalla.Pulsar(frm, "asignarAToolStripMenuItem_Click");
+                }
+                ruta = Globales.ServicioRemoto.RutaTramiteLeer(Globales.ServicioRemoto.TramiteInmLeer("LM240000803", false).IdUltimoEvento.Value);
+            }, DialogResult.Yes, f =>
+            {
+                if (f.GetType().Name.StartsWith("FrmListaSmall"))
+                {
+                    // The operators of the area: REVISOR is picked.
+                    DataGridView usuarios = Pantalla.Control<DataGridView>(f, "ctlDataGridView");
+                    usuarios.CurrentCell = usuarios.Rows.Cast<DataGridViewRow>().Single(r => ((Usuario)r.DataBoundItem).Login == "REVISOR").Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Pantalla.Pulsar(f, "cmdAceptar_Click");
+                }
+                else
+                {
+                    Assert.Equal("FrmSolicitaReferencia", f.GetType().Name);
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        Pantalla.Pulsar(f, "cmdAceptar_Click");
+                        Pantalla.Control<TextBox>(f, "ctlReferencia").Text = "expediente urgente";
+                        Pantalla.Pulsar(f, "cmdAceptar_Click");
+                    }));
+                }
+            });
+            Assert.Equal(new[] { "¿ Desea Asignar el Expediente ?", "Ingrese la referencia." }, vistos.Mensajes);
+            Assert.Equal(2, ruta.IdUsrDestino);
+            Assert.Equal("EXPEDIENTE URGENTE", ruta.Observaciones);
+        }
+
+        [Fact]
+        public void DocumentosAdjuntos_ListaLosDelTramite_YVerSinArchivoDaSuAviso()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the CE screens open it for their procedure.
+                using (FrmDocumentosAdjuntos frm = new FrmDocumentosAdjuntos("LM240000801"))
+                {
+                    frm.Show();
+                    DataGridView grid = Pantalla.Control<DataGridView>(frm, "ctlDocumentosDataGridView");
+                    DocumentoAdjunto doc = (DocumentoAdjunto)Assert.Single(grid.Rows.Cast<DataGridViewRow>()).DataBoundItem;
+                    Assert.Equal("COPIA DEL PASAPORTE", doc.DescRequisito);
+                    grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Pantalla.Pulsar(frm, "cmdVer_Click");
+                }
+            });
+            Assert.Equal(new[] { "El documento no tiene archivo adjunto." }, vistos.Mensajes);
+        }
+
+        [Fact]
+        public void VisualizarExpediente_PorNumero_MuestraAlSolicitanteYSusRequisitos()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Crear("FrmVisualizarExpediente"))
+                {
+                    frm.Show();
+                    // As the menu opens it, empty: the number typed is read on Enter.
+                    TextBox numero = Pantalla.Control<TextBox>(frm, "ctlTramite");
+                    numero.Text = "LM240000801";
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(numero, new object[] { new KeyEventArgs(Keys.Enter) });
+                    Assert.Equal("WANG", Pantalla.Control<Label>(frm, "lblApellido").Text);
+                    Assert.Equal("CHINA", Pantalla.Control<Label>(frm, "lblNacionalidad").Text);
+                    DataGridView requisitos = Pantalla.Control<DataGridView>(frm, "dgwRequisitoTramite");
+                    Assert.Equal("COPIA DEL PASAPORTE", ((ExpedienteRevisorDetalle)Assert.Single(requisitos.Rows.Cast<DataGridViewRow>()).DataBoundItem).NomRequisito);
+                }
+            });
+            Assert.Empty(vistos.Mensajes);
+        }
+
+        [Fact]
+        public void OrdenCobranza_GrabaElImporte_SeLeeDeVuelta_YSeImprime()
+        {
+            OrdenCobranza leida = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the payments control opens it for its procedure (the template of type 1 gives its payment types).
+                using (Form frm = Crear("FrmOrdenCobranza", Globales.ServicioRemoto.TramiteInmLeer("LM240000803", true)))
+                {
+                    frm.Show();
+                    Pantalla.Control<TextBox>(frm, "ctlImporte").Text = "150";
+                    Pantalla.Pulsar(frm, "cmdGrabar_Click");
+                    leida = Globales.ServicioRemoto.OrdenCobranzaLeerNumTramite("LM240000803");
+                    Pantalla.Pulsar(frm, "cmdImprimir_Click");
+                }
+            });
+            Assert.Equal(150m, leida.Importe);
+            Assert.Equal("01", leida.IdTipoPago);
+            string reporte = Assert.Single(vistos.Reportes);
+            Assert.Contains("\"report\": \"rptOrdenCobranza\"", reporte);
+            Assert.Contains("\"Numero Tramite\": \"LM240000803\"", reporte);
+            Assert.Contains("\"Monto\": \"150\"", reporte);
+        }
     }
 }
