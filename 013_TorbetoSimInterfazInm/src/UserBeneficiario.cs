@@ -52,15 +52,17 @@ namespace Torbeto.Sim.Interfaz.Inm
         public void CargarDatosPersona(TramiteInm tramiteInm)
         {
             m_tramiteInm = tramiteInm;
+            // The person is read first: the host's TramiteCargado handler validates it.
+            bool sinPersona = tramiteInm == null || tramiteInm.IdPersona == Guid.Empty;
+            m_persona = sinPersona ? null : Globales.ServicioRemoto.PersonaLeer(tramiteInm.IdPersona);
+            m_extranjero = m_persona == null ? null : Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);
             if (TramiteCargado != null)
                 TramiteCargado(this, tramiteInm);
-            if (tramiteInm == null || tramiteInm.IdPersona == Guid.Empty)
+            if (sinPersona)
             {
                 LimpiarControlBeneficiario();
                 return;
             }
-            m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInm.IdPersona);
-            m_extranjero = m_persona == null ? null : Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);
             CargarDatosBeneficiario();
             if (m_persona != null && UsuarioCambiado != null)
             {

@@ -518,7 +518,12 @@ namespace SimServer
                         List<object> filas = Buscar(p, ps, args, !coleccion && ret != typeof(void), out filtros, out sinCoincidir);
                         // a single record asked for by arguments that are all empty: none
                         if (ps.Any(x => !x.IsOut) && filtros.Count == 0 && !sinCoincidir && !coleccion) filas.Clear();
-                        r = Dar(ret, filas, p, filtros);
+                        // a single value whose member an argument names ("...LeerDatoRce(id, tabla, campo)"): that member
+                        string nombrado = filas.Count == 0 || coleccion || ret == typeof(bool) || !EsSimple(ret) ? null
+                            : Enumerable.Range(0, ps.Length).Where(i => args[i] is string && !filtros.Any(f => f.Arg == ps[i].Name))
+                                .Select(i => Miembros.Nombres(filas[0]).FirstOrDefault(n => n.Equals((string)args[i], StringComparison.OrdinalIgnoreCase)))
+                                .FirstOrDefault(n => n != null);
+                        r = nombrado != null ? Miembros.Convertir(Miembros.Leer(filas[0], nombrado), ret) : Dar(ret, filas, p, filtros);
                         // a query (a member set that is no key) answered by a class of counts: the counts
                         if (r == null && Almacen.EsEntidad(ret) && filtros.Any(f => !f.Clave)) r = Cuentas(ret, p, args);
                         break;

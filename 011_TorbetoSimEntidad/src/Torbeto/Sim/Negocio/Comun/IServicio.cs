@@ -385,8 +385,8 @@ namespace Torbeto.Sim.Negocio.Comun
         List<InformacionComplementaria> InformacionComplementariaPTPFiltrarPorCodigoNombres(string codigo, string paterno, string materno, string nombre);
         byte[] InformacionComplementariaPTPObtenerDocumentoPDF(string sCodigo);
         void InscripcionRceActualizarFechaVencimientoResidencia(int idInscripcion, DateTime vFechaVigente, string p3);
-        void InscripcionRceActualizarOfiInt(int idInscripcion, DateTime? date, string interpol, string p4);
-        void InscripcionRceActualizarOfiMinInt(int idInscripcion, DateTime? date, string minInter, string p4);
+        void InscripcionRceActualizarOfiInt(int idInscripcion, DateTime? fechaInterpol, string numeroInterpol, string idDocInterpol);
+        void InscripcionRceActualizarOfiMinInt(int idInscripcion, DateTime? fechaOficio, string numeroOficio, string idDocOficio);
         InscripcionRce InscripcionRceLeer(string numeroTramite);
         InscripcionRce InscripcionRceLeer(string numeroTramite, bool especial);
         InscripcionRce InscripcionRceLeer(int nIdInscripcionTemp, bool p2);
