@@ -524,6 +524,13 @@ namespace SimServer
                                 .Select(i => Miembros.Nombres(filas[0]).FirstOrDefault(n => n.Equals((string)args[i], StringComparison.OrdinalIgnoreCase)))
                                 .FirstOrDefault(n => n != null);
                         r = nombrado != null ? Miembros.Convertir(Miembros.Leer(filas[0], nombrado), ret) : Dar(ret, filas, p, filtros);
+                        // a procedure read "with all" (a true flag): a copy carrying its person's images
+                        if (r is TramiteInm && ((TramiteInm)r).Imagenes == null && args.Any(a => true.Equals(a)))
+                        {
+                            var t = (TramiteInm)typeof(object).GetMethod("MemberwiseClone", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(r, null);
+                            t.Imagenes = db.De<ImagenExtranjero>().Where(i => i.IdPersona == t.IdPersona).ToList();
+                            r = t;
+                        }
                         // a query (a member set that is no key) answered by a class of counts: the counts
                         if (r == null && Almacen.EsEntidad(ret) && filtros.Any(f => !f.Clave)) r = Cuentas(ret, p, args);
                         break;

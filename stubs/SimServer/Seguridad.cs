@@ -81,6 +81,12 @@ namespace SimServer
                             r = u != null && Permisos(u).ContainsKey(a.OfType<string>().First());
                             return true;
                         }
+                    case "UsuarioObtenerFirma":   // the user's stored signature image
+                        {
+                            Usuario u = db.De<Usuario>().FirstOrDefault(x => x.IdOperador == (int)a[0]);
+                            r = u == null || u.Firma == null ? null : new Img(u.Firma);
+                            return true;
+                        }
                     case "SeguridadCerrarSesion":
                         {
                             int id = a.OfType<int>().First();

@@ -367,12 +367,12 @@ namespace Torbeto.Sim.Negocio.Comun
         int ImpresionCPTPRegistrar(ImpresionCPTP objImpresion);
         System.Collections.IList ImpresionMasivaCPTPListar(DateTime desde, DateTime hasta, string filtro);
         void ImpresionRceAnularAnterior(int idFicha, int idImpresion, string p3);
-        List<ImpresionRce> ImpresionRceListar(string tipo, string p2);
-        List<ImpresionRce> ImpresionRceListar(string tipo, string p2, string numeroTramite);
-        List<ImpresionRce> ImpresionRceListar(string p1, string p2, int idCarnet);
-        List<ImpresionRce> ImpresionRceListarNumTram(string p1, string p2, string numTramite);
-        List<ImpresionRce> ImpresionRceListarNumTramEntregado(string p1, string p2, string numeroTramite);
-        List<ImpresionRce> ImpresionRceListarNumTramRenov(string p1, string p2, string numeroTramite);
+        List<ImpresionRce> ImpresionRceListar(string tipo, string estado);
+        List<ImpresionRce> ImpresionRceListar(string tipo, string estado, string numeroTramite);
+        List<ImpresionRce> ImpresionRceListar(string tipo, string estado, int idRegistro);
+        List<ImpresionRce> ImpresionRceListarNumTram(string tipo, string estado, string numeroTramite);
+        List<ImpresionRce> ImpresionRceListarNumTramEntregado(string tipo, string estado, string numeroTramite);
+        List<ImpresionRce> ImpresionRceListarNumTramRenov(string tipo, string estado, string numeroTramite);
         System.Collections.IList ImpresionRceListarTramitesWeb(DateTime desde, DateTime hasta, string filtro);
         void ImpresionRceRegistrar(ImpresionRce impresion);
         List<Impresora> ImpresoraListarEstacionActual();
@@ -389,7 +389,7 @@ namespace Torbeto.Sim.Negocio.Comun
         void InscripcionRceActualizarOfiMinInt(int idInscripcion, DateTime? fechaOficio, string numeroOficio, string idDocOficio);
         InscripcionRce InscripcionRceLeer(string numeroTramite);
         InscripcionRce InscripcionRceLeer(string numeroTramite, bool especial);
-        InscripcionRce InscripcionRceLeer(int nIdInscripcionTemp, bool p2);
+        InscripcionRce InscripcionRceLeer(int idInscripcion, bool p2);
         InscripcionRce InscripcionRceLeerTramite(string numeroTramite, bool especial);
         void InscripcionRceModificar(InscripcionRce inscripcion);
         void InscripcionRceRegistrar(InscripcionRce inscripcioReAsilRecon);

@@ -1,0 +1,211 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Interfaz.Comun;
+using Torbeto.Sim.Interfaz.Inm;
+using Xunit;
+
+namespace Inm.Pantallas.Tests
+{
+    /// <summary>Procesos > RCE (the foreigner's card): inscription, data change, annual fee (TAE) and card
+    /// printing, on the server stand-in with the CE procedures seeded for them (LM2400130xx).</summary>
+    [Collection("Servidor")]
+    public class RceTests
+    {
+        const BindingFlags Privado = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        /// <summary>A screen internal to the program, made by its type as the menu makes it.</summary>
+        static Form Crear(string tipo, params object[] args)
+        {
+            return (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm." + tipo, true), Privado | BindingFlags.Public, null, args, null);
+        }
+
+        /// <summary>Opened by a procedure's number: the search it opens takes the procedure found.</summary>
+        static void AceptarBusqueda(Form f)
+        {
+            Assert.Equal("FrmTramiteBuscar", f.GetType().Name);
+            Pantalla.Pulsar(f, "cmdAceptar_Click");
+        }
+
+        /// <summary>The screen's own messages: the login's version check runs on a thread of its own and may report
+        /// its unreachable update server at any moment.</summary>
+        static List<string> Propios(Vistos vistos)
+        {
+            return vistos.Mensajes.Where(m => !m.StartsWith("Error: ConnectFailure")).ToList();
+        }
+
+        [Fact]
+        public void InscripcionRce_GrabaLosDatosDeInterpol_YSinNumeroDaSuAviso()
+        {
+            InscripcionRce leida = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Crear("FrmIRCE", "LM240013001"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Pulsar(frm, "ctlGrabarInterpol_Click");
+                    Pantalla.Control<Control>(frm, "ctlInterpol").Text = "INT-2024-77";
+                    Pantalla.Control<Control>(frm, "ctlFechaInterpol").Text = "05/08/2024";
+                    Pantalla.Pulsar(frm, "ctlGrabarInterpol_Click");
+                }
+                leida = Globales.ServicioRemoto.InscripcionRceLeer("LM240013001", false);
+            }, DialogResult.Yes, AceptarBusqueda);
+            Assert.Equal("INT-2024-77", leida.NumeroInterpol);
+            Assert.Equal(new DateTime(2024, 8, 5), leida.FechaInterpol);
+            Assert.Equal("INTERPOL", leida.IdDocInterpol);
+            Assert.Equal(new[] { "Se van a grabar los datos de Interpol. Esta seguro de actualizar los datos", "Ingresar numero de Interpol",
+                                 "Se van a grabar los datos de Interpol. Esta seguro de actualizar los datos" }, Propios(vistos));
+        }
+
+        [Fact]
+        public void ModificacionDatosRce_AgregaElCambioConElDatoAnterior_YSinNuevoValorDaSuAviso()
+        {
+            List<ModificacionRce> cambios = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Crear("FrmTramModDatosRCE", "LM240013004"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    ComboBox dato = Pantalla.Control<ComboBox>(frm, "cmbDatoMod");
+                    dato.SelectedValue = "DOMICI";
+                    dato.Tag = "DOMICI";   // as its Validating leaves it
+                    Pantalla.Pulsar(frm, "cmbAgregar_Click");
+                    Pantalla.Control<Control>(frm, "ctlNuevoValor").Text = "AV. BRASIL 2450";
+                    Pantalla.Pulsar(frm, "cmbAgregar_Click");
+                }
+                cambios = Globales.ServicioRemoto.ModificacionRceListarPorTramite("LM240013004");
+            }, DialogResult.Yes, AceptarBusqueda);
+            ModificacionRce cambio = Assert.Single(cambios);
+            Assert.Equal("DOMICI", cambio.IdDato);
+            Assert.Equal("JR. CUSCO 130", cambio.DatoAnterior);
+            Assert.Equal("AV. BRASIL 2450", cambio.DatoNuevo);
+            Assert.Equal(new[] { "¿ Desea agregar el cambio ?", "Ingrese el nuevo dato a modificar", "¿ Desea agregar el cambio ?" }, Propios(vistos));
+        }
+
+        [Fact]
+        public void ExoneracionTae_AprobarConformidadGrabaElMotivo_YUnMotivoQueNoCumpleDaSuAviso()
+        {
+            Exoneracion exoneracion = null;
+            List<EtapaTramiteInm> etapas = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Crear("FrmExoneracionTAE", "LM240013005"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    ComboBox motivo = Pantalla.Control<ComboBox>(frm, "cmbMotivoExo");
+                    foreach (int id in new[] { 9, 39 })   // RENTISTA (she is a worker), then an international agreement
+                    {
+                        motivo.SelectedValue = id;
+                        frm.GetType().GetMethod("cmbMotivoExo_Validating", Privado).Invoke(frm, new object[] { motivo, new System.ComponentModel.CancelEventArgs() });
+                        Pantalla.Pulsar(Pantalla.Control<UserTramite>(frm, "UT"), "cmdAprobarEtapa_Click");
+                    }
+                }
+                exoneracion = Globales.ServicioRemoto.ExoneracionLeerPorTramiteTipoPago("LM240013005", "5523");
+                etapas = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240013005");
+            }, DialogResult.Yes, AceptarBusqueda);
+            Assert.Equal(39, exoneracion.IdMotivoExoneracion);
+            Assert.Equal("EXONERACION TAE", exoneracion.Observacion);
+            Assert.Equal("F", etapas.Single(e => e.IdEtapa == 12).Estado);
+            Assert.Equal(new[] { "El Beneficiario no posee la Calidad Migratoria RENTISTA.\nNo cumple con el motivo seleccionado. " }, Propios(vistos));
+        }
+
+        [Fact]
+        public void ExoneracionTae_Finalizada_ImprimeLaConstanciaConLosDatosDelCarne()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Crear("FrmExoneracionTAE", "LM240013008"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                }
+            }, DialogResult.Yes, AceptarBusqueda);
+            Assert.Equal(new[] { "¿ Desea imprimir la constancia de Tasa Anual de Extranjería ?" }, Propios(vistos));
+            string constancia = Assert.Single(vistos.Reportes);
+            Assert.Contains("\"report\": \"rptConstanciaHologramaPTA\"", constancia);
+            Assert.Contains("\"Benificiario\": \"ANA LOPEZ DIAZ\"", constancia);
+            Assert.Contains("\"NroDocumento\": \"001300009\"", constancia);
+            Assert.Contains("\"AnioPTA\": \"2024\"", constancia);
+        }
+
+        /// <summary>What the start command and the workstation's settings give the card printing screen: the printer
+        /// models and the margins of the card reports in the program's config, and the director whose signature the
+        /// card carries.</summary>
+        static void ConfigurarImpresionCE()
+        {
+            string ruta = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            XDocument doc = XDocument.Load(ruta);
+            if (doc.Root.Element("appSettings") == null) doc.Root.AddFirst(new XElement("appSettings"));
+            XElement ajustes = doc.Root.Element("appSettings");
+            var valores = new Dictionary<string, string>
+            {
+                { "ModeloImpresoraList", "[{\"Nombre\": \"Impresora de tarjetas\", \"Codigo\": \"tarjeta\"}]" },
+                { "ConfiguracionDocumentoImpresionList", "[{\"Codigo\": \"tarjeta\", \"Documento\": \"rptCEAnverso\"}, {\"Codigo\": \"tarjeta\", \"Documento\": \"rptCEReverso\"}]" },
+            };
+            foreach (var v in valores)
+            {
+                ajustes.Elements("add").Where(e => (string)e.Attribute("key") == v.Key).ToList().ForEach(e => e.Remove());
+                ajustes.Add(new XElement("add", new XAttribute("key", v.Key), new XAttribute("value", v.Value)));
+            }
+            doc.Save(ruta);
+            System.Configuration.ConfigurationManager.RefreshSection("appSettings");
+            typeof(Configuracion).GetField("_Director", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, "DIRINM");
+        }
+
+        [Fact]
+        public void ImpresionCE_EncolaLaRenovacion_EImprimeElCarneConLosDatosDelExtranjero()
+        {
+            ConfigurarImpresionCE();
+            string carpeta = Path.Combine(Path.GetTempPath(), "rce-impresion-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("SIM_REPORT_DIR", carpeta);
+            Vistos vistos;
+            try
+            {
+                vistos = Pantalla.Ejecutar(() =>
+                {
+                    ServidorEnProceso.Entrar("ADMIN", "admin123");
+                    using (Form frm = Crear("FrmImpresionCE"))
+                    {
+                        frm.Show();
+                        Application.DoEvents();
+                        Pantalla.Pulsar(frm, "cmdEnviarCola_Click");   // no procedure yet
+                        TextBox numero = Pantalla.Control<TextBox>(frm, "ctlNroTramite");
+                        numero.Text = "LM240013009";
+                        frm.GetType().GetMethod("ctlNroTramite_Validated", Privado).Invoke(frm, new object[] { numero, EventArgs.Empty });
+                        Assert.Equal("LOPEZ DIAZ", Pantalla.Control<Control>(frm, "lblApellidos").Text);
+                        Pantalla.Control<ComboBox>(frm, "cbImpresoraLista").SelectedIndex = 0;
+                        Pantalla.Control<CheckBox>(frm, "chkCE_Cola").Checked = true;
+                        Pantalla.Pulsar(frm, "cmdEnviarCola_Click");
+                        DataGridView cola = Pantalla.Control<DataGridView>(frm, "grdColaCE");
+                        Assert.Equal("LM240013009", Assert.Single(cola.Rows.Cast<DataGridViewRow>()).Cells[0].Value);
+                        cola.Rows[0].Selected = true;
+                        Pantalla.Pulsar(frm, "cmdPrintCE_Click");
+                    }
+                });
+            }
+            finally { Environment.SetEnvironmentVariable("SIM_REPORT_DIR", null); }
+            // Mono's SelectedRows is live, so the queue's own clean-up after printing reports a changed collection.
+            Assert.Equal(new[] { "Primero debe elegir un trámite.", "Ha seleccionado el modelo de impresora Impresora de tarjetas",
+                                 "Listo para imprimir el ANVERSO del CE.", "Listo para imprimir el REVERSO del CE." }, Propios(vistos).Take(4));
+            string anverso = File.ReadAllText(Assert.Single(Directory.GetFiles(carpeta, "rptCEAnverso-*-print.json")));
+            Assert.Contains("\"printer\": \"Impresora de tarjetas CE\"", anverso);
+            Assert.Contains("\"Apellidos\": \"LOPEZ DIAZ\"", anverso);
+            Assert.Contains("\"Nombres\": \"ANA\"", anverso);
+            Assert.Contains("\"NroCE\": \"001300009\"", anverso);
+            Assert.Contains("\"Linea3\": \"LOPEZ<<ANA<<<<<<<<<<<<<<<<<<<<\"", anverso);
+            Assert.Single(Directory.GetFiles(carpeta, "rptCEReverso-*-print.json"));
+        }
+    }
+}
