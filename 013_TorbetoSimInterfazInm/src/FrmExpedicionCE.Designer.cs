@@ -338,7 +338,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.txtNumPreImpreso.Name = "txtNumPreImpreso";
             this.txtNumPreImpreso.Location = new System.Drawing.Point(802, 1184);
             this.txtNumPreImpreso.Size = new System.Drawing.Size(150, 22);
-            this.tabIRCE.Controls.AddRange(new System.Windows.Forms.Control[] { this.PagePagos, this.PageTramite });
+            this.tabIRCE.Controls.AddRange(new System.Windows.Forms.Control[] { this.PageTramite, this.PagePagos });
             this.PagePagos.Controls.AddRange(new System.Windows.Forms.Control[] { this.UP });
             this.PageTramite.Controls.AddRange(new System.Windows.Forms.Control[] { this.UT });
             this.btnVerResolucion.Click += new System.EventHandler(this.btnVerResolucion_Click);
