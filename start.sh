@@ -24,14 +24,16 @@ rm -rf "$DEST" && mkdir -p "$DEST" && cp -r build/inm/. "$DEST/"
 
 # The card printing screens (FrmImpresionCE, FrmImpresionCCPP) list the printer models of the program's
 # appSetting ModeloImpresoraList (ImpresoraLocal.Listar: a JSON array of {Nombre, Codigo}); the build's
-# .exe.config holds only binding redirects, so the installed one gets the setting.
+# .exe.config holds only binding redirects, so the installed one gets the setting; beside it, the card reports
+# each model prints (ConfiguracionDocumentoImpresionList: {Codigo, Documento} with margins, none here).
 python3 - "$DEST/Torbeto.Sim.Interfaz.Inm.exe.config" <<'EOF'
 import sys
 from xml.sax.saxutils import quoteattr
 ruta = sys.argv[1]
 modelos = '[{"Nombre": "Impresora de tarjetas", "Codigo": "tarjeta"}]'
 texto = open(ruta, encoding='utf-8').read()
-ajuste = '<configuration>\n  <appSettings>\n    <add key="ModeloImpresoraList" value=%s />\n  </appSettings>' % quoteattr(modelos)
+documentos = '[{"Codigo": "tarjeta", "Documento": "rptCEAnverso"}, {"Codigo": "tarjeta", "Documento": "rptCEReverso"}]'
+ajuste = '<configuration>\n  <appSettings>\n    <add key="ModeloImpresoraList" value=%s />\n    <add key="ConfiguracionDocumentoImpresionList" value=%s />\n  </appSettings>' % (quoteattr(modelos), quoteattr(documentos))
 open(ruta, 'w', encoding='utf-8').write(texto.replace('<configuration>', ajuste, 1))
 EOF
 
@@ -43,6 +45,7 @@ var sim = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\SIM");
 sim.SetValue("Servidor", "127.0.0.1");
 sim.SetValue("huellero", 0);
 sim.SetValue("TipoMovimiento", "A");
+sim.SetValue("Director", "DIRINM");   // the director whose signature the card prints (seeded user)
 sim.Close();
 var def = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\SIM\Default");
 def.SetValue("FrmPersonaBuscar_Siempre", "");
