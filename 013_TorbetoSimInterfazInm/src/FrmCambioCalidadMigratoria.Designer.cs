@@ -556,6 +556,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.ctlNotificar.Click += new System.EventHandler(this.ctlNotificar_Click);
             this.ctlNotificar.Validating += new System.ComponentModel.CancelEventHandler(this.ctlNotificar_Validating);
             this.userTramite1.Load += new System.EventHandler(this.userTramite1_Load);
+            this.userTramite1.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG;
+            this.userTramite1.EtapasAprobar += new Torbeto.Sim.Interfaz.Inm.UserTramite.CargaEtapasAprobar(this.userTramite1_EtapasAprobar);
+            this.userTramite1.EtapasRegistrar += new Torbeto.Sim.Interfaz.Inm.UserTramite.CargaEtapasRegistrar(this.userTramite1_EtapasRegistrar);
+            this.userTramite1.TramiteObservado += new Torbeto.Sim.Interfaz.Inm.UserTramite.TramiteInmObservado(this.UT_Observados);
             this.userTramite1.TramiteCargado += new Torbeto.Sim.Interfaz.Inm.UserTramite.TramiteInmDelegate(this.userTramite1_TramiteCargado);
             this.userTramite1.LimpiarControles += new Torbeto.Sim.Interfaz.Inm.UserTramite.LimpiarControlesDelegate(this.userTramite1_LimpiarControles);
             this.userTramite1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.userTramite1_MouseClick);

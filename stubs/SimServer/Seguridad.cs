@@ -95,6 +95,7 @@ namespace SimServer
                         r = Resultado(m.ReturnType, DateTime.Now);
                         return true;
                     case "FechaHabil":
+                    case "FechaHabilReconsideracion":
                         r = FechaHabil(a.OfType<DateTime>().First(), a.OfType<int>().First());
                         return true;
                     case "GeneradorAlfanumerico":

@@ -743,7 +743,7 @@ namespace Torbeto.Sim.Negocio.Comun
         Dictionary<int, Grupo> SeguridadListarGrupos();
         List<Usuario> SeguridadListarUsuariosInspectores();
         List<Usuario> SeguridadListarUsuariosPorArea(string p1);
-        List<Usuario> SeguridadListarUsuariosPorAreaDependencia(string p1, string dependencia);
+        List<Usuario> SeguridadListarUsuariosPorAreaDependencia(string codigoArea, string idDependencia);
         List<Usuario> SeguridadListarUsuariosRevisores();
         byte[] SeguridadPreAutenticarUsuario(string login);
         void SeguridadRestablecerClave(int idOperador, byte[] hashNuevo, byte[] saltNuevo);
@@ -781,7 +781,7 @@ namespace Torbeto.Sim.Negocio.Comun
         System.Collections.IList TramiteFraccionamientoListar(DateTime desde, DateTime hasta, string filtro);
         void TramiteInmActualizarDependenciaOrigen(string depOrigenCod, string numeroTramite);
         void TramiteInmActualizarDocumentoSalida(string numeroTramite, string p2, string numeroTramite2, DateTime fecha);
-        void TramiteInmActualizarEstadoActual(string numeroTramite, string estadoPENDIENTE, int idTipoTramite);
+        void TramiteInmActualizarEstadoActual(string numeroTramite, string estadoActual, int idTipoTramite);
         void TramiteInmActualizarRepresentante(string tramite, Agregado reprComer);
         void TramiteInmActualizarRequisitosCompleto(string sNumTram, bool p2);
         void TramiteInmAsociarOrganizacion(int idOrganizacion, string numeroTramite);
@@ -911,7 +911,7 @@ namespace Torbeto.Sim.Negocio.Comun
         DataTable ValidacionFueraPais(string numeroTramite);
         string ValidacionProrrogaVigenciaCpp(string idPersona, int p2, string nroCE);
         int ValidarDocumentoSub(List<DocumentoSubsanar> listarDocumentos, int p2);
-        int ValidarExistenciaDeRevisor(int idOperador);
+        int ValidarExistenciaDeRevisor(int nidUsuario);
         int ValidarExistenciaDocumentoExoPagTramVulner(ExoPagTramVulner objExoDerPagoTramite);
         int ValidarExistenciaDocumentoExoPagTramVulnerAprobado(ExoPagTramVulner objExoDerPagoTramite);
         int ValidarExistenciaDocumentoExoPagTramVulnerDenegado(ExoPagTramVulner objExoDerPagoTramite);

@@ -1,0 +1,148 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Interfaz.Comun;
+using Torbeto.Sim.Interfaz.Inm;
+using Xunit;
+
+namespace Inm.Pantallas.Tests
+{
+    /// <summary>Procesos, Visas / CCM / Reconsideración CPP-PTP, and the reviewers' toolbar screens, on the
+    /// server stand-in with the procedures seeded for them.</summary>
+    [Collection("Servidor")]
+    public class VisasCcmTests
+    {
+        /// <summary>The search dialog a screen opens on load: the number typed, searched and accepted (posted, so
+        /// that a message box the search shows is answered).</summary>
+        static Action<Form> BuscarTramite(string numero)
+        {
+            return f => f.BeginInvoke(new Action(() =>
+            {
+                Assert.Equal("FrmTramiteBuscar", f.GetType().Name);
+                Pantalla.Control<Control>(f, "ctlNumeroExpediente").Text = numero;
+                Pantalla.Pulsar(f, "cmdBuscarExpendiente_Click");
+                Pantalla.Pulsar(f, "cmdAceptar_Click");
+            }));
+        }
+
+        [Fact]
+        public void SolicitudVisa_BuscarYAprobar_FinalizaLaEtapaAbierta()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (FrmVisaSolicitud frm = new FrmVisaSolicitud())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    // Its buttons' handlers are the process screen's own (the base class).
+                    Pantalla.Control<Control>(frm, "txtNumeroTramite").Text = "LM240000201";
+                    Pulsar(frm, typeof(FrmTramiteProceso), "btnBuscar_Click");
+                    Pulsar(frm, typeof(FrmTramiteProceso), "btnProcesar_Click");
+                }
+                EtapaTramiteInm etapa = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240000201").Single();
+                Assert.Equal("F", etapa.Estado);
+                Assert.Equal(1, etapa.IdUsrFinaliza);
+            }, DialogResult.Yes);
+            Assert.Equal(new[] { "¿Desea continuar con el trámite LM240000201?", "Proceso realizado." }, vistos.Mensajes);
+        }
+
+        [Fact]
+        public void CambioCalidad_EnEvaluacion_GrabaElCambioConVencimientoIndefinido()
+        {
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (FrmCambioCalidadMigratoria frm = new FrmCambioCalidadMigratoria())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    // Loaded from the stored change: a resident (R) student status for 2 years, at evaluation.
+                    Assert.Equal("EST", Pantalla.Control<Control>(frm, "ctlCodCalmigNueva").Text);
+                    Assert.Equal("2", Pantalla.Control<Control>(frm, "ctlTiempoVisa").Text);
+                    Pantalla.Control<CheckBox>(frm, "chkVencIndef").Checked = true;
+                    frm.CmdGrabar_Click(frm, EventArgs.Empty);
+                    Assert.Equal("", Pantalla.Control<Control>(frm, "label1").Text);
+                }
+                CambioCalMig ccm = Globales.ServicioRemoto.CambioCalMigLeer("LM240000202", false);
+                Assert.True(ccm.ConvAcueVencIndef);
+                Assert.Equal(3, ccm.IdCalSolicitada);
+                Assert.Equal("A", ccm.TipoPermanencia);
+                Assert.Equal(2, ccm.Permanencia);
+            }, dialogo: BuscarTramite("LM240000202"));
+        }
+
+        [Fact]
+        public void ReconsideracionCppPtp_SinDocumentoDaSuAviso_AdmitidoRegistraElRecursoYElTramiteQuedaPendiente()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // A station of office 112, the one that resolves the procedures of 26 and 27.
+                Globales.DependenciaConfigurada = "112";
+                using (FrmReconsideracionCppPtp frm = new FrmReconsideracionCppPtp())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Control error = Pantalla.Control<Control>(frm, "lblError");
+                    // A denied PTP procedure with its denial notice: the applicant's data is filled in.
+                    Pantalla.Control<Control>(frm, "txtNroTramite").Text = "LM240000203";
+                    frm.Tramite_Validating_2();
+                    Assert.Equal("MARIA", Pantalla.Control<Control>(frm, "txtNombreIm").Text);
+                    Pantalla.Control<CheckBox>(frm, "chbAdmitido").Checked = true;
+                    Pantalla.Control<ComboBox>(frm, "cmbTipoDocumento").SelectedValue = "SOL";
+                    Pantalla.Control<DateTimePicker>(frm, "dtpFechaRecepcion").Value = new DateTime(2024, 8, 7);
+                    Pantalla.Control<Control>(frm, "txtNroReferencia").Text = "";
+                    Pantalla.Pulsar(frm, "btnGrabar_Click_1");
+                    Assert.Equal("Ingrese los datos del Documento.", error.Text);
+
+                    Pantalla.Control<Control>(frm, "txtNroReferencia").Text = "EXP-777";
+                    Pantalla.Pulsar(frm, "btnGrabar_Click_1");
+                }
+                RecursoAdm recurso = Globales.ServicioRemoto.RecursoAdmLeerporTipoRecurso("LM240000203", Convert.ToInt32(Globales.ParametroMaestro["ID_TIPO_RECURSO_RECONS"])).Single();
+                Assert.Equal("SOL", recurso.IdDocRecurso);
+                Assert.Equal("EXP-777", recurso.NumDocRecurso);
+                Assert.True(recurso.Admitido);
+                Assert.Equal("P", Globales.ServicioRemoto.TramiteInmLeer("LM240000203", false).EstadoActual);
+                Assert.Contains(Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240000203"),
+                    e => e.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_RECONSIDERACION"]) && e.Estado == "I");
+            }, DialogResult.Yes);
+            Assert.Equal(new[] { "Ud. admitirá el recurso, y el trámite cambiará a Pendiente.\r\n\r\n¿Desea confirmar estos cambios.?" }, vistos.Mensajes);
+        }
+
+        [Fact]
+        public void DistribuirExpedientes_AgregarRevisor_LoRegistraActivoEnSuDependencia()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                Assert.Equal(0, Globales.ServicioRemoto.ValidarExistenciaDeRevisor(2));
+                using (Form frm = (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm.FrmAsignarUsuariosRevisores", true)))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Pulsar(frm, "btnAgregarRevisor_Click");
+                }
+                Assert.True(Globales.ServicioRemoto.ValidarExistenciaDeRevisor(2) > 0);
+                Assert.Contains(Globales.ServicioRemoto.RevisorListado("27"), r => r.nidUsuario == 2 && r.bestado);
+            }, DialogResult.Yes, f => f.BeginInvoke(new Action(() =>
+            {
+                // The list of the office's users: REVISOR picked.
+                DataGridView usuarios = Pantalla.Control<DataGridView>(f, "ctlDataGridView");
+                usuarios.CurrentCell = usuarios.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => "REVISOR".Equals(c.Value));
+                Pantalla.Pulsar(f, "cmdAceptar_Click");
+            })));
+            Assert.Equal(new[] { "Desea registra a REVISOR como revisor ?" }, vistos.Mensajes);
+        }
+
+        /// <summary>A handler a screen inherits from its base class (Pantalla.Pulsar sees the screen's own).</summary>
+        static void Pulsar(Control control, Type clase, string manejador)
+        {
+            MethodInfo m = clase.GetMethod(manejador, BindingFlags.NonPublic | BindingFlags.Instance);
+            try { m.Invoke(control, new object[] { control, EventArgs.Empty }); }
+            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+        }
+    }
+}
