@@ -132,9 +132,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.cbClaseVisa.Name = "cbClaseVisa";
             this.cbClaseVisa.Location = new System.Drawing.Point(12, 280);
             this.cbClaseVisa.Size = new System.Drawing.Size(150, 22);
+            // CargarTramiteOrigen selects 0 for a temporary (Clase "T") visa, 1 otherwise.
+            this.cbClaseVisa.Items.AddRange(new object[] { "TEMPORAL", "RESIDENTE" });
             this.cbTipoVisa.Name = "cbTipoVisa";
             this.cbTipoVisa.Location = new System.Drawing.Point(172, 280);
             this.cbTipoVisa.Size = new System.Drawing.Size(150, 22);
+            // and 0 for an individual visa, 1 for a group one (Grupal).
+            this.cbTipoVisa.Items.AddRange(new object[] { "INDIVIDUAL", "GRUPAL" });
             this.cmdBenFicha.Name = "cmdBenFicha";
             this.cmdBenFicha.Text = "Ben Ficha";
             this.cmdBenFicha.Location = new System.Drawing.Point(332, 280);

@@ -28,25 +28,33 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
-        public void SolicitudVisa_BuscarYAprobar_FinalizaLaEtapaAbierta()
+        public void CambioConsulado_SinConsuladoDaSuAviso_AsociadaLaVisaGrabaElNuevoConsulado()
         {
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                using (FrmVisaSolicitud frm = new FrmVisaSolicitud())
+                // As the menu opens it once its search has given the procedure (at the RR.EE. letter stage).
+                using (FrmCambioConsuladoVisa frm = new FrmCambioConsuladoVisa("LM240000206"))
                 {
                     frm.Show();
                     Application.DoEvents();
-                    // Its buttons' handlers are the process screen's own (the base class).
-                    Pantalla.Control<Control>(frm, "txtNumeroTramite").Text = "LM240000201";
-                    Pulsar(frm, typeof(FrmTramiteProceso), "btnBuscar_Click");
-                    Pulsar(frm, typeof(FrmTramiteProceso), "btnProcesar_Click");
+                    Control mensaje = Pantalla.Control<Control>(frm, "lblMensaje");
+                    Pantalla.Pulsar(frm, "cmdGrabarConsulado_Click");
+                    Assert.Equal("Debe Ingresar Nuevo Consulado", mensaje.Text);
+
+                    // The approved visa request it changes: linked, its consulate (Bogotá) taken as the former one.
+                    Pantalla.Control<Control>(frm, "ctlTramiteAnt").Text = "LM240000205";
+                    Invocar(frm, "ctlTramiteAnt_Validating", new System.ComponentModel.CancelEventArgs());
+                    Pantalla.Control<Control>(frm, "ctlCodConsuladoNew").Text = "MAD";
+                    Assert.Equal("CONSULADO DEL PERU EN MADRID", Pantalla.Control<Control>(frm, "ctlConsuladoNew").Text);
+                    Pantalla.Pulsar(frm, "cmdGrabarConsulado_Click");
+                    Assert.Equal("Consulado Actualizar Correctamente", mensaje.Text);
                 }
-                EtapaTramiteInm etapa = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240000201").Single();
-                Assert.Equal("F", etapa.Estado);
-                Assert.Equal(1, etapa.IdUsrFinaliza);
-            }, DialogResult.Yes);
-            Assert.Equal(new[] { "¿Desea continuar con el trámite LM240000201?", "Proceso realizado." }, vistos.Mensajes);
+                CambioConsulado cambio = Globales.ServicioRemoto.CambioConsuladoLeer("LM240000206", false);
+                Assert.Equal("300", cambio.IdConsAnterior);
+                Assert.Equal("MAD", cambio.IdConsSolicitado);
+            }, DialogResult.Yes, f => f.BeginInvoke(new Action(() => Pantalla.Pulsar(f, "cmdAceptar_Click"))));
+            Assert.Equal(new[] { "Desea Asociar Tramite de Solicitud de Visa Nro.  LM240000205 \r\n A tramite de Cambio de Consulado de Visa ... ?" }, vistos.Mensajes);
         }
 
         [Fact]
@@ -137,11 +145,11 @@ namespace Inm.Pantallas.Tests
             Assert.Equal(new[] { "Desea registra a REVISOR como revisor ?" }, vistos.Mensajes);
         }
 
-        /// <summary>A handler a screen inherits from its base class (Pantalla.Pulsar sees the screen's own).</summary>
-        static void Pulsar(Control control, Type clase, string manejador)
+        /// <summary>A screen's own handler of an event with its own arguments (a Validating's, as leaving the box).</summary>
+        static void Invocar(Control control, string manejador, EventArgs argumentos)
         {
-            MethodInfo m = clase.GetMethod(manejador, BindingFlags.NonPublic | BindingFlags.Instance);
-            try { m.Invoke(control, new object[] { control, EventArgs.Empty }); }
+            MethodInfo m = control.GetType().GetMethod(manejador, BindingFlags.NonPublic | BindingFlags.Instance);
+            try { m.Invoke(control, new object[] { control, argumentos }); }
             catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
         }
     }
