@@ -39,11 +39,21 @@ namespace Torbeto.Sim.Interfaz.Inm
         private int tipoTramite;
         private string sFecha = "";
 
-        // Constructors as in FrmReconsideracionCppPtp (this screen has no cargar_documentos).
+        // Constructors as in FrmReconsideracionCppPtp; this screen has no cargar_documentos, so its lists of
+        // presented documents and countries are filled here as that one fills them.
         public FrmReconsideracion()
         {
             InitializeComponent();
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
+            cmbTipoDocumento.DataSource = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(Globales.DocumentoMaestro.Values, d => d.IdDocumento == "OTS" || d.IdDocumento == "SOL"));
+            cmbTipoDocumento.DisplayMember = "Descripcion";
+            cmbTipoDocumento.ValueMember = "IdDocumento";
+            cmb_Nacionalidad_impugnar.DataSource = new List<Pais>(Globales.PaisMaestro.Values);
+            cmb_Nacionalidad_impugnar.DisplayMember = "Nombre";
+            cmb_Nacionalidad_impugnar.ValueMember = "IdPais";
+            cmbpais_desestimado.DataSource = new List<Pais>(Globales.PaisMaestro.Values);
+            cmbpais_desestimado.DisplayMember = "Nombre";
+            cmbpais_desestimado.ValueMember = "IdPais";
         }
 
         /// <summary>Opens the reconsideration screen for one procedure type (57 from the menu).</summary>
