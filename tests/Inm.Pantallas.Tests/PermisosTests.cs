@@ -109,6 +109,40 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void PTPRS109_LaPreinscripcionSeHallaPorCodigo_YLaEvaluacionGrabaLaPermanencia()
+        {
+            string[] hallados = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Pantalla013("FrmListadoIniciaPTP"))
+                {
+                    frm.Show();
+                    Pulsar(frm, "BtnBuscar_Click");
+                    Control<Control>(frm, "TxtCodigoPre").Text = "PTP0601";
+                    Pulsar(frm, "BtnBuscar_Click");
+                    DataGridViewRow preinscrito = Assert.Single(Control<DataGridView>(frm, "DgBeneficiario").Rows.Cast<DataGridViewRow>());
+                    DataGridViewRow persona = Assert.Single(Control<DataGridView>(frm, "DgCoincidencias").Rows.Cast<DataGridViewRow>());
+                    hallados = new[] { (string)preinscrito.Cells["sCodigo"].Value, persona.Cells["uIdPersona"].Value.ToString() };
+                }
+                // The evaluation screen, as the admission screen opens it with the procedure's number.
+                using (var frm = new FrmPermisoTemporalPermanencia("LM240060005"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Assert.Equal("PTP", Control<Control>(frm, "ctlCodCalmigNueva").Text);
+                    Control<Control>(frm, "ctlTiempoVisa").Text = "2";
+                    Pulsar(frm, "CmdGrabar_Click");
+                }
+            }, DialogResult.OK, f => Pulsar(f, "cmdAceptar_Click"));
+            Assert.Equal(new[] { "Código Incompleto" }, vistos.Mensajes);
+            Assert.Equal(new[] { "PTP0601", "6f1c2a40-0000-4000-8000-000000000001" }, hallados);
+            CambioCalMig cambio = Globales.ServicioRemoto.CambioCalMigLeer("LM240060005", false);
+            Assert.Equal(409, cambio.IdCalSolicitada);
+            Assert.Equal(2, cambio.Permanencia);
+        }
+
+        [Fact]
         public void ImpresionCarneCPP_LaVistaPreviaLlevaLosDatosYLasLineasMRZDelCarne()
         {
             // The start command gives the installed program these settings (printer models; the card's margins
