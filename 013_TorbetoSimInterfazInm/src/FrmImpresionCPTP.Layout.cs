@@ -225,6 +225,14 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.chkFicha_Cola.Text = "Ficha Cola";
             this.chkFicha_Cola.Location = new System.Drawing.Point(482, 516);
             this.chkFicha_Cola.Size = new System.Drawing.Size(150, 22);
+            // The queues' columns, as the sister card screen FrmImpresionCCPP has them (the code reads cells 0-3 / 0-1).
+            this.dataGridViewTextBoxColumn3 = new System.Windows.Forms.DataGridViewTextBoxColumn { HeaderText = "Nº Exped.", Name = "dataGridViewTextBoxColumn3", ReadOnly = true, Width = 90 };
+            this.dataGridViewTextBoxColumn4 = new System.Windows.Forms.DataGridViewTextBoxColumn { HeaderText = "Beneficiario", Name = "dataGridViewTextBoxColumn4", ReadOnly = true, Width = 255 };
+            this.colIdPersona = new System.Windows.Forms.DataGridViewTextBoxColumn { HeaderText = "Column2", Name = "colIdPersona", ReadOnly = true, Visible = false };
+            this.colNroCarnet = new System.Windows.Forms.DataGridViewTextBoxColumn { HeaderText = "Nº Carné", Name = "colNroCarnet", ReadOnly = true, Width = 90 };
+            this.grdColaCE.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dataGridViewTextBoxColumn3, this.dataGridViewTextBoxColumn4, this.colIdPersona, this.colNroCarnet });
+            this.grdColaCE.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.grdColaCE.AllowUserToAddRows = false;
             this.grdColaCE.Name = "grdColaCE";
             this.grdColaCE.Location = new System.Drawing.Point(12, 674);
             this.grdColaCE.Size = new System.Drawing.Size(460, 200);
@@ -248,6 +256,11 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.lblCantFicha.Text = "Cant Ficha";
             this.lblCantFicha.Location = new System.Drawing.Point(322, 882);
             this.lblCantFicha.Size = new System.Drawing.Size(150, 22);
+            this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn { HeaderText = "Nº Exped.", Name = "dataGridViewTextBoxColumn1", ReadOnly = true, Width = 90 };
+            this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn { HeaderText = "Tipo de Trámite", Name = "Column1", ReadOnly = true, Width = 220 };
+            this.grdFicha.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dataGridViewTextBoxColumn1, this.Column1 });
+            this.grdFicha.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.grdFicha.AllowUserToAddRows = false;
             this.grdFicha.Name = "grdFicha";
             this.grdFicha.Location = new System.Drawing.Point(482, 882);
             this.grdFicha.Size = new System.Drawing.Size(460, 200);

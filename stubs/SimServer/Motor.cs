@@ -849,13 +849,20 @@ namespace SimServer
         public object Dar(Type ret, List<object> filas, Plan p, List<Filtro> filtros)
         {
             if (ret == typeof(void)) return null;
-            if (p.Ultimo) filas = Enumerable.Reverse(filas).ToList();
+            if (p.Ultimo)
+            {
+                // the latest first: by the rows' main date where they have one, else the last stored
+                filas = Enumerable.Reverse(filas).ToList();
+                string fecha = filas.Count > 0 && !(filas[0] is Registro) ? FechaPrincipal(filas[0]) : null;
+                if (fecha != null) filas = filas.OrderByDescending(f => Miembros.Leer(f, fecha) as DateTime? ?? DateTime.MinValue).ToList();
+            }
             if (ret == typeof(object)) return filas.FirstOrDefault();
             if (ret == typeof(DataTable)) return Tabla(filas, p);
             if (ret == typeof(DataSet)) { var ds = new DataSet(); ds.Tables.Add(Tabla(filas, p)); return ds; }
             Type el = Elemento(ret);
             if (ret != typeof(string) && ret != typeof(byte[]) && typeof(IEnumerable).IsAssignableFrom(ret))
-                return Coleccion(ret, el, filas);
+                // an untyped list (IList) holds the rows of the class the name says, so a grid shows their members
+                return Coleccion(ret, (el == typeof(object) || el == ret) && p.Tipo != null ? p.Tipo : el, filas);
             if (Almacen.EsEntidad(ret))
             {
                 object f = filas.FirstOrDefault();

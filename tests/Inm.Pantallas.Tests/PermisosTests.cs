@@ -41,13 +41,20 @@ namespace Inm.Pantallas.Tests
             return null;
         }
 
+        /// <summary>The screen's own messages: without the login's version check (Secure starts it on its own
+        /// thread some seconds after login), which reports that the update server of the seed does not answer.</summary>
+        static string[] Propios(Vistos vistos)
+        {
+            return vistos.Mensajes.Where(m => !m.StartsWith("Error: ConnectFailure")).ToArray();
+        }
+
         static Form Pantalla013(string clase)
         {
             return (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm." + clase));
         }
 
         [Fact]
-        public void PermisoFirmarContratos_SinNumeroDaSuAviso_YAprobarFinalizaLaEtapaAbierta()
+        public void PermisoFirmarContratos_SinNumeroDaSuAviso_YAprobarFinalizaLaEtapaAbierta_YElListadoMuestraLosPermisos()
         {
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
@@ -60,8 +67,17 @@ namespace Inm.Pantallas.Tests
                     Pulsar(frm, "btnBuscar_Click");
                     Pulsar(frm, "btnProcesar_Click");
                 }
+                // The provisional work permits issued in the dates asked, as their listing shows them.
+                using (Form frm = Pantalla013("FrmListadoPermisoTrabajo"))
+                {
+                    frm.Show();
+                    Control<DateTimePicker>(frm, "dtpDesde").Value = new DateTime(2024, 8, 1);
+                    Pulsar(frm, "btnBuscar_Click");
+                    DataGridView permisos = Control<DataGridView>(frm, "dgvDatos");
+                    Assert.Equal("PTE-000601", Assert.Single(permisos.Rows.Cast<DataGridViewRow>()).Cells["sNumeroEmision"].Value);
+                }
             }, DialogResult.Yes);
-            Assert.Equal(new[] { "Ingrese el número de trámite.", "¿Desea continuar con el trámite LM240060001?", "Proceso realizado." }, vistos.Mensajes);
+            Assert.Equal(new[] { "Ingrese el número de trámite.", "¿Desea continuar con el trámite LM240060001?", "Proceso realizado." }, Propios(vistos));
             EtapaTramiteInm etapa = Assert.Single(Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240060001"));
             Assert.Equal("F", etapa.Estado);
             Assert.Equal(1, etapa.IdUsrFinaliza);
@@ -101,7 +117,7 @@ namespace Inm.Pantallas.Tests
                 Pulsar(f, "cmdAceptar_Click");
             });
             Assert.Equal("Debe Seleccionar el Tipo de Calidad Migratoria.", aviso);
-            Assert.Equal(new[] { "Registro Grabado." }, vistos.Mensajes);
+            Assert.Equal(new[] { "Registro Grabado." }, Propios(vistos));
             PermTempPermaResol resol = Globales.ServicioRemoto.LeerPermTempPerma("LM240060004");
             Assert.True(resol.bInterdicto);
             Assert.Equal("HIJO", resol.sVincFamiliar);
@@ -135,7 +151,7 @@ namespace Inm.Pantallas.Tests
                     Pulsar(frm, "CmdGrabar_Click");
                 }
             }, DialogResult.OK, f => Pulsar(f, "cmdAceptar_Click"));
-            Assert.Equal(new[] { "Código Incompleto" }, vistos.Mensajes);
+            Assert.Equal(new[] { "Código Incompleto" }, Propios(vistos));
             Assert.Equal(new[] { "PTP0601", "6f1c2a40-0000-4000-8000-000000000001" }, hallados);
             CambioCalMig cambio = Globales.ServicioRemoto.CambioCalMigLeer("LM240060005", false);
             Assert.Equal(409, cambio.IdCalSolicitada);
@@ -143,7 +159,7 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
-        public void ImpresionCarneCPP_LaVistaPreviaLlevaLosDatosYLasLineasMRZDelCarne()
+        public void ImpresionCarnesCPPyPTP_LaVistaPreviaLlevaLosDatosYLasLineasMRZDelCarne()
         {
             // The start command gives the installed program these settings (printer models; the card's margins
             // on the model); here they go into the configuration Mono's ConfigurationManager already read.
@@ -178,17 +194,39 @@ namespace Inm.Pantallas.Tests
                         Pulsar(frm, "cmdPreviewCE_Click");
                         lineas = new[] { "lblOCRB1", "lblOCRB2", "lblOCRB3" }.Select(l => Control<Label>(frm, l).Text).ToArray();
                     }
+                    // The PTP card: its own machine-readable lines, a barcode of the card number, front and back.
+                    using (Form frm = Pantalla013("FrmImpresionCPTP"))
+                    {
+                        frm.Show();
+                        Control nro = Control<Control>(frm, "ctlNroTramite");
+                        nro.Text = "LM240060006";
+                        Pulsar(frm, "ctlNroTramite_Validated", nro);
+                        Control<CheckBox>(frm, "chkCE_Cola").Checked = true;
+                        Pulsar(frm, "cmdEnviarCola_Click");
+                        Control<DataGridView>(frm, "grdColaCE").Rows[0].Selected = true;
+                        Pulsar(frm, "cmdPreviewCE_Click");
+                    }
                 }
                 finally { director.SetValue(null, antes); }
             });
-            Assert.Equal(new[] { "Ha seleccionado el modelo de impresora Impresora de tarjetas", "Listo para visualizar el Carné CPP." }, vistos.Mensajes);
+            Assert.Equal(new[] { "Ha seleccionado el modelo de impresora Impresora de tarjetas", "Listo para visualizar el Carné CPP.",
+                "Listo para visualizar el ANVERSO del Carné PTP.", "Listo para visualizar el REVERSO del Carné PTP." }, Propios(vistos));
             // The MRZ of DV1Generator: document number with its check digit, birth date, sex, expiry, nationality; names.
             Assert.Equal(new[] { "CPVEN0006012340<<<<<<<<<<<<<<<", "8503149M2808026VEN<<<<<<<<<<<", "PEREZ<<CARLOS<<<<<<<<<<<<<<<<<" }, lineas);
-            string reporte = Assert.Single(vistos.Reportes);
+            Assert.Equal(3, vistos.Reportes.Count);
+            string reporte = vistos.Reportes[0];
             Assert.Contains("\"report\": \"rptCPPMayorEdad\"", reporte);
             Assert.Contains("\"Apellidos\": \"PEREZ GOMEZ\", \"Nombres\": \"CARLOS\"", reporte);
             Assert.Contains("\"NroCE\": \"000601234\"", reporte);
             Assert.Contains("\"Linea1\": \"" + lineas[0] + "\", \"Linea2\": \"" + lineas[1] + "\", \"Linea3\": \"" + lineas[2] + "\"", reporte);
+            Assert.Contains("\"report\": \"rptCPTPAnverso\"", vistos.Reportes[1]);
+            Assert.Contains("\"report\": \"rptCPTPReverso\"", vistos.Reportes[2]);
+            foreach (string ptp in vistos.Reportes.Skip(1))
+            {
+                Assert.Contains("\"NroCE\": \"000603456\"", ptp);
+                Assert.Contains("\"Linea1\": \"C<PERPEREZ<GOMEZ<<CARLOS<<<<<<<<<<<<\", \"Linea2\": \"0006034564VEN8503149M", ptp);
+                Assert.Contains("\"CodigoBarra\": \"<", ptp);
+            }
         }
 
         [Fact]
@@ -206,7 +244,7 @@ namespace Inm.Pantallas.Tests
                     Assert.Equal("F", ((EtapaTramiteInm)Control<DataGridView>(frm, "dgvEtapas").Rows[0].DataBoundItem).Estado);
                 }
             }, DialogResult.Yes);
-            Assert.Equal(new[] { "¿Desea continuar con el trámite LM240060003?", "Proceso realizado." }, vistos.Mensajes);
+            Assert.Equal(new[] { "¿Desea continuar con el trámite LM240060003?", "Proceso realizado." }, Propios(vistos));
             EtapaTramiteInm entrega = Assert.Single(Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240060003"));
             Assert.Equal(15, entrega.IdEtapa);
             Assert.Equal("F", entrega.Estado);
