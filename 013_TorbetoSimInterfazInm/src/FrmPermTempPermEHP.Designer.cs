@@ -265,7 +265,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.userBeneficiario1.PersonaMultiple = false;
             this.userBeneficiario1.Size = new System.Drawing.Size(366, 161);
             this.userBeneficiario1.TabIndex = 1004;
-            this.userBeneficiario1.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.Ninguno;
+            this.userBeneficiario1.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_EHP;
             this.userBeneficiario1.TramiteInm = null;
             // 
             // cmdResolucion
@@ -1037,7 +1037,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.userTramite1.Representante = null;
             this.userTramite1.Size = new System.Drawing.Size(757, 453);
             this.userTramite1.TabIndex = 1;
-            this.userTramite1.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.Ninguno;
+            this.userTramite1.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_EHP;
             this.userTramite1.TramiteInm = null;
             this.userTramite1.Load += new System.EventHandler(this.userTramite1_Load);
             this.userTramite1.EtapasAprobar += new UserTramite.CargaEtapasAprobar(this.userTramite1_EtapasAprobar);

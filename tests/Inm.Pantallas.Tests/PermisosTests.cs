@@ -41,11 +41,13 @@ namespace Inm.Pantallas.Tests
             return null;
         }
 
-        /// <summary>The screen's own messages: without the login's version check (Secure starts it on its own
-        /// thread some seconds after login), which reports that the update server of the seed does not answer.</summary>
-        static string[] Propios(Vistos vistos)
+        /// <summary>Logs in as ADMIN. The version check Secure's login schedules (a timer that, some seconds later,
+        /// asks the update server from its own thread) is stopped: these screens run longer than that, and its
+        /// message box from another thread would stop them.</summary>
+        static void Entrar()
         {
-            return vistos.Mensajes.Where(m => !m.StartsWith("Error: ConnectFailure")).ToArray();
+            ServidorEnProceso.Entrar("ADMIN", "admin123");
+            ((Timer)typeof(Torbeto.Sim.Seguridad.Secure).GetField("InactividadUpdate", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Enabled = false;
         }
 
         static Form Pantalla013(string clase)
@@ -58,7 +60,7 @@ namespace Inm.Pantallas.Tests
         {
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
-                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                Entrar();
                 using (var frm = new FrmPermisoFirmarContratos())
                 {
                     frm.Show();
@@ -77,20 +79,20 @@ namespace Inm.Pantallas.Tests
                     Assert.Equal("PTE-000601", Assert.Single(permisos.Rows.Cast<DataGridViewRow>()).Cells["sNumeroEmision"].Value);
                 }
             }, DialogResult.Yes);
-            Assert.Equal(new[] { "Ingrese el número de trámite.", "¿Desea continuar con el trámite LM240060001?", "Proceso realizado." }, Propios(vistos));
+            Assert.Equal(new[] { "Ingrese el número de trámite.", "¿Desea continuar con el trámite LM240060001?", "Proceso realizado." }, vistos.Mensajes);
             EtapaTramiteInm etapa = Assert.Single(Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240060001"));
             Assert.Equal("F", etapa.Estado);
             Assert.Equal(1, etapa.IdUsrFinaliza);
         }
 
         [Fact]
-        public void PTPVenezolanos_SinTipoDeCalidadDaSuAviso_YGrabaLosDatosDeLaResolucion()
+        public void PTPVenezolanosYPadres_SinTipoDeCalidadDaSuAviso_YGrabanLosDatosDeLaResolucion()
         {
             string aviso = null;
             int busquedas = 0;
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
-                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                Entrar();
                 // As the menu opens it: with no number, the search comes up first; the first one is closed.
                 using (var frm = new FrmPermTempPermVen())
                 {
@@ -108,20 +110,29 @@ namespace Inm.Pantallas.Tests
                     Control<Control>(frm, "txtVinculoFam").Text = "HIJO";
                     Pulsar(frm, "btnGrabarRL_Click");
                 }
+                // Its sister for foreign parents of Peruvian children records the interdicted child.
+                using (var frm = new FrmPermTempPermEHP())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Control<CheckBox>(frm, "chkInterdicto").Checked = true;
+                    Pulsar(frm, "btnGrabInterd_Click");
+                }
             }, DialogResult.OK, f =>
             {
                 Assert.Equal("FrmTramiteBuscar", f.GetType().Name);
                 if (busquedas++ == 0) { Pulsar(f, "cmdCerrar_Click"); return; }
-                Control<Control>(f, "ctlNumeroExpediente").Text = "LM240060004";
+                Control<Control>(f, "ctlNumeroExpediente").Text = busquedas == 2 ? "LM240060004" : "LM240060007";
                 Pulsar(f, "cmdBuscarExpendiente_Click");
                 Pulsar(f, "cmdAceptar_Click");
             });
             Assert.Equal("Debe Seleccionar el Tipo de Calidad Migratoria.", aviso);
-            Assert.Equal(new[] { "Registro Grabado." }, Propios(vistos));
+            Assert.Equal(new[] { "Registro Grabado.", "Registro Grabado." }, vistos.Mensajes);
             PermTempPermaResol resol = Globales.ServicioRemoto.LeerPermTempPerma("LM240060004");
             Assert.True(resol.bInterdicto);
             Assert.Equal("HIJO", resol.sVincFamiliar);
             Assert.Null(resol.nIdRepresentLeg);
+            Assert.True(Globales.ServicioRemoto.LeerPermTempPerma("LM240060007").bInterdicto);
         }
 
         [Fact]
@@ -130,7 +141,7 @@ namespace Inm.Pantallas.Tests
             string[] hallados = null;
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
-                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                Entrar();
                 using (Form frm = Pantalla013("FrmListadoIniciaPTP"))
                 {
                     frm.Show();
@@ -151,7 +162,7 @@ namespace Inm.Pantallas.Tests
                     Pulsar(frm, "CmdGrabar_Click");
                 }
             }, DialogResult.OK, f => Pulsar(f, "cmdAceptar_Click"));
-            Assert.Equal(new[] { "Código Incompleto" }, Propios(vistos));
+            Assert.Equal(new[] { "Código Incompleto" }, vistos.Mensajes);
             Assert.Equal(new[] { "PTP0601", "6f1c2a40-0000-4000-8000-000000000001" }, hallados);
             CambioCalMig cambio = Globales.ServicioRemoto.CambioCalMigLeer("LM240060005", false);
             Assert.Equal(409, cambio.IdCalSolicitada);
@@ -171,7 +182,7 @@ namespace Inm.Pantallas.Tests
             string[] lineas = null;
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
-                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                Entrar();
                 // The login of the director whose signature the card carries (a registry setting of the station).
                 FieldInfo director = typeof(Configuracion).GetField("_Director", BindingFlags.NonPublic | BindingFlags.Static);
                 object antes = director.GetValue(null);
@@ -210,7 +221,7 @@ namespace Inm.Pantallas.Tests
                 finally { director.SetValue(null, antes); }
             });
             Assert.Equal(new[] { "Ha seleccionado el modelo de impresora Impresora de tarjetas", "Listo para visualizar el Carné CPP.",
-                "Listo para visualizar el ANVERSO del Carné PTP.", "Listo para visualizar el REVERSO del Carné PTP." }, Propios(vistos));
+                "Listo para visualizar el ANVERSO del Carné PTP.", "Listo para visualizar el REVERSO del Carné PTP." }, vistos.Mensajes);
             // The MRZ of DV1Generator: document number with its check digit, birth date, sex, expiry, nationality; names.
             Assert.Equal(new[] { "CPVEN0006012340<<<<<<<<<<<<<<<", "8503149M2808026VEN<<<<<<<<<<<", "PEREZ<<CARLOS<<<<<<<<<<<<<<<<<" }, lineas);
             Assert.Equal(3, vistos.Reportes.Count);
@@ -234,7 +245,7 @@ namespace Inm.Pantallas.Tests
         {
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
-                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                Entrar();
                 using (var frm = new FrmEntregaCarnetPTP())
                 {
                     frm.Show();
@@ -244,7 +255,7 @@ namespace Inm.Pantallas.Tests
                     Assert.Equal("F", ((EtapaTramiteInm)Control<DataGridView>(frm, "dgvEtapas").Rows[0].DataBoundItem).Estado);
                 }
             }, DialogResult.Yes);
-            Assert.Equal(new[] { "¿Desea continuar con el trámite LM240060003?", "Proceso realizado." }, Propios(vistos));
+            Assert.Equal(new[] { "¿Desea continuar con el trámite LM240060003?", "Proceso realizado." }, vistos.Mensajes);
             EtapaTramiteInm entrega = Assert.Single(Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240060003"));
             Assert.Equal(15, entrega.IdEtapa);
             Assert.Equal("F", entrega.Estado);
