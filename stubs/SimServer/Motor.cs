@@ -359,7 +359,8 @@ namespace SimServer
         {
             var r = new List<Filtro>();
             sinCoincidir = false;
-            object ej = muestra.FirstOrDefault() ?? (p.Tipo != null ? Miembros.Nuevo(p.Tipo) : null);
+            // a row of the class itself says which members the arguments name (a subclass row has more)
+            object ej = muestra.FirstOrDefault(f => p.Tipo != null && f.GetType() == p.Tipo) ?? muestra.FirstOrDefault() ?? (p.Tipo != null ? Miembros.Nuevo(p.Tipo) : null);
             string clave = p.Tipo != null ? Clave(p.Tipo) : "Id";
             // hints a directly matched argument already covers are spent
             var pistas = ej == null ? new List<string>() : p.Pistas.Where(h =>

@@ -56,7 +56,7 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
-        public void PermisoFirmarContratos_SinNumeroDaSuAviso_YAprobarFinalizaLaEtapaAbierta_YElListadoMuestraLosPermisos()
+        public void PermisosFirmarContratosYTrabajar_SinNumeroDanSuAviso_YAprobarFinalizaLaEtapaAbierta_YElListadoMuestraLosPermisos()
         {
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
@@ -69,6 +69,17 @@ namespace Inm.Pantallas.Tests
                     Pulsar(frm, "btnBuscar_Click");
                     Pulsar(frm, "btnProcesar_Click");
                 }
+                // Permiso para Trabajar: with no procedure it asks for one; its procedure's intake stage is closed.
+                using (Form frm = Pantalla013("FrmPermisoTrabajo"))
+                {
+                    frm.Show();
+                    Pulsar(frm, "cmdAprobarWP1_Click");
+                    Control tramite = Control<Control>(frm, "ctlTramite");
+                    tramite.Text = "LM240060008";
+                    frm.GetType().GetMethod("ctlTramite_Validating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { tramite, new System.ComponentModel.CancelEventArgs() });
+                    Assert.Equal("CT-0608", Control<Control>(frm, "ctlNumContrato").Text);
+                    Pulsar(frm, "cmdAprobarWP1_Click");
+                }
                 // The provisional work permits issued in the dates asked, as their listing shows them.
                 using (Form frm = Pantalla013("FrmListadoPermisoTrabajo"))
                 {
@@ -79,10 +90,12 @@ namespace Inm.Pantallas.Tests
                     Assert.Equal("PTE-000601", Assert.Single(permisos.Rows.Cast<DataGridViewRow>()).Cells["sNumeroEmision"].Value);
                 }
             }, DialogResult.Yes);
-            Assert.Equal(new[] { "Ingrese el número de trámite.", "¿Desea continuar con el trámite LM240060001?", "Proceso realizado." }, vistos.Mensajes);
+            Assert.Equal(new[] { "Ingrese el número de trámite.", "¿Desea continuar con el trámite LM240060001?", "Proceso realizado.",
+                "Ingrese un Número de Trámite", "¿ Desea finalizar la Etapa  RECEPCION DINM ?", "Beneficiario no cuenta con Pasaporte" }, vistos.Mensajes);
             EtapaTramiteInm etapa = Assert.Single(Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240060001"));
             Assert.Equal("F", etapa.Estado);
             Assert.Equal(1, etapa.IdUsrFinaliza);
+            Assert.Equal("F", Assert.Single(Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240060008")).Estado);
         }
 
         [Fact]
