@@ -41,17 +41,26 @@ namespace Inm.Pantallas.Tests
             return null;
         }
 
+        /// <summary>Logs in as ADMIN. The version check Secure's login schedules (a timer that, some seconds later,
+        /// asks the update server from its own thread) is stopped: these screens run longer than that, and its
+        /// message box from another thread would stop them.</summary>
+        static void Entrar()
+        {
+            ServidorEnProceso.Entrar("ADMIN", "admin123");
+            ((Timer)typeof(Torbeto.Sim.Seguridad.Secure).GetField("InactividadUpdate", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Enabled = false;
+        }
+
         static Form Pantalla013(string clase)
         {
             return (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm." + clase));
         }
 
         [Fact]
-        public void PermisoFirmarContratos_SinNumeroDaSuAviso_YAprobarFinalizaLaEtapaAbierta()
+        public void PermisosFirmarContratosYTrabajar_SinNumeroDanSuAviso_YAprobarFinalizaLaEtapaAbierta_YElListadoMuestraLosPermisos()
         {
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
-                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                Entrar();
                 using (var frm = new FrmPermisoFirmarContratos())
                 {
                     frm.Show();
@@ -60,21 +69,43 @@ namespace Inm.Pantallas.Tests
                     Pulsar(frm, "btnBuscar_Click");
                     Pulsar(frm, "btnProcesar_Click");
                 }
+                // Permiso para Trabajar: with no procedure it asks for one; its procedure's intake stage is closed.
+                using (Form frm = Pantalla013("FrmPermisoTrabajo"))
+                {
+                    frm.Show();
+                    Pulsar(frm, "cmdAprobarWP1_Click");
+                    Control tramite = Control<Control>(frm, "ctlTramite");
+                    tramite.Text = "LM240060008";
+                    frm.GetType().GetMethod("ctlTramite_Validating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { tramite, new System.ComponentModel.CancelEventArgs() });
+                    Assert.Equal("CT-0608", Control<Control>(frm, "ctlNumContrato").Text);
+                    Pulsar(frm, "cmdAprobarWP1_Click");
+                }
+                // The provisional work permits issued in the dates asked, as their listing shows them.
+                using (Form frm = Pantalla013("FrmListadoPermisoTrabajo"))
+                {
+                    frm.Show();
+                    Control<DateTimePicker>(frm, "dtpDesde").Value = new DateTime(2024, 8, 1);
+                    Pulsar(frm, "btnBuscar_Click");
+                    DataGridView permisos = Control<DataGridView>(frm, "dgvDatos");
+                    Assert.Equal("PTE-000601", Assert.Single(permisos.Rows.Cast<DataGridViewRow>()).Cells["sNumeroEmision"].Value);
+                }
             }, DialogResult.Yes);
-            Assert.Equal(new[] { "Ingrese el número de trámite.", "¿Desea continuar con el trámite LM240060001?", "Proceso realizado." }, vistos.Mensajes);
+            Assert.Equal(new[] { "Ingrese el número de trámite.", "¿Desea continuar con el trámite LM240060001?", "Proceso realizado.",
+                "Ingrese un Número de Trámite", "¿ Desea finalizar la Etapa  RECEPCION DINM ?", "Beneficiario no cuenta con Pasaporte" }, vistos.Mensajes);
             EtapaTramiteInm etapa = Assert.Single(Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240060001"));
             Assert.Equal("F", etapa.Estado);
             Assert.Equal(1, etapa.IdUsrFinaliza);
+            Assert.Equal("F", Assert.Single(Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240060008")).Estado);
         }
 
         [Fact]
-        public void PTPVenezolanos_SinTipoDeCalidadDaSuAviso_YGrabaLosDatosDeLaResolucion()
+        public void PTPVenezolanosYPadres_SinTipoDeCalidadDaSuAviso_YGrabanLosDatosDeLaResolucion()
         {
             string aviso = null;
             int busquedas = 0;
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
-                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                Entrar();
                 // As the menu opens it: with no number, the search comes up first; the first one is closed.
                 using (var frm = new FrmPermTempPermVen())
                 {
@@ -92,24 +123,67 @@ namespace Inm.Pantallas.Tests
                     Control<Control>(frm, "txtVinculoFam").Text = "HIJO";
                     Pulsar(frm, "btnGrabarRL_Click");
                 }
+                // Its sister for foreign parents of Peruvian children records the interdicted child.
+                using (var frm = new FrmPermTempPermEHP())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Control<CheckBox>(frm, "chkInterdicto").Checked = true;
+                    Pulsar(frm, "btnGrabInterd_Click");
+                }
             }, DialogResult.OK, f =>
             {
                 Assert.Equal("FrmTramiteBuscar", f.GetType().Name);
                 if (busquedas++ == 0) { Pulsar(f, "cmdCerrar_Click"); return; }
-                Control<Control>(f, "ctlNumeroExpediente").Text = "LM240060004";
+                Control<Control>(f, "ctlNumeroExpediente").Text = busquedas == 2 ? "LM240060004" : "LM240060007";
                 Pulsar(f, "cmdBuscarExpendiente_Click");
                 Pulsar(f, "cmdAceptar_Click");
             });
             Assert.Equal("Debe Seleccionar el Tipo de Calidad Migratoria.", aviso);
-            Assert.Equal(new[] { "Registro Grabado." }, vistos.Mensajes);
+            Assert.Equal(new[] { "Registro Grabado.", "Registro Grabado." }, vistos.Mensajes);
             PermTempPermaResol resol = Globales.ServicioRemoto.LeerPermTempPerma("LM240060004");
             Assert.True(resol.bInterdicto);
             Assert.Equal("HIJO", resol.sVincFamiliar);
             Assert.Null(resol.nIdRepresentLeg);
+            Assert.True(Globales.ServicioRemoto.LeerPermTempPerma("LM240060007").bInterdicto);
         }
 
         [Fact]
-        public void ImpresionCarneCPP_LaVistaPreviaLlevaLosDatosYLasLineasMRZDelCarne()
+        public void PTPRS109_LaPreinscripcionSeHallaPorCodigo_YLaEvaluacionGrabaLaPermanencia()
+        {
+            string[] hallados = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                using (Form frm = Pantalla013("FrmListadoIniciaPTP"))
+                {
+                    frm.Show();
+                    Pulsar(frm, "BtnBuscar_Click");
+                    Control<Control>(frm, "TxtCodigoPre").Text = "PTP0601";
+                    Pulsar(frm, "BtnBuscar_Click");
+                    DataGridViewRow preinscrito = Assert.Single(Control<DataGridView>(frm, "DgBeneficiario").Rows.Cast<DataGridViewRow>());
+                    DataGridViewRow persona = Assert.Single(Control<DataGridView>(frm, "DgCoincidencias").Rows.Cast<DataGridViewRow>());
+                    hallados = new[] { (string)preinscrito.Cells["sCodigo"].Value, persona.Cells["uIdPersona"].Value.ToString() };
+                }
+                // The evaluation screen, as the admission screen opens it with the procedure's number.
+                using (var frm = new FrmPermisoTemporalPermanencia("LM240060005"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Assert.Equal("PTP", Control<Control>(frm, "ctlCodCalmigNueva").Text);
+                    Control<Control>(frm, "ctlTiempoVisa").Text = "2";
+                    Pulsar(frm, "CmdGrabar_Click");
+                }
+            }, DialogResult.OK, f => Pulsar(f, "cmdAceptar_Click"));
+            Assert.Equal(new[] { "Código Incompleto" }, vistos.Mensajes);
+            Assert.Equal(new[] { "PTP0601", "6f1c2a40-0000-4000-8000-000000000001" }, hallados);
+            CambioCalMig cambio = Globales.ServicioRemoto.CambioCalMigLeer("LM240060005", false);
+            Assert.Equal(409, cambio.IdCalSolicitada);
+            Assert.Equal(2, cambio.Permanencia);
+        }
+
+        [Fact]
+        public void ImpresionCarnesCPPyPTP_LaVistaPreviaLlevaLosDatosYLasLineasMRZDelCarne()
         {
             // The start command gives the installed program these settings (printer models; the card's margins
             // on the model); here they go into the configuration Mono's ConfigurationManager already read.
@@ -121,7 +195,7 @@ namespace Inm.Pantallas.Tests
             string[] lineas = null;
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
-                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                Entrar();
                 // The login of the director whose signature the card carries (a registry setting of the station).
                 FieldInfo director = typeof(Configuracion).GetField("_Director", BindingFlags.NonPublic | BindingFlags.Static);
                 object antes = director.GetValue(null);
@@ -144,17 +218,39 @@ namespace Inm.Pantallas.Tests
                         Pulsar(frm, "cmdPreviewCE_Click");
                         lineas = new[] { "lblOCRB1", "lblOCRB2", "lblOCRB3" }.Select(l => Control<Label>(frm, l).Text).ToArray();
                     }
+                    // The PTP card: its own machine-readable lines, a barcode of the card number, front and back.
+                    using (Form frm = Pantalla013("FrmImpresionCPTP"))
+                    {
+                        frm.Show();
+                        Control nro = Control<Control>(frm, "ctlNroTramite");
+                        nro.Text = "LM240060006";
+                        Pulsar(frm, "ctlNroTramite_Validated", nro);
+                        Control<CheckBox>(frm, "chkCE_Cola").Checked = true;
+                        Pulsar(frm, "cmdEnviarCola_Click");
+                        Control<DataGridView>(frm, "grdColaCE").Rows[0].Selected = true;
+                        Pulsar(frm, "cmdPreviewCE_Click");
+                    }
                 }
                 finally { director.SetValue(null, antes); }
             });
-            Assert.Equal(new[] { "Ha seleccionado el modelo de impresora Impresora de tarjetas", "Listo para visualizar el Carné CPP." }, vistos.Mensajes);
+            Assert.Equal(new[] { "Ha seleccionado el modelo de impresora Impresora de tarjetas", "Listo para visualizar el Carné CPP.",
+                "Listo para visualizar el ANVERSO del Carné PTP.", "Listo para visualizar el REVERSO del Carné PTP." }, vistos.Mensajes);
             // The MRZ of DV1Generator: document number with its check digit, birth date, sex, expiry, nationality; names.
             Assert.Equal(new[] { "CPVEN0006012340<<<<<<<<<<<<<<<", "8503149M2808026VEN<<<<<<<<<<<", "PEREZ<<CARLOS<<<<<<<<<<<<<<<<<" }, lineas);
-            string reporte = Assert.Single(vistos.Reportes);
+            Assert.Equal(3, vistos.Reportes.Count);
+            string reporte = vistos.Reportes[0];
             Assert.Contains("\"report\": \"rptCPPMayorEdad\"", reporte);
             Assert.Contains("\"Apellidos\": \"PEREZ GOMEZ\", \"Nombres\": \"CARLOS\"", reporte);
             Assert.Contains("\"NroCE\": \"000601234\"", reporte);
             Assert.Contains("\"Linea1\": \"" + lineas[0] + "\", \"Linea2\": \"" + lineas[1] + "\", \"Linea3\": \"" + lineas[2] + "\"", reporte);
+            Assert.Contains("\"report\": \"rptCPTPAnverso\"", vistos.Reportes[1]);
+            Assert.Contains("\"report\": \"rptCPTPReverso\"", vistos.Reportes[2]);
+            foreach (string ptp in vistos.Reportes.Skip(1))
+            {
+                Assert.Contains("\"NroCE\": \"000603456\"", ptp);
+                Assert.Contains("\"Linea1\": \"C<PERPEREZ<GOMEZ<<CARLOS<<<<<<<<<<<<\", \"Linea2\": \"0006034564VEN8503149M", ptp);
+                Assert.Contains("\"CodigoBarra\": \"<", ptp);
+            }
         }
 
         [Fact]
@@ -162,7 +258,7 @@ namespace Inm.Pantallas.Tests
         {
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
-                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                Entrar();
                 using (var frm = new FrmEntregaCarnetPTP())
                 {
                     frm.Show();
