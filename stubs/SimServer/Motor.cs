@@ -317,8 +317,8 @@ namespace SimServer
             for (int i = 0; i < ps.Length; i++)
             {
                 if (ps[i].IsOut || args[i] == null || !EsSimple(args[i].GetType()) || args[i] is bool) continue;
-                string exacto = Miembro(ej, ps[i].Name, true);
-                return (exacto == null || exacto == clave) && Compatible(Miembros.TipoDe(ej, clave), args[i].GetType()) && !Comodin(args[i]) ? i : -1;
+                string exacto = Miembro(ej, ps[i].Name, true), suelto = Miembro(ej, ps[i].Name, false, false);   // "tramite": NumeroTramite, not the key
+                return (exacto == null || exacto == clave) && (suelto == null || suelto == clave || exacto == clave || !EsClaveNombre(suelto)) && Compatible(Miembros.TipoDe(ej, clave), args[i].GetType()) && !Comodin(args[i]) ? i : -1;
             }
             return -1;
         }

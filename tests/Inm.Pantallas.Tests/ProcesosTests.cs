@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Interfaz.Comun;
+using Torbeto.Sim.Interfaz.Inm;
+using Xunit;
+
+namespace Inm.Pantallas.Tests
+{
+    /// <summary>The rest of the Procesos menu (cancellations, documents, vulnerability requests, receipts release)
+    /// on the server stand-in, each screen made as its menu entry makes it.</summary>
+    [Collection("Servidor")]
+    public class ProcesosTests
+    {
+        static Form Abrir(string nombre)
+        {
+            return (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm." + nombre, true));
+        }
+
+        /// <summary>A form's private handler or field, declared by the form or by a base class of it.</summary>
+        static MemberInfo Miembro(Control c, string nombre, bool metodo)
+        {
+            for (Type t = c.GetType(); t != null; t = t.BaseType)
+            {
+                const BindingFlags f = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
+                MemberInfo m = metodo ? (MemberInfo)t.GetMethod(nombre, f) : t.GetField(nombre, f);
+                if (m != null) return m;
+            }
+            throw new MissingMemberException(c.GetType().Name, nombre);
+        }
+
+        static void Pulsar(Control c, string manejador)
+        {
+            try { ((MethodInfo)Miembro(c, manejador, true)).Invoke(c, new object[] { c, EventArgs.Empty }); }
+            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+        }
+
+        static T Campo<T>(Control c, string nombre) where T : class
+        {
+            return (T)((FieldInfo)Miembro(c, nombre, false)).GetValue(c);
+        }
+
+        /// <summary>Windows' es-PE writes short dates dd/MM/yyyy (Mono's: d/MM/yyyy), the form the date masks take.</summary>
+        static void FechasComoWindows()
+        {
+            var c = (System.Globalization.CultureInfo)System.Threading.Thread.CurrentThread.CurrentCulture.Clone();
+            c.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
+            System.Threading.Thread.CurrentThread.CurrentCulture = c;
+        }
+
+        /// <summary>The screen's messages, without the login's update check (Secure's 5-second timer asks the
+        /// update server, which this machine lacks).</summary>
+        static List<string> Propios(Vistos v)
+        {
+            return v.Mensajes.Where(m => !m.StartsWith("Error: ConnectFailure")).ToList();
+        }
+
+        [Fact]
+        public void CancelacionResidencia_GrabaElPlazoDeSalida_YSinFichaDaSuAviso()
+        {
+            Prorroga leida = null;
+            DateTime plazo = DateTime.MinValue;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                plazo = Globales.ServicioRemoto.FechaActual().Date.AddDays(30);
+                using (Form frm = Abrir("FrmResidenciaCancelacion"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Campo<DateTimePicker>(frm, "ctlFechaSalida").Value = plazo;
+                    Campo<Control>(frm, "ctlNroFicha").Text = "";
+                    Pulsar(frm, "cmdGrabar_Click");
+                    Campo<Control>(frm, "ctlNroFicha").Text = "FS-0703";
+                    Pulsar(frm, "cmdGrabar_Click");
+                }
+                leida = Globales.ServicioRemoto.ProrrogaLeer("LM240000703", true);
+            }, dialogo: f =>
+            {
+                // The procedure search the screen opens on load: by number, then Aceptar.
+                Campo<Control>(f, "ctlNumeroExpediente").Text = "LM240000703";
+                Pulsar(f, "cmdBuscarExpendiente_Click");
+                Pulsar(f, "cmdAceptar_Click");
+            });
+            Assert.Equal(new[] { "Ingrese el número de la Ficha de Salida para continuar.", "Se grabaron los datos con éxito" }, Propios(vistos));
+            Assert.Equal(30, leida.Dias);
+            Assert.Equal(plazo, leida.FechaVencimiento);
+            Assert.Equal("FSD", leida.IdDocumento);
+        }
+
+        [Fact]
+        public void ResolucionesDirectorales_ListaEImprimeLaDelPeriodo_YSuEdicionSinFechaDaSuAviso()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                FechasComoWindows();
+                using (Form frm = Abrir("FrmListaResolucionDirectoral"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Campo<DateTimePicker>(frm, "ctlFecIni").Value = new DateTime(2024, 8, 1);
+                    Campo<DateTimePicker>(frm, "ctlFecFin").Value = new DateTime(2024, 8, 31);
+                    Assert.Single(Campo<DataGridView>(frm, "ctlTabla").Rows);
+                    Pulsar(frm, "cmdImprimir_Click");
+                    Pulsar(frm, "modificaRDToolStripMenuItem_Click_1");
+                }
+            }, dialogo: f =>
+            {
+                // The resolution's editor, after the timer's turn (its messages are answered by it).
+                Assert.Equal("FrmResolucionDir", f.GetType().Name);
+                f.BeginInvoke((Action)(() =>
+                {
+                    Assert.Equal("000701-2024-IN", Campo<Control>(f, "ctlNroOficio").Text);
+                    Pulsar(f, "cmdGrabar_Click");
+                    f.DialogResult = DialogResult.Cancel;
+                }));
+            });
+            string reporte = Assert.Single(vistos.Reportes);
+            Assert.Contains("\"report\": \"rptListaRD\"", reporte);
+            Assert.Contains("\"Dependencia\": \"LIMA\"", reporte);
+            Assert.Contains("\"NumTramite\": \"LM240000701\", \"Documento\": null, \"NumDoc\": \"000701\"", reporte);
+            Assert.Contains("\"Sumilla\": \"CANCELACION DE RESIDENCIA\", \"Destinatario\": \"CARLOS PEREZ GOMEZ\"", reporte);
+            Assert.Contains("\"Estado\": \"F\", \"TipoTram\": \"PRORROGA DE RESIDENCIA\", \"Sigla\": \"PRR\"", reporte);
+            Assert.Equal(new[] { "Ingrese la fecha de la R.G." }, Propios(vistos));
+        }
+
+        [Fact]
+        public void SolicitudesPorVulnerabilidad_LaBandejaHallaPorTitularYAbreSuRevision_YFirmaHallaPorInforme()
+        {
+            string abierta = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Abrir("FrmListarSolicitudVulnerableV2"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pulsar(frm, "btnBuscar_Click");
+                    Campo<Control>(frm, "txtNombres").Text = "CARLOS";
+                    Campo<Control>(frm, "txtPaterno").Text = "PEREZ";
+                    Pulsar(frm, "btnBuscar_Click");
+                    Assert.Equal("Se encontraron 1 registros", Campo<Control>(frm, "LblTotal").Text);
+                    Pulsar(frm, "btnEvalTra_Click");
+                }
+                using (Form frm = Abrir("FrmListarSolicitudVulnerableFirma"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Campo<RadioButton>(frm, "rbNumeroInforme").Checked = true;
+                    Campo<Control>(frm, "txtInforme").Text = "INF-0702-2024";
+                    Pulsar(frm, "btnBuscar_Click");
+                    DataGridView g = Campo<DataGridView>(frm, "dgvPersonaVulnera");
+                    Assert.Equal("SV2400000702", ((SolicitudVulnerable)Assert.Single(g.Rows.Cast<DataGridViewRow>()).DataBoundItem).sNumeroSolicitud);
+                }
+            }, dialogo: f =>
+            {
+                abierta = f.GetType().Name + " " + Campo<Control>(f, "txtSolNumeroSolicitud").Text;
+                f.BeginInvoke((Action)(() => f.DialogResult = DialogResult.Cancel));
+            });
+            Assert.Equal("FrmSolicitudVulnerableV2 SV2400000701", abierta);
+            Assert.Equal(new[] { "El nombre es obligatorio" }, Propios(vistos));
+        }
+
+        [Fact]
+        public void LiberarRecibo_HallaElTramiteYApruebaSuEtapa_YSinNumeroDaSuAviso()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Abrir("FrmLiberarRecibo"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pulsar(frm, "btnBuscar_Click");
+                    Campo<TextBox>(frm, "txtNumeroTramite").Text = "LM240000702";
+                    Pulsar(frm, "btnBuscar_Click");
+                    Pulsar(frm, "btnProcesar_Click");
+                }
+            }, DialogResult.Yes);
+            EtapaTramiteInm etapa = Assert.Single(Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240000702"));
+            Assert.Equal("F", etapa.Estado);
+            Assert.Equal(new[] { "Ingrese el número de trámite.", "¿Desea continuar con el trámite LM240000702?", "Proceso realizado." }, Propios(vistos));
+        }
+    }
+}
