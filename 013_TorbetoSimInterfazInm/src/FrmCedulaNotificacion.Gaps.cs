@@ -2,6 +2,7 @@
 // screens sharing this code declare them.
 using System;
 using System.Collections.Generic;
+using System.Windows.Forms;
 using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
@@ -98,6 +99,38 @@ namespace Torbeto.Sim.Interfaz.Inm
             nIdCalActu = IdCalActu;
             nIdCalNuev = IdCalNuev;
             bAntecedentePenal = _bAntecedentePenal;
+        }
+
+        /// <summary>
+        /// Fills the document list and, when opened for a procedure, loads it (CargarTramite), as
+        /// FrmCedulaNotificacionVisa's Load does; modes "1" and "2" take both qualities from the saved
+        /// quality change.
+        /// </summary>
+        private void FrmCedulaNotificacion_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                LlenarMaestros();
+                if (sNumTram == null)
+                    return;
+                if (ANTES_EV_NP == "1" || ANTES_EV_NP == "2")
+                {
+                    CambioCalMig CCMV = Globales.ServicioRemoto.CambioCalMigLeer(sNumTram, false);
+                    if (CCMV == null)
+                    {
+                        MessageBox.Show("Presione el botón 'GUARDAR' en el Interfaz de Cambio de Calidad Migratoria", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        Close();
+                        return;
+                    }
+                    nIdCalActu = CCMV.IdCalAnterior;
+                    nIdCalNuev = CCMV.IdCalSolicitada;
+                }
+                CargarTramite(sNumTram);
+            }
+            catch (Exception ex)
+            {
+                SimException.LanzarError(ex);
+            }
         }
 
         /// <summary>
