@@ -92,8 +92,10 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
-        public void ResolucionesDirectorales_ListaEImprimeLaDelPeriodo_YSuEdicionSinFechaDaSuAviso()
+        public void Documentos_ListaRDImprimeLaDelPeriodo_YLaCedulaDeNotificacionSeRegistraYApruebaElTramite()
         {
+            TramiteInm tramite = null;
+            List<DocumentoOficial> documentos = null;
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
@@ -106,26 +108,33 @@ namespace Inm.Pantallas.Tests
                     Campo<DateTimePicker>(frm, "ctlFecFin").Value = new DateTime(2024, 8, 31);
                     Assert.Single(Campo<DataGridView>(frm, "ctlTabla").Rows);
                     Pulsar(frm, "cmdImprimir_Click");
-                    Pulsar(frm, "modificaRDToolStripMenuItem_Click_1");
                 }
-            }, dialogo: f =>
-            {
-                // The resolution's editor, after the timer's turn (its messages are answered by it).
-                Assert.Equal("FrmResolucionDir", f.GetType().Name);
-                f.BeginInvoke((Action)(() =>
+                // The certificate of a quality change, as the reviewer's screen opens it (current and requested quality).
+                using (Form frm = new FrmCedulaNotificacion("AR2400000705", 1, 2, false, 0, false, 0))
                 {
-                    Assert.Equal("000701-2024-IN", Campo<Control>(f, "ctlNroOficio").Text);
-                    Pulsar(f, "cmdGrabar_Click");
-                    f.DialogResult = DialogResult.Cancel;
-                }));
-            });
+                    frm.Show();
+                    Application.DoEvents();
+                    Control referencia = Campo<Control>(frm, "ctlIdDocumentoRef");
+                    Assert.Equal("TAM", referencia.Text);
+                    referencia.Text = "";
+                    Pulsar(frm, "cmdGuardar_Click");
+                    referencia.Text = "TAM";
+                    Pulsar(frm, "cmdGuardar_Click");
+                }
+                tramite = Globales.ServicioRemoto.TramiteInmLeer("AR2400000705", false);
+                documentos = Globales.ServicioRemoto.DocumentoOficialListarPorTramite("AR2400000705");
+            }, DialogResult.Yes);
             string reporte = Assert.Single(vistos.Reportes);
             Assert.Contains("\"report\": \"rptListaRD\"", reporte);
             Assert.Contains("\"Dependencia\": \"LIMA\"", reporte);
             Assert.Contains("\"NumTramite\": \"LM240000701\", \"Documento\": null, \"NumDoc\": \"000701\"", reporte);
             Assert.Contains("\"Sumilla\": \"CANCELACION DE RESIDENCIA\", \"Destinatario\": \"CARLOS PEREZ GOMEZ\"", reporte);
             Assert.Contains("\"Estado\": \"F\", \"TipoTram\": \"PRORROGA DE RESIDENCIA\", \"Sigla\": \"PRR\"", reporte);
-            Assert.Equal(new[] { "Ingrese la fecha de la R.G." }, Propios(vistos));
+            DocumentoOficial cedula = Assert.Single(documentos);
+            Assert.Equal("CEDULANOTIFSM", cedula.IdDocumento);
+            Assert.Equal("TAM", cedula.IdDocRef);
+            Assert.Equal("A", tramite.EstadoActual);
+            Assert.Equal("Ingrese datos completos del documento de referencia", Propios(vistos).First());
         }
 
         [Fact]
