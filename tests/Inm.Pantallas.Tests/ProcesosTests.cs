@@ -194,5 +194,42 @@ namespace Inm.Pantallas.Tests
             Assert.Equal("F", etapa.Estado);
             Assert.Equal(new[] { "Ingrese el número de trámite.", "¿Desea continuar con el trámite LM240000702?", "Proceso realizado." }, Propios(vistos));
         }
+    
+        [Fact]
+        public void OrdenSalidaPorDenegatoria_GeneraLaOrdenDelTramiteDenegado_YLaImprime()
+        {
+            OrdenSalidaDenegatoria orden = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                FechasComoWindows();
+                using (Form frm = Abrir("FrmOrdenSalidaDenegatoria"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pulsar(frm, "cmdBuscarTramite_Click");
+                    Assert.Equal("RODRIGUEZ SILVA", Campo<Control>(frm, "txtApellidos").Text);
+                    Assert.Equal("09/08/2024", Campo<Control>(frm, "txtFechaDene").Text);
+                    Pulsar(frm, "cmdGuardar_Click");
+                    Pulsar(frm, "btnImprimir_Click");
+                }
+                DocumentoOficial doc = Assert.Single(Globales.ServicioRemoto.DocumentoOficialLeerListaPorTramiteTipoDoc("LM240000706", "OSD"));
+                orden = Globales.ServicioRemoto.OrdenSalidaDenegatoriaLeer(doc.IdDocOficial);
+            }, DialogResult.Yes, f =>
+            {
+                Campo<Control>(f, "ctlNumeroExpediente").Text = "LM240000706";
+                Pulsar(f, "cmdBuscarExpendiente_Click");
+                Pulsar(f, "cmdAceptar_Click");
+            });
+            // The exit window: 15 working days after the denial (09/08/2024), then 15 calendar days.
+            Assert.Equal(new DateTime(2024, 8, 30), orden.dFechaDesde);
+            Assert.Equal(new DateTime(2024, 9, 14), orden.dFechaHasta);
+            Assert.Equal(new DateTime(2024, 8, 9), orden.dFechaDene);
+            string reporte = Assert.Single(vistos.Reportes);
+            Assert.Contains("\"report\": \"rptOrdenSalidaDenegatoriaTramite\"", reporte);
+            Assert.Contains("\"nombresApellidos\": \"MARIA RODRIGUEZ SILVA\", \"sNacionalidad\": \"COLOMBIANA\"", reporte);
+            Assert.Contains("\"sExpediente\": \"LM240000706\", \"sFechaDene\": \"09 de agosto del 2024\", \"sFechaDesde\": \"Desde 30 de agosto del 2024\"", reporte);
+            Assert.Contains("Se generó la Orden de Salida por Denegatoria", string.Join(" | ", Propios(vistos)));
+        }
     }
 }
