@@ -384,6 +384,8 @@ namespace SimServer
                     {
                         object x = Miembros.Leer(v, n);
                         if (!EsSimple(x == null ? null : x.GetType()) || x is DateTime || !Miembros.TieneValor(x) || Miembros.TipoDe(ej, n) == null) continue;
+                        // a Guid no row holds is one the class's constructor made (ActualizacionDatosPDA), not a criterion
+                        if (x is Guid && !muestra.Any(f => x.Equals(Miembros.Leer(f, n)))) continue;
                         string nn = n; object xx = x;
                         r.Add(new Filtro { Arg = n, Valor = x, Clave = EsClaveNombre(n), Prueba = f => Coincide(Miembros.Leer(f, nn), xx, EsClaveNombre(nn)) });
                     }

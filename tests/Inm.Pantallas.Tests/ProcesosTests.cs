@@ -208,7 +208,7 @@ namespace Inm.Pantallas.Tests
                     frm.Show();
                     Application.DoEvents();
                     Pulsar(frm, "cmdBuscarTramite_Click");
-                    Assert.Equal("RODRIGUEZ SILVA", Campo<Control>(frm, "txtApellidos").Text);
+                    Assert.Equal("TORRES DIAZ", Campo<Control>(frm, "txtApellidos").Text);
                     Assert.Equal("09/08/2024", Campo<Control>(frm, "txtFechaDene").Text);
                     Pulsar(frm, "cmdGuardar_Click");
                     Pulsar(frm, "btnImprimir_Click");
@@ -227,9 +227,31 @@ namespace Inm.Pantallas.Tests
             Assert.Equal(new DateTime(2024, 8, 9), orden.dFechaDene);
             string reporte = Assert.Single(vistos.Reportes);
             Assert.Contains("\"report\": \"rptOrdenSalidaDenegatoriaTramite\"", reporte);
-            Assert.Contains("\"nombresApellidos\": \"MARIA RODRIGUEZ SILVA\", \"sNacionalidad\": \"COLOMBIANA\"", reporte);
+            Assert.Contains("\"nombresApellidos\": \"ANA TORRES DIAZ\", \"sNacionalidad\": \"COLOMBIANA\"", reporte);
             Assert.Contains("\"sExpediente\": \"LM240000706\", \"sFechaDene\": \"09 de agosto del 2024\", \"sFechaDesde\": \"Desde 30 de agosto del 2024\"", reporte);
             Assert.Contains("Se generó la Orden de Salida por Denegatoria", string.Join(" | ", Propios(vistos)));
+        }
+    
+        [Fact]
+        public void RegularizacionMigratoria_HallaLaPreinscripcionPorCodigoYSuCoincidencia_YSinCodigoDaSuAviso()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Abrir("FrmListarRegularizacionMigratoria"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pulsar(frm, "btnBuscar_Click");
+                    Campo<Control>(frm, "txtCodigoPre").Text = "PRE0707";
+                    Pulsar(frm, "btnBuscar_Click");
+                    DataGridView pre = Campo<DataGridView>(frm, "dgvPersonaReguMov");
+                    Assert.Equal("WANG", ((ActualizacionDatosPDA)Assert.Single(pre.Rows.Cast<DataGridViewRow>()).DataBoundItem).sPriApeBeneficiario);
+                    DataGridView coincidencias = Campo<DataGridView>(frm, "dgvCoicidenPersonasExtranjeras");
+                    Assert.Equal(new Guid("6f1c2a40-0000-4000-8000-000000000003"), ((Persona)Assert.Single(coincidencias.Rows.Cast<DataGridViewRow>()).DataBoundItem).IdPersona);
+                }
+            });
+            Assert.Equal(new[] { "El código se encuentra vacío." }, Propios(vistos));
         }
     }
 }
