@@ -253,5 +253,42 @@ namespace Inm.Pantallas.Tests
             });
             Assert.Equal(new[] { "El código se encuentra vacío." }, Propios(vistos));
         }
+    
+        [Fact]
+        public void ObservadosPorDnv_RegistraLaObservacionYLaLista_YLaSubsanacionExigeMarcarRequisitos()
+        {
+            string observacion = null;
+            DialogResult subsanacion = DialogResult.None;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the reviewer's screen opens it: the procedure in lblTramite.
+                using (FrmTramiteObservadoArchivo frm = new FrmTramiteObservadoArchivo())
+                {
+                    frm.lblTramite.Text = "LM240000701";
+                    frm.Show();
+                    Application.DoEvents();
+                    Campo<TextBox>(frm, "txtAlerta").Text = "DOMICILIO NO UBICADO";
+                    Campo<Button>(frm, "btnAceptar").PerformClick();
+                    DataGridView lista = Campo<DataGridView>(frm, "dgvObservaciones");
+                    observacion = ((TramiteObservadosDnv)Assert.Single(lista.Rows.Cast<DataGridViewRow>()).DataBoundItem).sAlertaDnv;
+                }
+                using (FrmTramiteSubsanaReq frm = new FrmTramiteSubsanaReq("LM240000701"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    DataGridView requisitos = Campo<DataGridView>(frm, "dgvRequisitos");
+                    Assert.Equal("COPIA DE PASAPORTE", ((ExpedienteRevisorDetalle)Assert.Single(requisitos.Rows.Cast<DataGridViewRow>()).DataBoundItem).NomRequisito);
+                    Button aceptar = Campo<Button>(frm, "btnAceptar");
+                    aceptar.PerformClick();
+                    requisitos.Rows[0].Cells["colSub"].Value = true;
+                    aceptar.PerformClick();
+                    subsanacion = frm.DialogResult;
+                }
+            });
+            Assert.Equal("DOMICILIO NO UBICADO", observacion);
+            Assert.Equal(DialogResult.OK, subsanacion);
+            Assert.Equal(new[] { "Observación registrada.", "Marque los requisitos subsanados.", "Subsanación registrada." }, Propios(vistos));
+        }
     }
 }
