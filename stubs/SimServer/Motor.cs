@@ -317,8 +317,8 @@ namespace SimServer
             for (int i = 0; i < ps.Length; i++)
             {
                 if (ps[i].IsOut || args[i] == null || !EsSimple(args[i].GetType()) || args[i] is bool) continue;
-                string exacto = Miembro(ej, ps[i].Name, true) ?? Miembro(ej, ps[i].Name, false, false);   // "tramite": NumeroTramite
-                return (exacto == null || exacto == clave) && Compatible(Miembros.TipoDe(ej, clave), args[i].GetType()) && !Comodin(args[i]) ? i : -1;
+                string exacto = Miembro(ej, ps[i].Name, true), suelto = Miembro(ej, ps[i].Name, false, false);   // "tramite": NumeroTramite, not the key
+                return (exacto == null || exacto == clave) && (suelto == null || suelto == clave || exacto == clave || !EsClaveNombre(suelto)) && Compatible(Miembros.TipoDe(ej, clave), args[i].GetType()) && !Comodin(args[i]) ? i : -1;
             }
             return -1;
         }
@@ -386,6 +386,8 @@ namespace SimServer
                         if (!EsSimple(x == null ? null : x.GetType()) || x is DateTime || !Miembros.TieneValor(x) || Miembros.TipoDe(ej, n) == null) continue;
                         // a query option: the kind of query ("sTipo"), or a member no stored row carries
                         if (Miembros.Normal(n) == "tipo" || (!EsClaveNombre(n) && !muestra.Any(f => Miembros.TieneValor(Miembros.Leer(f, n))))) continue;
+                        // a Guid no row holds is one the class's constructor made (ActualizacionDatosPDA), not a criterion
+                        if (x is Guid && !muestra.Any(f => x.Equals(Miembros.Leer(f, n)))) continue;
                         string nn = n; object xx = x;
                         r.Add(new Filtro { Arg = n, Valor = x, Clave = EsClaveNombre(n), Prueba = f => Coincide(Miembros.Leer(f, nn), xx, EsClaveNombre(nn)) });
                     }
