@@ -311,13 +311,14 @@ namespace SimServer
 
         /// <summary>The argument that names a single record by its key though its name says otherwise: the first
         /// simple argument, when its type fits the key and its name is no other member's.</summary>
-        static int ArgumentoClave(object ej, string clave, ParameterInfo[] ps, object[] args)
+        static int ArgumentoClave(object ej, string clave, ParameterInfo[] ps, object[] args, List<object> filas)
         {
             if (ej == null || clave == null) return -1;
             for (int i = 0; i < ps.Length; i++)
             {
                 if (ps[i].IsOut || args[i] == null || !EsSimple(args[i].GetType()) || args[i] is bool) continue;
-                string exacto = Miembro(ej, ps[i].Name, true) ?? Miembro(ej, ps[i].Name, false, false);   // "tramite": NumeroTramite
+                string cerca = Miembro(ej, ps[i].Name, false, false);   // "tramite": NumeroTramite, not one no stored row fills ("xzDependenciaActual")
+                string exacto = Miembro(ej, ps[i].Name, true) ?? (cerca != null && filas.Any(f => Miembros.TieneValor(Miembros.Leer(f, cerca))) ? cerca : null);
                 return (exacto == null || exacto == clave) && Compatible(Miembros.TipoDe(ej, clave), args[i].GetType()) && !Comodin(args[i]) ? i : -1;
             }
             return -1;
@@ -371,7 +372,7 @@ namespace SimServer
             // two dates whose names say nothing: from, to
             var fechas = Enumerable.Range(0, ps.Length).Where(i => !ps[i].IsOut && args[i] is DateTime && (DateTime)args[i] != DateTime.MinValue).ToList();
             bool rangoPorOrden = fechas.Count == 2 && fechas.All(i => !Regex.IsMatch(Miembros.Normal(ps[i].Name), "ini|desde|inicio|fin|hasta"));
-            int porClave = uno && !(ej is Registro) ? ArgumentoClave(ej, clave, ps, args) : -1;
+            int porClave = uno && !(ej is Registro) ? ArgumentoClave(ej, clave, ps, args, muestra) : -1;
             for (int i = 0; i < ps.Length; i++)
             {
                 object v = args[i];
@@ -804,7 +805,7 @@ namespace SimServer
                         else if (EsClaveNombre(mm) && ((p.Accion != Accion.Modificar && p.Accion != Accion.Desasociar) || locs.Count == 0) && !Comodin(kv.Value)) locs.Add(new KeyValuePair<string, string>(kv.Key, mm));
                         else vals.Add(new KeyValuePair<string, string>(kv.Key, mm));
                     }
-                    int porClave = locs.Any(l => l.Value == clave) ? -1 : ArgumentoClave(ej, clave, ps, args);
+                    int porClave = locs.Any(l => l.Value == clave) ? -1 : ArgumentoClave(ej, clave, ps, args, filas);
                     if (porClave >= 0)
                     {
                         vals.AddRange(locs);

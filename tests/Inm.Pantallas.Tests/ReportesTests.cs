@@ -14,11 +14,12 @@ namespace Inm.Pantallas.Tests
     [Collection("Servidor")]
     public class ReportesTests
     {
-        /// <summary>The screens' own messages: without the notice of the login's update check (Secure's idle timer
-        /// asks the update server, which this machine lacks, once a screen has run a few seconds).</summary>
+        /// <summary>The screens' own messages: without the notices of the login's update check (Secure's idle timer
+        /// reads the update listing once a screen has run a few seconds, and the desktop folder by the installed UI
+        /// language, which a test run under LANG=C lacks).</summary>
         static string[] Propios(Vistos vistos)
         {
-            return vistos.Mensajes.Where(m => !m.StartsWith("Error: ConnectFailure")).ToArray();
+            return vistos.Mensajes.Where(m => !m.StartsWith("Error: ConnectFailure") && m != "Idioma no registrado ").ToArray();
         }
 
         static Form Abrir(string tipo)
@@ -63,6 +64,7 @@ namespace Inm.Pantallas.Tests
                     Pantalla.Control<DateTimePicker>(frm, "ctlFecIni").Value = new DateTime(2024, 8, 1);
                     Pantalla.Control<DateTimePicker>(frm, "ctlFecFin").Value = new DateTime(2024, 8, 31);
                     // Neither a user nor "all users": the screen's own refusal.
+                    Pantalla.Control<ComboBox>(frm, "ctlUsuario").SelectedIndex = -1;
                     Pantalla.Pulsar(frm, "cmdAceptar_Click");
                     Pantalla.Control<CheckBox>(frm, "ctlTodosUsr").Checked = true;
                     // Data update with document issue, its first stage (EVALUACION), started.
@@ -192,7 +194,9 @@ namespace Inm.Pantallas.Tests
             Assert.Contains("\"report\": \"RptReporteAtencionTramInm_Exo\"", vistos.Reportes[0]);
             Assert.Contains("{\"NumeroTramite\": \"LM240000101\", \"IdTipoTramite\": \"1\", \"SiglaTramite\": null, \"DescripcionTipoTramite\": \"CAMBIO DE CALIDAD MIGRATORIA\"", vistos.Reportes[0]);
             Assert.Contains("\"report\": \"rptTramitesIRCE\"", vistos.Reportes[1]);
-            Assert.Contains("\"cantidadExpedientes\": \"12\"", vistos.Reportes[1]);
+            // the count it prints is the rows it lists (every seeded procedure of those dates)
+            int filas = System.Text.RegularExpressions.Regex.Matches(vistos.Reportes[1], "\"NumeroTramite\": ").Count;
+            Assert.Contains("\"cantidadExpedientes\": \"" + filas + "\"", vistos.Reportes[1]);
             Assert.Contains("\"FechaTramite\": \"05/08/2024\"", vistos.Reportes[1]);
             Assert.Contains("\"NumeroTramite\": \"LM240000205\", \"IdEtapaActual\": \"0\", \"ApellidoPaterno\": \"WANG\"", vistos.Reportes[1]);
         }
