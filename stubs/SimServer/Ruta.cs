@@ -2,7 +2,8 @@
 // EventoTramite of the send event) addressed to the office, area and user the call names and makes it the
 // procedure's last event; the "sent to" lists read each procedure's last route still unreceived; receiving
 // marks that route received and moves the procedure to the receiver; a route is read by its record's key.
-// A PTP procedure's card delivery place is kept in the free table LugarEntregaTramite (number -> place).
+// A PTP procedure's card delivery place is kept in the free table LugarEntregaTramite (number -> place); its
+// Interpol records are the AudFichaInterpol rows registered for it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -58,6 +59,14 @@ namespace SimServer
                             Registro reg = LugarDe((string)a[0]);
                             int id = reg == null ? 0 : Convert.ToInt32(reg.Campos["IdLugarEntregaDep"]);
                             r = db.De<LugarEntregaDependencia>().FirstOrDefault(x => reg != null && x.IdLugarEntregaDep == id) ?? new LugarEntregaDependencia();
+                            return true;
+                        }
+                    case "FichaInterpolPorTramite":   // (numeroTramite, requisito, persona): the procedure's Interpol records, latest first
+                        {
+                            string num = (string)a[0];
+                            int requisito = (int)a[1];
+                            r = db.De<AudFichaInterpol>().Where(x => x.NumeroTramite == num && x.idRequisito == requisito).Reverse()
+                                .Select(x => new FichaInterpol { EstadoDocumento = x.idestadodocumento }).ToList();
                             return true;
                         }
                     case "TramiteInmRecibir":   // (tramites, dependencia, area, idOperador, _)

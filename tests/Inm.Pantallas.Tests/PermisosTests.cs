@@ -183,6 +183,34 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void FichaInterpol_SinNumeroDaSuAviso_YElEstadoGrabadoSeVeAlVolver()
+        {
+            string estado = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                // As the PTP screens open it for their procedure.
+                TramiteInm tramite = Globales.ServicioRemoto.TramiteInmLeer("LM240060003", true);
+                using (var frm = new FrmFichaInterpol(tramite))
+                {
+                    frm.Show();
+                    Pulsar(frm, "cmdGrabar_Click");
+                    Control<Control>(frm, "ctlCodigoRecepcion").Text = "fi-0603";
+                    Control<ComboBox>(frm, "ctlEstado").SelectedIndex = 1;
+                    Pulsar(frm, "cmdGrabar_Click");
+                    Assert.Equal("FI-0603", frm.sNumeroTramite);
+                }
+                using (var frm = new FrmFichaInterpol(tramite))
+                {
+                    frm.Show();
+                    estado = Control<ComboBox>(frm, "ctlEstado").Text;
+                }
+            });
+            Assert.Equal(new[] { "Ingrese el número de la Ficha Interpol." }, vistos.Mensajes);
+            Assert.Equal("APROBADO", estado);
+        }
+
+        [Fact]
         public void ImpresionCarnesCPPyPTP_LaVistaPreviaLlevaLosDatosYLasLineasMRZDelCarne()
         {
             // The start command gives the installed program these settings (printer models; the card's margins
