@@ -97,6 +97,14 @@ namespace SimServer
                         : e.StartsWith("reactiv") ? Accion.Activar : e.StartsWith("elimin") ? Accion.Eliminar
                         : Regex.IsMatch(e, "modif|edit|edicion|update|actualiz") ? Accion.Modificar : p.Accion;
                 }
+            // a flag named by a verb ("bloquear": true blocks, false unblocks) says which of the two is done
+            ParameterInfo[] pf = m.GetParameters();
+            for (int i = 0; i < pf.Length && i < args.Length; i++)
+            {
+                Accion a;
+                if (args[i] is bool && verbos.TryGetValue(pf[i].Name, out a) && (a == Accion.Anular || a == Accion.Activar))
+                    p.Accion = (bool)args[i] ? a : a == Accion.Anular ? Accion.Activar : Accion.Anular;
+            }
             var resto = new List<string>();
             int j = iv + 1;
             while (j < w.Length && ruido.Contains(w[j])) j++;

@@ -290,5 +290,33 @@ namespace Inm.Pantallas.Tests
             Assert.Equal(DialogResult.OK, subsanacion);
             Assert.Equal(new[] { "Observación registrada.", "Marque los requisitos subsanados.", "Subsanación registrada." }, Propios(vistos));
         }
+    
+        [Fact]
+        public void BloqueoDeExtranjero_BloqueaYDesbloqueaAlHallado_YSinCriterioDaSuAviso()
+        {
+            var activo = new List<bool>();
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the menu opens it: the foreigner search in its block mode.
+                using (FrmExtranjeroBuscar frm = new FrmExtranjeroBuscar(Torbeto.Sim.Negocio.Comun.EstadosForm.Seleccionar) { Text = "Bloqueo y Desbloqueo de Extranjero", nOpcionBloqueo = 1 })
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pulsar(frm, "cmdBuscar_Click");
+                    Campo<Control>(frm, "ctlApellidoPaterno").Text = "TORRES";
+                    Pulsar(frm, "cmdBuscar_Click");
+                    DataGridView personas = Campo<DataGridView>(frm, "ctlPersonaDataGridView");
+                    for (int vez = 0; vez < 2; vez++)
+                    {
+                        Pulsar(frm, "cmdBloqueo_Click");
+                        Pulsar(frm, "cmdBuscar_Click");   // read back from the server
+                        activo.Add(((Persona)Assert.Single(personas.Rows.Cast<DataGridViewRow>()).DataBoundItem).Activo);
+                    }
+                }
+            }, DialogResult.Yes);
+            Assert.Equal(new[] { false, true }, activo);
+            Assert.Equal(new[] { "Ingrese los apellidos y nombres o el número de documento.", "¿Desea bloquear al extranjero?", "¿Desea desbloquear al extranjero?" }, Propios(vistos));
+        }
     }
 }
