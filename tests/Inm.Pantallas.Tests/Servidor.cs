@@ -38,28 +38,8 @@ namespace Inm.Pantallas.Tests
             return puerto;
         }
 
-        // The update listing the program's idle check reads, served here as the start command serves it: only
-        // the installed version, so nothing is newer.
-        static readonly int PuertoActualizacion = PuertoLibre();
-        static System.Net.HttpListener actualizaciones;
-
         public ServidorEnProceso()
         {
-            actualizaciones = new System.Net.HttpListener();
-            actualizaciones.Prefixes.Add("http://127.0.0.1:" + PuertoActualizacion + "/");
-            actualizaciones.Start();
-            new Thread(() =>
-            {
-                while (actualizaciones.IsListening)
-                    try
-                    {
-                        var c = actualizaciones.GetContext();
-                        byte[] b = System.Text.Encoding.UTF8.GetBytes("<a href=\"SIM-INM%200.0/\">SIM-INM 0.0/</a>");
-                        c.Response.OutputStream.Write(b, 0, b.Length);
-                        c.Response.Close();
-                    }
-                    catch (Exception) { }
-            }) { IsBackground = true }.Start();
             SimServer.Servidor.Start("127.0.0.1", Puerto, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json"));
             Hashtable props = new Hashtable(5);
             props.Add("name", "SimCliente");
@@ -73,7 +53,7 @@ namespace Inm.Pantallas.Tests
             Registry.LocalMachine.CreateSubKey(@"Software\SIM\Common\Data").Close();
         }
 
-        public void Dispose() { SimServer.Servidor.Stop(); actualizaciones.Stop(); }
+        public void Dispose() { SimServer.Servidor.Stop(); }
 
         /// <summary>The store back to the seed (sessions kept), so that what one test stored doesn't reach another.</summary>
         public static void Sembrar()
@@ -83,8 +63,6 @@ namespace Inm.Pantallas.Tests
             {
                 db.Filas.RemoveAll(f => !(f is Torbeto.Sim.Entidad.Sesion));
                 db.Sembrar(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json"));
-                foreach (Torbeto.Sim.Entidad.Parametro p in db.De<Torbeto.Sim.Entidad.Parametro>().Where(x => x.Nombre == "SERVIDOR_UPDATEVERSION"))
-                    p.Valor = "http://127.0.0.1:" + PuertoActualizacion + "/management/serverInstall/";
             }
         }
 
@@ -93,6 +71,9 @@ namespace Inm.Pantallas.Tests
         {
             MethodInfo login = typeof(Secure).GetMethod("login", BindingFlags.NonPublic | BindingFlags.Static);
             Assert.True((bool)login.Invoke(null, new object[] { usuario, clave }), "login " + usuario);
+            // The login's idle update check (its own job, the start command's update listing) stays out of the
+            // screens' runs: its notices would land in whichever screen is open.
+            ((System.Windows.Forms.Timer)typeof(Secure).GetField("InactividadUpdate", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Enabled = false;
         }
     }
 
