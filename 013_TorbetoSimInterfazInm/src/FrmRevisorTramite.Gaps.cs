@@ -17,6 +17,12 @@ namespace Torbeto.Sim.Interfaz.Inm
     // viewer hold the same logic it is repeated here; the rest is written from its uses.
     public partial class FrmRevisorTramite
     {
+        // No piece held the screen's constructor: the one a designed form has.
+        public FrmRevisorTramite()
+        {
+            InitializeComponent();
+        }
+
         private List<ExpedienteRevisor> m_ExpedientesRev = new List<ExpedienteRevisor>();
         private List<ExpedienteRevisor> m_ExpedientesRevAlt = new List<ExpedienteRevisor>();
         private ExpedienteRevisor m_expediente;

@@ -12,6 +12,12 @@ namespace Torbeto.Sim.Interfaz.Inm
     // filters and the area list are those of FrmRevisorTramite; the rest is written from uses.
     public partial class FrmRevisorTramiteVisa
     {
+        // No piece held the screen's constructor: the one a designed form has.
+        public FrmRevisorTramiteVisa()
+        {
+            InitializeComponent();
+        }
+
         private List<ExpedienteRevisor> m_ExpedientesRev = new List<ExpedienteRevisor>();
         private List<ExpedienteRevisor> m_ExpedientesRevAlt = new List<ExpedienteRevisor>();
         private ExpedienteRevisor m_expediente;

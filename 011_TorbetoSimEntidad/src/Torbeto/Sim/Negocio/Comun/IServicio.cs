@@ -290,7 +290,7 @@ namespace Torbeto.Sim.Negocio.Comun
         List<Expediente> ExpedienteListarPorArea(DateTime date, DateTime p2, string ixDependencia, string p4, string p5, bool p6, int tipoTramite);
         List<Expediente> ExpedienteListarPorDocumentoBeneficiario(string idDocumento, string numeroDocumento, bool filtroNumDoc);
         List<ExpedienteRevisor> ExpedienteListarPorExpediente(string sNumeroSolicitud);
-        List<ExpedienteRevisor> ExpedienteListarPorExpedienteRevisor(int idOperador, string numeroTramite);
+        List<ExpedienteRevisor> ExpedienteListarPorExpedienteRevisor(int nIdOperadorDesig, string numeroTramite);
         List<Expediente> ExpedienteListarPorNombreBeneficiario(string nombre, string apellidoPaterno, string apellidoMaterno, bool paterno);
         List<Expediente> ExpedienteListarPorNombreRepresentante(string representante, bool representante2);
         List<Expediente> ExpedienteListarPorNroInterno(int numeroInterno);
