@@ -34,7 +34,7 @@ namespace Inm.Pantallas.Tests
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
                 // As the menu opens it once its search has given the procedure (at the RR.EE. letter stage).
-                using (FrmCambioConsuladoVisa frm = new FrmCambioConsuladoVisa("LM240000206"))
+                using (FrmCambioConsuladoVisa frm = new FrmCambioConsuladoVisa("LM240000406"))
                 {
                     frm.Show();
                     Application.DoEvents();
@@ -43,18 +43,18 @@ namespace Inm.Pantallas.Tests
                     Assert.Equal("Debe Ingresar Nuevo Consulado", mensaje.Text);
 
                     // The approved visa request it changes: linked, its consulate (Bogotá) taken as the former one.
-                    Pantalla.Control<Control>(frm, "ctlTramiteAnt").Text = "LM240000205";
+                    Pantalla.Control<Control>(frm, "ctlTramiteAnt").Text = "LM240000405";
                     Invocar(frm, "ctlTramiteAnt_Validating", new System.ComponentModel.CancelEventArgs());
                     Pantalla.Control<Control>(frm, "ctlCodConsuladoNew").Text = "MAD";
                     Assert.Equal("CONSULADO DEL PERU EN MADRID", Pantalla.Control<Control>(frm, "ctlConsuladoNew").Text);
                     Pantalla.Pulsar(frm, "cmdGrabarConsulado_Click");
                     Assert.Equal("Consulado Actualizar Correctamente", mensaje.Text);
                 }
-                CambioConsulado cambio = Globales.ServicioRemoto.CambioConsuladoLeer("LM240000206", false);
+                CambioConsulado cambio = Globales.ServicioRemoto.CambioConsuladoLeer("LM240000406", false);
                 Assert.Equal("300", cambio.IdConsAnterior);
                 Assert.Equal("MAD", cambio.IdConsSolicitado);
             }, DialogResult.Yes, f => f.BeginInvoke(new Action(() => Pantalla.Pulsar(f, "cmdAceptar_Click"))));
-            Assert.Equal(new[] { "Desea Asociar Tramite de Solicitud de Visa Nro.  LM240000205 \r\n A tramite de Cambio de Consulado de Visa ... ?" }, vistos.Mensajes);
+            Assert.Equal(new[] { "Desea Asociar Tramite de Solicitud de Visa Nro.  LM240000405 \r\n A tramite de Cambio de Consulado de Visa ... ?" }, vistos.Mensajes);
         }
 
         [Fact]
@@ -74,12 +74,12 @@ namespace Inm.Pantallas.Tests
                     frm.CmdGrabar_Click(frm, EventArgs.Empty);
                     Assert.Equal("", Pantalla.Control<Control>(frm, "label1").Text);
                 }
-                CambioCalMig ccm = Globales.ServicioRemoto.CambioCalMigLeer("LM240000202", false);
+                CambioCalMig ccm = Globales.ServicioRemoto.CambioCalMigLeer("LM240000402", false);
                 Assert.True(ccm.ConvAcueVencIndef);
                 Assert.Equal(3, ccm.IdCalSolicitada);
                 Assert.Equal("A", ccm.TipoPermanencia);
                 Assert.Equal(2, ccm.Permanencia);
-            }, dialogo: BuscarTramite("LM240000202"));
+            }, dialogo: BuscarTramite("LM240000402"));
         }
 
         [Fact]
@@ -96,7 +96,7 @@ namespace Inm.Pantallas.Tests
                     Application.DoEvents();
                     Control error = Pantalla.Control<Control>(frm, "lblError");
                     // A denied PTP procedure with its denial notice: the applicant's data is filled in.
-                    Pantalla.Control<Control>(frm, "txtNroTramite").Text = "LM240000203";
+                    Pantalla.Control<Control>(frm, "txtNroTramite").Text = "LM240000403";
                     frm.Tramite_Validating_2();
                     Assert.Equal("MARIA", Pantalla.Control<Control>(frm, "txtNombreIm").Text);
                     Pantalla.Control<CheckBox>(frm, "chbAdmitido").Checked = true;
@@ -109,12 +109,12 @@ namespace Inm.Pantallas.Tests
                     Pantalla.Control<Control>(frm, "txtNroReferencia").Text = "EXP-777";
                     Pantalla.Pulsar(frm, "btnGrabar_Click_1");
                 }
-                RecursoAdm recurso = Globales.ServicioRemoto.RecursoAdmLeerporTipoRecurso("LM240000203", Convert.ToInt32(Globales.ParametroMaestro["ID_TIPO_RECURSO_RECONS"])).Single();
+                RecursoAdm recurso = Globales.ServicioRemoto.RecursoAdmLeerporTipoRecurso("LM240000403", Convert.ToInt32(Globales.ParametroMaestro["ID_TIPO_RECURSO_RECONS"])).Single();
                 Assert.Equal("SOL", recurso.IdDocRecurso);
                 Assert.Equal("EXP-777", recurso.NumDocRecurso);
                 Assert.True(recurso.Admitido);
-                Assert.Equal("P", Globales.ServicioRemoto.TramiteInmLeer("LM240000203", false).EstadoActual);
-                Assert.Contains(Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240000203"),
+                Assert.Equal("P", Globales.ServicioRemoto.TramiteInmLeer("LM240000403", false).EstadoActual);
+                Assert.Contains(Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240000403"),
                     e => e.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_RECONSIDERACION"]) && e.Estado == "I");
             }, DialogResult.Yes);
             Assert.Equal(new[] { "Ud. admitirá el recurso, y el trámite cambiará a Pendiente.\r\n\r\n¿Desea confirmar estos cambios.?" }, vistos.Mensajes);
