@@ -317,7 +317,8 @@ namespace SimServer
             for (int i = 0; i < ps.Length; i++)
             {
                 if (ps[i].IsOut || args[i] == null || !EsSimple(args[i].GetType()) || args[i] is bool) continue;
-                string exacto = Miembro(ej, ps[i].Name, true);
+                // a guessed (weak) key is no argument's when the argument names another member ("tipoTramite": IdTipoTramite)
+                string exacto = Miembro(ej, ps[i].Name, true) ?? (Fuerte(ej) ? null : Miembro(ej, ps[i].Name, false, false));
                 return (exacto == null || exacto == clave) && Compatible(Miembros.TipoDe(ej, clave), args[i].GetType()) && !Comodin(args[i]) ? i : -1;
             }
             return -1;
@@ -370,7 +371,9 @@ namespace SimServer
             // two dates whose names say nothing: from, to
             var fechas = Enumerable.Range(0, ps.Length).Where(i => !ps[i].IsOut && args[i] is DateTime && (DateTime)args[i] != DateTime.MinValue).ToList();
             bool rangoPorOrden = fechas.Count == 2 && fechas.All(i => !Regex.IsMatch(Miembros.Normal(ps[i].Name), "ini|desde|inicio|fin|hasta"));
-            int porClave = uno && !(ej is Registro) ? ArgumentoClave(ej, clave, ps, args) : -1;
+            // "...PorNumeroTramite(string numero)": what the name says it is read by, not the key
+            bool porOtro = ej != null && !(ej is Registro) && p.Pistas.Any(h => { string mh = Miembro(ej, h, true); return mh != null && mh != clave; });
+            int porClave = uno && !(ej is Registro) && !porOtro ? ArgumentoClave(ej, clave, ps, args) : -1;
             for (int i = 0; i < ps.Length; i++)
             {
                 object v = args[i];
@@ -579,6 +582,12 @@ namespace SimServer
                 }
                 nuevas.Add(Guardar(fila, null, true));
             }
+            // the payments and documents registered with a new file belong to the procedure it opened
+            Expediente abierto = nuevas.OfType<Expediente>().FirstOrDefault();
+            if (abierto != null)
+                foreach (object f in nuevas)
+                    if (f != abierto && Miembros.TipoDe(f, "NumeroTramite") == typeof(string) && !Miembros.TieneValor(Miembros.Leer(f, "NumeroTramite")))
+                        Miembros.Asignar(f, "NumeroTramite", abierto.NumeroTramite);
             Avisar(nuevas);
             escritas = nuevas;
             object primera = nuevas.FirstOrDefault();

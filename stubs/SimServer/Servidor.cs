@@ -36,6 +36,7 @@ namespace SimServer
         static Motor motor;
         static Seguridad seguridad;
         static Ruta ruta;
+        static Banco banco;
         static TcpServerChannel canal;
         static ServicioBase servicio;
 
@@ -49,6 +50,7 @@ namespace SimServer
             motor = new Motor(db, () => Seguridad.Actual);
             seguridad = new Seguridad(db, motor);
             ruta = new Ruta(db);
+            banco = new Banco(db);
 
             Hashtable props = new Hashtable();
             props["name"] = "SimServidor";
@@ -76,7 +78,7 @@ namespace SimServer
             try
             {
                 object r;
-                if (!seguridad.Atender(m, args, out r) && !ruta.Atender(m, args, out r)) r = motor.Ejecutar(m, args);
+                if (!seguridad.Atender(m, args, out r) && !ruta.Atender(m, args, out r) && !banco.Atender(m, args, out r)) r = motor.Ejecutar(m, args);
                 return r;
             }
             catch (Exception e)

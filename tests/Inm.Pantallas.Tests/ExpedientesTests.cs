@@ -14,13 +14,21 @@ namespace Inm.Pantallas.Tests
     [Collection("Servidor")]
     public class ExpedientesTests
     {
+        /// <summary>Logs in as ADMIN. The login's version check (timers asking an update server once some seconds
+        /// have passed since the last login) is put off: these screens run longer than that, and no update server is here.</summary>
+        static void Entrar()
+        {
+            ServidorEnProceso.Entrar("ADMIN", "admin123");
+            typeof(Torbeto.Sim.Seguridad.Secure).GetField("ActividadActualUpdate", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, System.DateTime.MaxValue);
+        }
+
         [Fact]
         public void ProrrogaPermanencia_GrabaLaProrrogaDelTramite_YSeLeeDeVuelta()
         {
             Prorroga leida = null;
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
-                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                Entrar();
                 using (FrmPermanenciaProrroga frm = new FrmPermanenciaProrroga("LM240000104"))
                 {
                     frm.Show();
@@ -46,7 +54,7 @@ namespace Inm.Pantallas.Tests
             System.Collections.Generic.List<EtapaTramiteInm> etapas = null;
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
-                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                Entrar();
                 using (FrmProrrogaResidencia frm = new FrmProrrogaResidencia("LM240000103"))
                 {
                     frm.Show();
@@ -73,6 +81,48 @@ namespace Inm.Pantallas.Tests
             Assert.Equal(new[] { "21 F FALTA COPIA DEL PASAPORTE", "27 I " },
                 etapas.Select(e => e.IdEtapa + " " + e.Estado + " " + e.Observaciones).ToArray());
             Assert.Equal(27, tramite.IdEtapaActual);
+        }
+
+        [Fact]
+        public void RecepcionExpedientes_AdmiteUnExpedienteNuevoConSuRecibo_YElServidorLoGuarda()
+        {
+            string numero = null, verificacion = null;
+            Expediente expediente = null;
+            TramiteInm tramite = null;
+            System.Collections.Generic.List<Pagos> pagos = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                using (FrmExpedienteAdmisionInmR2 frm = new FrmExpedienteAdmisionInmR2())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Pulsar(frm, "cmdNuevo_Click");
+                    frm.ctlTipoTramite.Text = "CCE";
+                    // Without the receipt the file is not admitted.
+                    Pantalla.Pulsar(frm, "CmdGrabar_Click");
+                    // The bank receipt: checked against the fee template of the procedure type, its verification code confirmed.
+                    Pantalla.Control<Control>(frm, "ctlNumRecibo").Text = "7315";
+                    typeof(FrmExpedienteAdmisionInmR2).GetMethod("ctlNumRecibo_Validating", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(frm, new object[] { frm, new CancelEventArgs() });
+                    verificacion = Pantalla.Control<Control>(frm, "ctlVeriRecibo").Text;
+                    Pantalla.Pulsar(frm, "CmdGrabar_Click");
+                    numero = Pantalla.Control<Control>(frm, "lblNumTram").Text;
+                }
+                expediente = Globales.ServicioRemoto.ExpedienteLeerPorNumeroTramite(numero);
+                tramite = Globales.ServicioRemoto.TramiteInmLeer(numero, false);
+                pagos = Globales.ServicioRemoto.PagosBuscarPorTramite(numero);
+            }, dialogo: f => ((Button)f.AcceptButton).PerformClick());
+            Assert.Equal(new[] { "Elija un Tipo de Trámite ó Ingrese el Número de Recibo con su Código de Verificación" }, vistos.Mensajes);
+            Assert.Equal("7", verificacion);
+            Assert.Equal(70, expediente.IdTipoTramite);
+            Assert.Equal("27", expediente.IdDependencia);
+            Assert.Equal(70, tramite.IdTipoTramite);
+            Assert.Equal("P", tramite.EstadoActual);
+            Pagos pago = Assert.Single(pagos);
+            Assert.Equal("0701", pago.IdTipoPago);
+            Assert.Equal(45.20m, pago.Importe);
+            Assert.Equal("7", pago.CodVerificacion);
         }
     }
 }

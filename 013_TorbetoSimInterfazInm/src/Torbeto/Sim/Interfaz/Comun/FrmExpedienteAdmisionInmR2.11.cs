@@ -251,7 +251,19 @@ namespace Torbeto.Sim.Interfaz.Comun
         /// <summary>
         /// Envía datos en base al tipo de trámite para generar pagos.
         /// </summary>
+        private bool m_cargandoPagos;
+
+        // Binding cboCCMTramites below raises its SelectedIndexChanged, whose handler calls back here. .NET ignores
+        // a DataSource set made while another is in progress, which ends that round; Mono does not, so the
+        // nested call is skipped here instead.
         private void cargarPagos()
+        {
+            if (m_cargandoPagos) return;
+            m_cargandoPagos = true;
+            try { cargarPagosUnaVez(); } finally { m_cargandoPagos = false; }
+        }
+
+        private void cargarPagosUnaVez()
         {
             try
             {

@@ -304,6 +304,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             this.lblNacionalidad.Location = new System.Drawing.Point(552, 912);
             this.lblNacionalidad.Size = new System.Drawing.Size(150, 22);
             this.ctlBenFechaNac.Name = "ctlBenFechaNac";
+            this.ctlBenFechaNac.Mask = "00/00/0000";
             this.ctlBenFechaNac.Location = new System.Drawing.Point(712, 912);
             this.ctlBenFechaNac.Size = new System.Drawing.Size(150, 22);
             this.grupoEstado.Name = "grupoEstado";
@@ -341,6 +342,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             this.ctlEstadoRequisitos.Location = new System.Drawing.Point(492, 1103);
             this.ctlEstadoRequisitos.Size = new System.Drawing.Size(150, 22);
             this.ctlFechaRecibo.Name = "ctlFechaRecibo";
+            this.ctlFechaRecibo.Mask = "00/00/0000";
             this.ctlFechaRecibo.Location = new System.Drawing.Point(652, 1103);
             this.ctlFechaRecibo.Size = new System.Drawing.Size(150, 22);
             this.grdBeneficiario.Name = "grdBeneficiario";
