@@ -124,5 +124,32 @@ namespace Inm.Pantallas.Tests
             Assert.Equal(45.20m, pago.Importe);
             Assert.Equal("7", pago.CodVerificacion);
         }
+
+        [Fact]
+        public void PermisoLandingCard_BuscarPorTramite_HallaElTramite_YSinNumeroDaSuAviso()
+        {
+            TramiteLandingCard hallado = null;
+            string cantidad = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                using (FrmLandingCardBuscar frm = new FrmLandingCardBuscar())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Pulsar(frm, "cmdBuscarPorTramite_Click");
+                    Pantalla.Control<Control>(frm, "ctlTramiteBuscar").Text = "LC240000001";
+                    Pantalla.Pulsar(frm, "cmdBuscarPorTramite_Click");
+                    Application.DoEvents();
+                    DataGridView grilla = Pantalla.Control<DataGridView>(frm, "dgvTramiteLanding");
+                    hallado = (TramiteLandingCard)Assert.Single(grilla.Rows.Cast<DataGridViewRow>()).DataBoundItem;
+                    cantidad = Pantalla.Control<Control>(frm, "ctlCantPersonas").Text;
+                }
+            });
+            Assert.Equal(new[] { "Ingrese el Número de Documento a Buscar." }, vistos.Mensajes);
+            Assert.Equal("LC240000001", hallado.sNumeroTramite);
+            Assert.Equal("MSC AURORA", hallado.sNombreNave);
+            Assert.Equal("1", cantidad);
+        }
     }
 }

@@ -229,6 +229,14 @@ namespace Torbeto.Sim.Interfaz.Comun
             this.dgvTramiteLanding.Name = "dgvTramiteLanding";
             this.dgvTramiteLanding.Location = new System.Drawing.Point(12, 962);
             this.dgvTramiteLanding.Size = new System.Drawing.Size(460, 200);
+            this.dgvTramiteLanding.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "Column1", HeaderText = "Nº Trámite", DataPropertyName = "sNumeroTramite" },
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "Column2", HeaderText = "Agencia", DataPropertyName = "sNombreAgencia" },
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "Column3", HeaderText = "Nave", DataPropertyName = "sNombreNave" },
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "Column4", HeaderText = "Fecha Arribo", DataPropertyName = "dFechaArribo" },
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "Column5", HeaderText = "Puerto Arribo", DataPropertyName = "sPuertoArribo" },
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "Column6", HeaderText = "Tripulantes", DataPropertyName = "nCantidadTripu" },
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "Column8", HeaderText = "Estado", DataPropertyName = "sEstadoActualDescripcion" } });
             this.panel2.Name = "panel2";
             this.panel2.Location = new System.Drawing.Point(482, 962);
             this.panel2.Size = new System.Drawing.Size(300, 150);

@@ -521,6 +521,8 @@ namespace Torbeto.Sim.Interfaz.Comun
                 if (dgvTramiteLanding.Rows[e.RowIndex] != null)
                 {
                     TramiteLandingCard tramiteLanding = (TramiteLandingCard)dgvTramiteLanding.Rows[e.RowIndex].DataBoundItem;
+                    // Mono enters the first row while binding, before the row has its item.
+                    if (tramiteLanding == null) return;
 
                     // The selected row's person and request number are kept in fields, so actions
                     // taken later work on the row that was last entered rather than on the grid's
