@@ -151,5 +151,26 @@ namespace Inm.Pantallas.Tests
             Assert.Equal("MSC AURORA", hallado.sNombreNave);
             Assert.Equal("1", cantidad);
         }
+
+        [Fact]
+        public void ProrrogaResidPagosARealizar_BuscaElTramite_YApruebaSuEtapaAbierta()
+        {
+            System.Collections.Generic.List<EtapaTramiteInm> etapas = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                using (FrmProResidPagoRealizar frm = new FrmProResidPagoRealizar())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Control<TextBox>(frm, "txtNumeroTramite").Text = "LM240000104";
+                    typeof(FrmTramiteProceso).GetMethod("btnBuscar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { frm, System.EventArgs.Empty });
+                    typeof(FrmTramiteProceso).GetMethod("btnProcesar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { frm, System.EventArgs.Empty });
+                }
+                etapas = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240000104");
+            }, DialogResult.Yes);
+            Assert.Equal(new[] { "¿Desea continuar con el trámite LM240000104?", "Proceso realizado." }, vistos.Mensajes);
+            Assert.Equal("21 F", etapas.Select(e => e.IdEtapa + " " + e.Estado).Single());
+        }
     }
 }
