@@ -318,6 +318,8 @@ namespace SimServer
             {
                 if (ps[i].IsOut || args[i] == null || !EsSimple(args[i].GetType()) || args[i] is bool) continue;
                 string exacto = Miembro(ej, ps[i].Name, true) ?? Miembro(ej, ps[i].Name, false, false);   // "tramite": NumeroTramite
+                // a name with more than a type letter before a member's ("xzDependenciaActual") is no name of it
+                if (exacto != null && Miembros.Normal(ps[i].Name).Length > Miembros.Normal(exacto).Length + 1 && Miembros.Normal(ps[i].Name).EndsWith(Miembros.Normal(exacto))) exacto = null;
                 return (exacto == null || exacto == clave) && Compatible(Miembros.TipoDe(ej, clave), args[i].GetType()) && !Comodin(args[i]) ? i : -1;
             }
             return -1;
@@ -457,6 +459,7 @@ namespace SimServer
                         { string g = Miembros.Leer(f, n) as string; return g != null && g.IndexOf(fv, StringComparison.OrdinalIgnoreCase) >= 0; }) });
                     continue;
                 }
+                if (Miembros.Normal(nombre) == "tipo") continue;   // a query option: the kind of query, no member of the table
                 Func<object, bool> union = null;
                 foreach (string pista in pistas.Concat(new[] { nombre }))
                     if ((union = Union(p, pista, v)) != null) break;
@@ -495,6 +498,8 @@ namespace SimServer
                 if (p.Tipo.IsInstanceOfType(f) || f is Registro) continue;
                 string m = Miembro(f, arg, false);
                 if (m == null || Miembros.TipoDe(f, clave) == null) continue;
+                Type tm = Miembros.TipoDe(f, m);   // a date ("dFechaRegistEnTabla") joins no value that is not one ("tabla")
+                if ((tm == typeof(DateTime) || tm == typeof(DateTime?)) && !(valor is DateTime)) continue;
                 hay = true;
                 if (Coincide(Miembros.Leer(f, m), valor, true)) claves.Add(Texto(Miembros.Leer(f, clave)));
             }

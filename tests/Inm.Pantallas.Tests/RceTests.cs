@@ -33,10 +33,10 @@ namespace Inm.Pantallas.Tests
         }
 
         /// <summary>The screen's own messages: the login's version check runs on a thread of its own and may report
-        /// its unreachable update server at any moment.</summary>
+        /// its unreachable update server, or the system's language it has no desktop path for, at any moment.</summary>
         static List<string> Propios(Vistos vistos)
         {
-            return vistos.Mensajes.Where(m => !m.StartsWith("Error: ConnectFailure")).ToList();
+            return vistos.Mensajes.Where(m => !m.StartsWith("Error: ConnectFailure") && m != "Idioma no registrado ").ToList();
         }
 
         [Fact]
