@@ -471,6 +471,7 @@ namespace SimServer
                         { string g = Miembros.Leer(f, n) as string; return g != null && g.IndexOf(fv, StringComparison.OrdinalIgnoreCase) >= 0; }) });
                     continue;
                 }
+                if (Miembros.Normal(nombre) == "tipo") continue;   // a query option: the kind of query, no member of the table
                 Func<object, bool> union = null;
                 foreach (string pista in pistas.Concat(new[] { nombre }))
                     if ((union = Union(p, pista, v)) != null) break;
@@ -509,6 +510,8 @@ namespace SimServer
                 if (p.Tipo.IsInstanceOfType(f) || f is Registro) continue;
                 string m = Miembro(f, arg, false);
                 if (m == null || Miembros.TipoDe(f, clave) == null) continue;
+                Type tm = Miembros.TipoDe(f, m);   // a date ("dFechaRegistEnTabla") joins no value that is not one ("tabla")
+                if ((tm == typeof(DateTime) || tm == typeof(DateTime?)) && !(valor is DateTime)) continue;
                 hay = true;
                 if (Coincide(Miembros.Leer(f, m), valor, true)) claves.Add(Texto(Miembros.Leer(f, clave)));
             }
