@@ -200,7 +200,7 @@ namespace Inm.Pantallas.Tests
             Assert.Equal(new[] { "Primero debe elegir un trámite.", "Ha seleccionado el modelo de impresora Impresora de tarjetas",
                                  "Listo para imprimir el ANVERSO del CE.", "Listo para imprimir el REVERSO del CE." }, Propios(vistos).Take(4));
             string anverso = File.ReadAllText(Assert.Single(Directory.GetFiles(carpeta, "rptCEAnverso-*-print.json")));
-            Assert.Contains("\"printer\": \"Impresora de tarjetas CE\"", anverso);
+            Assert.Contains("\"printer\": \"Impresora de tarjetas TARJETA-1\"", anverso);
             Assert.Contains("\"Apellidos\": \"LOPEZ DIAZ\"", anverso);
             Assert.Contains("\"Nombres\": \"ANA\"", anverso);
             Assert.Contains("\"NroCE\": \"001300009\"", anverso);
