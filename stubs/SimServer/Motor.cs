@@ -509,6 +509,8 @@ namespace SimServer
                 if (p.Tipo.IsInstanceOfType(f) || f is Registro) continue;
                 string m = Miembro(f, arg, false);
                 if (m == null || Miembros.TipoDe(f, clave) == null) continue;
+                // a date member is no join for a value that is no date ("tabla": dFechaRegistEnTabla)
+                if ((Nullable.GetUnderlyingType(Miembros.TipoDe(f, m)) ?? Miembros.TipoDe(f, m)) == typeof(DateTime) && !(valor is DateTime)) continue;
                 hay = true;
                 if (Coincide(Miembros.Leer(f, m), valor, true)) claves.Add(Texto(Miembros.Leer(f, clave)));
             }
