@@ -523,9 +523,6 @@ namespace SimServer
             if (filas.Count == 0 && p.Tipo != null)
                 for (Type b = p.Tipo.BaseType; b != null && b != typeof(object) && filas.Count == 0; b = b.BaseType)
                     filas = db.De(b, null).Where(f => f.GetType() == b).ToList();
-            // a procedure's extension record (Prorroga, Permiso, CambioCalMig): the procedures not yet extended read as it too
-            else if (p.Tipo != null && p.Tipo.BaseType == typeof(TramiteInm))
-                filas.AddRange(db.De<TramiteInm>().Where(f => f.GetType() == typeof(TramiteInm)));
             return filas;
         }
 
