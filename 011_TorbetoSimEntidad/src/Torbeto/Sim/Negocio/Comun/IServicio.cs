@@ -203,7 +203,7 @@ namespace Torbeto.Sim.Negocio.Comun
         DocumentoOficial DocumentoOficialLeerPorTramiteTipoDoc_Apelacion_PTP_CPP(string numeroTramite, string p2);
         DocumentoOficial DocumentoOficialLeerPorTramiteTipo_Apelacion(string numero, string p2);
         DocumentoOficial DocumentoOficialLeerPorTramiteTipo_SP(string numero, string p2);
-        List<DocumentoOficial> DocumentoOficialListarPorDependenciaTipo(string dependenciaConfigurada, string p2, DateTime date, DateTime p4);
+        List<DocumentoOficial> DocumentoOficialListarPorDependenciaTipo(string dependenciaConfigurada, string idDocumento, DateTime date, DateTime p4);
         List<DocumentoOficial> DocumentoOficialListarPorTramite(string sNumTram);
         void DocumentoOficialModificar(DocumentoOficial documento, DocumentoOficial documentoOld);
         void DocumentoOficialModificar2(DocumentoOficial documento, DocumentoOficial documentoOld);
