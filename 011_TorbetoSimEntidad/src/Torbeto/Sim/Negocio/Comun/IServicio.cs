@@ -196,7 +196,7 @@ namespace Torbeto.Sim.Negocio.Comun
         List<DocumentoOficial> DocumentoOficialInactivoLeerListaPorTramiteTipoDoc(string numeroTramite, string p2);
         DocumentoOficial DocumentoOficialLeer(string idDocOficial);
         List<DocumentoOficial> DocumentoOficialLeerListaPorTramiteCppPtpTipoDoc(string numeroTramite, string p2);
-        List<DocumentoOficial> DocumentoOficialLeerListaPorTramiteTipoDoc(string numeroTramite, string p2);
+        List<DocumentoOficial> DocumentoOficialLeerListaPorTramiteTipoDoc(string numeroTramite, string idDocumento);
         List<DocumentoOficial> DocumentoOficialLeerListaPorTramiteTipoDoc_Apelacion(string numeroTramite, string p2);
         DocumentoOficial DocumentoOficialLeerPorTramiteTipo(string tramite, string idDocumento);
         DocumentoOficial DocumentoOficialLeerPorTramiteTipoCCM(string numeroTramite, string p2);
