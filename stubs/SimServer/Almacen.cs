@@ -65,14 +65,31 @@ namespace SimServer
             return t.IsInstanceOfType(f) && (Detalle(t) || !Detalle(f.GetType()));
         }
 
+        /// <summary>The detail records that stand for their procedure: each number's first, where the procedure
+        /// has no row of its own (a visa or CCM procedure stored only as its Visa / CambioCalMig record).</summary>
+        public HashSet<object> Suplentes()
+        {
+            var propios = new HashSet<string>(filas.OfType<TramiteInm>().Where(f => !Detalle(f.GetType())).Select(f => f.NumeroTramite ?? ""));
+            var r = new HashSet<object>();
+            foreach (var g in filas.OfType<TramiteInm>().Where(f => Detalle(f.GetType()) && !propios.Contains(f.NumeroTramite ?? "")).GroupBy(f => f.NumeroTramite ?? ""))
+                r.Add(g.First());
+            return r;
+        }
+
         /// <summary>Rows of type t (and its subclasses), or of the free table named tabla.</summary>
         public List<object> De(Type t, string tabla)
         {
-            if (t != null) return filas.Where(f => DeTabla(t, f)).ToList();
+            if (t != null) return De(t).ToList();
             return filas.OfType<Registro>().Where(r => string.Equals(r.Tabla, tabla, StringComparison.OrdinalIgnoreCase)).Cast<object>().ToList();
         }
 
-        public IEnumerable<T> De<T>() { return filas.OfType<T>().Where(f => DeTabla(typeof(T), f)); }
+        IEnumerable<object> De(Type t)
+        {
+            HashSet<object> s = !Detalle(t) && t.IsAssignableFrom(typeof(TramiteInm)) ? Suplentes() : null;
+            return filas.Where(f => DeTabla(t, f) || (s != null && s.Contains(f)));
+        }
+
+        public IEnumerable<T> De<T>() { return De(typeof(T)).Cast<T>(); }
 
         /// <summary>Reads seed.json: { "EntityType": [ { "Property": value, ... }, ... ], ... }.</summary>
         public void Sembrar(string ruta)
@@ -257,7 +274,8 @@ namespace SimServer
         /// <summary>A copy of fila as type t, member by member (for a read that asks for a related class).</summary>
         public static object Como(object fila, Type t)
         {
-            if (t.IsInstanceOfType(fila)) return fila;
+            // a detail record standing for its procedure (a Visa read as TramiteInm) goes as the procedure's own class
+            if (t.IsInstanceOfType(fila) && !(Almacen.Detalle(fila.GetType()) && Almacen.EsEntidad(t) && !Almacen.Detalle(t))) return fila;
             object o = Nuevo(t);
             foreach (string n in Nombres(fila))
                 if (TipoDe(o, n) != null)

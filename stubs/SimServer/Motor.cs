@@ -449,6 +449,8 @@ namespace SimServer
                             ?? Palabras(pista).Select(w => Miembros.Nombres(ej).FirstOrDefault(n => n.EndsWith(w, StringComparison.OrdinalIgnoreCase) && EsClaveNombre(n))).FirstOrDefault(n => n != null);
                         Type tm = mp == null ? null : Miembros.TipoDe(ej, mp);
                         tm = tm == null ? null : Nullable.GetUnderlyingType(tm) ?? tm;
+                        // a member another argument names outright is no hint's target
+                        if (mp != null && ps.Any(x => x != ps[i] && !x.IsOut && Miembro(ej, x.Name, false) == mp)) continue;
                         if (mp != null && (tm == typeof(object) || tm == v.GetType() || (tm == typeof(string) && !(v is int || v is long))))
                         { mm = mp; pistas.Remove(pista); break; }
                     }
@@ -523,9 +525,6 @@ namespace SimServer
             if (filas.Count == 0 && p.Tipo != null)
                 for (Type b = p.Tipo.BaseType; b != null && b != typeof(object) && filas.Count == 0; b = b.BaseType)
                     filas = db.De(b, null).Where(f => f.GetType() == b).ToList();
-            // a procedure's extension record (Prorroga, Permiso, CambioCalMig): the procedures not yet extended read as it too
-            else if (p.Tipo != null && p.Tipo.BaseType == typeof(TramiteInm))
-                filas.AddRange(db.De<TramiteInm>().Where(f => f.GetType() == typeof(TramiteInm)));
             return filas;
         }
 
@@ -752,8 +751,10 @@ namespace SimServer
             var valores = pares.Select(n => new KeyValuePair<string, object>(n, Miembros.Leer(fila, n))).Where(kv => Miembros.TieneValor(kv.Value)).ToList();
             if (valores.Count == 0 || (Fuerte(fila) && valores.Count < pares.Length)) return null;
             Registro r = fila as Registro;
+            HashSet<object> suplentes = fila is TramiteInm && !Almacen.Detalle(fila.GetType()) ? db.Suplentes() : new HashSet<object>();
             object g = db.Filas.FirstOrDefault(f => f != fila
                 && (r != null ? f is Registro && ((Registro)f).Tabla == r.Tabla
+                    : suplentes.Contains(f) ? true
                     : Almacen.Detalle(f.GetType()) || Almacen.Detalle(fila.GetType()) ? f.GetType() == fila.GetType()
                     : f.GetType().IsInstanceOfType(fila) || fila.GetType().IsInstanceOfType(f))
                 && valores.All(kv => Coincide(Miembros.Leer(f, kv.Key), kv.Value, true)));
