@@ -105,7 +105,7 @@ namespace Inm.Pantallas.Tests
                     frm.Show();
                     Application.DoEvents();
                     Campo<DateTimePicker>(frm, "ctlFecIni").Value = new DateTime(2024, 8, 1);
-                    Campo<DateTimePicker>(frm, "ctlFecFin").Value = new DateTime(2024, 8, 31);
+                    Campo<DateTimePicker>(frm, "ctlFecFin").Value = new DateTime(2024, 8, 15);
                     Assert.Single(Campo<DataGridView>(frm, "ctlTabla").Rows);
                     Pulsar(frm, "cmdImprimir_Click");
                 }
