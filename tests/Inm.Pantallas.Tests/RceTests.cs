@@ -92,6 +92,35 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void ExoneracionTae_AprobarConformidadGrabaElMotivo_YUnMotivoQueNoCumpleDaSuAviso()
+        {
+            Exoneracion exoneracion = null;
+            List<EtapaTramiteInm> etapas = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Crear("FrmExoneracionTAE", "LM240013005"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    ComboBox motivo = Pantalla.Control<ComboBox>(frm, "cmbMotivoExo");
+                    foreach (int id in new[] { 9, 39 })   // RENTISTA (she is a worker), then an international agreement
+                    {
+                        motivo.SelectedValue = id;
+                        frm.GetType().GetMethod("cmbMotivoExo_Validating", Privado).Invoke(frm, new object[] { motivo, new System.ComponentModel.CancelEventArgs() });
+                        Pantalla.Pulsar(Pantalla.Control<UserTramite>(frm, "UT"), "cmdAprobarEtapa_Click");
+                    }
+                }
+                exoneracion = Globales.ServicioRemoto.ExoneracionLeerPorTramiteTipoPago("LM240013005", "5523");
+                etapas = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240013005");
+            }, DialogResult.Yes, AceptarBusqueda);
+            Assert.Equal(39, exoneracion.IdMotivoExoneracion);
+            Assert.Equal("EXONERACION TAE", exoneracion.Observacion);
+            Assert.Equal("F", etapas.Single(e => e.IdEtapa == 26).Estado);
+            Assert.Equal(new[] { "El Beneficiario no posee la Calidad Migratoria RENTISTA.\nNo cumple con el motivo seleccionado. " }, Propios(vistos));
+        }
+
+        [Fact]
         public void ExoneracionTae_Finalizada_ImprimeLaConstanciaConLosDatosDelCarne()
         {
             Vistos vistos = Pantalla.Ejecutar(() =>
