@@ -56,6 +56,51 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void PermisosFirmarContratosYTrabajar_SinNumeroDanSuAviso_YAprobarFinalizaLaEtapaAbierta_YElListadoMuestraLosPermisos()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                using (var frm = new FrmPermisoFirmarContratos())
+                {
+                    frm.Show();
+                    Pulsar(frm, "btnBuscar_Click");
+                    Control<TextBox>(frm, "txtNumeroTramite").Text = "LM240060001";
+                    Pulsar(frm, "btnBuscar_Click");
+                    Pulsar(frm, "btnProcesar_Click");
+                }
+                // Permiso para Trabajar: with no procedure it asks for one; its procedure's intake stage is closed.
+                using (Form frm = Pantalla013("FrmPermisoTrabajo"))
+                {
+                    frm.Show();
+                    Pulsar(frm, "cmdAprobarWP1_Click");
+                    Control tramite = Control<Control>(frm, "ctlTramite");
+                    tramite.Text = "LM240060008";
+                    frm.GetType().GetMethod("ctlTramite_Validating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { tramite, new System.ComponentModel.CancelEventArgs() });
+                    Assert.Equal("CT-0608", Control<Control>(frm, "ctlNumContrato").Text);
+                    // The beneficiary's latest permit to sign contracts, the approved one a work permit needs.
+                    Assert.Equal("LM240901001 APROBADO", Control<Control>(frm, "ctlPrevioNroTramite").Text + " " + Control<Control>(frm, "ctlPrevioEstado").Text);
+                    Pulsar(frm, "cmdAprobarWP1_Click");
+                }
+                // The provisional work permits issued in the dates asked, as their listing shows them.
+                using (Form frm = Pantalla013("FrmListadoPermisoTrabajo"))
+                {
+                    frm.Show();
+                    Control<DateTimePicker>(frm, "dtpDesde").Value = new DateTime(2024, 8, 1);
+                    Pulsar(frm, "btnBuscar_Click");
+                    DataGridView permisos = Control<DataGridView>(frm, "dgvDatos");
+                    Assert.Equal("PTE-000601", Assert.Single(permisos.Rows.Cast<DataGridViewRow>()).Cells["sNumeroEmision"].Value);
+                }
+            }, DialogResult.Yes);
+            Assert.Equal(new[] { "Ingrese el número de trámite.", "¿Desea continuar con el trámite LM240060001?", "Proceso realizado.",
+                "Ingrese un Número de Trámite", "¿ Desea finalizar la Etapa  RECEPCION DINM ?" }, vistos.Mensajes);
+            EtapaTramiteInm etapa = Assert.Single(Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240060001"));
+            Assert.Equal("F", etapa.Estado);
+            Assert.Equal(1, etapa.IdUsrFinaliza);
+            Assert.Equal("F", Assert.Single(Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240060008")).Estado);
+        }
+
+        [Fact]
         public void PTPVenezolanosYPadres_SinTipoDeCalidadDaSuAviso_YGrabanLosDatosDeLaResolucion()
         {
             string aviso = null;
@@ -165,6 +210,77 @@ namespace Inm.Pantallas.Tests
             });
             Assert.Equal(new[] { "Ingrese el número de la Ficha Interpol." }, vistos.Mensajes);
             Assert.Equal("APROBADO", estado);
+        }
+
+        [Fact]
+        public void ImpresionCarnesCPPyPTP_LaVistaPreviaLlevaLosDatosYLasLineasMRZDelCarne()
+        {
+            // The start command gives the installed program these settings (printer models; the card's margins
+            // on the model); here they go into the configuration Mono's ConfigurationManager already read.
+            object sistema = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var conf = (System.Configuration.Configuration)sistema.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(sistema);
+            foreach (string clave in new[] { "ModeloImpresoraList", "ConfiguracionDocumentoImpresionList" }) conf.AppSettings.Settings.Remove(clave);
+            conf.AppSettings.Settings.Add("ModeloImpresoraList", "[{\"Nombre\": \"Impresora de tarjetas\", \"Codigo\": \"tarjeta\"}]");
+            conf.AppSettings.Settings.Add("ConfiguracionDocumentoImpresionList", "[{\"Codigo\": \"tarjeta\", \"Documento\": \"rptCPPMayorEdad\"}]");
+            string[] lineas = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                // The login of the director whose signature the card carries (a registry setting of the station).
+                FieldInfo director = typeof(Configuracion).GetField("_Director", BindingFlags.NonPublic | BindingFlags.Static);
+                object antes = director.GetValue(null);
+                director.SetValue(null, "DIRECTOR");
+                try
+                {
+                    using (Form frm = Pantalla013("FrmImpresionCCPP"))
+                    {
+                        frm.Show();
+                        Application.DoEvents();
+                        Control nro = Control<Control>(frm, "ctlNroTramite");
+                        nro.Text = "LM240060002";
+                        Pulsar(frm, "ctlNroTramite_Validated", nro);
+                        Control<CheckBox>(frm, "chkCE_Cola").Checked = true;
+                        Pulsar(frm, "cmdEnviarCola_Click");
+                        DataGridView cola = Control<DataGridView>(frm, "grdColaCE");
+                        Assert.Equal("000601234", Assert.Single(cola.Rows.Cast<DataGridViewRow>()).Cells[3].Value);
+                        cola.Rows[0].Selected = true;
+                        Control<ComboBox>(frm, "cbImpresoraLista").SelectedIndex = 0;
+                        Pulsar(frm, "cmdPreviewCE_Click");
+                        lineas = new[] { "lblOCRB1", "lblOCRB2", "lblOCRB3" }.Select(l => Control<Label>(frm, l).Text).ToArray();
+                    }
+                    // The PTP card: its own machine-readable lines, a barcode of the card number, front and back.
+                    using (Form frm = Pantalla013("FrmImpresionCPTP"))
+                    {
+                        frm.Show();
+                        Control nro = Control<Control>(frm, "ctlNroTramite");
+                        nro.Text = "LM240060006";
+                        Pulsar(frm, "ctlNroTramite_Validated", nro);
+                        Control<CheckBox>(frm, "chkCE_Cola").Checked = true;
+                        Pulsar(frm, "cmdEnviarCola_Click");
+                        Control<DataGridView>(frm, "grdColaCE").Rows[0].Selected = true;
+                        Pulsar(frm, "cmdPreviewCE_Click");
+                    }
+                }
+                finally { director.SetValue(null, antes); }
+            });
+            Assert.Equal(new[] { "Ha seleccionado el modelo de impresora Impresora de tarjetas", "Listo para visualizar el Carné CPP.",
+                "Listo para visualizar el ANVERSO del Carné PTP.", "Listo para visualizar el REVERSO del Carné PTP." }, vistos.Mensajes);
+            // The MRZ of DV1Generator: document number with its check digit, birth date, sex, expiry, nationality; names.
+            Assert.Equal(new[] { "CPVEN0006012340<<<<<<<<<<<<<<<", "8503149M2808026VEN<<<<<<<<<<<", "PEREZ<<CARLOS<<<<<<<<<<<<<<<<<" }, lineas);
+            Assert.Equal(3, vistos.Reportes.Count);
+            string reporte = vistos.Reportes[0];
+            Assert.Contains("\"report\": \"rptCPPMayorEdad\"", reporte);
+            Assert.Contains("\"Apellidos\": \"PEREZ GOMEZ\", \"Nombres\": \"CARLOS\"", reporte);
+            Assert.Contains("\"NroCE\": \"000601234\"", reporte);
+            Assert.Contains("\"Linea1\": \"" + lineas[0] + "\", \"Linea2\": \"" + lineas[1] + "\", \"Linea3\": \"" + lineas[2] + "\"", reporte);
+            Assert.Contains("\"report\": \"rptCPTPAnverso\"", vistos.Reportes[1]);
+            Assert.Contains("\"report\": \"rptCPTPReverso\"", vistos.Reportes[2]);
+            foreach (string ptp in vistos.Reportes.Skip(1))
+            {
+                Assert.Contains("\"NroCE\": \"000603456\"", ptp);
+                Assert.Contains("\"Linea1\": \"C<PERPEREZ<GOMEZ<<CARLOS<<<<<<<<<<<<\", \"Linea2\": \"0006034564VEN8503149M", ptp);
+                Assert.Contains("\"CodigoBarra\": \"<", ptp);
+            }
         }
 
         [Fact]

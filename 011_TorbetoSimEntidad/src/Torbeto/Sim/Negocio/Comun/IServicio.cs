@@ -826,10 +826,10 @@ namespace Torbeto.Sim.Negocio.Comun
         Dictionary<string, object> TramiteInmEstadoRevision(string sNumeroTramite);
         TramiteInm TramiteInmLeer(string numeroTramite);
         TramiteInm TramiteInmLeer(string numero, bool especial);
-        List<TramiteInm> TramiteInmLeerElUltimo(Guid uidpersona, int tipoTramiteIndex);
+        List<TramiteInm> TramiteInmLeerElUltimo(Guid idPersona, int idTipoTramite);
         List<TramiteInm> TramiteInmLeerElUltimoAprobado(Guid idPersona, int ff);
         TramiteInm TramiteInmLeerTri(string tramite, bool p2);
-        TramiteInm TramiteInmLeerUltimo(Guid beneficiario, int cCP);
+        TramiteInm TramiteInmLeerUltimo(Guid idPersona, int idTipoTramite);
         TramiteInm TramiteInmLeerUltimoCPP(Guid idPersona, bool p2);
         TramiteInm TramiteInmLeerUltimoPTP(Guid idPersona, bool p2);
         System.Collections.IList TramiteInmListarAtencion(DateTime desde, DateTime hasta, string filtro);
