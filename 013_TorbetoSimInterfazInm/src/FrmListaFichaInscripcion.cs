@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Interfaz.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
-    /// <summary>Lists the RCE registration forms of a trámite; "Ver" opens the chosen form's file.</summary>
+    /// <summary>Lists the RCE registration forms of a trámite; "Ver" shows the chosen form's stored report.</summary>
     public partial class FrmListaFichaInscripcion : Form
     {
         private readonly List<InscripcionRceDocumento> m_lista;
@@ -33,9 +32,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 MessageBox.Show("La ficha no tiene archivo.", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            string archivo = Path.Combine(Path.GetTempPath(), "Ficha_" + ficha.sNumeroTramite + "_" + ficha.nIdInscripcionDocumento + ".pdf");
-            File.WriteAllBytes(archivo, ficha.vArchivo);
-            Process.Start(archivo);
+            // the stored report file, shown as the screens that list the forms show a single one
+            Impresion.Preliminar(new ParametrosDevice(true), Funciones.VisualizarReporte(ficha.vArchivo), this);
         }
 
         private void cmdCerrar_Click(object sender, EventArgs e)

@@ -483,6 +483,20 @@ namespace SimServer
             return r;
         }
 
+        /// <summary>A list whose name ends in a kind the table's rows carry in a type member ("OrganizacionListarAgenciaMaritima":
+        /// DescTipoEntidad "AGENCIA MARITIMA"): the rows of that kind.</summary>
+        List<object> DeClase(Plan p, List<object> filas)
+        {
+            string clase = Plano(string.Join(" ", p.Resto));
+            if (p.Tipo == null || clase.Length == 0) return filas;
+            Func<object, bool> es = f => Miembros.Nombres(f).Any(n =>
+            {
+                string v = n.IndexOf("Tipo", StringComparison.OrdinalIgnoreCase) >= 0 ? Miembros.Leer(f, n) as string : null;
+                return v != null && Plano(v.Trim()) == clase;
+            });
+            return Tabla(p).Any(es) ? filas.Where(es).ToList() : filas;
+        }
+
         static string FechaPrincipal(object fila)
         {
             var fechas = Miembros.Nombres(fila).Where(n =>
@@ -558,6 +572,7 @@ namespace SimServer
                         bool sinCoincidir;
                         bool coleccion = ret != typeof(string) && ret != typeof(byte[]) && (typeof(IEnumerable).IsAssignableFrom(ret) || ret == typeof(DataTable) || ret == typeof(DataSet));
                         List<object> filas = Buscar(p, ps, args, !coleccion && ret != typeof(void), out filtros, out sinCoincidir);
+                        if (coleccion) filas = DeClase(p, filas);
                         // a single record asked for by arguments that are all empty: none
                         if (ps.Any(x => !x.IsOut) && filtros.Count == 0 && !sinCoincidir && !coleccion) filas.Clear();
                         // a single value whose member an argument names ("...LeerDatoRce(id, tabla, campo)"): that member

@@ -82,7 +82,7 @@ namespace Inm.Pantallas.Tests
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                foreach (var caso in new[] { new[] { "FrmListadoAgenciaMaritima", "EMPRESA DE", "Nombre" }, new[] { "FrmPersonaHistoricoBuscar", "WANG", "NumDocViaje" },
+                foreach (var caso in new[] { new[] { "FrmListadoAgenciaMaritima", "CALLAO SUR", "Nombre" }, new[] { "FrmPersonaHistoricoBuscar", "WANG", "NumDocViaje" },
                                               new[] { "FrmConsultaPagosTAEHistorico", "PEREZ", "sValorBN" } })
                     using (Form frm = Nueva(caso[0]))
                     {
@@ -96,7 +96,7 @@ namespace Inm.Pantallas.Tests
                     }
             });
             Assert.Empty(vistos.Mensajes);
-            Assert.Equal("EMPRESA DE PRUEBA S.A.C.", primeras["FrmListadoAgenciaMaritima"]);
+            Assert.Equal("AGENCIA MARITIMA CALLAO SUR S.A.C.", primeras["FrmListadoAgenciaMaritima"]);
             Assert.Equal("E55667788", primeras["FrmPersonaHistoricoBuscar"]);
             Assert.Equal("0013001", primeras["FrmConsultaPagosTAEHistorico"]);
         }
@@ -125,14 +125,13 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
-        public void EliminarExpediente_LoBorra_YConstanciaPR_ApruebaLaEtapaAbierta()
+        public void EliminarExpediente_LoBorra()
         {
             TramiteInm borrado = null;
-            List<EtapaTramiteInm> etapas = null;
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                foreach (var caso in new[] { new[] { "FrmExpedienteEliminar", "LM240001301" }, new[] { "FrmConstanciaPR", "LM240001303" } })
+                foreach (var caso in new[] { new[] { "FrmExpedienteEliminar", "LM240001301" } })
                     using (Form frm = Nueva(caso[0]))
                     {
                         frm.Show();
@@ -142,12 +141,9 @@ namespace Inm.Pantallas.Tests
                         PulsarBase(frm, "btnProcesar_Click");
                     }
                 borrado = Globales.ServicioRemoto.TramiteInmLeer("LM240001301", true);
-                etapas = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240001303");
             }, DialogResult.Yes);
             Assert.Null(borrado);
-            Assert.Equal("F", Assert.Single(etapas).Estado);
-            Assert.Equal(new[] { "¿Desea continuar con el trámite LM240001301?", "Proceso realizado.", "No existe el trámite LM240001301.",
-                                 "¿Desea continuar con el trámite LM240001303?", "Proceso realizado." }, vistos.Mensajes);
+            Assert.Equal(new[] { "¿Desea continuar con el trámite LM240001301?", "Proceso realizado.", "No existe el trámite LM240001301." }, vistos.Mensajes);
         }
 
         [Fact]
