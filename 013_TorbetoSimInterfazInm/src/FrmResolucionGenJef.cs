@@ -307,7 +307,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
         }
 
-        private void ImprimirConstanciaA(TramiteInm objTram)
+        internal void ImprimirConstanciaA(TramiteInm objTram)
         {
             btnRegistrar.Enabled = false;
             this.Cursor = Cursors.WaitCursor;
