@@ -197,9 +197,11 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.grbDatosGenerales.Text = "Datos Generales";
             this.grbDatosGenerales.Location = new System.Drawing.Point(652, 814);
             this.grbDatosGenerales.Size = new System.Drawing.Size(300, 150);
+            this.mkdFechaEnvio.Mask = "00/00/0000";
             this.mkdFechaEnvio.Name = "mkdFechaEnvio";
             this.mkdFechaEnvio.Location = new System.Drawing.Point(12, 972);
             this.mkdFechaEnvio.Size = new System.Drawing.Size(150, 22);
+            this.mkdFechaEmision.Mask = "00/00/0000";
             this.mkdFechaEmision.Name = "mkdFechaEmision";
             this.mkdFechaEmision.Location = new System.Drawing.Point(172, 972);
             this.mkdFechaEmision.Size = new System.Drawing.Size(150, 22);

@@ -780,7 +780,7 @@ namespace Torbeto.Sim.Negocio.Comun
         void TramiteCulminarAutomatico(string numTram);
         System.Collections.IList TramiteFraccionamientoListar(DateTime desde, DateTime hasta, string filtro);
         void TramiteInmActualizarDependenciaOrigen(string depOrigenCod, string numeroTramite);
-        void TramiteInmActualizarDocumentoSalida(string numeroTramite, string p2, string numeroTramite2, DateTime fecha);
+        void TramiteInmActualizarDocumentoSalida(string numeroTramite, string idDocSalida, string nroDocSalida, DateTime fechaDocSalida);
         void TramiteInmActualizarEstadoActual(string numeroTramite, string estadoActual, int idTipoTramite);
         void TramiteInmActualizarRepresentante(string tramite, Agregado reprComer);
         void TramiteInmActualizarRequisitosCompleto(string sNumTram, bool p2);
