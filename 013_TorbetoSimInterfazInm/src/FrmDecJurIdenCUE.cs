@@ -1,22 +1,24 @@
 using System;
-using System.Collections.Generic;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
     /// <summary>
-    /// The person's sworn declaration of identities (CUE request type "17") on a case: one row per
-    /// declared identity.
+    /// The person's sworn declaration of identities on a case, under the name the CUE screens open it
+    /// by: the screen FrmSolicitudCUEIdentidadesDJ, given the person's full name.
     /// </summary>
-    public class FrmDecJurIdenCUE : FrmConsultaLista
+    public class FrmDecJurIdenCUE : FrmSolicitudCUEIdentidadesDJ
     {
         public FrmDecJurIdenCUE(string numeroTramite, Guid uIdPersona)
+            : base(uIdPersona.ToString(), NombreCompleto(uIdPersona), numeroTramite)
         {
-            this.Text = "Declaración Jurada de Identidades - Trámite " + numeroTramite;
-            List<SolicitudCUE> identidades = Globales.ServicioRemoto.ObtenerSolicitudCUE_Lista(new SolicitudCUE { sTipo = "17", sNumeroTramite = numeroTramite });
-            Mostrar(identidades.FindAll(x => x.uIdPersona == uIdPersona), "sIdDocumento", "Tipo Doc.", "sNumDocumento", "Nº Documento", "sNombre", "Nombres",
-                "sPrimerApellido", "Primer Apellido", "sSegundoApellido", "Segundo Apellido", "sIdPaisNacionalidad", "Nacionalidad");
+        }
+
+        private static string NombreCompleto(Guid uIdPersona)
+        {
+            Persona persona = Globales.ServicioRemoto.PersonaLeer(uIdPersona);
+            return persona == null ? "" : (persona.Nombre + " " + persona.ApellidoPaterno + " " + persona.ApellidoMaterno).Trim();
         }
     }
 }

@@ -301,7 +301,8 @@ namespace Inm.Pantallas.Tests
                     }
             }, dialogo: f =>
             {
-                DataGridView datos = f.Controls.OfType<DataGridView>().FirstOrDefault() ?? Pantalla.Control<DataGridView>(f, "dgvDatos");
+                DataGridView datos = f.Controls.OfType<DataGridView>().FirstOrDefault()
+                    ?? f.Controls.OfType<GroupBox>().SelectMany(g => g.Controls.OfType<DataGridView>()).FirstOrDefault() ?? Pantalla.Control<DataGridView>(f, "dgvDatos");
                 dialogos.Add(f.GetType().Name + ": " + string.Join(",", datos.Rows.Cast<DataGridViewRow>().Select(r =>
                     Convert.ToString(r.Cells[datos.Columns.Contains("sNombre") ? "sNombre" : datos.Columns[1].Name].Value))));
                 if (f is FrmSolicitudCUEBuscarPersonas)

@@ -441,7 +441,7 @@ namespace Torbeto.Sim.Negocio.Comun
         List<BioImagenCapturada> ListarBioImagenesEnrolamiento(BioImagenCapturada oBioImagenCapturada);
         List<Dependencia> ListarDependenciasIRCE();
         List<Dependencia> ListarDependenciasIRCE_Jefatura(string sDependenciaActual);
-        DataTable ListarDJIdentidades(Guid uIdPersona, string g_sNumTramite);
+        DataTable ListarDJIdentidades(Guid uIdPersona, string sNumeroTramite);
         List<DocumentoAdjunto> ListarDocuAdjTramiteSinRequisito(int p1, string numB1);
         List<DocumentoRecursoRep> ListarDocumentoRecursoRep(int idRecursoAdm);
         List<DocumentoRecursoRep> ListarDocumentoRecursoRep_Apelacion(int idRecursoAdm);
