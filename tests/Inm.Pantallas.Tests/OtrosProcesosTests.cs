@@ -179,5 +179,26 @@ namespace Inm.Pantallas.Tests
             Assert.Contains("\"sPrimerApellido_VA\": \"WANG\"", reporte);
             Assert.Equal(new[] { "Consulta. La verificación de antecedentes retornó datos que deben ser verificados." }, Propios(vistos));
         }
+
+        [Fact]
+        public void ImpresionResolucionesPTP_AbreLaResolucionDelTramiteParaImprimirla()
+        {
+            var abiertas = new List<string>();
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // A case with no resolution registered gets the screen's notice; a PTP case's resolution opens.
+                using (Form frm = Abrir("FrmImprimeResolucionPTP")) Procesar(frm, "LM240907001");
+                using (Form frm = Abrir("FrmImprimeResolucionPTP")) Procesar(frm, "LM240060004");
+            }, DialogResult.Yes, f =>
+            {
+                abiertas.Add(f.GetType().Name + " " + Pantalla.Control<Control>(f, "ctlNroOficio").Text);
+                f.BeginInvoke(new Action(() => f.Close()));
+            });
+            Assert.Equal(new[] { "FrmResolucionDir 027001-2024" }, abiertas);
+            Assert.Equal(new[] { "¿Desea continuar con el trámite LM240907001?",
+                "Se debe registrar primero los datos de la Resolución de Gerencia, para su visualización",
+                "¿Desea continuar con el trámite LM240060004?", "Proceso realizado." }, Propios(vistos));
+        }
     }
 }
