@@ -221,6 +221,21 @@ namespace SimServer
             }
         }
 
+        /// <summary>The member of fila that refers to a record of class t, named as a key is named after the
+        /// leading words of t's name ("NumeroSolicitud" in a report of a SolicitudVulnerable).</summary>
+        static string Referencia(object fila, Type t)
+        {
+            var m = Miembros.De(fila.GetType());
+            string[] w = Palabras(t.Name);
+            for (int k = w.Length; k >= 1; k--)
+            {
+                string n = string.Concat(w.Take(k));
+                foreach (string c in new[] { "Id" + n, "nId" + n, "Numero" + n, "sNumero" + n })
+                    if (m.ContainsKey(c)) return m[c].Name;
+            }
+            return null;
+        }
+
         public static string Clave(Type t)
         {
             return t == null ? "Id" : ClaveInfo(t).Key;
@@ -392,9 +407,11 @@ namespace SimServer
                 if (v != null && Almacen.EsEntidad(v.GetType()) && !(v is IEnumerable))
                 {
                     if (ej == null) continue;
-                    foreach (string n in Miembros.Nombres(v))
+                    foreach (string na in Miembros.Nombres(v))
                     {
-                        object x = Miembros.Leer(v, n);
+                        object x = Miembros.Leer(v, na);
+                        // the key of another class's record stands for the row's reference to it ("nIdSolicitudVulnerable": NumeroSolicitud)
+                        string n = Miembros.TipoDe(ej, na) == null && v.GetType() != ej.GetType() && na == Clave(v.GetType()) && Fuerte(v) ? Referencia(ej, v.GetType()) ?? na : na;
                         if (!EsSimple(x == null ? null : x.GetType()) || x is DateTime || !Miembros.TieneValor(x) || Miembros.TipoDe(ej, n) == null) continue;
                         // a query option: the kind of query ("sTipo"), or a member no stored row carries
                         if (Miembros.Normal(n) == "tipo" || (!EsClaveNombre(n) && !muestra.Any(f => Miembros.TieneValor(Miembros.Leer(f, n))))) continue;

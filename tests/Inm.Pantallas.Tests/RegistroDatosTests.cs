@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Interfaz.Comun;
+using Torbeto.Sim.Interfaz.Inm;
+using Xunit;
+
+namespace Inm.Pantallas.Tests
+{
+    /// <summary>Screens that register data of a procedure on the server stand-in: the RCE data changes with and
+    /// without document, the vulnerability request's report and its signing, the resolution of a quality change,
+    /// seeded for them (LM240904xxx, SV240904xxx).</summary>
+    [Collection("Servidor")]
+    public class RegistroDatosTests
+    {
+        const BindingFlags Privado = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        /// <summary>A screen internal to the program, made by its type as its caller makes it.</summary>
+        static Form Crear(string tipo, params object[] args)
+        {
+            return (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm." + tipo, true), Privado | BindingFlags.Public, null, args, null);
+        }
+
+        /// <summary>A form's field, declared by the form or by a base class of it.</summary>
+        static T Campo<T>(Control c, string nombre) where T : class
+        {
+            for (Type t = c.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(nombre, Privado | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(c);
+            }
+            throw new MissingFieldException(c.GetType().Name, nombre);
+        }
+
+        /// <summary>A form's own handler, declared by the form or by a base class of it, as its button's Click runs it.</summary>
+        static void Pulsar(Control c, string manejador)
+        {
+            for (Type t = c.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(manejador, Privado | BindingFlags.DeclaredOnly);
+                if (m == null) continue;
+                try { m.Invoke(c, new object[] { c, EventArgs.Empty }); }
+                catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+                return;
+            }
+            throw new MissingMethodException(c.GetType().Name, manejador);
+        }
+
+        /// <summary>Windows' es-PE writes short dates dd/MM/yyyy (Mono's: d/MM/yyyy), the form the date masks take.</summary>
+        static void FechasComoWindows()
+        {
+            var c = (System.Globalization.CultureInfo)System.Threading.Thread.CurrentThread.CurrentCulture.Clone();
+            c.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
+            System.Threading.Thread.CurrentThread.CurrentCulture = c;
+        }
+
+        /// <summary>The screens' own messages (the login's version check may report its unreachable update server).</summary>
+        static List<string> Propios(Vistos vistos)
+        {
+            return vistos.Mensajes.Where(m => !m.StartsWith("Error: ConnectFailure") && m != "Idioma no registrado ").ToList();
+        }
+
+        static void Agregar(Form frm, string dato, string valor)
+        {
+            ComboBox combo = Pantalla.Control<ComboBox>(frm, "cmbDatoMod");
+            combo.SelectedValue = dato;
+            combo.Tag = dato;   // as its Validating leaves it
+            Pantalla.Control<Control>(frm, "ctlNuevoValor").Text = valor;
+            Pantalla.Pulsar(frm, "cmbAgregar_Click");
+        }
+
+        [Fact]
+        public void ModificacionDatosConYSinDocumento_RegistranElCambioConElDatoAnterior()
+        {
+            List<ModificacionRce> conDoc = null, sinDoc = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // With document (type 111): the data its procedure type allows, whose table and column the full list gives.
+                using (Form frm = Crear("FrmTramModDatosConDocRCE", "LM240904001"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Assert.Equal("DOMICI", Assert.Single(Pantalla.Control<ComboBox>(frm, "cmbDatoMod").Items.Cast<DatoRceTipoTramite>()).sIdDato);
+                    Agregar(frm, "DOMICI", "AV. BRASIL 2450");
+                }
+                conDoc = Globales.ServicioRemoto.ModificacionRceListarPorTramite("LM240904001");
+                // Without document: a second change of the same datum replaces the first.
+                using (Form frm = Crear("FrmTramModDatosSinDocRCE", "LM240904002"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Agregar(frm, "EMAIL", "ana@correo.pe");
+                    Agregar(frm, "EMAIL", "ana.lopez@correo.pe");
+                }
+                sinDoc = Globales.ServicioRemoto.ModificacionRceListarPorTramite("LM240904002");
+            }, DialogResult.Yes, f => { if (f.GetType().Name == "FrmTramiteBuscar") Pantalla.Pulsar(f, "cmdAceptar_Click"); });
+            ModificacionRce domicilio = Assert.Single(conDoc);
+            Assert.Equal(new[] { "DOMICI", "JR. CUSCO 130", "AV. BRASIL 2450", "Extranjero", "Domicilio" },
+                         new[] { domicilio.IdDato, domicilio.DatoAnterior, domicilio.DatoNuevo, domicilio.NombreTabla, domicilio.NombreCampo });
+            ModificacionRce correo = Assert.Single(sinDoc);
+            Assert.Equal(new[] { "EMAIL", "ana.lopez@example.org", "ana.lopez@correo.pe" }, new[] { correo.IdDato, correo.DatoAnterior, correo.DatoNuevo });
+            Assert.Equal(Enumerable.Repeat("¿ Desea agregar el cambio ?", 3), Propios(vistos));
+        }
+
+        [Fact]
+        public void SolicitudVulnerable_LaRevisionRegistraElInforme_YLaFirmaLoFirma_YSinDocumentoDaSuAviso()
+        {
+            InformeSolicitudVulnerable registrado = null, firmado = null;
+            List<EtapaTramiteInm> etapas = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Crear("FrmListarSolicitudVulnerableV2"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Campo<RadioButton>(frm, "rbSolicitud").Checked = true;
+                    Campo<RadioButton>(frm, "rdbSolicitud").Checked = true;
+                    Campo<Control>(frm, "txtNumeroSolicitud").Text = "SV240904001";
+                    Pulsar(frm, "btnBuscar_Click");
+                    Pulsar(frm, "btnEvalTra_Click");
+                }
+                registrado = Globales.ServicioRemoto.LeerSolicitudVulnerable(new SolicitudVulnerable { xTipo = 2, nIdSolicitudVulnerable = 24001 });
+                etapas = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("SV240904001");
+                using (Form frm = Crear("FrmListarSolicitudVulnerableFirma"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Campo<RadioButton>(frm, "rbSolicitud").Checked = true;
+                    Campo<Control>(frm, "txtNumeroSolicitud").Text = "SV240904002";
+                    Pulsar(frm, "btnBuscar_Click");
+                    DataGridView g = Campo<DataGridView>(frm, "dgvPersonaVulnera");
+                    g.CurrentCell = g.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    frm.GetType().GetMethod("dgvPersonaVulnera_CellDoubleClick", Privado).Invoke(frm, new object[] { g, new DataGridViewCellEventArgs(0, 0) });
+                }
+                firmado = Globales.ServicioRemoto.LeerSolicitudVulnerable(new SolicitudVulnerable { xTipo = 2, nIdSolicitudVulnerable = 24002 });
+            }, DialogResult.Yes, f => f.BeginInvoke((Action)(() =>
+            {
+                if (f.GetType().Name == "FrmSolicitudVulnerableV2")
+                {
+                    Pulsar(f, "btnGrabar_Click");
+                    // The report's PDF as its file chooser (btnBuscarInforme) reads it.
+                    typeof(FrmSolicitudVulnerable).GetField("xArchivoDocumento", Privado).SetValue(f, new byte[] { 37, 80, 68, 70 });
+                    Campo<Control>(f, "txtNombreDocumento").Text = "INF-24001-2024.pdf";
+                    Campo<Control>(f, "txtNumeroInforme").Text = "INF-24001-2024";
+                    Campo<ComboBox>(f, "cmb_Acredita").SelectedIndex = 1;
+                    Pulsar(f, "btnGrabar_Click");
+                }
+                else if (f.GetType().Name == "FrmSolicitudVulnerableFirma")
+                    Campo<Button>(f, "btnAceptar").PerformClick();
+                if (f.Visible) f.DialogResult = DialogResult.Cancel;
+            })));
+            Assert.Equal(new[] { "INF-24001-2024", "A", "INF-24001-2024.pdf" }, new[] { registrado.NumeroInforme, registrado.EstadoSolicitud, registrado.Descripcion });
+            Assert.Equal("F", etapas.Single(e => e.IdEtapa == 91).Estado);
+            Assert.True(firmado.bFirmado);
+            Assert.Equal(new[] { "No se ha cargado el documento", "No ha ingresado número de informe", "Se registro el Informe correctamente",
+                                 "¿Desea firmar el informe INF-24002-2024?", "Se firmó el informe correctamente." }, Propios(vistos));
+        }
+
+        [Fact]
+        public void ResolucionDir_GrabaLaResolucionNumeradaDelCambioDeCalidad_YSinDestinatarioDaSuAviso()
+        {
+            DocumentoOficial leida = null;
+            string mensaje = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                FechasComoWindows();
+                // As the quality change screen opens a numbered resolution (mode "4", kind "D").
+                TramiteInm tramite = Globales.ServicioRemoto.TramiteInmLeer("LM240001305", false);
+                CambioCalMig ccm = Globales.ServicioRemoto.CambioCalMigLeer("LM240001305", false);
+                DocumentoOficial resolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo("LM240001305", "RDI");
+                using (Form frm = Crear("FrmResolucionDir", tramite, ccm, resolucion, "N", "4", "D", "", false))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pulsar(frm, "cmdGrabar_Click");
+                    Campo<Control>(frm, "ctlDestinatario").Text = "LI WANG";
+                    Campo<Control>(frm, "mkdFechaEnvio").Text = "22/08/2024";
+                    Pulsar(frm, "cmdGrabar_Click");
+                    mensaje = Campo<Control>(frm, "lblMensaje").Text;
+                }
+                leida = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo("LM240001305", "RGE");
+            }, DialogResult.Yes);
+            Assert.Equal(new[] { "Es Necesario indicar a quien va dirigido Oficio." }, Propios(vistos));
+            Assert.Equal("Se guardó datos de Resolución Gerencia con exito", mensaje);
+            Assert.Equal("001305-2024-RD", leida.NumeroDoc);
+            Assert.Equal(new DateTime(2024, 8, 22), leida.FechaEnvio);
+            Assert.Equal("LI WANG", leida.Destinatario);
+        }
+    }
+}
