@@ -1,7 +1,7 @@
 namespace Torbeto.Sim.Interfaz.Inm
 {
     /// <summary>
-    /// Toma de Imágenes for enrollment: the photo of the case is registered as in FrmBiometria; the
+    /// Toma de Imágenes for enrollment: the fingerprints of the case are registered as in FrmBiometria; the
     /// caller sets the case with NumeroTramite and asks RegistroEnrrolar after the dialog.
     /// </summary>
     public class FrmBiometriaEnrolar : FrmBiometria

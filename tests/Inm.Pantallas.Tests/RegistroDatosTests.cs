@@ -12,7 +12,8 @@ namespace Inm.Pantallas.Tests
 {
     /// <summary>Screens that register data of a procedure on the server stand-in: the RCE data changes with and
     /// without document, the vulnerability request's report and its signing, the resolution of a quality change,
-    /// seeded for them (LM240904xxx, SV240904xxx).</summary>
+    /// the fingerprints of the image-taking screens, the extraordinary regularization's quality change, seeded for them
+    /// (LM240904xxx, SV240904xxx).</summary>
     [Collection("Servidor")]
     public class RegistroDatosTests
     {
@@ -40,7 +41,7 @@ namespace Inm.Pantallas.Tests
         {
             for (Type t = c.GetType(); t != null; t = t.BaseType)
             {
-                MethodInfo m = t.GetMethod(manejador, Privado | BindingFlags.DeclaredOnly);
+                MethodInfo m = t.GetMethod(manejador, Privado | BindingFlags.Public | BindingFlags.DeclaredOnly);
                 if (m == null) continue;
                 try { m.Invoke(c, new object[] { c, EventArgs.Empty }); }
                 catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
@@ -191,6 +192,92 @@ namespace Inm.Pantallas.Tests
             Assert.Equal("001305-2024-RD", leida.NumeroDoc);
             Assert.Equal(new DateTime(2024, 8, 22), leida.FechaEnvio);
             Assert.Equal("LI WANG", leida.Destinatario);
+        }
+
+        /// <summary>The case's fingerprints taken on the screen: its search, then its Registrar with the answer Yes.</summary>
+        static void TomarHuellas(Form frm, string numeroTramite)
+        {
+            frm.Show();
+            Application.DoEvents();
+            Campo<TextBox>(frm, "txtNumeroTramite").Text = numeroTramite;
+            Pulsar(frm, "btnBuscar_Click");
+            Pulsar(frm, "btnProcesar_Click");
+        }
+
+        [Fact]
+        public void TomaDeImagenes_CapturaLosIndicesConElLector_YSinLectorDaSuAviso()
+        {
+            string imagen = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "huella-" + Guid.NewGuid().ToString("N") + ".png");
+            using (var bmp = new System.Drawing.Bitmap(64, 80))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(bmp)) { g.Clear(System.Drawing.Color.White); g.FillEllipse(System.Drawing.Brushes.Black, 8, 8, 48, 64); }
+                bmp.Save(imagen, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            List<ImagenExtranjero> rce = null, ptp = null;
+            Vistos vistos;
+            try
+            {
+                vistos = Pantalla.Ejecutar(() =>
+                {
+                    ServidorEnProceso.Entrar("ADMIN", "admin123");
+                    Environment.SetEnvironmentVariable("SIM_SCANNER_IMAGE", null);
+                    using (Form frm = Crear("FrmBiometria"))
+                        TomarHuellas(frm, "LM240904001");
+                    Environment.SetEnvironmentVariable("SIM_SCANNER_IMAGE", imagen);
+                    using (Form frm = Crear("FrmBiometria"))
+                        TomarHuellas(frm, "LM240904001");
+                    rce = Globales.ServicioRemoto.ImagenExtranjeroWSQListarPorNroTramite("LM240904001", true);
+                    using (Form frm = Crear("FrmBiometriaPTP"))
+                        TomarHuellas(frm, "LM240060004");
+                    ptp = Globales.ServicioRemoto.ImagenExtranjeroWSQListarPorNroTramite("LM240060004", true);
+                }, DialogResult.Yes);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SIM_SCANNER_IMAGE", null);
+                System.IO.File.Delete(imagen);
+            }
+            foreach (List<ImagenExtranjero> huellas in new[] { rce, ptp })
+            {
+                Assert.Equal(new[] { "ID", "II" }, huellas.Where(h => h.Tipo == "H").Select(h => h.IdDedo).OrderBy(d => d));
+                Assert.All(huellas, h => { Assert.NotEmpty(h.ImagenWsq); Assert.NotEmpty(h.Imagen); });
+            }
+            Assert.Equal(new[] { "¿Desea continuar con el trámite LM240904001?", "No se encontró un lector de huellas conectado.",
+                                 "¿Desea continuar con el trámite LM240904001?", "Coloque el dedo ID en el lector.", "Coloque el dedo II en el lector.", "Proceso realizado.",
+                                 "¿Desea continuar con el trámite LM240060004?", "Coloque el dedo ID en el lector.", "Coloque el dedo II en el lector.", "Proceso realizado." }, Propios(vistos));
+        }
+
+        [Fact]
+        public void RegularizacionMigratoriaEx_GrabaLaCalidadSolicitada_YSinTipoDaSuAviso()
+        {
+            CambioCalMig leido = null;
+            string sinTipo = null, grabado = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the admission screen (Regularización Migratoria > Evaluar) opens a type-113 procedure: by its number.
+                using (Form frm = Crear("FrmRegularizacionMigratoriaEx", "LM240904003"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pulsar(frm, "CmdGrabar_Click");
+                    sinTipo = Campo<Control>(frm, "label1").Text;
+                    Campo<ComboBox>(frm, "cmdTipoCalidad").Text = "R";
+                    // The quality as its F12 list leaves it: the code, its id in the Tag, its name.
+                    Control codigo = Campo<Control>(frm, "ctlCodCalmigNueva");
+                    codigo.Text = "FAM";
+                    codigo.Tag = 2;
+                    Campo<Control>(frm, "ctlCalMigNueva").Text = "FAMILIAR DE RESIDENTE";
+                    Campo<Control>(frm, "ctlTiempoVisa").Text = "1";
+                    Pulsar(frm, "CmdGrabar_Click");
+                    grabado = Campo<Control>(frm, "label1").Text;
+                }
+                leido = Globales.ServicioRemoto.CambioCalMigLeer("LM240904003", false);
+            }, DialogResult.Yes, f => { if (f.GetType().Name == "FrmTramiteBuscar") Pantalla.Pulsar(f, "cmdAceptar_Click"); });
+            Assert.Equal("Debe Seleccionar el Tipo de Calidad Migratoria.", sinTipo);
+            Assert.Equal("", grabado);
+            Assert.Empty(Propios(vistos));
+            Assert.Equal(new object[] { 1, 2, "A", 1, true }, new object[] { leido.IdCalAnterior, leido.IdCalSolicitada, leido.TipoPermanencia, leido.Permanencia, leido.PermiTempPerma });
         }
     }
 }

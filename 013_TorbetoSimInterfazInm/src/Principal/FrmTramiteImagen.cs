@@ -1,15 +1,20 @@
 using System;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
+using acquisition_commons;
+using acquisition_manager;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
     /// <summary>
-    /// Image-taking screens of a case (photo, scanned signature): the image is read from the
-    /// capture file and registered for the case's person.
+    /// Image-taking screens of a case (fingerprints, scanned signature): fingerprints are captured with
+    /// the connected single-finger scanner, a signature is read from the capture file; each image is
+    /// registered for the case's person.
     /// </summary>
     public abstract class FrmTramiteImagen : FrmTramiteProceso
     {
@@ -23,11 +28,16 @@ namespace Torbeto.Sim.Interfaz.Inm
             btnProcesar.Text = "&Registrar Imagen";
         }
 
-        /// <summary>The image type the screen registers ("F" photo, "R" signature).</summary>
+        /// <summary>The image type the screen registers ("H" fingerprints, "R" signature).</summary>
         protected abstract string TipoImagen { get; }
+
+        /// <summary>The fingers as the scanners number them (1 = PD ... 10 = QI), as FrmValidarHuellasEntregaCE reads them.</summary>
+        private static readonly string[] Dedos = { "PD", "ID", "MD", "AD", "QD", "PI", "II", "MI", "AI", "QI" };
 
         protected override bool Procesar(TramiteInm tramite)
         {
+            if (TipoImagen == "H")
+                return CapturarHuellas(tramite);
             using (OpenFileDialog abrir = new OpenFileDialog())
             {
                 abrir.Filter = "Imágenes|*.jpg;*.jpeg;*.bmp;*.png";
@@ -36,6 +46,39 @@ namespace Torbeto.Sim.Interfaz.Inm
                 ImagenExtranjero imagen = new ImagenExtranjero(TipoImagen, File.ReadAllBytes(abrir.FileName), null, tramite.IdPersona, null,
                                                                tramite.NumeroTramite, null, true, DataRowState.Added);
                 Globales.ServicioRemoto.ImagenExtranjeroRegistrar(imagen);
+            }
+            return true;
+        }
+
+        /// <summary>Both index fingers, each captured with the connected scanner and registered with its WSQ and quality.</summary>
+        private bool CapturarHuellas(TramiteInm tramite)
+        {
+            MonodactilarScannerManager scanner = MonodactilarScannerManagerResolver.LastConected(new MonodactilarScannerConfiguration { ImageSize = new Size(512, 512) });
+            if (scanner == null)
+            {
+                MessageBox.Show("No se encontró un lector de huellas conectado.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
+            foreach (string dedo in new[] { "ID", "II" })
+            {
+                MessageBox.Show("Coloque el dedo " + dedo + " en el lector.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MonodactilarResult resultado = scanner.Acquire(new MonodactilarParams { IdDedo = Array.IndexOf(Dedos, dedo) + 1 });
+                if (!resultado.Ok)
+                {
+                    MessageBox.Show("No se capturó la huella: " + (resultado.CapturaError == null ? "" : resultado.CapturaError.Detalle), "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return false;
+                }
+                byte[] imagen = resultado.Captura.imagenJpg;
+                if (imagen == null && resultado.Captura.bitmap != null)
+                    using (MemoryStream jpg = new MemoryStream())
+                    {
+                        resultado.Captura.bitmap.Save(jpg, ImageFormat.Jpeg);
+                        imagen = jpg.ToArray();
+                    }
+                ImagenExtranjero huella = new ImagenExtranjero(TipoImagen, imagen, dedo, tramite.IdPersona, null, tramite.NumeroTramite, null, true, DataRowState.Added);
+                huella.ImagenWsq = resultado.Captura.imagenWsq;
+                huella.ImagenNfiq = resultado.Captura.nfiqQuality;
+                Globales.ServicioRemoto.ImagenExtranjeroRegistrar(huella);
             }
             return true;
         }
@@ -55,7 +98,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             btnProcesar.Visible = !soloConsulta;
         }
 
-        protected override string TipoImagen { get { return "F"; } }
+        protected override string TipoImagen { get { return "H"; } }
     }
 
     public class FrmBioFirmaPTP : FrmTramiteImagen
@@ -79,7 +122,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.Text = "Toma de Imágenes";
         }
 
-        protected override string TipoImagen { get { return "F"; } }
+        protected override string TipoImagen { get { return "H"; } }
 
         public void NumeroTramite(string numeroTramite)
         {
