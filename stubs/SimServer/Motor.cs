@@ -302,7 +302,7 @@ namespace SimServer
                 foreach (string n in Miembros.Nombres(fila))
                     if (Miembros.Normal(n).StartsWith(a)) return n;
             // a one-letter type prefix written in lower case ("cpaterno": ApellidoPaterno)
-            if (a.Length > 5 && "csnibdxo".IndexOf(a[0]) >= 0 && arg.Length > 1 && char.IsLower(arg[1]) && !a.StartsWith("numero"))   // "numTram": a word
+            if (a.Length > 5 && "csnibdxo".IndexOf(a[0]) >= 0 && arg.Length > 1 && char.IsLower(arg[1]) && !a.StartsWith("numero") && !a.StartsWith("id"))   // "numTram", "idOperador": a word
                 return Miembro(fila, arg.Substring(1), false, abreviado);
             return null;
         }
@@ -584,6 +584,12 @@ namespace SimServer
                         break;
                 }
                 LlenarSalidas(ps, args, p.Accion == Accion.Leer || p.Accion == Accion.Existe ? null : escritas);
+                // an outcome report ("Respuesta" OK, else its "Mensaje"): whether the work found or wrote its record
+                if (ret == typeof(Dictionary<string, object>))
+                {
+                    bool hecho = p.Accion == Accion.Leer || p.Accion == Accion.Existe ? r is IDictionary && ((IDictionary)r).Count > 0 : escritas.Count > 0;
+                    r = new Dictionary<string, object> { { "Respuesta", hecho ? "OK" : "ERROR" }, { "Mensaje", hecho ? "" : "No se encontró el registro de " + p.Tabla + "." } };
+                }
                 return r;
             }
         }

@@ -37,6 +37,7 @@ namespace SimServer
         static Seguridad seguridad;
         static Ruta ruta;
         static Antecedentes antecedentes;
+        static Validaciones validaciones;
         static Banco banco;
         static TcpServerChannel canal;
         static ServicioBase servicio;
@@ -52,6 +53,7 @@ namespace SimServer
             seguridad = new Seguridad(db, motor);
             ruta = new Ruta(db);
             antecedentes = new Antecedentes(db);
+            validaciones = new Validaciones(db);
             banco = new Banco(db);
 
             Hashtable props = new Hashtable();
@@ -80,7 +82,7 @@ namespace SimServer
             try
             {
                 object r;
-                if (!seguridad.Atender(m, args, out r) && !ruta.Atender(m, args, out r) && !antecedentes.Atender(m, args, out r) && !banco.Atender(m, args, out r)) r = motor.Ejecutar(m, args);
+                if (!seguridad.Atender(m, args, out r) && !ruta.Atender(m, args, out r) && !antecedentes.Atender(m, args, out r) && !validaciones.Atender(m, args, out r) && !banco.Atender(m, args, out r)) r = motor.Ejecutar(m, args);
                 return r;
             }
             catch (Exception e)

@@ -285,7 +285,7 @@ namespace Torbeto.Sim.Negocio.Comun
         object ExpedienteLeerPorNumeroTramiteVulnerSimple(string nroTramite);
         int ExpedienteListarConsultarVersionVisa(string numeroTramite);
         List<Expediente> expedientelistarnumeroestado(string sNumeroTramite);
-        List<ExpedienteRevisor> ExpedienteListarParaRevisarPorUsuario(int idOperador, string dependenciaConfigurada, DateTime fecIncial, DateTime fecFinal);
+        List<ExpedienteRevisor> ExpedienteListarParaRevisarPorUsuario(int idOperador, string idDependencia, DateTime fecInicial, DateTime fecFinal);
         List<Expediente> ExpedienteListarPorArea(DateTime date, DateTime p2, string ixDependencia, string p4, string p5, bool p6);
         List<Expediente> ExpedienteListarPorArea(DateTime date, DateTime p2, string ixDependencia, string p4, string p5, bool p6, int tipoTramite);
         List<Expediente> ExpedienteListarPorDocumentoBeneficiario(string idDocumento, string numeroDocumento, bool filtroNumDoc);

@@ -1,0 +1,113 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Interfaz.Comun;
+using Torbeto.Sim.Interfaz.Inm;
+using Xunit;
+
+namespace Inm.Pantallas.Tests
+{
+    /// <summary>The reviewers' modules (Procesos > Visas > Módulo de Revisión, the toolbar's Módulo de Revisión) and
+    /// the screens they open, on the server stand-in with the visa requests seeded as assigned to ADMIN.</summary>
+    [Collection("Servidor")]
+    public class RevisionTests
+    {
+        /// <summary>The reviewer's cases of the period searched, with the one given made current.</summary>
+        static void ElegirTramite(Form frm, string numero)
+        {
+            Pantalla.Control<DateTimePicker>(frm, "dpFecIncial").Value = new DateTime(2024, 1, 1);
+            Pantalla.Pulsar(frm, "btnBuscarTramiteFecha_Click");
+            DataGridView casos = Pantalla.Control<DataGridView>(frm, "dgwTramitesAsignados");
+            casos.CurrentCell = casos.Rows.Cast<DataGridViewRow>().First(r => ((ExpedienteRevisor)r.DataBoundItem).sNumeroTramite == numero).Cells[1];
+            Application.DoEvents();
+        }
+
+        static ExpedienteRevisor Revision(int idVerifExp)
+        {
+            return Globales.ServicioRemoto.ExpedienteListarParaRevisarPorUsuario(1, "27", new DateTime(2024, 1, 1), DateTime.Today).Single(x => x.nIdverifExp == idVerifExp);
+        }
+
+        [Fact]
+        public void RevisorVisa_RequisitosAprobados_RegistraLaRevisionAprobada()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (FrmRevisorTramiteVisa frm = new FrmRevisorTramiteVisa())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    ElegirTramite(frm, "LM240906001");
+                    Assert.Equal("LM240906001", Pantalla.Control<Control>(frm, "lblNroTramite").Text);
+                    Pantalla.Pulsar(frm, "cmdRegistrarEstado_Click");
+                }
+                ExpedienteRevisor revision = Revision(26001);
+                Assert.Equal("A", revision.sEstado);
+                Assert.NotNull(revision.DFechaAprobacion);
+                Assert.All(Globales.ServicioRemoto.ListaDeRequisitosPorTramiteParaRevisor(26001), r => Assert.Equal(2, r.opcion));
+            }, DialogResult.Yes);
+            Assert.Equal("¿Desea registrar la revisión del trámite Nro. LM240906001?", vistos.Mensajes[0]);
+        }
+
+        [Fact]
+        public void Revisor_RequisitoSinRevisarDaSuAviso_AprobadoRegistraLaRevision()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (FrmRevisorTramite frm = new FrmRevisorTramite())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    ElegirTramite(frm, "LM240906002");
+                    Pantalla.Pulsar(frm, "cmdRegistrarEstado_Click");
+                    Assert.Equal("R", Revision(26002).sEstado);
+
+                    // The photograph's approval ticked in the requirements grid.
+                    DataGridView requisitos = Pantalla.Control<DataGridView>(frm, "dgwRequisitoTramite");
+                    requisitos.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["nomRequisitoDataGridViewTextBoxColumn"].Value == "FOTOGRAFIA").Cells["bAprovadoRevisor"].Value = true;
+                    Pantalla.Pulsar(frm, "cmdRegistrarEstado_Click");
+                }
+                Assert.Equal("A", Revision(26002).sEstado);
+                Assert.True(Globales.ServicioRemoto.ListaDeRequisitosPorTramiteParaRevisor(26002).Single(r => r.nIdDetRequisito == 26004).AproboRevisor);
+            }, DialogResult.Yes);
+            Assert.Equal(new[] { "El requisito. FOTOGRAFIA \r No está revisado es necesario registrar la observación.", "¿Desea registrar la revisión del trámite Nro. LM240906002?" }, vistos.Mensajes);
+        }
+
+        [Fact]
+        public void ValidacionRequisito_SinSustentoDaSuAviso_ConSustentoGuardaLaValidacionConSuArchivo()
+        {
+            string archivo = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllBytes(archivo, new byte[] { 37, 80, 68, 70 });
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the reviewer's requirement menu (Registrar Validación) opens it for the photograph of LM240906002.
+                using (FrmValidacionTramite frm = new FrmValidacionTramite(26004, 26002, 2, "LM240906002"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Pulsar(frm, "btnNuevo_Click");
+                    Pantalla.Pulsar(frm, "btnGuardar_Click");
+
+                    Pantalla.Control<ComboBox>(frm, "cbSustento").SelectedValue = "PAS";
+                    Pantalla.Control<ComboBox>(frm, "cbFuenteValidacion").SelectedValue = 26001;
+                    Pantalla.Control<DateTimePicker>(frm, "dtpFechaDoc").Value = new DateTime(2024, 9, 2);
+                    Pantalla.Control<Control>(frm, "txtArchivoAdjunto").Text = archivo;
+                    Pantalla.Pulsar(frm, "btnGuardar_Click");
+                    Assert.Equal(1, Pantalla.Control<DataGridView>(frm, "dgvValidarTramite").Rows.Count);
+                }
+                ValidacionTramite consulta = new ValidacionTramite { nIdDetRequisito = 26004, nIdverifExp = 26002, nIdRequisito = 2 };
+                ValidacionTramite validacion = Globales.ServicioRemoto.ListarValidarTramite(consulta, ref consulta).Single();
+                Assert.Equal("PASAPORTE", validacion.desSustento);
+                Assert.Equal("CONSULTA EN LINEA RENIEC", validacion.desFuente);
+                Assert.Equal(new DateTime(2024, 9, 2), validacion.dFechaDocumento.Date);
+                Assert.Equal(new byte[] { 37, 80, 68, 70 }, validacion.xDocumento);
+                Assert.Equal("N", consulta.sidEstadoValidacion);
+            });
+            System.IO.File.Delete(archivo);
+            Assert.Equal(new[] { "Seleccione un Sustento." }, vistos.Mensajes);
+        }
+    }
+}
