@@ -109,5 +109,74 @@ namespace Inm.Pantallas.Tests
             System.IO.File.Delete(archivo);
             Assert.Equal(new[] { "Seleccione un Sustento." }, vistos.Mensajes);
         }
+
+        [Fact]
+        public void MotivoDenegacion_SinMarcarDaSuAviso_MarcadoRegistraElMotivo()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the PTP procedure's denial opens it. (Not painted: under Mono its CellFormatting, which sets a
+                // column's visibility, repaints the grid without end.)
+                using (FrmMotivoEvaluacionTramite frm = new FrmMotivoEvaluacionTramite("LM240906001", 0, (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PTP))
+                {
+                    frm.Show();
+                    DataGridView motivos = Pantalla.Control<DataGridView>(frm, "dgvMotivosDenegacion");
+                    Assert.Equal(2, motivos.Rows.Count);
+                    Pantalla.Pulsar(frm, "btnGuardar_Click");
+
+                    // The fraudulent documents' motive ticked, as clicking its row does.
+                    System.Reflection.MethodInfo clic = frm.GetType().GetMethod("dgvMotivosDenegacion_CellContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    clic.Invoke(frm, new object[] { motivos, new DataGridViewCellEventArgs(0, 1) });
+                    Pantalla.Pulsar(frm, "btnGuardar_Click");
+                }
+                MotivoEvaluacionTramite motivo = Globales.ServicioRemoto.ListarMotivosEvaluacion("LM240906001").Single();
+                Assert.Equal(26002, motivo.nIdMotivo);
+            });
+            Assert.Equal(new[] { "No se ha seleccionado ningún registros.", "Se registraron correctamente 1 registros." }, vistos.Mensajes);
+        }
+
+        [Fact]
+        public void MotivoFichaInterpol_SinMotivoDaSuAviso_ConMotivoDeshabilitaLaFicha()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the Interpol sheets' list opens it for the active sheet of LM240060004.
+                using (FrmMotivo frm = new FrmMotivo { nIdCodigoTramite = 601, nIdCodigoInterpol = 601 })
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Pulsar(frm, "cmdAceptar_Click");
+                    Pantalla.Control<Control>(frm, "ctlMotivo").Text = "ficha duplicada";
+                    Pantalla.Pulsar(frm, "cmdAceptar_Click");
+                }
+                FichaInterpolRep ficha = Globales.ServicioRemoto.ListaFichaInterpolRep(null, null, "", false, 0, true, "LM240060004").Single();
+                Assert.False(ficha.bActivo);
+                Assert.Equal("FICHA DUPLICADA", ficha.sMotivo);
+            });
+            Assert.Equal(new[] { "Ingrese el motivo.", "Se deshabilitó la Ficha Interpol." }, vistos.Mensajes);
+        }
+
+        [Fact]
+        public void MotivoActualizacionCE_RegistraElMotivoYDaSuId()
+        {
+            MotivoActualizacionCE motivo = new MotivoActualizacionCE { IdCarnet = 26001, IdMotivo = "01", Descripcion = "deterioro" };
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the card screens open it with the update's reason filled in.
+                using (FrmMotivoActuaCE frm = new FrmMotivoActuaCE(motivo))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Pulsar(frm, "cmdAceptar_Click");
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                }
+            });
+            MotivoActualizacionCE guardado = SimServer.Servidor.Datos.De<MotivoActualizacionCE>().Single(x => x.IdCarnet == 26001);
+            Assert.Equal(guardado.IdMotivoActuaCE, motivo.IdMotivoActuaCE);
+            Assert.Equal("DETERIORO", guardado.Descripcion);
+        }
     }
 }

@@ -516,7 +516,7 @@ namespace Torbeto.Sim.Negocio.Comun
         int MotivoActualizacionCERegistrar(MotivoActualizacionCE motivo);
         List<MotivoExoneracion> MotivoExoneracionListar();
         List<MotivoImpresion> MotivoImpresionListar(string p1);
-        List<Motivo> MotivoListarporTipo(int denegacion);
+        List<Motivo> MotivoListarporTipo(int idTipoMotivo);
         List<Motivo> MotivoListarporTipo(int p1, byte mensaje);
         List<MotivoTramite> MotivoTramiteBuscarPorTipo(int SOLODUPLICADO);
         MotivoTramite MotivoTramiteLeer(int idMotivoTramite);
