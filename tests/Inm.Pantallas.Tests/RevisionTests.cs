@@ -76,10 +76,11 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
-        public void ValidacionRequisito_SinSustentoDaSuAviso_ConSustentoGuardaLaValidacionConSuArchivo()
+        public void ValidacionRequisito_SinSustentoDaSuAviso_ConSustentoGuardaLaValidacionYLaRevisionAnteriorLaLista()
         {
             string archivo = System.IO.Path.GetTempFileName();
             System.IO.File.WriteAllBytes(archivo, new byte[] { 37, 80, 68, 70 });
+            string cantidad = null;
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
@@ -105,9 +106,23 @@ namespace Inm.Pantallas.Tests
                 Assert.Equal(new DateTime(2024, 9, 2), validacion.dFechaDocumento.Date);
                 Assert.Equal(new byte[] { 37, 80, 68, 70 }, validacion.xDocumento);
                 Assert.Equal("N", consulta.sidEstadoValidacion);
-            });
+
+                // The reviewer's Revisión Anterior lists the case's validated supports.
+                using (FrmRevisorTramite frm = new FrmRevisorTramite())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    ElegirTramite(frm, "LM240906002");
+                    Pantalla.Pulsar(frm, "btnRevisionAnterior_Click");
+                }
+            }, dialogo: f => f.BeginInvoke(new Action(() =>
+            {
+                cantidad = Pantalla.Control<Control>(f, "lblCantidad").Text;
+                f.Close();
+            })));
             System.IO.File.Delete(archivo);
             Assert.Equal(new[] { "Seleccione un Sustento." }, vistos.Mensajes);
+            Assert.Equal("Cantidad :1 registros", cantidad);
         }
 
         [Fact]
