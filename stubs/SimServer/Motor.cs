@@ -584,8 +584,9 @@ namespace SimServer
                         break;
                 }
                 LlenarSalidas(ps, args, p.Accion == Accion.Leer || p.Accion == Accion.Existe ? null : escritas);
-                // an outcome report ("Respuesta" OK, else its "Mensaje"): whether the work found or wrote its record
-                if (ret == typeof(Dictionary<string, object>))
+                // a state check's or a culmination's outcome report ("Respuesta" OK, else its "Mensaje"): whether the
+                // work found or wrote its record
+                if (ret == typeof(Dictionary<string, object>) && (p.Accion == Accion.Finalizar || p.Palabras.Contains("Estado")))
                 {
                     bool hecho = p.Accion == Accion.Leer || p.Accion == Accion.Existe ? r is IDictionary && ((IDictionary)r).Count > 0 : escritas.Count > 0;
                     r = new Dictionary<string, object> { { "Respuesta", hecho ? "OK" : "ERROR" }, { "Mensaje", hecho ? "" : "No se encontró el registro de " + p.Tabla + "." } };

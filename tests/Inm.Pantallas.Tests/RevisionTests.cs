@@ -8,8 +8,9 @@ using Xunit;
 
 namespace Inm.Pantallas.Tests
 {
-    /// <summary>The reviewers' modules (Procesos > Visas > Módulo de Revisión, the toolbar's Módulo de Revisión) and
-    /// the screens they open, on the server stand-in with the visa requests seeded as assigned to ADMIN.</summary>
+    /// <summary>The reviewers' modules (Procesos > Visas > Módulo de Revisión, the toolbar's Módulo de Revisión), the
+    /// requirement validation they open, and the motive dialogs, on the server stand-in with the visa requests seeded
+    /// as assigned to ADMIN.</summary>
     [Collection("Servidor")]
     public class RevisionTests
     {
