@@ -285,7 +285,7 @@ namespace Torbeto.Sim.Negocio.Comun
         object ExpedienteLeerPorNumeroTramiteVulnerSimple(string nroTramite);
         int ExpedienteListarConsultarVersionVisa(string numeroTramite);
         List<Expediente> expedientelistarnumeroestado(string sNumeroTramite);
-        List<ExpedienteRevisor> ExpedienteListarParaRevisarPorUsuario(int idOperador, string dependenciaConfigurada, DateTime fecIncial, DateTime fecFinal);
+        List<ExpedienteRevisor> ExpedienteListarParaRevisarPorUsuario(int idOperador, string idDependencia, DateTime fecInicial, DateTime fecFinal);
         List<Expediente> ExpedienteListarPorArea(DateTime date, DateTime p2, string ixDependencia, string p4, string p5, bool p6);
         List<Expediente> ExpedienteListarPorArea(DateTime date, DateTime p2, string ixDependencia, string p4, string p5, bool p6, int tipoTramite);
         List<Expediente> ExpedienteListarPorDocumentoBeneficiario(string idDocumento, string numeroDocumento, bool filtroNumDoc);
@@ -516,7 +516,7 @@ namespace Torbeto.Sim.Negocio.Comun
         int MotivoActualizacionCERegistrar(MotivoActualizacionCE motivo);
         List<MotivoExoneracion> MotivoExoneracionListar();
         List<MotivoImpresion> MotivoImpresionListar(string p1);
-        List<Motivo> MotivoListarporTipo(int denegacion);
+        List<Motivo> MotivoListarporTipo(int idTipoMotivo);
         List<Motivo> MotivoListarporTipo(int p1, byte mensaje);
         List<MotivoTramite> MotivoTramiteBuscarPorTipo(int SOLODUPLICADO);
         MotivoTramite MotivoTramiteLeer(int idMotivoTramite);
