@@ -350,8 +350,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.txtsexo_impugnador.Name = "txtsexo_impugnador";
             this.txtsexo_impugnador.Location = new System.Drawing.Point(12, 657);
             this.txtsexo_impugnador.Size = new System.Drawing.Size(150, 22);
-            this.button3.Click += new System.EventHandler(this.button3_Click);
-            this.btn_NotificarResolucion.Click += new System.EventHandler(this.btn_NotificarResolucion_Click);
+            this.btn_visualizar_resolucion.Click += new System.EventHandler(this.button3_Click);
+            this.btnAprobar_Resolucion.Click += new System.EventHandler(this.btn_NotificarResolucion_Click);
+            this.btnProyectar_Informe.Click += new System.EventHandler(this.Proyec_Click);
             this.btnEliminar.Click += new System.EventHandler(this.btnEliminar_Click);
             this.btnReemplazar.Click += new System.EventHandler(this.btnReemplazar_Click);
             this.btnVisualizar.Click += new System.EventHandler(this.btnVisualizar_Click);
@@ -364,12 +365,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.rdb_nulidad.CheckedChanged += new System.EventHandler(this.rdb_nulidad_CheckedChanged);
             this.rdb_sustraccion.CheckedChanged += new System.EventHandler(this.rdb_sustraccion_CheckedChanged);
             this.rdb_desistido.CheckedChanged += new System.EventHandler(this.rdb_desistido_CheckedChanged);
-            this.btn_Proyectar.Click += new System.EventHandler(this.btn_Proyectar_Click);
+            this.btnProyectar_Resolucion.Click += new System.EventHandler(this.btn_Proyectar_Click);
             this.txtQue_informe_01.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtQue_informe_01_KeyPress);
             this.btnCedulaResolucion.Click += new System.EventHandler(this.btnCedulaResolucion_Click);
             this.ctlCalMigNueva.TextChanged += new System.EventHandler(this.ctlCalMigNueva_TextChanged);
             this.btnSalir.Click += new System.EventHandler(this.btnSalir_Click);
             this.txtsexo_impugnador.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtsexo_impugnador_KeyPress);
+            this.txtNroTramite.Validating += new System.ComponentModel.CancelEventHandler(this.txtNroTramite_Validating);
             this.button2.Click += new System.EventHandler(this.button2_Click);
             this.chkPreExtemporaneo.CheckedChanged += new System.EventHandler(this.chkPreExtemporaneo_CheckedChanged);
             this.AutoScroll = true;

@@ -15,7 +15,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private DocumentoOficial documento_impugnar;
         private DocumentoOficial documento_resolucion;
         private EtapaTramiteInm etapa_actual;
-        private int id_tipo_apelacion;
+        private int id_tipo_apelacion = Convert.ToInt32(Globales.ParametroMaestro["ID_TIPO_RECURSO_APELA"]);
         private byte[] Imagen_Cedula_Fuera_Plazo;
         private byte[] Imagen_Cedula_Resolucion;
         private byte[] Imagen_Cedula_Subsanar;
@@ -43,6 +43,30 @@ namespace Torbeto.Sim.Interfaz.Inm
         private string Resultado_Opcion_Apelacion = "";
         private List<DocumentoRecursoRep> inm_ListaDocumento;
         private TramiteInm var_tramite_inm = new TramiteInm();
+
+        /// <summary>
+        /// Loads the procedure typed in txtNroTramite, its holder and its appeal, as FrmReconsideracion's
+        /// Tramite_Validating_2 loads its procedure; no piece of this screen set var_tramite.
+        /// </summary>
+        private void txtNroTramite_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (txtNroTramite.ReadOnly)
+                return;
+            limpiar_datos_recurso();
+            limpiar_datos_persona();
+            Tramite tramite = txtNroTramite.Text == "" ? null : Globales.ServicioRemoto.TramiteLeer(txtNroTramite.Text);
+            if (tramite == null)
+            {
+                lblError.Text = txtNroTramite.Text == "" ? "Debe Ingresar el Número de Trámite." : "El Trámite no Existe.";
+                return;
+            }
+            var_tramite = tramite;
+            var_persona = Globales.ServicioRemoto.PersonaLeer(var_tramite.IdPersona);
+            cargar_etapa_actual();
+            mtd_cargar_recurso_Apelacion();
+            txtNroTramite.BackColor = System.Drawing.Color.LightYellow;
+            txtNroTramite.ReadOnly = true;
+        }
 
         // Methods the screen calls, in the form of the sibling appeal screens
         // (FrmReconsideracion, FrmReconsideracionCppPtp), on the controls this screen has.

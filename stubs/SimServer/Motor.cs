@@ -297,6 +297,10 @@ namespace SimServer
                 return (x.Length >= 5 && a.EndsWith(x)) || (a.Length >= 5 && x.EndsWith(a));
             }).OrderBy(n => EsClaveNombre(n) ? 0 : 1).FirstOrDefault();
             if (fin != null) return fin;
+            // another class's key naming the record it refers to by its leading words ("idRecursoAdm": IdRecurso)
+            string refiere = Miembros.Nombres(fila).Where(n => { string x = Miembros.Normal(n); return x.Length >= 5 && x.StartsWith("id") && a.StartsWith(x); })
+                .OrderByDescending(n => n.Length).FirstOrDefault();
+            if (refiere != null && Almacen.TiposEntidad.Any(t => t != fila.GetType() && Miembros.Normal(Clave(t)) == a)) return refiere;
             // an abbreviation: "numTram" for NumeroTramite, "estado" for EstadoActual
             if (a.Length >= 5 && abreviado)
                 foreach (string n in Miembros.Nombres(fila))
@@ -444,9 +448,9 @@ namespace SimServer
                 if (mm == null && ej != null)   // a name that says nothing (p1, date): what "...PorX" names
                     foreach (string pista in pistas)
                     {
-                        // else the member its words abbreviate ("UltimoTipoEvento": IdUltTipoEvento), else a code one of its words ends ("Area": CodigoArea)
+                        // else the member its words abbreviate ("UltimoTipoEvento": IdUltTipoEvento), else the shortest code one of its words ends ("Area": CodigoArea; "Recurso": IdRecurso, not IdDocumentoRecurso)
                         string mp = Miembro(ej, pista, false) ?? MiembroAbreviado(ej, Palabras(pista))
-                            ?? Palabras(pista).Select(w => Miembros.Nombres(ej).FirstOrDefault(n => n.EndsWith(w, StringComparison.OrdinalIgnoreCase) && EsClaveNombre(n))).FirstOrDefault(n => n != null);
+                            ?? Palabras(pista).Select(w => Miembros.Nombres(ej).Where(n => n.EndsWith(w, StringComparison.OrdinalIgnoreCase) && EsClaveNombre(n)).OrderBy(n => n.Length).FirstOrDefault()).FirstOrDefault(n => n != null);
                         Type tm = mp == null ? null : Miembros.TipoDe(ej, mp);
                         tm = tm == null ? null : Nullable.GetUnderlyingType(tm) ?? tm;
                         // a member another argument names outright is no hint's target
