@@ -29,7 +29,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private System.Windows.Forms.Label ctlEstadoExpe;
         private Torbeto.Sim.Interfaz.Comun.Texto ctlEtapaCodDocRepresentante;
         private Torbeto.Sim.Interfaz.Comun.Texto ctlEtapaPrevio;
-        private System.Windows.Forms.Label ctlExpediente;
+        private System.Windows.Forms.TextBox ctlExpediente;
         private Torbeto.Sim.Interfaz.Comun.MaskedTexto ctlFecFinEtapa;
         private Torbeto.Sim.Interfaz.Comun.MaskedTexto ctlFecIniEtapa;
         private Torbeto.Sim.Interfaz.Comun.MaskedTexto ctlFechaFinExp;
@@ -77,7 +77,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.ctlEstadoExpe = new System.Windows.Forms.Label();
             this.ctlEtapaCodDocRepresentante = new Torbeto.Sim.Interfaz.Comun.Texto();
             this.ctlEtapaPrevio = new Torbeto.Sim.Interfaz.Comun.Texto();
-            this.ctlExpediente = new System.Windows.Forms.Label();
+            this.ctlExpediente = new System.Windows.Forms.TextBox();
             this.ctlFecFinEtapa = new Torbeto.Sim.Interfaz.Comun.MaskedTexto();
             this.ctlFecIniEtapa = new Torbeto.Sim.Interfaz.Comun.MaskedTexto();
             this.ctlFechaFinExp = new Torbeto.Sim.Interfaz.Comun.MaskedTexto();
@@ -183,7 +183,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.ctlEtapaPrevio.Location = new System.Drawing.Point(172, 135);
             this.ctlEtapaPrevio.Size = new System.Drawing.Size(150, 22);
             this.ctlExpediente.Name = "ctlExpediente";
-            this.ctlExpediente.Text = "Expediente";
             this.ctlExpediente.Location = new System.Drawing.Point(332, 135);
             this.ctlExpediente.Size = new System.Drawing.Size(150, 22);
             this.ctlFecFinEtapa.Name = "ctlFecFinEtapa";
@@ -251,10 +250,16 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.label104.Text = "label104";
             this.label104.Location = new System.Drawing.Point(12, 463);
             this.label104.Size = new System.Drawing.Size(150, 22);
+            this.EtapasbindingSource.DataSource = typeof(Torbeto.Sim.Entidad.EtapaTramiteInm);
+            this.PagosbindingSource.DataSource = typeof(Torbeto.Sim.Entidad.Pagos);
+            this.gridEtapas2.DataSource = this.EtapasbindingSource;
+            this.gridEtapas2.AllowUserToAddRows = false;
+            this.gridPagos.DataSource = this.PagosbindingSource;
             this.gridEtapas2.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridEtapas2_RowEnter);
             this.dateTimex1.ValueChanged += new System.EventHandler(this.dateTimex1_ValueChanged);
             this.dateTimex2.ValueChanged += new System.EventHandler(this.dateTimex2_ValueChanged);
             this.btnLimpiar.Click += new System.EventHandler(this.btnLimpiar_Click);
+            this.ctlExpediente.Validating += new System.ComponentModel.CancelEventHandler(this.ctlExpediente_Validating);
             this.gridPagos.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.gridPagos_RowsAdded);
             this.gridPagos.RowValidating += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.gridPagos_RowValidating);
             this.gridPagos.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.gridPagos_CellValidating);

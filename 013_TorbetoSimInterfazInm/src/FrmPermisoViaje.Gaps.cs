@@ -18,12 +18,22 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool m_multa;
         private Persona m_persona;
         private string m_tipoCalidad;
-        private int m_tipoTramite;
+        private int m_tipoTramite = (int)TipoTramiteIMN.PERVIAJE;
         private TramiteInm m_tramiteInm;
 
         public FrmPermisoViaje()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// The number typed in ctlExpediente loads the procedure, as FrmPermisoTrabajo's ctlTramite_Validating
+        /// loads its own; no piece started CargarTramite.
+        /// </summary>
+        private void ctlExpediente_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (ctlExpediente.Text.Trim() != "" && !CargarTramite(ctlExpediente.Text))
+                e.Cancel = true;
         }
         /// <summary>
         /// Only the operator the procedure is assigned to may work on it, and it needs a person
