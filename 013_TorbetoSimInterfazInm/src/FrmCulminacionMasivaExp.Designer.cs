@@ -101,6 +101,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.cmdCancelar.Size = new System.Drawing.Size(100, 25);
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.dgvTramiteCulminacionMasiva.Name = "dgvTramiteCulminacionMasiva";
+            // The columns the code reads by name ("NumeroTramite") and by position (1: the tick box "ActivoSe");
+            // the list is bound with AutoGenerateColumns off.
+            this.dgvTramiteCulminacionMasiva.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "NumeroTramite", DataPropertyName = "NumeroTramite", HeaderText = "Nro. Trámite", ReadOnly = true });
+            this.dgvTramiteCulminacionMasiva.Columns.Add(new System.Windows.Forms.DataGridViewCheckBoxColumn { Name = "ActivoSe", DataPropertyName = "ActivoSe", HeaderText = "Sel." });
             this.dgvTramiteCulminacionMasiva.Location = new System.Drawing.Point(12, 78);
             this.dgvTramiteCulminacionMasiva.Size = new System.Drawing.Size(460, 200);
             this.dtpFechaFin.Name = "dtpFechaFin";

@@ -374,7 +374,8 @@ namespace SimServer
             var r = new List<Filtro>();
             sinCoincidir = false;
             // a row of the class asked for (not of a subclass, whose own members the arguments don't name)
-            object ej = muestra.FirstOrDefault(f => f.GetType() == p.Tipo) ?? muestra.FirstOrDefault() ?? (p.Tipo != null ? Miembros.Nuevo(p.Tipo) : null);
+            // (where none is stored, one of the nearest subclass: a procedure, not an extension with its own "Tipo")
+            object ej = muestra.FirstOrDefault(f => f.GetType() == p.Tipo) ?? muestra.OrderBy(f => Profundidad(f.GetType())).FirstOrDefault() ?? (p.Tipo != null ? Miembros.Nuevo(p.Tipo) : null);
             string clave = p.Tipo != null ? Clave(p.Tipo) : "Id";
             // hints a directly matched argument already covers are spent
             var pistas = ej == null ? new List<string>() : p.Pistas.Where(h =>
@@ -485,6 +486,13 @@ namespace SimServer
                 else sinCoincidir = true;
             }
             return r;
+        }
+
+        static int Profundidad(Type t)
+        {
+            int d = 0;
+            for (; t != null; t = t.BaseType) d++;
+            return d;
         }
 
         static string FechaPrincipal(object fila)

@@ -24,6 +24,18 @@ namespace Inm.Pantallas.Tests
             catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
         }
 
+        /// <summary>The search dialog a screen opens on load: the number typed, searched and accepted (posted, so
+        /// that a message box the search shows is answered).</summary>
+        static Action<Form> BuscarTramite(string numero)
+        {
+            return f => f.BeginInvoke(new Action(() =>
+            {
+                Pantalla.Control<Control>(f, "ctlNumeroExpediente").Text = numero;
+                Pantalla.Pulsar(f, "cmdBuscarExpendiente_Click");
+                Pantalla.Pulsar(f, "cmdAceptar_Click");
+            }));
+        }
+
         [Fact]
         public void Apelacion_CargarTramiteYAprobarResolucion_CulminaElTramiteYFirmaLaResolucion()
         {
@@ -52,6 +64,83 @@ namespace Inm.Pantallas.Tests
             }, DialogResult.Yes);
             Assert.Equal(2, vistos.Mensajes.Count);
             Assert.StartsWith("Ud. Aprobará y firmará la resolución que declarará como Sustracción de la Materia", vistos.Mensajes[0]);
+        }
+
+        [Fact]
+        public void PermisoViaje_NumeroEscrito_CargaElTramiteSuBeneficiarioEtapasYPagos()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // The screen is internal to the program: made as the menu makes it, by its type.
+                using (Form frm = (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm.FrmPermisoViaje", true)))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Dejar(frm, "ctlExpediente", "ctlExpediente_Validating", "LM240902002");
+                    Assert.Equal("PENDIENTE", Pantalla.Control<Control>(frm, "ctlEstadoExpe").Text);
+                    Assert.Equal("MARIA", Pantalla.Control<Control>(frm, "ctlBenNombres").Text);
+                    Assert.Equal("LOPEZ DIAZ", Pantalla.Control<Control>(frm, "ctlBenApellidos").Text);
+                    Assert.Equal(2, Pantalla.Control<DataGridView>(frm, "gridEtapas2").Rows.Count);
+                    // The stage after the current one (evaluation) for a travel permit.
+                    Assert.Equal("FIRMA INM", Pantalla.Control<Control>(frm, "ctlEtapaPrevio").Text);
+                    Pagos pago = ((System.Collections.Generic.List<Pagos>)Pantalla.Control<BindingSource>(frm, "PagosbindingSource").DataSource).Single();
+                    Assert.Equal("220002", pago.NroRecibo);
+                }
+            });
+            Assert.Empty(vistos.Mensajes);
+        }
+
+        [Fact]
+        public void CulminacionExpediente_EstacionDeLaSede112_DeclaraDenegadoElCppPreDenegadoDeLaOficina27YLoNotifica()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // A station of office 112, whose list joins the procedures of offices 27, 26 and 112.
+                Globales.DependenciaConfigurada = "112";
+                using (FrmCulminacionMasivaExp frm = new FrmCulminacionMasivaExp())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    // CPP procedures pre-denied in September, the first ten ticked.
+                    Pantalla.Control<ComboBox>(frm, "cmbEstado").SelectedIndex = 1;
+                    Pantalla.Control<DateTimePicker>(frm, "dtpFechaInicio").Value = new DateTime(2024, 9, 1);
+                    Pantalla.Control<DateTimePicker>(frm, "dtpFechaFin").Value = new DateTime(2024, 9, 30);
+                    Pantalla.Pulsar(frm, "btnBuscar_Click");
+                    Assert.Equal("1", Pantalla.Control<Control>(frm, "lbCantidad").Text);
+                    Pantalla.Control<ComboBox>(frm, "cmbCantidadSelec").SelectedIndex = 1;
+                    Pantalla.Pulsar(frm, "cmdAprobarEtapa_Click");
+                }
+                // The judge's conformity stage closed, and the denial notified with its notice.
+                Assert.Equal("F", Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240902003").Single(e => e.IdEtapa == 9).Estado);
+                DocumentoOficial cedula = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo("LM240902003", Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"]);
+                Assert.Equal("DENEGADO", cedula.Sumilla);
+            }, DialogResult.Yes);
+            Assert.Equal(new[] { "¿Está seguro que desea declarar como Denegado 1 Expedientes ?", "Se declararon como Denegado 1 Expedientes." }, vistos.Mensajes);
+        }
+
+        [Fact]
+        public void ProrrogaHumanitaria_AbiertaConSuNumero_GrabaLaProrrogaConElCarneDelBeneficiario()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the file screen (FrmExpedienteAdmisionInmR2) opens it for a type-101 procedure: by its number,
+                // the search dialog it shows accepted; the beneficiary's data update declined.
+                using (FrmHumanitariaProrroga frm = new FrmHumanitariaProrroga("LM240902004"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Assert.Equal("000456789", Pantalla.Control<Control>(frm, "lblNroCE").Text);
+                    Pantalla.Pulsar(frm, "cmdGrabDP_Click");
+                }
+                Prorroga prorroga = Globales.ServicioRemoto.ProrrogaLeer("LM240902004", true);
+                Assert.Equal("CEE", prorroga.IdDocumento);
+                Assert.Equal("000456789", prorroga.NumeroDoc);
+                Assert.Equal("R", prorroga.Tipo);
+            }, DialogResult.No, BuscarTramite("LM240902004"));
+            Assert.Equal(new[] { "Desea Actualizar los datos del Beneficiario", "Prorroga Grabada" }, vistos.Mensajes);
         }
     }
 }
