@@ -104,7 +104,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// <summary>
         /// Fills the document list and, when opened for a procedure, loads it (CargarTramite), as
         /// FrmCedulaNotificacionVisa's Load does; modes "1" and "2" take both qualities from the saved
-        /// quality change.
+        /// quality change through that screen's CalidadesDelCambio.
         /// </summary>
         private void FrmCedulaNotificacion_Load(object sender, EventArgs e)
         {
@@ -113,17 +113,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 LlenarMaestros();
                 if (sNumTram == null)
                     return;
-                if (ANTES_EV_NP == "1" || ANTES_EV_NP == "2")
+                if (!FrmCedulaNotificacionVisa.CalidadesDelCambio(sNumTram, ANTES_EV_NP, ref nIdCalActu, ref nIdCalNuev))
                 {
-                    CambioCalMig CCMV = Globales.ServicioRemoto.CambioCalMigLeer(sNumTram, false);
-                    if (CCMV == null)
-                    {
-                        MessageBox.Show("Presione el botón 'GUARDAR' en el Interfaz de Cambio de Calidad Migratoria", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        Close();
-                        return;
-                    }
-                    nIdCalActu = CCMV.IdCalAnterior;
-                    nIdCalNuev = CCMV.IdCalSolicitada;
+                    Close();
+                    return;
                 }
                 CargarTramite(sNumTram);
             }

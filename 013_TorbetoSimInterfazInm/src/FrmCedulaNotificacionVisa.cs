@@ -84,6 +84,27 @@ namespace Torbeto.Sim.Interfaz.Inm
         #endregion Propiedades
 
         /// <summary>
+        /// Modes "1" and "2" take the current and requested quality from the saved quality-change
+        /// record, overriding any ids passed to the constructor; with no such record it gives its
+        /// notice and false. Shared with FrmCedulaNotificacion's Load.
+        /// </summary>
+        internal static bool CalidadesDelCambio(string sNumTram, string ANTES_EV_NP, ref int nIdCalActu, ref int nIdCalNuev)
+        {
+            if (ANTES_EV_NP == "1" || ANTES_EV_NP == "2")
+            {
+                CambioCalMig CCMV = Globales.ServicioRemoto.CambioCalMigLeer(sNumTram, false);
+                if (CCMV == null)
+                {
+                    MessageBox.Show("Presione el botón 'GUARDAR' en el Interfaz de Cambio de Calidad Migratoria", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return false;
+                }
+                nIdCalActu = CCMV.IdCalAnterior;
+                nIdCalNuev = CCMV.IdCalSolicitada;
+            }
+            return true;
+        }
+
+        /// <summary>
         /// Arranges the screen per application type and state, then locks actions. Order matters:
         /// LlenarMaestros and CargarTramite must run before any branch reads m_tramiteInm, listaPro
         /// or listamov. Any exception is passed to SimException.LanzarError instead of leaving the
@@ -111,21 +132,12 @@ namespace Torbeto.Sim.Interfaz.Inm
             try
             {
                 LlenarMaestros();
-                // Modes "1" and "2" take the current and requested quality from the saved
-                // quality-change record, overriding any ids passed to the constructor.
-                if (ANTES_EV_NP == "1" || ANTES_EV_NP == "2")
+                // Without a saved quality-change record the form cannot know which qualities
+                // apply, so it closes right away and the rest of Load is skipped.
+                if (!CalidadesDelCambio(sNumTram, ANTES_EV_NP, ref nIdCalActu, ref nIdCalNuev))
                 {
-                    CambioCalMig CCMV = Globales.ServicioRemoto.CambioCalMigLeer(sNumTram, false);
-                    // Without a saved quality-change record the form cannot know which qualities
-                    // apply, so it closes right away and the rest of Load is skipped.
-                    if (CCMV == null)
-                    {
-                        MessageBox.Show("Presione el botón 'GUARDAR' en el Interfaz de Cambio de Calidad Migratoria", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        Close();
-                        return;
-                    }
-                    nIdCalActu = CCMV.IdCalAnterior;
-                    nIdCalNuev = CCMV.IdCalSolicitada;
+                    Close();
+                    return;
                 }
                 CargarTramite(sNumTram);
                 // Keeps the extension with the latest FechaVencimiento. The first element seeds
