@@ -121,26 +121,43 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
-        public void ProrrogaHumanitaria_AbiertaConSuNumero_GrabaLaProrrogaConElCarneDelBeneficiario()
+        public void ProrrogaHumanitaria_AbiertaDesdeElExpediente_GrabaLaProrrogaConElCarneDelBeneficiario()
         {
+            string carne = null;
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                // As the file screen (FrmExpedienteAdmisionInmR2) opens it for a type-101 procedure: by its number,
-                // the search dialog it shows accepted; the beneficiary's data update declined.
-                using (FrmHumanitariaProrroga frm = new FrmHumanitariaProrroga("LM240902004"))
+                // The file screen showing a type-101 procedure opens the humanitarian extension for it.
+                using (FrmExpedienteAdmisionInmR2 frm = new FrmExpedienteAdmisionInmR2())
                 {
                     frm.Show();
                     Application.DoEvents();
-                    Assert.Equal("000456789", Pantalla.Control<Control>(frm, "lblNroCE").Text);
-                    Pantalla.Pulsar(frm, "cmdGrabDP_Click");
+                    Pantalla.Control<Control>(frm, "lblNumTram").Text = "LM240902004";
+                    Pantalla.Pulsar(frm, "cmdIRtram_Click");
                 }
                 Prorroga prorroga = Globales.ServicioRemoto.ProrrogaLeer("LM240902004", true);
                 Assert.Equal("CEE", prorroga.IdDocumento);
                 Assert.Equal("000456789", prorroga.NumeroDoc);
                 Assert.Equal("R", prorroga.Tipo);
-            }, DialogResult.No, BuscarTramite("LM240902004"));
-            Assert.Equal(new[] { "Desea Actualizar los datos del Beneficiario", "Prorroga Grabada" }, vistos.Mensajes);
+            }, DialogResult.No, f =>
+            {
+                // Its search dialog accepted; the beneficiary's data update declined; then (asked again until its load
+                // is over) the extension saved.
+                if (f is FrmHumanitariaProrroga && (Pantalla.Control<Control>(f, "lblNroCE").Text == "" || Application.OpenForms.Cast<Form>().Any(o => o != f && o.Modal)))
+                    f.Tag = null;
+                else if (f is FrmHumanitariaProrroga)
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        carne = Pantalla.Control<Control>(f, "lblNroCE").Text;
+                        Pantalla.Pulsar(f, "cmdGrabDP_Click");
+                        f.Close();
+                    }));
+                else
+                    BuscarTramite("LM240902004")(f);
+            });
+            Assert.Equal("000456789", carne);
+            // (Mono's Close validates the procedure field again, which reloads it and asks once more.)
+            Assert.Equal(new[] { "Desea Actualizar los datos del Beneficiario", "Prorroga Grabada" }, vistos.Mensajes.Take(2));
         }
     }
 }
