@@ -1,0 +1,163 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Interfaz.Comun;
+using Torbeto.Sim.Interfaz.Inm;
+using Xunit;
+
+namespace Inm.Pantallas.Tests
+{
+    /// <summary>Procesos: Recurso de Apelación, Permiso de Viaje, Culminación de Expediente, and the humanitarian
+    /// extension, on the server stand-in with the procedures seeded for them.</summary>
+    [Collection("Servidor")]
+    public class ApelacionesTests
+    {
+        /// <summary>The number typed and left, as the user does (the field's Validating loads it).</summary>
+        static void Dejar(Form frm, string campo, string manejador, string texto)
+        {
+            Pantalla.Control<Control>(frm, campo).Text = texto;
+            MethodInfo m = frm.GetType().GetMethod(manejador, BindingFlags.NonPublic | BindingFlags.Instance);
+            try { m.Invoke(frm, new object[] { frm, new CancelEventArgs() }); }
+            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+        }
+
+        /// <summary>The search dialog a screen opens on load: the number typed, searched and accepted (posted, so
+        /// that a message box the search shows is answered).</summary>
+        static Action<Form> BuscarTramite(string numero)
+        {
+            return f => f.BeginInvoke(new Action(() =>
+            {
+                Pantalla.Control<Control>(f, "ctlNumeroExpediente").Text = numero;
+                Pantalla.Pulsar(f, "cmdBuscarExpendiente_Click");
+                Pantalla.Pulsar(f, "cmdAceptar_Click");
+            }));
+        }
+
+        [Fact]
+        public void Apelacion_CargarTramiteYAprobarResolucion_CulminaElTramiteYFirmaLaResolucion()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                Globales.DependenciaConfigurada = "27";
+                // As Procesos > CCM > Recurso de Apelación opens it.
+                using (FrmApelacion frm = new FrmApelacion(58))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    // A denied CCM whose appeal has its report issued and its resolution (sustracción) projected.
+                    Dejar(frm, "txtNroTramite", "txtNroTramite_Validating", "LM240902001");
+                    Assert.Equal("MARIA", Pantalla.Control<Control>(frm, "txtNombreIm").Text);
+                    Assert.Equal("15-2024-SGTM-MIGRACIONES-CCM", Pantalla.Control<Control>(frm, "txtNroInforme").Text);
+                    Pantalla.Control<Button>(frm, "btnAprobar_Resolucion").PerformClick();
+                    Assert.Equal("Resolución firmada y registrada.", Pantalla.Control<Control>(frm, "lblCargando").Text);
+                }
+                Assert.Equal("S", Globales.ServicioRemoto.TramiteInmLeer("LM240902001", false).EstadoActual);
+                Assert.Equal("F", Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240902001").Single(e => e.IdEtapa == 59).Estado);
+                DocumentoRecurso resolucion = Globales.ServicioRemoto.DocumentoRecursoLeerResolucion(22001, 2);
+                Assert.Equal(194, resolucion.EstadoActual);
+                Assert.Equal("RDI", Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo("LM240902001", "RDI").IdDocumento);
+                Assert.Equal(Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo("LM240902001", "RDI").IdDocOficial, resolucion.IdDocOficial);
+            }, DialogResult.Yes);
+            Assert.Equal(2, vistos.Mensajes.Count);
+            Assert.StartsWith("Ud. Aprobará y firmará la resolución que declarará como Sustracción de la Materia", vistos.Mensajes[0]);
+        }
+
+        [Fact]
+        public void PermisoViaje_NumeroEscrito_CargaElTramiteSuBeneficiarioEtapasYPagos()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // The screen is internal to the program: made as the menu makes it, by its type.
+                using (Form frm = (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm.FrmPermisoViaje", true)))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Dejar(frm, "ctlExpediente", "ctlExpediente_Validating", "LM240902002");
+                    Assert.Equal("PENDIENTE", Pantalla.Control<Control>(frm, "ctlEstadoExpe").Text);
+                    Assert.Equal("MARIA", Pantalla.Control<Control>(frm, "ctlBenNombres").Text);
+                    Assert.Equal("LOPEZ DIAZ", Pantalla.Control<Control>(frm, "ctlBenApellidos").Text);
+                    Assert.Equal(2, Pantalla.Control<DataGridView>(frm, "gridEtapas2").Rows.Count);
+                    // The stage after the current one (evaluation) for a travel permit.
+                    Assert.Equal("FIRMA INM", Pantalla.Control<Control>(frm, "ctlEtapaPrevio").Text);
+                    Pagos pago = ((System.Collections.Generic.List<Pagos>)Pantalla.Control<BindingSource>(frm, "PagosbindingSource").DataSource).Single();
+                    Assert.Equal("220002", pago.NroRecibo);
+                }
+            });
+            Assert.Empty(vistos.Mensajes);
+        }
+
+        [Fact]
+        public void CulminacionExpediente_EstacionDeLaSede112_DeclaraDenegadoElCppPreDenegadoDeLaOficina27YLoNotifica()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // A station of office 112, whose list joins the procedures of offices 27, 26 and 112.
+                Globales.DependenciaConfigurada = "112";
+                using (FrmCulminacionMasivaExp frm = new FrmCulminacionMasivaExp())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    // CPP procedures pre-denied in September, the first ten ticked.
+                    Pantalla.Control<ComboBox>(frm, "cmbEstado").SelectedIndex = 1;
+                    Pantalla.Control<DateTimePicker>(frm, "dtpFechaInicio").Value = new DateTime(2024, 9, 1);
+                    Pantalla.Control<DateTimePicker>(frm, "dtpFechaFin").Value = new DateTime(2024, 9, 30);
+                    Pantalla.Pulsar(frm, "btnBuscar_Click");
+                    Assert.Equal("1", Pantalla.Control<Control>(frm, "lbCantidad").Text);
+                    Pantalla.Control<ComboBox>(frm, "cmbCantidadSelec").SelectedIndex = 1;
+                    Pantalla.Pulsar(frm, "cmdAprobarEtapa_Click");
+                }
+                // The judge's conformity stage closed, and the denial notified with its notice.
+                Assert.Equal("F", Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240902003").Single(e => e.IdEtapa == 9).Estado);
+                DocumentoOficial cedula = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo("LM240902003", Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"]);
+                Assert.Equal("DENEGADO", cedula.Sumilla);
+            }, DialogResult.Yes);
+            Assert.Equal(new[] { "¿Está seguro que desea declarar como Denegado 1 Expedientes ?", "Se declararon como Denegado 1 Expedientes." }, vistos.Mensajes);
+        }
+
+        [Fact]
+        public void ProrrogaHumanitaria_AbiertaDesdeElExpediente_GrabaLaProrrogaConElCarneDelBeneficiario()
+        {
+            string carne = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // The file screen showing a type-101 procedure opens the humanitarian extension for it.
+                using (FrmExpedienteAdmisionInmR2 frm = new FrmExpedienteAdmisionInmR2())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Control<Control>(frm, "lblNumTram").Text = "LM240902004";
+                    Pantalla.Pulsar(frm, "cmdIRtram_Click");
+                }
+                Prorroga prorroga = Globales.ServicioRemoto.ProrrogaLeer("LM240902004", true);
+                Assert.Equal("CEE", prorroga.IdDocumento);
+                Assert.Equal("000456789", prorroga.NumeroDoc);
+                Assert.Equal("R", prorroga.Tipo);
+            }, DialogResult.No, f =>
+            {
+                // Its search dialog accepted; the beneficiary's data update declined; then (asked again until its load
+                // is over) the extension saved.
+                if (f is FrmHumanitariaProrroga && (Pantalla.Control<Control>(f, "lblNroCE").Text == "" || Application.OpenForms.Cast<Form>().Any(o => o != f && o.Modal)))
+                    f.Tag = null;
+                else if (f is FrmHumanitariaProrroga)
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        carne = Pantalla.Control<Control>(f, "lblNroCE").Text;
+                        Pantalla.Pulsar(f, "cmdGrabDP_Click");
+                        f.Close();
+                    }));
+                else
+                    BuscarTramite("LM240902004")(f);
+            });
+            Assert.Equal("000456789", carne);
+            // (Mono's Close validates the procedure field again, which reloads it and asks once more.)
+            Assert.Equal(new[] { "Desea Actualizar los datos del Beneficiario", "Prorroga Grabada" }, vistos.Mensajes.Take(2));
+        }
+    }
+}
