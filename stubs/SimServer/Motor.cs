@@ -855,6 +855,10 @@ namespace SimServer
                         tocadas = filas.Where(f => locs.All(l => Coincide(Miembros.Leer(f, l.Value), escalares[l.Key], true))).ToList();
                         foreach (object g in tocadas)
                             foreach (var v in vals) Miembros.Asignar(g, v.Value, escalares[v.Key]);
+                        // a row named by its key alone, its flag named after the verb ("ActualizarEntregado", "ActualizarImpresion"): set
+                        string bandera = vals.Count == 0 && p.Accion == Accion.Modificar && p.Resto.Length == 1 && p.Resto[0].Length >= 6
+                            ? Miembros.Nombres(ej).FirstOrDefault(n => Miembros.TipoDe(ej, n) == typeof(bool) && n.StartsWith(p.Resto[0].Substring(0, 6), StringComparison.OrdinalIgnoreCase)) : null;
+                        if (bandera != null) foreach (object g in tocadas) Miembros.Asignar(g, bandera, true);
                     }
                 }
             }

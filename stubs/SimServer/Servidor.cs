@@ -80,6 +80,7 @@ namespace SimServer
             try
             {
                 object r;
+                if (Biometria.Atender(m, args, out r)) return r;
                 if (!seguridad.Atender(m, args, out r) && !ruta.Atender(m, args, out r) && !antecedentes.Atender(m, args, out r) && !banco.Atender(m, args, out r)) r = motor.Ejecutar(m, args);
                 return r;
             }

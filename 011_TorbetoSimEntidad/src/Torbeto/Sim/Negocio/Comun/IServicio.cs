@@ -442,7 +442,7 @@ namespace Torbeto.Sim.Negocio.Comun
         List<Dependencia> ListarDependenciasIRCE();
         List<Dependencia> ListarDependenciasIRCE_Jefatura(string sDependenciaActual);
         DataTable ListarDJIdentidades(Guid uIdPersona, string g_sNumTramite);
-        List<DocumentoAdjunto> ListarDocuAdjTramiteSinRequisito(int p1, string numB1);
+        List<DocumentoAdjunto> ListarDocuAdjTramiteSinRequisito(int p1, string numeroTramite);
         List<DocumentoRecursoRep> ListarDocumentoRecursoRep(int idRecursoAdm);
         List<DocumentoRecursoRep> ListarDocumentoRecursoRep_Apelacion(int idRecursoAdm);
         List<DocumentoSubsanar> ListarDocumentosSub(string numeroTramite);

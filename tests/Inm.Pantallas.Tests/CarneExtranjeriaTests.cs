@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using acquisition_commons;
+using acquisition_manager;
+using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Interfaz.Comun;
+using Torbeto.Sim.Interfaz.Inm;
+using Xunit;
+
+namespace Inm.Pantallas.Tests
+{
+    /// <summary>Procesos > RCE, the foreigner's card (CE): its delivery, renewal, duplicate and the screens
+    /// they open, on the server stand-in with the CE procedures seeded for them (LM2409030xx).</summary>
+    [Collection("Servidor")]
+    public class CarneExtranjeriaTests
+    {
+        /// <summary>The search the screen opens: the procedure typed in, searched and taken.</summary>
+        static Action<Form> Buscar(string numero)
+        {
+            return f =>
+            {
+                if (f.GetType().Name != "FrmTramiteBuscar") return;   // the scanner's capture window runs by itself
+                Pantalla.Control<Control>(f, "ctlNumeroExpediente").Text = numero;
+                Pantalla.Pulsar(f, "cmdBuscarExpendiente_Click");
+                Pantalla.Pulsar(f, "cmdAceptar_Click");
+            };
+        }
+
+        [Fact]
+        public void EntregaCE_ConLaHuellaVerificada_EntregaElCarneYAnulaElAnterior()
+        {
+            string imagen = Path.Combine(Path.GetTempPath(), "ce-huella-" + Guid.NewGuid().ToString("N") + ".png");
+            using (var bmp = new Bitmap(40, 60))
+            {
+                for (int x = 0; x < 40; x++) for (int y = 0; y < 60; y++) bmp.SetPixel(x, y, (x / 4 + y / 5) % 2 == 0 ? Color.Black : Color.White);
+                bmp.Save(imagen, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            Environment.SetEnvironmentVariable("SIM_SCANNER_IMAGE", imagen);
+            CarnetExtranjeria entregado = null, anterior = null;
+            List<EtapaTramiteInm> etapas = null;
+            Vistos vistos;
+            try
+            {
+                vistos = Pantalla.Ejecutar(() =>
+                {
+                    ServidorEnProceso.Entrar("ADMIN", "admin123");
+                    // The right index finger as the inscription took it, with the same scanner.
+                    MonodactilarScannerManager scanner = MonodactilarScannerManagerResolver.ResolveConnected(new MonodactilarScannerConfiguration { ImageSize = new Size(512, 512) });
+                    MonodactilarResult toma = scanner.Acquire(new MonodactilarParams { IdDedo = 2 });
+                    Assert.True(toma.Ok);
+                    Globales.ServicioRemoto.ImagenExtranjeroRegistrar(new ImagenExtranjero
+                    {
+                        Tipo = "H", IdDedo = "ID", Imagen = File.ReadAllBytes(imagen), ImagenWsq = toma.Captura.imagenWsq, ImagenNfiq = 2,
+                        IdPersona = new Guid("6f1c2a40-0000-4000-8000-000000023001"), NumeroTramite = "LM240903001", Ultimo = true
+                    });
+                    using (var frm = new FrmEntregaCE())
+                    {
+                        frm.Show();
+                        Application.DoEvents();
+                        Pantalla.Pulsar(frm, "cmdNroTramite_Click");
+                        Assert.Equal("RAMOS", Pantalla.Control<Control>(frm, "ctlPaterno").Text);
+                        Pantalla.Pulsar(frm, "cmdEntrega_Click");
+                    }
+                    entregado = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite("LM240903001");
+                    anterior = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite("LM240903002");
+                    etapas = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240903001");
+                }, DialogResult.Yes, Buscar("LM240903001"));
+            }
+            finally { Environment.SetEnvironmentVariable("SIM_SCANNER_IMAGE", null); File.Delete(imagen); }
+            Assert.Equal(new[] { "Desea Finalizar la etapa ENTREGA DE CARNÉ?", "Etapa de entrega finalizada" }, vistos.Mensajes);
+            Assert.True(entregado.Entregado);
+            Assert.True(anterior.Anulado);
+            Assert.Equal("17 F", etapas.Select(e => e.IdEtapa + " " + e.Estado).Last());
+        }
+
+        [Fact]
+        public void RenovacionCE_AgregaElCambioDeDatoDelCarneRenovado()
+        {
+            List<ModificacionRce> cambios = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (var frm = new FrmRenovacionCE("LM240013009"))   // as the agency list of renewals opens it
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    ComboBox dato = Pantalla.Control<ComboBox>(frm, "cmbDatoMod");
+                    dato.SelectedValue = "EMAIL";
+                    dato.Tag = "EMAIL";   // as its Validating leaves it
+                    Pantalla.Control<Control>(frm, "ctlNuevoValor").Text = "ana.renueva@example.org";
+                    Pantalla.Pulsar(frm, "cmbAgregar_Click");
+                }
+                cambios = Globales.ServicioRemoto.ModificacionRceListarPorTramite("LM240013009");
+            }, DialogResult.Yes, Buscar("LM240013009"));
+            ModificacionRce cambio = Assert.Single(cambios);
+            Assert.Equal("EMAIL", cambio.IdDato);
+            Assert.Equal("ana.lopez@example.org", cambio.DatoAnterior);
+            Assert.Equal("ana.renueva@example.org", cambio.DatoNuevo);
+            Assert.Equal(new[] { "¿ Desea agregar el cambio ?" }, vistos.Mensajes);
+        }
+    }
+}
