@@ -103,5 +103,23 @@ namespace Inm.Pantallas.Tests
             Assert.Equal("ana.renueva@example.org", cambio.DatoNuevo);
             Assert.Equal(new[] { "¿ Desea agregar el cambio ?" }, vistos.Mensajes);
         }
+
+        [Fact]
+        public void DuplicadoCE_GrabaElMotivoDelDuplicado()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (var frm = (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm.FrmDuplicadoCE", true), true))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Control<ComboBox>(frm, "ctlIdMotivoTramite3").SelectedValue = 23002;
+                    Pantalla.Pulsar(frm, "cmdMotivoTramite_Click");
+                }
+            }, DialogResult.OK, Buscar("LM240013003"));
+            Assert.Equal(23002, Globales.ServicioRemoto.TramiteLeer("LM240013003").IdMotivoTramite);
+            Assert.Equal(new[] { "Registros Actualizados Correctamente" }, vistos.Mensajes);
+        }
     }
 }

@@ -518,7 +518,7 @@ namespace Torbeto.Sim.Negocio.Comun
         List<MotivoImpresion> MotivoImpresionListar(string p1);
         List<Motivo> MotivoListarporTipo(int denegacion);
         List<Motivo> MotivoListarporTipo(int p1, byte mensaje);
-        List<MotivoTramite> MotivoTramiteBuscarPorTipo(int SOLODUPLICADO);
+        List<MotivoTramite> MotivoTramiteBuscarPorTipo(int idTipoTramite);
         MotivoTramite MotivoTramiteLeer(int idMotivoTramite);
         List<MotivoVisaCalidad> MotivoVisaCalidadListar(int idCalSolicitada, int idMotivoVisa);
         MovMigra MovMigraLeer(string idMov);
@@ -768,7 +768,7 @@ namespace Torbeto.Sim.Negocio.Comun
         List<TipoVinculo> TipoVinculoListar(TipoVinculo oTipoVinculo);
         void TramiteActualizaNroSige(string numerotramite, string rutaDestino1, int numFilasSIGE);
         void TramiteActualizaNroSige(string nroExpediente, string p2, string p3);
-        void TramiteActualizarMotivo(string numeroTramite, int idMotivoTramite3);
+        void TramiteActualizarMotivo(string numeroTramite, int idMotivoTramite);
         void TramiteActualizarMotivoCancelacion(string numeroTramite);
         void TramiteActualizarObservaciones(string numeroTramite, string observaciones);
         void TramiteActualizarObservacionesAdmEtapas(string numeroTramite, string ctlobservacion);
