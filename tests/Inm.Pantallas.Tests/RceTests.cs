@@ -167,7 +167,7 @@ namespace Inm.Pantallas.Tests
                 });
             }
             finally { Environment.SetEnvironmentVariable("SIM_REPORT_DIR", null); }
-            // Mono's SelectedRows is live, so the queue's own clean-up after printing reports a changed collection.
+            // After the print the renewal's mailbox notice stops (the server's notice text, CrearParrafoMensajeBuzon, has no stand-in).
             Assert.Equal(new[] { "Primero debe elegir un trámite.", "Ha seleccionado el modelo de impresora Impresora de tarjetas",
                                  "Listo para imprimir el ANVERSO del CE.", "Listo para imprimir el REVERSO del CE." }, Propios(vistos).Take(4));
             string anverso = File.ReadAllText(Assert.Single(Directory.GetFiles(carpeta, "rptCEAnverso-*-print.json")));
@@ -177,6 +177,10 @@ namespace Inm.Pantallas.Tests
             Assert.Contains("\"NroCE\": \"001300009\"", anverso);
             Assert.Contains("\"Linea3\": \"LOPEZ<<ANA<<<<<<<<<<<<<<<<<<<<\"", anverso);
             Assert.Single(Directory.GetFiles(carpeta, "rptCEReverso-*-print.json"));
+            // After printing: the print recorded, the card marked printed and the print stage closed.
+            Assert.Equal(1309, Assert.Single(Globales.ServicioRemoto.ImpresionRceListarNumTram("C", "I", "LM240013009")).IdRegistro);
+            Assert.True(Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite("LM240013009").Impreso);
+            Assert.Equal("19 F", Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240013009").Select(e => e.IdEtapa + " " + e.Estado).Last());
         }
     }
 }
