@@ -745,14 +745,15 @@ namespace SimServer
         }
 
         /// <summary>The stored row a row sent by the client stands for: same class family and same key.</summary>
-        object Localizar(object fila)
+        object Localizar(object fila, bool porIds = false)
         {
             string clave = ClaveDe(fila);
-            // by a strong key; else by all the id-like members it carries
-            var pares = Fuerte(fila) ? (clave == null ? new string[0] : new[] { clave })
+            // by a strong key; else (or, for an update sent without its strong key, porIds) by all the id-like members it carries
+            bool fuerte = Fuerte(fila) && !(porIds && clave != null && !Miembros.TieneValor(Miembros.Leer(fila, clave)));
+            var pares = fuerte ? (clave == null ? new string[0] : new[] { clave })
                 : Miembros.Nombres(fila).Where(n => EsClaveNombre(n) && EsSimple(Miembros.TipoDe(fila, n))).ToArray();
             var valores = pares.Select(n => new KeyValuePair<string, object>(n, Miembros.Leer(fila, n))).Where(kv => Miembros.TieneValor(kv.Value)).ToList();
-            if (valores.Count == 0 || (Fuerte(fila) && valores.Count < pares.Length)) return null;
+            if (valores.Count == 0 || (fuerte && valores.Count < pares.Length)) return null;
             Registro r = fila as Registro;
             HashSet<object> suplentes = fila is TramiteInm && !Almacen.Detalle(fila.GetType()) ? db.Suplentes() : new HashSet<object>();
             object g = db.Filas.FirstOrDefault(f => f != fila
@@ -793,7 +794,7 @@ namespace SimServer
             {
                 foreach (object e in entidades)
                 {
-                    object g = Localizar(e);
+                    object g = Localizar(e) ?? (p.Accion == Accion.Modificar ? Localizar(e, true) : null);
                     if (tocadas.Contains(g)) continue;   // (new, previous) sent for one row: the first is written
                     if (g == null && p.Accion == Accion.Modificar) g = Guardar(e, null, true);
                     else if (g != null && p.Accion != Accion.Eliminar && p.Accion != Accion.Desasociar) Miembros.Fusionar(g, e);

@@ -121,5 +121,27 @@ namespace Inm.Pantallas.Tests
             Assert.Equal(23002, Globales.ServicioRemoto.TramiteLeer("LM240013003").IdMotivoTramite);
             Assert.Equal(new[] { "Registros Actualizados Correctamente" }, vistos.Mensajes);
         }
+
+        [Fact]
+        public void ExpedicionCE_MarcaLaProhibicionDeTrabajarDelFamiliarDeResidente()
+        {
+            InscripcionRce leida = null;
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the list of CE issue requests opens it: with the procedure's number, also left for its search.
+                FrmTramiteBuscar.SNumeroTramite = "LM240903004";
+                using (var frm = (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm.FrmExpedicionCE", true), "LM240903004"))
+                {
+                    frm.Show();
+                    FrmTramiteBuscar.SNumeroTramite = "";
+                    Application.DoEvents();
+                    Pantalla.Control<CheckBox>(frm, "chkAutTrabajar").Checked = true;
+                }
+                leida = Globales.ServicioRemoto.InscripcionRceLeer("LM240903004", false);
+            }, DialogResult.Yes, f => { if (f.GetType().Name == "FrmTramiteBuscar") Pantalla.Pulsar(f, "cmdAceptar_Click"); });
+            Assert.True(leida.ProhTrab);
+            Assert.Equal(new DateTime(2025, 9, 4), leida.FechaVencRes);   // the rest of the inscription kept
+        }
     }
 }
