@@ -356,6 +356,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.ctlEntidad.Location = new System.Drawing.Point(12, 442);
             this.ctlEntidad.Size = new System.Drawing.Size(150, 22);
             this.ctlFecha.Name = "ctlFecha";
+            this.ctlFecha.Mask = "00/00/0000";
             this.ctlFecha.Location = new System.Drawing.Point(172, 442);
             this.ctlFecha.Size = new System.Drawing.Size(150, 22);
             this.ctlFechaAJudicial.Name = "ctlFechaAJudicial";

@@ -32,6 +32,12 @@ namespace Torbeto.Sim.Interfaz.Inm
         private TramiteInm tramiteInmPruebita;
         private TramiteInm v_tramite;
         private TramiteInm v_TramPrevio;
+
+        /// <summary>The procedure type the screen works on (58; FrmCambioClaseVisa sets 59).</summary>
+        protected TipoTramiteIMN TipoTramite
+        {
+            set { m_tipoTramite = (int)value; userTramite1.TipoTramite = value; }
+        }
     }
 }
 

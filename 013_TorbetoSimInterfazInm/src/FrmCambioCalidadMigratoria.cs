@@ -214,7 +214,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 tabPage1.Controls.Remove(userTramite1);
 
-                userTramite1 = new UserTramite(numB1, TipoTramiteIMN.CAM_CALMIG);
+                userTramite1 = new UserTramite(numB1, userTramite1.TipoTramite);
 
                 userTramite1.EtapasAprobar += new UserTramite.CargaEtapasAprobar(userTramite1_EtapasAprobar);
                 userTramite1.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(userTramite1_EtapasRegistrar);

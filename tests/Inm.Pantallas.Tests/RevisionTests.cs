@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
@@ -193,6 +194,44 @@ namespace Inm.Pantallas.Tests
             MotivoActualizacionCE guardado = SimServer.Servidor.Datos.De<MotivoActualizacionCE>().Single(x => x.IdCarnet == 26001);
             Assert.Equal(guardado.IdMotivoActuaCE, motivo.IdMotivoActuaCE);
             Assert.Equal("DETERIORO", guardado.Descripcion);
+        }
+
+        [Fact]
+        public void CambioClaseVisa_SinClaseDaSuAviso_GrabaLaNuevaClaseEnElCambio()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the reviewers' screens open it for a type-59 procedure linked to a person.
+                using (FrmCambioClaseVisa frm = new FrmCambioClaseVisa("LM240906003"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    // The screen's own controls are the base screen's fields.
+                    Func<string, FieldInfo> campo = n => typeof(FrmCambioCalidadMigratoria).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance);
+                    Control clase = (Control)campo("ctlCodCalmigNueva").GetValue(frm);
+                    Control mensaje = (Control)campo("label1").GetValue(frm);
+                    Assert.Equal("TRB", clase.Text);
+                    clase.Text = "";
+                    frm.CmdGrabar_Click(frm, EventArgs.Empty);
+                    Assert.Equal("Debe Seleccionar Calidad Migratoria Solicitada.", mensaje.Text);
+                    clase.Text = "FAM";
+                    typeof(FrmCambioCalidadMigratoria).GetMethod("ctlCodCalmigNueva_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(frm, new object[] { clase, new KeyEventArgs(Keys.Enter) });
+                    frm.CmdGrabar_Click(frm, EventArgs.Empty);
+                    Assert.Equal("", mensaje.Text);
+                }
+                CambioCalMig cambio = Globales.ServicioRemoto.CambioCalMigLeer("LM240906003", false);
+                Assert.Equal(2, cambio.IdCalSolicitada);
+                Assert.Equal(59, cambio.IdTipoTramite);
+            }, dialogo: f => f.BeginInvoke(new Action(() =>
+            {
+                // The procedure's search, opened with its number.
+                Pantalla.Pulsar(f, "cmdBuscarExpendiente_Click");
+                Pantalla.Pulsar(f, "cmdAceptar_Click");
+            })));
+            // Stored; the stay expiry waits for the resolution's dispatch date, which the screen asks for.
+            Assert.Equal(new[] { "Escriba los Dias o Años" }, vistos.Mensajes);
         }
     }
 }
