@@ -167,5 +167,102 @@ namespace Inm.Pantallas.Tests
             Assert.Empty(vacias);
             Assert.Empty(vistos.Mensajes);
         }
+
+        [Fact]
+        public void HojaDeRutaYBuscarExpediente_ImprimenLasEtapasDelTramite()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // Utilidades > Hoja de Ruta: the case picked in the search dialog, its sheet printed.
+                using (var frm = new FrmHojaRuta(Globales.ServicioRemoto.TramiteInmLeer("LM240000802", true)))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Pulsar(frm, "cmdImprimir_Click");
+                }
+                // Utilidades > Busquedas > Buscar Expediente: found by number, its procedure sheet printed.
+                using (var frm = new FrmExpedienteBuscar())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Control<Control>(frm, "ctlNumeroExpediente").Text = "LM240907005";
+                    Pantalla.Pulsar(frm, "cmdBuscarExpendiente_Click");
+                    Application.DoEvents();
+                    Assert.Equal("EVALUACION", Pantalla.Control<Control>(frm, "ctlNombreEtapa").Text);
+                    Pantalla.Pulsar(frm, "cmdImprimirTramite_Click");
+                }
+            });
+            Assert.Empty(vistos.Mensajes);
+            Assert.Equal(2, vistos.Reportes.Count);
+            Assert.Contains("\"parameters\": {\"NroTramite\": \"LM240000802\", \"DescTramite\": \"PRORROGA DE RESIDENCIA\"}", vistos.Reportes[0]);
+            Assert.Contains("\"Tramite\": \"CAMBIO DE CALIDAD MIGRATORIA\", \"Expediente\": \"LM240907005\"", vistos.Reportes[1]);
+            Assert.Contains("\"EstadoTramite\": \"DENEGADO\", \"NombreEtapa\": \"EVALUACION\"", vistos.Reportes[1]);
+        }
+
+        [Fact]
+        public void RecibirDe_ElTramitePasadoAlUsuarioSeRecibeYSaleDeSuBandeja()
+        {
+            RutaTramite ruta = null;
+            int enBandeja = -1;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (FrmTramitePasar frm = new FrmTramitePasar())
+                {
+                    frm.Show();
+                    Pantalla.Control<TextBox>(frm, "txtNumeroTramite").Text = "LM240000802";
+                    PulsarBase(frm, typeof(FrmTramiteProceso), "btnBuscar_Click");
+                    PulsarBase(frm, typeof(FrmTramiteProceso), "btnProcesar_Click");
+                }
+                using (var frm = new FrmTramiteRecibir())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    DataGridView grilla = Pantalla.Control<DataGridView>(frm, "grdAceptarExp");
+                    grilla.Rows.Cast<DataGridViewRow>().Single(r => ((TramiteInm)r.DataBoundItem).NumeroTramite == "LM240000802").Cells["recibido"].Value = 1;
+                    Pantalla.Pulsar(frm, "cmdRecibir_Click");
+                    enBandeja = grilla.Rows.Count;
+                }
+                ruta = Globales.ServicioRemoto.RutaTramiteLeer(Globales.ServicioRemoto.TramiteInmLeer("LM240000802", false).IdUltimoEvento.Value);
+            }, DialogResult.Yes);
+            Assert.Equal(0, enBandeja);
+            Assert.Equal("ADMIN ADMIN", ruta.LogUsrOrigen + " " + ruta.LogUsrDestino);
+            Assert.NotNull(ruta.FechaRecepcion);
+            Assert.Equal(new[] { "¿Desea continuar con el trámite LM240000802?", "Proceso realizado.", "Selecciono 1 expedientes para Recibir. Desea Recibirlos?",
+                "La recepcion de los Expedientes se realizo con exito.", "Ud. No existen Tramites para Recepcionar" }, vistos.Mensajes);
+        }
+
+        [Fact]
+        public void ExoneracionTaeWebYFichasInterpol_BuscadasPorNumero_MuestranElTramite()
+        {
+            string titular = null;
+            List<string> fichas = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Abrir("FrmListExoTAEweb"))
+                {
+                    frm.Show();
+                    // a case that is no web TAE exoneration: the screen's own notice
+                    Pantalla.Control<Control>(frm, "ctlNumExp").Text = "LM240000802";
+                    Pantalla.Pulsar(frm, "btnBuscar_Click");
+                    Pantalla.Control<Control>(frm, "ctlNumExp").Text = "SW240013001";
+                    Pantalla.Pulsar(frm, "btnBuscar_Click");
+                    titular = Pantalla.Control<Control>(frm, "ctlApellidos").Text + ", " + Pantalla.Control<Control>(frm, "ctlNombres").Text;
+                }
+                using (Form frm = Abrir("FrmListarFichaInterpol"))
+                {
+                    frm.Show();
+                    Pantalla.Control<RadioButton>(frm, "RdNumero").Checked = true;
+                    Pantalla.Control<Control>(frm, "TxtNumeroTramite").Text = "LM240060004";
+                    Pantalla.Pulsar(frm, "cmdBuscar_Click");
+                    fichas = Pantalla.Control<DataGridView>(frm, "DgFicha").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["sNumeroTramite"].Value)).ToList();
+                }
+            });
+            Assert.Equal("LOPEZ DIAZ, ANA", titular);
+            Assert.Equal(new[] { "LM240060004" }, fichas);
+            Assert.Equal(new[] { "El Trámite tiene que ser de Exoneración TAE y realizado vía WEB." }, vistos.Mensajes);
+        }
     }
 }
