@@ -234,10 +234,10 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
-        public void ExoneracionTaeWebYFichasInterpol_BuscadasPorNumero_MuestranElTramite()
+        public void ExoneracionTaeWebYFichasInterpol_BuscadasPorNumeroYFechas_MuestranSusTramites()
         {
             string titular = null;
-            List<string> fichas = null;
+            List<string> fichas = null, web = null;
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
@@ -250,6 +250,11 @@ namespace Inm.Pantallas.Tests
                     Pantalla.Control<Control>(frm, "ctlNumExp").Text = "SW240013001";
                     Pantalla.Pulsar(frm, "btnBuscar_Click");
                     titular = Pantalla.Control<Control>(frm, "ctlApellidos").Text + ", " + Pantalla.Control<Control>(frm, "ctlNombres").Text;
+                    // by dates: the web requests at the exoneration operator's stage
+                    Pantalla.Control<DateTimePicker>(frm, "ctlFecIni").Value = new DateTime(2024, 8, 1);
+                    Pantalla.Control<DateTimePicker>(frm, "ctlFecFin").Value = new DateTime(2024, 8, 31);
+                    Pantalla.Pulsar(frm, "btnListExoTAEweb_Click");
+                    web = Pantalla.Control<DataGridView>(frm, "dtGListExoTaeWeb").Rows.Cast<DataGridViewRow>().Select(r => ((Tramite)r.DataBoundItem).NumeroTramite).ToList();
                 }
                 using (Form frm = Abrir("FrmListarFichaInterpol"))
                 {
@@ -261,6 +266,7 @@ namespace Inm.Pantallas.Tests
                 }
             });
             Assert.Equal("LOPEZ DIAZ, ANA", titular);
+            Assert.Equal(new[] { "SW240907001" }, web);
             Assert.Equal(new[] { "LM240060004" }, fichas);
             Assert.Equal(new[] { "El Trámite tiene que ser de Exoneración TAE y realizado vía WEB." }, vistos.Mensajes);
         }

@@ -116,7 +116,7 @@ namespace Torbeto.Sim.Negocio.Comun
         int CarnetPTPValidarCCMPendientePersona(Guid idPersona);
         List<CarnetPTP> CarnetPTP_AmpliacionPlazoCPP(string numeroTramite);
         GenFirmaCert CertificadoLeerFirmaDigitalNumExp(string numexpediente);
-        List<Tramite> CETramiteInmWebxEtapaOperador(DateTime f1, DateTime f2, int tipoTram, string p4, int v_nIdOperador, string scodEtapa);
+        List<Tramite> CETramiteInmWebxEtapaOperador(DateTime f1, DateTime f2, int tipoTram, string p4, int idUsrActual, string idEtapaActual);
         System.Collections.IList CitaEntregaDocumentosListar(DateTime desde, DateTime hasta, string filtro);
         CitaRegistroRegExt CitaRegistroRegExtNroTramite(string numTram);
         System.Collections.IList CitasxDiaInmListar(DateTime desde, DateTime hasta, string filtro);
