@@ -87,7 +87,7 @@ namespace Torbeto.Sim.Negocio.Comun
         void CarnetExtranjeriaActualizarFechaCaducidad(int idCarnet, DateTime fechaCaducidad);
         void CarnetExtranjeriaActualizarFechaEmision(int idCarnet, DateTime p2);
         void CarnetExtranjeriaActualizarImpresion(int idCarnet);
-        void CarnetExtranjeriaActualizarTipo(string numCarnet, string p2);
+        void CarnetExtranjeriaActualizarTipo(string numeroCarnet, string tipo);
         CarnetExtranjeria CarnetExtranjeriaAnuladoLeerPorNumeroTramite(string numeroTramite);
         void CarnetExtranjeriaAnular(int idcarnet, string motivoAnulacion);
         int CarnetExtranjeriaBuscarNroPreImpreso(string numPreImpreso);
@@ -183,7 +183,7 @@ namespace Torbeto.Sim.Negocio.Comun
         void DocumentoArchivoRegistrar(DocumentoArchivo documento_Archivo);
         List<DocFamiliar> DocumentoFamiliarListarPorFamiliar(int idFamiliar);
         void DocumentoFamiliarRegistrar(DocFamiliar docFamiliar);
-        DocumentoNoValido DocumentoNoValidoLeer(string tipoDocumento, string numeroDocumento, string p3);
+        DocumentoNoValido DocumentoNoValidoLeer(string idDocumento, string numeroDoc, string idPaisNac);
         List<Documento> DocumentoObtenerPorUso(int p1);
         void DocumentoOficialActivar(string numeroDoc, string idDocOficial, string numeroTramite);
         void DocumentoOficialAnular(string numeroDoc, string id_doc, string numeroTramite);
@@ -191,7 +191,7 @@ namespace Torbeto.Sim.Negocio.Comun
         bool DocumentoOficialExisteAnio(string idDocumento, string numeroDoc, string ano, string idDependencia);
         bool DocumentoOficialExistePorTipoTramite(string numeroTramite, string idDocumento);
         bool DocumentoOficialExistePorTipoTramite_Apelacion(string numeroTramite, string idDocumento);
-        DocumentoOficial DocumentoOficialExistePorTipoTramite_Apelacion_Replica_CDN(string numeroTramite, int idetapa, string cnotif);
+        DocumentoOficial DocumentoOficialExistePorTipoTramite_Apelacion_Replica_CDN(string numeroTramite, int idetapa, string idDocumento);
         string DocumentoOficialExpedienteExisteAnio(string idDocumento, string numeroDoc, string ano, string idDependencia);
         List<DocumentoOficial> DocumentoOficialInactivoLeerListaPorTramiteTipoDoc(string numeroTramite, string idDocumento);
         DocumentoOficial DocumentoOficialLeer(string idDocOficial);
@@ -232,7 +232,7 @@ namespace Torbeto.Sim.Negocio.Comun
         string DocumentoSumillaVisa(string numero);
         void EliminarDesestimiento(RecursoAdm recurso_reconsideracion);
         void EliminarEtapaTramiteInm(List<EtapaTramiteInm> etapasEliminar);
-        EncabezadoAno EncabezadoAnoLeer(string year);
+        EncabezadoAno EncabezadoAnoLeer(string ano);
         void EntregaCEAnularAnterior(string numeroTramite);
         void EntregaCEFinalizaRegistrarEntrega(EtapaTramiteInm etapaTramiteInm, TramiteInm tramiteInm);
         List<EntregaCarneExtranjeria> EntregaCEListarxNT(string numeroTramite);
@@ -310,7 +310,7 @@ namespace Torbeto.Sim.Negocio.Comun
         Expediente ExpedienteRegistrar(Expediente expediente, List<Pagos> listaPagos, List<DocumentoAdjunto> lista, bool p4, bool p5, string p6, string p7, string depOrigenCod, PagoOrden pagoOrden);
         Expediente ExpedienteRegistrar2SP(Expediente expediente, List<Pagos> listaPagos, List<DocumentoAdjunto> lista, bool p4, bool p5, string p6, string p7, string depOrigenCod, bool vNumRecibo);
         Expediente ExpedienteRegistrar2SPConExoneracion(Expediente expediente, List<Pagos> listaPagos, List<DocumentoAdjunto> lista, bool p4, bool p5, string p6, string p7, string depOrigenCod, bool vNumRecibo, ExoPagTramVulner objExoDerPagoTramite);
-        void ExpedienteRevisorCuliminar(string numeroTramite, int idOperador, string sIdDependenciaLiberar, string txtobsTramite, string obserOtros);
+        void ExpedienteRevisorCuliminar(string numeroTramite, int idOperador, string sIdDependenciaLiberar, string sObservacion, string sObservacionOtro);
         void ExpedienteSubsanarTramitedeRevision(SubSanarTramiteInm subsanar, out int respuesta);
         void ExpedienteUnicaActualizarAgregado(Expediente expediente, Guid grupoGarRep, string idDocumento, string numeroDoc);
         void ExpedienteUnicaRetirarAgregado(Expediente expediente);
@@ -324,7 +324,7 @@ namespace Torbeto.Sim.Negocio.Comun
         System.Collections.IList ExtranjeroNoTramitesListar(string filtro);
         void ExtranjeroRegistrar(Extranjero extranjero);
         List<Familiar> FamiliarListarPorPersona(Guid idPersona);
-        List<Familiar> FamiliarListarPorPersonaParentesco(Guid reg_uiPersona, int nIdTipoRelacionRegExt);
+        List<Familiar> FamiliarListarPorPersonaParentesco(Guid idPersona, int idParentesco);
         int FamiliarRegistrar(Familiar familiar, Guid reg_uiPersona, int nIdTipoRelacionRegExt, List<DocFamiliar> listDocFam);
         DateTime FechaActual();
         DateTime FechaHabil(DateTime fechaFin, int p2, string dependenciaConfigurada);
@@ -400,9 +400,9 @@ namespace Torbeto.Sim.Negocio.Comun
         DataTable InstRequisitoNoPresentadoDet(int p1, int nIdRequisito, int idSesion);
         int isDiaInhabil(int nDia, int nMes);
         void LaminaCEAnularIndReg(int NCCEModMod, string motivo1, DateTime fechaActu);
-        LaminaCE LaminaCELeer(string nroControlCE1);
-        LaminaCE LaminaCELeerTramite(string numTra1);
-        List<LaminaCE> LaminaCEListar(string numTra1);
+        LaminaCE LaminaCELeer(string sNumContIndivCE);
+        LaminaCE LaminaCELeerTramite(string sNumeroTramite);
+        List<LaminaCE> LaminaCEListar(string sNumeroTramite);
         List<LaminaCE> LaminaCEListarxDias(DateTime date, DateTime date2);
         List<LaminaCE> LaminaCEListNumIndCont(int NCCERegMod);
         void LaminaCERegistrar(LaminaCE item);
@@ -515,7 +515,7 @@ namespace Torbeto.Sim.Negocio.Comun
         EvaluarTramiteInmDetalleMetaData MostrarDetalleMetaData(int nIdDetRequisito);
         int MotivoActualizacionCERegistrar(MotivoActualizacionCE motivo);
         List<MotivoExoneracion> MotivoExoneracionListar();
-        List<MotivoImpresion> MotivoImpresionListar(string tipo);
+        List<MotivoImpresion> MotivoImpresionListar(string p1);
         List<Motivo> MotivoListarporTipo(int idTipoMotivo);
         List<Motivo> MotivoListarporTipo(int p1, byte mensaje);
         List<MotivoTramite> MotivoTramiteBuscarPorTipo(int SOLODUPLICADO);
@@ -565,7 +565,7 @@ namespace Torbeto.Sim.Negocio.Comun
         bool OficioIntExiste(string p1, string interpol);
         GenFirmaOfic OficioLeerFirmaDigitalNumExp(string numexpediente);
         bool OficioMinIntExiste(string p1, string minInter);
-        OficioRq OficioRqLeerNum(string year, string numOficio, string dependenciaConfigurada);
+        OficioRq OficioRqLeerNum(string anio, string numeroOficio, string idDependencia);
         OrdenCobranza OrdenCobranzaLeerNumTramite(string tramite);
         void OrdenCobranzaRegistrar(string p1, string tramite, DateTime fechaOrden, int idMoneda, decimal importe, string idTipoPago, bool activo, string sEstacion, string dependenciaCod);
         void OrdenSalidaDenegatoriaAnular(string idDocOficial);
@@ -588,8 +588,8 @@ namespace Torbeto.Sim.Negocio.Comun
         int PagosValidaReciboBNDuplicado(string empty, string reciboIdCitaCcm, DateTime fecha1, string valorTemp, bool p5);
         int PagosValidaReciboBNDuplicado2(string p1, string reciboIdCitaCcm, DateTime fecha1, string p4, bool p5, string veriRecibo);
         System.Collections.IList PagoTasaAnualAntListar(string filtro);
-        bool PagoTasaAnualHologramaExiste(string year, string nroHolograma);
-        bool PagoTasaAnualHologramaExiste2(string year, string nroHolograma);
+        bool PagoTasaAnualHologramaExiste(string anoPago, string nroHolograma);
+        bool PagoTasaAnualHologramaExiste2(string anoPago, string nroHolograma);
         PagoTasaAnual PagoTasaAnualLeer(string numeroTramite);
         List<PagoTasaAnual> PagoTasaAnualListarPorIdInscripcion(int v_idInscrip);
         List<PagoTasaAnual> PagoTasaAnualListarPorNroCarnet(string numeroCarnet);
@@ -630,7 +630,7 @@ namespace Torbeto.Sim.Negocio.Comun
         void PermisoRegistrar(Permiso oPermiso);
         System.Collections.IList PermisoTrabajoExtraListar(DateTime desde, DateTime hasta, string filtro);
         int PermTempPermaResolRegistrar(PermTempPermaResol permTempPerma);
-        void PersonaActualizaDocumentoIdentidad(Guid idPersona, string p2, string nroDocSalida);
+        void PersonaActualizaDocumentoIdentidad(Guid idPersona, string idDocIdentidad, string numDocIdentidad);
         void PersonaActualizarBloqueo(Guid idPersona, bool bloquear, int idSesion);
         void PersonaActualizarCalidadMigratoria(Guid idPersona, int idCalSolicitada, string numeroTramite);
         void PersonaActualizarUltimoPasaporte(Guid idPersona, string p2);
@@ -680,7 +680,7 @@ namespace Torbeto.Sim.Negocio.Comun
         System.Collections.IList ReciboListarLiberados(DateTime desde, DateTime hasta, string filtro);
         void RecursoAdmAnular(int ida);
         List<RecursoAdm> RecursoAdmLeerPorIdRecurso(int idRecursoadm);
-        List<RecursoAdm> RecursoAdmLeerporTipoRecurso(string numeroTramite, int id_tipo_reconsideracion);
+        List<RecursoAdm> RecursoAdmLeerporTipoRecurso(string numeroTramite, int idTipoRecurso);
         int RecursoAdmRegistrar2(RecursoAdm recurso_adm_r);
         void RegAlertaTramiteObservadosDnv(TramiteObservadosDnv datoTramObservado);
         RegExtCitaRepresentante RegExtCitaRepresentanteLeer(int nIdCitaPTP);
@@ -762,7 +762,7 @@ namespace Torbeto.Sim.Negocio.Comun
         TipoTramite TipoTramiteLeer(int tipoTramite);
         List<TipoTramite> TipoTramiteListarMesaPartes();
         List<TipoTramite> TipoTramiteListarPorTipo(string p1, bool p2);
-        List<TipoTramite> TipoTramiteListarPorTipoMesaPartes(string p1);
+        List<TipoTramite> TipoTramiteListarPorTipoMesaPartes(string tipo);
         void TipoTramiteModificar(TipoTramite tipoTramite, TipoTramite tipoTramiteOrigen);
         void TipoTramiteRegistrar(TipoTramite tipoTramite);
         List<TipoVinculo> TipoVinculoListar(TipoVinculo oTipoVinculo);
@@ -780,7 +780,7 @@ namespace Torbeto.Sim.Negocio.Comun
         void TramiteCulminarAutomatico(string numTram);
         System.Collections.IList TramiteFraccionamientoListar(DateTime desde, DateTime hasta, string filtro);
         void TramiteInmActualizarDependenciaOrigen(string depOrigenCod, string numeroTramite);
-        void TramiteInmActualizarDocumentoSalida(string numeroTramite, string p2, string numeroTramite2, DateTime fecha);
+        void TramiteInmActualizarDocumentoSalida(string numeroTramite, string idDocSalida, string nroDocSalida, DateTime fechaDocSalida);
         void TramiteInmActualizarEstadoActual(string numeroTramite, string estadoActual, int idTipoTramite);
         void TramiteInmActualizarRepresentante(string tramite, Agregado reprComer);
         void TramiteInmActualizarRequisitosCompleto(string sNumTram, bool p2);
@@ -862,7 +862,7 @@ namespace Torbeto.Sim.Negocio.Comun
         List<TramiteInmPre> TramiteInmPreListarPorTramite(string numeroTramite);
         void TramiteInmRecibir(List<TramiteInm> v_colTramiteRecibidos, string dependenciaConfigurada, string codigoArea, int idOperador, object p5);
         void TramiteInmRegistrarBiometria(TramiteInm tramiteInmNuevo, string idDependencia, string p3);
-        void TramiteInmRegistrarDocumentoSalida(string dependenciaConfigurada, string numeroTramite, string p3, DateTime p4);
+        void TramiteInmRegistrarDocumentoSalida(string dependenciaConfigurada, string numeroTramite, string idDocSalida, DateTime fechaDocSalida);
         TramiteInm TramiteInmRegistrarInternoExpediente(TramiteInm tramite, List<Pagos> colPagos, string dependenciaConfigurada, Expediente expediente, List<DocumentoAdjunto> colDocAdjuntos, bool p6);
         void TramiteInmRetirarRepresentante(TramiteInm tramiteInm);
         int TramiteInmVerificarIngresoInterpolVirtual(string numeroTramite);
