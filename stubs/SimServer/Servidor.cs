@@ -83,6 +83,7 @@ namespace SimServer
             {
                 object r;
                 if (Biometria.Atender(m, args, out r)) return r;
+                if (new Buzon(db).Atender(m, args, out r)) return r;
                 if (!seguridad.Atender(m, args, out r) && !ruta.Atender(m, args, out r) && !antecedentes.Atender(m, args, out r) && !validaciones.Atender(m, args, out r) && !banco.Atender(m, args, out r)) r = motor.Ejecutar(m, args);
                 return r;
             }

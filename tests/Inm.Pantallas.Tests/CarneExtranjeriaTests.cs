@@ -142,5 +142,38 @@ namespace Inm.Pantallas.Tests
             Assert.True(leida.ProhTrab);
             Assert.Equal(new DateTime(2025, 9, 4), leida.FechaVencRes);   // the rest of the inscription kept
         }
+
+        [Fact]
+        public void VisualizarCedulaNotificacion_GuardaElArchivoDeLaUltimaNotificacionDelTramite()
+        {
+            byte[] cedula = { 0x25, 0x50, 0x44, 0x46, 1, 2, 3 };
+            string archivo = Path.Combine(Path.GetTempPath(), "cedula-LM240903004.pdf");
+            File.Delete(archivo);
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the notice screen sends a procedure's exit order: the file uploaded, then the notice attaching it.
+                string uuid = Globales.ServicioRemoto.UploadFileSine(cedula, Torbeto.Sim.Entidad.Sine.Entity.TipoTramiteNot.CEDULA);
+                var notificacion = new Torbeto.Sim.Entidad.Sine.Entity.Notificacion { numeroExpediente = "LM240903004",
+                    archivoAdjunto = new List<Torbeto.Sim.Entidad.Sine.Entity.ArchivoAdjunto> { new Torbeto.Sim.Entidad.Sine.Entity.ArchivoAdjunto { strUuidArchivo = uuid, strExtension = "pdf" } } };
+                Globales.ServicioRemoto.CrearNotificacionSine(new Torbeto.Sim.Entidad.Sine.Service.CrearNotificacionIn { notificacion = notificacion, opcionGuardar = 2 }, Torbeto.Sim.Entidad.Sine.Entity.TipoTramiteNot.CEDULA);
+                using (var frm = (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm.FrmPrincipal", true)))
+                    Pantalla.Pulsar(frm, "visuakizarCedulaDeNotificaciónToolStripMenuItem_Click");
+            }, DialogResult.Yes, f =>
+            {
+                if (f.GetType().Name == "FrmTramiteBuscar") { Buscar("LM240903004")(f); return; }
+                // Mono's save dialog: the file name typed, then Save.
+                var controles = new List<Control>();
+                Action<Control> todos = null;
+                todos = c => { foreach (Control x in c.Controls) { controles.Add(x); todos(x); } };
+                todos(f);
+                controles.OfType<ComboBox>().First(x => x.DropDownStyle == ComboBoxStyle.DropDown).Text = archivo;
+                Button guardar = controles.OfType<Button>().First(x => x.Text == "Save");
+                f.BeginInvoke(new Action(() => guardar.PerformClick()));
+            });
+            Assert.Equal(cedula, File.ReadAllBytes(archivo));
+            // Opening the saved file (Process.Start) finds no PDF viewer here: Mono's "Access denied", shown as the screen's error.
+            Assert.Equal(new[] { "Desea guardar la cédula de Notificación?", "Access denied" }, vistos.Mensajes.Where(m => !m.StartsWith("Error: ConnectFailure") && m != "Idioma no registrado "));
+        }
     }
 }

@@ -196,9 +196,11 @@ namespace Inm.Pantallas.Tests
                 });
             }
             finally { Environment.SetEnvironmentVariable("SIM_REPORT_DIR", null); }
-            // After the print the renewal's mailbox notice stops (the server's notice text, CrearParrafoMensajeBuzon, has no stand-in).
+            // After the print the renewal's mailbox notice is built from the server's notice text; the mailbox's user of the
+            // holder (ConsultarUsuarioSine) has no stand-in: the step's own message.
             Assert.Equal(new[] { "Primero debe elegir un trámite.", "Ha seleccionado el modelo de impresora Impresora de tarjetas",
-                                 "Listo para imprimir el ANVERSO del CE.", "Listo para imprimir el REVERSO del CE." }, Propios(vistos).Take(4));
+                                 "Listo para imprimir el ANVERSO del CE.", "Listo para imprimir el REVERSO del CE.",
+                                 "No se pudo consultar el usuario" }, Propios(vistos).Take(5));
             string anverso = File.ReadAllText(Assert.Single(Directory.GetFiles(carpeta, "rptCEAnverso-*-print.json")));
             Assert.Contains("\"printer\": \"Impresora de tarjetas TARJETA-1\"", anverso);
             Assert.Contains("\"Apellidos\": \"LOPEZ DIAZ\"", anverso);

@@ -1,0 +1,91 @@
+// Stand-in for the application server's side of the electronic-notification system (mailbox notices):
+// an uploaded file (UploadFileSine) is kept under a new uuid; a created notice (CrearNotificacionSine) is
+// kept with a new id, its type and its attachments, and answered "00". The procedure's signed notice
+// (TramiteConsultarCedulaNotificacionSine), or a notice's by id (GetNotificacionFirmado), is the file
+// attached to its latest notice; GetIdNotificacion finds a notice by procedure, number and type. The
+// mailbox text (CrearParrafoMensajeBuzon) is built from the arguments and the procedure's latest official
+// document (its number and year): title, date, procedure and state, message, one paragraph each.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Entidad.Sine.Service;
+using Notificacion = Torbeto.Sim.Entidad.Sine.Entity.Notificacion;
+using Resultado = Torbeto.Sim.Entidad.Sine.Service.Resultado;
+
+namespace SimServer
+{
+    public sealed class Buzon
+    {
+        readonly Almacen db;
+
+        public Buzon(Almacen db) { this.db = db; }
+
+        public bool Atender(MethodInfo m, object[] a, out object r)
+        {
+            r = null;
+            lock (db.Cerrojo)
+                switch (m.Name)
+                {
+                    case "UploadFileSine":
+                        var archivo = new Registro("ArchivoSine");
+                        archivo.Campos["Uuid"] = Guid.NewGuid().ToString();
+                        archivo.Campos["Contenido"] = a[0];
+                        db.Agregar(archivo);
+                        r = archivo.Campos["Uuid"];
+                        return true;
+                    case "CrearNotificacionSine":
+                        Notificacion n = ((CrearNotificacionIn)a[0]).notificacion;
+                        n.idNotificacion = db.Siguiente();
+                        n.tipoNotificacion = Convert.ToInt32(a[1]);
+                        n.fecCreacion = DateTime.Now;
+                        var fila = new Registro("NotificacionSine");
+                        fila.Campos["Notificacion"] = n;
+                        db.Agregar(fila);
+                        r = new CrearNotificacionOut { resultado = new Resultado { codigo = "00", mensaje = "Notificación " + n.idNotificacion }, notificacion = n };
+                        return true;
+                    case "GetIdNotificacion":
+                        n = Notificaciones().LastOrDefault(x => x.numeroExpediente == (string)a[0] && x.numNotificacion == (int)a[1] && x.tipoNotificacion == Convert.ToInt32(a[2]));
+                        r = n == null ? 0 : n.idNotificacion;
+                        return true;
+                    case "GetNotificacionFirmado":
+                        r = Adjunto(Notificaciones().LastOrDefault(x => x.idNotificacion == (int)a[0]));
+                        return true;
+                    case "TramiteConsultarCedulaNotificacionSine":
+                        r = Adjunto(Notificaciones().LastOrDefault(x => x.numeroExpediente == (string)a[0] && x.archivoAdjunto != null && x.archivoAdjunto.Count > 0));
+                        return true;
+                    case "CrearParrafoMensajeBuzon":
+                        r = Parrafo((string)a[0], (string)a[1], (string)a[2], (string)a[3]);
+                        return true;
+                }
+            return false;
+        }
+
+        IEnumerable<Notificacion> Notificaciones()
+        {
+            return db.De(null, "NotificacionSine").Cast<Registro>().Select(f => (Notificacion)f.Campos["Notificacion"]);
+        }
+
+        /// <summary>The uploaded file the notice attaches (null when it has none).</summary>
+        byte[] Adjunto(Notificacion n)
+        {
+            if (n == null || n.archivoAdjunto == null) return null;
+            return n.archivoAdjunto.Select(x => db.De(null, "ArchivoSine").Cast<Registro>().FirstOrDefault(f => (string)f.Campos["Uuid"] == x.strUuidArchivo))
+                .Where(f => f != null).Select(f => (byte[])f.Campos["Contenido"]).FirstOrDefault();
+        }
+
+        Dictionary<string, object> Parrafo(string numeroTramite, string estado, string documento, string mensaje)
+        {
+            DocumentoOficial doc = db.De<DocumentoOficial>().LastOrDefault(d => (d.NumeroTramite ?? "").Trim() == numeroTramite);
+            int numero, anio;
+            if (doc == null || !int.TryParse(doc.NumeroDoc, out numero)) numero = 0;
+            if (doc == null || !int.TryParse(doc.Ano, out anio)) anio = DateTime.Now.Year;
+            string texto = "<p><strong>" + documento + " N° " + numero + "-" + anio + "</strong></p>"
+                + "<p>" + DateTime.Now.ToString("dd/MM/yyyy") + "</p>"
+                + "<p>Trámite N° " + numeroTramite + ", estado " + estado + ".</p>"
+                + "<p>" + mensaje + "</p>";
+            return new Dictionary<string, object> { { "sParrafo", texto }, { "nNumeroDoc", numero }, { "nAnio", anio } };
+        }
+    }
+}
