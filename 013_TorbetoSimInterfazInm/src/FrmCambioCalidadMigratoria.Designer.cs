@@ -50,7 +50,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private Torbeto.Sim.Interfaz.Comun.MaskedTexto ctlFechaInicial;
         private Torbeto.Sim.Interfaz.Comun.MaskedTexto ctlFechaInterpol;
         private Torbeto.Sim.Interfaz.Comun.MaskedTexto ctlFechaNotif;
-        private System.Windows.Forms.Label ctlFechaNumResDir;
+        private Torbeto.Sim.Interfaz.Comun.MaskedTexto ctlFechaNumResDir;
         private Torbeto.Sim.Interfaz.Comun.MaskedTexto ctlFechaOficMinInter;
         private Torbeto.Sim.Interfaz.Comun.MaskedTexto ctlFechaVenci;
         private System.Windows.Forms.Button ctlGrabarInterpol;
@@ -145,7 +145,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.ctlFechaInicial = new Torbeto.Sim.Interfaz.Comun.MaskedTexto();
             this.ctlFechaInterpol = new Torbeto.Sim.Interfaz.Comun.MaskedTexto();
             this.ctlFechaNotif = new Torbeto.Sim.Interfaz.Comun.MaskedTexto();
-            this.ctlFechaNumResDir = new System.Windows.Forms.Label();
+            this.ctlFechaNumResDir = new Torbeto.Sim.Interfaz.Comun.MaskedTexto();
             this.ctlFechaOficMinInter = new Torbeto.Sim.Interfaz.Comun.MaskedTexto();
             this.ctlFechaVenci = new Torbeto.Sim.Interfaz.Comun.MaskedTexto();
             this.ctlGrabarInterpol = new System.Windows.Forms.Button();
@@ -366,6 +366,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.ctlFechaAPolicial.Location = new System.Drawing.Point(492, 442);
             this.ctlFechaAPolicial.Size = new System.Drawing.Size(150, 22);
             this.ctlFechaApro.Name = "ctlFechaApro";
+            this.ctlFechaApro.Mask = "00/00/0000";
             this.ctlFechaApro.Location = new System.Drawing.Point(652, 442);
             this.ctlFechaApro.Size = new System.Drawing.Size(150, 22);
             this.ctlFechaInforme.Name = "ctlFechaInforme";
@@ -375,13 +376,14 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.ctlFechaInicial.Location = new System.Drawing.Point(172, 472);
             this.ctlFechaInicial.Size = new System.Drawing.Size(150, 22);
             this.ctlFechaInterpol.Name = "ctlFechaInterpol";
+            this.ctlFechaInterpol.Mask = "00/00/0000";
             this.ctlFechaInterpol.Location = new System.Drawing.Point(332, 472);
             this.ctlFechaInterpol.Size = new System.Drawing.Size(150, 22);
             this.ctlFechaNotif.Name = "ctlFechaNotif";
             this.ctlFechaNotif.Location = new System.Drawing.Point(492, 472);
             this.ctlFechaNotif.Size = new System.Drawing.Size(150, 22);
             this.ctlFechaNumResDir.Name = "ctlFechaNumResDir";
-            this.ctlFechaNumResDir.Text = "Fecha Num Res Dir";
+            this.ctlFechaNumResDir.Mask = "00/00/0000";
             this.ctlFechaNumResDir.Location = new System.Drawing.Point(652, 472);
             this.ctlFechaNumResDir.Size = new System.Drawing.Size(150, 22);
             this.ctlFechaOficMinInter.Name = "ctlFechaOficMinInter";

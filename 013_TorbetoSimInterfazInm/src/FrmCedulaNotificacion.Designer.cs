@@ -244,6 +244,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.ctlFecIni2.Location = new System.Drawing.Point(332, 269);
             this.ctlFecIni2.Size = new System.Drawing.Size(150, 22);
             this.ctlFechaEnvio.Name = "ctlFechaEnvio";
+            this.ctlFechaEnvio.Mask = "00/00/0000";
             this.ctlFechaEnvio.Location = new System.Drawing.Point(492, 269);
             this.ctlFechaEnvio.Size = new System.Drawing.Size(150, 22);
             this.ctlFechaProrroga.Name = "ctlFechaProrroga";
@@ -344,6 +345,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.lblnumpro.Location = new System.Drawing.Point(172, 655);
             this.lblnumpro.Size = new System.Drawing.Size(150, 22);
             this.mkdFechaDocRef.Name = "mkdFechaDocRef";
+            this.mkdFechaDocRef.Mask = "00/00/0000";
             this.mkdFechaDocRef.Location = new System.Drawing.Point(332, 655);
             this.mkdFechaDocRef.Size = new System.Drawing.Size(150, 22);
             this.txtAñoAntig.Name = "txtAñoAntig";

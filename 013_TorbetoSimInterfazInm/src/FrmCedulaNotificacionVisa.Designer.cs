@@ -336,6 +336,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.ctlFecIni2.Location = new System.Drawing.Point(652, 302);
             this.ctlFecIni2.Size = new System.Drawing.Size(150, 22);
             this.ctlFechaEnvio.Name = "ctlFechaEnvio";
+            this.ctlFechaEnvio.Mask = "00/00/0000";
             this.ctlFechaEnvio.Location = new System.Drawing.Point(12, 332);
             this.ctlFechaEnvio.Size = new System.Drawing.Size(150, 22);
             this.ctlFechaProrroga.Name = "ctlFechaProrroga";
@@ -499,6 +500,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.lblnumpro.Location = new System.Drawing.Point(12, 1272);
             this.lblnumpro.Size = new System.Drawing.Size(150, 22);
             this.mkdFechaDocRef.Name = "mkdFechaDocRef";
+            this.mkdFechaDocRef.Mask = "00/00/0000";
             this.mkdFechaDocRef.Location = new System.Drawing.Point(172, 1272);
             this.mkdFechaDocRef.Size = new System.Drawing.Size(150, 22);
             this.txtArchivo.Name = "txtArchivo";

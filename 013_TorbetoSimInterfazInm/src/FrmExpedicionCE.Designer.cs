@@ -225,9 +225,11 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.ctlFechaInicial.Location = new System.Drawing.Point(172, 614);
             this.ctlFechaInicial.Size = new System.Drawing.Size(150, 22);
             this.ctlFechaInterpol.Name = "ctlFechaInterpol";
+            this.ctlFechaInterpol.Mask = "00/00/0000";
             this.ctlFechaInterpol.Location = new System.Drawing.Point(332, 614);
             this.ctlFechaInterpol.Size = new System.Drawing.Size(150, 22);
             this.ctlFechaOficMinInter.Name = "ctlFechaOficMinInter";
+            this.ctlFechaOficMinInter.Mask = "00/00/0000";
             this.ctlFechaOficMinInter.Location = new System.Drawing.Point(492, 614);
             this.ctlFechaOficMinInter.Size = new System.Drawing.Size(150, 22);
             this.ctlGrabarInterpol.Name = "ctlGrabarInterpol";

@@ -128,6 +128,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.tabPageTramite.Name = "tabPageTramite";
             this.tabPageTramite.Text = "Page Tramite";
             this.cmbFecVecPerm.Name = "cmbFecVecPerm";
+            this.cmbFecVecPerm.Mask = "00/00/0000";
             this.cmbFecVecPerm.Location = new System.Drawing.Point(12, 280);
             this.cmbFecVecPerm.Size = new System.Drawing.Size(150, 22);
             this.pictureBox1.Name = "pictureBox1";
