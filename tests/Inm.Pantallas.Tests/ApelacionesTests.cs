@@ -24,18 +24,6 @@ namespace Inm.Pantallas.Tests
             catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
         }
 
-        /// <summary>The search dialog a screen opens on load: the number typed, searched and accepted (posted, so
-        /// that a message box the search shows is answered).</summary>
-        static Action<Form> BuscarTramite(string numero)
-        {
-            return f => f.BeginInvoke(new Action(() =>
-            {
-                Pantalla.Control<Control>(f, "ctlNumeroExpediente").Text = numero;
-                Pantalla.Pulsar(f, "cmdBuscarExpendiente_Click");
-                Pantalla.Pulsar(f, "cmdAceptar_Click");
-            }));
-        }
-
         [Fact]
         public void Apelacion_CargarTramiteYAprobarResolucion_CulminaElTramiteYFirmaLaResolucion()
         {
@@ -153,7 +141,7 @@ namespace Inm.Pantallas.Tests
                         f.Close();
                     }));
                 else
-                    BuscarTramite("LM240902004")(f);
+                    Pantalla.BuscarTramite("LM240902004")(f);
             });
             Assert.Equal("000456789", carne);
             // (Mono's Close validates the procedure field again, which reloads it and asks once more.)

@@ -8,6 +8,7 @@ using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm;
 using Torbeto.Sim.Negocio.Comun;
 using Xunit;
+using static Inm.Pantallas.Tests.Pantalla;
 
 namespace Inm.Pantallas.Tests
 {
@@ -16,26 +17,6 @@ namespace Inm.Pantallas.Tests
     [Collection("Servidor")]
     public class GestionTests
     {
-        /// <summary>A screen internal to the program, made as the menu makes it, by its type.</summary>
-        static Form Nueva(string nombre)
-        {
-            return (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm." + nombre, true));
-        }
-
-        /// <summary>Pantalla.Pulsar for a handler the screen inherits from its base form.</summary>
-        static void PulsarBase(Control c, string manejador)
-        {
-            for (Type t = c.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(manejador, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                if (m == null) continue;
-                try { m.Invoke(c, new object[] { c, EventArgs.Empty }); }
-                catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
-                return;
-            }
-            Assert.True(false, manejador);
-        }
-
         static string Celda(DataGridView g, int fila, string columna)
         {
             return Convert.ToString(g.Rows[fila].Cells[columna].Value);
@@ -48,7 +29,7 @@ namespace Inm.Pantallas.Tests
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                using (Form frm = Nueva("FrmEntidadMant"))
+                using (Form frm = Abrir("FrmEntidadMant"))
                 {
                     frm.Show();
                     Application.DoEvents();
@@ -59,7 +40,7 @@ namespace Inm.Pantallas.Tests
                     org.NumeroDoc = "20500000013";
                     Pantalla.Pulsar(frm, "cmdGrabar_Click");
                 }
-                using (Form frm = Nueva("FrmEntidadBuscar"))
+                using (Form frm = Abrir("FrmEntidadBuscar"))
                 {
                     frm.Show();
                     Application.DoEvents();
@@ -84,12 +65,12 @@ namespace Inm.Pantallas.Tests
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
                 foreach (var caso in new[] { new[] { "FrmListadoAgenciaMaritima", "CALLAO SUR", "Nombre" }, new[] { "FrmPersonaHistoricoBuscar", "WANG", "NumDocViaje" },
                                               new[] { "FrmConsultaPagosTAEHistorico", "PEREZ", "sValorBN" } })
-                    using (Form frm = Nueva(caso[0]))
+                    using (Form frm = Abrir(caso[0]))
                     {
                         frm.Show();
                         Application.DoEvents();
                         Pantalla.Control<Control>(frm, "txtFiltro").Text = caso[1];
-                        PulsarBase(frm, "btnBuscar_Click");
+                        Pulsar(frm, "btnBuscar_Click");
                         DataGridView g = Pantalla.Control<DataGridView>(frm, "dgvDatos");
                         Assert.Equal(1, g.Rows.Count);
                         primeras[caso[0]] = Celda(g, 0, caso[2]);
@@ -132,13 +113,13 @@ namespace Inm.Pantallas.Tests
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
                 foreach (var caso in new[] { new[] { "FrmExpedienteEliminar", "LM240001301" } })
-                    using (Form frm = Nueva(caso[0]))
+                    using (Form frm = Abrir(caso[0]))
                     {
                         frm.Show();
                         Application.DoEvents();
                         Pantalla.Control<Control>(frm, "txtNumeroTramite").Text = caso[1];
-                        PulsarBase(frm, "btnBuscar_Click");
-                        PulsarBase(frm, "btnProcesar_Click");
+                        Pulsar(frm, "btnBuscar_Click");
+                        Pulsar(frm, "btnProcesar_Click");
                     }
                 borrado = Globales.ServicioRemoto.TramiteInmLeer("LM240001301", true);
             }, DialogResult.Yes);
@@ -152,7 +133,7 @@ namespace Inm.Pantallas.Tests
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                using (Form frm = Nueva("FrmTrasladoTramRD"))
+                using (Form frm = Abrir("FrmTrasladoTramRD"))
                 {
                     frm.Show();
                     Application.DoEvents();
@@ -187,7 +168,7 @@ namespace Inm.Pantallas.Tests
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                using (Form frm = Nueva("FrmListaTramAprobRG"))
+                using (Form frm = Abrir("FrmListaTramAprobRG"))
                 {
                     frm.Show();
                     Application.DoEvents();
@@ -209,7 +190,7 @@ namespace Inm.Pantallas.Tests
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                using (Form frm = Nueva("FrmApelacionTramite"))
+                using (Form frm = Abrir("FrmApelacionTramite"))
                 {
                     frm.Show();
                     Application.DoEvents();
@@ -249,7 +230,7 @@ namespace Inm.Pantallas.Tests
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                using (Form frm = Nueva("FrmContratosMTPE"))
+                using (Form frm = Abrir("FrmContratosMTPE"))
                 {
                     frm.Show();
                     Application.DoEvents();
@@ -274,7 +255,7 @@ namespace Inm.Pantallas.Tests
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
                 foreach (string n in new[] { "FrmSolicitudesCUE", "FrmSolicitudesCUE_Evaluacion" })
-                    using (Form frm = Nueva(n))
+                    using (Form frm = Abrir(n))
                     {
                         frm.Show();
                         Application.DoEvents();
@@ -328,7 +309,7 @@ namespace Inm.Pantallas.Tests
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                using (Form frm = Nueva("FrmSolicitudesCUE"))
+                using (Form frm = Abrir("FrmSolicitudesCUE"))
                 {
                     frm.Show();
                     Application.DoEvents();
@@ -361,7 +342,7 @@ namespace Inm.Pantallas.Tests
             Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                using (Form frm = Nueva("FrmResolucionGenJef"))
+                using (Form frm = Abrir("FrmResolucionGenJef"))
                 {
                     frm.Show();
                     Application.DoEvents();

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm;
 using Xunit;
+using static Inm.Pantallas.Tests.Pantalla;
 
 namespace Inm.Pantallas.Tests
 {
@@ -15,17 +15,6 @@ namespace Inm.Pantallas.Tests
     [Collection("Servidor")]
     public class ListadosTests
     {
-        static void PulsarBase(Form frm, Type tipo, string manejador)
-        {
-            try { tipo.GetMethod(manejador, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { frm, EventArgs.Empty }); }
-            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
-        }
-
-        static Form Abrir(string tipo)
-        {
-            return (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm." + tipo, true));
-        }
-
         static List<string> Celdas(DataGridView g, string columna)
         {
             return g.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[columna].Value)).ToList();
@@ -54,7 +43,7 @@ namespace Inm.Pantallas.Tests
                             Pantalla.Control<DateTimePicker>(frm, "dtpHasta").Value = DateTime.Parse(caso[2]);
                         }
                         Pantalla.Control<TextBox>(frm, "txtFiltro").Text = caso[3];
-                        PulsarBase(frm, typeof(FrmListaPorFechas), "btnBuscar_Click");
+                        Pulsar(frm, "btnBuscar_Click");
                         halladas[caso[0]] = Celdas(Pantalla.Control<DataGridView>(frm, "dgvDatos"), caso[4]);
                     }
             });
@@ -77,8 +66,8 @@ namespace Inm.Pantallas.Tests
                 {
                     frm.Show();
                     Pantalla.Control<TextBox>(frm, "txtNumeroTramite").Text = "LM240000103";
-                    PulsarBase(frm, typeof(FrmTramiteProceso), "btnBuscar_Click");
-                    PulsarBase(frm, typeof(FrmTramiteProceso), "btnProcesar_Click");
+                    Pulsar(frm, "btnBuscar_Click");
+                    Pulsar(frm, "btnProcesar_Click");
                 }
             }, DialogResult.Yes);
             string reporte = Assert.Single(vistos.Reportes);

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm;
 using Xunit;
+using static Inm.Pantallas.Tests.Pantalla;
 
 namespace Inm.Pantallas.Tests
 {
@@ -15,17 +15,6 @@ namespace Inm.Pantallas.Tests
     [Collection("Servidor")]
     public class MenuTests
     {
-        static Form Abrir(string tipo)
-        {
-            return (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm." + tipo, true));
-        }
-
-        static void PulsarBase(Form frm, Type clase, string manejador)
-        {
-            try { clase.GetMethod(manejador, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { frm, EventArgs.Empty }); }
-            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
-        }
-
         [Fact]
         public void Gestion_TipoDeTramitePersonaYGarante_SeGrabanYSeLeenDeVuelta()
         {
@@ -135,8 +124,8 @@ namespace Inm.Pantallas.Tests
                     {
                         frm.Show();
                         Pantalla.Control<TextBox>(frm, "txtNumeroTramite").Text = "LM240907001";
-                        PulsarBase(frm, typeof(FrmTramiteProceso), "btnBuscar_Click");
-                        PulsarBase(frm, typeof(FrmTramiteProceso), "btnProcesar_Click");
+                        Pulsar(frm, "btnBuscar_Click");
+                        Pulsar(frm, "btnProcesar_Click");
                     }
                     if (Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240907001").Single().Estado == "F")
                         aprobadas.Add(pantalla);
@@ -160,7 +149,7 @@ namespace Inm.Pantallas.Tests
                         frm.Show();
                         Pantalla.Control<DateTimePicker>(frm, "dtpDesde").Value = new DateTime(2020, 1, 1);
                         Pantalla.Control<DateTimePicker>(frm, "dtpHasta").Value = new DateTime(2026, 12, 31);
-                        PulsarBase(frm, typeof(FrmListaPorFechas), "btnBuscar_Click");
+                        Pulsar(frm, "btnBuscar_Click");
                         if (Pantalla.Control<DataGridView>(frm, "dgvDatos").Rows.Count == 0) vacias.Add(pantalla);
                     }
             });
@@ -212,8 +201,8 @@ namespace Inm.Pantallas.Tests
                 {
                     frm.Show();
                     Pantalla.Control<TextBox>(frm, "txtNumeroTramite").Text = "LM240000802";
-                    PulsarBase(frm, typeof(FrmTramiteProceso), "btnBuscar_Click");
-                    PulsarBase(frm, typeof(FrmTramiteProceso), "btnProcesar_Click");
+                    Pulsar(frm, "btnBuscar_Click");
+                    Pulsar(frm, "btnProcesar_Click");
                 }
                 using (var frm = new FrmTramiteRecibir())
                 {

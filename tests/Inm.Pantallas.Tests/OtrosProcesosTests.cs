@@ -6,6 +6,7 @@ using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm;
 using Xunit;
+using static Inm.Pantallas.Tests.Pantalla;
 
 namespace Inm.Pantallas.Tests
 {
@@ -14,11 +15,6 @@ namespace Inm.Pantallas.Tests
     [Collection("Servidor")]
     public class OtrosProcesosTests
     {
-        static Form Abrir(string tipo)
-        {
-            return (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm." + tipo, true));
-        }
-
         /// <summary>The screen's own messages, without the login's update-check notices.</summary>
         static string[] Propios(Vistos vistos)
         {
@@ -33,12 +29,6 @@ namespace Inm.Pantallas.Tests
             Pulsar(frm, "btnBuscar_Click");
             if (antes != null) antes();
             Pulsar(frm, "btnProcesar_Click");
-        }
-
-        static void Pulsar(Form frm, string manejador)
-        {
-            typeof(FrmTramiteProceso).GetMethod(manejador, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(frm, new object[] { frm, EventArgs.Empty });
         }
 
         [Fact]

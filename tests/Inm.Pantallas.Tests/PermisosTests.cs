@@ -7,6 +7,7 @@ using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm;
 using Xunit;
+using static Inm.Pantallas.Tests.Pantalla;
 
 namespace Inm.Pantallas.Tests
 {
@@ -15,32 +16,6 @@ namespace Inm.Pantallas.Tests
     [Collection("Servidor")]
     public class PermisosTests
     {
-        /// <summary>A handler of the screen or of the screen class it derives from (the process screens keep
-        /// theirs in their base).</summary>
-        static void Pulsar(Control control, string manejador, object emisor = null)
-        {
-            for (Type t = control.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(manejador, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                if (m == null) continue;
-                try { m.Invoke(control, new object[] { emisor ?? control, EventArgs.Empty }); }
-                catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
-                return;
-            }
-            Assert.Fail("no handler " + manejador);
-        }
-
-        static T Control<T>(Control control, string campo) where T : class
-        {
-            for (Type t = control.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(campo, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(control);
-            }
-            Assert.Fail("no control " + campo);
-            return null;
-        }
-
         /// <summary>Logs in as ADMIN. The version check Secure's login schedules (a timer that, some seconds later,
         /// asks the update server from its own thread) is stopped: these screens run longer than that, and its
         /// message box from another thread would stop them.</summary>

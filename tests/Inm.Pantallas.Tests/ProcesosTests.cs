@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm;
 using Xunit;
+using static Inm.Pantallas.Tests.Pantalla;
 
 namespace Inm.Pantallas.Tests
 {
@@ -15,42 +15,6 @@ namespace Inm.Pantallas.Tests
     [Collection("Servidor")]
     public class ProcesosTests
     {
-        static Form Abrir(string nombre)
-        {
-            return (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm." + nombre, true));
-        }
-
-        /// <summary>A form's private handler or field, declared by the form or by a base class of it.</summary>
-        static MemberInfo Miembro(Control c, string nombre, bool metodo)
-        {
-            for (Type t = c.GetType(); t != null; t = t.BaseType)
-            {
-                const BindingFlags f = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
-                MemberInfo m = metodo ? (MemberInfo)t.GetMethod(nombre, f) : t.GetField(nombre, f);
-                if (m != null) return m;
-            }
-            throw new MissingMemberException(c.GetType().Name, nombre);
-        }
-
-        static void Pulsar(Control c, string manejador)
-        {
-            try { ((MethodInfo)Miembro(c, manejador, true)).Invoke(c, new object[] { c, EventArgs.Empty }); }
-            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
-        }
-
-        static T Campo<T>(Control c, string nombre) where T : class
-        {
-            return (T)((FieldInfo)Miembro(c, nombre, false)).GetValue(c);
-        }
-
-        /// <summary>Windows' es-PE writes short dates dd/MM/yyyy (Mono's: d/MM/yyyy), the form the date masks take.</summary>
-        static void FechasComoWindows()
-        {
-            var c = (System.Globalization.CultureInfo)System.Threading.Thread.CurrentThread.CurrentCulture.Clone();
-            c.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
-            System.Threading.Thread.CurrentThread.CurrentCulture = c;
-        }
-
         /// <summary>The screen's messages, without the login's update check (Secure's 5-second timer asks the
         /// update server, which this machine lacks).</summary>
         static List<string> Propios(Vistos v)
@@ -71,17 +35,17 @@ namespace Inm.Pantallas.Tests
                 {
                     frm.Show();
                     Application.DoEvents();
-                    Campo<DateTimePicker>(frm, "ctlFechaSalida").Value = plazo;
-                    Campo<Control>(frm, "ctlNroFicha").Text = "";
+                    Control<DateTimePicker>(frm, "ctlFechaSalida").Value = plazo;
+                    Control<Control>(frm, "ctlNroFicha").Text = "";
                     Pulsar(frm, "cmdGrabar_Click");
-                    Campo<Control>(frm, "ctlNroFicha").Text = "FS-0703";
+                    Control<Control>(frm, "ctlNroFicha").Text = "FS-0703";
                     Pulsar(frm, "cmdGrabar_Click");
                 }
                 leida = Globales.ServicioRemoto.ProrrogaLeer("LM240000703", true);
             }, dialogo: f =>
             {
                 // The procedure search the screen opens on load: by number, then Aceptar.
-                Campo<Control>(f, "ctlNumeroExpediente").Text = "LM240000703";
+                Control<Control>(f, "ctlNumeroExpediente").Text = "LM240000703";
                 Pulsar(f, "cmdBuscarExpendiente_Click");
                 Pulsar(f, "cmdAceptar_Click");
             });
@@ -104,9 +68,9 @@ namespace Inm.Pantallas.Tests
                 {
                     frm.Show();
                     Application.DoEvents();
-                    Campo<DateTimePicker>(frm, "ctlFecIni").Value = new DateTime(2024, 8, 1);
-                    Campo<DateTimePicker>(frm, "ctlFecFin").Value = new DateTime(2024, 8, 15);
-                    Assert.Single(Campo<DataGridView>(frm, "ctlTabla").Rows);
+                    Control<DateTimePicker>(frm, "ctlFecIni").Value = new DateTime(2024, 8, 1);
+                    Control<DateTimePicker>(frm, "ctlFecFin").Value = new DateTime(2024, 8, 15);
+                    Assert.Single(Control<DataGridView>(frm, "ctlTabla").Rows);
                     Pulsar(frm, "cmdImprimir_Click");
                 }
                 // The certificate of a quality change, as the reviewer's screen opens it (current and requested quality).
@@ -114,7 +78,7 @@ namespace Inm.Pantallas.Tests
                 {
                     frm.Show();
                     Application.DoEvents();
-                    Control referencia = Campo<Control>(frm, "ctlIdDocumentoRef");
+                    Control referencia = Control<Control>(frm, "ctlIdDocumentoRef");
                     Assert.Equal("TAM", referencia.Text);
                     referencia.Text = "";
                     Pulsar(frm, "cmdGuardar_Click");
@@ -149,25 +113,25 @@ namespace Inm.Pantallas.Tests
                     frm.Show();
                     Application.DoEvents();
                     Pulsar(frm, "btnBuscar_Click");
-                    Campo<Control>(frm, "txtNombres").Text = "CARLOS";
-                    Campo<Control>(frm, "txtPaterno").Text = "PEREZ";
+                    Control<Control>(frm, "txtNombres").Text = "CARLOS";
+                    Control<Control>(frm, "txtPaterno").Text = "PEREZ";
                     Pulsar(frm, "btnBuscar_Click");
-                    Assert.Equal("Se encontraron 1 registros", Campo<Control>(frm, "LblTotal").Text);
+                    Assert.Equal("Se encontraron 1 registros", Control<Control>(frm, "LblTotal").Text);
                     Pulsar(frm, "btnEvalTra_Click");
                 }
                 using (Form frm = Abrir("FrmListarSolicitudVulnerableFirma"))
                 {
                     frm.Show();
                     Application.DoEvents();
-                    Campo<RadioButton>(frm, "rbNumeroInforme").Checked = true;
-                    Campo<Control>(frm, "txtInforme").Text = "INF-0702-2024";
+                    Control<RadioButton>(frm, "rbNumeroInforme").Checked = true;
+                    Control<Control>(frm, "txtInforme").Text = "INF-0702-2024";
                     Pulsar(frm, "btnBuscar_Click");
-                    DataGridView g = Campo<DataGridView>(frm, "dgvPersonaVulnera");
+                    DataGridView g = Control<DataGridView>(frm, "dgvPersonaVulnera");
                     Assert.Equal("SV2400000702", ((SolicitudVulnerable)Assert.Single(g.Rows.Cast<DataGridViewRow>()).DataBoundItem).sNumeroSolicitud);
                 }
             }, dialogo: f =>
             {
-                abierta = f.GetType().Name + " " + Campo<Control>(f, "txtSolNumeroSolicitud").Text;
+                abierta = f.GetType().Name + " " + Control<Control>(f, "txtSolNumeroSolicitud").Text;
                 f.BeginInvoke((Action)(() => f.DialogResult = DialogResult.Cancel));
             });
             Assert.Equal("FrmSolicitudVulnerableV2 SV2400000701", abierta);
@@ -185,7 +149,7 @@ namespace Inm.Pantallas.Tests
                     frm.Show();
                     Application.DoEvents();
                     Pulsar(frm, "btnBuscar_Click");
-                    Campo<TextBox>(frm, "txtNumeroTramite").Text = "LM240000702";
+                    Control<TextBox>(frm, "txtNumeroTramite").Text = "LM240000702";
                     Pulsar(frm, "btnBuscar_Click");
                     Pulsar(frm, "btnProcesar_Click");
                 }
@@ -208,8 +172,8 @@ namespace Inm.Pantallas.Tests
                     frm.Show();
                     Application.DoEvents();
                     Pulsar(frm, "cmdBuscarTramite_Click");
-                    Assert.Equal("TORRES DIAZ", Campo<Control>(frm, "txtApellidos").Text);
-                    Assert.Equal("09/08/2024", Campo<Control>(frm, "txtFechaDene").Text);
+                    Assert.Equal("TORRES DIAZ", Control<Control>(frm, "txtApellidos").Text);
+                    Assert.Equal("09/08/2024", Control<Control>(frm, "txtFechaDene").Text);
                     Pulsar(frm, "cmdGuardar_Click");
                     Pulsar(frm, "btnImprimir_Click");
                 }
@@ -217,7 +181,7 @@ namespace Inm.Pantallas.Tests
                 orden = Globales.ServicioRemoto.OrdenSalidaDenegatoriaLeer(doc.IdDocOficial);
             }, DialogResult.Yes, f =>
             {
-                Campo<Control>(f, "ctlNumeroExpediente").Text = "LM240000706";
+                Control<Control>(f, "ctlNumeroExpediente").Text = "LM240000706";
                 Pulsar(f, "cmdBuscarExpendiente_Click");
                 Pulsar(f, "cmdAceptar_Click");
             });
@@ -243,11 +207,11 @@ namespace Inm.Pantallas.Tests
                     frm.Show();
                     Application.DoEvents();
                     Pulsar(frm, "btnBuscar_Click");
-                    Campo<Control>(frm, "txtCodigoPre").Text = "PRE0707";
+                    Control<Control>(frm, "txtCodigoPre").Text = "PRE0707";
                     Pulsar(frm, "btnBuscar_Click");
-                    DataGridView pre = Campo<DataGridView>(frm, "dgvPersonaReguMov");
+                    DataGridView pre = Control<DataGridView>(frm, "dgvPersonaReguMov");
                     Assert.Equal("WANG", ((ActualizacionDatosPDA)Assert.Single(pre.Rows.Cast<DataGridViewRow>()).DataBoundItem).sPriApeBeneficiario);
-                    DataGridView coincidencias = Campo<DataGridView>(frm, "dgvCoicidenPersonasExtranjeras");
+                    DataGridView coincidencias = Control<DataGridView>(frm, "dgvCoicidenPersonasExtranjeras");
                     Assert.Equal(new Guid("6f1c2a40-0000-4000-8000-000000000003"), ((Persona)Assert.Single(coincidencias.Rows.Cast<DataGridViewRow>()).DataBoundItem).IdPersona);
                 }
             });
@@ -268,18 +232,18 @@ namespace Inm.Pantallas.Tests
                     frm.lblTramite.Text = "LM240000701";
                     frm.Show();
                     Application.DoEvents();
-                    Campo<TextBox>(frm, "txtAlerta").Text = "DOMICILIO NO UBICADO";
-                    Campo<Button>(frm, "btnAceptar").PerformClick();
-                    DataGridView lista = Campo<DataGridView>(frm, "dgvObservaciones");
+                    Control<TextBox>(frm, "txtAlerta").Text = "DOMICILIO NO UBICADO";
+                    Control<Button>(frm, "btnAceptar").PerformClick();
+                    DataGridView lista = Control<DataGridView>(frm, "dgvObservaciones");
                     observacion = ((TramiteObservadosDnv)Assert.Single(lista.Rows.Cast<DataGridViewRow>()).DataBoundItem).sAlertaDnv;
                 }
                 using (FrmTramiteSubsanaReq frm = new FrmTramiteSubsanaReq("LM240000701"))
                 {
                     frm.Show();
                     Application.DoEvents();
-                    DataGridView requisitos = Campo<DataGridView>(frm, "dgvRequisitos");
+                    DataGridView requisitos = Control<DataGridView>(frm, "dgvRequisitos");
                     Assert.Equal("COPIA DE PASAPORTE", ((ExpedienteRevisorDetalle)Assert.Single(requisitos.Rows.Cast<DataGridViewRow>()).DataBoundItem).NomRequisito);
-                    Button aceptar = Campo<Button>(frm, "btnAceptar");
+                    Button aceptar = Control<Button>(frm, "btnAceptar");
                     aceptar.PerformClick();
                     requisitos.Rows[0].Cells["colSub"].Value = true;
                     aceptar.PerformClick();
@@ -304,9 +268,9 @@ namespace Inm.Pantallas.Tests
                     frm.Show();
                     Application.DoEvents();
                     Pulsar(frm, "cmdBuscar_Click");
-                    Campo<Control>(frm, "ctlApellidoPaterno").Text = "TORRES";
+                    Control<Control>(frm, "ctlApellidoPaterno").Text = "TORRES";
                     Pulsar(frm, "cmdBuscar_Click");
-                    DataGridView personas = Campo<DataGridView>(frm, "ctlPersonaDataGridView");
+                    DataGridView personas = Control<DataGridView>(frm, "ctlPersonaDataGridView");
                     for (int vez = 0; vez < 2; vez++)
                     {
                         Pulsar(frm, "cmdBloqueo_Click");

@@ -7,6 +7,7 @@ using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm;
 using Xunit;
+using static Inm.Pantallas.Tests.Pantalla;
 
 namespace Inm.Pantallas.Tests
 {
@@ -18,45 +19,6 @@ namespace Inm.Pantallas.Tests
     public class RegistroDatosTests
     {
         const BindingFlags Privado = BindingFlags.NonPublic | BindingFlags.Instance;
-
-        /// <summary>A screen internal to the program, made by its type as its caller makes it.</summary>
-        static Form Crear(string tipo, params object[] args)
-        {
-            return (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm." + tipo, true), Privado | BindingFlags.Public, null, args, null);
-        }
-
-        /// <summary>A form's field, declared by the form or by a base class of it.</summary>
-        static T Campo<T>(Control c, string nombre) where T : class
-        {
-            for (Type t = c.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(nombre, Privado | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(c);
-            }
-            throw new MissingFieldException(c.GetType().Name, nombre);
-        }
-
-        /// <summary>A form's own handler, declared by the form or by a base class of it, as its button's Click runs it.</summary>
-        static void Pulsar(Control c, string manejador)
-        {
-            for (Type t = c.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(manejador, Privado | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (m == null) continue;
-                try { m.Invoke(c, new object[] { c, EventArgs.Empty }); }
-                catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
-                return;
-            }
-            throw new MissingMethodException(c.GetType().Name, manejador);
-        }
-
-        /// <summary>Windows' es-PE writes short dates dd/MM/yyyy (Mono's: d/MM/yyyy), the form the date masks take.</summary>
-        static void FechasComoWindows()
-        {
-            var c = (System.Globalization.CultureInfo)System.Threading.Thread.CurrentThread.CurrentCulture.Clone();
-            c.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
-            System.Threading.Thread.CurrentThread.CurrentCulture = c;
-        }
 
         /// <summary>The screens' own messages (the login's version check may report its unreachable update server).</summary>
         static List<string> Propios(Vistos vistos)
@@ -81,7 +43,7 @@ namespace Inm.Pantallas.Tests
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
                 // With document (type 111): the data its procedure type allows, whose table and column the full list gives.
-                using (Form frm = Crear("FrmTramModDatosConDocRCE", "LM240904001"))
+                using (Form frm = Abrir("FrmTramModDatosConDocRCE", "LM240904001"))
                 {
                     frm.Show();
                     Application.DoEvents();
@@ -90,7 +52,7 @@ namespace Inm.Pantallas.Tests
                 }
                 conDoc = Globales.ServicioRemoto.ModificacionRceListarPorTramite("LM240904001");
                 // Without document: a second change of the same datum replaces the first.
-                using (Form frm = Crear("FrmTramModDatosSinDocRCE", "LM240904002"))
+                using (Form frm = Abrir("FrmTramModDatosSinDocRCE", "LM240904002"))
                 {
                     frm.Show();
                     Application.DoEvents();
@@ -115,26 +77,26 @@ namespace Inm.Pantallas.Tests
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                using (Form frm = Crear("FrmListarSolicitudVulnerableV2"))
+                using (Form frm = Abrir("FrmListarSolicitudVulnerableV2"))
                 {
                     frm.Show();
                     Application.DoEvents();
-                    Campo<RadioButton>(frm, "rbSolicitud").Checked = true;
-                    Campo<RadioButton>(frm, "rdbSolicitud").Checked = true;
-                    Campo<Control>(frm, "txtNumeroSolicitud").Text = "SV240904001";
+                    Control<RadioButton>(frm, "rbSolicitud").Checked = true;
+                    Control<RadioButton>(frm, "rdbSolicitud").Checked = true;
+                    Control<Control>(frm, "txtNumeroSolicitud").Text = "SV240904001";
                     Pulsar(frm, "btnBuscar_Click");
                     Pulsar(frm, "btnEvalTra_Click");
                 }
                 registrado = Globales.ServicioRemoto.LeerSolicitudVulnerable(new SolicitudVulnerable { xTipo = 2, nIdSolicitudVulnerable = 24001 });
                 etapas = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("SV240904001");
-                using (Form frm = Crear("FrmListarSolicitudVulnerableFirma"))
+                using (Form frm = Abrir("FrmListarSolicitudVulnerableFirma"))
                 {
                     frm.Show();
                     Application.DoEvents();
-                    Campo<RadioButton>(frm, "rbSolicitud").Checked = true;
-                    Campo<Control>(frm, "txtNumeroSolicitud").Text = "SV240904002";
+                    Control<RadioButton>(frm, "rbSolicitud").Checked = true;
+                    Control<Control>(frm, "txtNumeroSolicitud").Text = "SV240904002";
                     Pulsar(frm, "btnBuscar_Click");
-                    DataGridView g = Campo<DataGridView>(frm, "dgvPersonaVulnera");
+                    DataGridView g = Control<DataGridView>(frm, "dgvPersonaVulnera");
                     g.CurrentCell = g.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                     frm.GetType().GetMethod("dgvPersonaVulnera_CellDoubleClick", Privado).Invoke(frm, new object[] { g, new DataGridViewCellEventArgs(0, 0) });
                 }
@@ -146,13 +108,13 @@ namespace Inm.Pantallas.Tests
                     Pulsar(f, "btnGrabar_Click");
                     // The report's PDF as its file chooser (btnBuscarInforme) reads it.
                     typeof(FrmSolicitudVulnerable).GetField("xArchivoDocumento", Privado).SetValue(f, new byte[] { 37, 80, 68, 70 });
-                    Campo<Control>(f, "txtNombreDocumento").Text = "INF-24001-2024.pdf";
-                    Campo<Control>(f, "txtNumeroInforme").Text = "INF-24001-2024";
-                    Campo<ComboBox>(f, "cmb_Acredita").SelectedIndex = 1;
+                    Control<Control>(f, "txtNombreDocumento").Text = "INF-24001-2024.pdf";
+                    Control<Control>(f, "txtNumeroInforme").Text = "INF-24001-2024";
+                    Control<ComboBox>(f, "cmb_Acredita").SelectedIndex = 1;
                     Pulsar(f, "btnGrabar_Click");
                 }
                 else if (f.GetType().Name == "FrmSolicitudVulnerableFirma")
-                    Campo<Button>(f, "btnAceptar").PerformClick();
+                    Control<Button>(f, "btnAceptar").PerformClick();
                 if (f.Visible) f.DialogResult = DialogResult.Cancel;
             })));
             Assert.Equal(new[] { "INF-24001-2024", "A", "INF-24001-2024.pdf" }, new[] { registrado.NumeroInforme, registrado.EstadoSolicitud, registrado.Descripcion });
@@ -175,15 +137,15 @@ namespace Inm.Pantallas.Tests
                 TramiteInm tramite = Globales.ServicioRemoto.TramiteInmLeer("LM240001305", false);
                 CambioCalMig ccm = Globales.ServicioRemoto.CambioCalMigLeer("LM240001305", false);
                 DocumentoOficial resolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo("LM240001305", "RDI");
-                using (Form frm = Crear("FrmResolucionDir", tramite, ccm, resolucion, "N", "4", "D", "", false))
+                using (Form frm = Abrir("FrmResolucionDir", tramite, ccm, resolucion, "N", "4", "D", "", false))
                 {
                     frm.Show();
                     Application.DoEvents();
                     Pulsar(frm, "cmdGrabar_Click");
-                    Campo<Control>(frm, "ctlDestinatario").Text = "LI WANG";
-                    Campo<Control>(frm, "mkdFechaEnvio").Text = "22/08/2024";
+                    Control<Control>(frm, "ctlDestinatario").Text = "LI WANG";
+                    Control<Control>(frm, "mkdFechaEnvio").Text = "22/08/2024";
                     Pulsar(frm, "cmdGrabar_Click");
-                    mensaje = Campo<Control>(frm, "lblMensaje").Text;
+                    mensaje = Control<Control>(frm, "lblMensaje").Text;
                 }
                 leida = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo("LM240001305", "RGE");
             }, DialogResult.Yes);
@@ -199,7 +161,7 @@ namespace Inm.Pantallas.Tests
         {
             frm.Show();
             Application.DoEvents();
-            Campo<TextBox>(frm, "txtNumeroTramite").Text = numeroTramite;
+            Control<TextBox>(frm, "txtNumeroTramite").Text = numeroTramite;
             Pulsar(frm, "btnBuscar_Click");
             Pulsar(frm, "btnProcesar_Click");
         }
@@ -221,13 +183,13 @@ namespace Inm.Pantallas.Tests
                 {
                     ServidorEnProceso.Entrar("ADMIN", "admin123");
                     Environment.SetEnvironmentVariable("SIM_SCANNER_IMAGE", null);
-                    using (Form frm = Crear("FrmBiometria"))
+                    using (Form frm = Abrir("FrmBiometria"))
                         TomarHuellas(frm, "LM240904001");
                     Environment.SetEnvironmentVariable("SIM_SCANNER_IMAGE", imagen);
-                    using (Form frm = Crear("FrmBiometria"))
+                    using (Form frm = Abrir("FrmBiometria"))
                         TomarHuellas(frm, "LM240904001");
                     rce = Globales.ServicioRemoto.ImagenExtranjeroWSQListarPorNroTramite("LM240904001", true);
-                    using (Form frm = Crear("FrmBiometriaPTP"))
+                    using (Form frm = Abrir("FrmBiometriaPTP"))
                         TomarHuellas(frm, "LM240060004");
                     ptp = Globales.ServicioRemoto.ImagenExtranjeroWSQListarPorNroTramite("LM240060004", true);
                 }, DialogResult.Yes);
@@ -256,21 +218,21 @@ namespace Inm.Pantallas.Tests
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
                 // As the admission screen (Regularización Migratoria > Evaluar) opens a type-113 procedure: by its number.
-                using (Form frm = Crear("FrmRegularizacionMigratoriaEx", "LM240904003"))
+                using (Form frm = Abrir("FrmRegularizacionMigratoriaEx", "LM240904003"))
                 {
                     frm.Show();
                     Application.DoEvents();
                     Pulsar(frm, "CmdGrabar_Click");
-                    sinTipo = Campo<Control>(frm, "label1").Text;
-                    Campo<ComboBox>(frm, "cmdTipoCalidad").Text = "R";
+                    sinTipo = Control<Control>(frm, "label1").Text;
+                    Control<ComboBox>(frm, "cmdTipoCalidad").Text = "R";
                     // The quality as its F12 list leaves it: the code, its id in the Tag, its name.
-                    Control codigo = Campo<Control>(frm, "ctlCodCalmigNueva");
+                    Control codigo = Control<Control>(frm, "ctlCodCalmigNueva");
                     codigo.Text = "FAM";
                     codigo.Tag = 2;
-                    Campo<Control>(frm, "ctlCalMigNueva").Text = "FAMILIAR DE RESIDENTE";
-                    Campo<Control>(frm, "ctlTiempoVisa").Text = "1";
+                    Control<Control>(frm, "ctlCalMigNueva").Text = "FAMILIAR DE RESIDENTE";
+                    Control<Control>(frm, "ctlTiempoVisa").Text = "1";
                     Pulsar(frm, "CmdGrabar_Click");
-                    grabado = Campo<Control>(frm, "label1").Text;
+                    grabado = Control<Control>(frm, "label1").Text;
                 }
                 leido = Globales.ServicioRemoto.CambioCalMigLeer("LM240904003", false);
             }, DialogResult.Yes, f => { if (f.GetType().Name == "FrmTramiteBuscar") Pantalla.Pulsar(f, "cmdAceptar_Click"); });

@@ -6,6 +6,7 @@ using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm;
 using Xunit;
+using static Inm.Pantallas.Tests.Pantalla;
 
 namespace Inm.Pantallas.Tests
 {
@@ -20,11 +21,6 @@ namespace Inm.Pantallas.Tests
         static string[] Propios(Vistos vistos)
         {
             return vistos.Mensajes.Where(m => !m.StartsWith("Error: ConnectFailure") && m != "Idioma no registrado ").ToArray();
-        }
-
-        static Form Abrir(string tipo)
-        {
-            return (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm." + tipo, true));
         }
 
         [Fact]

@@ -139,21 +139,52 @@ namespace Inm.Pantallas.Tests
             return vistos;
         }
 
-        /// <summary>Invokes a form's or control's own private handler, as its button's Click does.</summary>
-        public static void Pulsar(Control control, string manejador)
+        const BindingFlags Miembros = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
+
+        /// <summary>A screen internal to part 013, made by its type name as the menu makes it.</summary>
+        public static Form Abrir(string tipo, params object[] args)
         {
-            MethodInfo m = control.GetType().GetMethod(manejador, BindingFlags.NonPublic | BindingFlags.Instance);
-            Assert.NotNull(m);
-            try { m.Invoke(control, new object[] { control, EventArgs.Empty }); }
+            return (Form)Activator.CreateInstance(typeof(Torbeto.Sim.Interfaz.Inm.FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm." + tipo, true), Miembros & ~BindingFlags.DeclaredOnly, null, args, null);
+        }
+
+        /// <summary>Invokes a handler declared by the form/control or a base class of it, as its button's Click does.</summary>
+        public static void Pulsar(Control control, string manejador, object emisor = null)
+        {
+            MethodInfo m = null;
+            for (Type t = control.GetType(); m == null && t != null; t = t.BaseType) m = t.GetMethod(manejador, Miembros);
+            Assert.True(m != null, "no handler " + manejador);
+            try { m.Invoke(control, new object[] { emisor ?? control, EventArgs.Empty }); }
             catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
         }
 
-        /// <summary>A control of the form by its field name (the designer does not name them all).</summary>
+        /// <summary>A control of the form (declared by it or a base class) by its field name (the designer does not name them all).</summary>
         public static T Control<T>(Control control, string campo) where T : class
         {
-            FieldInfo f = control.GetType().GetField(campo, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            Assert.NotNull(f);
+            FieldInfo f = null;
+            for (Type t = control.GetType(); f == null && t != null; t = t.BaseType) f = t.GetField(campo, Miembros);
+            Assert.True(f != null, "no field " + campo);
             return (T)f.GetValue(control);
+        }
+
+        /// <summary>Windows' es-PE writes short dates dd/MM/yyyy (Mono's: d/MM/yyyy), the form the date masks take.</summary>
+        public static void FechasComoWindows()
+        {
+            var c = (System.Globalization.CultureInfo)Thread.CurrentThread.CurrentCulture.Clone();
+            c.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
+            Thread.CurrentThread.CurrentCulture = c;
+        }
+
+        /// <summary>The search dialog a screen opens on load: the number typed, searched and accepted (posted, so
+        /// that a message box the search shows is answered).</summary>
+        public static Action<Form> BuscarTramite(string numero)
+        {
+            return f => f.BeginInvoke(new Action(() =>
+            {
+                Assert.Equal("FrmTramiteBuscar", f.GetType().Name);
+                Control<Control>(f, "ctlNumeroExpediente").Text = numero;
+                Pulsar(f, "cmdBuscarExpendiente_Click");
+                Pulsar(f, "cmdAceptar_Click");
+            }));
         }
     }
 }

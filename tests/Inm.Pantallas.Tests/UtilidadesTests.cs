@@ -6,6 +6,7 @@ using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm;
 using Xunit;
+using static Inm.Pantallas.Tests.Pantalla;
 
 namespace Inm.Pantallas.Tests
 {
@@ -14,19 +15,6 @@ namespace Inm.Pantallas.Tests
     [Collection("Servidor")]
     public class UtilidadesTests
     {
-        /// <summary>An internal screen of 013, created as MostrarMdi creates it.</summary>
-        static Form Crear(string nombre, params object[] args)
-        {
-            return (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm." + nombre), args);
-        }
-
-        /// <summary>A handler the screen's base class declares, invoked as its button's Click does.</summary>
-        static void PulsarBase(Form frm, Type clase, string manejador)
-        {
-            try { clase.GetMethod(manejador, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { frm, EventArgs.Empty }); }
-            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
-        }
-
         [Fact]
         public void Restricciones_BuscarPorApellido_HallaLaRestriccionRegistrada()
         {
@@ -38,7 +26,7 @@ namespace Inm.Pantallas.Tests
                 {
                     frm.Show();
                     Pantalla.Control<TextBox>(frm, "txtFiltro").Text = "WANG";
-                    PulsarBase(frm, typeof(FrmListaPorFechas), "btnBuscar_Click");
+                    Pulsar(frm, "btnBuscar_Click");
                     hallada = (ExtranjeroNoTramites)Assert.Single(Pantalla.Control<DataGridView>(frm, "dgvDatos").Rows.Cast<DataGridViewRow>()).DataBoundItem;
                 }
             });
@@ -104,16 +92,16 @@ namespace Inm.Pantallas.Tests
                 {
                     frm.Show();
                     Pantalla.Control<TextBox>(frm, "txtNumeroTramite").Text = "LM240000802";
-                    PulsarBase(frm, typeof(FrmTramiteProceso), "btnBuscar_Click");
+                    Pulsar(frm, "btnBuscar_Click");
                     Pantalla.Control<ComboBox>(frm, "cboDependencia").SelectedValue = "25";
-                    PulsarBase(frm, typeof(FrmTramiteProceso), "btnProcesar_Click");
+                    Pulsar(frm, "btnProcesar_Click");
                 }
                 using (FrmTramitePasar frm = new FrmTramitePasar())
                 {
                     frm.Show();
                     Pantalla.Control<TextBox>(frm, "txtNumeroTramite").Text = "LM240000802";
-                    PulsarBase(frm, typeof(FrmTramiteProceso), "btnBuscar_Click");
-                    PulsarBase(frm, typeof(FrmTramiteProceso), "btnProcesar_Click");
+                    Pulsar(frm, "btnBuscar_Click");
+                    Pulsar(frm, "btnProcesar_Click");
                 }
                 tramite = Globales.ServicioRemoto.TramiteInmLeer("LM240000802", false);
                 ruta = Globales.ServicioRemoto.RutaTramiteLeer(tramite.IdUltimoEvento.Value);
@@ -130,7 +118,7 @@ namespace Inm.Pantallas.Tests
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                using (Form frm = Crear("FrmListaSecretaria"))
+                using (Form frm = Abrir("FrmListaSecretaria"))
                 {
                     frm.Show();
                     Pantalla.Control<DateTimePicker>(frm, "ctlFecIni").Value = new DateTime(2024, 1, 1);
@@ -159,7 +147,7 @@ namespace Inm.Pantallas.Tests
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                using (Form frm = Crear("FrmDesbloqueoVerificacionAntecedentes"))
+                using (Form frm = Abrir("FrmDesbloqueoVerificacionAntecedentes"))
                 {
                     frm.Show();
                     Pantalla.Control<TextBox>(frm, "txtFiltro").Text = "LM240000801";
@@ -243,7 +231,7 @@ namespace Inm.Pantallas.Tests
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                using (Form frm = Crear("FrmListaSecretaria"))
+                using (Form frm = Abrir("FrmListaSecretaria"))
                 {
                     frm.Show();
                     Pantalla.Control<DateTimePicker>(frm, "ctlFecIni").Value = new DateTime(2024, 1, 1);
@@ -306,7 +294,7 @@ namespace Inm.Pantallas.Tests
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                using (Form frm = Crear("FrmVisualizarExpediente"))
+                using (Form frm = Abrir("FrmVisualizarExpediente"))
                 {
                     frm.Show();
                     // As the menu opens it, empty: the number typed is read on Enter.
@@ -330,7 +318,7 @@ namespace Inm.Pantallas.Tests
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
                 // As the payments control opens it for its procedure (the template of type 1 gives its payment types).
-                using (Form frm = Crear("FrmOrdenCobranza", Globales.ServicioRemoto.TramiteInmLeer("LM240000803", true)))
+                using (Form frm = Abrir("FrmOrdenCobranza", Globales.ServicioRemoto.TramiteInmLeer("LM240000803", true)))
                 {
                     frm.Show();
                     Pantalla.Control<TextBox>(frm, "ctlImporte").Text = "150";

@@ -14,19 +14,6 @@ namespace Inm.Pantallas.Tests
     [Collection("Servidor")]
     public class VisasCcmTests
     {
-        /// <summary>The search dialog a screen opens on load: the number typed, searched and accepted (posted, so
-        /// that a message box the search shows is answered).</summary>
-        static Action<Form> BuscarTramite(string numero)
-        {
-            return f => f.BeginInvoke(new Action(() =>
-            {
-                Assert.Equal("FrmTramiteBuscar", f.GetType().Name);
-                Pantalla.Control<Control>(f, "ctlNumeroExpediente").Text = numero;
-                Pantalla.Pulsar(f, "cmdBuscarExpendiente_Click");
-                Pantalla.Pulsar(f, "cmdAceptar_Click");
-            }));
-        }
-
         [Fact]
         public void CambioConsulado_SinConsuladoDaSuAviso_AsociadaLaVisaGrabaElNuevoConsulado()
         {
@@ -79,7 +66,7 @@ namespace Inm.Pantallas.Tests
                 Assert.Equal(3, ccm.IdCalSolicitada);
                 Assert.Equal("A", ccm.TipoPermanencia);
                 Assert.Equal(2, ccm.Permanencia);
-            }, dialogo: BuscarTramite("LM240000402"));
+            }, dialogo: Pantalla.BuscarTramite("LM240000402"));
         }
 
         [Fact]
