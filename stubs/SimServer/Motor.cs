@@ -435,7 +435,7 @@ namespace SimServer
                     if (desde || hasta)
                     {
                         // both bounds of a range on one date: the member the lower bound names, else the main date
-                        string m = ej == null ? null : (desde ? Miembro(ej, nombre, true) : null) ?? FechaPrincipal(ej);
+                        string m = ej == null ? null : (desde ? Miembro(ej, nombre, true) : null) ?? FechaPrincipal(ej, muestra);
                         if (m == null) continue;
                         DateTime d = ((DateTime)v).Date;
                         r.Add(new Filtro { Arg = nombre, Valor = v, Prueba = f =>
@@ -526,8 +526,9 @@ namespace SimServer
             return d;
         }
 
-        static string FechaPrincipal(object fila)
+        static string FechaPrincipal(object fila, List<object> filas = null)
         {
+            if (filas == null || filas.Count == 0) filas = new List<object> { fila };
             var fechas = Miembros.Nombres(fila).Where(n =>
             {
                 Type t = Miembros.TipoDe(fila, n);
@@ -538,7 +539,7 @@ namespace SimServer
                 string x = Miembros.Normal(n);
                 return x == "fechahora" ? 0 : x.StartsWith("fechahora") ? 1 : x == "fecharegistro" || x == "fechatramite" ? 2
                     : Regex.IsMatch(x, "reg|tramite|solicitud|inicio") ? 3 : 4;
-            }).ThenBy(n => Miembros.TieneValor(Miembros.Leer(fila, n)) ? 0 : 1).FirstOrDefault();   // of dates named alike, one the row fills
+            }).ThenByDescending(n => filas.Count(f => Miembros.TieneValor(Miembros.Leer(f, n)))).FirstOrDefault();   // of dates named alike, the one most rows fill
         }
 
         /// <summary>An argument the table lacks, found in another table that carries the table's key:
@@ -1026,7 +1027,7 @@ namespace SimServer
             {
                 // the latest first: by the rows' main date where they have one, else the last stored
                 filas = Enumerable.Reverse(filas).ToList();
-                string fecha = filas.Count > 0 && !(filas[0] is Registro) ? FechaPrincipal(filas[0]) : null;
+                string fecha = filas.Count > 0 && !(filas[0] is Registro) ? FechaPrincipal(filas[0], filas) : null;
                 if (fecha != null) filas = filas.OrderByDescending(f => Miembros.Leer(f, fecha) as DateTime? ?? DateTime.MinValue).ToList();
             }
             if (ret == typeof(object)) return filas.FirstOrDefault();
