@@ -5,6 +5,9 @@
 // attached to its latest notice; GetIdNotificacion finds a notice by procedure, number and type. The
 // mailbox text (CrearParrafoMensajeBuzon) is built from the arguments and the procedure's latest official
 // document (its number and year): title, date, procedure and state, message, one paragraph each.
+// The mailbox user of a procedure (ConsultarUsuarioSine) is its person, who holds a mailbox when an e-mail is
+// on record: the user's id is the person's place among the stored foreigners; the sender is the procedure's
+// current operator and the process the notice type asked for. Without procedure or e-mail: no "00".
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -55,11 +58,30 @@ namespace SimServer
                     case "TramiteConsultarCedulaNotificacionSine":
                         r = Adjunto(Notificaciones().LastOrDefault(x => x.numeroExpediente == (string)a[0] && x.archivoAdjunto != null && x.archivoAdjunto.Count > 0));
                         return true;
+                    case "ConsultarUsuarioSine":
+                        r = Usuario((string)a[0], Convert.ToInt32(a[1]));
+                        return true;
                     case "CrearParrafoMensajeBuzon":
                         r = Parrafo((string)a[0], (string)a[1], (string)a[2], (string)a[3]);
                         return true;
                 }
             return false;
+        }
+
+        ExpedienteT01Out Usuario(string numeroTramite, int proceso)
+        {
+            TramiteInm t = db.De<TramiteInm>().FirstOrDefault(x => (x.NumeroTramite ?? "").Trim() == (numeroTramite ?? "").Trim());
+            List<Extranjero> personas = db.De<Extranjero>().ToList();
+            Extranjero p = t == null ? null : personas.FirstOrDefault(x => x.IdPersona == t.IdPersona);
+            if (p == null || string.IsNullOrEmpty(p.Email))
+                return new ExpedienteT01Out { resultado = new Resultado { codigo = "01", mensaje = t == null ? "Trámite no encontrado" : "El administrado no tiene casilla electrónica" } };
+            var u = new Torbeto.Sim.Entidad.Sine.Entity.ExpedienteT01
+            {
+                numExpediente = t.NumeroTramite, idPersona = p.IdPersona.ToString(), nIdUsuario = personas.IndexOf(p) + 1, sUsuario = p.Email, sMail = p.Email,
+                sNombre = p.Nombre, sPaterno = p.ApellidoPaterno, sMaterno = p.ApellidoMaterno, nDNI = p.NumDocViaje, nIdTipoTramite = t.IdTipoTramite,
+                sIdDependencia = t.IdDependencia, nIdUsrActual = t.IdUsrActual, nIdProcesoSine = proceso, tieneUsuario = 1, nIdEtapaActual = t.IdEtapaActual
+            };
+            return new ExpedienteT01Out { resultado = new Resultado { codigo = "00", mensaje = "OK" }, expedienteT01 = u };
         }
 
         IEnumerable<Notificacion> Notificaciones()

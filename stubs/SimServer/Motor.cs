@@ -690,6 +690,11 @@ namespace SimServer
                 foreach (object f in nuevas)
                     if (f != abierto && Miembros.TipoDe(f, "NumeroTramite") == typeof(string) && !Miembros.TieneValor(Miembros.Leer(f, "NumeroTramite")))
                         Miembros.Asignar(f, "NumeroTramite", abierto.NumeroTramite);
+            // an official document handed back to its caller without a number gets the next of its kind and year
+            if (ret == typeof(DocumentoOficial))
+                foreach (DocumentoOficial d in nuevas.OfType<DocumentoOficial>().Where(d => string.IsNullOrEmpty(d.NumeroDoc)))
+                    d.NumeroDoc = (db.De<DocumentoOficial>().Where(x => x.IdDocumento == d.IdDocumento && x.Ano == d.Ano)
+                        .Select(x => { int n; return int.TryParse(new string((x.NumeroDoc ?? "").TakeWhile(char.IsDigit).ToArray()), out n) ? n : 0; }).Max() + 1).ToString("D6");
             Avisar(nuevas);
             escritas = nuevas;
             object primera = nuevas.FirstOrDefault();

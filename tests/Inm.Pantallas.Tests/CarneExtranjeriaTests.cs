@@ -146,22 +146,27 @@ namespace Inm.Pantallas.Tests
         [Fact]
         public void VisualizarCedulaNotificacion_GuardaElArchivoDeLaUltimaNotificacionDelTramite()
         {
-            byte[] cedula = { 0x25, 0x50, 0x44, 0x46, 1, 2, 3 };
-            string archivo = Path.Combine(Path.GetTempPath(), "cedula-LM240903004.pdf");
+            string archivo = Path.Combine(Path.GetTempPath(), "cedula-LM240903101.pdf");
             File.Delete(archivo);
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                // As the notice screen sends a procedure's exit order: the file uploaded, then the notice attaching it.
-                string uuid = Globales.ServicioRemoto.UploadFileSine(cedula, Torbeto.Sim.Entidad.Sine.Entity.TipoTramiteNot.CEDULA);
-                var notificacion = new Torbeto.Sim.Entidad.Sine.Entity.Notificacion { numeroExpediente = "LM240903004",
-                    archivoAdjunto = new List<Torbeto.Sim.Entidad.Sine.Entity.ArchivoAdjunto> { new Torbeto.Sim.Entidad.Sine.Entity.ArchivoAdjunto { strUuidArchivo = uuid, strExtension = "pdf" } } };
-                Globales.ServicioRemoto.CrearNotificacionSine(new Torbeto.Sim.Entidad.Sine.Service.CrearNotificacionIn { notificacion = notificacion, opcionGuardar = 2 }, Torbeto.Sim.Entidad.Sine.Entity.TipoTramiteNot.CEDULA);
+                string sede = Globales.DependenciaConfigurada;
+                Globales.DependenciaConfigurada = "25";
+                // The notice screen (in Lima, where the procedure was filed) sends the denied extension's notice to the
+                // holder's mailbox, its exit order attached.
+                using (Form frm = new FrmCedulaNotificacion("LM240903101", 2, 2, false, 0, false, 0))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Pulsar(frm, "cmdImprimir_Click");
+                }
+                Globales.DependenciaConfigurada = sede;
                 using (var frm = (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm.FrmPrincipal", true)))
                     Pantalla.Pulsar(frm, "visuakizarCedulaDeNotificaciónToolStripMenuItem_Click");
             }, DialogResult.Yes, f =>
             {
-                if (f.GetType().Name == "FrmTramiteBuscar") { Buscar("LM240903004")(f); return; }
+                if (f.GetType().Name == "FrmTramiteBuscar") { Buscar("LM240903101")(f); return; }
                 // Mono's save dialog: the file name typed, then Save.
                 var controles = new List<Control>();
                 Action<Control> todos = null;
@@ -171,9 +176,16 @@ namespace Inm.Pantallas.Tests
                 Button guardar = controles.OfType<Button>().First(x => x.Text == "Save");
                 f.BeginInvoke(new Action(() => guardar.PerformClick()));
             });
-            Assert.Equal(cedula, File.ReadAllBytes(archivo));
-            // Opening the saved file (Process.Start) finds no PDF viewer here: Mono's "Access denied", shown as the screen's error.
-            Assert.Equal(new[] { "Desea guardar la cédula de Notificación?", "Access denied" }, vistos.Mensajes.Where(m => !m.StartsWith("Error: ConnectFailure") && m != "Idioma no registrado "));
+            // The file saved is the notice's attachment: the exit order, numbered by the server when registered.
+            string orden = File.ReadAllText(archivo);
+            Assert.Contains("\"report\": \"rptOrdenSalidaDenegatoriaTramite\"", orden);
+            Assert.Contains("\"nroOrdenSalida\": \"000001-" + DateTime.Now.Year + "-AGENCIA-DIROP\"", orden);
+            Assert.Contains("\"nombresApellidos\": \"ANA TORRES DIAZ\"", orden);
+            Assert.Contains("\"sNotificacion\": \"N° 23101-2024-AGENCIA-DIROP-PRR\"", orden);
+            // This screen never marks the entry movement it found (haveEntrada), so its warning always shows; opening the
+            // saved file (Process.Start) finds no PDF viewer here: Mono's "Access denied", shown as the screen's error.
+            Assert.Equal(new[] { "No se ha encontrado el movimiento migratorio de ingreso al país. Verificar", "Notificación enviada correctamente",
+                                 "Desea guardar la cédula de Notificación?", "Access denied" }, vistos.Mensajes.Where(m => !m.StartsWith("Error: ConnectFailure") && m != "Idioma no registrado "));
         }
     }
 }

@@ -196,11 +196,10 @@ namespace Inm.Pantallas.Tests
                 });
             }
             finally { Environment.SetEnvironmentVariable("SIM_REPORT_DIR", null); }
-            // After the print the renewal's mailbox notice is built from the server's notice text; the mailbox's user of the
-            // holder (ConsultarUsuarioSine) has no stand-in: the step's own message.
+            // After the print the renewal's mailbox notice is built from the server's notice text and sent to the holder's mailbox.
             Assert.Equal(new[] { "Primero debe elegir un trámite.", "Ha seleccionado el modelo de impresora Impresora de tarjetas",
                                  "Listo para imprimir el ANVERSO del CE.", "Listo para imprimir el REVERSO del CE.",
-                                 "No se pudo consultar el usuario" }, Propios(vistos).Take(5));
+                                 "Notificación enviada correctamente" }, Propios(vistos).Take(5));
             string anverso = File.ReadAllText(Assert.Single(Directory.GetFiles(carpeta, "rptCEAnverso-*-print.json")));
             Assert.Contains("\"printer\": \"Impresora de tarjetas TARJETA-1\"", anverso);
             Assert.Contains("\"Apellidos\": \"LOPEZ DIAZ\"", anverso);
@@ -212,6 +211,9 @@ namespace Inm.Pantallas.Tests
             Assert.Equal(1309, Assert.Single(Globales.ServicioRemoto.ImpresionRceListarNumTram("C", "I", "LM240013009")).IdRegistro);
             Assert.True(Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite("LM240013009").Impreso);
             Assert.Equal("19 F", Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240013009").Select(e => e.IdEtapa + " " + e.Estado).Last());
+            // The renewal's notice went to the holder's mailbox under its notice document's number.
+            int numero = int.Parse(Assert.Single(Globales.ServicioRemoto.DocumentoOficialListarPorTramite("LM240013009")).NumeroDoc);
+            Assert.NotEqual(0, Globales.ServicioRemoto.GetIdNotificacion("LM240013009", numero, Torbeto.Sim.Entidad.Sine.Entity.TipoTramiteNot.RenovacionCE));
         }
     }
 }
