@@ -7,7 +7,8 @@
 // document (its number and year): title, date, procedure and state, message, one paragraph each.
 // The mailbox user of a procedure (ConsultarUsuarioSine) is its person, who holds a mailbox when an e-mail is
 // on record: the user's id is the person's place among the stored foreigners; the sender is the procedure's
-// current operator and the process the notice type asked for. Without procedure or e-mail: no "00".
+// current operator and the process the notice type asked for. Without procedure or e-mail: no "00". A notice's
+// parts (members Notificacion... of a procedure: text, header, date, body, number, year) come from the same text.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -65,6 +66,13 @@ namespace SimServer
                         r = Parrafo((string)a[0], (string)a[1], (string)a[2], (string)a[3]);
                         return true;
                 }
+            int tramite = Array.FindIndex(m.GetParameters(), p => p.Name == "numeroTramite");
+            if (m.Name.StartsWith("Notificacion") && m.ReturnType == typeof(Dictionary<string, object>) && tramite >= 0)
+                lock (db.Cerrojo)
+                {
+                    r = Cedula((string)a[tramite]);
+                    return true;
+                }
             return false;
         }
 
@@ -95,6 +103,16 @@ namespace SimServer
             if (n == null || n.archivoAdjunto == null) return null;
             return n.archivoAdjunto.Select(x => db.De(null, "ArchivoSine").Cast<Registro>().FirstOrDefault(f => (string)f.Campos["Uuid"] == x.strUuidArchivo))
                 .Where(f => f != null).Select(f => (byte[])f.Campos["Contenido"]).FirstOrDefault();
+        }
+
+        /// <summary>A notice's parts (Notificacion...: the procedure's notice text), from the same paragraphs.</summary>
+        Dictionary<string, object> Cedula(string numeroTramite)
+        {
+            TramiteInm t = db.De<TramiteInm>().FirstOrDefault(x => (x.NumeroTramite ?? "").Trim() == (numeroTramite ?? "").Trim());
+            Dictionary<string, object> p = Parrafo((numeroTramite ?? "").Trim(), t == null ? "" : t.EstadoActual, "CÉDULA DE NOTIFICACIÓN", "");
+            string[] partes = ((string)p["sParrafo"]).Split(new[] { "<p>" }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Replace("</p>", "").Replace("<strong>", "").Replace("</strong>", "")).ToArray();
+            return new Dictionary<string, object> { { "textohtml", p["sParrafo"] }, { "cabecera", partes[0] }, { "fecha", partes[1] }, { "cuerpo", partes[2] + "\n" + partes[3] },
+                { "numdoc", p["nNumeroDoc"].ToString() }, { "sano", p["nAnio"].ToString() } };
         }
 
         Dictionary<string, object> Parrafo(string numeroTramite, string estado, string documento, string mensaje)

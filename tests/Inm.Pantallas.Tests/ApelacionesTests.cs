@@ -117,7 +117,9 @@ namespace Inm.Pantallas.Tests
                 DocumentoOficial cedula = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo("LM240902003", Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"]);
                 Assert.Equal("DENEGADO", cedula.Sumilla);
             }, DialogResult.Yes);
-            Assert.Equal(new[] { "¿Está seguro que desea declarar como Denegado 1 Expedientes ?", "Se declararon como Denegado 1 Expedientes." }, vistos.Mensajes);
+            // The denial then goes to the holder's mailbox; the e-mail finds no mail server here.
+            Assert.Equal(new[] { "¿Está seguro que desea declarar como Denegado 1 Expedientes ?", "Se declararon como Denegado 1 Expedientes.",
+                                 "No pudo enviarse el correo electronico ", "No pudo enviarse el correo electronico ", "Se notificaron con exito 1 Expedientes." }, vistos.Mensajes);
         }
 
         [Fact]
