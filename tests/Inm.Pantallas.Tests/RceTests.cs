@@ -19,12 +19,6 @@ namespace Inm.Pantallas.Tests
     {
         const BindingFlags Privado = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        /// <summary>A screen internal to the program, made by its type as the menu makes it.</summary>
-        static Form Crear(string tipo, params object[] args)
-        {
-            return (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm." + tipo, true), Privado | BindingFlags.Public, null, args, null);
-        }
-
         /// <summary>Opened by a procedure's number: the search it opens takes the procedure found.</summary>
         static void AceptarBusqueda(Form f)
         {
@@ -46,7 +40,7 @@ namespace Inm.Pantallas.Tests
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                using (Form frm = Crear("FrmIRCE", "LM240013001"))
+                using (Form frm = Pantalla.Abrir("FrmIRCE", "LM240013001"))
                 {
                     frm.Show();
                     Application.DoEvents();
@@ -71,7 +65,7 @@ namespace Inm.Pantallas.Tests
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                using (Form frm = Crear("FrmTramModDatosRCE", "LM240013004"))
+                using (Form frm = Pantalla.Abrir("FrmTramModDatosRCE", "LM240013004"))
                 {
                     frm.Show();
                     Application.DoEvents();
@@ -99,7 +93,7 @@ namespace Inm.Pantallas.Tests
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                using (Form frm = Crear("FrmExoneracionTAE", "LM240013005"))
+                using (Form frm = Pantalla.Abrir("FrmExoneracionTAE", "LM240013005"))
                 {
                     frm.Show();
                     Application.DoEvents();
@@ -126,7 +120,7 @@ namespace Inm.Pantallas.Tests
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                using (Form frm = Crear("FrmExoneracionTAE", "LM240013008"))
+                using (Form frm = Pantalla.Abrir("FrmExoneracionTAE", "LM240013008"))
                 {
                     frm.Show();
                     Application.DoEvents();
@@ -176,7 +170,7 @@ namespace Inm.Pantallas.Tests
                 vistos = Pantalla.Ejecutar(() =>
                 {
                     ServidorEnProceso.Entrar("ADMIN", "admin123");
-                    using (Form frm = Crear("FrmImpresionCE"))
+                    using (Form frm = Pantalla.Abrir("FrmImpresionCE"))
                     {
                         frm.Show();
                         Application.DoEvents();
