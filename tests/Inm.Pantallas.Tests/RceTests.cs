@@ -139,22 +139,7 @@ namespace Inm.Pantallas.Tests
         /// card carries.</summary>
         static void ConfigurarImpresionCE()
         {
-            string ruta = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
-            XDocument doc = XDocument.Load(ruta);
-            if (doc.Root.Element("appSettings") == null) doc.Root.AddFirst(new XElement("appSettings"));
-            XElement ajustes = doc.Root.Element("appSettings");
-            var valores = new Dictionary<string, string>
-            {
-                { "ModeloImpresoraList", "[{\"Nombre\": \"Impresora de tarjetas\", \"Codigo\": \"tarjeta\"}]" },
-                { "ConfiguracionDocumentoImpresionList", "[{\"Codigo\": \"tarjeta\", \"Documento\": \"rptCEAnverso\"}, {\"Codigo\": \"tarjeta\", \"Documento\": \"rptCEReverso\"}]" },
-            };
-            foreach (var v in valores)
-            {
-                ajustes.Elements("add").Where(e => (string)e.Attribute("key") == v.Key).ToList().ForEach(e => e.Remove());
-                ajustes.Add(new XElement("add", new XAttribute("key", v.Key), new XAttribute("value", v.Value)));
-            }
-            doc.Save(ruta);
-            System.Configuration.ConfigurationManager.RefreshSection("appSettings");
+            Pantalla.AjustarImpresion();
             typeof(Configuracion).GetField("_Director", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, "DIRINM");
         }
 
