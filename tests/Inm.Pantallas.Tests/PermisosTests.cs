@@ -190,7 +190,6 @@ namespace Inm.Pantallas.Tests
         [Fact(Skip = "Run after the CE print test in one process, Mono reads no ModeloImpresoraList setting any more; passes alone")]
         public void ImpresionCarnesCPPyPTP_LaVistaPreviaLlevaLosDatosYLasLineasMRZDelCarne()
         {
-            AjustarImpresion();
             string[] lineas = null;
             Vistos vistos = Pantalla.Ejecutar(() =>
             {

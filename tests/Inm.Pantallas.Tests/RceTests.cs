@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml.Linq;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm;
@@ -134,12 +133,10 @@ namespace Inm.Pantallas.Tests
             Assert.Contains("\"AnioPTA\": \"2024\"", constancia);
         }
 
-        /// <summary>What the start command and the workstation's settings give the card printing screen: the printer
-        /// models and the margins of the card reports in the program's config, and the director whose signature the
-        /// card carries.</summary>
+        /// <summary>What the workstation's settings give the card printing screen: the director whose signature the card
+        /// carries (the printer models and card reports come from the test project's App.config).</summary>
         static void ConfigurarImpresionCE()
         {
-            Pantalla.AjustarImpresion();
             typeof(Configuracion).GetField("_Director", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, "DIRINM");
         }
 

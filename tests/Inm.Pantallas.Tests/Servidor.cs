@@ -143,30 +143,6 @@ namespace Inm.Pantallas.Tests
 
         const BindingFlags Miembros = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
 
-        /// <summary>The card printing settings as the start command writes them into the installed program's
-        /// configuration (printer models; the reports each model prints), read again by the screens.</summary>
-        public static void AjustarImpresion()
-        {
-            string ruta = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
-            System.Xml.Linq.XDocument doc = System.Xml.Linq.XDocument.Load(ruta);
-            if (doc.Root.Element("appSettings") == null) doc.Root.AddFirst(new System.Xml.Linq.XElement("appSettings"));
-            System.Xml.Linq.XElement ajustes = doc.Root.Element("appSettings");
-            var valores = new Dictionary<string, string>
-            {
-                { "ModeloImpresoraList", "[{\"Nombre\": \"Impresora de tarjetas\", \"Codigo\": \"tarjeta\"}]" },
-                { "ConfiguracionDocumentoImpresionList", "[{\"Codigo\": \"tarjeta\", \"Documento\": \"rptCEAnverso\"}, {\"Codigo\": \"tarjeta\", \"Documento\": \"rptCEReverso\"}, {\"Codigo\": \"tarjeta\", \"Documento\": \"rptCPPMayorEdad\"}]" },
-            };
-            // Mono reads no setting after a second refresh: settings already in force are left as they are
-            if (valores.All(v => System.Configuration.ConfigurationManager.AppSettings[v.Key] == v.Value)) return;
-            foreach (var v in valores)
-            {
-                ajustes.Elements("add").Where(e => (string)e.Attribute("key") == v.Key).ToList().ForEach(e => e.Remove());
-                ajustes.Add(new System.Xml.Linq.XElement("add", new System.Xml.Linq.XAttribute("key", v.Key), new System.Xml.Linq.XAttribute("value", v.Value)));
-            }
-            doc.Save(ruta);
-            System.Configuration.ConfigurationManager.RefreshSection("appSettings");
-        }
-
         /// <summary>A screen internal to part 013, made by its type name as the menu makes it.</summary>
         public static Form Abrir(string tipo, params object[] args)
         {
