@@ -51,7 +51,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
             System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient();
             smtp.Credentials = new System.Net.NetworkCredential("serviciosenlinea@correo.example", "<SMTP_PASSWORD>");
-            smtp.Host = "203.0.113.10";
+            smtp.Host = Properties.Settings.Default.ServidorCorreo;
             smtp.Port = Convert.ToInt32("587");
             smtp.EnableSsl = false;
             try

@@ -186,7 +186,7 @@ namespace Inm.Pantallas.Tests
             Assert.Equal("APROBADO", estado);
         }
 
-        [Fact(Skip = "Run after the CE print test in one process, Mono reads no ModeloImpresoraList setting any more; passes alone")]
+        [Fact]
         public void ImpresionCarnesCPPyPTP_LaVistaPreviaLlevaLosDatosYLasLineasMRZDelCarne()
         {
             string[] lineas = null;

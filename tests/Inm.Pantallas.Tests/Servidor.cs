@@ -51,6 +51,13 @@ namespace Inm.Pantallas.Tests
             Globales.IdModulo = "SIM-INM";
             // Secure.login keeps the reference tables under this key (the start command creates it).
             Registry.LocalMachine.CreateSubKey(@"Software\SIM\Common\Data").Close();
+            // Mono's System.Web, on its first HtmlDecode (the mailbox notices call it), puts its own configuration system
+            // in ConfigurationManager's place; in this test host that one reads no appSettings, so the card printing
+            // settings would be gone for the tests after it. It is made to do so now, and the host's own is put back.
+            FieldInfo sistema = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            object propio = sistema.GetValue(null);
+            System.Web.HttpUtility.HtmlDecode("&amp;");
+            sistema.SetValue(null, propio);
         }
 
         public void Dispose() { SimServer.Servidor.Stop(); }

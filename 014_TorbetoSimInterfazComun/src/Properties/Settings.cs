@@ -1,7 +1,7 @@
 namespace Torbeto.Sim.Interfaz.Comun.Properties {
 
     /// <summary>
-    /// Addresses of the web services the common screens call. The program's .config
+    /// Addresses of the web services and the mail server the common screens call. The program's .config
     /// (applicationSettings, section Torbeto.Sim.Interfaz.Comun.Properties.Settings) can point
     /// them elsewhere; by default they are on this machine.
     /// </summary>
@@ -18,6 +18,12 @@ namespace Torbeto.Sim.Interfaz.Comun.Properties {
         [System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/axis2/services/wssige/")]
         public string wssige_Url {
             get { return ((string)(this["wssige_Url"])); }
+        }
+
+        [System.Configuration.ApplicationScopedSettingAttribute()]
+        [System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
+        public string ServidorCorreo {
+            get { return ((string)(this["ServidorCorreo"])); }
         }
     }
 }
