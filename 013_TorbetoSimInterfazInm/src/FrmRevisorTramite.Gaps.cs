@@ -73,12 +73,12 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
 
         /// <summary>
-        /// Enables the record-history button only when the applicant has a history of records.
+        /// Shows the record-history button (hidden by the designer) only when the applicant has a history of records.
         /// </summary>
         private void VerificarPersonaAntce(Guid idPersona)
         {
             Persona persona = Globales.ServicioRemoto.PersonaLeerAnteceLeer(idPersona);
-            btnVerHistorialAntece.Enabled = persona != null && persona.IdPersona != Guid.Empty;
+            btnVerHistorialAntece.Visible = persona != null && persona.IdPersona != Guid.Empty;
         }
 
         private void btnInformeVulnerable_Click(object sender, EventArgs e)

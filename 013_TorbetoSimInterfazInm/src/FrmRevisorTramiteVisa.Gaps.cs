@@ -90,8 +90,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 bAntecedentePenal = false;
                 etapaActual = EtapaActual(m_expediente.sNumeroTramite);
 
+                // As in FrmRevisorTramite: reset on every case change; the registration runs the check.
                 DenegTram = 0;
-                validarNombresViajeroTramite();
             }
             catch (Exception ex)
             {

@@ -3,7 +3,10 @@
 // remarks to the check it names; the answer is the rows changed. A check in real time
 // (getVerificarAntecedentesInm) stands in for the police, penal and judicial services: each source
 // answers from the person's active entries in the registry of foreigners barred from procedures
-// (ExtranjeroNoTramites) whose reason names it; the check is stored and returned.
+// (ExtranjeroNoTramites) whose reason names it; the check is stored and returned. A person's history
+// (AuditoriaEstadoAntecedentesListarPorPersona) is the audit records of the person's checks (nReferencia 0: of all
+// of them, else of that check), oldest first; PersonaLeerAnteceLeer gives the person when any check of theirs is
+// stored, else an empty Persona.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -22,6 +25,18 @@ namespace SimServer
         {
             r = null;
             if (m.Name == "getVerificarAntecedentesInm") { r = Verificar((VerificacionAntecedentesInm)a[0]); return true; }
+            if (m.Name == "PersonaLeerAnteceLeer" || m.Name == "AuditoriaEstadoAntecedentesListarPorPersona")
+                lock (db.Cerrojo)
+                {
+                    Guid persona = (Guid)a[0];
+                    var checks = db.De<VerificacionAntecedentesInm>().Where(x => x.uIdPersona == persona).Select(x => x.nIdVerificacionAntecedentes).ToList();
+                    if (m.Name == "PersonaLeerAnteceLeer")
+                        r = checks.Count > 0 ? db.De<Persona>().FirstOrDefault(x => x.IdPersona == persona) ?? new Persona() : new Persona();
+                    else
+                        r = db.De<AuditoriaEstadoAntecedentesInm>().Where(x => checks.Contains(x.nIdVerificacionAntecedentes)
+                            && ((int)a[1] == 0 || x.nIdVerificacionAntecedentes == (int)a[1])).OrderBy(x => x.dFechaHoraRegistra).ToList();
+                    return true;
+                }
             if (m.Name != "updActualizaEstadoVerificacionAntecedentes") return false;
             var auditoria = (AuditoriaEstadoAntecedentesInm)a[0];
             lock (db.Cerrojo)

@@ -172,5 +172,41 @@ namespace Inm.Pantallas.Tests
             Assert.Equal(new[] { "¿Desea continuar con el trámite LM240000104?", "Proceso realizado." }, vistos.Mensajes);
             Assert.Equal("21 F", etapas.Select(e => e.IdEtapa + " " + e.Estado).Single());
         }
+    
+
+        [Fact]
+        public void ProrrogaPermanencia_PersonaConTramitesDenegados_LaAlertaLosListaYDetieneLaPrimeraAprobacion()
+        {
+            var alertas = new System.Collections.Generic.List<string>();
+            System.Collections.Generic.List<EtapaTramiteInm> etapas = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                using (FrmPermanenciaProrroga frm = new FrmPermanenciaProrroga("LM240911001"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    // The reception stage's first approval stops at the alert; the second approves it.
+                    UserTramite ut = Pantalla.Control<UserTramite>(frm, "UT");
+                    Pantalla.Pulsar(ut, "cmdAprobarEtapa_Click");
+                    Assert.Equal("I", Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240911001").Single().Estado);
+                    Pantalla.Pulsar(ut, "cmdAprobarEtapa_Click");
+                }
+                etapas = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240911001");
+            }, DialogResult.Yes, f =>
+            {
+                if (f.GetType().Name == "FrmTramiteBuscar") { Pantalla.BuscarTramite("LM240911001")(f); return; }
+                f.BeginInvoke(new System.Action(() =>
+                {
+                    alertas.Add(string.Join(", ", Pantalla.Control<DataGridView>(f, "dgvDatos").Rows.Cast<DataGridViewRow>()
+                        .Select(r => r.Cells["NumeroTramite"].Value + " " + r.Cells["EstadoActual"].Value)));
+                    f.Close();
+                }));
+            });
+            // Shown when the procedure is loaded (UserTramite) and at the first approval (the screen's own check).
+            Assert.Equal(new[] { "LM240911001 P, LM240903101 D, LM240000706 D", "LM240911001 P, LM240903101 D, LM240000706 D" }, alertas);
+            Assert.Equal("F", etapas.Single().Estado);
+            Assert.Equal(new[] { "¿ Desea finalizar la Etapa  RECEPCION DINM ?" }, vistos.Mensajes);
+        }
     }
 }

@@ -233,5 +233,31 @@ namespace Inm.Pantallas.Tests
             // Stored; the stay expiry waits for the resolution's dispatch date, which the screen asks for.
             Assert.Equal(new[] { "Escriba los Dias o Años" }, vistos.Mensajes);
         }
+    
+
+        [Fact]
+        public void Revisor_HistorialDeAntecedentes_ListaLosBloqueosYDesbloqueosDeLaPersona()
+        {
+            string[] historial = null;
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (FrmRevisorTramite frm = new FrmRevisorTramite())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    // A change of quality (type 58) whose applicant has background checks on record shows the button.
+                    ElegirTramite(frm, "LM240000402");
+                    Assert.True(Pantalla.Control<Button>(frm, "btnVerHistorialAntece").Visible);
+                    Pantalla.Pulsar(frm, "btnVerHistorialAntece_Click");
+                }
+            }, dialogo: f => f.BeginInvoke(new Action(() =>
+            {
+                historial = Pantalla.Control<DataGridView>(f, "dgvDatos").Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["nIdEstadoVerificacion"].Value + " " + r.Cells["sObservaciones"].Value).ToArray();
+                f.Close();
+            })));
+            Assert.Equal(new[] { "1 BLOQUEO POR HOMONIMIA", "2 HOMONIMIA DESCARTADA" }, historial);
+        }
     }
 }
