@@ -104,7 +104,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// <summary>
         /// Fills the document list and, when opened for a procedure, loads it (CargarTramite), as
         /// FrmCedulaNotificacionVisa's Load does; modes "1" and "2" take both qualities from the saved
-        /// quality change through that screen's CalidadesDelCambio.
+        /// quality change through that screen's CalidadesDelCambio, and the entry movement found
+        /// (EntradaDelTramite) marks haveEntrada.
         /// </summary>
         private void FrmCedulaNotificacion_Load(object sender, EventArgs e)
         {
@@ -119,6 +120,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     return;
                 }
                 CargarTramite(sNumTram);
+                m_movimiento = FrmCedulaNotificacionVisa.EntradaDelTramite(listamov, m_tramiteInm);
+                haveEntrada = m_movimiento != null;
             }
             catch (Exception ex)
             {

@@ -105,6 +105,26 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
 
         /// <summary>
+        /// Takes the first entry movement ("E") recorded before the application was registered and
+        /// not of quality 148, links it to the application on the server, and returns it (null when
+        /// there is none). The result therefore depends on the order the list comes back in.
+        /// Shared with FrmCedulaNotificacion's Load.
+        /// </summary>
+        internal static MovMigra EntradaDelTramite(List<MovMigra> listamov, TramiteInm m_tramiteInm)
+        {
+            for (int j = 0; j < listamov.Count; j++)
+            {
+                MovMigra mov = listamov[j];
+                if ((mov.Tipo).Equals("E") && mov.IdCalidad != 148 && mov.FechaControl < m_tramiteInm.FechaHoraReg)
+                {
+                    Globales.ServicioRemoto.TramiteInmModificaridMovMigr(mov.IdMovMigratorio, m_tramiteInm.NumeroTramite);
+                    return listamov[j];
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
         /// Arranges the screen per application type and state, then locks actions. Order matters:
         /// LlenarMaestros and CargarTramite must run before any branch reads m_tramiteInm, listaPro
         /// or listamov. Any exception is passed to SimException.LanzarError instead of leaving the
@@ -153,20 +173,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                         m_prorroga = p;
                     }
                 }
-                // Takes the first entry movement ("E") recorded before the application was
-                // registered and not of quality 148, links it to the application on the server,
-                // and stops. The result therefore depends on the order the list comes back in.
-                for (int j = 0; j < listamov.Count; j++)
-                {
-                    MovMigra mov = listamov[j];
-                    if ((mov.Tipo).Equals("E") && mov.IdCalidad != 148 && mov.FechaControl < m_tramiteInm.FechaHoraReg)
-                    {
-                        Globales.ServicioRemoto.TramiteInmModificaridMovMigr(mov.IdMovMigratorio, m_tramiteInm.NumeroTramite);
-                        m_movimiento = listamov[j];
-                        haveEntrada = true;
-                        break;
-                    }
-                }
+                m_movimiento = EntradaDelTramite(listamov, m_tramiteInm);
+                haveEntrada = m_movimiento != null;
                 cmdBuscarDoc.Focus();
                 // Visa applications (type 55, the value held in ff) use the reference-document
                 // fields from the visa itself, so manual document lookup is turned off.

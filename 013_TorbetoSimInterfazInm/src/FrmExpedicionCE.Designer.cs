@@ -150,8 +150,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UE.Name = "UE";
             this.UE.Location = new System.Drawing.Point(12, 280);
             this.UE.Size = new System.Drawing.Size(460, 260);
+            this.UE.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE;
             this.UP.Name = "UP";
             this.UP.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.UP.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE;
             this.UT.Name = "UT";
             this.UT.Dock = System.Windows.Forms.DockStyle.Fill;
             this.btnActualizarNumPreImpreso.Name = "btnActualizarNumPreImpreso";

@@ -125,7 +125,8 @@ namespace Inm.Pantallas.Tests
         public void ExpedicionCE_MarcaLaProhibicionDeTrabajarDelFamiliarDeResidente()
         {
             InscripcionRce leida = null;
-            Pantalla.Ejecutar(() =>
+            Pagos tasa = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
                 // As the list of CE issue requests opens it: with the procedure's number, also left for its search.
@@ -135,12 +136,16 @@ namespace Inm.Pantallas.Tests
                     frm.Show();
                     FrmTramiteBuscar.SNumeroTramite = "";
                     Application.DoEvents();
+                    // At its delivery stage the payments panel lists the issue's fee (type 118's template) as paid.
+                    tasa = (Pagos)Assert.Single(Pantalla.Control<DataGridView>(Pantalla.Control<Control>(frm, "UP"), "gridPagos").Rows.Cast<DataGridViewRow>()).DataBoundItem;
                     Pantalla.Control<CheckBox>(frm, "chkAutTrabajar").Checked = true;
                 }
                 leida = Globales.ServicioRemoto.InscripcionRceLeer("LM240903004", false);
             }, DialogResult.Yes, f => { if (f.GetType().Name == "FrmTramiteBuscar") Pantalla.Pulsar(f, "cmdAceptar_Click"); });
             Assert.True(leida.ProhTrab);
             Assert.Equal(new DateTime(2025, 9, 4), leida.FechaVencRes);   // the rest of the inscription kept
+            Assert.Equal("1019 230001", tasa.IdTipoPago + " " + tasa.NroRecibo);
+            Assert.Empty(vistos.Mensajes);
         }
 
         [Fact]
@@ -182,10 +187,10 @@ namespace Inm.Pantallas.Tests
             Assert.Contains("\"nroOrdenSalida\": \"000001-" + DateTime.Now.Year + "-AGENCIA-DIROP\"", orden);
             Assert.Contains("\"nombresApellidos\": \"ANA TORRES DIAZ\"", orden);
             Assert.Contains("\"sNotificacion\": \"N° 23101-2024-AGENCIA-DIROP-PRR\"", orden);
-            // This screen never marks the entry movement it found (haveEntrada), so its warning always shows; opening the
-            // saved file (Process.Start) finds no PDF viewer here: Mono's "Access denied", shown as the screen's error.
-            Assert.Equal(new[] { "No se ha encontrado el movimiento migratorio de ingreso al país. Verificar", "Notificación enviada correctamente",
-                                 "Desea guardar la cédula de Notificación?", "Access denied" }, vistos.Mensajes.Where(m => !m.StartsWith("Error: ConnectFailure") && m != "Idioma no registrado "));
+            // The holder's entry before the filing is found (no missing-entry warning); opening the saved file
+            // (Process.Start) finds no PDF viewer here: Mono's "Access denied", shown as the screen's error.
+            Assert.Equal(new[] { "Notificación enviada correctamente", "Desea guardar la cédula de Notificación?", "Access denied" },
+                         vistos.Mensajes.Where(m => !m.StartsWith("Error: ConnectFailure") && m != "Idioma no registrado "));
         }
     }
 }
