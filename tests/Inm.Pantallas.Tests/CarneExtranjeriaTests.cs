@@ -30,8 +30,8 @@ namespace Inm.Pantallas.Tests
             };
         }
 
-        [Fact]
-        public void EntregaCE_ConLaHuellaVerificada_EntregaElCarneYAnulaElAnterior()
+        /// <summary>A fingerprint image file (the scanner's, when SIM_SCANNER_IMAGE names it).</summary>
+        static string Huella()
         {
             string imagen = Path.Combine(Path.GetTempPath(), "ce-huella-" + Guid.NewGuid().ToString("N") + ".png");
             using (var bmp = new Bitmap(40, 60))
@@ -39,6 +39,13 @@ namespace Inm.Pantallas.Tests
                 for (int x = 0; x < 40; x++) for (int y = 0; y < 60; y++) bmp.SetPixel(x, y, (x / 4 + y / 5) % 2 == 0 ? Color.Black : Color.White);
                 bmp.Save(imagen, System.Drawing.Imaging.ImageFormat.Png);
             }
+            return imagen;
+        }
+
+        [Fact]
+        public void EntregaCE_ConLaHuellaVerificada_EntregaElCarneYAnulaElAnterior()
+        {
+            string imagen = Huella();
             Environment.SetEnvironmentVariable("SIM_SCANNER_IMAGE", imagen);
             CarnetExtranjeria entregado = null, anterior = null;
             List<EtapaTramiteInm> etapas = null;
@@ -186,6 +193,55 @@ namespace Inm.Pantallas.Tests
             // saved file (Process.Start) finds no PDF viewer here: Mono's "Access denied", shown as the screen's error.
             Assert.Equal(new[] { "No se ha encontrado el movimiento migratorio de ingreso al país. Verificar", "Notificación enviada correctamente",
                                  "Desea guardar la cédula de Notificación?", "Access denied" }, vistos.Mensajes.Where(m => !m.StartsWith("Error: ConnectFailure") && m != "Idioma no registrado "));
+        }
+
+        /// <summary>A fingerprint that does not match the one taken (its dialog FrmMotivoNoImagen) or none good enough to
+        /// compare (FrmMotivosNoHuella): the delivery asks the reason, then goes on.</summary>
+        [Theory]
+        [InlineData(2, "FrmMotivoNoImagen")]
+        [InlineData(4, "FrmMotivosNoHuella")]
+        public void EntregaCE_SinVerificarLaHuella_PideElMotivoYEntregaElCarne(int calidad, string dialogo)
+        {
+            string imagen = Huella();
+            Environment.SetEnvironmentVariable("SIM_SCANNER_IMAGE", imagen);
+            CarnetExtranjeria entregado = null;
+            var dialogos = new List<string>();
+            Vistos vistos;
+            try
+            {
+                vistos = Pantalla.Ejecutar(() =>
+                {
+                    ServidorEnProceso.Entrar("ADMIN", "admin123");
+                    Globales.ServicioRemoto.ImagenExtranjeroRegistrar(new ImagenExtranjero
+                    {
+                        Tipo = "H", IdDedo = "ID", Imagen = File.ReadAllBytes(imagen), ImagenWsq = new byte[] { 1, 2, 3 }, ImagenNfiq = calidad,
+                        IdPersona = new Guid("6f1c2a40-0000-4000-8000-000000023001"), NumeroTramite = "LM240903001", Ultimo = true
+                    });
+                    using (var frm = new FrmEntregaCE())
+                    {
+                        frm.Show();
+                        Application.DoEvents();
+                        Pantalla.Pulsar(frm, "cmdNroTramite_Click");
+                        Pantalla.Pulsar(frm, "cmdEntrega_Click");
+                    }
+                    entregado = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite("LM240903001");
+                }, DialogResult.Yes, f =>
+                {
+                    Buscar("LM240903001")(f);
+                    if (!f.GetType().Name.StartsWith("FrmMotivo")) return;
+                    dialogos.Add(f.GetType().Name);
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        Pantalla.Control<Control>(f, "ctlMotivo").Text = "dedos lesionados";
+                        Pantalla.Pulsar(f, "cmdAceptar_Click");
+                    }));
+                });
+            }
+            finally { Environment.SetEnvironmentVariable("SIM_SCANNER_IMAGE", null); File.Delete(imagen); }
+            Assert.Equal(new[] { dialogo }, dialogos);
+            Assert.Equal(new[] { "Desea Finalizar la etapa ENTREGA DE CARNÉ?", "Debe elegir el motivo por el que no se ha realizado la verificación biometrica",
+                                 "Etapa de entrega finalizada" }, vistos.Mensajes);
+            Assert.True(entregado.Entregado);
         }
     }
 }

@@ -241,5 +241,37 @@ namespace Inm.Pantallas.Tests
             Assert.Empty(Propios(vistos));
             Assert.Equal(new object[] { 1, 2, "A", 1, true }, new object[] { leido.IdCalAnterior, leido.IdCalSolicitada, leido.TipoPermanencia, leido.Permanencia, leido.PermiTempPerma });
         }
+
+        [Fact]
+        public void ModificacionDatosSinDocumento_VisualizarElCambioDeFamiliares_ListaLosDatosNuevosYActualesDelFamiliar()
+        {
+            List<string> filas = null;
+            string cuenta = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Abrir("FrmTramModDatosSinDocRCE", "LM240912001"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    DataGridView cambios = Control<DataGridView>(frm, "dgvDatosMod");
+                    frm.GetType().GetMethod("dgvDatosMod_CellContentClick", Privado).Invoke(frm, new object[] { cambios, new DataGridViewCellEventArgs(cambios.Columns["Visualizar"].Index, 0) });
+                    Application.DoEvents();
+                    // The family list opens beside the screen (not modal), with the new (D.N) and current (D.A) data.
+                    using (Form lista = Application.OpenForms.Cast<Form>().Single(f => f is FrmListarFamiliarModRCE))
+                    {
+                        DataGridView g = Control<DataGridView>(lista, "dgDocuAdunt");
+                        filas = g.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", new[] { "sDescripcionPaN", "sNombreN", "sNombre", "sIdPaisResidenciaN", "sIdPaisResidencia" }
+                                                                                        .Select(c => r.Cells.Cast<DataGridViewCell>().First(x => g.Columns[x.ColumnIndex].DataPropertyName == c).Value))).ToList();
+                        cuenta = Control<Label>(lista, "label1").Text;
+                        Pulsar(lista, "cmdCerrar_Click");
+                    }
+                    Assert.True(frm.Visible);
+                }
+            }, DialogResult.Yes, f => { if (f.GetType().Name == "FrmTramiteBuscar") Pantalla.Pulsar(f, "cmdAceptar_Click"); });
+            Assert.Equal(new[] { "HIJO MATEO MATEO JOSE PER ESP" }, filas);
+            Assert.Equal("1", cuenta);
+            Assert.Empty(Propios(vistos));
+        }
     }
 }
