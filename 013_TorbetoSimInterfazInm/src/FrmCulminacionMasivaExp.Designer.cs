@@ -91,6 +91,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.cmbTipoTramite.Name = "cmbTipoTramite";
             this.cmbTipoTramite.Location = new System.Drawing.Point(172, 45);
             this.cmbTipoTramite.Size = new System.Drawing.Size(150, 22);
+            // The short names of the procedure types CargarTramite knows (its selection passes the chosen one).
+            this.cmbTipoTramite.Items.AddRange(new object[] { "CPP", "PTP", "CCM", "PRR", "PRP", "SVI" });
             this.cmdAprobarEtapa.Name = "cmdAprobarEtapa";
             this.cmdAprobarEtapa.Text = "Aprobar Etapa";
             this.cmdAprobarEtapa.Location = new System.Drawing.Point(332, 45);

@@ -28,6 +28,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             try
             {
                 List<Pagos> pagos = m_pagos ?? Globales.ServicioRemoto.PagosBuscarPorTramite(m_tramite.NumeroTramite);
+                // the grids' payment rows carry no description: the payment type's
+                foreach (Pagos pago in pagos)
+                    if (pago.DescPago == null) pago.DescPago = Globales.TipoPagoMaestro[pago.IdTipoPago].Descripcion;
                 ctlTipoPago.DisplayMember = "DescPago";
                 ctlTipoPago.DataSource = pagos;
                 ctlMotivo.DisplayMember = "Descripcion";

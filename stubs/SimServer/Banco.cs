@@ -32,7 +32,9 @@ namespace SimServer
                     r = Tributo((string)a[0], (int)a[1], (string)a[2], (DateTime)a[3]);
                     return true;
                 }
-                Recibo recibo = Leer((string)a[0]);
+                // the number alone, or (as the payment grids send it) the bank date yyyyMMdd followed by it
+                string recibido = ((string)a[0] ?? "").Trim();
+                Recibo recibo = Leer(recibido.Length > 6 ? recibido.Substring(recibido.Length - 6) : recibido);
                 if (recibo == null) throw new InvalidOperationException("El recibo " + a[0] + " no existe o ya fue usado.");
                 r = recibo.sDigitoVerifica;
                 return true;

@@ -669,12 +669,16 @@ namespace SimServer
             var nuevas = new List<object>();
             var escalares = Escalares(ps, args);
             bool hayEntidad = false;
-            for (int i = 0; i < args.Length; i++)
-                foreach (object e in Entidades(args[i]))
-                {
-                    hayEntidad = true;
-                    nuevas.Add(Guardar(e, escalares, true));
-                }
+            // a new file first: what is registered with it (its procedure, payments, documents) belongs to the procedure it opened
+            Expediente abierto = null;
+            foreach (object e in args.SelectMany(Entidades).OrderBy(e => e is Expediente ? 0 : 1).ToList())
+            {
+                hayEntidad = true;
+                if (abierto != null && Miembros.TipoDe(e, "NumeroTramite") == typeof(string) && !Miembros.TieneValor(Miembros.Leer(e, "NumeroTramite")))
+                    Miembros.Asignar(e, "NumeroTramite", abierto.NumeroTramite);
+                nuevas.Add(Guardar(e, escalares, true));
+                abierto = abierto ?? nuevas.Last() as Expediente;
+            }
             if (!hayEntidad)
             {
                 object fila = p.Tipo != null ? Miembros.Nuevo(p.Tipo) : new Registro(p.Tabla);
@@ -685,12 +689,6 @@ namespace SimServer
                 }
                 nuevas.Add(Guardar(fila, null, true));
             }
-            // the payments and documents registered with a new file belong to the procedure it opened
-            Expediente abierto = nuevas.OfType<Expediente>().FirstOrDefault();
-            if (abierto != null)
-                foreach (object f in nuevas)
-                    if (f != abierto && Miembros.TipoDe(f, "NumeroTramite") == typeof(string) && !Miembros.TieneValor(Miembros.Leer(f, "NumeroTramite")))
-                        Miembros.Asignar(f, "NumeroTramite", abierto.NumeroTramite);
             // an official document handed back to its caller without a number gets the next of its kind and year
             if (ret == typeof(DocumentoOficial))
                 foreach (DocumentoOficial d in nuevas.OfType<DocumentoOficial>().Where(d => string.IsNullOrEmpty(d.NumeroDoc)))

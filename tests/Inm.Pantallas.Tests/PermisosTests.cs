@@ -270,5 +270,49 @@ namespace Inm.Pantallas.Tests
             Assert.Equal(15, entrega.IdEtapa);
             Assert.Equal("F", entrega.Estado);
         }
+    
+        [Fact]
+        public void PermisoTrabajo_ReciboConfirmadoYNumeroGenerado_RegistraElTramiteConSuPagoYLoCarga()
+        {
+            var mostrados = new System.Collections.Generic.List<string>();
+            string numero = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                using (Form frm = Pantalla013("FrmPermisoTrabajo"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    // A new permit: the payments page lists the initial fee; its bank receipt typed in its cell.
+                    Control<Torbeto.Sim.Interfaz.Comun.Wizard.Wizard>(frm, "ctlWizard").Next();
+                    DataGridView pagos = Control<DataGridView>(frm, "gridPagos");
+                    DataGridViewRow fila = Assert.Single(pagos.Rows.Cast<DataGridViewRow>());
+                    // (Under Mono the bound grid's RowsAdded, which seeds these cells, does not run.)
+                    fila.Cells["ValidadoDataGridViewTextBoxColumn"].Value = 0;
+                    fila.Cells["CodVerificacion"].Value = "";
+                    fila.Cells["AnioReciboDataGridViewTextBoxColumn"].Value = "2024";
+                    fila.Cells["MesReciboDataGridViewTextBoxColumn"].Value = "09";
+                    fila.Cells["DiaReciboDataGridViewTextBoxColumn"].Value = "10";
+                    pagos.CurrentCell = fila.Cells["nroReciboDataGridViewTextBoxColumn"];
+                    pagos.BeginEdit(true);
+                    pagos.EditingControl.Text = "33001";
+                    pagos.EndEdit();
+                    frm.GetType().GetMethod("gridPagos_RowValidating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { pagos, new DataGridViewCellCancelEventArgs(0, 0) });
+                    Pulsar(frm, "cmdObtenerNumExp_Click");
+                    numero = Control<Control>(frm, "ctlTramite").Text;
+                }
+            }, DialogResult.Yes, f =>
+            {
+                // The number dialog: the receipt's verification code confirmed (Sí), then the new number accepted.
+                mostrados.Add(Control<Control>(f, "ctlNumero").Text);
+                ((Button)f.AcceptButton).PerformClick();
+            });
+            Assert.Equal(new[] { "4", numero }, mostrados);
+            Assert.Equal(new[] { "¿Desea generar un Número de Expediente\n para el Trámite ? " }, vistos.Mensajes);
+            Assert.Equal(60, Globales.ServicioRemoto.TramiteInmLeer(numero, false).IdTipoTramite);
+            Pagos pago = Assert.Single(Globales.ServicioRemoto.PagosBuscarPorTramite(numero));
+            Assert.Equal("01 033001 4", pago.IdTipoPago + " " + pago.NroRecibo + " " + pago.CodVerificacion);
+            Assert.Equal(25, Assert.Single(Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(numero)).IdEtapa);
+        }
     }
 }
