@@ -49,7 +49,7 @@ namespace Inm.Pantallas.Tests
                 Assert.NotNull(revision.DFechaAprobacion);
                 Assert.All(Globales.ServicioRemoto.ListaDeRequisitosPorTramiteParaRevisor(26001), r => Assert.Equal(2, r.opcion));
             }, DialogResult.Yes);
-            Assert.Equal("¿Desea registrar la revisión del trámite Nro. LM240906001?", vistos.Mensajes[0]);
+            Assert.Equal(new[] { "¿Desea registrar la revisión del trámite Nro. LM240906001?" }, vistos.Mensajes);
         }
 
         [Fact]

@@ -126,8 +126,8 @@ namespace Torbeto.Sim.Comun
             switch (findType)
             {
                 case TipoComparacion.CadenaParecida:
-                    // Whole-string equality ignoring case: "ABC" matches "abc" but not "abcd".
-                    return (string.Compare(Convert.ToString(valueOfObj), (string)findValue, StringComparison.OrdinalIgnoreCase) == 0);
+                    // Like "ABC%", ignoring case: "abcd" matches "ABC", and every value matches an empty search text.
+                    return Convert.ToString(valueOfObj).StartsWith((string)findValue, StringComparison.OrdinalIgnoreCase);
                 case TipoComparacion.CadenaContiene:
                     // Property text contains the search text: "Lima Norte" contains "lima".
                     return (Convert.ToString(valueOfObj).IndexOf((string)findValue, StringComparison.OrdinalIgnoreCase) >= 0);
