@@ -229,7 +229,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// The scanner captures 512×512 images and uses the most recently connected single-finger
         /// scanner.
         /// </summary>
-        private MonodactilarScannerManager ObtenerMonodactilarScanner()
+        internal static MonodactilarScannerManager ObtenerMonodactilarScanner()
         {
             // configuration
             MonodactilarScannerConfiguration configuration = new MonodactilarScannerConfiguration {
@@ -244,7 +244,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// This must stay in step with ObtenerIdDedoPorCodigo. The codes run 1–5 for the right hand
         /// and 6–10 for the left, thumb first, and 0 means unknown.
         /// </summary>
-        private int ObtenerCodigoEstandarDedo(string idDedo)
+        internal static int ObtenerCodigoEstandarDedo(string idDedo)
         {
             //SIMI
             //PD Pulgar Derecho  1  

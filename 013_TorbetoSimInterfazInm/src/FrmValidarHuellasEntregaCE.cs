@@ -21,8 +21,6 @@ namespace Torbeto.Sim.Interfaz.Inm
     {
         /// <summary>VerificarBiometriaWsq's answer when the fingers match.</summary>
         private const int HuellaCorrecta = 1;
-        /// <summary>Finger ids in the scanners' standard order: codes 1-5 right hand, 6-10 left, thumb first.</summary>
-        private static readonly string[] Dedos = { "PD", "ID", "MD", "AD", "QD", "PI", "II", "MI", "AI", "QI" };
 
         /// <summary>True once a capture matched the stored fingerprint.</summary>
         public bool match_huella;
@@ -51,14 +49,14 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             List<ImagenExtranjero> huellas = Globales.ServicioRemoto.ImagenExtranjeroWSQListarPorNroTramite(m_tramite.NumeroTramite, true);
             ImagenExtranjero guardada = huellas == null ? null : huellas
-                .Where(m => m.Tipo == "H" && m.ImagenWsq != null && m.ImagenNfiq >= 1 && m.ImagenNfiq <= 3 && Array.IndexOf(Dedos, m.IdDedo) >= 0)
+                .Where(m => m.Tipo == "H" && m.ImagenWsq != null && m.ImagenNfiq >= 1 && m.ImagenNfiq <= 3 && FrmEntregaCE.ObtenerCodigoEstandarDedo(m.IdDedo) != 0)
                 .OrderBy(m => m.ImagenNfiq).FirstOrDefault();
             if (guardada == null)
             {
                 MessageBox.Show("La persona no tiene huellas registradas con la calidad requerida.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
-            MonodactilarScannerManager scanner = MonodactilarScannerManagerResolver.LastConected(new MonodactilarScannerConfiguration { ImageSize = new Size(512, 512) });
+            MonodactilarScannerManager scanner = FrmEntregaCE.ObtenerMonodactilarScanner();
             if (scanner == null)
             {
                 MessageBox.Show("No se encontró un lector de huellas conectado.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -66,7 +64,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             lblResultado.Text = "Coloque el dedo " + guardada.IdDedo + " en el lector...";
             lblResultado.Refresh();
-            MonodactilarResult resultado = scanner.Acquire(new MonodactilarParams { IdDedo = Array.IndexOf(Dedos, guardada.IdDedo) + 1 });
+            MonodactilarResult resultado = scanner.Acquire(new MonodactilarParams { IdDedo = FrmEntregaCE.ObtenerCodigoEstandarDedo(guardada.IdDedo) });
             if (!resultado.Ok)
             {
                 lblResultado.Text = "No se capturó la huella: " + (resultado.CapturaError == null ? "" : resultado.CapturaError.Detalle);

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
@@ -31,9 +30,6 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// <summary>The image type the screen registers ("H" fingerprints, "R" signature).</summary>
         protected abstract string TipoImagen { get; }
 
-        /// <summary>The fingers as the scanners number them (1 = PD ... 10 = QI), as FrmValidarHuellasEntregaCE reads them.</summary>
-        private static readonly string[] Dedos = { "PD", "ID", "MD", "AD", "QD", "PI", "II", "MI", "AI", "QI" };
-
         protected override bool Procesar(TramiteInm tramite)
         {
             if (TipoImagen == "H")
@@ -53,7 +49,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// <summary>Both index fingers, each captured with the connected scanner and registered with its WSQ and quality.</summary>
         private bool CapturarHuellas(TramiteInm tramite)
         {
-            MonodactilarScannerManager scanner = MonodactilarScannerManagerResolver.LastConected(new MonodactilarScannerConfiguration { ImageSize = new Size(512, 512) });
+            MonodactilarScannerManager scanner = FrmEntregaCE.ObtenerMonodactilarScanner();
             if (scanner == null)
             {
                 MessageBox.Show("No se encontró un lector de huellas conectado.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -62,7 +58,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             foreach (string dedo in new[] { "ID", "II" })
             {
                 MessageBox.Show("Coloque el dedo " + dedo + " en el lector.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                MonodactilarResult resultado = scanner.Acquire(new MonodactilarParams { IdDedo = Array.IndexOf(Dedos, dedo) + 1 });
+                MonodactilarResult resultado = scanner.Acquire(new MonodactilarParams { IdDedo = FrmEntregaCE.ObtenerCodigoEstandarDedo(dedo) });
                 if (!resultado.Ok)
                 {
                     MessageBox.Show("No se capturó la huella: " + (resultado.CapturaError == null ? "" : resultado.CapturaError.Detalle), "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
