@@ -38,6 +38,7 @@ namespace SimServer
         static Ruta ruta;
         static Antecedentes antecedentes;
         static Validaciones validaciones;
+        static Buzon buzon;
         static Banco banco;
         static TcpServerChannel canal;
         static ServicioBase servicio;
@@ -54,6 +55,7 @@ namespace SimServer
             ruta = new Ruta(db);
             antecedentes = new Antecedentes(db);
             validaciones = new Validaciones(db);
+            buzon = new Buzon(db);
             banco = new Banco(db);
 
             Hashtable props = new Hashtable();
@@ -82,9 +84,8 @@ namespace SimServer
             try
             {
                 object r;
-                if (Biometria.Atender(m, args, out r)) return r;
-                if (new Buzon(db).Atender(m, args, out r)) return r;
-                if (!seguridad.Atender(m, args, out r) && !ruta.Atender(m, args, out r) && !antecedentes.Atender(m, args, out r) && !validaciones.Atender(m, args, out r) && !banco.Atender(m, args, out r)) r = motor.Ejecutar(m, args);
+                if (!Biometria.Atender(m, args, out r) && !buzon.Atender(m, args, out r) && !seguridad.Atender(m, args, out r) && !ruta.Atender(m, args, out r)
+                    && !antecedentes.Atender(m, args, out r) && !validaciones.Atender(m, args, out r) && !banco.Atender(m, args, out r)) r = motor.Ejecutar(m, args);
                 return r;
             }
             catch (Exception e)
