@@ -15,18 +15,10 @@ namespace Inm.Pantallas.Tests
     [Collection("Servidor")]
     public class PermisosTests
     {
-        /// <summary>Logs in as ADMIN. The version check Secure's login schedules (a timer that, some seconds later,
-        /// asks the update server from its own thread) is stopped: these screens run longer than that, and its
-        /// message box from another thread would stop them.</summary>
+        /// <summary>Logs in as ADMIN (the login's version check stopped, as ServidorEnProceso.Entrar does).</summary>
         static void Entrar()
         {
             ServidorEnProceso.Entrar("ADMIN", "admin123");
-            ((Timer)typeof(Torbeto.Sim.Seguridad.Secure).GetField("InactividadUpdate", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Enabled = false;
-        }
-
-        static Form Pantalla013(string clase)
-        {
-            return (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm." + clase));
         }
 
         [Fact]
@@ -44,7 +36,7 @@ namespace Inm.Pantallas.Tests
                     Pulsar(frm, "btnProcesar_Click");
                 }
                 // Permiso para Trabajar: with no procedure it asks for one; its procedure's intake stage is closed.
-                using (Form frm = Pantalla013("FrmPermisoTrabajo"))
+                using (Form frm = Abrir("FrmPermisoTrabajo"))
                 {
                     frm.Show();
                     Pulsar(frm, "cmdAprobarWP1_Click");
@@ -57,7 +49,7 @@ namespace Inm.Pantallas.Tests
                     Pulsar(frm, "cmdAprobarWP1_Click");
                 }
                 // The provisional work permits issued in the dates asked, as their listing shows them.
-                using (Form frm = Pantalla013("FrmListadoPermisoTrabajo"))
+                using (Form frm = Abrir("FrmListadoPermisoTrabajo"))
                 {
                     frm.Show();
                     Control<DateTimePicker>(frm, "dtpDesde").Value = new DateTime(2024, 8, 1);
@@ -131,7 +123,7 @@ namespace Inm.Pantallas.Tests
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 Entrar();
-                using (Form frm = Pantalla013("FrmListadoIniciaPTP"))
+                using (Form frm = Abrir("FrmListadoIniciaPTP"))
                 {
                     frm.Show();
                     Pulsar(frm, "BtnBuscar_Click");
@@ -199,7 +191,7 @@ namespace Inm.Pantallas.Tests
                 director.SetValue(null, "DIRECTOR");
                 try
                 {
-                    using (Form frm = Pantalla013("FrmImpresionCCPP"))
+                    using (Form frm = Abrir("FrmImpresionCCPP"))
                     {
                         frm.Show();
                         Application.DoEvents();
@@ -216,7 +208,7 @@ namespace Inm.Pantallas.Tests
                         lineas = new[] { "lblOCRB1", "lblOCRB2", "lblOCRB3" }.Select(l => Control<Label>(frm, l).Text).ToArray();
                     }
                     // The PTP card: its own machine-readable lines, a barcode of the card number, front and back.
-                    using (Form frm = Pantalla013("FrmImpresionCPTP"))
+                    using (Form frm = Abrir("FrmImpresionCPTP"))
                     {
                         frm.Show();
                         Control nro = Control<Control>(frm, "ctlNroTramite");
@@ -279,7 +271,7 @@ namespace Inm.Pantallas.Tests
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 Entrar();
-                using (Form frm = Pantalla013("FrmPermisoTrabajo"))
+                using (Form frm = Abrir("FrmPermisoTrabajo"))
                 {
                     frm.Show();
                     Application.DoEvents();
