@@ -1,11 +1,12 @@
-// Stand-in for Crystal Reports' viewer control (CrystalDecisions.Windows.Forms.CrystalReportViewer): a plain
-// control that holds its ReportSource and shows, read-only, the report's text (the report stand-in's listing
-// of its parameters and rows). The toolbar settings are kept as set. Written from the callers.
+// Stand-in for Crystal Reports' viewer control (CrystalDecisions.Windows.Forms.CrystalReportViewer): a plain panel
+// that holds its ReportSource and shows, read-only, the report's text (the report stand-in's listing of its
+// parameters and rows) filling it; a panel, as under Mono a plain Control does not lay its text box out again once
+// the box's handle has cut it to one line. The toolbar settings are kept as set. Written from the callers.
 using System.Windows.Forms;
 
 namespace CrystalDecisions.Windows.Forms
 {
-    public class CrystalReportViewer : Control
+    public class CrystalReportViewer : Panel
     {
         private readonly TextBox _text = new TextBox();
         private object _reportSource;
@@ -29,12 +30,6 @@ namespace CrystalDecisions.Windows.Forms
                 _reportSource = value;
                 _text.Text = value == null ? "" : value.ToString().Replace("\r\n", "\n").Replace("\n", "\r\n");
             }
-        }
-
-        public BorderStyle BorderStyle
-        {
-            get { return _text.BorderStyle; }
-            set { _text.BorderStyle = value; }
         }
 
         public int ActiveViewIndex { get; set; }
