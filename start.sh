@@ -9,7 +9,9 @@ SERVER_PROJ=stubs/SimServer/SimServer.csproj
 export DISPLAY=${DISPLAY:-:99}
 export MONO_IOMAP=all
 # The update check reads the desktop folder by the installed UI language ("es": %AllUsersProfile%\Escritorio).
-export LANG=${LANG_SIM:-es_PE.UTF-8}
+# Mono's es-PE writes short dates d/MM/yyyy, not dd/MM/yyyy as Windows' es-PE does and the screens' 00/00/0000 date
+# masks expect; es-MX writes dd/MM/yyyy with es-PE's separators ('.' decimal, ',' group). LANG_SIM chooses another.
+export LANG=${LANG_SIM:-es_MX.UTF-8}
 export AllUsersProfile=${AllUsersProfile:-$HOME/.sim}
 mkdir -p "$AllUsersProfile/Escritorio"
 

@@ -10,8 +10,10 @@ using static Inm.Pantallas.Tests.Pantalla;
 
 namespace Inm.Pantallas.Tests
 {
-    /// <summary>Menu entries whose screens no other class drives (the sweep of /work/notes/uncovered.md), on the
-    /// server stand-in (stubs/SimServer, seeded from seed.json).</summary>
+    /// <summary>Menu entries whose screens no other test class drives: Trámites, Nueva Persona and Buscar
+    /// Garante/Representante, the CCM reconsideration, the process screens' stage approval, the lists by dates, Hoja
+    /// de Ruta and Buscar Expediente, Recibir de..., Exoneración TAE - WEB and the Interpol lists; on the server
+    /// stand-in (stubs/SimServer, seeded from seed.json).</summary>
     [Collection("Servidor")]
     public class MenuTests
     {

@@ -63,7 +63,6 @@ namespace Inm.Pantallas.Tests
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                FechasComoWindows();
                 using (Form frm = Abrir("FrmListaResolucionDirectoral"))
                 {
                     frm.Show();
@@ -166,7 +165,6 @@ namespace Inm.Pantallas.Tests
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                FechasComoWindows();
                 using (Form frm = Abrir("FrmOrdenSalidaDenegatoria"))
                 {
                     frm.Show();

@@ -132,7 +132,6 @@ namespace Inm.Pantallas.Tests
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                FechasComoWindows();
                 // As the quality change screen opens a numbered resolution (mode "4", kind "D").
                 TramiteInm tramite = Globales.ServicioRemoto.TramiteInmLeer("LM240001305", false);
                 CambioCalMig ccm = Globales.ServicioRemoto.CambioCalMigLeer("LM240001305", false);

@@ -139,8 +139,8 @@ namespace Inm.Pantallas.Tests
                 try { prueba(); } catch (Exception e) { if (error == null) error = e; }
                 finally { reloj.Dispose(); Application.ThreadException -= fallo; }
             }) { IsBackground = true };
-            // The program runs under the start command's LANG=es_PE.UTF-8: its dates are written dd/MM/yyyy.
-            hilo.CurrentCulture = hilo.CurrentUICulture = new System.Globalization.CultureInfo("es-PE");
+            // The program runs under the start command's LANG=es_MX.UTF-8: its dates are written dd/MM/yyyy.
+            hilo.CurrentCulture = hilo.CurrentUICulture = new System.Globalization.CultureInfo("es-MX");
             hilo.SetApartmentState(ApartmentState.STA);
             hilo.Start();
             Assert.True(hilo.Join(TimeSpan.FromSeconds(90)), "The screen did not return; open: " + abiertas + "; messages: " + string.Join(" | ", vistos.Mensajes));
@@ -173,14 +173,6 @@ namespace Inm.Pantallas.Tests
             for (Type t = control.GetType(); f == null && t != null; t = t.BaseType) f = t.GetField(campo, Miembros);
             Assert.True(f != null, "no field " + campo);
             return (T)f.GetValue(control);
-        }
-
-        /// <summary>Windows' es-PE writes short dates dd/MM/yyyy (Mono's: d/MM/yyyy), the form the date masks take.</summary>
-        public static void FechasComoWindows()
-        {
-            var c = (System.Globalization.CultureInfo)Thread.CurrentThread.CurrentCulture.Clone();
-            c.DateTimeFormat.ShortDatePattern = "dd/MM/yyyy";
-            Thread.CurrentThread.CurrentCulture = c;
         }
 
         /// <summary>The search dialog a screen opens on load: the number typed, searched and accepted (posted, so
