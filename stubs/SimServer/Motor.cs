@@ -774,14 +774,15 @@ namespace SimServer
         }
 
         /// <summary>A new file (Expediente) opens its procedure: a TramiteInm under a new number, at the first
-        /// stage of its procedure type.</summary>
+        /// stage of its procedure type (of a type with no stages listed, the reception desk's).</summary>
         void AbrirTramite(Expediente ex)
         {
             if (string.IsNullOrEmpty(ex.NumeroTramite)) ex.NumeroTramite = (string)NuevaClave(ex, "NumeroTramite");
             if (db.De<Tramite>().Any(t => t.NumeroTramite == ex.NumeroTramite)) return;
             Sesion s = sesionActual();
             int op = s != null ? s.IdOperador : ex.IdUsrReg;
-            EtapaTipoTramite primera = db.De<EtapaTipoTramite>().Where(e => e.IdTipoTramite == ex.IdTipoTramite).OrderBy(e => e.Secuencia).FirstOrDefault();
+            EtapaTipoTramite primera = db.De<EtapaTipoTramite>().Where(e => e.IdTipoTramite == ex.IdTipoTramite).OrderBy(e => e.Secuencia).FirstOrDefault()
+                ?? new EtapaTipoTramite { IdEtapa = Convert.ToInt32(db.De<Parametro>().First(p => p.Nombre == "ID_ETAPA_MESA_PARTES").Valor) };
             TipoTramite tipo = db.De<TipoTramite>().FirstOrDefault(t => t.IdTipoTramite == ex.IdTipoTramite);
             db.Agregar(new TramiteInm
             {

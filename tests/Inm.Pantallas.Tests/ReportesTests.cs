@@ -194,7 +194,7 @@ namespace Inm.Pantallas.Tests
             int filas = System.Text.RegularExpressions.Regex.Matches(vistos.Reportes[1], "\"NumeroTramite\": ").Count;
             Assert.Contains("\"cantidadExpedientes\": \"" + filas + "\"", vistos.Reportes[1]);
             Assert.Contains("\"FechaTramite\": \"05/08/2024\"", vistos.Reportes[1]);
-            Assert.Contains("\"NumeroTramite\": \"LM240000205\", \"IdEtapaActual\": \"0\", \"ApellidoPaterno\": \"WANG\"", vistos.Reportes[1]);
+            Assert.Contains("\"NumeroTramite\": \"LM240000205\", \"IdEtapaActual\": \"17\", \"ApellidoPaterno\": \"WANG\"", vistos.Reportes[1]);
         }
 
         [Fact]

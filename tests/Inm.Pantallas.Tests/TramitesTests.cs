@@ -36,6 +36,29 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void ProrrogaResidencia_SuBusquedaAbreUnTramiteDenegado_ConSuBeneficiarioYSuEtapa()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // As the toolbar opens it: the screen's own search, on load, finds the number typed.
+                using (Form frm = Pantalla.Abrir("FrmProrrogaResidencia"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Assert.Equal("ANA", Pantalla.Control<Control>(Pantalla.Control<UserBeneficiario>(frm, "UB"), "ctlNombres").Text);
+                    Assert.Equal("EVALUACION - FINALIZADO", Pantalla.Control<Control>(Pantalla.Control<UserTramite>(frm, "UT"), "EtapaEstado").Text);
+                }
+            }, dialogo: f =>
+            {
+                if (f.GetType().Name == "FrmTramiteBuscar") { Pantalla.BuscarTramite("LM240903101")(f); return; }
+                // The holder's denied procedures (this one among them), listed once it is loaded.
+                f.BeginInvoke(new System.Action(f.Close));
+            });
+            Assert.Empty(vistos.Mensajes);
+        }
+
+        [Fact]
         public void AdmEtapas_PorNumero_ListaLasEtapasDelTramite_YEliminarSinEtapaMarcadaDaSuAviso()
         {
             Vistos vistos = Pantalla.Ejecutar(() =>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Runtime.Remoting.Channels;
@@ -64,6 +65,18 @@ namespace SimServer.Tests
             Persona hallada = Assert.Single(Globales.ServicioRemoto.ExtranjeroBuscarPorNombre("ANA", "QUISPE", "", "", 100, out excedido));
             Assert.NotEqual(Guid.Empty, hallada.IdPersona);
             Assert.Equal(new DateTime(1991, 4, 2), Globales.ServicioRemoto.ExtranjeroLeer(hallada.IdPersona).FechaNacimiento);
+        }
+
+        [Fact]
+        public void AFileOfATypeWithNoStagesListedOpensItsProcedureAtTheReceptionDesk()
+        {
+            Assert.True(ServidorEnProceso.Login("ADMIN", "admin123"));
+            // A change of migratory status (58), as the reception screen registers it: the seed lists no stages for its type.
+            Expediente expediente = Globales.ServicioRemoto.ExpedienteRegistrar(new Expediente { IdTipoTramite = 58, IdDependencia = "27", CodigoArea = "INM" },
+                new List<Pagos>(), new List<DocumentoAdjunto>(), false, false, "", "", "27", null);
+            EtapaTramiteInm etapa = Assert.Single(Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(expediente.NumeroTramite));
+            Assert.Equal("21 I", etapa.IdEtapa + " " + etapa.Estado);
+            Assert.Equal(21, Globales.ServicioRemoto.TramiteInmLeer(expediente.NumeroTramite, false).IdEtapaActual);
         }
     }
 }
