@@ -299,6 +299,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.userPagos1.Location = new System.Drawing.Point(482, 815);
             this.userPagos1.Size = new System.Drawing.Size(460, 260);
             this.userTramite1.Name = "userTramite1";
+            this.userTramite1.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.CAMCONVISA;
             this.userTramite1.Location = new System.Drawing.Point(12, 1083);
             this.userTramite1.Size = new System.Drawing.Size(460, 260);
             this.TabCambioConsulado.Controls.AddRange(new System.Windows.Forms.Control[] { this.tabPage1 });

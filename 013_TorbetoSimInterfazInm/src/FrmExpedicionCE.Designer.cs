@@ -155,6 +155,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UP.Dock = System.Windows.Forms.DockStyle.Fill;
             this.UP.tipoTramiteINM = Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE;
             this.UT.Name = "UT";
+            this.UT.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE;
             this.UT.Dock = System.Windows.Forms.DockStyle.Fill;
             this.btnActualizarNumPreImpreso.Name = "btnActualizarNumPreImpreso";
             this.btnActualizarNumPreImpreso.Text = "Actualizar Num Pre Impreso";

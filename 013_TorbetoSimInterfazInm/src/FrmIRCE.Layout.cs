@@ -205,6 +205,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.PageEtapa.Name = "PageEtapa";
             this.PageEtapa.Text = "Page Etapa";
             this.UT.Name = "UT";
+            this.UT.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE;
             this.UT.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridPagos.Name = "gridPagos";
             this.gridPagos.Location = new System.Drawing.Point(492, 784);
