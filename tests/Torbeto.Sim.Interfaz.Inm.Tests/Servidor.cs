@@ -47,6 +47,10 @@ namespace Torbeto.Sim.Interfaz.Inm.Tests
         {
             MethodInfo login = typeof(Secure).GetMethod("login", BindingFlags.NonPublic | BindingFlags.Static);
             Assert.True((bool)login.Invoke(null, new object[] { usuario, clave }), "login " + usuario);
+            // The login's idle update check stays out of the screens' runs: in a run slowed by what runs beside it,
+            // it fired in a screen's modal loop and its thread's message box (no update listing here) left the
+            // screen's own message box unanswered.
+            ((System.Windows.Forms.Timer)typeof(Secure).GetField("InactividadUpdate", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Enabled = false;
         }
     }
 
