@@ -47,7 +47,8 @@ namespace Inm.Pantallas.Tests
                 {
                     frm.Show();
                     Application.DoEvents();
-                    Assert.Equal("DOMICI", Assert.Single(Pantalla.Control<ComboBox>(frm, "cmbDatoMod").Items.Cast<DatoRceTipoTramite>()).sIdDato);
+                    Assert.Equal(new[] { "DOMICI", "ESTCIV", "APEPAT", "APEMAT", "NOMBRE", "TIDOVI", "NUDOVI", "TIBIOM" },
+                                 Pantalla.Control<ComboBox>(frm, "cmbDatoMod").Items.Cast<DatoRceTipoTramite>().Select(d => d.sIdDato));
                     Agregar(frm, "DOMICI", "AV. BRASIL 2450");
                 }
                 conDoc = Globales.ServicioRemoto.ModificacionRceListarPorTramite("LM240904001");
@@ -270,6 +271,27 @@ namespace Inm.Pantallas.Tests
             }, DialogResult.Yes, f => { if (f.GetType().Name == "FrmTramiteBuscar") Pantalla.Pulsar(f, "cmdAceptar_Click"); });
             Assert.Equal(new[] { "HIJO MATEO MATEO JOSE PER ESP" }, filas);
             Assert.Equal("1", cuenta);
+            Assert.Empty(Propios(vistos));
+        }
+
+        [Fact]
+        public void ModificacionDatosSinDocumento_EntrarEnElCambioDeFamiliares_SeleccionaElDatoFamiliares()
+        {
+            string dato = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Abrir("FrmTramModDatosSinDocRCE", "LM240912001"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    DataGridView cambios = Control<DataGridView>(frm, "dgvDatosMod");
+                    frm.GetType().GetMethod("dgvDatosMod_RowEnter", Privado).Invoke(frm, new object[] { cambios, new DataGridViewCellEventArgs(0, 0) });
+                    ComboBox combo = Control<ComboBox>(frm, "cmbDatoMod");
+                    dato = combo.SelectedValue + " " + combo.Text;
+                }
+            }, DialogResult.Yes, f => { if (f.GetType().Name == "FrmTramiteBuscar") Pantalla.Pulsar(f, "cmdAceptar_Click"); });
+            Assert.Equal("TIFAMI FAMILIARES", dato);
             Assert.Empty(Propios(vistos));
         }
     }
