@@ -610,7 +610,13 @@ namespace SimServer
                             : Enumerable.Range(0, ps.Length).Where(i => args[i] is string && !filtros.Any(f => f.Arg == ps[i].Name))
                                 .Select(i => Miembros.Nombres(filas[0]).FirstOrDefault(n => n.Equals((string)args[i], StringComparison.OrdinalIgnoreCase)))
                                 .FirstOrDefault(n => n != null);
-                        r = nombrado != null ? Miembros.Convertir(Miembros.Leer(filas[0], nombrado), ret) : Dar(ret, filas, p, filtros);
+                        // (a date as text as the screens write dates, dd/MM/yyyy)
+                        object leido = nombrado != null ? Miembros.Leer(filas[0], nombrado) : null;
+                        r = nombrado != null ? Miembros.Convertir(leido is DateTime && ret == typeof(string) ? ((DateTime)leido).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) : leido, ret)
+                            : Dar(ret, filas, p, filtros);
+                        // a data change lists with its datum's description (DatoRce)
+                        foreach (ModificacionRce c in r as IEnumerable<ModificacionRce> ?? new ModificacionRce[0])
+                            if (string.IsNullOrEmpty(c.DescDato)) c.DescDato = db.De<DatoRce>().Where(d => d.IdDato == c.IdDato).Select(d => d.Descripcion).FirstOrDefault();
                         // a procedure read "with all" (a true flag): a copy carrying its person's images
                         if (r is TramiteInm && ((TramiteInm)r).Imagenes == null && args.Any(a => true.Equals(a)))
                         {

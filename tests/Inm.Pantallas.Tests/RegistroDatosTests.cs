@@ -26,12 +26,12 @@ namespace Inm.Pantallas.Tests
             return vistos.Mensajes.Where(m => !m.StartsWith("Error: ConnectFailure") && m != "Idioma no registrado ").ToList();
         }
 
-        static void Agregar(Form frm, string dato, string valor)
+        static void Agregar(Form frm, string dato, string valor, string control = "ctlNuevoValor")
         {
             ComboBox combo = Pantalla.Control<ComboBox>(frm, "cmbDatoMod");
             combo.SelectedValue = dato;
             combo.Tag = dato;   // as its Validating leaves it
-            Pantalla.Control<Control>(frm, "ctlNuevoValor").Text = valor;
+            Pantalla.Control<Control>(frm, control).Text = valor;
             Pantalla.Pulsar(frm, "cmbAgregar_Click");
         }
 
@@ -39,6 +39,7 @@ namespace Inm.Pantallas.Tests
         public void ModificacionDatosConYSinDocumento_RegistranElCambioConElDatoAnterior()
         {
             List<ModificacionRce> conDoc = null, sinDoc = null;
+            List<string> grilla = null;
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
@@ -59,15 +60,20 @@ namespace Inm.Pantallas.Tests
                     Application.DoEvents();
                     Agregar(frm, "EMAIL", "ana@correo.pe");
                     Agregar(frm, "EMAIL", "ana.lopez@correo.pe");
+                    // a birth date: its previous value reads as the screen writes dates; the grid names each datum
+                    Agregar(frm, "FECNAC", "21/11/1978", "ctlNuevaFecNac");
+                    DataGridView g = Pantalla.Control<DataGridView>(frm, "dgvDatosMod");
+                    grilla = g.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" | ", new[] { "DescDato", "DatoNuevo", "DatoAnterior" }
+                        .Select(c => r.Cells.Cast<DataGridViewCell>().First(x => g.Columns[x.ColumnIndex].DataPropertyName == c).Value))).ToList();
                 }
                 sinDoc = Globales.ServicioRemoto.ModificacionRceListarPorTramite("LM240904002");
             }, DialogResult.Yes, f => { if (f.GetType().Name == "FrmTramiteBuscar") Pantalla.Pulsar(f, "cmdAceptar_Click"); });
             ModificacionRce domicilio = Assert.Single(conDoc);
-            Assert.Equal(new[] { "DOMICI", "JR. CUSCO 130", "AV. BRASIL 2450", "Extranjero", "Domicilio" },
-                         new[] { domicilio.IdDato, domicilio.DatoAnterior, domicilio.DatoNuevo, domicilio.NombreTabla, domicilio.NombreCampo });
-            ModificacionRce correo = Assert.Single(sinDoc);
-            Assert.Equal(new[] { "EMAIL", "ana.lopez@example.org", "ana.lopez@correo.pe" }, new[] { correo.IdDato, correo.DatoAnterior, correo.DatoNuevo });
-            Assert.Equal(Enumerable.Repeat("¿ Desea agregar el cambio ?", 3), Propios(vistos));
+            Assert.Equal(new[] { "DOMICI", "JR. CUSCO 130", "AV. BRASIL 2450", "Extranjero", "Domicilio", "DOMICILIO" },
+                         new[] { domicilio.IdDato, domicilio.DatoAnterior, domicilio.DatoNuevo, domicilio.NombreTabla, domicilio.NombreCampo, domicilio.DescDato });
+            Assert.Equal(new[] { "EMAIL", "FECNAC" }, sinDoc.Select(c => c.IdDato));
+            Assert.Equal(new[] { "CORREO ELECTRONICO | ana.lopez@correo.pe | ana.lopez@example.org", "FECHA DE NACIMIENTO | 21/11/1978 | 09/02/1988" }, grilla);
+            Assert.Equal(Enumerable.Repeat("¿ Desea agregar el cambio ?", 4), Propios(vistos));
         }
 
         [Fact]
