@@ -610,10 +610,10 @@ namespace SimServer
                             : Enumerable.Range(0, ps.Length).Where(i => args[i] is string && !filtros.Any(f => f.Arg == ps[i].Name))
                                 .Select(i => Miembros.Nombres(filas[0]).FirstOrDefault(n => n.Equals((string)args[i], StringComparison.OrdinalIgnoreCase)))
                                 .FirstOrDefault(n => n != null);
-                        // (a date as text as the screens write dates, dd/MM/yyyy)
                         object leido = nombrado != null ? Miembros.Leer(filas[0], nombrado) : null;
-                        r = nombrado != null ? Miembros.Convertir(leido is DateTime && ret == typeof(string) ? ((DateTime)leido).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) : leido, ret)
-                            : Dar(ret, filas, p, filtros);
+                        if (leido is DateTime && ret == typeof(string))   // a date as text as the screens write dates
+                            leido = ((DateTime)leido).ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+                        r = nombrado != null ? Miembros.Convertir(leido, ret) : Dar(ret, filas, p, filtros);
                         // a data change lists with its datum's description (DatoRce)
                         foreach (ModificacionRce c in r as IEnumerable<ModificacionRce> ?? new ModificacionRce[0])
                             if (string.IsNullOrEmpty(c.DescDato)) c.DescDato = db.De<DatoRce>().Where(d => d.IdDato == c.IdDato).Select(d => d.Descripcion).FirstOrDefault();
