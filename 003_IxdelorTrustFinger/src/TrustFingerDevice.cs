@@ -294,8 +294,8 @@ namespace Ixdelor.TrustFinger
             // This is one byte per pixel with no header, so the buffer must be exactly width times
             // height bytes.
             byte[] data = new byte[ImageHeight * ImageWidth];
-            // The timeout argument is not passed through: zero is always sent to the native call.
-            int result = NativeMethod.ARAFPSCAN_CaptureRawData(devHandle, 0, data);
+            // The timeout argument is passed through to the native call.
+            int result = NativeMethod.ARAFPSCAN_CaptureRawData(devHandle, nTimeout, data);
             if (result == 0)
             {
                 return new RawFingerprintImageData(data)
@@ -823,17 +823,19 @@ namespace Ixdelor.TrustFinger
                         0, image.Width, image.Height),
                         ImageLockMode.ReadWrite, image.PixelFormat);
 
-                // This assumes the rows are packed, with stride equal to width. When the width is
-                // not a multiple of 4, the rows are padded and the copy picks up padding bytes and
-                // drops the tail of the last rows.
+                // Rows are copied one at a time using the stride, so any row padding is skipped.
                 int arraySize = image.Width * image.Height;
                 int channels = System.Drawing.Image.GetPixelFormatSize(image.PixelFormat) / 8;
 
-                byte[] pixels = new byte[arraySize * channels];
+                byte[] pixels = new byte[bitmapData.Stride * image.Height];
 
                 IntPtr ptrFirstPixel = bitmapData.Scan0;
                 Marshal.Copy(ptrFirstPixel, pixels, 0, pixels.Length);
-                rawData = (byte[])pixels.Clone();
+                rawData = new byte[arraySize * channels];
+                for (int y = 0; y < image.Height; y++)
+                {
+                    Buffer.BlockCopy(pixels, y * bitmapData.Stride, rawData, y * image.Width * channels, image.Width * channels);
+                }
 
                 // This writes the same bytes back before unlocking. The pixel data is left as it
                 // was read.
@@ -847,6 +849,23 @@ namespace Ixdelor.TrustFinger
             }
 
             return rawData;
+        }
+
+        /// <summary>
+        /// Converts any bitmap to 8bpp grayscale pixel bytes, one byte per pixel with no header.
+        /// </summary>
+        private static byte[] BitmapToGrayBytes(Bitmap image)
+        {
+            byte[] gray = new byte[image.Width * image.Height];
+            for (int y = 0; y < image.Height; y++)
+            {
+                for (int x = 0; x < image.Width; x++)
+                {
+                    Color c = image.GetPixel(x, y);
+                    gray[y * image.Width + x] = (byte)((c.R * 299 + c.G * 587 + c.B * 114) / 1000);
+                }
+            }
+            return gray;
         }
 
         /// <summary>
@@ -868,13 +887,13 @@ namespace Ixdelor.TrustFinger
             }
             else
             {
-                // Non-indexed images are encoded as a whole BMP file, header included, and the
-                // quality routine receives those bytes with the bitmap's dimensions.
+                // Non-indexed images are converted to 8bpp grayscale pixels, and the quality
+                // routine receives those bytes with the bitmap's dimensions.
                 byte[] rawData = null;
                 using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
                 {
                     image.Save(ms, ImageFormat.Bmp);
-                    rawData = ms.ToArray();
+                    rawData = BitmapToGrayBytes(image);
                 }
                 return ImageQuality(rawData, image.Width, image.Height);
             }
@@ -930,7 +949,7 @@ namespace Ixdelor.TrustFinger
                 using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
                 {
                     image.Save(ms, ImageFormat.Bmp);
-                    rawData = ms.ToArray();
+                    rawData = BitmapToGrayBytes(image);
                 }
                 return ImageNFIQ(rawData, image.Width, image.Height);
             }
