@@ -717,12 +717,14 @@ namespace componente_ixdelor_lib {
 
                     if (res == DialogResult.No) {
                         ShowMessage("Se ha detectado que una o más huellas dactilares ya han sido capturadas. Por favor Recapturar.", ControlStyle.Error);
-                        // Returning here leaves the buttons in their current state. No accept or
-                        // pause status is set, and the operator must use Recapturar.
+                        // Returning here sets pause status. No accept status is set, and the
+                        // operator must use Recapturar.
+                        SetPauseStatus();
                         return;
                     }
                 } else {
                     ShowMessage("Se ha detectado que una o más huellas dactilares ya han sido capturadas. Por favor Recapturar.", ControlStyle.Error);
+                    SetPauseStatus();
                     return;
                 }
             }
