@@ -55,7 +55,7 @@ namespace componente_ixdelor_lib {
                 var wsqBytes = new byte[imagebufferLength];
                 Marshal.Copy(imagePtr, wsqBytes, 0, imagebufferLength);
                 int index = 0;
-                while (index < imagebufferLength - 2 && wsqBytes[index] != 0xFF && wsqBytes[index + 1] != 0xA0) {
+                while (index < imagebufferLength - 2 && !(wsqBytes[index] == 0xFF && wsqBytes[index + 1] == 0xA0)) {
                     ++index;
                 }
                 byte[] fixedWsqBytes = new byte[imagebufferLength - index];
