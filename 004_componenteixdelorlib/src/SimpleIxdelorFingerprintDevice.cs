@@ -374,7 +374,7 @@ namespace componente_ixdelor_lib
             huellaCapturada.bitmap = RawToBitmap(huellaCapturada.imagenRaw, huellaCapturada.imagenRawSize.Width, huellaCapturada.imagenRawSize.Height);
             // NFIQ is the score of the segment as captured, before any resizing.
             huellaCapturada.nfiqQuality = capture.ImgNFIQ;
-            huellaCapturada.bitmap = BitmapExtensions.CopyRawImageIntoBitmap(capture.rawBytes, capture.ImgW, capture.ImgH);
+            huellaCapturada.bitmap = BitmapExtensions.CopyRawImageIntoBitmap(huellaCapturada.imagenRaw, huellaCapturada.imagenRawSize.Width, huellaCapturada.imagenRawSize.Height);
 
             return huellaCapturada;
         }
@@ -406,7 +406,10 @@ namespace componente_ixdelor_lib
 
             // 6. Copy the colors to the bitmap
 
-            Marshal.Copy(rgbBytes, 0, bitmapData.Scan0, rgbBytes.Length);
+            for (int y = 0; y < height; y++)
+            {
+                Marshal.Copy(rgbBytes, y * width * 3, IntPtr.Add(bitmapData.Scan0, y * bitmapData.Stride), width * 3);
+            }
 
             // 7. Unlock Bits from Bitmap object
             greyScalebitmap.UnlockBits(bitmapData);
