@@ -337,6 +337,11 @@ namespace componente_futronic
         {
             SetAcquiringStatus();
             SetAcquisitionProfile();
+            if (AcquisitionProfileItems == null || AcquisitionProfileItems.Count == 0)
+            {
+                SetPauseStatus();
+                return;
+            }
             ShowMessage("Colocar las biometrías indicadas", custom_winform_controls.ControlStyle.Secondary);
             // If the device refuses to scan, the form goes to pause status so Recapturar can retry
             // the same profile.
