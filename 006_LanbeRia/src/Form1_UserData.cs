@@ -550,6 +550,11 @@ namespace LanbeRia
         /// </summary>
         private void btnAcquire_Click(object sender, EventArgs e)
         {
+            if (frmRef.CurrentDevice == null)
+            {
+                MessageBox.Show("El dispositivo de captura no esta listo. Revisar si está encendido y conectado", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             foreach (ScanItem item in lstScannedObjects.Items)
             {
                 if (item.ImagePictureBox.Image != null)
@@ -1086,9 +1091,9 @@ namespace LanbeRia
                                 // Imagen del segmento comprimida en WSQ
                                 imagen = GBMSGUI.RawImageToBitmap(ImageBuffer, ImageWidth, ImageHeight);
                                 imagen.SetResolution(ImageDpi, ImageDpi);
-                                // The WSQ copy is always tagged 500 dpi at rate 0.75, whatever
-                                // ImageDpi the segment reports.
-                                byte[] wsq = CompressToWSQ(imagen, 0.75, 500);
+                                // The WSQ copy is tagged with the ImageDpi the segment reports,
+                                // at rate 0.75.
+                                byte[] wsq = CompressToWSQ(imagen, 0.75, ImageDpi);
 
                                 // Guardar en el diccionario global
                                 Huella huella = new Huella();
