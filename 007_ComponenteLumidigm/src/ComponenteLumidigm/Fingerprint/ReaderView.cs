@@ -238,8 +238,28 @@ namespace ComponenteLumidigm.Fingerprint
             {
                 g.DrawImage(fpBitmap, 0, 0, fpBitmapWidth, fpBitmapHeight);
             }
+            fpBitmap.Dispose();
 
-            this.fingerprintPictureBox.Image = resizedBitmap;
+            SetPictureImage(resizedBitmap);
+        }
+
+        private void SetPictureImage(Image newImage)
+        {
+            // SetImage may be called off the UI thread, so the picture box is updated on the UI thread.
+            if (this.fingerprintPictureBox.InvokeRequired)
+            {
+                this.fingerprintPictureBox.BeginInvoke((MethodInvoker)delegate
+                {
+                    SetPictureImage(newImage);
+                });
+                return;
+            }
+            Image oldImage = this.fingerprintPictureBox.Image;
+            this.fingerprintPictureBox.Image = newImage;
+            if (oldImage != null)
+            {
+                oldImage.Dispose();
+            }
         }
 
         #region getters-setters
