@@ -96,7 +96,10 @@ namespace componente_ralsalio_wave_lib
             if (PauseAcquisition != null) PauseAcquisition();
 
             if (!AskForCancel()) 
+            {
                 e.Cancel = true;
+                return;
+            }
 
             if (FinishAcquisition != null) FinishAcquisition();
         }
