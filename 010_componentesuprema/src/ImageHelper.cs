@@ -94,12 +94,21 @@ namespace componente_suprema
         /// </returns>
         public static Bitmap RawToBitmap(Byte[] raw, int width, int height)
         {
-            IntPtr unmanagedPointer = Marshal.UnsafeAddrOfPinnedArrayElement(raw, 0);
+            GCHandle rawHandle = GCHandle.Alloc(raw, GCHandleType.Pinned);
+            IntPtr unmanagedPointer = rawHandle.AddrOfPinnedObject();
             // Double the pixel count leaves room for the BMP header and palette that come before
             // the pixels.
             byte[] bitmapBuffer = new byte[width * height * 2];
 
-            int status = RealScan.RealScanSDK.RS_SaveBitmapMem(unmanagedPointer, width, height, bitmapBuffer);
+            int status;
+            try
+            {
+                status = RealScan.RealScanSDK.RS_SaveBitmapMem(unmanagedPointer, width, height, bitmapBuffer);
+            }
+            finally
+            {
+                rawHandle.Free();
+            }
             if (status != RSHelper.RS_SUCCESS)
             {
                 log.Error("RS_SaveBitmapMem error " + status + ". " + RSHelper.GetRsErrorMessage(status));
@@ -129,7 +138,7 @@ namespace componente_suprema
             }
             finally
             {
-                if (ms != null)
+                if (ms != null && bitmap == null)
                 {
                     ms.Dispose();
                 }
@@ -147,13 +156,24 @@ namespace componente_suprema
         /// <returns>La imagen en formato WSQ, o null si falla</returns>
         internal static byte[] RawToWsq(byte[] raw, int width, int height, float ratio)
         {
-            IntPtr unmanagedPointer = Marshal.UnsafeAddrOfPinnedArrayElement(raw, 0);
+            GCHandle rawHandle = GCHandle.Alloc(raw, GCHandleType.Pinned);
+            IntPtr unmanagedPointer = rawHandle.AddrOfPinnedObject();
             // The output buffer holds one byte per pixel. The SDK updates out_wsq_buf_len to the
             // encoded length.
             byte[] out_wsq_buf = new byte[width * height];
-            IntPtr out_wsq_buf_ptr = Marshal.UnsafeAddrOfPinnedArrayElement(out_wsq_buf, 0);
+            GCHandle outHandle = GCHandle.Alloc(out_wsq_buf, GCHandleType.Pinned);
+            IntPtr out_wsq_buf_ptr = outHandle.AddrOfPinnedObject();
             int out_wsq_buf_len = out_wsq_buf.Length;
-            int status = RealScanSDK.RS_EncodeWSQ(unmanagedPointer, width, height, ratio, out_wsq_buf_ptr, ref out_wsq_buf_len);
+            int status;
+            try
+            {
+                status = RealScanSDK.RS_EncodeWSQ(unmanagedPointer, width, height, ratio, out_wsq_buf_ptr, ref out_wsq_buf_len);
+            }
+            finally
+            {
+                outHandle.Free();
+                rawHandle.Free();
+            }
             if (status != RSHelper.RS_SUCCESS)
             {
                 log.Error("RS_EncodeWSQ error " + status + ". " + RSHelper.GetRsErrorMessage(status));
