@@ -55,6 +55,9 @@ namespace Torbeto.Sim.Entidad
                 // Both dates go through FechaYYMMDD, so a missing or malformed date aborts the
                 // whole read.
                 FechaExpiracion = FechaYYMMDD(doc.Field(prDocField.prDFExpirationDate));
+                // Expiry takes whichever century places it nearest to today.
+                if ((FechaExpiracion.Value.AddYears(100) - DateTime.Now).Duration() < (DateTime.Now - FechaExpiracion.Value).Duration())
+                    FechaExpiracion = FechaExpiracion.Value.AddYears(100);
                 FechaNacimiento = FechaYYMMDD(doc.Field(prDocField.prDFBirthDate));
                 Sexo = doc.Field(prDocField.prDFGender);
                 // This must run after the raw type is read. When the reader gives no document
