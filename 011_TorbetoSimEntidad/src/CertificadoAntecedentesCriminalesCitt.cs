@@ -364,8 +364,9 @@ namespace Torbeto.Sim.Entidad
             clon.m_archivoData              = m_archivoData;
             clon.m_archivoNombre              = m_archivoNombre;
             clon.m_usoMultiple              = m_usoMultiple;
-            // sEstado, sComentarioEstado and nIdTipoTramite are not copied and keep their defaults
-            // in the clone: null, null and 0.
+            clon.m_sEstado                  = m_sEstado;
+            clon.m_sComentarioEstado        = m_sComentarioEstado;
+            clon.m_nIdTipoTramite           = m_nIdTipoTramite;
             clon.archivoDataModificado      = archivoDataModificado;
             return clon;
         }
