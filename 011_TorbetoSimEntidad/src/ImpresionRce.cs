@@ -194,14 +194,14 @@ namespace Torbeto.Sim.Entidad
 			}
 		}
         /// <summary>
-        /// Only "C" and "Ficha" are mapped, so the value "F" is shown as "&lt;Desconocido&gt;". The
+        /// Only "C", "F" and "Ficha" are mapped; any other value is shown as "&lt;Desconocido&gt;". The
         /// comparison is case-sensitive, and a null Tipo also gives "&lt;Desconocido&gt;".
         /// </summary>
         public String DescripcionTipo
 		{
 			get
 			{
-                return ( m_Tipo=="C" ? "Carnet" : ( m_Tipo=="Ficha" ? "Ficha" : "<Desconocido>" ) );
+                return ( m_Tipo=="C" ? "Carnet" : ( (m_Tipo=="F" || m_Tipo=="Ficha") ? "Ficha" : "<Desconocido>" ) );
 			}
 		}
         /// <summary>
