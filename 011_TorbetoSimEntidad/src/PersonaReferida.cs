@@ -117,9 +117,9 @@ namespace Torbeto.Sim.Entidad
         public TIPORESPUESTAPR RespuestaPR
         {
             get { return m_RespuestaPR; }
-            // The setter never assigns the field, so whatever is written to RespuestaPR, the
-            // property keeps returning the stored value.
-            set { TIPORESPUESTAPR nValor = m_RespuestaPR; }
+            // The setter stores whatever is written to RespuestaPR, and the
+            // property returns the stored value.
+            set { m_RespuestaPR = value; }
         }
         /// <summary>
         /// The order of assignments matters. DATOSINVALIDOS, ESTACIONNOREGISTRADO, ERRORCONSULTA,
