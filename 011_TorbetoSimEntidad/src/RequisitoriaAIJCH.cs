@@ -152,14 +152,14 @@ namespace Torbeto.Sim.Entidad
             set { m_Sexo = value; }
         }
         /// <summary>
-        /// The setter of RespuestaRQ never assigns the field. Reading this property always gives
-        /// the field's current value, whatever was last written to the property.
+        /// The setter of RespuestaRQ assigns the field. Reading this property gives the value
+        /// last written to the property.
         /// </summary>
         private TIPORESPUESTAII m_RespuestaRQ;
         public TIPORESPUESTAII RespuestaRQ
         {
             get { return m_RespuestaRQ; }
-            set { TIPORESPUESTAII nValor = m_RespuestaRQ; }
+            set { m_RespuestaRQ = value; }
         }
 
         /// <summary>
