@@ -39,8 +39,8 @@ ajuste = '<configuration>\n  <appSettings>\n    <add key="ModeloImpresoraList" v
 open(ruta, 'w', encoding='utf-8').write(texto.replace('<configuration>', ajuste, 1))
 EOF
 
-# Registry (files under Mono): Software\SIM (Configuracion.Iniciar), Software\SIM\Default (per-user defaults;
-# FrmPersonaBuscar_Siempre must be a string), Software\SIM\Common (Secure.Init: station configured; its Data
+# Registry (files under Mono): Software\SIM (Configuracion.Iniciar), Software\SIM\Default (per-user defaults, such as
+# FrmPersonaBuscar_Siempre), Software\SIM\Common (Secure.Init: station configured; its Data
 # subkey caches the reference tables) and HKCU\Software.
 csharp -e '
 var sim = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\SIM");

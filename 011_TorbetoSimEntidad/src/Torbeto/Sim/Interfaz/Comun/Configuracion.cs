@@ -269,9 +269,10 @@ namespace Torbeto.Sim.Interfaz.Comun
 			get { return _TipoMovimiento; }
 			set {
 				_TipoMovimiento = value; 
-				// The registry name written here is stTipoCtrlIngreso, while Iniciar reads
-				// TipoMovimiento. A value set here takes effect for the running process.
-				SetTodos("stTipoCtrlIngreso", value); }
+				// The value is written as stTipoCtrlIngreso and also as TipoMovimiento, the name
+				// Iniciar reads.
+				SetTodos("stTipoCtrlIngreso", value);
+				SetTodos("TipoMovimiento", value); }
 		}
 
         public static Int32 BrilloFoto
@@ -321,9 +322,8 @@ namespace Torbeto.Sim.Interfaz.Comun
 				// TipoMovimiento "S" returns "S" whatever TipoMovimientoActual holds.
 				return _TipoMovimiento == "A" ? _TipoMovimientoActual : _TipoMovimiento;
 			}
-			// Despite being read per user in Iniciar, this value is written to the machine key,
-			// while Iniciar looks for it first under the user key.
-			set { SetTodos("TipoMovimientoActual", value); _TipoMovimientoActual = value; }
+			// Written per user, under the user key where Iniciar looks for it first.
+			set { SetUsuario("TipoMovimientoActual", value, _TipoMovimientoActual); _TipoMovimientoActual = value; }
 		}
 
 		public static string IMGServer
@@ -1024,8 +1024,8 @@ namespace Torbeto.Sim.Interfaz.Comun
         public static string LectorDocumento
         {
             get { return _LectorDocumento; }
-            // Written to the workstation key Software\SIM, while Iniciar reads it from
-            // Software\SIM\Default.
+            // Written to the workstation key Software\SIM, which Iniciar reads before falling
+            // back to Software\SIM\Default.
             set { SetTodos("LectorDocumento", value); _LectorDocumento = value; }
         }
 
@@ -1223,10 +1223,8 @@ namespace Torbeto.Sim.Interfaz.Comun
 			_xInicial = Convert.ToInt32(U.GetValue("xInicial", G.GetValue("xInicial", 0)));
 			_yInicial = Convert.ToInt32(U.GetValue("yInicial", G.GetValue("yInicial", 0)));
 			_ZoomPos = Convert.ToInt32(U.GetValue("ZoomPos", G.GetValue("ZoomPos", 0)));
-			// Unlike the neighbouring lines, this uses a direct cast with an int fallback. If
-			// neither the user key nor the Default key holds the value, the boxed 0 reaches the
-			// (String) cast and it throws. So this value must exist in one of the two keys.
-			_FrmPersonaBuscar_Siempre = (String)U.GetValue("FrmPersonaBuscar_Siempre", G.GetValue("FrmPersonaBuscar_Siempre", 0));
+			// Like the other string settings, a value missing from both keys becomes the text "0".
+			_FrmPersonaBuscar_Siempre = Convert.ToString(U.GetValue("FrmPersonaBuscar_Siempre", G.GetValue("FrmPersonaBuscar_Siempre", 0)));
 			_ImpresionMaxPasaporte = Convert.ToInt32(U.GetValue("ImpresionMaxPasaporte", G.GetValue("ImpresionMaxPasaporte", 0)));
 			_ImpresionMinPasaporte = Convert.ToInt32(U.GetValue("ImpresionMinPasaporte", G.GetValue("ImpresionMinPasaporte", 0)));
 			// Floats are stored as strings or DWORDs, since the registry has no float type.
@@ -1298,13 +1296,15 @@ namespace Torbeto.Sim.Interfaz.Comun
             _InmJefeGerSMJZ = Convert.ToString(U.GetValue("InmJefeGerSMJZ", G.GetValue("InmJefeGerSMJZ", 0)));
             _InmSubDirGerSMJZ = Convert.ToString(U.GetValue("InmSubDirGerSMJZ", G.GetValue("InmSubDirGerSMJZ", 0)));
 
-            // These three workstation settings are read from the Default key only, with an empty
-            // string as the final fallback. Both GetValue calls name the same key and value.
-            _LectorDocumento = Convert.ToString(G.GetValue("LectorDocumento", G.GetValue("LectorDocumento", "")));
+            // These three workstation settings are read from the machine key Software\SIM, then
+            // from the Default key, with an empty string as the final fallback.
+            RegistryKey S = Registry.LocalMachine.OpenSubKey(@"Software\SIM", false);
+            _LectorDocumento = Convert.ToString(S.GetValue("LectorDocumento", G.GetValue("LectorDocumento", "")));
 
-            _CapturaBiometrica = Convert.ToString(G.GetValue("CapturaBiometrica", G.GetValue("CapturaBiometrica", "")));
+            _CapturaBiometrica = Convert.ToString(S.GetValue("CapturaBiometrica", G.GetValue("CapturaBiometrica", "")));
 
-            _RutaImagenDefault = Convert.ToString(G.GetValue("RutaImagenDefault", G.GetValue("RutaImagenDefault", "")));
+            _RutaImagenDefault = Convert.ToString(S.GetValue("RutaImagenDefault", G.GetValue("RutaImagenDefault", "")));
+            S.Close();
 
             _MCAFirmaEncargadoOficio = Convert.ToString(U.GetValue("MCAFirmaEncargadoOficio", G.GetValue("MCAFirmaEncargadoOficio", 0)));
             _MCACargoEncargadoOficio = Convert.ToString(U.GetValue("MCACargoEncargadoOficio", G.GetValue("MCACargoEncargadoOficio", 0)));
