@@ -54,10 +54,9 @@ namespace Torbeto.Sim.Entidad
 			ActivoSe=false;
 		}
 		/// <summary>
-		/// This overload does not call the parameterless constructor, so base.Tipo is not set to
-		/// 'U' here.
+		/// This overload calls the parameterless constructor, so base.Tipo is set to 'U' there.
 		/// </summary>
-		public Usuario(int idOperador, string login, string nombre)
+		public Usuario(int idOperador, string login, string nombre) : this()
 		{
 			IdOperador = idOperador;
 			m_nombre = nombre;
