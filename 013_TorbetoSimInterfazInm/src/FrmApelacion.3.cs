@@ -234,14 +234,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 TramiteInm tramiteInm = Globales.ServicioRemoto.TramiteInmLeer(var_tramite.NumeroTramite, false);
                 Globales.ServicioRemoto.PersonaLeer(var_tramite.IdPersona);
-                // A missing extension throws when its FechaVencimiento is read, so this method
-                // needs one to exist already.
+                // With no extension yet, its expiry is taken as the new expiry computed below.
                 Prorroga prorrogaActual = Globales.ServicioRemoto.ProrrogaLeer(var_tramite.NumeroTramite, true);
                 if (tramiteInm != null)
                 {
                     CarnetExtranjeria carnet = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInm.IdPersona);
                     DateTime fechaVencRes = Convert.ToDateTime(carnet.FechaVencRes);
-                    DateTime fechaVencProrroga = prorrogaActual.FechaVencimiento;
+                    DateTime fechaVencProrroga = prorrogaActual != null ? prorrogaActual.FechaVencimiento : fechaVencRes.AddYears(1);
                     // The number of days runs from the residence expiry on the card to the current
                     // extension expiry. For example, card 2023-01-10 and extension 2023-03-11 give
                     // 60 days.
