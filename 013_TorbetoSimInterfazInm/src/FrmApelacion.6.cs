@@ -372,6 +372,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 #endregion CREANDO ARCHIVO ELECTRONICO
 
                 mtdResolucionWord(NombreArchivo, estado);
+                if (!resolucionWordCompleta) return;
                 // The record is read again so the uploaded bytes are attached to the server copy,
                 // which carries the id just assigned.
                 Documento = Globales.ServicioRemoto.DocumentoRecursoLeerResolucion(recurso_reconsideracion.IdRecursoAdm, id_tipo_apelacion);
@@ -511,6 +512,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         #region Codigo Actializar las  Archivo Word
 
+        private bool resolucionWordCompleta;
+
         /// <summary>
         /// Fills the placeholders in the resolution template at destino. Any exception, whether
         /// from Word or the remote service, stops the rest of the filling and is shown only as a
@@ -518,6 +521,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         public void mtdResolucionWord(string destino, int estado)
         {
+            resolucionWordCompleta = false;
             try
             {
                 #region ESTADO DE LA RESOLUSION
@@ -650,6 +654,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 #endregion INFORME
 
                 #endregion DATOS GENERALES
+                resolucionWordCompleta = true;
             }
             catch (Exception)
             {
