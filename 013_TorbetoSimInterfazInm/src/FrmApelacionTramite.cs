@@ -1126,8 +1126,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (MessageBox.Show("¿ Desea GRABAR el Trámite ' " + labelTram10.Text + " ' con código ' " + lblTramiteDG.Text + " ' ?", "Mensaje",
                            MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    // The checkbox is not set from the selected row, so it keeps whatever state
-                    // the user last left it in. Saving unchecked stores the appeal as not
+                    // The checkbox is set from the selected row and then may be changed by
+                    // the user. Saving unchecked stores the appeal as not
                     // approved.
                     m_ApelTramListaDG2.sObservacionesDG = txtObservDGdg.Text.Trim();
                     if (chkDesApelDG.Checked == true)
@@ -1313,6 +1313,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (chkbActualizarDIN.Checked == true)
             {
                 txtTramRegDIN.Text = sTramiteApel.sNumeroTramite;
+                ckbAnulApeDIN.Checked = sTramiteApel.bAnulado == true;
 
             }
         }
@@ -1341,6 +1342,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             txtObservDGdg.Text = sTramiteApel2.sObservacionesDG;
             lblTramiteDG.Text = sTramiteApel2.sIdTramApelac.ToString();
             labelTram10.Text = sTramiteApel2.sNumeroTramite;
+            chkDesApelDG.Checked = sTramiteApel2.bApelacion == true;
         }
 
         private void txtTramBusDG_TextChanged(object sender, EventArgs e)
