@@ -449,7 +449,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 if ((bool)chkvalor == true)
                                 {
-                                    Globales.ServicioRemoto.RegistrarHistorialResignador(m_ExpedientesRevBusqueda[0].nIdverifExp);
+                                    Globales.ServicioRemoto.RegistrarHistorialResignador(m_ExpedientesRevBusqueda[m_expIndex].nIdverifExp);
                                     // Round-robin wraparound. With 3 selected reviewers and 7
                                     // checked case files, vanMarca runs 0,1,2,0,1,2,0, so the
                                     // first reviewer gets three files and the others two each.
