@@ -80,6 +80,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             catch (Exception ex)
             {
                
+                btnImprimir.Enabled = false;
+                SimException.LanzarError(ex);
             }
         }
         /// <summary>
