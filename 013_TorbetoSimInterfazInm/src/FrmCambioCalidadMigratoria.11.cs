@@ -96,10 +96,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         m_VisaPer = Globales.ServicioRemoto.VisaLeer(v_TramPrevio.NumeroTramite, false);
                         if (m_VisaPer != null)
                         {
-                            // The cutoff string is parsed with the current culture, so it only
-                            // reads as day/month/year where the machine's culture uses that order;
-                            // a month-first culture throws here and the catch below reports it.
-                            if (v_TramPrevio.FechaHora >= System.Convert.ToDateTime("28/03/2017"))
+                            if (v_TramPrevio.FechaHora >= new DateTime(2017, 3, 28))
                             {
                                 // After the cutoff, family reason 41 accepts the 204–207 and
                                 // 304–311 statuses, reason 34 accepts only 204–207, and any other
@@ -147,13 +144,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                         m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(v_TramPrevio.NumeroTramite, true);
                         if (m_CambCalMigPer != null)
                         {
-                            // When FamResPeru is set, the accepted statuses are 204–207, 304–309,
-                            // 210 and 311; when it is not set, only 204–207 are accepted.
-                            if (v_TramPrevio.FechaHora >= System.Convert.ToDateTime("28/03/2017"))
+                            // When FamResPeru is set, the accepted statuses are 204–207 and
+                            // 304–311; when it is not set, only 204–207 are accepted.
+                            if (v_TramPrevio.FechaHora >= new DateTime(2017, 3, 28))
                             {
                                 if (m_CambCalMigPer.FamResPeru == true)
                                 {
-                                    if (m_CambCalMigPer.IdCalSolicitada == 204 || m_CambCalMigPer.IdCalSolicitada == 205 || m_CambCalMigPer.IdCalSolicitada == 206 || m_CambCalMigPer.IdCalSolicitada == 207 || m_CambCalMigPer.IdCalSolicitada == 304 || m_CambCalMigPer.IdCalSolicitada == 305 || m_CambCalMigPer.IdCalSolicitada == 306 || m_CambCalMigPer.IdCalSolicitada == 307 || m_CambCalMigPer.IdCalSolicitada == 308 || m_CambCalMigPer.IdCalSolicitada == 309 || m_CambCalMigPer.IdCalSolicitada == 210 || m_CambCalMigPer.IdCalSolicitada == 311)
+                                    if (m_CambCalMigPer.IdCalSolicitada == 204 || m_CambCalMigPer.IdCalSolicitada == 205 || m_CambCalMigPer.IdCalSolicitada == 206 || m_CambCalMigPer.IdCalSolicitada == 207 || m_CambCalMigPer.IdCalSolicitada == 304 || m_CambCalMigPer.IdCalSolicitada == 305 || m_CambCalMigPer.IdCalSolicitada == 306 || m_CambCalMigPer.IdCalSolicitada == 307 || m_CambCalMigPer.IdCalSolicitada == 308 || m_CambCalMigPer.IdCalSolicitada == 309 || m_CambCalMigPer.IdCalSolicitada == 310 || m_CambCalMigPer.IdCalSolicitada == 311)
                                     {
                                         RegFamPer = true;
                                     }
@@ -188,11 +185,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                         m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(v_TramPrevio.NumeroTramite, true);
                         if (m_CambCalMigPer != null)
                         {
-                            if (v_TramPrevio.FechaHora >= System.Convert.ToDateTime("28/03/2017"))
+                            if (v_TramPrevio.FechaHora >= new DateTime(2017, 3, 28))
                             {
                                 if (m_CambCalMigPer.FamResPeru == true)
                                 {
-                                    if (m_CambCalMigPer.IdCalSolicitada == 204 || m_CambCalMigPer.IdCalSolicitada == 205 || m_CambCalMigPer.IdCalSolicitada == 206 || m_CambCalMigPer.IdCalSolicitada == 207 || m_CambCalMigPer.IdCalSolicitada == 304 || m_CambCalMigPer.IdCalSolicitada == 305 || m_CambCalMigPer.IdCalSolicitada == 306 || m_CambCalMigPer.IdCalSolicitada == 307 || m_CambCalMigPer.IdCalSolicitada == 308 || m_CambCalMigPer.IdCalSolicitada == 309 || m_CambCalMigPer.IdCalSolicitada == 210 || m_CambCalMigPer.IdCalSolicitada == 311)
+                                    if (m_CambCalMigPer.IdCalSolicitada == 204 || m_CambCalMigPer.IdCalSolicitada == 205 || m_CambCalMigPer.IdCalSolicitada == 206 || m_CambCalMigPer.IdCalSolicitada == 207 || m_CambCalMigPer.IdCalSolicitada == 304 || m_CambCalMigPer.IdCalSolicitada == 305 || m_CambCalMigPer.IdCalSolicitada == 306 || m_CambCalMigPer.IdCalSolicitada == 307 || m_CambCalMigPer.IdCalSolicitada == 308 || m_CambCalMigPer.IdCalSolicitada == 309 || m_CambCalMigPer.IdCalSolicitada == 310 || m_CambCalMigPer.IdCalSolicitada == 311)
                                     {
                                         RegFamPer = true;
                                     }
