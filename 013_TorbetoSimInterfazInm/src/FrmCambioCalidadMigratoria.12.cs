@@ -96,7 +96,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 // Cases whose previous procedure is dated before this cutoff
                                 // always get one year from FechaMovMigra. The cutoff is compared
                                 // with the previous procedure's date, not the current one.
-                                if (v_TramPrevio.FechaHora >= Convert.ToDateTime("28/03/2017"))
+                                if (v_TramPrevio.FechaHora >= new DateTime(2017, 3, 28))
                                 {
                                     //CASO AMAZONAS
                                     if (m_VisaPer.IdMotivoVisa == 41)
@@ -193,7 +193,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             else
                             {
                                 //CAMBIO CALIDAD MIGRATORIA CON NACIENALIDAD PERUANA
-                                if (v_TramPrevio.FechaHora >= Convert.ToDateTime("28/03/2017"))
+                                if (v_TramPrevio.FechaHora >= new DateTime(2017, 3, 28))
                                 {
                                     //CASO AMAZONAS
                                     if (m_VisaPer.IdMotivoVisa == 41)
@@ -289,7 +289,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 // For motive C, the start date is the approval date returned by
                                 // FechaAproRD for the previous procedure, not the movement date
                                 // used for motive L.
-                                if (v_TramPrevio.FechaHora >= Convert.ToDateTime("28/03/2017"))
+                                if (v_TramPrevio.FechaHora >= new DateTime(2017, 3, 28))
                                 {
 
                                     // Quality 301 takes FechaVencimiento from the change record as
@@ -412,7 +412,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             else
                             {
                                 //CAMBIO REGIMEN DE APRENDIZAJE CON NACIENALIDAD PERUANA
-                                if (v_TramPrevio.FechaHora >= Convert.ToDateTime("28/03/2017"))
+                                if (v_TramPrevio.FechaHora >= new DateTime(2017, 3, 28))
                                 {
                                     // This branch is taken when IdPaisNacionalidad is "ARN".
                                     if (m_CambCalMigPer.IdCalSolicitada == 301)
@@ -637,7 +637,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 inscripcion.TipoInicio = "L";
                                 // The same duration rules as in the registration path above are
                                 // applied here to the existing record.
-                                if (v_TramPrevio.FechaHora >= Convert.ToDateTime("28/03/2017"))
+                                if (v_TramPrevio.FechaHora >= new DateTime(2017, 3, 28))
                                 {
 
                                 //CASO AMAZONAS
@@ -701,7 +701,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 InscripcionRce inscripcion = new InscripcionRce();
                                 inscripcion.FechaInicio = Convert.ToDateTime(FechaMovMigra());
                                 inscripcion.TipoInicio = "L";
-                                if (v_TramPrevio.FechaHora >= Convert.ToDateTime("28/03/2017"))
+                                if (v_TramPrevio.FechaHora >= new DateTime(2017, 3, 28))
                                 {
                                     //CASO AMAZONAS
 
@@ -781,7 +781,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 inscripcion.TipoInicio = "C";
                                 
 
-                                if (v_TramPrevio.FechaHora >= Convert.ToDateTime("28/03/2017"))
+                                if (v_TramPrevio.FechaHora >= new DateTime(2017, 3, 28))
                                 {
 
                                     if (m_CambCalMigPer.IdCalSolicitada == 301)
@@ -863,7 +863,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 InscripcionRce inscripcion = new InscripcionRce();
                                 inscripcion.FechaInicio = Convert.ToDateTime(FechaAproRD(v_TramPrevio));
                                 inscripcion.TipoInicio = "C";
-                                if (v_TramPrevio.FechaHora >= Convert.ToDateTime("28/03/2017"))
+                                if (v_TramPrevio.FechaHora >= new DateTime(2017, 3, 28))
                                 {
 
                                     // Quality 301 copies FechaVencimiento unchanged.
