@@ -120,9 +120,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                             else
                             {
                                 // For these statuses the expiry equals the approval date. If
-                                // ctlFechaApro does not parse, this Convert throws even though the
-                                // approval-date block above accepted it as null.
-                                mSoliCambioCalMig.FechaVencimiento = Convert.ToDateTime(ctlFechaApro.Text).Date;
+                                // ctlFechaApro does not parse, the expiry is null like the
+                                // approval date above.
+                                mSoliCambioCalMig.FechaVencimiento = mSoliCambioCalMig.FechaAprobacion;
                             }
 
                         }
@@ -243,11 +243,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     }
                                     if (chkFamPeru.Checked == false)
                                     {
-                                        // In C#, && binds tighter than ||. "FPE" && "CPE" and
-                                        // "HMD" && "HMJ" can never both be true, so FPE, CPE, HMD
-                                        // and HMJ never match here. The codes that do trigger the
-                                        // warning are FPB, FPC, FPD, HME, HMA, HAJ, APE and ACC.
-                                        if (ctlCodCalmigNueva.Text == "FPB" || ctlCodCalmigNueva.Text == "FPC" || ctlCodCalmigNueva.Text == "FPD" || ctlCodCalmigNueva.Text == "FPE" && ctlCodCalmigNueva.Text == "CPE" || ctlCodCalmigNueva.Text == "HME" || ctlCodCalmigNueva.Text == "HMA" || ctlCodCalmigNueva.Text == "HMD" && ctlCodCalmigNueva.Text == "HMJ" || ctlCodCalmigNueva.Text == "HAJ" || ctlCodCalmigNueva.Text == "APE" || ctlCodCalmigNueva.Text == "ACC")
+                                        // The codes that trigger the warning are FPB, FPC, FPD,
+                                        // FPE, CPE, HME, HMA, HMD, HMJ, HAJ, APE and ACC.
+                                        if (ctlCodCalmigNueva.Text == "FPB" || ctlCodCalmigNueva.Text == "FPC" || ctlCodCalmigNueva.Text == "FPD" || ctlCodCalmigNueva.Text == "FPE" || ctlCodCalmigNueva.Text == "CPE" || ctlCodCalmigNueva.Text == "HME" || ctlCodCalmigNueva.Text == "HMA" || ctlCodCalmigNueva.Text == "HMD" || ctlCodCalmigNueva.Text == "HMJ" || ctlCodCalmigNueva.Text == "HAJ" || ctlCodCalmigNueva.Text == "APE" || ctlCodCalmigNueva.Text == "ACC")
                                         {
                                             MessageBox.Show("Presionar Check 'Fam-Peru' sólo si la persona es 'Familiar de Residente Peruano'.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                             // After chkRegResid is cleared, the one-year limit
@@ -371,7 +369,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     }
                                     if (chkFamPeru.Checked == false)
                                     {
-                                        if (ctlCodCalmigNueva.Text == "FPB" || ctlCodCalmigNueva.Text == "FPC" || ctlCodCalmigNueva.Text == "FPD" || ctlCodCalmigNueva.Text == "FPE" && ctlCodCalmigNueva.Text == "CPE" || ctlCodCalmigNueva.Text == "HME" || ctlCodCalmigNueva.Text == "HMA" || ctlCodCalmigNueva.Text == "HMD" && ctlCodCalmigNueva.Text == "HMJ" || ctlCodCalmigNueva.Text == "HAJ" || ctlCodCalmigNueva.Text == "APE" || ctlCodCalmigNueva.Text == "ACC")
+                                        if (ctlCodCalmigNueva.Text == "FPB" || ctlCodCalmigNueva.Text == "FPC" || ctlCodCalmigNueva.Text == "FPD" || ctlCodCalmigNueva.Text == "FPE" || ctlCodCalmigNueva.Text == "CPE" || ctlCodCalmigNueva.Text == "HME" || ctlCodCalmigNueva.Text == "HMA" || ctlCodCalmigNueva.Text == "HMD" || ctlCodCalmigNueva.Text == "HMJ" || ctlCodCalmigNueva.Text == "HAJ" || ctlCodCalmigNueva.Text == "APE" || ctlCodCalmigNueva.Text == "ACC")
                                         {
                                             MessageBox.Show("Presionar Check 'Fam-Peru' sólo si la persona es 'Familiar de Residente Peruano'.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                             chkRegResid.Checked = false;
@@ -640,7 +638,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     }
                                     if (chkFamPeru.Checked == false)
                                     {
-                                        if (ctlCodCalmigNueva.Text == "FPB" || ctlCodCalmigNueva.Text == "FPC" || ctlCodCalmigNueva.Text == "FPD" || ctlCodCalmigNueva.Text == "FPE" && ctlCodCalmigNueva.Text == "CPE" || ctlCodCalmigNueva.Text == "HME" || ctlCodCalmigNueva.Text == "HMA" || ctlCodCalmigNueva.Text == "HMD" && ctlCodCalmigNueva.Text == "HMJ" || ctlCodCalmigNueva.Text == "HAJ" || ctlCodCalmigNueva.Text == "APE" || ctlCodCalmigNueva.Text == "ACC")
+                                        if (ctlCodCalmigNueva.Text == "FPB" || ctlCodCalmigNueva.Text == "FPC" || ctlCodCalmigNueva.Text == "FPD" || ctlCodCalmigNueva.Text == "FPE" || ctlCodCalmigNueva.Text == "CPE" || ctlCodCalmigNueva.Text == "HME" || ctlCodCalmigNueva.Text == "HMA" || ctlCodCalmigNueva.Text == "HMD" || ctlCodCalmigNueva.Text == "HMJ" || ctlCodCalmigNueva.Text == "HAJ" || ctlCodCalmigNueva.Text == "APE" || ctlCodCalmigNueva.Text == "ACC")
                                         {
                                             MessageBox.Show("Presionar Check 'Fam-Peru' sólo si la persona es 'Familiar de Residente Peruano'.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                             chkRegResid.Checked = false;
@@ -724,7 +722,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     }
                                     if (chkFamPeru.Checked == false)
                                     {
-                                        if (ctlCodCalmigNueva.Text == "FPB" || ctlCodCalmigNueva.Text == "FPC" || ctlCodCalmigNueva.Text == "FPD" || ctlCodCalmigNueva.Text == "FPE" && ctlCodCalmigNueva.Text == "CPE" || ctlCodCalmigNueva.Text == "HME" || ctlCodCalmigNueva.Text == "HMA" || ctlCodCalmigNueva.Text == "HMD" && ctlCodCalmigNueva.Text == "HMJ" || ctlCodCalmigNueva.Text == "HAJ" || ctlCodCalmigNueva.Text == "APE" || ctlCodCalmigNueva.Text == "ACC")
+                                        if (ctlCodCalmigNueva.Text == "FPB" || ctlCodCalmigNueva.Text == "FPC" || ctlCodCalmigNueva.Text == "FPD" || ctlCodCalmigNueva.Text == "FPE" || ctlCodCalmigNueva.Text == "CPE" || ctlCodCalmigNueva.Text == "HME" || ctlCodCalmigNueva.Text == "HMA" || ctlCodCalmigNueva.Text == "HMD" || ctlCodCalmigNueva.Text == "HMJ" || ctlCodCalmigNueva.Text == "HAJ" || ctlCodCalmigNueva.Text == "APE" || ctlCodCalmigNueva.Text == "ACC")
                                         {
                                             MessageBox.Show("Presionar Check 'Fam-Peru' sólo si la persona es 'Familiar de Residente Peruano'.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                             chkRegResid.Checked = false;
