@@ -210,7 +210,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The stage blocks below run one after another and each can overwrite what an
                 // earlier block enabled. The last matching block wins, so keep their order when
                 // adding stages.
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ "ID_ETAPA_ASOC_BENEF"])
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ "ID_ETAPA_ASOC_BENEF"])
                     && m_etapaActual.Estado == "I")
                 {
                     grpDocumen1(false);
@@ -264,7 +264,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
                 // asociacion de beneficiario y finalizada
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ "ID_ETAPA_ASOC_BENEF"])  && m_etapaActual.Estado == "F")
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ "ID_ETAPA_ASOC_BENEF"])  && m_etapaActual.Estado == "F")
                 {
                     this.userTramite1.Focus();
                     this.grupoDocumento.Enabled = false;
@@ -273,7 +273,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     ValidarCERAP();
                 }
 
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ "ID_ETAPA_EVALUACION"]) 
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ "ID_ETAPA_EVALUACION"]) 
                     && m_etapaActual.Estado == "I")
                 {
                     this.grupoCCM.Enabled = true;
@@ -291,7 +291,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     ValidarCERAP();
                 }
 
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ "ID_ETAPA_EVALUACION"]) 
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ "ID_ETAPA_EVALUACION"]) 
                     && m_etapaActual.Estado == "F")
                 {
                     this.grupoCCM.Enabled = false;
@@ -307,7 +307,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     this.grupoDocumento.Enabled = false;
                 }
 
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ "ID_ETAPA_AUTIMPRESION"]))
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ "ID_ETAPA_AUTIMPRESION"]))
                 {
                     // At the print-authorization stage, data can be updated only after the stage
                     // is finished, not while it is started.
@@ -317,7 +317,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         ctlActualizarDatos.Enabled = true;
                 }
 
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ "ID_ETAPA_FIRMA_INM"]))
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ "ID_ETAPA_FIRMA_INM"]))
                 {
                     ctlActualizarDatos.Enabled = false;
                     if (m_etapaActual.Estado == "F")
@@ -345,7 +345,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
 
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ "ID_ETAPA_IMPRESION"]))
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ "ID_ETAPA_IMPRESION"]))
                 {
                     this.cmdDatosCE.Enabled = true;      
                     // While the print stage is started, print approval is kept off.
@@ -384,7 +384,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     if (Condicion == "1" && tramiteInmPruebita.FechaHora >= Fecha.Date)
                     {
-                        if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_EVALUACION"])
+                        if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_EVALUACION"])
                            && m_etapaActual.Estado == "I")
                         {
                             userTramite1.ActivarControlesporEstadoCCM(false);
@@ -409,7 +409,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     this.ctlFechaNotif.Text = "";
                 }
 
-                if (this.tramiteInmPruebita.EstadoActual == "P" && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ "ID_ETAPA_EVALUACION"]) && m_etapaActual.Estado == "I")
+                if (this.tramiteInmPruebita.EstadoActual == "P" && m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ "ID_ETAPA_EVALUACION"]) && m_etapaActual.Estado == "I")
                 {
                     // Several office codes share one cut-off parameter. For example, "26" and "27"
                     // both read FECH_FIN_EVALUA_CCM_112 and "MCC" reads FECH_FIN_EVALUA_CCM_15.
