@@ -17,11 +17,12 @@ namespace Torbeto.Sim.Interfaz.Inm
             m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
             BloquarDatosObservados_3_Obs();
 
-            // A failed validarEtapas sets Cancelar but does not return, so later checks still run.
+            // A failed validarEtapas sets Cancelar and returns, so later checks do not run.
             // Only GrabarPreImpresionCE can set Cancelar back to false.
             if (!validarEtapas(etapaActual))
             {
                 Cancelar = true;
+                return;
             }
 
             if (m_etapaActual.IdEtapa == Convert.ToInt32(Comun.Globales.ParametroMaestro["ID_ETAPA_CONFOR_DINM"]) && !ValidarRegistroRD())
@@ -62,9 +63,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
                 // ctlDescTipoCal is compared with "Residente", while
-                // cmdTipoCalidad_SelectedIndexChanged writes "RESIDENTE"; the comparison is
-                // case-sensitive, so the value written there does not enter this block.
-                if (ctlDescTipoCal.Text == "Residente")
+                // cmdTipoCalidad_SelectedIndexChanged writes "RESIDENTE"; the comparison ignores
+                // case, so the value written there enters this block.
+                if (string.Equals(ctlDescTipoCal.Text, "Residente", StringComparison.OrdinalIgnoreCase))
                 {
                     if (ctlTiempoVisa.Text != "2")
                     {
@@ -155,8 +156,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             #endregion
 
-            // At the auto-print stage, the result of saving the pre-printed card overrides any
-            // cancellation set earlier in this method.
+            // At the auto-print stage, the result of saving the pre-printed card decides whether
+            // the approval is cancelled.
             if (etapaActual.IdEtapa == Convert.ToInt32(Comun.Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]))
             {
                 if (this.GrabarPreImpresionCE())
@@ -208,7 +209,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         List<PagoTramitePlantilla> PagoTramitePlantilla = new List<PagoTramitePlantilla>();
                         PagoTramitePlantilla = Comun.Globales.ServicioRemoto.PagoTramitePlantillaBuscarPorTipoTramiteFechaCalidad(tramiteInm.IdTipoTramite, tramiteInm.FechaHoraReg, expedienteRevisor.nIdCalidad);
                         // This reads the first template returned; an empty template list throws
-                        // here, and the empty catch below swallows that error.
+                        // here, and the catch below reports that error and cancels approval.
                         Pagos pagos = Comun.Globales.ServicioRemoto.PagosLeer(tramiteInm.NumeroTramite, PagoTramitePlantilla[0].IdTipoPago);
 
                         // If there is no payment of the template's type, the sum of all payments
@@ -276,7 +277,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                         Comun.Globales.ServicioRemoto.CarnetExtranjeriaActualizarEntregado(carnetExtranjeria.IdCarnet);
                     }
                 }
-                catch (Exception){ }
+                catch (Exception ex)
+                {
+                    Comun.SimException.LanzarError(ex);
+                    Cancelar = true;
+                }
             }
         }
 
