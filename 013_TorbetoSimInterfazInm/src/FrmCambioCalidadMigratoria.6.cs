@@ -239,9 +239,15 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 DateTime _Fecha;
                 int intTiempo;
-                // The text is converted before the empty check below. Non-numeric text makes
-                // Convert.ToInt32 throw, so that later check never sees an empty value.
-                intTiempo = Convert.ToInt32(ctlTiempoVisa.Text);
+                // The text is converted before the empty check below. Non-numeric text is
+                // rejected with a message and the box is cleared.
+                if (!int.TryParse(ctlTiempoVisa.Text, out intTiempo))
+                {
+                    MessageBox.Show("El tiempo debe ser numérico", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    this.ctlTiempoVisa.Text = "";
+                    this.ctlTiempoVisa.Focus();
+                    return;
+                }
                 if (this.ctlTiempoVisa.Text != "")
                 {
                     switch (cmdTipoCalidad.Text)
@@ -419,12 +425,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 else
                                 {
                                     // For special statuses the user chooses between days ("D...")
-                                    // and years ("A..."). With the selector hidden and empty, the
-                                    // Substring below throws, because Substring(0, 1) needs at
-                                    // least one character.
-                                    if (ctltiempo.Text == "" && ctltiempo.Visible)
+                                    // and years ("A..."). An empty selector is shown and must be
+                                    // chosen first, because Substring(0, 1) needs at least one
+                                    // character.
+                                    if (ctltiempo.Text == "")
                                     {
                                         MessageBox.Show("Elegir entre Año o Días", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                        this.ctltiempo.Visible = true;
                                         this.ctltiempo.Focus();
                                         return;
                                     }
