@@ -657,11 +657,13 @@ namespace Torbeto.Sim.Interfaz.Inm
 										result = true;
 										return result;
 									}
-									// Only the first entry of the list is examined: if its year
-									// differs from the current one the fee counts as unpaid and
-									// the method returns, so an entry for this year further down
-									// is never reached. An empty list, or a null one, falls
-									// through to the acceptance below.
+								}
+								// Every entry of the list is examined: if none matches the
+								// current year the fee counts as unpaid and the method returns.
+								// An empty list, or a null one, falls through to the acceptance
+								// below.
+								if (list2.Count > 0)
+								{
 									MessageBox.Show("no se ha realizado el Pago de la Tasa Anual", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 									result = false;
 									return result;
