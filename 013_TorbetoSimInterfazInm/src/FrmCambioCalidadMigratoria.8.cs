@@ -35,7 +35,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (col_movMigraPerson.Count > 0)
                 {
                     DateTime FechaIni = Convert.ToDateTime("01/01/1994");
-                    DateTime FechaFin = Convert.ToDateTime("31/12/2011");
+                    DateTime FechaFin = new DateTime(2011, 12, 31);
                     DateTime FechaUltimoControl = col_movMigraPerson[0].FechaControl;
                     // Regularising residence is refused when the last border control falls after
                     // 31/12/2011. A last control on 01/01/2012 is rejected, while one on
@@ -97,9 +97,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                 long numDias;
                 if (Funciones.IsDateTime(ctlFechaInterpol.Text))
                 {
-                    // Absolute day gap between the server date and the Interpol date, so a future
+                    // Absolute month gap between the server date and the Interpol date, so a future
                     // date counts the same as a past one.
-                    numDias = DateAndTime.DateDiff(DateInterval.Day, Globales.ServicioRemoto.FechaActual(), Convert.ToDateTime(ctlFechaInterpol.Text));
+                    numDias = DateAndTime.DateDiff(DateInterval.Month, Globales.ServicioRemoto.FechaActual(), Convert.ToDateTime(ctlFechaInterpol.Text));
                     if (numDias < 0)
                         numDias = numDias * (-1);
 
@@ -110,7 +110,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             if (numDias >= 6)
                             {
-                                // Once the gap reaches 6 days, only the day-of-month values are
+                                // Once the gap reaches 6 months, only the day-of-month values are
                                 // compared. For example, server date the 20th and Interpol date
                                 // the 15th is rejected, but an Interpol date on the 25th of an
                                 // earlier month passes.
