@@ -837,7 +837,6 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         File.Delete(cad);
                     }
-                    else
                     {
                         string pathTemp = cad;
                         FileStream fs = new FileStream(pathTemp, FileMode.Create, FileAccess.ReadWrite);
