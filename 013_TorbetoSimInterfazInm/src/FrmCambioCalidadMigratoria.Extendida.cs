@@ -52,10 +52,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 						if (m_CarnetExtranjeria != null)
 						{
-							// Dereferences oInscripcionRce without a null check. A null
-							// registration here throws and ends in the catch, which makes the
-							// method return false.
-							if (m_persona.IdPaisNacionalidad != "ARN" && !oInscripcionRce.AcuerdoMSur && !oInscripcionRce.RegistroResidencia)
+							// A missing registration counts as one with neither the MERCOSUR
+							// nor the regular-residence flag set.
+							if (m_persona.IdPaisNacionalidad != "ARN" && (oInscripcionRce == null || (!oInscripcionRce.AcuerdoMSur && !oInscripcionRce.RegistroResidencia)))
 							{
 								if (RegFamPer == true)
 								{
@@ -203,7 +202,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 									// Agreement flags come from the registration record, not the
 									// nationality. An ARN or MERCOSUR person with neither flag set
 									// falls to the one-year rules below.
-									if (oInscripcionRce.ConvenioArg || oInscripcionRce.AcuerdoMSur)
+									if (oInscripcionRce != null && (oInscripcionRce.ConvenioArg || oInscripcionRce.AcuerdoMSur))
 									{
 										if (m_CarnetExtranjeria.FechaVencRes != null)
 										{
@@ -240,7 +239,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 											}
 										}
 									}
-									else if (!oInscripcionRce.ConvenioArg)
+									else if (oInscripcionRce == null || !oInscripcionRce.ConvenioArg)
 									{
 										if (m_CarnetExtranjeria.FechaVencRes != null)
 										{
@@ -704,11 +703,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 							if (m_motivoTramite == "" || m_motivoTramite == null)
 							{
 								extranjero = Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);
-								if (InscripcionRce2 != null)
+								if (InscripcionRce2 != null && InscripcionRce2.FechaVencRes.HasValue)
 								{
-									// FechaVencRes is not checked here. A null expiry converts to
-									// DateTime.MinValue, so AddYears(-1) throws and the method
-									// returns false through the catch.
+									// A registration without an expiry date falls through to the
+									// other date sources below.
 									ctlFechaInicial.Text = Convert.ToDateTime(InscripcionRce2.FechaVencRes).AddYears(-1).ToShortDateString();
 									flgResultado = true;
 									return flgResultado;
