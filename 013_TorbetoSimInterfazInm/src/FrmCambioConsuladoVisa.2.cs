@@ -63,7 +63,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // A link to an earlier visa is refused while the current stage is still the reception
             // stage named by ID_ETAPA_RECEPCION_DINM; the association stage has to be registered
             // first.
-            if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_RECEPCION_DINM"]))
+            if (m_etapaActual == null || m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_RECEPCION_DINM"]))
             {
                 MessageBox.Show("Debe registrar etapa de Asociación", "Mensaje", MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
@@ -143,7 +143,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (m_visa == null)
             {
                 MessageBox.Show(
-                    "El Tramite de cambio de consulado Nro: " + tramiteInmPruebita.NumeroTramite +
+                    "El Tramite de cambio de consulado Nro: " + (tramiteInmPruebita != null ? tramiteInmPruebita.NumeroTramite : "") +
                     " \r\n No Presenta Visa Asociado.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
@@ -292,6 +292,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
             }
+            if (tramiteInmPruebita == null)
+                return;
 
             // Any state other than "P" puts the form, the stages and the trámite control into
             // read-only mode and hides the stage rollback option.
