@@ -294,7 +294,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 else
                 {
                     ctlFecIni2.Text = Convert.ToString(m_fechaActual);
-                    ctlFecFin.Text = Convert.ToString(m_fechaActual);
+                    ctlFecFin2.Text = Convert.ToString(m_fechaActual);
                 }
             }
             else
@@ -345,7 +345,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         && Globales.CalidadMigratoriaMaestro[m_Persona.IdCalidad].IdCalidad != 260
                         && Globales.CalidadMigratoriaMaestro[m_Persona.IdCalidad].IdCalidad != 261
                         && Globales.CalidadMigratoriaMaestro[m_Persona.IdCalidad].IdCalidad != 262)
-                    if (ctlDias.Text.Trim().Length >= 61)
+                    if (Convert.ToInt32(ctlDias.Text.Trim()) >= 61)
                     {
                         MessageBox.Show("El permiso no puede ser más de 60 días", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         ctlFecIni.Focus();
@@ -378,9 +378,10 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void cmdVerEntidad_Click(object sender, EventArgs e)
         {
             // An empty code keeps whatever entity was loaded before. A code that is not a number
-            // throws from Convert.ToInt32.
+            // finds no entity.
+            int codEntidad;
             if (ctlCodEntidad.Text != "")
-                m_organizacion = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(ctlCodEntidad.Text));
+                m_organizacion = int.TryParse(ctlCodEntidad.Text, out codEntidad) ? Globales.ServicioRemoto.OrganizacionLeer(codEntidad) : null;
             if (m_organizacion != null)
             {
                 FrmEntidadMant a = new FrmEntidadMant(m_organizacion, this);
