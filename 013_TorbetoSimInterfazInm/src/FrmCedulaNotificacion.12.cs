@@ -93,7 +93,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         fechaVencProPerm = Convert.ToDateTime(CamMigActual.FechaVencimiento);
                         // The new expiry is the current expiry plus the granted days plus one, so
                         // 90 days on a status expiring on day D gives day D+91.
-                        this.ctlFechaProrroga.Text = (CamMigActual.FechaVencimiento.Value.AddDays(Convert.ToInt32(txtDiasOtorga.Text) + 1)).ToString();
+                        this.ctlFechaProrroga.Text = txtDiasOtorga.Text == "" ? fechaVencProPerm.ToString() : (CamMigActual.FechaVencimiento.Value.AddDays(Convert.ToInt32(txtDiasOtorga.Text) + 1)).ToString();
                         this.lblnumpro.Text = "1";
                         this.cmdGuardar.Enabled = true;
                         break;
