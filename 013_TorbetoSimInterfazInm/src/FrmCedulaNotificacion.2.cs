@@ -15,17 +15,6 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void cmdGuardar_Click(object sender, System.EventArgs e)
         {
 
-            #region EXONERACION DE PAGO
-            // This runs before any check below. The fee-exemption record is set to approved even
-            // when a later check returns without approving the case.
-            objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
-            //datos que se van a modificar el estado a aprobado
-            objExoDerPagoTramiteRecuperado.sNumeroTramite = ctlNroInterno.Text.ToString();
-            objExoDerPagoTramiteRecuperado.sEstado = "A";
-            objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ APROBADO EL TRÁMITE ES FAVORABLE ";
-
-            Comun.Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
-            #endregion EXONERACION DE PAGO
             #region ETAPAS_INM.
             Entidad.TramiteInm _Tramite = new Entidad.TramiteInm();
             _Tramite = Comun.Globales.ServicioRemoto.TramiteInmLeer(sNumTram, false);
@@ -163,8 +152,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
                 MessageBox.Show("Va a crear el 'N° Cédula de Notificación', el envio al Buzón Web y 'Aprobar' el Trámite Nro. " + sNumTram + " ", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                // Answering No here leaves nothing stored beyond the fee-exemption change made at
-                // the top.
+                // Answering No here leaves nothing stored.
                 if (MessageBox.Show("Esta seguro de Generar el 'N° Cédula de Notificación', enviar al Buzón Web y 'Aprobar' el Trámite " + _Tramite.NumeroTramite + " ?", "Mensaje:", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     return;
 
@@ -297,6 +285,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         Comun.Globales.ServicioRemoto.TramiteInmCulminarCCM(_Tramite.NumeroTramite, "A");
 
+                    #region EXONERACION DE PAGO
+                    objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
+                    //datos que se van a modificar el estado a aprobado
+                    objExoDerPagoTramiteRecuperado.sNumeroTramite = ctlNroInterno.Text.ToString();
+                    objExoDerPagoTramiteRecuperado.sEstado = "A";
+                    objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ APROBADO EL TRÁMITE ES FAVORABLE ";
+                    Comun.Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
+                    #endregion EXONERACION DE PAGO
+
                     // The stages are reloaded so that m_etapaActual is the current stage before it
                     // is finalized.
                     CargarEtapas();
@@ -325,6 +322,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 //PROCESA TODO EL TRAMITE DE PERMISO DE TRABAJO (60)
                 //INICIO PROCEDIMIENTO NUEVO
+                bool tramiteFinalizado = false;
                 try
                 {
                     // Type 60 is the work permit path. None of the office checks above apply to
@@ -384,14 +382,20 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     //Actuzalizar Member
                                     m_etapaActual = _etapaActualizar;
                                     // Closing the work permit case here is followed by printing.
-                                    // The steps after the try block then print a second time.
+                                    // The steps after the try block then skip finalizing and printing.
                                     Comun.Globales.ServicioRemoto.TramiteInmCulminarPermisoTrabajo(_Tramite.NumeroTramite, "A");
+                                    objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
+                                    objExoDerPagoTramiteRecuperado.sNumeroTramite = ctlNroInterno.Text.ToString();
+                                    objExoDerPagoTramiteRecuperado.sEstado = "A";
+                                    objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ APROBADO EL TRÁMITE ES FAVORABLE ";
+                                    Comun.Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
                                     MessageBox.Show("Trámite Aprobado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     HabilitarControles(false);
                                     cmdGuardar.Enabled = false;
                                     cmdImprimir.Enabled = true;
                                     cmdImprimir.Focus();
                                     cmdImprimir_Click(sender, e);
+                                    tramiteFinalizado = true;
                                 }
                                 else if (Convert.ToString(result) == "No")
                                     return;
@@ -399,23 +403,27 @@ namespace Torbeto.Sim.Interfaz.Inm
                             CargarEtapas();
                         }
                     }
+                    else
+                        return;
                 }
                 catch (Exception ex)
                 {
                     ErrorBO.LanzarError(ex);
+                    return;
                 }
                 // These steps run whenever the try block finishes without returning. That includes
-                // when RegistrarDocumentoOficial fails, when m_Persona is null, or when the stage
-                // is not the conformity stage.
+                // when m_Persona is null, or when the stage is not the conformity stage.
                 CargarEtapas();
-                Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.EtapaTramiteInmFinalizar(m_etapaActual);
+                if (!tramiteFinalizado)
+                    Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.EtapaTramiteInmFinalizar(m_etapaActual);
                 CargarResultadoFinalTramite();
                 ColocarComoFinEnabled();
 
                 // Unlike the other path, the configured office is passed unchanged, with no
                 // mapping from 27 to 25.
                 Comun.Globales.ServicioRemoto.ExpedienteRevisorCuliminar(_Tramite.NumeroTramite, ((Entidad.Operador)Comun.Globales.UsuarioActual).IdOperador, Comun.Globales.DependenciaConfigurada, "", "");
-                cmdImprimir_Click(sender, e);
+                if (!tramiteFinalizado)
+                    cmdImprimir_Click(sender, e);
             }
             //FIN PROCEDIMIENTO NUEVO
             //TERMINA TODO EL TRAMITE DE PERMISO DE TRABAJO (60)
