@@ -322,8 +322,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
         /// <summary>
         /// Picks the card with the latest residence expiry. An empty list gives a new, blank card
-        /// instead of null. Cards with no expiry never replace the current choice, because a lifted
-        /// comparison with null is false.
+        /// instead of null. Cards with no expiry never replace the current choice, and a dated card
+        /// always replaces an undated one.
         /// </summary>
         public CarnetExtranjeria ultimoCarnetExtranjeria(List<CarnetExtranjeria> ce) {
             CarnetExtranjeria max = new CarnetExtranjeria();
@@ -332,7 +332,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (i == 0)
                     max = ce[0];
                 CarnetExtranjeria ext = ce[i];
-                if (max.FechaVencRes < ext.FechaVencRes)
+                if (ext.FechaVencRes != null && (max.FechaVencRes == null || max.FechaVencRes < ext.FechaVencRes))
                     max = ext;
             }
             return max;
@@ -364,7 +364,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (ctlFechaEnvio.Text.Equals("  /  /"))
                 return;
 
-            DateTime FecEnvio = DateTime.Parse(ctlFechaEnvio.Text);
+            DateTime FecEnvio;
+            if (!DateTime.TryParse(ctlFechaEnvio.Text, out FecEnvio))
+            {
+                MessageBox.Show("Fecha de Envio inválida.", "Fecha inválida", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                ctlFechaEnvio.Focus();
+                return;
+            }
             if (FecEnvio.Date < DateTime.Parse(ctlFecEmision.Text).Date)
             {
                 MessageBox.Show("Fecha De Envio no puede ser "+"\r\n"+" antes de la Fecha de Emisión.",
