@@ -260,8 +260,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // Only the first entry returned is shown, so the list order decides which
                     // number appears.
                     ldoc_2 = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(sNumTram);
-                    col_Informe = ldoc_2;
-                    DocOficial = ldoc_2[0];
+                    col_Informe = ldoc_2.FindAll(d => d.IdDocumento == Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"].Trim());
+                    DocOficial = col_Informe[0];
                     ctlNroInforme.Text = DocOficial.NumeroDoc;
                     #endregion
                     return true;
