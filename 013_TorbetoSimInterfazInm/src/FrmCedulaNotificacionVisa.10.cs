@@ -18,19 +18,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
         /// <summary>
-        /// Closes the application as denied ("D"). The fee exemption record is marked "D" before
-        /// the current state is read, so it is updated even when a check below returns early or the
-        /// officer answers No.
+        /// Closes the application as denied ("D"). The fee exemption record is marked "D" only
+        /// after the checks, the confirmation and the unfavourable save have succeeded.
         /// </summary>
         private void cmdDenegar_Click(object sender, EventArgs e)
         {
-
-            objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
-            objExoDerPagoTramiteRecuperado.sNumeroTramite = ctlNroInterno.Text.ToString();
-            objExoDerPagoTramiteRecuperado.sEstado = "D";
-            objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ DENEGADO POR QUE  SE DENEGÓ EL TRÁMITE SATISFACTORIAMENTE";
-
-            Comun.Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
 
 
             TramiteInm objTramiteInm = new TramiteInm();
@@ -68,8 +60,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             if (objTramiteInm != null)
             {
-                // An exception at any step is swallowed here. Steps that already ran stay done,
-                // and the officer sees no message.
+                // An exception at any step is caught here and shown to the officer. Steps that
+                // already ran stay done.
                 try
                 {
 
@@ -86,6 +78,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // application is not closed and the stage is not finished.
                     if (!GuardarDesfavorable())
                         return;
+
+                    objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
+                    objExoDerPagoTramiteRecuperado.sNumeroTramite = ctlNroInterno.Text.ToString();
+                    objExoDerPagoTramiteRecuperado.sEstado = "D";
+                    objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ DENEGADO POR QUE  SE DENEGÓ EL TRÁMITE SATISFACTORIAMENTE";
+
+                    Comun.Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
 
                     // Only application types 58, 57 and 60 have a close call for denial. Any other
                     // type skips the close but still finishes the stage and the file below.
@@ -119,9 +118,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                     cmdImprimir_Click(sender, e);
 
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show("Se presentaron problemas al 'Denegar' el trámite Nro. " + sNumTram + ": " + ex.Message, "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
 
@@ -136,13 +135,6 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void cmdAbandonar_Click(object sender, EventArgs e)
         {
-
-            objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
-            objExoDerPagoTramiteRecuperado.sNumeroTramite = ctlNroInterno.Text.ToString();
-            objExoDerPagoTramiteRecuperado.sEstado = "L";
-            objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ LIBERADO POR QUE  EL TRÁMITE SE REGISTRÓ COMO ABANDONO ";
-
-            Comun.Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
 
 
             TramiteInm objTramiteInm = new TramiteInm();
@@ -181,6 +173,13 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 if (!GuardarDesfavorable())
                     return;
+
+                objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
+                objExoDerPagoTramiteRecuperado.sNumeroTramite = ctlNroInterno.Text.ToString();
+                objExoDerPagoTramiteRecuperado.sEstado = "L";
+                objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ LIBERADO POR QUE  EL TRÁMITE SE REGISTRÓ COMO ABANDONO ";
+
+                Comun.Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
 
                 // Abandonment has close calls for types 58, 57 and 56. Type 60 is not listed, and
                 // the handler for type 60 leaves this button disabled.
@@ -224,13 +223,6 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void cmdNoPresentada_Click(object sender, EventArgs e)
         {
 
-            objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
-            objExoDerPagoTramiteRecuperado.sNumeroTramite = ctlNroInterno.Text.ToString();
-            objExoDerPagoTramiteRecuperado.sEstado = "L";
-            objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ LIBERADO POR QUE EL TRÁMITE SE REGISTRÓ COMO NO PRESENTADO ";
-
-            Comun.Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
-
             TramiteInm objTramiteInm = new TramiteInm();
 
             objTramiteInm = (TramiteInm)Comun.Globales.ServicioRemoto.TramiteInmLeer(sNumTram, false);
@@ -263,6 +255,13 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 if (!GuardarDesfavorable())
                     return;
+
+                objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
+                objExoDerPagoTramiteRecuperado.sNumeroTramite = ctlNroInterno.Text.ToString();
+                objExoDerPagoTramiteRecuperado.sEstado = "L";
+                objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ LIBERADO POR QUE EL TRÁMITE SE REGISTRÓ COMO NO PRESENTADO ";
+
+                Comun.Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
 
                 // Type 55 is closed through TramiteInmCulminarSolicitudVisa. The other types use
                 // their own close calls.
@@ -441,13 +440,6 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void cmdDesestimar_Click(object sender, EventArgs e)
         {
 
-            objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
-            objExoDerPagoTramiteRecuperado.sNumeroTramite = ctlNroInterno.Text.ToString();
-            objExoDerPagoTramiteRecuperado.sEstado = "L";
-            objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ LIBERADO POR QUE SE DESESTIMÓ EL TRÁMITE ";
-
-            Comun.Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
-
 
             TramiteInm objTramiteInm = new TramiteInm();
 
@@ -487,6 +479,13 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 if (!GuardarDesfavorable())
                     return;
+
+                objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
+                objExoDerPagoTramiteRecuperado.sNumeroTramite = ctlNroInterno.Text.ToString();
+                objExoDerPagoTramiteRecuperado.sEstado = "L";
+                objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ LIBERADO POR QUE SE DESESTIMÓ EL TRÁMITE ";
+
+                Comun.Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
 
                 switch (objTramiteInm.IdTipoTramite)
                 {
