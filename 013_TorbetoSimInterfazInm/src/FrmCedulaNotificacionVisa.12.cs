@@ -125,13 +125,16 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void CalculaFechaPermanencia()
         {
             m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(m_Persona.IdPersona);
-            // Assumes the person has at least one movement, because element 0 is read right away.
+            // Element 0 is read only when the person has at least one movement.
             m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(m_Persona.IdPersona, 1);
 
             MovMigra m_movmigra = new MovMigra();
 
-            string opc = this.m_movmigraLista[0].IdMovMigratorio;
-            m_movmigra = Globales.ServicioRemoto.MovMigraLeer(opc);
+            if (m_movmigraLista != null && m_movmigraLista.Count > 0)
+            {
+                string opc = this.m_movmigraLista[0].IdMovMigratorio;
+                m_movmigra = Globales.ServicioRemoto.MovMigraLeer(opc);
+            }
 
 
             bool aa = false;
@@ -443,10 +446,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 else
                 {
-                        // With an empty movement list, ctlFecFin is set here rather than
-                        // ctlFecFin2.
+                        // With an empty movement list, both stay dates are set to the current date.
                         ctlFecIni2.Text = System.Convert.ToString(this.m_fechaActual);
-                        ctlFecFin.Text = System.Convert.ToString(this.m_fechaActual);
+                        ctlFecFin2.Text = System.Convert.ToString(this.m_fechaActual);
                         return;
                 }
             }
@@ -547,14 +549,15 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
         }
         /// <summary>
-        /// Reloads the entity from the typed code, which must be numeric for Convert.ToInt32. An
+        /// Reloads the entity from the typed code. A code that is not numeric finds no entity. An
         /// empty code keeps the entity that was already loaded.
         /// </summary>
         private void cmdVerEntidad_Click(object sender, EventArgs e)
         {
             if (ctlCodEntidad.Text != "")
             {
-                m_organizacion = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(ctlCodEntidad.Text));
+                int idOrganizacion;
+                m_organizacion = int.TryParse(ctlCodEntidad.Text, out idOrganizacion) ? Globales.ServicioRemoto.OrganizacionLeer(idOrganizacion) : null;
             }
 
             // When an entity is found, the maintenance form opens modally with this form as its
