@@ -175,10 +175,6 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (MessageBox.Show("Esta seguro de Generar el 'N° Cédula de Notificación', enviar al Buzón Web y 'Aprobar' el Trámite " + objTramite.NumeroTramite + " ?", "Mensaje:", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 { return; }
 
-                // The fee exemption is marked approved before Grabar runs. If Grabar then fails,
-                // the exemption stays approved.
-                AprobarExoneracionPago();
-
                 // Everything below runs only when Grabar succeeds. This includes the status change
                 // update, the extensions, closing the stage and printing.
                 if (Grabar() == true)
@@ -329,6 +325,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         Comun.Globales.ServicioRemoto.TramiteInmCulminarCCM(objTramite.NumeroTramite, "A");
                     }
+                    AprobarExoneracionPago();
 
                     // The stages are reloaded first so that m_etapaActual is the current stage
                     // before it is finalised.
@@ -358,8 +355,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             else
             {
 
-                // Work permit path (type 60). Any exception is sent to SimException, and the stage
-                // finalisation, closure and printing below still run afterwards.
+                // Work permit path (type 60). Any exception is sent to SimException, and the click
+                // then ends without the stage finalisation, closure and printing below.
+                bool tramiteFinalizado = false;
                 try
                 {
                     CargarEtapas();
@@ -374,8 +372,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         return;
                     }
 
-                    // When RegistrarDocumentoOficial fails or there is no m_Persona, the try block
-                    // does nothing more, but the final stage steps after it still run.
+                    // When RegistrarDocumentoOficial fails, the click ends. When there is no
+                    // m_Persona, the try block does nothing more, but the final stage steps after it
+                    // still run.
                     if (this.RegistrarDocumentoOficial() == true)
                     {
                         if (m_Persona != null)
@@ -423,6 +422,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     this.HabilitarControles(false); cmdGuardar.Enabled = false;
                                     this.cmdImprimir.Enabled = true; this.cmdImprimir.Focus();
                                     this.cmdImprimir_Click(sender, e);
+                                    tramiteFinalizado = true;
                                 }
                                 else if (Convert.ToString(iRespuesta) == "No")
                                 {
@@ -434,22 +434,30 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         }
                     }
+                    else
+                    {
+                        return;
+                    }
                 }
                 catch (Exception ex)
                 {
                     SimException.LanzarError(ex);
+                    return;
                 }
 
                 // This runs after the try block on every path that does not return. It finalises
                 // the current stage, closes the reviewer record with the office as configured, and
-                // prints.
+                // prints. After the approval above the stage was already finalised and printed, so
+                // only the reviewer record is closed.
                 CargarEtapas();
                 
-                Comun.Globales.ServicioRemoto.EtapaTramiteInmFinalizar(m_etapaActual);
+                if (!tramiteFinalizado)
+                    Comun.Globales.ServicioRemoto.EtapaTramiteInmFinalizar(m_etapaActual);
                 this.CargarResultadoFinalTramite();
                 this.ColocarComoFinEnabled();
                 Comun.Globales.ServicioRemoto.ExpedienteRevisorCuliminar(objTramite.NumeroTramite, Comun.Globales.UsuarioActual.IdOperador, Comun.Globales.DependenciaConfigurada, "", "");
-                this.cmdImprimir_Click(sender, e);
+                if (!tramiteFinalizado)
+                    this.cmdImprimir_Click(sender, e);
 
             }
 
