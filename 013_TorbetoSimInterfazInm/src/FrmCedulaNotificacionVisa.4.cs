@@ -85,9 +85,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROBAR_ETAPA_REG_PRORRO", true, true))
             {
                 TramiteInm v_tramite = Globales.ServicioRemoto.TramiteInmLeer(lblNumeroTramite.Text, false);
-                // The person is read from v_tramite before the null check, so a missing procedure
-                // fails here rather than at the check below.
-                Persona v_persona = Globales.ServicioRemoto.PersonaLeer(v_tramite.IdPersona);
+                // The person is read from v_tramite only when the procedure exists.
+                Persona v_persona = v_tramite != null ? Globales.ServicioRemoto.PersonaLeer(v_tramite.IdPersona) : null;
 
                 if (v_tramite != null)
                 {
