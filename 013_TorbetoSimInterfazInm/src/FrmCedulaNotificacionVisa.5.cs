@@ -173,9 +173,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
                     m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteActual.IdPersona, 1);
-                    // This indexes the first migratory movement directly, so the path expects at
-                    // least one movement to be listed for the person.
-                    int c = CargarProrrogas(tramiteActual.IdPersona, m_movmigraLista [0].IdMovMigratorio); 
+                    // This uses the first migratory movement when one is listed for the person.
+                    // With no movement listed, the count is taken as 0.
+                    int c = (m_movmigraLista != null && m_movmigraLista.Count > 0) ? CargarProrrogas(tramiteActual.IdPersona, m_movmigraLista [0].IdMovMigratorio) : 0; 
                     // A known extension shows its own number. Otherwise the number shown is the
                     // count of extensions already recorded for the latest movement.
                     if (m_prorroga != null)  {
