@@ -149,7 +149,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         bool UOJ26 = objDep.IdDependencia.Trim() == "26" ||
                                     objDep.IdDependencia.Trim() == "27" ||
                                     objDep.IdDependencia.Trim() == "112";
-                        if (objDep.IdDependencia.Trim() != "27" && J26 != UOJ26)
+                        if (objDep.IdDependencia.Trim() != "27" && !(J26 && UOJ26))
                         {
                             MessageBox.Show("Solamente se puede Imprimir el N° de Cédula de Notificación en la Dependencia donde se realizó el trámite, salvo Lima-Miraflores, Lima-Norte, Lima-Sur", "Mensaje: ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                             return;
@@ -1351,7 +1351,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             byte[] arrayByte = null;
                             if (dialogResult == DialogResult.Yes)
                             {
-                                arrayByte = Globales.ServicioRemoto.GetNotificacionFirmado(IdNotif, TipoTramiteNot.RESIDENCIA);
+                                arrayByte = Globales.ServicioRemoto.GetNotificacionFirmado(IdNotif, TipoTramiteNot.ProrrogaResidencia);
                                 SaveFileDialog vSaveFile = new SaveFileDialog();
                                 vSaveFile.Filter = "Archivos PDF | *.pdf";
                                 if (vSaveFile.ShowDialog() == DialogResult.OK)
@@ -1486,7 +1486,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             byte[] arrayByte = null;
                             if (dialogResult == DialogResult.Yes)
                             {
-                                arrayByte = Globales.ServicioRemoto.GetNotificacionFirmado(IdNotif, TipoTramiteNot.RESIDENCIA);
+                                arrayByte = Globales.ServicioRemoto.GetNotificacionFirmado(IdNotif, TipoTramiteNot.ProrrogaResidencia);
                                 SaveFileDialog vSaveFile = new SaveFileDialog();
                                 vSaveFile.Filter = "Archivos PDF | *.pdf";
                                 if (vSaveFile.ShowDialog() == DialogResult.OK)
