@@ -400,9 +400,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         /// <summary>
         /// Picks the card with the latest residence expiry. An empty list returns a new blank card,
-        /// not null. Nullable comparison is false when either side lacks a date, so a card without
-        /// expiry never replaces the current pick and is never picked over a later one; ties keep
-        /// the earlier card.
+        /// not null. A card without expiry never replaces the current pick, and a dated card
+        /// replaces an undated one; ties keep the earlier card.
         /// </summary>
         public CarnetExtranjeria ultimoCarnetExtranjeria(List<CarnetExtranjeria> ce)
         {
@@ -412,7 +411,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (i == 0)
                     max = ce[0];
                 CarnetExtranjeria unCE = ce[i];
-                if (max.FechaVencRes < unCE.FechaVencRes)
+                if (max.FechaVencRes < unCE.FechaVencRes || (!max.FechaVencRes.HasValue && unCE.FechaVencRes.HasValue))
                     max = unCE;
             }
             return max;
@@ -435,13 +434,19 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         /// <summary>
         /// The mask's empty pattern means no date was typed, so nothing is checked. Any other
-        /// partial text makes DateTime.Parse throw. e.Cancel is never set, so focus can still leave
-        /// the field after a message.
+        /// partial text gets a message. e.Cancel is never set, so focus can still leave the field
+        /// after a message.
         /// </summary>
         private void ctlFechaEnvio_Validating(object sender, CancelEventArgs e)
         {
             if (this.ctlFechaEnvio.Text.Equals("  /  /")) return;
-            DateTime dFechaEnvio = DateTime.Parse(this.ctlFechaEnvio.Text);
+            DateTime dFechaEnvio;
+            if (!DateTime.TryParse(this.ctlFechaEnvio.Text, out dFechaEnvio))
+            {
+                MessageBox.Show("Fecha de Envio inválida.", "Fecha inválida", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.ctlFechaEnvio.Focus();
+                return;
+            }
             if (dFechaEnvio.Date < DateTime.Parse(this.ctlFecEmision.Text).Date)
             {
                 MessageBox.Show("Fecha De Envio no puede ser \r\n antes de la Fecha de Emisión.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
