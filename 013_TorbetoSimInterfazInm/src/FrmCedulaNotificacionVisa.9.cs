@@ -562,8 +562,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                 txtAñoAntig.Focus();
                 return;
             }
-            // A non-numeric year throws here, since only an empty box is checked first.
-            int anyo = Convert.ToInt32(txtAñoAntig.Text);
+            // A non-numeric year is read as 0, so the range check below rejects it.
+            int anyo;
+            if (!int.TryParse(txtAñoAntig.Text, out anyo)) anyo = 0;
             if (anyo > FechaActu.Year)
             {
                 MessageBox.Show("NO PUEDE COLOCAR UN AÑO SUPERIOR AL ACTUAL.", "Mensaje: ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
