@@ -129,8 +129,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 int nRowIndex = this.dgwTramitesConsultados.CurrentCell.RowIndex;
                 // CurrentCell is null while the grid is being rebound or is empty, and a cell may
-                // hold a value that does not convert. The catch at the end absorbs these cases, so
-                // a failed read leaves verificacionAntecedentesSeleccionado as it was.
+                // hold a value that does not convert. The catch at the end absorbs these cases and
+                // clears the panel and the selected number, so a failed read is never verified
+                // with the person of the previous row.
                 sNumeroTramite = this.dgwTramitesConsultados.Rows[nRowIndex].Cells[0].Value.ToString();
                 string sTipoTramite = this.dgwTramitesConsultados.Rows[nRowIndex].Cells[1].Value.ToString();
                 string sFecha = this.dgwTramitesConsultados.Rows[nRowIndex].Cells[3].Value.ToString();
@@ -174,6 +175,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             catch(Exception)
             {
+                limpiar();
+                sNumeroTramite = null;
             }
         }
 
@@ -201,6 +204,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // reported as an error and no report is shown.
                     if(objTVAntecedentes.nIdVerificacionAntecedentes > 0)
                     {
+                        nIdVerificacionAntecedentes_ = objTVAntecedentes.nIdVerificacionAntecedentes;
                         // State 1 is announced as needing review, but the report is previewed in
                         // both branches.
                         if(objTVAntecedentes.nIdEstadoVerificacion == 1)
@@ -314,7 +318,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             //AuditoriaInmPoliciales
             AuditoriaInmPoliciales auditoriaInmPoliciales_ = verificacionAntecedentesInm.auditoriaInmPoliciales; 
             string bError_PO = auditoriaInmPoliciales_.bError == null ? "" : auditoriaInmPoliciales_.bError;
-            string dFechaHoraAud_PO = auditoriaInmPoliciales_.dFechaHoraAud == null ? "" : auditoriaInmPoliciales_.bError;
+            string dFechaHoraAud_PO = auditoriaInmPoliciales_.dFechaHoraAud == null ? "" : auditoriaInmPoliciales_.dFechaHoraAud.ToString();
             DateTime dFechaHoraRegistra_PO = auditoriaInmPoliciales_.dFechaHoraRegistra;
             int nIdAuditoriaPoliciales_PO = auditoriaInmPoliciales_.nIdAuditoriaPoliciales;
             int nIdEstadoVerificacion_PO = auditoriaInmPoliciales_.nIdEstadoVerificacion;
