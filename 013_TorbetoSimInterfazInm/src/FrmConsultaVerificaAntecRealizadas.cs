@@ -154,7 +154,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // CurrentCellChanged also fires while the grid is rebound or emptied, when
                 // CurrentCell is null. The exception that follows is caught below, and the panel
-                // keeps whatever was on it before.
+                // and the stored id are cleared.
                 int RowIndex = dgwTramitesConsultados.CurrentCell.RowIndex;
 
                 // This fills the form-level sNumeroTramite used by the report button. limpiar does
@@ -175,15 +175,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                 int nIdVerificacionAntecedentes = Convert.ToInt32(snIdVerificacionAntecedentes);
 
                 // The save target is stored before the nationality lookup and the detail call. If
-                // either of those fails, this row is still the one guardarVerificacion will
-                // update.
+                // either of those fails, the catch clears it so nothing is saved against this row.
                 nIdVerificacionAntecedentes_ = nIdVerificacionAntecedentes;
 
                 string sNombrePais = "";
                 if (sNacionalidad != null && sNacionalidad.Length > 0)
                 {
                     // PaisMaestro is indexed directly, so a code missing from it throws. The catch
-                    // then leaves the labels below with their earlier text.
+                    // then clears the panel.
                     sNombrePais = Globales.PaisMaestro[sNacionalidad].Nacionalidad;
                 }
                 lblNacionalidad.Text = sNombrePais;
@@ -210,7 +209,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             catch (Exception)
             {
-
+                limpiar();
             }
         }
 
