@@ -53,7 +53,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // Offices whose results are built by merging their own list with those of linked
                 // office codes.
-                string[] aSedes = { "112", "26", "27", "15", "MCC", "62", "ILO", "40", "MCH", "20", "MCT" };
+                string[] aSedes = { "112", "15", "62", "40", "20" };
                 int iSedes = 0;
                 int iConsultaMaestro = 0;
                 int ico = 0;
