@@ -112,10 +112,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
             #region CPP
-            // Substring(0, 3) needs a state text of at least three characters, otherwise it
-            // throws. States starting with "Pre" take the pre-evaluation path; any other state
+            // States starting with "Pre" take the pre-evaluation path; any other state
             // only finalizes the stage.
-            if (cmbTipoTramite.Text == "CPP" && cmbEstado.Text.Substring(0, 3) != "Pre")
+            if (cmbTipoTramite.Text == "CPP" && !cmbEstado.Text.StartsWith("Pre", StringComparison.Ordinal))
             {
                 if (MessageBox.Show("¿Está seguro de aprobar la etapa de Conformidad de JZ de " + lstTramiteParaAprobar.Count + " Expedientes ?", "Confirmación:", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
@@ -161,7 +160,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
             }
-            else if (cmbTipoTramite.Text == "CPP" && cmbEstado.Text.Substring(0, 3) == "Pre")
+            else if (cmbTipoTramite.Text == "CPP" && cmbEstado.Text.StartsWith("Pre", StringComparison.Ordinal))
             {
 
 
@@ -384,6 +383,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         List<TramiteInmPre> ListTramiteInmPre = Globales.ServicioRemoto.TramiteInmPreListarPorTramite(objTramite.NumeroTramite);
                         if (ListTramiteInmPre.Count > 0)
                         {
+                            int contadorAntes = contador;
                             //**PRE-DENEGADO
                             if (cmbEstado.Text == "Pre-Denegado" && ListTramiteInmPre[0].EstadoPre.Trim() == "D")
                             {
@@ -431,14 +431,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 NotifiOpcion = "N";
                             }
 
-                            // Any file whose pre-state is one of these five letters is added to
-                            // the notification list, whether or not it matched the chosen state.
+                            // A file is added to the notification list only when it matched the
+                            // chosen state and its pre-state is one of these five letters.
                             // contador counts only the matches.
-                            if (ListTramiteInmPre[0].EstadoPre.Trim() == "D" ||
+                            if (contador > contadorAntes && (ListTramiteInmPre[0].EstadoPre.Trim() == "D" ||
                                ListTramiteInmPre[0].EstadoPre.Trim() == "S" ||
                                ListTramiteInmPre[0].EstadoPre.Trim() == "N" ||
                                ListTramiteInmPre[0].EstadoPre.Trim() == "B" ||
-                               ListTramiteInmPre[0].EstadoPre.Trim() == "E")
+                               ListTramiteInmPre[0].EstadoPre.Trim() == "E"))
                             {
                                 lstTramiteCpp.Add(objTramite);
                             }
@@ -457,7 +457,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             #endregion
 
             #region PTP
-            if (cmbTipoTramite.Text == "PTP" && cmbEstado.Text.Substring(0, 3) != "Pre")
+            if (cmbTipoTramite.Text == "PTP" && !cmbEstado.Text.StartsWith("Pre", StringComparison.Ordinal))
             {
                 if (MessageBox.Show("¿Está seguro de aprobar la etapa de Conformidad de JZ de " + lstTramiteParaAprobar.Count + " Expedientes ?", "Confirmación:", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
@@ -496,7 +496,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
             }
-            else if (cmbTipoTramite.Text == "PTP" && cmbEstado.Text.Substring(0, 3) == "Pre")
+            else if (cmbTipoTramite.Text == "PTP" && cmbEstado.Text.StartsWith("Pre", StringComparison.Ordinal))
             {
                 String strTipoNotifi = "";
                 string strLetraDecla = "AP";
@@ -690,6 +690,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         List<TramiteInmPre> ListTramiteInmPre = Globales.ServicioRemoto.TramiteInmPreListarPorTramite(objTramite.NumeroTramite);
                         if (ListTramiteInmPre.Count > 0)
                         {
+                            int contadorAntes = contador;
                             //**PRE-DENEGADO
                             if (cmbEstado.Text == "Pre-Denegado" && ListTramiteInmPre[0].EstadoPre.Trim() == "D")
                             {
@@ -732,13 +733,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 NotifiOpcion = "N";
                             }
 
-                            if (ListTramiteInmPre[0].EstadoPre.Trim() == "D" ||
+                            if (contador > contadorAntes && (ListTramiteInmPre[0].EstadoPre.Trim() == "D" ||
                                ListTramiteInmPre[0].EstadoPre.Trim() == "S" ||
                                ListTramiteInmPre[0].EstadoPre.Trim() == "N" ||
                                ListTramiteInmPre[0].EstadoPre.Trim() == "B" ||
-                               ListTramiteInmPre[0].EstadoPre.Trim() == "E")
+                               ListTramiteInmPre[0].EstadoPre.Trim() == "E"))
                             {
-                                // Collects every file with one of the five letters for
+                                // Collects each file that matched the chosen state for
                                 // notification. contador counts only the files matching the chosen
                                 // state.
                                 lstTramite.Add(objTramite);
