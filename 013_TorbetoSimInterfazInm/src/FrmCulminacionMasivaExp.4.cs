@@ -350,8 +350,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                         datecmcfecha2 = ObtenerFechaVencVisa(m_CCM2.TipoPermanencia);
                     }
                     // ObtenerFechaVencVisa returns an empty string for an unknown permanence type,
-                    // and Convert.ToDateTime throws on an empty string.
-                    CCM.FechaVencimiento = Convert.ToDateTime(datecmcfecha2);
+                    // and the notice date is then used as the expiry date.
+                    CCM.FechaVencimiento = datecmcfecha2 != "" ? Convert.ToDateTime(datecmcfecha2) : datecmcfecha.Date;
                 }
                 else
                 {
