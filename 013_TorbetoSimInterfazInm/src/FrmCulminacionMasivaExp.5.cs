@@ -182,7 +182,7 @@ namespace Torbeto.Sim.Interfaz.Inm{
                 notificacionIn.notificacion = notificacion;
                 notificacionIn.opcionGuardar = 2;
 
-                SineService.CrearNotificacionOut notificacionOut = Globales.ServicioRemoto.CrearNotificacionSine(notificacionIn, SineEntity.TipoTramiteNot.ProrrogaResidencia);
+                SineService.CrearNotificacionOut notificacionOut = Globales.ServicioRemoto.CrearNotificacionSine(notificacionIn, idTipoTramite == "58" ? SineEntity.TipoTramiteNot.CambioCalidadMigratoria : (idTipoTramite == "56" ? SineEntity.TipoTramiteNot.ProrrogaPermanencia : SineEntity.TipoTramiteNot.ProrrogaResidencia));
                 if (notificacionOut != null && notificacionOut.resultado.codigo.Equals("00"))
                 {
                     // The e-mail address is read through the form field tramiteInmPruebita, not
