@@ -454,10 +454,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         datoTramObservado.dFechRegObervaDnv = Globales.ServicioRemoto.FechaActual();
                         datoTramObservado.sEstadoSub = "PENDIENTE";
                         datoTramObservado.nTipoTramite = ltsTramiteMasivoAprobar[x].IdTipoTramite;
-                        datoTramObservado.nIdOperdadorInm = ltsTramInmPre[0].Operador;
-                        // The operator comes from the first pre-evaluation row, so a file with no
-                        // such row throws here and stops the loop. Files already processed keep
-                        // their registered result.
+                        datoTramObservado.nIdOperdadorInm = ltsTramInmPre.Select(p => p.Operador).FirstOrDefault();
+                        // The operator comes from the first pre-evaluation row. A file with no
+                        // such row gets the default value and is still checked.
                         datoTramObservado.sIdDependencia = Globales.ServicioRemoto.ObtenerSesionActual().IdDependencia;
 
                         tramiteInmObservado = Globales.ServicioRemoto.TramiteInmLeer(ltsTramiteMasivoAprobar[x].NumeroTramite, false);
