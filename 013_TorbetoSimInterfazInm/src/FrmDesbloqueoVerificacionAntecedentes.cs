@@ -134,7 +134,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             try
             {
                 // The catch below absorbs any exception here, such as a null CurrentCell when the
-                // grid has no rows, and leaves the panel as last filled.
+                // grid has no rows, and empties the panel and locks the buttons.
                 int fila = dgwTramitesConsultados.CurrentCell.RowIndex;
 
                 // Cells are read by position: 0 is the case number, 3 to 6 are the names and
@@ -181,6 +181,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             catch (Exception)
             {
+                limpiar();
+                bloquear();
             }
         }
 
@@ -330,7 +332,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             AuditoriaInmPoliciales auditoriaInmPoliciales = verificacionAntecedentesInm.auditoriaInmPoliciales;
             string bError_PO = (auditoriaInmPoliciales.bError == null) ? "" : auditoriaInmPoliciales.bError;
-            string dFechaHoraAud_PO = (auditoriaInmPoliciales.dFechaHoraAud == null) ? "" : auditoriaInmPoliciales.bError;
+            string dFechaHoraAud_PO = (auditoriaInmPoliciales.dFechaHoraAud == null) ? "" : auditoriaInmPoliciales.dFechaHoraAud.ToString();
             DateTime dFechaHoraRegistra_PO = auditoriaInmPoliciales.dFechaHoraRegistra;
             int nIdAuditoriaPoliciales_PO = auditoriaInmPoliciales.nIdAuditoriaPoliciales;
             int nIdEstadoVerificacion_PO = auditoriaInmPoliciales.nIdEstadoVerificacion;
