@@ -39,9 +39,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 UB.CargarDatosPersona(tramiteInmPrueb);
 
-                // Every stage block below reads m_etapaActual.IdEtapa without a null check, as
-                // does the biometric loop after this if, so a request with no current stage will
-                // throw once it gets past this point.
+                // The stage blocks below and the biometric loop after this if only read
+                // m_etapaActual.IdEtapa when a current stage was found.
                 m_etapaActual = UE.EtapaActual(tramiteInmPrueb);
                 if (m_etapaActual != null)
                 {
@@ -76,6 +75,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
                 #region Control de Etapa
+                if (m_etapaActual != null)
+                {
 
                 // Stage state "I" is paired with "F" for each stage below. Each stage/state pair
                 // has its own block, and a stage id missing from ParametroMaestro makes
@@ -518,6 +519,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 }
 
+                }
                 #endregion
 
                 // This lock runs after all the stage blocks, so for any status other than "P" it
@@ -551,6 +553,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Once a send-to-print event exists in the authorize-printing stage, the print
                 // request button is disabled so the same request is not sent twice.
                 if (item.IdMotEve == Convert.ToInt32(Globales.ParametroMaestro["ID_MOT_ENVIAR_IMPRESION"]) &&
+                    m_etapaActual != null &&
                     m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]))
                 {
                     lblInformacion.Visible = false;
@@ -563,6 +566,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // for capture. The data-capture option and the biometrics send are disabled, and
                 // m_bloqueoBiometria records the lock.
                 if (item.IdMotEve == Convert.ToInt32(Globales.ParametroMaestro["ID_MOT_ENVIAR_BIOMETRIA"]) &&
+                   m_etapaActual != null &&
                    m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_BIOMETRIA"]))
                 {
                     lblInformacion2.Visible = false;
@@ -625,12 +629,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // when the field holds something other than that mask.
                 if (ctlFechaVctoResidencia.Text != "  /  /")
                 {
-                    lstPeriodoCuarentena = Globales.ServicioRemoto.ListarPeriodoCuarentenaPorFecha(DateTime.Parse(ctlFechaVctoResidencia.Text).Date);
+                    DateTime fechaVctoResidencia;
+                    if (!DateTime.TryParse(ctlFechaVctoResidencia.Text, out fechaVctoResidencia))
+                    {
+                        MessageBox.Show("La Fecha de Vencimiento de Residencia no es válida", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        Cancelar = true;
+                        return;
+                    }
+                    lstPeriodoCuarentena = Globales.ServicioRemoto.ListarPeriodoCuarentenaPorFecha(fechaVctoResidencia.Date);
                     // If the expiry date falls inside a quarantine period, the end of the first
                     // returned period is used instead. For example, an expiry inside a period that
-                    // ends later takes that end date. An unparseable date makes DateTime.Parse
-                    // throw.
-                    dFechaVcto = lstPeriodoCuarentena != null && lstPeriodoCuarentena.Count > 0 ? lstPeriodoCuarentena[0].dFechaFin : DateTime.Parse(ctlFechaVctoResidencia.Text);
+                    // ends later takes that end date. An unparseable date stops the
+                    // registration.
+                    dFechaVcto = lstPeriodoCuarentena != null && lstPeriodoCuarentena.Count > 0 ? lstPeriodoCuarentena[0].dFechaFin : fechaVctoResidencia;
                 }
 
             // The reception stage is registered without validating the applicant or the file.
