@@ -133,16 +133,23 @@ internal partial class FrmDuplicadoCE : Form
 		// its previous value.
 		if (ctlFechaVctoResidencia.Text != "  /  /")
 		{
+			DateTime fechaIngresada;
+			if (!DateTime.TryParse(ctlFechaVctoResidencia.Text, out fechaIngresada))
+			{
+				MessageBox.Show("La Fecha de Vencimiento de Residencia no es válida", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				Cancelar = true;
+				return;
+			}
 			// If the expiry date falls in a quarantine period, the end of that period is used as
 			// the effective expiry date. Only the first period returned is used.
-			lstPeriodoCuarentena = Globales.ServicioRemoto.ListarPeriodoCuarentenaPorFecha(DateTime.Parse(ctlFechaVctoResidencia.Text).Date);
+			lstPeriodoCuarentena = Globales.ServicioRemoto.ListarPeriodoCuarentenaPorFecha(fechaIngresada.Date);
 			if (lstPeriodoCuarentena != null && lstPeriodoCuarentena.Count > 0)
 			{
 				dFechaVcto = lstPeriodoCuarentena[0].dFechaFin;
 			}
 			else
 			{
-				dFechaVcto = DateTime.Parse(ctlFechaVctoResidencia.Text);
+				dFechaVcto = fechaIngresada;
 			}
 		}
 		if (!ValidarExistePersona())
@@ -283,7 +290,7 @@ internal partial class FrmDuplicadoCE : Form
 			// Counts image slots with no image. On reaching the third, an information message is
 			// shown, and it matches only when the slot's card number equals the current card. The
 			// message does not cancel approval.
-			for (int i = 0; i < m_tramite7.Imagenes.Count; i++)
+			for (int i = 0; m_tramite7 != null && m_tramite7.Imagenes != null && i < m_tramite7.Imagenes.Count; i++)
 			{
 				if (m_tramite7.Imagenes[i].Imagen != null)
 				{
@@ -407,7 +414,7 @@ internal partial class FrmDuplicadoCE : Form
 					carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(m_tramiteInm.NumeroTramite);
 					// A nonzero card id is required before the previous card is voided, and it is
 					// voided only when it can be read again by its card number.
-					if (carnetExtranjeria.IdCarnet != 0)
+					if (carnetExtranjeria != null && carnetExtranjeria.IdCarnet != 0)
 					{
 						CarnetExtranjeria carnetExtranjeria2 = Globales.ServicioRemoto.CarnetExtranjeriaLeer(carnetExtranjeria.NumeroCarnet.ToString());
 						if (carnetExtranjeria2 != null)
@@ -443,7 +450,7 @@ internal partial class FrmDuplicadoCE : Form
 		FichaInscripcion fichaInscripcion = Globales.ServicioRemoto.FichaInscripcionLeerPorNumeroCE(ctlNumCarnet.Text);
 		foreach (Sim.Entidad.ImpresionRce item5 in lista_Fe)
 		{
-			if (!(item5.NumeroTramite == tramiteInm3.NumeroTramite))
+			if (tramiteInm3 == null || !(item5.NumeroTramite == tramiteInm3.NumeroTramite))
 			{
 				continue;
 			}
