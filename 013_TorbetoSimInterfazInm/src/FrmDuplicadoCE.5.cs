@@ -363,8 +363,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The images are checked on the request that owns the delivered card, read again
                 // with its images loaded. This is only a notice and does not stop the process.
                 m_tramite7 = RetornaTramiteCarnet(m_tramite6);
-                m_tramite7 = Globales.ServicioRemoto.TramiteInmLeer(m_tramite7.NumeroTramite,true);
-                if (m_tramite7.Imagenes.Count > 12 || m_tramite7.Imagenes == null)
+                if (m_tramite7 != null)
+                    m_tramite7 = Globales.ServicioRemoto.TramiteInmLeer(m_tramite7.NumeroTramite,true);
+                if (m_tramite7 == null || m_tramite7.Imagenes == null || m_tramite7.Imagenes.Count == 0)
                 {
                     MessageBox.Show("La persona NO tiene Imágenes, Presione Boton 'Pasar Imag', Puede continuar con el trámite", "Mensaje: ", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
