@@ -29,6 +29,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                 TramiteInm tramiteInmNuevo = null;
                 m_tramite3 = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPrueb.NumeroTramite, false);
                 m_tramite2 = RetornaTramiteCarnet(m_tramite3);
+                if (m_tramite2 == null)
+                {
+                    MessageBox.Show("La persona NO tiene Imágenes, Migrar Data", "Mensaje: ", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
 
                 int Contar_Blanco = 0;
                 // This only counts the blank images and warns about them. It never stops the
@@ -116,6 +121,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 // An IdDedo of one character or fewer is taken as the image type
                                 // itself.
+                                m_Preimagen.IdDedo = null;
                                 m_Preimagen.Tipo = Convert.ToString(m_tramite2.Imagenes[i].IdDedo);
                             }
 
@@ -195,7 +201,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private Int32 IdNumeroCarnetAnteriorIns(TramiteInm tramiteINM)
         {
             Int32 v_id_Carnet_Prr = 0;
-            String sCarnetAnterior = NumeroCarnetAnteriorIns(m_tramiteInm);
+            String sCarnetAnterior = NumeroCarnetAnteriorIns(tramiteINM);
             //    Crea lista para busqueda de los carnet concordantes para no traer yerro la lista
             List<CarnetExtranjeria> lCarnetExtr = Globales.ServicioRemoto.CarnetExtranjeriaListarPorNumCarnet(sCarnetAnterior);
             CarnetExtranjeria m_carnetExtrPrev = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteINM.NumeroTramite);
@@ -394,6 +400,11 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             MotivoActualizacionCE m_motivoCE = new MotivoActualizacionCE();
             CarnetExtranjeria carnetExtr = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(this.tramiteInmPrueb.NumeroTramite);
+            if (carnetExtr == null)
+            {
+                MessageBox.Show("El trámite no tiene registro de Carné de Extranjería", "SIM-INM", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
+            }
             m_motivoCE.IdCarnet = carnetExtr.IdCarnet;
             m_motivoCE.NumPreImpresoOld = carnetExtr.NumPreImpreso;
             m_motivoCE.NumPreImpresoNew = this.txtNumPreImpresoCE.Text;
