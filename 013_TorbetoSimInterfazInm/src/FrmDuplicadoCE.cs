@@ -399,6 +399,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // CargarDatosCarExt must have filled those labels for the current
                             // person first.
                             Globales.ServicioRemoto.CarnetExtranjeriaActualizarTipo(ctlNumCarnet.Text, "I");
+                            ctlTipoCarnet.Text = "INMIGRANTE";
                             MessageBox.Show("Tramite Actualizado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                             return false;
@@ -407,6 +408,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if (Beneficiario.IdCalidad != 209 && Beneficiario.IdCalidad != 69 && ctlTipoCarnet.Text == "INMIGRANTE")
                     {
                         Globales.ServicioRemoto.CarnetExtranjeriaActualizarTipo(ctlNumCarnet.Text, "R");
+                        ctlTipoCarnet.Text = "RESIDENTE";
                         MessageBox.Show("Tramite Actualizado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                         return false;
