@@ -201,7 +201,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                string sTramiteBusqueda = m_tramiteInm.NumeroTramite;
+                string sTramiteBusqueda = m_tramiteInm != null ? m_tramiteInm.NumeroTramite : null;
                 if (m_tramiteInm != null)
                 {
                     Limpiar();
@@ -261,7 +261,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         List<Tramite> m_lisTramites = Globales.ServicioRemoto.TramiteListarxPorPersona(m_tramiteInm.IdPersona);
 
                         var objResult = m_lisTramites.Where(m => m.IdTipoTramite == m_tipoTramiteCE).ToList();
-                        if (objResult != null)
+                        if (objResult.Count > 0)
                         {
                             var itemOrdenado = objResult.OrderByDescending(m => m.FechaHora).FirstOrDefault();
                             sBiometricoBusqueder = itemOrdenado.NumeroTramite;
@@ -377,12 +377,12 @@ namespace Torbeto.Sim.Interfaz.Inm
             ctlFamNombres.Text = agregado.NombreRazon;
             // Any Sexo other than "F", including null, is shown as MASCULINO.
             ctlFamSexo.Text = agregado.Sexo == "F" ? "FEMENINO" : "MASCULINO";
-            // FechaNacimiento.Value throws when the representative has no birth date.
-            ctlFamFechaNacimiento.Text = agregado.FechaNacimiento.Value.ToString("dd/MM/yyyy");
+            // Birth date and age are left blank when the representative has no birth date.
+            ctlFamFechaNacimiento.Text = agregado.FechaNacimiento.HasValue ? agregado.FechaNacimiento.Value.ToString("dd/MM/yyyy") : "";
 
             // The age is recomputed from the text just formatted, so the date format here and in
             // Parse must agree with the current culture.
-            ctlFamEdad.Text = Funciones.CalcularEdad(DateTime.Parse(ctlFamFechaNacimiento.Text).Date, fechaActu).ToString();
+            ctlFamEdad.Text = agregado.FechaNacimiento.HasValue ? Funciones.CalcularEdad(DateTime.Parse(ctlFamFechaNacimiento.Text).Date, fechaActu).ToString() : "";
             ctlFamTipDoc.Text = agregado.IdDocumento;
             ctlFamNumPasaporte.Text = agregado.NumeroDoc;
             cmdFamBenFicha.Enabled = true;
