@@ -491,7 +491,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     using (MemoryStream ms = new MemoryStream())
                     {
                         ms.Write(ImagenExtranjeroDerecha.Imagen, 0, ImagenExtranjeroDerecha.Imagen.Length);
-                        ctlHuellaDerecha.Image = Image.FromStream(ms);
+                        ms.Position = 0;
+                        using (Image img = Image.FromStream(ms))
+                        {
+                            ctlHuellaDerecha.Image = new Bitmap(img);
+                        }
                         lblDerecho.Text = ObtenerDescripcionDedo(ImagenExtranjeroDerecha.IdDedo);
                         if (ImagenExtranjeroDerecha.ImagenNfiq >= 1 && ImagenExtranjeroDerecha.ImagenNfiq <= 3)
                         {
@@ -516,7 +520,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     using (MemoryStream ms = new MemoryStream())
                     {
                         ms.Write(ImagenExtranjeroIzquierda.Imagen, 0, ImagenExtranjeroIzquierda.Imagen.Length);
-                        ctlHuellaIzquierda.Image = System.Drawing.Image.FromStream(ms);
+                        ms.Position = 0;
+                        using (System.Drawing.Image img = System.Drawing.Image.FromStream(ms))
+                        {
+                            ctlHuellaIzquierda.Image = new Bitmap(img);
+                        }
                         lblIzquierdo.Text = ObtenerDescripcionDedo(ImagenExtranjeroIzquierda.IdDedo);
                         if (ImagenExtranjeroIzquierda.ImagenNfiq >= 1 && ImagenExtranjeroIzquierda.ImagenNfiq <= 3)
                         {
