@@ -408,7 +408,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     List<EtapaTramiteInm> listaEtapa = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(m_tramiteInm.NumeroTramite);
 
-                    if (m_tramiteInm.IdTipoTramite == m_tipoTramiteCE || m_tramiteInm.IdTipoTramite != m_tipoTramiteCCM)
+                    if (m_tramiteInm.IdTipoTramite == m_tipoTramiteCE || m_tramiteInm.IdTipoTramite == m_tipoTramiteCCM)
                     {
                         // Before delivery, stage 16 must exist with state "F".
                         if (listaEtapa.Where(m => m.IdEtapa == 16 && m.Estado.Equals("F")).Count() == 0)
