@@ -253,12 +253,16 @@ namespace Torbeto.Sim.Interfaz.Inm
         //Datos de la persona en Carnet Extrangeria
         private void CargarDatosCarExt(Guid IdPersona)
         {
-            // v_carnetExtranjeria is overwritten only when a carnet number is found. The grid
+            // v_carnetExtranjeria is cleared when no carnet number is found. The grid
             // payment history is loaded only when a carnet is present.
             String NumCarnet = UltimoCarnet();
             if (NumCarnet != "")
             {
                 v_carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(NumCarnet.Trim());
+            }
+            else
+            {
+                v_carnetExtranjeria = null;
             }
 
             if (v_carnetExtranjeria != null)
@@ -366,6 +370,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (NumCarnet != "")
             {
                 v_carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(NumCarnet);
+            }
+            else
+            {
+                v_carnetExtranjeria = null;
             }
             if (v_carnetExtranjeria == null)
             {
