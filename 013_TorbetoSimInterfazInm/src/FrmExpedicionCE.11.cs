@@ -183,7 +183,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         else if (m_listatramitePrevio3.Count >= 1 && m_listatramitePrevio.Count == 0 && m_listatramitePrevio2.Count == 0)
                         {
-                            m_CambCalMigPer = Interfaz.Comun.Globales.ServicioRemoto.CambioCalMigLeer(m_listatramitePrevio2[0].NumeroTramite, true);
+                            m_CambCalMigPer = Interfaz.Comun.Globales.ServicioRemoto.CambioCalMigLeer(m_listatramitePrevio3[0].NumeroTramite, true);
                             if (m_listatramitePrevio3[0].FechaHora >= Convert.ToDateTime("28/03/2017"))
                             {
                                 if (m_CambCalMigPer != null)
@@ -197,7 +197,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             else { RegFamPer = false; }
                         }
-                        else if (m_listatramitePrevio[0].FechaHora > m_listatramitePrevio2[0].FechaHora && m_listatramitePrevio[0].FechaHora > m_listatramitePrevio3[0].FechaHora)
+                        else if (m_listatramitePrevio.Count >= 1 && (m_listatramitePrevio2.Count == 0 || m_listatramitePrevio[0].FechaHora > m_listatramitePrevio2[0].FechaHora) && (m_listatramitePrevio3.Count == 0 || m_listatramitePrevio[0].FechaHora > m_listatramitePrevio3[0].FechaHora))
                         {
                             m_VisaPer = Interfaz.Comun.Globales.ServicioRemoto.VisaLeer(m_listatramitePrevio[0].NumeroTramite, false);
                             if (m_listatramitePrevio[0].FechaHora >= Convert.ToDateTime("28/03/2017"))
@@ -213,7 +213,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             else { RegFamPer = false; }
                         }
-                        else if (m_listatramitePrevio2[0].FechaHora > m_listatramitePrevio[0].FechaHora && m_listatramitePrevio2[0].FechaHora > m_listatramitePrevio3[0].FechaHora)
+                        else if (m_listatramitePrevio2.Count >= 1 && (m_listatramitePrevio.Count == 0 || m_listatramitePrevio2[0].FechaHora > m_listatramitePrevio[0].FechaHora) && (m_listatramitePrevio3.Count == 0 || m_listatramitePrevio2[0].FechaHora > m_listatramitePrevio3[0].FechaHora))
                         {
                             m_CambCalMigPer = Interfaz.Comun.Globales.ServicioRemoto.CambioCalMigLeer(m_listatramitePrevio2[0].NumeroTramite, true);
                             if (m_listatramitePrevio2[0].FechaHora >= Convert.ToDateTime("28/03/2017"))
@@ -229,12 +229,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             else { RegFamPer = false; }
                         }
-                        else if (m_listatramitePrevio3[0].FechaHora > m_listatramitePrevio[0].FechaHora && m_listatramitePrevio3[0].FechaHora > m_listatramitePrevio2[0].FechaHora)
+                        else if (m_listatramitePrevio3.Count >= 1 && (m_listatramitePrevio.Count == 0 || m_listatramitePrevio3[0].FechaHora > m_listatramitePrevio[0].FechaHora) && (m_listatramitePrevio2.Count == 0 || m_listatramitePrevio3[0].FechaHora > m_listatramitePrevio2[0].FechaHora))
                         {
-                            // For the extension case, the status-change record is read using the
-                            // number from list 2, while the cutoff is compared against the
-                            // extension's own date.
-                            m_CambCalMigPer = Interfaz.Comun.Globales.ServicioRemoto.CambioCalMigLeer(m_listatramitePrevio2[0].NumeroTramite, true);
+                            // For the extension case, the record is read using the number from
+                            // list 3, and the cutoff is compared against the extension's own
+                            // date.
+                            m_CambCalMigPer = Interfaz.Comun.Globales.ServicioRemoto.CambioCalMigLeer(m_listatramitePrevio3[0].NumeroTramite, true);
                             if (m_listatramitePrevio3[0].FechaHora >= Convert.ToDateTime("28/03/2017"))
                             {
                                 if (m_CambCalMigPer != null)
