@@ -253,15 +253,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // The receipt check applies only to procedure type 118; beneficiaries whose
                     // status is in the listed ids or has the "HUM" abbreviation skip it, and a
                     // recorded fee exemption (m_exoderpagtram5 not null) skips it entirely.
-                    // Without receipt "1019" the form stops loading here, so the stage and
-                    // read-only handling below never runs.
-                    if ((this.tramiteInmPruebita.IdTipoTramite == 118) && (this.Beneficiario.IdCalidad != 189 && this.Beneficiario.IdCalidad != 215 && this.Beneficiario.IdCalidad != 275 && this.Beneficiario.IdCalidad != 276 && this.Beneficiario.IdCalidad != 277 && this.Beneficiario.IdCalidad != 278 && this.Beneficiario.IdCalidad != 294 && this.Beneficiario.IdCalidad != 295 && Globales.ServicioRemoto.CalidadMigratoriaLeer(this.Beneficiario.IdCalidad).Sigla != "HUM")) {
+                    // A pending case without receipt "1019" stops loading here, so the stage
+                    // handling below never runs. Other cases continue to the read-only setup.
+                    if ((this.tramiteInmPruebita.IdTipoTramite == 118) && this.Beneficiario != null && (this.Beneficiario.IdCalidad != 189 && this.Beneficiario.IdCalidad != 215 && this.Beneficiario.IdCalidad != 275 && this.Beneficiario.IdCalidad != 276 && this.Beneficiario.IdCalidad != 277 && this.Beneficiario.IdCalidad != 278 && this.Beneficiario.IdCalidad != 294 && this.Beneficiario.IdCalidad != 295 && Globales.ServicioRemoto.CalidadMigratoriaLeer(this.Beneficiario.IdCalidad).Sigla != "HUM")) {
                         Pagos vpagos = new Pagos();
                         vpagos = Globales.ServicioRemoto.PagosLeer(this.tramiteInmPruebita.NumeroTramite, "1019");
                         if (vpagos == null) {
                             UB.HabilitaAsocBen(false);
                             MessageBox.Show("No se puede Imprimir el Carné ni la Ficha en el trámite " + this.tramiteInmPruebita.NumeroTramite + ", porque no tiene registrado el Recibo por derecho de trámite, las excepciones según TUPA son los (Asilados, Refugiados y Familiar de Oficial).", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Stop);
-                            return;
+                            if (m_tramiteInm.EstadoActual == "P") return;
                         }
                     }
                 }
@@ -331,7 +331,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         // Interior Ministry letter fields are editable only for beneficiaries
                         // registered as humanitarian cases.
-                        if (VerificaExistenciaPersonaHumanitaria(Beneficiario.IdPersona))
+                        if (Beneficiario != null && VerificaExistenciaPersonaHumanitaria(Beneficiario.IdPersona))
                         {
                             ctlMinInter.Enabled = true;
                             ctlMinInter.ReadOnly = false;
@@ -433,7 +433,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     // Both branches disable the start date, so the humanitarian Venezuelan test
                     // has no effect on the outcome.
-                    if ((m_tramiteInm.IdTipoTramite == 118) && (Beneficiario.IdPaisNacionalidad == "VEN") && (Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM")) {
+                    if ((m_tramiteInm.IdTipoTramite == 118) && Beneficiario != null && (Beneficiario.IdPaisNacionalidad == "VEN") && (Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM")) {
                         ctlFechaInicial.Enabled = false;
                     }else{ ctlFechaInicial.Enabled = false;}
                 }
@@ -464,7 +464,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 m_etapaActual = UE.EtapaActual(this.tramiteInmPruebita);
 
                 //Valida que el indice coincida y pase el registro de huellas
-                if (m_etapaActual.IdEtapa == 16 && m_etapaActual.Estado == "F") {
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == 16 && m_etapaActual.Estado == "F") {
                     if (!mtd_validacion_biometrica(this.tramiteInmPruebita.NumeroTramite)) {
                         System.Windows.Forms.MessageBox.Show("Validacion biometrica Incorrecta","Mensaje",System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
                         return;
@@ -473,7 +473,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 
                 UE.CargarEtapas(tramiteInm);
                 UE.RegistrarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
-                BloquarDatosObservados_3(m_etapaActual.IdEtapa);                
+                if (m_etapaActual != null) BloquarDatosObservados_3(m_etapaActual.IdEtapa);                
             }
 
             
@@ -525,8 +525,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (tramiteInm != null)
             {
-                // Any exception during approval is swallowed, so a failure leaves the stage
-                // unapproved with no message and Cancelar unchanged.
+                // Any exception during approval is shown to the user and cancels approval, so a
+                // failure leaves the stage unapproved with Cancelar set.
                 try
                 {
                     this.tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
@@ -575,8 +575,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                     UE.AprobarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
                     BloquarDatosObservados_3(m_etapaActual.IdEtapa);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    SimException.LanzarError(ex);
+                    Cancelar = true;
                 }
             }
         }
