@@ -108,7 +108,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
 			// Trámite type 118 must show a receipt under code "1019" unless the beneficiary's
 			// IdCalidad is one of the listed values or its migratory quality has the sigla "HUM".
 			// If the receipt is missing, association is locked and the stage is cancelled.
-			if (tramiteInmPruebita.IdTipoTramite == 118 && Beneficiario.IdCalidad != 189 && Beneficiario.IdCalidad != 215 && Beneficiario.IdCalidad != 275 && Beneficiario.IdCalidad != 276 && Beneficiario.IdCalidad != 277 && Beneficiario.IdCalidad != 278 && Beneficiario.IdCalidad != 294 && Beneficiario.IdCalidad != 295
+			if (tramiteInmPruebita.IdTipoTramite == 118 && Beneficiario != null && Beneficiario.IdCalidad != 189 && Beneficiario.IdCalidad != 215 && Beneficiario.IdCalidad != 275 && Beneficiario.IdCalidad != 276 && Beneficiario.IdCalidad != 277 && Beneficiario.IdCalidad != 278 && Beneficiario.IdCalidad != 294 && Beneficiario.IdCalidad != 295
 				&& Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla != "HUM") {
 				Pagos pagotipdoc = new Pagos();
 				pagotipdoc = Globales.ServicioRemoto.PagosLeer(tramiteInmPruebita.NumeroTramite, "1019");
@@ -173,10 +173,10 @@ namespace Torbeto.Sim.Interfaz.Inm {
 						}
 						// With no motivo, proof of being up to date on residence extension is
 						// required unless this is a re-carding. With a motivo, it is required only
-						// if the person already holds a card. These branches show the message but
-						// do not set Cancelar.
+						// if the person already holds a card.
 						if (m_motivoTramite == "" && !ValidaReCarneTizacion() && !ValidaProrrogaRes()) {
 							MessageBox.Show("La persona no se encuentra al dia en los pagos de Prórroga de Residencia. Verifique en el sistema", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
+							Cancelar = true;
 							return;
 						}
 						if (m_motivoTramite != "" && !ValidaReCarneTizacion()) {
@@ -184,6 +184,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
 							carnets = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(Beneficiario.IdPersona);
 							if (carnets.Count > 0 && !ValidaProrrogaRes()) {
 							    MessageBox.Show("La persona no se encuentra al dia en los pagos de Prórroga de Residencia. Verifique en el sistema", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
+							    Cancelar = true;
 							    return;
 							}
 						}
@@ -362,6 +363,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
 					carnets = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(Beneficiario.IdPersona);
 					if (carnets.Count > 0 && !ValidaProrrogaRes()) {
 						MessageBox.Show("La persona no se encuentra al dia en los pagos de Prórroga de Residencia. Verifique en el sistema", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						Cancelar = true;
 						return;
 					}
 				}
