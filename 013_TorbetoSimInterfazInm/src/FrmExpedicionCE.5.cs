@@ -42,7 +42,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // Only for people outside "ARN" who are on neither the treaty flag nor
                             // the residence-registration flag on the registration record. Treaty
                             // cases are dated again in the block below.
-                            if (((Beneficiario.IdPaisNacionalidad != "ARN") && !ce.AcuerdoMSur) && !ce.RegistroResidencia)
+                            if ((Beneficiario.IdPaisNacionalidad != "ARN") && ((ce == null) || (!ce.AcuerdoMSur && !ce.RegistroResidencia)))
                             {
                                 if (RegFamPer)
                                 {
@@ -189,7 +189,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     // Under the Argentina agreement or MERCOSUR flags of the
                                     // registration, the two-year offset applies even without
                                     // family residence.
-                                    if (ce.ConvenioArg || ce.AcuerdoMSur)
+                                    if ((ce != null) && (ce.ConvenioArg || ce.AcuerdoMSur))
                                     {
                                         if (ce3.FechaVencRes.HasValue)
                                         {
@@ -225,7 +225,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             }
                                         }
                                     }
-                                    else if (!ce.ConvenioArg)
+                                    else if ((ce == null) || !ce.ConvenioArg)
                                     {
                                         if (ce3.FechaVencRes.HasValue)
                                         {
@@ -659,10 +659,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if (m_motivoTramite == "" || m_motivoTramite == null)
                         {
                             extranjero = Globales.ServicioRemoto.ExtranjeroLeer(Beneficiario.IdPersona);
-                            if (ce4 != null)
+                            if ((ce4 != null) && ce4.FechaVencRes.HasValue)
                             {
-                                // In a re-issue, an existing registration takes precedence and
-                                // uses one year back from its residence expiry.
+                                // In a re-issue, an existing registration with a residence expiry
+                                // takes precedence and uses one year back from that expiry.
                                 ctlFechaInicial.Text = Convert.ToDateTime(ce4.FechaVencRes).AddYears(-1).ToShortDateString();
                                 flag = true;
                             }
