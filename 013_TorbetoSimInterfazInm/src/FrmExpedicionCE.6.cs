@@ -81,7 +81,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // IdTipoTramite, so at most one body runs. A goto only jumps to the next
                     // block's check. When the lookup returns null, RegFamPer keeps whatever value
                     // it already had.
-                    if (this.v_TramPrevio.IdTipoTramite == 55)
+                    if (this.v_TramPrevio != null && this.v_TramPrevio.IdTipoTramite == 55)
                     {
                         this.m_VisaPer = Globales.ServicioRemoto.VisaLeer(this.v_TramPrevio.NumeroTramite, false);
                         if (m_VisaPer != null)
@@ -117,7 +117,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     }
                     VisaFin:
-                    if (this.v_TramPrevio.IdTipoTramite == 58)
+                    if (this.v_TramPrevio != null && this.v_TramPrevio.IdTipoTramite == 58)
                     {
                         this.m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(this.v_TramPrevio.NumeroTramite, true);
                         if (m_CambCalMigPer != null)
@@ -133,7 +133,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         this.m_CambCalMigPer.IdCalSolicitada == 304 || this.m_CambCalMigPer.IdCalSolicitada == 305 ||
                                         this.m_CambCalMigPer.IdCalSolicitada == 306 || this.m_CambCalMigPer.IdCalSolicitada == 308 ||
                                         this.m_CambCalMigPer.IdCalSolicitada == 307 || this.m_CambCalMigPer.IdCalSolicitada == 309 ||
-                                        this.m_CambCalMigPer.IdCalSolicitada == 210 || this.m_CambCalMigPer.IdCalSolicitada == 311)
+                                        this.m_CambCalMigPer.IdCalSolicitada == 310 || this.m_CambCalMigPer.IdCalSolicitada == 311)
                                     {
                                         this.RegFamPer = true;
                                         goto CambCalMigFin;
@@ -155,7 +155,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     }
                     CambCalMigFin:
-                    if (this.v_TramPrevio.IdTipoTramite == 59)
+                    if (this.v_TramPrevio != null && this.v_TramPrevio.IdTipoTramite == 59)
                     {
                         this.m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(this.v_TramPrevio.NumeroTramite, true);
                         if (m_CambCalMigPer != null)
@@ -171,7 +171,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     this.m_CambCalMigPer.IdCalSolicitada == 304 || this.m_CambCalMigPer.IdCalSolicitada == 305 ||
                                     this.m_CambCalMigPer.IdCalSolicitada == 306 || this.m_CambCalMigPer.IdCalSolicitada == 307 ||
                                     this.m_CambCalMigPer.IdCalSolicitada == 308 || this.m_CambCalMigPer.IdCalSolicitada == 309 ||
-                                    this.m_CambCalMigPer.IdCalSolicitada == 210 || this.m_CambCalMigPer.IdCalSolicitada == 311)
+                                    this.m_CambCalMigPer.IdCalSolicitada == 310 || this.m_CambCalMigPer.IdCalSolicitada == 311)
                                     {
                                         this.RegFamPer = true;
                                         goto CambClaVisaFin;
@@ -241,7 +241,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
 
 
-                    if (m_motivoTramite == "L")
+                    if (m_motivoTramite == "L" && v_TramPrevio != null)
                     {
                         List<DocumentoOficial> Visa = new List<DocumentoOficial>();
                         Visa = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(v_TramPrevio.NumeroTramite);
