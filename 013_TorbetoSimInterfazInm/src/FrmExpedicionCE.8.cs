@@ -183,6 +183,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             // Puede continuar
                                             fechaControl = ultimoMovMigratorioBen[0].FechaControl;
                                         }
+                                        else
+                                        {
+                                            MessageBox.Show("El último movimiento migratorio de la persona fue de salida, regularizar antes de continuar", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                            return false;
+                                        }
                                     }
                                     if (ultimoMovMigratorioBen[0].Tipo == "E")
                                     {
@@ -427,8 +432,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             return true;
         }
         /// <summary>
-        /// Refugees and asylees always pass. Otherwise, a non-null UltimoPasaporte on the freshly
-        /// read person returns true. When it is null, the result depends on whether any document
+        /// Refugees and asylees always pass. Otherwise, a non-empty UltimoPasaporte on the freshly
+        /// read person returns true, and an empty one returns false. When it is null, the result depends on whether any document
         /// from DocumentoPersonaListarUltimoPas is active.
         /// </summary>
         private bool ValidarPasaporte(Entidad.Persona persona)
@@ -448,13 +453,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                         esValido = true;
                     }
                 }
-                if (!object.ReferenceEquals(NuevaPer.UltimoPasaporte, null))
+                if (!string.IsNullOrEmpty(NuevaPer.UltimoPasaporte))
                 {
                     return true;
                 }
                 if (NuevaPer.UltimoPasaporte == "")
                 {
                     esValido = false;
+                    return esValido;
                 }
                 else
                 {
@@ -468,9 +474,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             return true;
         }
         /// <summary>
-        /// True when a card's annual-fee payments include the current server year. esValido is
-        /// reset for each card, so the result follows the last card that has payments. With no
-        /// cards or no payments the result is false.
+        /// True when a card's annual-fee payments include the current server year. The cards are
+        /// scanned until one has such a payment. With no cards or no payments the result is false.
         /// </summary>
         private bool ValidaPagoTAE()
         {
@@ -488,11 +493,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if (anoActual == af.AnoPago)
                     {
                         esValido = true;
-                        // This break only leaves the payments loop for the current card. Later
-                        // cards can still set the result back to false.
                         break;
                     }
                     esValido = false;
+                }
+                if (esValido)
+                {
+                    break;
                 }
             }
             return esValido;
