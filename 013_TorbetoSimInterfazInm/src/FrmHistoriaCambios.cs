@@ -64,7 +64,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 foreach (AuditoriaOpe var in m_ListAuditoria)
                 {
                     v_fecha1 = var.DataAuditar.Substring(0, var.DataAuditar.IndexOf(""));
-                    v_fecha2 = var.DataAuditar.Substring(var.DataAuditar.IndexOf(",Actual=") + 1);
+                    v_fecha2 = var.DataAuditar.IndexOf(",Actual=") >= 0 ? var.DataAuditar.Substring(var.DataAuditar.IndexOf(",Actual=") + ",Actual=".Length) : null;
 
                     // Taken before Add. Users cannot add rows, so there is no trailing new-row
                     // placeholder, and the count before Add equals the index of the new row.
