@@ -134,8 +134,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             tramiteInmPruebita = m_tramiteInm;
             Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmPruebita.IdPersona);
 
-            // Without a beneficiary, tipoCalidad keeps its previous value. Later code dereferences
-            // Beneficiario without checking it, so it must not be null there.
+            // Without a beneficiary, tipoCalidad keeps its previous value.
             if (Beneficiario != null)
                 tipoCalidad = (Globales.CalidadMigratoriaMaestro[Beneficiario.IdCalidad].Tipo);
 
@@ -165,14 +164,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                 this.m_exoderpagtram5 = Globales.ServicioRemoto.LeerExoDerPagTram(tramiteInmPruebita.NumeroTramite);
 
                 /* VALIDA QUE TENGA EL RECIBO PARA LA IMPRESION DEL CARNÉ Y DE LA FICHA */
-                if (this.m_exoderpagtram5 == null && tramiteInmPruebita.IdTipoTramite == 62 &&
+                if (this.m_exoderpagtram5 == null && tramiteInmPruebita.IdTipoTramite == 62 && Beneficiario != null &&
                     Beneficiario.IdCalidad != 189 && Beneficiario.IdCalidad != 215 && Beneficiario.IdCalidad != 275 && Beneficiario.IdCalidad != 276
                     && Beneficiario.IdCalidad != 277 && Beneficiario.IdCalidad != 278 && Beneficiario.IdCalidad != 294 && Beneficiario.IdCalidad != 295
                     && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla != "HUM")
                 {
                     Pagos m_pagosExo = new Pagos();
                     // A null result means no receipt of this fee code is registered for the case.
-                    // The load then stops here, so none of the stage-based setup below runs.
+                    // A pending case then stops loading here, so none of the stage-based setup below runs.
                     m_pagosExo = Globales.ServicioRemoto.PagosLeer(tramiteInmPruebita.NumeroTramite, "1872");
 
                     if (m_pagosExo == null)
@@ -180,9 +179,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         UB.HabilitaAsocBen(false);
                         MessageBox.Show("No se puede Imprimir el Carné ni la Ficha en el trámite " + tramiteInmPruebita.NumeroTramite + ", porque no tiene registrado el Recibo por derecho de trámite, las excepciones " +
                                     "según TUPA son los (Asilados, Refugiados y Familiar de Oficial).", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        // Returning leaves the form as it was before this point, with beneficiary
-                        // association disabled.
-                        return;
+                        // For a pending case, returning leaves the form as it was before this point,
+                        // with beneficiary association disabled. Other cases continue to the read-only setup.
+                        if (tramiteInmPruebita.EstadoActual == "P") return;
                     }
                 }
 
@@ -251,7 +250,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // ---------------------------------------------------------------
                         // CARGA INFORMACION DEL OFICIO - HUMANITARIOS
                         // ---------------------------------------------------------------
-                        bool Humani = this.VerificaExistenciaPersonaHumanitaria(Beneficiario.IdPersona);
+                        bool Humani = Beneficiario != null && this.VerificaExistenciaPersonaHumanitaria(Beneficiario.IdPersona);
                             if (Humani == true)
                             {
                                 ctlMinInter.Enabled = true;
@@ -341,7 +340,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     UE.RetroEMostrar(false);
                     ctlActualizarDatos.Enabled = false;
                     ctlModFecIni.Enabled = false;
-                    if (tramiteInmPruebita.IdTipoTramite == 62 && Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM")
+                    if (tramiteInmPruebita.IdTipoTramite == 62 && Beneficiario != null && Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM")
                     {
                         ctlFechaInicial.Enabled = false;
                     }
@@ -377,7 +376,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 UE.RegistrarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
 
                 /* ETAPA DE OBSERVADO */
-                BloquarDatosObservados(m_etapaActual.IdEtapa);
+                if (m_etapaActual != null) BloquarDatosObservados(m_etapaActual.IdEtapa);
             }
         }
 
@@ -412,8 +411,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     /* ETAPA DE OBSERVADO */
                     BloquarDatosObservados(m_etapaActual.IdEtapa);
                 }
-                catch
-                { }
+                catch (Exception ex)
+                {
+                    SimException.LanzarError(ex);
+                    Cancelar = true;
+                }
             }
         }
 
@@ -637,7 +639,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
 
             /* VALIDA QUE TENGA EL RECIBO PARA LA IMPRESION DEL CARNÉ Y DE LA FICHA */
-            if (tramiteInmPruebita.IdTipoTramite == 62 &&
+            if (tramiteInmPruebita.IdTipoTramite == 62 && Beneficiario != null &&
                     Beneficiario.IdCalidad != 189 && Beneficiario.IdCalidad != 215 && Beneficiario.IdCalidad != 275 && Beneficiario.IdCalidad != 276
                     && Beneficiario.IdCalidad != 277 && Beneficiario.IdCalidad != 278 && Beneficiario.IdCalidad != 294 && Beneficiario.IdCalidad != 295
                     && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla != "HUM")
