@@ -80,6 +80,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if (m_motivoTramite == "" && ValidaReCarneTizacion() == false && ValidaProrrogaRes() == false)
                         {
                             MessageBox.Show("La persona no se encuentra al dia en los pagos de Prórroga de Residencia. Verifique en el sistema", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            Cancelar = true;
                             return;
                         }
 
@@ -93,6 +94,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 if (ListaCEPersona.Count > 0 && ValidaProrrogaRes() == false)
                                 {
                                     MessageBox.Show("La persona no se encuentra al dia en los pagos de Prórroga de Residencia. Verifique en el sistema", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    Cancelar = true;
                                     return;
                                 }
                             }                         
@@ -238,6 +240,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     List<MovMigra> ListaMovMigraLeer = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(Beneficiario.IdPersona, 1);
 
+                    if (ListaMovMigraLeer.Count == 0)
+                    {
+                        MessageBox.Show("No se encontraron movimientos migratorios.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        Cancelar = true;
+                        return;
+                    }
+
                     if (ListaMovMigraLeer[0].Tipo == "E")
                     {
                         DateTime fechaEntrada = ListaMovMigraLeer[0].FechaControl;
@@ -344,6 +353,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if (ListaCEPersona.Count > 0 && ValidaProrrogaRes() == false)
                     {
                         MessageBox.Show("La persona no se encuentra al dia en los pagos de Prórroga de Residencia. Verifique en el sistema", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        Cancelar = true;
                         return;
                     }
                 }
