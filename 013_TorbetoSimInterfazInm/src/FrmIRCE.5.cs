@@ -65,7 +65,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     
                     // RegFamPer is assigned only when the prior procedure is found and its detail
                     // record exists. Otherwise the flag keeps its earlier value.
-                    if (v_TramPrevio.IdTipoTramite == Convert.ToInt32("55"))
+                    if (v_TramPrevio != null && v_TramPrevio.IdTipoTramite == Convert.ToInt32("55"))
                     {
                         m_VisaPer = Globales.ServicioRemoto.VisaLeer(v_TramPrevio.NumeroTramite, false);
                         if(m_VisaPer != null)
@@ -130,7 +130,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // The 58 and 59 branches apply the same rule. With FamResPeru true,
                     // humanitarian qualities also count. With it false, only the four
                     // family-of-resident qualities count.
-                    if (v_TramPrevio.IdTipoTramite == Convert.ToInt32("58"))
+                    if (v_TramPrevio != null && v_TramPrevio.IdTipoTramite == Convert.ToInt32("58"))
                     {
                         m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(v_TramPrevio.NumeroTramite, Convert.ToBoolean("true"));
                         if (m_CambCalMigPer != null)
@@ -185,7 +185,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     }
 
-                    if (v_TramPrevio.IdTipoTramite == Convert.ToInt32("59"))
+                    if (v_TramPrevio != null && v_TramPrevio.IdTipoTramite == Convert.ToInt32("59"))
                     {
                         m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(v_TramPrevio.NumeroTramite, Convert.ToBoolean("true"));
                         if (m_CambCalMigPer != null)
@@ -278,7 +278,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         DiasMulta();
                     }
                     
-                    if (m_motivoTramite == "L")
+                    if (m_motivoTramite == "L" && v_TramPrevio != null)
                     {
                         List<DocumentoOficial> v_listaDocOficial = new List<DocumentoOficial>();
                         v_listaDocOficial = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(v_TramPrevio.NumeroTramite);
