@@ -419,15 +419,16 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
 
-                // Any non-null UltimoPasaporte, including an empty one, returns true before the
-                // active-document result is used.
-                if (per.UltimoPasaporte != null)
+                // Any non-empty UltimoPasaporte returns true before the active-document result
+                // is used.
+                if (!string.IsNullOrEmpty(per.UltimoPasaporte))
                 {
                     return true;
                 }
                 if (per.UltimoPasaporte == "")
                 {
                     pass = false;
+                    return pass;
                 }
                 else
                 {
@@ -456,8 +457,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             List<CarnetExtranjeria> carne = new List<CarnetExtranjeria>();
             List<PagoTasaAnual> pagoanual = new List<PagoTasaAnual>();
             carne = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(Beneficiario.IdPersona);
-            // The payment lists of all the person's cards are scanned. The flag is overwritten for
-            // each card, so the result reflects the last card that has payments.
+            // The payment lists of the person's cards are scanned until a payment for the
+            // current year is found.
             foreach (CarnetExtranjeria cext in carne)
             {
                 pagoanual = Globales.ServicioRemoto.PagoTasaAnualListarPorNroCarnet(cext.NumeroCarnet);
@@ -472,6 +473,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         paga = false;
                     }
+                }
+                if (paga)
+                {
+                    break;
                 }
             }
             return paga;
