@@ -184,6 +184,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                         Insc2.Exonerado = Insc.Exonerado;
                         Insc2.ProhTrab = Insc.ProhTrab;
                         Insc2.ConvenioArg = Insc.ConvenioArg;
+                        Insc2.AcuerdoMSur = Insc.AcuerdoMSur;
+                        Insc2.RegistroResidencia = Insc.RegistroResidencia;
                         // The ConvenioArg flag comes from the read taken before the update, while
                         // the dates come from the re-read. Both reads return the same
                         // registration.
@@ -409,7 +411,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             System.Convert.ToInt32(DateAndTime.DateDiff(DateInterval.Month, fechaAux,
                                                 FechaHoraReg));
                                         System.Int32 trim = ObtenerTrimestre(meses2);
-                                        m_diasMulta = 0;
+                                        m_diasMulta = trim;
                                     }
                                 }
                                 else if ((Convert.ToDateTime((v_TramPrevio.FechaFin)) > fechaEntrada))
@@ -444,7 +446,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             System.Convert.ToInt32(DateAndTime.DateDiff(DateInterval.Month, fechaAux,
                                                 FechaHoraReg));
                                         System.Int32 trim = ObtenerTrimestre(meses2);
-                                        m_diasMulta = 0;
+                                        m_diasMulta = trim;
                                     }
                                 }
                             }
@@ -480,7 +482,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     fechaAux = fechaAux.AddDays(150);
                                     System.Int32 meses2 = System.Convert.ToInt32(DateAndTime.DateDiff(DateInterval.Month, fechaAux, FechaHoraReg));
                                     System.Int32 trim = ObtenerTrimestre(meses2);
-                                    m_diasMulta = 0;
+                                    m_diasMulta = trim;
                                 }
                             }
                             else if ((m_motivoTramite == "V"))
@@ -513,7 +515,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     fechaAux = fechaAux.AddDays(150);
                                     System.Int32 meses2 = System.Convert.ToInt32(DateAndTime.DateDiff(DateInterval.Month, fechaAux, FechaHoraReg));
                                     System.Int32 trim = ObtenerTrimestre(meses2);
-                                    m_diasMulta = 0;
+                                    m_diasMulta = trim;
                                 }
                             }
                         }
