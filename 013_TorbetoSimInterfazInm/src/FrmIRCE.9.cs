@@ -539,6 +539,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                         }
                         
+                        else if (m_listatramitePrevio.Count == 0 && m_listatramitePrevio2.Count == 0)
+                        {
+                            RegFamPer = false;
+                        }
                         //Se registraron las dos entonces comparo el que tenga un registro proximo
                         else if (((Tramite)m_listatramitePrevio[0]).FechaHora > ((Tramite)m_listatramitePrevio2[0]).FechaHora )
                         {
@@ -648,7 +652,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         //Solo se registro el documento de extraajeria
                         else if (m_listatramitePrevio3.Count>= 1 && m_listatramitePrevio.Count == 0 && m_listatramitePrevio2.Count == 0)
                         {
-                            m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(((Tramite)m_listatramitePrevio2[0]).NumeroTramite, true);
+                            m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(((Tramite)m_listatramitePrevio3[0]).NumeroTramite, true);
                             if (((Tramite)m_listatramitePrevio3[0]).FechaHora >= Convert.ToDateTime("28/03/2017"))
                             {
                                 if (m_CambCalMigPer != null)
@@ -668,8 +672,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 RegFamPer = false;
                             }
                         }
-                        //Se registraron los tres entonces comparo el que tenga un registro proximo
-                        else if (((Tramite)m_listatramitePrevio[0]).FechaHora > ((Tramite)m_listatramitePrevio2[0]).FechaHora && ((Tramite)m_listatramitePrevio[0]).FechaHora> ((Tramite)m_listatramitePrevio3[0]).FechaHora)
+                        //Se registraron dos o tres entonces comparo el que tenga un registro proximo
+                        else if (m_listatramitePrevio.Count >= 1 && (m_listatramitePrevio2.Count == 0 || ((Tramite)m_listatramitePrevio[0]).FechaHora > ((Tramite)m_listatramitePrevio2[0]).FechaHora) && (m_listatramitePrevio3.Count == 0 || ((Tramite)m_listatramitePrevio[0]).FechaHora> ((Tramite)m_listatramitePrevio3[0]).FechaHora))
                         {
                             m_VisaPer = Globales.ServicioRemoto.VisaLeer(((Tramite)m_listatramitePrevio[0]).NumeroTramite, false);
                             if (((Tramite)m_listatramitePrevio[0]).FechaHora >= Convert.ToDateTime("28/03/2017"))
@@ -692,7 +696,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                RegFamPer = false;//Si es el proximo de la lista es visa turista y no es visa familiar no tiene derecho
                             }
                         }
-                        else if (((Tramite)m_listatramitePrevio2[0]).FechaHora> ((Tramite)m_listatramitePrevio[0]).FechaHora &&((Tramite)m_listatramitePrevio2[0]).FechaHora > ((Tramite)m_listatramitePrevio3[0]).FechaHora)
+                        else if (m_listatramitePrevio2.Count >= 1 && (m_listatramitePrevio.Count == 0 || ((Tramite)m_listatramitePrevio2[0]).FechaHora> ((Tramite)m_listatramitePrevio[0]).FechaHora) && (m_listatramitePrevio3.Count == 0 || ((Tramite)m_listatramitePrevio2[0]).FechaHora > ((Tramite)m_listatramitePrevio3[0]).FechaHora))
                         {
                             m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(((Tramite)m_listatramitePrevio2[0]).NumeroTramite, true);
                             if (((Tramite)m_listatramitePrevio2[0]).FechaHora >= Convert.ToDateTime("28/03/2017"))
@@ -714,9 +718,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 RegFamPer = false;
                             }
                         }
-                        else if (((Tramite)m_listatramitePrevio3[0]).FechaHora > ((Tramite)m_listatramitePrevio[0]).FechaHora && ((Tramite)m_listatramitePrevio3[0]).FechaHora > ((Tramite)m_listatramitePrevio2[0]).FechaHora)
+                        else if (m_listatramitePrevio3.Count >= 1 && (m_listatramitePrevio.Count == 0 || ((Tramite)m_listatramitePrevio3[0]).FechaHora > ((Tramite)m_listatramitePrevio[0]).FechaHora) && (m_listatramitePrevio2.Count == 0 || ((Tramite)m_listatramitePrevio3[0]).FechaHora > ((Tramite)m_listatramitePrevio2[0]).FechaHora))
                         {
-                            m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(((Tramite)m_listatramitePrevio2[0]).NumeroTramite, true);
+                            m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(((Tramite)m_listatramitePrevio3[0]).NumeroTramite, true);
                             if (((Tramite)m_listatramitePrevio3[0]).FechaHora >= Convert.ToDateTime("28/03/2017"))
                             {
                                 if (m_CambCalMigPer != null)
@@ -743,8 +747,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             catch (Exception ex)
             {
-                // Errors, including an indexed list that is empty, go to the shared handler and
-                // leave RegFamPer as it was before.
+                // Errors go to the shared handler and leave RegFamPer as it was before.
                 SimException.LanzarError(ex);
             }
         }
