@@ -298,10 +298,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             try
             {
-                // A new official document is registered only when one of this type already exists
+                // A new official document is registered only when none of this type exists yet
                 // for the case. The report number is later read back with
                 // DocumentoOficialLeerPorTramiteTipo.
-                if (existeDoc)
+                if (!existeDoc)
                 {
                     DocumentoOficial objDocRegistro = new DocumentoOficial()
                     {
