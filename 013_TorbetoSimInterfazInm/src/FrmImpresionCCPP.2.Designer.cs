@@ -1051,6 +1051,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                     m_tramite = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.TramiteInmLeerUltimoCPP(m_tramite.IdPersona, true);
                 }
 
+                if (m_tramite == null)
+                {
+                    MessageBox.Show("Hay un problema con los datos biométricos de la persona asociada a este trámite.\r\nEl ciudadano extranjero no registra imágenes en la base de datos.\r\nComuníquese con el Administrador del Sistema - TICE.", "Error:", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    LimpiarClick();
+                    return;
+                }
+
                 if (m_tramite.Imagenes.Count == 0)
                 {
                     m_tramite.Imagenes = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.ImagenExtranjeroWSQListarUltimasPorIdPersona(m_tramite.IdPersona);
