@@ -145,7 +145,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             #region  Validacion para no permitir ACUERDO MERCOSUR con CONVENIO ARG
             // Both flags at once is an inconsistent registration and blocks printing.
-            if (inscRce.AcuerdoMSur == true && inscRce.ConvenioArg == true)
+            if (inscRce != null && inscRce.AcuerdoMSur == true && inscRce.ConvenioArg == true)
             {
                 MessageBox.Show(
                     "No se registró correctamente el acuerdo y convenio de residencia por 2 años.\nNo se puede imprimir ficha ni C.E. VERIFICAR.",
@@ -160,9 +160,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             // status and "RESIDENTE".
             if (extranjero.IdPaisNacionalidad != "ARN")
             {
-                if (inscRce.AcuerdoMSur == true)
+                if (inscRce != null && inscRce.AcuerdoMSur == true)
                     rptForm.CalidadMig = Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Descripcion + " - ACUERDO MERCOSUR";
-                else if (inscRce.RegistroResidencia == true)
+                else if (inscRce != null && inscRce.RegistroResidencia == true)
                     rptForm.CalidadMig = Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Descripcion +
                                          " -   LEY N° 30103";
                 else if (!ValidaRefugiadoAsilado())
@@ -177,14 +177,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // RegistroResidencia beats AcuerdoMSur, which beats ConvenioArg. For example,
                 // ConvenioArg alone keeps "CONVENIO - RESIDENTE" because the else-if below is
                 // skipped.
-                if (inscRce.ConvenioArg == true)
+                if (inscRce != null && inscRce.ConvenioArg == true)
                     rptForm.CalidadMig = "CONVENIO - RESIDENTE";
-                if (inscRce.AcuerdoMSur == true)
+                if (inscRce != null && inscRce.AcuerdoMSur == true)
                     rptForm.CalidadMig = Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Descripcion + " - ACUERDO MERCOSUR";
-                if (inscRce.RegistroResidencia == true)
+                if (inscRce != null && inscRce.RegistroResidencia == true)
                     rptForm.CalidadMig = Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Descripcion +
                                          " -   LEY N° 30103";
-                else if (inscRce.ConvenioArg != true)
+                else if (inscRce == null || (inscRce.ConvenioArg != true && inscRce.AcuerdoMSur != true))
                     rptForm.CalidadMig = Globales.CalidadMigratoriaMaestro[ficInsc.IdCalidad].Descripcion;
             }
 
