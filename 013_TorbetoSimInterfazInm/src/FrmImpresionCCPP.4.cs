@@ -16,8 +16,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                // If no card exists, carneCCPP is null and reading sNumeroCarnet throws. The empty
-                // catch then leaves the labels as they were.
+                // If no card exists, carneCCPP is null and reading sNumeroCarnet throws. The catch
+                // then clears the labels and shows the error.
                 CarneCPP carneCCPP = Globales.ServicioRemoto.CarneCPPLeerPorNumeroTramite(numTram);
 
                 //Verificacion de tramite
@@ -58,7 +58,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                 lblOCRB3.Text = Generator.MRZGenerateEjeThree(info);
             }
             catch (Exception ex)
-            { }
+            {
+                lblOCRB1.Text = "";
+                lblOCRB2.Text = "";
+                lblOCRB3.Text = "";
+                MessageBox.Show(ex.Message, "Error:", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
 
         }
 
@@ -66,9 +71,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             string strLine1 = "";
             string APATERNO_CP = m_persona.ApellidoPaterno + "<" + m_persona.ApellidoMaterno;
-            // Ñ becomes "XX" before upper-casing, so a lowercase ñ is left as it is.
-            string NOMBRE_CP = m_persona.Nombre.Replace("Ñ", "XX");
-            APATERNO_CP = APATERNO_CP.Replace("Ñ", "XX");
+            // Names are upper-cased first, so both Ñ and ñ become "XX".
+            string NOMBRE_CP = m_persona.Nombre.ToUpper().Replace("Ñ", "XX");
+            APATERNO_CP = APATERNO_CP.ToUpper().Replace("Ñ", "XX");
             APATERNO_CP = APATERNO_CP.Replace("'", "");
             NOMBRE_CP = NOMBRE_CP.Replace("'", "");
 
@@ -130,7 +135,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 //Leer datos de carne
                 string strDNI = "00000000" + carneCCPP.sNumeroCarnet.Trim();
                 //Leer datos de carne
-                string NumDoc = carneCCPP.sNumeroCarnet.Trim();
+                string NumDoc = carneCCPP.sNumeroCarnet.Trim().PadRight(9, '<');
                 strLine2 = NumDoc.PadRight(9, '<');
 
                 if (this.chkFecNac.Checked == false)
@@ -187,9 +192,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 if (this.chkFecNac.Checked == false)
                 {
-                    // This rebuilds the whole line, so the padded number and the upper-casing from
-                    // above no longer apply. NumDoc goes in unpadded, so the field length follows
-                    // the card number's length.
+                    // This rebuilds the whole line, so the upper-casing from above no longer
+                    // applies. NumDoc is already padded to nine characters.
                     strLine2 = NumDoc + strNumdoc + this.m_persona.IdPaisNacionalidad + this.m_persona.FechaNacimiento.ToString("yyMMdd") + strFecNacDia + this.m_persona.Sexo + ftCarne.ToString("yyMMdd") + strFecVenDia + "<<<<<<<" + strLineaConti;
                 }
 
