@@ -64,6 +64,11 @@ namespace Torbeto.Sim.Interfaz.Inm
             // m_tramiteDuplicado refers to the same object as this fresh m_tramite. Later steps
             // use it to put m_tramite back after RetornaTramiteCarnet swaps it out.
             m_tramite = Globales.ServicioRemoto.TramiteInmLeer(sNroTram, true);
+            if (m_tramite == null)
+            {
+                MessageBox.Show("Error al leer el tramite de asociado. Consulte a su administrador del sistema.", "Error:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
+            }
             Globales.ServicioRemoto.TramiteInmLeer(m_tramiteDuplicado.NumeroTramite, true);
             m_tramiteDuplicado = m_tramite;
             // Type 122 trámites are passed through RetornaTramiteCarnet, and its result replaces
@@ -75,8 +80,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
 
             // This block runs only when the reloaded trámite has no images. The WSQ listing is
-            // assigned last, so it is the list every later step reads. The photo list assigned
-            // just before it is replaced by it.
+            // appended after the photo list, so later steps read both.
             if (m_tramite.Imagenes.Count == 0)
             {
                 if (CamFotoDelTramSelect.Count == 0)
@@ -85,10 +89,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 m_tramite.Imagenes = CamFotoDelTramSelect;
                 List<ImagenExtranjero> TodaImgBio = Globales.ServicioRemoto.ImagenExtranjeroWSQListarUltimasPorIdPersona(m_tramite.IdPersona);
-                m_tramite.Imagenes = TodaImgBio;
+                if (TodaImgBio != null)
+                {
+                    m_tramite.Imagenes = new List<ImagenExtranjero>(m_tramite.Imagenes ?? new List<ImagenExtranjero>());
+                    m_tramite.Imagenes.AddRange(TodaImgBio);
+                }
             }
 
-            // Reached only after m_tramite.Imagenes has already been read above.
             if (m_tramite == null)
             {
                 MessageBox.Show("Error al leer el tramite de asociado. Consulte a su administrador del sistema.", "Error:", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -526,9 +533,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     _CarnetRptCCPP.ColCabEstat = "cabello";
                     //datos adicionales
                     _CarnetRptCCPP.FInscripcion = "Fec. Aprobación:\t" + RetornaDia(CCPP.dFechaInscripcion) + " " + RetornaMes(CCPP.dFechaInscripcion) + " " + CCPP.dFechaInscripcion.Year.ToString();
-                    // The day comes from the card's emission date, while the month and year come
-                    // from m_fechaActual.
-                    _CarnetRptCCPP.FExpedicion = RetornaDia(CCPP.dFechaEmision) + " " + RetornaMes(m_fechaActual) + " " + m_fechaActual.Year.ToString();
+                    // The day, month and year all come from m_fechaActual.
+                    _CarnetRptCCPP.FExpedicion = RetornaDia(m_fechaActual) + " " + RetornaMes(m_fechaActual) + " " + m_fechaActual.Year.ToString();
                     _CarnetRptCCPP.NroPasaporte = NumeroPasaporte(m_persona);
                     _CarnetRptCCPP.FCaducidad = RetornaDia(FechaVencPTP(m_tramite)) + " " + RetornaMes(FechaVencPTP(m_tramite)) + " " + FechaVencPTP(m_tramite).Year.ToString();
 
@@ -568,13 +574,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 var ms = new MemoryStream(_Img.Imagen);
                                 Image bitmap = new Bitmap(ms);
-                                ms.Close();
 
                                 bitmap = ImageManipulation.RotateImage(bitmap, 90);
                                 MemoryStream mse = new MemoryStream();
                                 bitmap.Save(mse, System.Drawing.Imaging.ImageFormat.Jpeg);
                                 _CarnetRptCCPP.ImagenFirmaAut = mse.ToArray();
                                 mse.Close();
+                                ms.Close();
                             }
                             else
                             {
@@ -1012,8 +1018,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     NomPadre = _CarnetRptCCPP.NomPadUsuMenEdad;
                                     flagPad = true;
                                 }
-                                // Apoderado data is written into the mother's document variables
-                                // (tipMad, numMad) and into NomPadUsuMenEdad. NomPadUsuMenEdad is
+                                // Apoderado document data is kept in tipApo and numApo, and the
+                                // name is written into NomPadUsuMenEdad. NomPadUsuMenEdad is
                                 // overwritten several times below. The branches that follow decide
                                 // which text is finally kept in NomApo and NomMadre.
                                 if (item.IdParentesco == 11)//APODERADO
@@ -1027,17 +1033,17 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             {
                                                 if (item2.IdDocumento == "CIP" || item2.IdDocumento == "DNI" || item2.IdDocumento.Trim() == "CE")
                                                 {
-                                                    tipMad = item2.IdDocumento + ":     ";
+                                                    tipApo = item2.IdDocumento + ":     ";
                                                 }
                                                 else if (item2.IdDocumento == "RUC")
                                                 {
-                                                    tipMad = item2.IdDocumento + ":   ";
+                                                    tipApo = item2.IdDocumento + ":   ";
                                                 }
                                                 else
                                                 {
-                                                    tipMad = item2.IdDocumento + ":    ";
+                                                    tipApo = item2.IdDocumento + ":    ";
                                                 }
-                                                numMad = item2.NumeroDoc;
+                                                numApo = item2.NumeroDoc;
                                             }
                                         }
                                     }
@@ -1193,7 +1199,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     {
                                         NomApo = _CarnetRptCCPP.NomPadUsuMenEdad;
                                     }
-                                    NomMadre = _CarnetRptCCPP.NomPadUsuMenEdad;
+                                    if (flagMad == false)
+                                    {
+                                        NomMadre = _CarnetRptCCPP.NomPadUsuMenEdad;
+                                    }
                                     flagApo = true;
                                 }
                                 // For type 62, VEN nationality and a "HUM" calidad, an apoderado
@@ -1328,8 +1337,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 _CarnetRptCCPP.NumDocPadUsMeEd = "";
                                 _CarnetRptCCPP.TipMadre = "Apoderado: ";
                                 _CarnetRptCCPP.NomMadUsuMenEdad = NomApo;
-                                _CarnetRptCCPP.DocMadUsuMenEdad = tipMad;
-                                _CarnetRptCCPP.NumDocMadUsMeEd = numMad;
+                                _CarnetRptCCPP.DocMadUsuMenEdad = tipApo;
+                                _CarnetRptCCPP.NumDocMadUsMeEd = numApo;
                                 _CarnetRptCCPP.NomApoderadoUsuMenEdad = "";
                                 _CarnetRptCCPP.DocApoderadoUsuMenEdad = "";
                                 _CarnetRptCCPP.NumDocApoderadoUsMeEd = "";
