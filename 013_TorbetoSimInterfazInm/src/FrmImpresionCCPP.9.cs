@@ -115,8 +115,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
 
                                 //PRIMERO NOS FIJAMOS SI ES UN TRAMITE QUE HA TENIDO RECONSIDERACIÓN Y APELACIÓN
-                                Validador = "ok"; 
-                                break;
+                                if (cont > 0)
+                                {
+                                    Validador = "ok";
+                                }
 
                                 //SI NO HA TENIDO RECONSIDERACIÓN NOS FIJAMOS SI HA TENIDO CONFORMIDAD SUPERVISION JZ
                             }
@@ -716,6 +718,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if (AccResApel == null)
                         {
                             MessageBox.Show("La cedula de notificación no se realizó", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return null;
                         }
                         return FechaResoDirec = AccResApel.FechaEnvio;
                     }
