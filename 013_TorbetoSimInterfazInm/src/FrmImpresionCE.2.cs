@@ -144,7 +144,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // Having both the Mercosur agreement and the Argentina agreement set is treated as an
             // inconsistent registration, and nothing is printed.
-            if (oInsRce.AcuerdoMSur && oInsRce.ConvenioArg)
+            if (oInsRce != null && oInsRce.AcuerdoMSur && oInsRce.ConvenioArg)
             {
                 MessageBox.Show("No se registró correctamente el acuerdo y convenio de residencia por 2 años.\nNo se puede imprimir ficha ni C.E. VERIFICAR.",
                                 "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -161,14 +161,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // For non-ARN nationalities only the first matching condition applies. The
                 // refugee/asylee check is made at most twice, and "RESIDENTE" is printed only when
                 // it returns true.
-                if (oInsRce.AcuerdoMSur)
+                if (oInsRce != null && oInsRce.AcuerdoMSur)
                 {
                     if (Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Sigla == "AIM")
                         oFicha.CalidadMig = Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Descripcion;
                     else
                         oFicha.CalidadMig = Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Descripcion + " - ACUERDO MERCOSUR";
                 }
-                else if (oInsRce.RegistroResidencia)
+                else if (oInsRce != null && oInsRce.RegistroResidencia)
                 {
                     oFicha.CalidadMig = Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Descripcion + " -   LEY N° 30103";
                 }
@@ -187,28 +187,28 @@ namespace Torbeto.Sim.Interfaz.Inm
             else if (oExtranjero.IdPaisNacionalidad == "ARN")
             {
                 // In this branch the checks are separate ifs, so later ones override earlier ones.
-                // RegistroResidencia wins over both agreements. With neither RegistroResidencia
-                // nor ConvenioArg set, the status comes from the registration form's IdCalidad,
-                // not from the person's.
-                if (oInsRce.ConvenioArg)
+                // RegistroResidencia wins over both agreements. With none of RegistroResidencia,
+                // ConvenioArg or AcuerdoMSur set, the status comes from the registration form's
+                // IdCalidad, not from the person's.
+                if (oInsRce != null && oInsRce.ConvenioArg)
                 {
                     if (Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Sigla == "AIA")
                         oFicha.CalidadMig = Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Descripcion;
                     else
                         oFicha.CalidadMig = "ACUERDO - RESIDENTE";
                 }
-                if (oInsRce.AcuerdoMSur)
+                if (oInsRce != null && oInsRce.AcuerdoMSur)
                 {
                     if (Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Sigla == "AIM")
                         oFicha.CalidadMig = Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Descripcion;
                     else
                         oFicha.CalidadMig = Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Descripcion + " - ACUERDO MERCOSUR";
                 }
-                if (oInsRce.RegistroResidencia)
+                if (oInsRce != null && oInsRce.RegistroResidencia)
                 {
                     oFicha.CalidadMig = Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Descripcion + " -   LEY N° 30103";
                 }
-                else if (!oInsRce.ConvenioArg)
+                else if (oInsRce == null || (!oInsRce.ConvenioArg && !oInsRce.AcuerdoMSur))
                 {
                     oFicha.CalidadMig = Globales.CalidadMigratoriaMaestro[oFichaIns.IdCalidad].Descripcion;
                 }
