@@ -105,7 +105,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 else if ((chkFecNac.Checked == true))
                 {
                     // As in MRVLine2, this substring needs a four-character year in ctlFecNacA;
-                    // any exception is swallowed and the OCR labels are left unchanged.
+                    // any exception clears the OCR labels and is reported to the user.
                     cad = cad + m_persona.IdPaisNacionalidad + ctlFecNacA.Text.Substring(2, 2) + "0000";
                 }
 
@@ -139,8 +139,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                 lblOCRB2.Text = DV1Generator.Generator.MRZGenerateEjeTwo(nPersonalinformation, lblOCRB1.Text);
                 lblOCRB3.Text = DV1Generator.Generator.MRZGenerateEjeThree(nPersonalinformation);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                lblOCRB1.Text = "";
+                lblOCRB2.Text = "";
+                lblOCRB3.Text = "";
+                MessageBox.Show(ex.Message, "Error:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
         
@@ -153,10 +157,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             string apellidos;
             string nombres;
             apellidos = m_persona.ApellidoPaterno + "<" + m_persona.ApellidoMaterno;
-            // 'Ñ' is written as "XX" before upper-casing, so a lowercase 'ñ' is not replaced this
-            // way.
-            nombres = m_persona.Nombre.Replace("Ñ", "XX");
-            apellidos = apellidos.Replace("Ñ", "XX");
+            // Names are upper-cased first, so both 'Ñ' and 'ñ' are written as "XX".
+            nombres = m_persona.Nombre.ToUpper().Replace("Ñ", "XX");
+            apellidos = apellidos.ToUpper().Replace("Ñ", "XX");
             apellidos = apellidos.Replace("'", "");
             nombres = nombres.Replace("'", "");
             result = "C<" + m_persona.IdPaisNacionalidad + apellidos + "<<" + nombres;
@@ -282,9 +285,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 string nroCarne;
                 int edad;
-                nroCarne = m_CarnetExtran.NumeroCarnet.Trim();
-                // The card number is padded to nine characters here, but the final line built
-                // below uses the unpadded number, so a shorter number gives a shorter line.
+                nroCarne = m_CarnetExtran.NumeroCarnet.Trim().PadRight(9, '<');
+                // The card number is padded to nine characters here, and the final line built
+                // below uses the same padded number.
                 result = nroCarne.PadRight(9, '<'); //ajustar a nueve posiciones
                 if ((chkFecNac.Checked == false))
                 {
