@@ -25,6 +25,11 @@ namespace Torbeto.Sim.Interfaz.Inm
             // whichever of the two it needs. Reordering these assignments changes which
             // procedure's type, number and images feed each card field.
             m_tramite = Globales.ServicioRemoto.TramiteInmLeer(sNroTram, true);
+            if (m_tramite == null)
+            {
+                MessageBox.Show("Error al leer el tramite de asociado. Consulte a su administrador del sistema.", "Error:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
+            }
             m_tramiteDuplicado = m_tramite;
             if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE
                 || EsTramiteModificacionDatos(m_tramite))
@@ -36,13 +41,13 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             }
 
-            if (m_tramite.Imagenes.Count == 0)
+            if (m_tramite != null && m_tramite.Imagenes.Count == 0)
             {
-                Globales.ServicioRemoto.ImagenBuscarPorGuidPersona(m_tramite.IdPersona);
+                m_tramite.Imagenes = Globales.ServicioRemoto.ImagenBuscarPorGuidPersona(m_tramite.IdPersona);
             }
 
             // These checks come after m_tramite has already been used above, so they only catch a
-            // null from RetornaTramiteCarnet. A null from the first read fails earlier.
+            // null from RetornaTramiteCarnet. A null from the first read is caught right after it.
             if (m_tramite == null)
             {
                 MessageBox.Show("Error al leer el tramite de asociado. Consulte a su administrador del sistema.", "Error:", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -702,7 +707,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // For a duplicate or data change, dFechaVenc is set only when the category is
                     // outside the exempt list, the category is not 315, and the last card has
                     // FechaVencRes. Otherwise it stays null, and the default AniosPro column
-                    // prints year 0002 onward. The inner null check repeats the outer one.
+                    // is left blank. The inner null check repeats the outer one.
                     if (m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TRAA_CIENT_INVE_U_DOC &&
                         m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_REFUGIADO &&
                         m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_ASILADO &&
@@ -848,12 +853,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                         oCarnet.AniosPro = "       I      N      D      E      F      I      N      I      D      O";
                         break;
                     default:
-                        // dFechaVenc is a nullable date. Convert.ToDateTime of a null value
-                        // returns DateTime.MinValue, so an unset expiry prints the years 0002 to
-                        // 0005. With an expiry of 15/03/2025, the four columns are the short dates
+                        // dFechaVenc is a nullable date. An unset expiry leaves the column
+                        // blank. With an expiry of 15/03/2025, the four columns are the short dates
                         // 15/03/2026 to 15/03/2029, separated by seven spaces. ToShortDateString
                         // follows the current culture.
-                        oCarnet.AniosPro = Convert.ToDateTime(dFechaVenc).AddYears(1).ToShortDateString()
+                        oCarnet.AniosPro = dFechaVenc == null ? "" : Convert.ToDateTime(dFechaVenc).AddYears(1).ToShortDateString()
                            + spaceRCol + Convert.ToDateTime(dFechaVenc).AddYears(2).ToShortDateString()
                            + spaceRCol + Convert.ToDateTime(dFechaVenc).AddYears(3).ToShortDateString()
                            + spaceRCol + Convert.ToDateTime(dFechaVenc).AddYears(4).ToShortDateString();
@@ -2462,10 +2466,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // Removes the label prefix added in each branch and upper-cases the rest. The
                 // "Fec. Emisión:" and "Caducidad C.E. :" labels therefore only exist between the
-                // switch and this point. Every path of the switch must leave both fields non-null,
-                // because Replace on a null field throws here.
+                // switch and this point. Every path of the switch sets FExpedicion; an unset
+                // FCaducidad is taken as empty.
                 oCarnet.FExpedicion = oCarnet.FExpedicion.Replace("Fec. Emisión:" + "\t", "").ToUpper();
-                oCarnet.FCaducidad = oCarnet.FCaducidad.Replace("Caducidad C.E. :" + "\t", "").ToUpper();
+                oCarnet.FCaducidad = (oCarnet.FCaducidad ?? "").Replace("Caducidad C.E. :" + "\t", "").ToUpper();
 
                 // The passport text is replaced for every category after the switch: "S/D" when
                 // there is no number. This discards the "Nº Pas:" placeholders written above.

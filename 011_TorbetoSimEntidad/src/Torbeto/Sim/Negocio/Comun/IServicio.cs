@@ -354,7 +354,7 @@ namespace Torbeto.Sim.Negocio.Comun
         List<VerificacionAntDetalleConsulta> getVerificacionAntDetalleConsulta(int nIdVerificacionAntecedentes);
         VerificacionAntecedentesInm getVerificarAntecedentesInm(VerificacionAntecedentesInm objVAI);
         List<ArchivoPDF> ImagenArchivoPDFListar(string numeroTramite);
-        void ImagenBuscarPorGuidPersona(Guid idPersona);
+        List<ImagenExtranjero> ImagenBuscarPorGuidPersona(Guid idPersona);
         List<ImagenExtranjero> ImagenExtranjeroListarPorPersonaUltimo(Guid idPersona);
         void ImagenExtranjeroRegistrar(ImagenExtranjero imagen);
         List<ImagenExtranjero> ImagenExtranjeroWSQListarPorNroTramite(string sBiometricoBusqueder, bool p2);
