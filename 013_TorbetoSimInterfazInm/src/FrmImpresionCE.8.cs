@@ -37,9 +37,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     if (sTipo == "D")
                     {
-                        foreach (DataGridViewRow objFicha in grdFicha.Rows)
+                        for (int j = grdFicha.Rows.Count - 1; j >= 0; j--)
                         {
-                            int j = objFicha.Index;
+                            DataGridViewRow objFicha = grdFicha.Rows[j];
                             if (sID == Convert.ToString(objFicha.Cells[0].Value))
                             {
                                 this.grdFicha.Rows.RemoveAt(j);
@@ -343,7 +343,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.ImpresionRceAnularAnterior(objFichaIns.IdFicha, impresion_id_ultmo, "F");
                     objImp.IdMotivoImpresion = Convert.ToInt32(Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["ID_MOTIMPRE_TRAMITE"]);
                     // porque en el caso de los modificados se pasa el tramite anterior para control de las fichas
-                    if (m_tramiteDuplicado.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramiteDuplicado.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramiteDuplicado))
                     {
                         objImp.NumeroTramite = m_tramiteDuplicado.NumeroTramite;
                     }
