@@ -1333,6 +1333,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                         NomMadUsuMenEdadT.Text = nombreMadre;
                         DocMadUsuMenEdadT.Text = docMadre;
                         NumDocMadUsMeEdT.Text = numDocMadre;
+                        TipMadreT.Visible = rdbReverso.Checked;
+                        NomMadUsuMenEdadT.Visible = rdbReverso.Checked;
+                        DocMadUsuMenEdadT.Visible = rdbReverso.Checked;
+                        NumDocMadUsMeEdT.Visible = rdbReverso.Checked;
                     }
 
                     // Father without mother: only the father row is filled, and the mother and
