@@ -25,7 +25,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // result always takes the images from tramiteconimagenes.
                 if (Valida == 0) {
                     Imagenes = m_tramite.Imagenes;
-                    if (Imagenes.Count == 0) {
+                    if (Imagenes != null && Imagenes.Count == 0) {
                         Torbeto.Sim.Entidad.TramiteInm TInm = this.tramiteconimagenes(m_tramite.IdPersona);
                         m_tramite.Imagenes = TInm.Imagenes;
                         Imagenes = m_tramite.Imagenes;
@@ -800,7 +800,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 else {
                     m_tramite = Globales.ServicioRemoto.TramiteInmLeerUltimoPTP(m_tramite.IdPersona, true);
                 }
-                if (m_tramite.Imagenes.Count == 0) {
+                if (m_tramite == null || m_tramite.Imagenes.Count == 0) {
                     MessageBox.Show("Hay un problema con los datos biométricos de la persona asociada a este trámite.\r\nEl ciudadano extranjero no registra imágenes en la base de datos.\r\nComuníquese con el Administrador del Sistema - TICE.", "Error:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.LimpiarClick();
                     return;
