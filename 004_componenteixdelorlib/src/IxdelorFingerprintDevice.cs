@@ -408,12 +408,13 @@ namespace componente_ixdelor_lib
             capturada.imagenJpg = null;
             capturada.bitmap = RawToBitmap(capturada.imagenRaw, capturada.imagenRawSize.Width, capturada.imagenRawSize.Height);
             capturada.nfiqQuality = capture.ImgNFIQ;
-            capturada.bitmap = BitmapExtensions.CopyRawImageIntoBitmap(capture.rawBytes, capture.ImgW, capture.ImgH);
+            capturada.bitmap = BitmapExtensions.CopyRawImageIntoBitmap(capturada.imagenRaw, capturada.imagenRawSize.Width, capturada.imagenRawSize.Height);
 
             return capturada;
         }
         /// <summary>
-        /// Same conversion as AcquisitionManager.RawToBitmap, with the same stride assumption.
+        /// Same conversion as AcquisitionManager.RawToBitmap, but rows are copied one at a time
+        /// using the stride.
         /// </summary>
         public static Bitmap RawToBitmap(byte[] raw, int width, int height) {
             Bitmap framebuffer = new Bitmap(width, height);
@@ -426,7 +427,9 @@ namespace componente_ixdelor_lib
 
             Bitmap b = new Bitmap(width, height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             var bmd = b.LockBits(new Rectangle(0, 0, b.Width, b.Height), System.Drawing.Imaging.ImageLockMode.WriteOnly, b.PixelFormat);
-            System.Runtime.InteropServices.Marshal.Copy(framebufferRaw, 0, bmd.Scan0, framebufferRaw.Length);
+            for (int y = 0; y < height; y++) {
+                System.Runtime.InteropServices.Marshal.Copy(framebufferRaw, y * width * 3, IntPtr.Add(bmd.Scan0, y * bmd.Stride), width * 3);
+            }
             b.UnlockBits(bmd);
 
             return b;
