@@ -66,6 +66,18 @@ namespace componente_ixdelor_lib.Tests
         }
 
         [Fact]
+        public void SimpleCapture_WithAnImageSize_GivesABitmapOfThatSize()
+        {
+            var manager = new SimpleAcquisitionManager(new MonodactilarScannerConfiguration { ImageSize = new Size(64, 48) });
+
+            MonodactilarResult result = manager.Acquire(new MonodactilarParams { IdDedo = CodigoDedo.INDICE_DERECHO });
+
+            Assert.True(result.Ok);
+            Assert.Equal(new Size(64, 48), result.Captura.imagenRawSize);
+            Assert.Equal(new Size(64, 48), result.Captura.bitmap.Size);
+        }
+
+        [Fact]
         public void DecadactilarCapture_ReturnsEachFingerNotMarkedMissing()
         {
             var provider = new IxdelorHuellaProvider();
