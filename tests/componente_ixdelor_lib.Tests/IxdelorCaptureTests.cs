@@ -111,6 +111,30 @@ namespace componente_ixdelor_lib.Tests
         }
 
         [Fact]
+        public void DecadactilarCapture_ByDefault_GivesBitmapsOfTheSegmentationSize()
+        {
+            var provider = new IxdelorHuellaProvider();
+            Dictionary<int, ImagenCapturada> captured = null;
+            provider.SuccessEvent += r => captured = r;
+
+            var clicker = new Timer { Interval = 100 };
+            clicker.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<AcquisitionForm>().FirstOrDefault();
+                var accept = form?.Controls.Find("acceptAcquisitionButton", true)[0];
+                if (accept != null && accept.Enabled) ((Button)accept).PerformClick();
+            };
+            clicker.Start();
+            // No segmentation size given: the provider asks for 512x512.
+            provider.Acquire(new Dictionary<string, object>());
+            clicker.Stop();
+
+            var thumb = (HuellaCapturada)captured[CodigoDedo.PULGAR_IZQUIERDO];
+            Assert.Equal(new Size(512, 512), thumb.imagenRawSize);
+            Assert.Equal(new Size(512, 512), thumb.bitmap.Size);
+        }
+
+        [Fact]
         public void WithNoScanner_TheComponentReportsItselfUnavailable()
         {
             Environment.SetEnvironmentVariable("SIM_SCANNER_IMAGE", "");
