@@ -44,9 +44,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     Entidad.CarnetExtranjeria carnetExtranjeria = Comun.Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramite.IdPersona);
                     TimeSpan Dias;
                     DateTime fecha_prorroga_nuevo = Convert.ToDateTime(carnetExtranjeria.FechaVencRes);
-                    // The existing extension for the procedure is read without a null check; if
-                    // none exists, this line throws before the null branch below is reached.
-                    DateTime fecha_prorroga_antiguo = prorroga.FechaVencimiento;
+                    // With no extension yet, its expiry is taken as the new expiry computed below.
+                    DateTime fecha_prorroga_antiguo = prorroga != null ? prorroga.FechaVencimiento : fecha_prorroga_nuevo.AddYears(1);
 
                     // The days are measured from the card expiry to the stored extension expiry,
                     // e.g. from 2024-01-10 to 2024-04-09 gives 90. A stored date earlier than the
