@@ -317,6 +317,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Placeholders are filled in the saved file before its bytes are read and
                 // uploaded, so the stored copy already holds the case data.
                 mtdResolucionWord(destino, estado);
+                if (!resolucionWordCompleta) return;
                 // The record is read back from the service to get the stored version with its id,
                 // then the filled file is attached to it.
                 documento_recurso = Globales.ServicioRemoto.DocumentoRecursoLeerResolucion(recurso_reconsideracion.IdRecursoAdm, id_tipo_reconsideracion);
@@ -327,8 +328,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
 
             // This runs after the document steps even when the file was not found, because those
-            // branches show a message instead of returning; only the TSIM-folder check returns
-            // early.
+            // branches show a message instead of returning; only the TSIM-folder check and an
+            // unfinished fill return early.
             if (recurso_desestimado.IdRecursoAdm != 0)
             {
                 Globales.ServicioRemoto.RegistrarDesestimiento(recurso_desestimado);
@@ -448,12 +449,15 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         }
 
+        private bool resolucionWordCompleta;
+
         /// <summary>
         /// Fills the resolution template. Every failure, including service or lookup errors, is
         /// reported as a Word file left open, and already-replaced placeholders stay replaced.
         /// </summary>
         public void mtdResolucionWord(string destino, int estado)
         {
+            resolucionWordCompleta = false;
             try
             {
                 if (estado == int.Parse(Globales.ParametroMaestro["RE_SI_INFD_RECONS"]))
@@ -554,6 +558,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     mtd_cambiar_texto(destino, "#cedula#", documento_impugnar.NumeroDoc + "-" + documento_impugnar.Ano + "-MIGRACIONES-JZ" + dependencia_resolver.Sigla + "-" + TipoTramite);
                 }
                 mtd_cambiar_texto(destino, "#informe#", txtNroInforme.Text);
+                resolucionWordCompleta = true;
             }
             catch (Exception)
             {
