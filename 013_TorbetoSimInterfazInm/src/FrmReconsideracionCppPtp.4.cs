@@ -13,8 +13,11 @@ namespace Torbeto.Sim.Interfaz.Inm
     {
         //METODOS
 
+        private bool resolucionWordCompleta;
+
         public void mtdResolucionWord(string destino, int estado)
         {
+            resolucionWordCompleta = false;
             try
             {
                 // The outcome codes come from master parameters, so a missing key throws and falls
@@ -168,6 +171,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // The report number is copied as typed by the operator.
                 mtd_cambiar_texto(destino, "#informe#", txtNroInforme.Text);
+                resolucionWordCompleta = true;
 
             }
             catch (Exception)
