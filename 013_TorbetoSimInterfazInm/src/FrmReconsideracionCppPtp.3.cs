@@ -309,6 +309,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
                 mtdResolucionWord(filename, estado_resolucion);
+                if (!resolucionWordCompleta) return;
 
                 // The record is read back so the saved file bytes are attached to the record just
                 // registered.
