@@ -42,6 +42,17 @@ namespace Torbeto.Sim.Entidad.Tests
             Assert.Equal("PCOL", doc.TipoDocumento);
         }
 
+        // A passport expiring past the calendar's two-digit year maximum (2029) is still valid, not
+        // a document that expired a century ago.
+        [Fact]
+        public void UnPasaporteQueVenceEnLosAnios2030NoQuedaVencido()
+        {
+            var doc = new BioDocumento(Documento("351231"));
+
+            Assert.Equal(new DateTime(2035, 12, 31), doc.FechaExpiracion);
+            Assert.Equal(new DateTime(1985, 6, 15), doc.FechaNacimiento);
+        }
+
         [Fact]
         public void UnaFechaMalFormadaRechazaElDocumento()
         {
