@@ -43,6 +43,25 @@ namespace Torbeto.Sim.Entidad.Tests
             }
         }
 
+        // A fresh install: FrmPersonaBuscar_Siempre is in neither the user key nor the workstation
+        // defaults, so it falls back like the other string settings and login goes on.
+        [Fact]
+        public void IniciarSinFrmPersonaBuscarSiempreTomaElValorPorDefecto()
+        {
+            using (var reg = new RegistroTemporal())
+            {
+                reg.Poner(Registry.LocalMachine, @"Software\SIM", "Servidor", "127.0.0.1");
+                reg.Quitar(Registry.LocalMachine, @"Software\SIM\Default", "FrmPersonaBuscar_Siempre");
+                reg.Quitar(Registry.CurrentUser, @"Software\SIM", "FrmPersonaBuscar_Siempre");
+                reg.Crear(Registry.LocalMachine, @"Software\SIM\Common");
+
+                Configuracion.Iniciar();
+
+                Assert.Equal("127.0.0.1", Configuracion.Servidor);
+                Assert.Equal("0", Configuracion.FrmPersonaBuscar_Siempre);
+            }
+        }
+
         // Sets registry values for one test and puts back what was there.
         sealed class RegistroTemporal : IDisposable
         {
