@@ -145,7 +145,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         || this.m_CambCalMigPer.IdCalSolicitada == 207 || this.m_CambCalMigPer.IdCalSolicitada == 304
                                         || this.m_CambCalMigPer.IdCalSolicitada == 305 || this.m_CambCalMigPer.IdCalSolicitada == 306
                                         || this.m_CambCalMigPer.IdCalSolicitada == 307 || this.m_CambCalMigPer.IdCalSolicitada == 308
-                                        || this.m_CambCalMigPer.IdCalSolicitada == 309 || this.m_CambCalMigPer.IdCalSolicitada == 210 || this.m_CambCalMigPer.IdCalSolicitada == 311)
+                                        || this.m_CambCalMigPer.IdCalSolicitada == 309 || this.m_CambCalMigPer.IdCalSolicitada == 310 || this.m_CambCalMigPer.IdCalSolicitada == 311)
                                     {
                                         this.RegFamPer = true;
                                     }
