@@ -470,7 +470,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         AuditoriaInmPoliciales auditoria_Policial= verificacionAntecedentesInm.auditoriaInmPoliciales;
 
                         String bError_PO =               auditoria_Policial.bError==null?"":auditoria_Policial.bError;
-                        String dFechaHoraAud_PO =        auditoria_Policial.dFechaHoraAud==null?"": auditoria_Policial.bError;
+                        String dFechaHoraAud_PO =        auditoria_Policial.dFechaHoraAud==null?"": auditoria_Policial.dFechaHoraAud;
                         DateTime dFechaHoraRegistra_PO = auditoria_Policial.dFechaHoraRegistra;
                         int nIdAuditoriaPoliciales_PO =  auditoria_Policial.nIdAuditoriaPoliciales;
                         int nIdEstadoVerificacion_PO =   auditoria_Policial.nIdEstadoVerificacion;
