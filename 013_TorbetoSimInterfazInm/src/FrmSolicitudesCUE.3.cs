@@ -300,6 +300,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         List<TramiteInmPre> tramitePre = Globales.ServicioRemoto.TramiteInmPreListarPorTramite(tmp.NumeroTramite);
                         if (tramitePre.Count > 0)
                         {
+                            int ResultadoAntes = Resultado;
                             if (cmbEstado.Text == "Pre-Denegado")
                             {
                                 if (tramitePre[0].EstadoPre.Trim() == "D")
@@ -356,10 +357,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                             }
 
-                            // Every file with a D/N/B/E pre-outcome is added to the notify list,
-                            // whatever status was chosen. Files that were not settled in this
-                            // batch are therefore notified too.
-                            if (tramitePre[0].EstadoPre.Trim() == "D" || tramitePre[0].EstadoPre.Trim() == "N" || tramitePre[0].EstadoPre.Trim() == "B" || tramitePre[0].EstadoPre.Trim() == "E")
+                            // A file with a D/N/B/E pre-outcome is added to the notify list only
+                            // when it was settled in this batch with the chosen status.
+                            if (Resultado > ResultadoAntes && (tramitePre[0].EstadoPre.Trim() == "D" || tramitePre[0].EstadoPre.Trim() == "N" || tramitePre[0].EstadoPre.Trim() == "B" || tramitePre[0].EstadoPre.Trim() == "E"))
                             {
                                 ListTramiteAprobarNotificadoCPP.Add(tmp);
                             }                           
@@ -520,6 +520,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         List<TramiteInmPre> tramitePre = Globales.ServicioRemoto.TramiteInmPreListarPorTramite(tmp.NumeroTramite);
                         if (tramitePre.Count > 0)
                         {
+                            int ResultadoAntes = Resultado;
                             if (cmbEstado.Text == "Pre-Denegado")
                             {
                                 if (tramitePre[0].EstadoPre.Trim() == "D")
@@ -571,9 +572,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                             }
 
-                            // As in CPP, every file with a D/N/B/E pre-outcome is queued for
-                            // notification, not only those settled in this batch.
-                            if (tramitePre[0].EstadoPre.Trim() == "D" || tramitePre[0].EstadoPre.Trim() == "N" || tramitePre[0].EstadoPre.Trim() == "B" || tramitePre[0].EstadoPre.Trim() == "E")
+                            // As in CPP, only the files settled in this batch are queued for
+                            // notification.
+                            if (Resultado > ResultadoAntes && (tramitePre[0].EstadoPre.Trim() == "D" || tramitePre[0].EstadoPre.Trim() == "N" || tramitePre[0].EstadoPre.Trim() == "B" || tramitePre[0].EstadoPre.Trim() == "E"))
                             {
                                 ListTramiteAprobarNotificadoCPP.Add(tmp);
                             }
