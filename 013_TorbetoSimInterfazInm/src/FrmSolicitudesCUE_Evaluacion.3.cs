@@ -112,9 +112,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
             }
             int m_contador;
-            // cmbEstado.Text must have at least three characters here, or Substring(0, 3) throws.
             // The "Pre" prefix separates pre-decided outcomes from a plain stage approval.
-            if (cmbTipoTramite.Text == "CPP" && cmbEstado.Text.Substring(0, 3) != "Pre")
+            if (cmbTipoTramite.Text == "CPP" && !cmbEstado.Text.StartsWith("Pre", StringComparison.Ordinal))
             {
                 if (MessageBox.Show("¿Está seguro de aprobar la etapa de Conformidad de JZ de " + m_ListaFiltrada.Count + " Expedientes ?", "Confirmación:",
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -157,7 +156,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
             }
-            else if (cmbTipoTramite.Text == "CPP" && cmbEstado.Text.Substring(0, 3) == "Pre")
+            else if (cmbTipoTramite.Text == "CPP" && cmbEstado.Text.StartsWith("Pre", StringComparison.Ordinal))
             {
                 int contador = 0;
                 List<Tramite> m_listaTramite = new List<Tramite>();
@@ -256,6 +255,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         List<TramiteInmPre> m_listaTramitePre = Globales.ServicioRemoto.TramiteInmPreListarPorTramite(m_tramite.NumeroTramite);
                         if (m_listaTramitePre.Count > 0)
                         {
+                            int contadorAntes = contador;
                             // The combo selection and the stored pre-state must agree, so a file
                             // pre-marked differently is left untouched even when ticked.
                             if (cmbEstado.Text == "Pre-Denegado" && m_listaTramitePre[0].EstadoPre.Trim() == "D")
@@ -296,10 +296,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 contador++;
                                 NotifiOpcion = "N";
                             }
-                            // Any file pre-marked D, N, B or E is added to the notification list,
-                            // even when its letter did not match the combo and nothing was done to
-                            // it.
-                            if (m_listaTramitePre[0].EstadoPre.Trim() == "D" || m_listaTramitePre[0].EstadoPre.Trim() == "N" || m_listaTramitePre[0].EstadoPre.Trim() == "B" || m_listaTramitePre[0].EstadoPre.Trim() == "E")
+                            // A file pre-marked D, N, B or E is added to the notification list only
+                            // when its letter matched the combo and it was declared above.
+                            if (contador > contadorAntes && (m_listaTramitePre[0].EstadoPre.Trim() == "D" || m_listaTramitePre[0].EstadoPre.Trim() == "N" || m_listaTramitePre[0].EstadoPre.Trim() == "B" || m_listaTramitePre[0].EstadoPre.Trim() == "E"))
                             {
                                 m_listaTramite.Add(m_tramite);
                             }
@@ -315,7 +314,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
             }
-            else if (cmbTipoTramite.Text == "PTP" && cmbEstado.Text.Substring(0, 3) != "Pre")
+            else if (cmbTipoTramite.Text == "PTP" && !cmbEstado.Text.StartsWith("Pre", StringComparison.Ordinal))
             {
                 if (MessageBox.Show("¿Está seguro de aprobar la etapa de Conformidad de JZ de " + m_ListaFiltrada.Count + " Expedientes ?", "Confirmación:",
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -350,7 +349,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
             }
-            else if (cmbTipoTramite.Text == "PTP" && cmbEstado.Text.Substring(0, 3) == "Pre")
+            else if (cmbTipoTramite.Text == "PTP" && cmbEstado.Text.StartsWith("Pre", StringComparison.Ordinal))
             {
                 // The PTP pre-state flow mirrors CPP, but uses its own notification service check
                 // and notification option.
@@ -421,6 +420,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         List<TramiteInmPre> m_listaTramitePre = Globales.ServicioRemoto.TramiteInmPreListarPorTramite(m_tramite.NumeroTramite);
                         if (m_listaTramitePre.Count > 0)
                         {
+                            int contadorAntes = contador;
                             if (cmbEstado.Text == "Pre-Denegado" && m_listaTramitePre[0].EstadoPre.Trim() == "D")
                             {
                                 // Each outcome culminates the file with its letter after its stage
@@ -455,9 +455,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 contador++;
                                 NotifiOpcion = "N";
                             }
-                            // As in CPP, the notification list takes every file pre-marked D, N, B
-                            // or E, whatever the combo says.
-                            if (m_listaTramitePre[0].EstadoPre.Trim() == "D" || m_listaTramitePre[0].EstadoPre.Trim() == "N" || m_listaTramitePre[0].EstadoPre.Trim() == "B" || m_listaTramitePre[0].EstadoPre.Trim() == "E")
+                            // As in CPP, the notification list takes only the files declared above.
+                            if (contador > contadorAntes && (m_listaTramitePre[0].EstadoPre.Trim() == "D" || m_listaTramitePre[0].EstadoPre.Trim() == "N" || m_listaTramitePre[0].EstadoPre.Trim() == "B" || m_listaTramitePre[0].EstadoPre.Trim() == "E"))
                             {
                                 m_listaTramite.Add(m_tramite);
                             }
