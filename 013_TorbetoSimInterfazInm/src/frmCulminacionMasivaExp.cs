@@ -392,9 +392,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 CargaTotal(indice);
             }
 
-            // Substring(0, 3) throws if the state text is shorter than three characters. The "D"
-            // test runs first, so a text that starts with "D" never reaches it.
-            if (cmbEstado.Text.Substring(0, 1) == "D" || cmbEstado.Text.Substring(0, 3) == "Pre")
+            if (cmbEstado.Text.StartsWith("D", StringComparison.Ordinal) || cmbEstado.Text.StartsWith("Pre", StringComparison.Ordinal))
             {
                 if ((int)txtTipoTramite.Tag == 113)
                 {
