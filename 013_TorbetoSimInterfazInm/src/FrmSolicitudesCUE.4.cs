@@ -333,9 +333,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         fechaVenciVisa = ObtenerFechaVencVisa(m_CCM2.TipoPermanencia);
                     }
                     // ObtenerFechaVencVisa returns "" for an unknown stay type or after an error,
-                    // and Convert.ToDateTime("") throws here. It also returns a short date string,
-                    // so the round trip depends on the current culture's date format.
-                    CCM.FechaVencimiento = Convert.ToDateTime(fechaVenciVisa);
+                    // and the notice date is then used as the expiry date. It also returns a short
+                    // date string, so the round trip depends on the current culture's date format.
+                    CCM.FechaVencimiento = fechaVenciVisa != "" ? Convert.ToDateTime(fechaVenciVisa) : Convert.ToDateTime(doc.FechaEnvio).Date;
                 }
                 else
                 {
