@@ -325,8 +325,9 @@ namespace Torbeto.Sim.Interfaz.Inm {
 
                     // The date goes through ObtenerFechaVencVisa as a short-date string and back
                     // through Convert.ToDateTime. Both steps use the current culture, so the round
-                    // trip depends on that culture staying the same.
-                    this.CCM.FechaVencimiento = new DateTime?(Convert.ToDateTime(str));
+                    // trip depends on that culture staying the same. An empty string, for an
+                    // unknown stay type, gives the notice date as the expiry date.
+                    this.CCM.FechaVencimiento = new DateTime?(str != "" ? Convert.ToDateTime(str) : Convert.ToDateTime(cedulanotif.FechaEnvio).Date);
                 }
                 else
                 {
