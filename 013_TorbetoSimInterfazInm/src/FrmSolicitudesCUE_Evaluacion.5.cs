@@ -302,7 +302,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
                 rq.opcionGuardar = 2;
 
                 CrearNotificacionOut rNotificacion =
-                    Globales.ServicioRemoto.CrearNotificacionSine(rq, TipoTramiteNot.ProrrogaResidencia);
+                    Globales.ServicioRemoto.CrearNotificacionSine(rq, idTipoTramite == "58" ? TipoTramiteNot.CambioCalidadMigratoria : (idTipoTramite == "56" ? TipoTramiteNot.ProrrogaPermanencia : TipoTramiteNot.ProrrogaResidencia));
                 if (rNotificacion != null && rNotificacion.resultado.codigo.Equals("00")) {
                     return true;
                 }
