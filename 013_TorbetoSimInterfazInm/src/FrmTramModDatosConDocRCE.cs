@@ -3200,9 +3200,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 				Globales.ServicioRemoto.TramiteLeer(list[0].NumeroTramite);
 				tramiteInm = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
 				tramiteInm2 = this.RetornaTramiteCarnetPTP(tramiteInm);
-				tramiteInm2 = Globales.ServicioRemoto.TramiteInmLeer(tramiteInm2.NumeroTramite, true);
+				if (tramiteInm2 != null)
+					tramiteInm2 = Globales.ServicioRemoto.TramiteInmLeer(tramiteInm2.NumeroTramite, true);
 				// Only a warning is shown. The PTP path returns true unless an exception occurs.
-				if (tramiteInm2.Imagenes == null || tramiteInm2.Imagenes.Count > 12)
+				if (tramiteInm2 == null || tramiteInm2.Imagenes == null || tramiteInm2.Imagenes.Count == 0)
 				{
 					MessageBox.Show("La persona NO tiene Imágenes, Presione Boton 'Pasar Imag', Puede continuar con el trámite", "Mensaje: ", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
