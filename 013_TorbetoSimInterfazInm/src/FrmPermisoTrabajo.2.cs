@@ -216,8 +216,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
                 // The 60-day cap applies only to active qualities of type "T" outside the listed
-                // IdCalidad values. The test compares ctlDias.Text.Trim().Length with 61, which is
-                // the number of characters in the field and not the number of days in it.
+                // IdCalidad values.
                 if (Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Tipo == "T" && Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Activo &&  
                     Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].IdCalidad != 243 &&
                     Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].IdCalidad != 244 && 
@@ -227,7 +226,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].IdCalidad != 241 && Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].IdCalidad != 256 &&
                     Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].IdCalidad != 257 && Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].IdCalidad != 258 &&
                     Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].IdCalidad != 259 && Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].IdCalidad != 260 &&
-                    Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].IdCalidad != 261 && Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].IdCalidad != 262 && ctlDias.Text.Trim().Length >= 61)
+                    Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].IdCalidad != 261 && Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].IdCalidad != 262 && Convert.ToInt32(ctlDias.Text.Trim()) >= 61)
                 {
                     MessageBox.Show("El permiso no puede ser más de 60 días", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     this.ctlFecIni.Focus();
