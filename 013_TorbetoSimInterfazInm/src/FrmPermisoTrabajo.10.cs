@@ -463,13 +463,16 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void CalculaFechaPermanencia()
         {
             m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);
-            // Only the most recent movement is fetched here. Index 0 is read without checking it,
-            // so a person with no movements throws.
+            // Only the most recent movement is fetched here. Index 0 is read only when the person
+            // has at least one movement.
             m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(this.m_persona.IdPersona,1);
-            MovMigra mmAnterior;
+            MovMigra mmAnterior = null;
           
-            string idMov = m_movmigraLista[0].IdMovMigratorio;
-            mmAnterior = Globales.ServicioRemoto.MovMigraLeer(idMov);
+            if (m_movmigraLista != null && m_movmigraLista.Count > 0)
+            {
+                string idMov = m_movmigraLista[0].IdMovMigratorio;
+                mmAnterior = Globales.ServicioRemoto.MovMigraLeer(idMov);
+            }
 
             // The flag is always false, so this branch always runs.
             bool emigroisnotcarnetextranjeria = false;
@@ -481,8 +484,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     List<MovMigra> cliomovmigralista = new List<MovMigra>();
                     cliomovmigralista = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.MovMigraListarPorPersona(m_extranjero.IdPersona);
-                    // With no movements at all, both start and end are set to today. Note that
-                    // this writes ctlFecFin, not ctlFecFin2.
+                    // With no movements at all, both start and end are set to today.
                     if (cliomovmigralista.Count > 0)
                     {
                         // The first element is taken as the latest movement, so the list is
@@ -727,7 +729,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                     {
                         ctlFecIni2.Text = Convert.ToString(this.m_fechaActual);
-                        ctlFecFin.Text = Convert.ToString(this.m_fechaActual);
+                        ctlFecFin2.Text = Convert.ToString(this.m_fechaActual);
                         return;
                     }
                 }
