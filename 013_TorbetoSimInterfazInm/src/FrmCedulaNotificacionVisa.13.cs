@@ -75,10 +75,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         fechaVencProPerm = Convert.ToDateTime(cambioCalMig.FechaVencimiento);
                         // Expiry is the change-of-status expiry plus the granted days plus one,
                         // counting from the day after expiry. Example: expiry 10 Jan with 90 days
-                        // gives 10 Jan + 91 = 11 Apr. If neither status pair matched, the days
-                        // field keeps its previous text, and Convert.ToInt32 throws on non-numeric
-                        // text.
-                        ctlFechaProrroga.Text = cambioCalMig.FechaVencimiento.Value.AddDays(((Convert.ToInt32(txtDiasOtorga.Text)) + 1)).ToString();
+                        // gives 10 Jan + 91 = 11 Apr. If neither status pair matched and the days
+                        // field is empty, the bare expiry is shown.
+                        ctlFechaProrroga.Text = txtDiasOtorga.Text == String.Empty ? fechaVencProPerm.ToString() : cambioCalMig.FechaVencimiento.Value.AddDays(((Convert.ToInt32(txtDiasOtorga.Text)) + 1)).ToString();
                         lblnumpro.Text = "1";
                         cmdGuardar.Enabled = true;
                         break;
