@@ -153,8 +153,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 					if (m_tramiteInm.IdDependencia.Trim() != objDependenciaSesion.IdDependencia.Trim())
 					{
 						bool valorObjeto, sesion;
-						// Branches 26, 27 and 112 form a group. Between a branch inside the group
-						// and one outside it, printing is refused.
+						// Branches 26, 27 and 112 form a group. Printing for another branch is
+						// allowed only when both branches are inside the group.
 						valorObjeto = m_tramiteInm.IdDependencia.Trim() == "26" || m_tramiteInm.IdDependencia.Trim() == "27" || m_tramiteInm.IdDependencia.Trim() == "112";
 						sesion = objDependenciaSesion.IdDependencia.Trim() == "26" || objDependenciaSesion.IdDependencia.Trim() == "27" || objDependenciaSesion.IdDependencia.Trim() == "112";
 
@@ -162,7 +162,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 						// Session branch 27 is exempt and may print cases of any other branch.
 						// Example: case branch 26 from session 30 is refused, case 26 from session
 						// 112 is allowed, and any case from session 27 is allowed.
-						if (objDependenciaSesion.IdDependencia.Trim() != "27" && valorObjeto != sesion)
+						if (objDependenciaSesion.IdDependencia.Trim() != "27" && !(valorObjeto && sesion))
 						{
 							MessageBox.Show("Solamente se puede Imprimir el N° de Cédula de Notificación en la Dependencia donde se realizó el trámite, salvo Lima-Miraflores, Lima-Norte, Lima-Sur", "Mensaje: ", MessageBoxButtons.OK, MessageBoxIcon.Error);
 							return;
@@ -1713,7 +1713,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 							if (response == DialogResult.Yes)
 							{
-								fileBytes = Globales.ServicioRemoto.GetNotificacionFirmado(intIdNotificacion, TipoTramiteNot.CambioCalidadMigratoria);
+								fileBytes = Globales.ServicioRemoto.GetNotificacionFirmado(intIdNotificacion, TipoTramiteNot.CEDULA);
 								SaveFileDialog save = new SaveFileDialog();
 								save.Filter = "Archivos PDF | *.pdf";
 
@@ -1867,7 +1867,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 							if (response == DialogResult.Yes)
 							{
-								fileBytes = Globales.ServicioRemoto.GetNotificacionFirmado(intIdNotificacion, TipoTramiteNot.CambioCalidadMigratoria);
+								fileBytes = Globales.ServicioRemoto.GetNotificacionFirmado(intIdNotificacion, TipoTramiteNot.CEDULA);
 								SaveFileDialog save = new SaveFileDialog();
 								save.Filter = "Archivos PDF | *.pdf";
 
