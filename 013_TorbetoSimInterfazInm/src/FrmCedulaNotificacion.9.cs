@@ -14,9 +14,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// <summary>
         /// Needs a year that is not in the future and is one of 2008 through 2015. Empty text only
         /// shows a message and refocuses; it does not set e.Cancel, so focus can still leave the
-        /// box. Text that is not a number throws from Convert.ToInt32. Once the current year passes
-        /// 2015, the listed years are all past years, so the future-year check can never be the one
-        /// that rejects a listed year.
+        /// box. Text that is not a number is read as 0, so the range check rejects it. Once the
+        /// current year passes 2015, the listed years are all past years, so the future-year check
+        /// can never be the one that rejects a listed year.
         /// </summary>
         private void txtAñoAntig_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
@@ -27,7 +27,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             else
             {
-                int x = Convert.ToInt32(txtAñoAntig.Text);
+                int x;
+                if (!int.TryParse(txtAñoAntig.Text, out x)) x = 0;
                 // The future-year test runs first. A year such as 2016 or later gets the "not
                 // above current" message when it is past FechaActu.Year, and the range message
                 // otherwise.
