@@ -47,22 +47,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
         }
         /// <summary>
-        /// Denies the file (state "D"). The exoneration record is updated first. Then the current
-        /// application is read from the service and checked against the closed states. Only after
-        /// that come the justification check, the pre-evaluation, two confirmations, the
-        /// unfavourable save, the type-specific close, stage finalisation, file release and
-        /// printing.
+        /// Denies the file (state "D"). The current application is read from the service and
+        /// checked against the closed states. Only after that come the justification check, the
+        /// pre-evaluation, two confirmations, the unfavourable save, the exoneration update, the
+        /// type-specific close, stage finalisation, file release and printing.
         /// </summary>
         private void cmdDenegar_Click(object sender, System.EventArgs e)
         {
-            // The exoneration record is rebuilt and written before the application is read or
-            // checked. A cancelled or refused denial has already changed its state to "D".
-            objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
-            objExoDerPagoTramiteRecuperado.sNumeroTramite = ctlNroInterno.Text.ToString();
-            objExoDerPagoTramiteRecuperado.sEstado = "D";
-            objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ DENEGADO POR QUE  SE DENEGÓ EL TRÁMITE SATISFACTORIAMENTE";
-            Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
-
             TramiteInm oTramiteActual = new TramiteInm();
             // The state is read fresh from the service rather than taken from m_tramiteInm, so a
             // change made elsewhere after the form loaded is still caught. The state check below
@@ -95,8 +86,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (oTramiteActual != null)
             {
                 // Everything from the confirmation to printing sits in this try. Its catch
-                // swallows every exception, so a failed service call stops the remaining steps
-                // with no message. Only the denial has this wrapper; the other three actions let
+                // reports every exception, so a failed service call stops the remaining steps
+                // with a message. Only the denial has this wrapper; the other three actions let
                 // exceptions propagate.
                 try
                 {
@@ -107,12 +98,17 @@ namespace Torbeto.Sim.Interfaz.Inm
                         return;
                     };
                     // The unfavourable result must be saved before the application is closed. A
-                    // false return leaves the application open, but the exoneration record has
-                    // already been changed.
+                    // false return leaves the application open and the exoneration record
+                    // unchanged.
                     if (!GuardarDesfavorable())
                     {
                         return;
                     }
+                    objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
+                    objExoDerPagoTramiteRecuperado.sNumeroTramite = ctlNroInterno.Text.ToString();
+                    objExoDerPagoTramiteRecuperado.sEstado = "D";
+                    objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ DENEGADO POR QUE  SE DENEGÓ EL TRÁMITE SATISFACTORIAMENTE";
+                    Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
                     // Only CAM_CALMIG, PRO_RES and PER_TRAB are closed by
                     // type here. PER_TRAB goes through the work-permit close
                     // call with "D". Other types fall through with no close, yet the stage is
@@ -151,28 +147,20 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // original click's sender and args.
                     this.cmdImprimir_Click(sender, e);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    SimException.LanzarError(ex);
                 }
             }
         }
         /// <summary>
         /// Records the file as abandoned ("B"). It follows the same order as cmdDenegar_Click:
-        /// release the exoneration record, read the application, reject finished applications,
-        /// require a justification, run the pre-evaluation, confirm twice, save the unfavourable
-        /// result, close by type, finish the stage, release the file and print.
+        /// read the application, reject finished applications, require a justification, run the
+        /// pre-evaluation, confirm twice, save the unfavourable result, release the exoneration
+        /// record, close by type, finish the stage, release the file and print.
         /// </summary>
         private void cmdAbandonar_Click(object sender, System.EventArgs e)
         {
-            objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
-            objExoDerPagoTramiteRecuperado.sNumeroTramite = ctlNroInterno.Text.ToString();
-            // Abandonment marks the exoneration record "L" with a released comment. Denial uses
-            // "D" instead. This write happens before any check, so it is sent even when the user
-            // cancels later or the application is already closed.
-            objExoDerPagoTramiteRecuperado.sEstado = "L";
-            objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ LIBERADO POR QUE  EL TRÁMITE SE REGISTRÓ COMO ABANDONO ";
-            Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
-
             TramiteInm oTramiteActual = new TramiteInm();
             oTramiteActual = Globales.ServicioRemoto.TramiteInmLeer(sNumTram, false);
 
@@ -207,6 +195,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     return;
                 }
+                objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
+                objExoDerPagoTramiteRecuperado.sNumeroTramite = ctlNroInterno.Text.ToString();
+                // Abandonment marks the exoneration record "L" with a released comment. Denial uses
+                // "D" instead. This write happens only once the unfavourable result is saved.
+                objExoDerPagoTramiteRecuperado.sEstado = "L";
+                objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ LIBERADO POR QUE  EL TRÁMITE SE REGISTRÓ COMO ABANDONO ";
+                Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
                 // PRO_PERM is handled here but not in the denial switch.
                 // PER_TRAB is handled in the denial switch but not here. Any
                 // other type is not closed by a type-specific call, and the method still goes on
@@ -246,12 +241,6 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void cmdNoPresentada_Click(object sender, System.EventArgs e)
         {
-            objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
-            objExoDerPagoTramiteRecuperado.sNumeroTramite = ctlNroInterno.Text.ToString();
-            objExoDerPagoTramiteRecuperado.sEstado = "L";
-            objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ LIBERADO POR QUE EL TRÁMITE SE REGISTRÓ COMO NO PRESENTADO ";
-            Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
-
             TramiteInm oTramiteActual = new TramiteInm();
             oTramiteActual = Globales.ServicioRemoto.TramiteInmLeer(sNumTram, false);
 
@@ -285,6 +274,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     return;
                 }
+                objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
+                objExoDerPagoTramiteRecuperado.sNumeroTramite = ctlNroInterno.Text.ToString();
+                objExoDerPagoTramiteRecuperado.sEstado = "L";
+                objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ LIBERADO POR QUE EL TRÁMITE SE REGISTRÓ COMO NO PRESENTADO ";
+                Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
                 switch (oTramiteActual.IdTipoTramite)
                 {
                     case (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG:
@@ -318,13 +312,6 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void cmdDesestimar_Click(object sender, System.EventArgs e)
         {
-            objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
-            objExoDerPagoTramiteRecuperado.sNumeroTramite = ctlNroInterno.Text.ToString();
-            objExoDerPagoTramiteRecuperado.sEstado = "L";
-            objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ LIBERADO POR QUE SE DESESTIMÓ EL TRÁMITE ";
-            Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
-
-
             TramiteInm oTramiteActual = new TramiteInm();
             oTramiteActual = Globales.ServicioRemoto.TramiteInmLeer(sNumTram, false);
 
@@ -359,6 +346,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     return;
                 }
+                objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
+                objExoDerPagoTramiteRecuperado.sNumeroTramite = ctlNroInterno.Text.ToString();
+                objExoDerPagoTramiteRecuperado.sEstado = "L";
+                objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ LIBERADO POR QUE SE DESESTIMÓ EL TRÁMITE ";
+                Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
                 switch (oTramiteActual.IdTipoTramite)
                 {
                     case (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG:
