@@ -310,6 +310,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                         ir4.Exonerado = ir3.Exonerado;
                         ir4.ProhTrab = ir3.ProhTrab;
                         ir4.ConvenioArg = ir3.ConvenioArg;
+                        ir4.AcuerdoMSur = ir3.AcuerdoMSur;
+                        ir4.RegistroResidencia = ir3.RegistroResidencia;
                         // An agreement case gets the office date plus 2 years. For example, an
                         // office date of 10 Mar 2020 expires on 10 Mar 2022.
                         if (ir1.ConvenioArg == true)
@@ -516,7 +518,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             fechaInicialMulta = _FechaControl.AddDays(150);
                                             int mesesMulta = Convert.ToInt32(DateAndTime.DateDiff(DateInterval.Month, fechaInicialMulta, FechaInicio));
                                             int trimeMulta = ObtenerTrimestre(mesesMulta);
-                                            m_diasMulta = 0;
+                                            m_diasMulta = trimeMulta;
                                         }
                                     }
                                     else if (Convert.ToDateTime(v_TramPrevio.FechaFin) > _FechaControl)
@@ -544,7 +546,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             fechaInicialMulta = Convert.ToDateTime(v_TramPrevio.FechaFin).AddDays(150);
                                             int mesesMulta = Convert.ToInt32(DateAndTime.DateDiff(DateInterval.Month, fechaInicialMulta, FechaInicio));
                                             int trimeMulta = ObtenerTrimestre(mesesMulta);
-                                            m_diasMulta = 0;
+                                            m_diasMulta = trimeMulta;
                                         }
                                     }
                                 }
@@ -576,7 +578,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         fechaInicialMulta = Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddDays(150);
                                         int mesesMulta = Convert.ToInt32(DateAndTime.DateDiff(DateInterval.Month, fechaInicialMulta, FechaInicio));
                                         int trimeMulta = ObtenerTrimestre(mesesMulta);
-                                        m_diasMulta = 0;
+                                        m_diasMulta = trimeMulta;
                                     }
                                 }
                                 else if (m_motivoTramite == "V")
@@ -604,7 +606,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         fechaInicialMulta = Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddDays(150);
                                         int mesesMulta = Convert.ToInt32(DateAndTime.DateDiff(DateInterval.Month, fechaInicialMulta, FechaInicio));
                                         int trimeMulta = ObtenerTrimestre(mesesMulta);
-                                        m_diasMulta = 0;
+                                        m_diasMulta = trimeMulta;
                                     }
                                 }
                             }
