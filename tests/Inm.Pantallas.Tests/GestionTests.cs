@@ -209,6 +209,12 @@ namespace Inm.Pantallas.Tests
                     Pantalla.Control<Control>(frm, "txtObservDGdg").Text = "PROCEDE";
                     Pantalla.Control<CheckBox>(frm, "chkDesApelDG").Checked = true;
                     Pantalla.Pulsar(frm, "btnRegApelDG_Click");
+                    // Chosen again after a clean tab, the approved appeal keeps its approval when only the observations change.
+                    Pantalla.Pulsar(frm, "btnLimpiarDG_Click");
+                    Pantalla.Pulsar(frm, "btnListarDG_Click");
+                    frm.GetType().GetMethod("dgvListadoDG_RowEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { dg, new DataGridViewCellEventArgs(0, fila) });
+                    Pantalla.Control<Control>(frm, "txtObservDGdg").Text = "PROCEDE, CONFIRMADO";
+                    Pantalla.Pulsar(frm, "btnRegApelDG_Click");
                 }
                 guardadas = Globales.ServicioRemoto.ListTramRegApeladosDINDG("LM240001304");
             }, DialogResult.Yes);
@@ -216,10 +222,11 @@ namespace Inm.Pantallas.Tests
             ApelacionTramite a = Assert.Single(guardadas);
             Assert.Equal("APELA LA DENEGATORIA", a.sObservacionesINM);
             Assert.Equal(58, a.nIdTipoTramite);
-            Assert.Equal("PROCEDE", a.sObservacionesDG);
+            Assert.Equal("PROCEDE, CONFIRMADO", a.sObservacionesDG);
             Assert.True(a.bApelacion);
             Assert.Equal(new[] { "FALTA INGRESAR LAS OBSERVACIONES.", "¿ Desea Registrar el Trámite ' LM240001304 '\npara su APELACIÓN ?",
                                  "EL Trámite ' LM240001304 ' ya está registrado,\npresione boton 'LISTAR'",
+                                 "¿ Desea GRABAR el Trámite ' LM240001304 ' con código ' " + a.sIdTramApelac + " ' ?",
                                  "¿ Desea GRABAR el Trámite ' LM240001304 ' con código ' " + a.sIdTramApelac + " ' ?" }, vistos.Mensajes);
         }
 
