@@ -25,11 +25,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             string MRVPasaporte = "";        
 
             string ApellidoPaterno = m_persona.ApellidoPaterno + "<" + m_persona.ApellidoMaterno;
-            string Nombre =  m_persona.Nombre.Replace("Ñ", "XX");
+            string Nombre =  m_persona.Nombre.ToUpper().Replace("Ñ", "XX");
 
-            // 'Ñ' becomes "XX" before ToUpper, so only an uppercase 'Ñ' in the source text is
-            // replaced.
-            ApellidoPaterno = ApellidoPaterno.Replace("Ñ", "XX");
+            // Names are upper-cased before 'Ñ' becomes "XX", so a lowercase 'ñ' is replaced too.
+            ApellidoPaterno = ApellidoPaterno.ToUpper().Replace("Ñ", "XX");
 
             ApellidoPaterno = ApellidoPaterno.Replace("'", "");
             Nombre = Nombre.Replace("'", "");
@@ -96,7 +95,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 
                 m_tramite = null;
                 
-                string SerieCarnet = m_carnetPTP.NumeroCarnet.Trim();
+                string SerieCarnet = m_carnetPTP.NumeroCarnet.Trim().PadRight(9, '<');
                 
                 MRVLine2 = SerieCarnet.PadRight(9, '<');
 
