@@ -113,8 +113,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             InscripcionRce inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(m_tramite.NumeroTramite, false);                        
             CarnetExtranjeria ultimoCarnet = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(m_tramite.NumeroTramite);
 
-            // Only the card is checked for null here. ficha and inscripcion are dereferenced
-            // further down without a check.
+            // Only the card is checked for null here. ficha is dereferenced further down without
+            // a check; a missing inscripcion counts as no flag set.
             if (ultimoCarnet == null)
             {
                 MessageBox.Show("El CE para el trámite " + m_tramite.NumeroTramite + " no está registrado correctamente.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);                                
@@ -123,7 +123,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // Both flags set at once is treated as a bad record. At most one of the two may be
             // true for printing to go on.
-            if (inscripcion.AcuerdoMSur == true && inscripcion.ConvenioArg == true)
+            if (inscripcion != null && inscripcion.AcuerdoMSur == true && inscripcion.ConvenioArg == true)
             {
                 MessageBox.Show("No se registró correctamente el acuerdo y convenio de residencia por 2 años.\nNo se puede imprimir ficha ni C.E. VERIFICAR.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -137,9 +137,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // For other nationalities the first matching flag wins: AcuerdoMSur, then
                 // RegistroResidencia. Otherwise the refugee/asylee check decides between the
                 // master description and "RESIDENTE".
-                if (inscripcion.AcuerdoMSur == true)
+                if (inscripcion != null && inscripcion.AcuerdoMSur == true)
                     fichaExtranjeroRpt.CalidadMig = Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Descripcion + " - ACUERDO MERCOSUR";
-                else if (inscripcion.RegistroResidencia == true)
+                else if (inscripcion != null && inscripcion.RegistroResidencia == true)
                     fichaExtranjeroRpt.CalidadMig = Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Descripcion + " -   LEY N° 30103";
                 else
                 {
@@ -153,24 +153,24 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // For "ARN" the ifs below are not exclusive, so later ones overwrite earlier ones.
                 // RegistroResidencia wins over AcuerdoMSur, which wins over ConvenioArg.
-                if (inscripcion.ConvenioArg == true)
+                if (inscripcion != null && inscripcion.ConvenioArg == true)
                 {
                     fichaExtranjeroRpt.CalidadMig = "CONVENIO - RESIDENTE";
                 }
 
-                if (inscripcion.AcuerdoMSur == true)
+                if (inscripcion != null && inscripcion.AcuerdoMSur == true)
                 {
                     fichaExtranjeroRpt.CalidadMig = Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Descripcion + " - ACUERDO MERCOSUR";
                 }
 
-                if (inscripcion.RegistroResidencia == true)
+                if (inscripcion != null && inscripcion.RegistroResidencia == true)
                 {
                     fichaExtranjeroRpt.CalidadMig = Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Descripcion + " -   LEY N° 30103";
                 }
-                else if (inscripcion.ConvenioArg == false)
+                else if (inscripcion == null || (inscripcion.ConvenioArg == false && inscripcion.AcuerdoMSur == false))
                 {
-                    // This branch reads the category from ficha, not from m_persona. It also runs
-                    // when only AcuerdoMSur is true, and then it replaces the MERCOSUR text.
+                    // This branch reads the category from ficha, not from m_persona. It runs only
+                    // when none of the three flags is set.
                     fichaExtranjeroRpt.CalidadMig = Globales.CalidadMigratoriaMaestro[ficha.IdCalidad].Descripcion;
                 }
             }
