@@ -65,6 +65,12 @@ namespace Torbeto.Sim.Interfaz.Inm
             // pointed at it, so the later "m_tramite = m_tramiteDuplicado" lines undo any swap
             // made by RetornaTramiteCarnet.
             m_tramite = Globales.ServicioRemoto.TramiteInmLeer(sNroTram, true);
+            if (m_tramite == null)
+            {
+                MessageBox.Show("Error al leer el tramite de asociado. Consulte a su administrador del sistema.", "Error:",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
+            }
             Tramite tempduplicado = Globales.ServicioRemoto.TramiteInmLeer(m_tramiteDuplicado.NumeroTramite, true);
             m_tramiteDuplicado = m_tramite;
             // For type 95 or data-modification procedures, the card data comes from the procedure
