@@ -404,11 +404,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
         }
         #endregion
-        /// <summary>
-        /// Also parsed with the current culture. Here the day comes first, unlike the cutoff string
-        /// above, so both strings only parse as dates under a day-first culture.
-        /// </summary>
-        private DateTime FechaCambNL = Convert.ToDateTime("28/03/2017");
+        private DateTime FechaCambNL = new DateTime(2017, 3, 28);
         private CambioCalMig CCM = new CambioCalMig();
         List<ApelacionTramite> m_ApelTramListaDIN4 = new List<ApelacionTramite>();
     }
