@@ -24,8 +24,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             try
             {
                 string archivoPdf;
-                // When a PDF for this case is already in the temp folder, this click only deletes
-                // it and opens nothing. The next click writes the bytes fresh and opens that file.
+                // When a PDF for this case is already in the temp folder, this click deletes it
+                // first, then writes the bytes fresh and opens that file.
                 if (this.Imagen_Cedula_Fuera_Plazo != null)
                 {
                     byte[] bytes = this.Imagen_Cedula_Fuera_Plazo;
@@ -39,7 +39,6 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         File.Delete(archivoPdf);
                     }
-                    else
                     {
                         string filename = archivoPdf;
                         FileStream stream = new FileStream(filename, FileMode.Create, FileAccess.Write);
@@ -60,14 +59,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                     string path = "";
                     Path.GetDirectoryName(Application.ExecutablePath);
                     path = Path.GetTempPath();
-                    // This uses the same delete-or-write scheme as the out-of-term branch, under
+                    // This uses the same delete-then-write scheme as the out-of-term branch, under
                     // its own prefix so the two notices never overwrite each other.
                     archivoPdf = path + "PDFCDNSUBSANAR" + var_tramite.NumeroTramite + ".pdf";
                     if (File.Exists(archivoPdf))
                     {
                         File.Delete(archivoPdf);
                     }
-                    else
                     {
                         string filename = archivoPdf;
                         FileStream stream = new FileStream(filename, FileMode.Create, FileAccess.Write);
