@@ -82,14 +82,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 DialogResult var_resultado = MessageBox.Show("Ud. Visualizará el informe que aún no se encuentra finalizado.\r\n\r\n¿Desea realizar esta acción.?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                                 if (var_resultado == DialogResult.Yes)
                                 {
-                                    // An existing temp file from an earlier view is only deleted
-                                    // on this click, and nothing is opened; the next click writes
-                                    // and opens a fresh copy.
+                                    // An existing temp file from an earlier view is deleted
+                                    // first; then a fresh copy is written and opened.
                                     if (System.IO.File.Exists(filename))
                                     {
                                         System.IO.File.Delete(filename);
                                     }
-                                    else
                                     {
                                         // Create a new Process 
                                         string Path = @filename;
@@ -124,7 +122,6 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 System.IO.File.Delete(filename);
                             }
-                            else
                             {
                                 // Create a new Process 
                                 string Path = @filename;
