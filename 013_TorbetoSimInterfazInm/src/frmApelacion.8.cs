@@ -73,14 +73,13 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
 
-                            // When the temp file already exists, it is only deleted and nothing
-                            // opens. The next click writes it again and opens it.
+                            // When the temp file already exists, it is deleted first; then it is
+                            // written again and opened.
                             if (File.Exists(rutaTempPath))
                             {
                                 File.Delete(rutaTempPath);
 
                             }
-                            else
                             {
 
                                 ruta = rutaTempPath;
