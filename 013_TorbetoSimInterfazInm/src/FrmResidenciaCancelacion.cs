@@ -2128,7 +2128,6 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         File.Delete(filename);
                     }
-                    else
                     {
                         string fichero = filename;
                         FileStream oFileWrite = new FileStream(fichero, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
