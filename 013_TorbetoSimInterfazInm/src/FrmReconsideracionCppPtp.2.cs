@@ -626,14 +626,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                     sRutaDabidativo = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
                     var_directorio = System.IO.Path.GetTempPath();
                     sRutaPDF = var_directorio + "PDFCDNOUTDATE" + var_tramite.NumeroTramite + ".pdf";
-                    // If a temp file from an earlier preview exists, it is only deleted and
-                    // nothing opens. The PDF is written and opened on the next click. The file
-                    // name includes the procedure number, so each procedure has its own file.
+                    // If a temp file from an earlier preview exists, it is deleted first; then the
+                    // PDF is written and opened. The file name includes the procedure number, so
+                    // each procedure has its own file.
                     if (System.IO.File.Exists(sRutaPDF))
                     {
                         System.IO.File.Delete(sRutaPDF);
                     }
-                    else
                     {
                         string str = sRutaPDF;
                         FileStream fs = new FileStream(str, FileMode.Create, FileAccess.Write);
@@ -661,7 +660,6 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         System.IO.File.Delete(sRutaPDF);
                     }
-                    else
                     {
                         string str = sRutaPDF;
                         FileStream fs = new FileStream(str, FileMode.Create, FileAccess.Write);
