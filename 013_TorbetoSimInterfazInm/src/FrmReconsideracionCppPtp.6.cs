@@ -67,14 +67,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                           }
                            
-                           // When the temp file already exists it is only deleted, not rewritten
-                           // or opened. The document is written and opened on a later click, once
-                           // the path is free.
+                           // When the temp file already exists it is deleted first; then the
+                           // document is written and opened.
                            if (File.Exists(rutaArchivo))
                            {
                                File.Delete(rutaArchivo);
                            }
-                           else
                            {
                                string nomDoc = rutaArchivo;
 
