@@ -22,8 +22,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (tramiteInmPruebita != null)
             {
                 userBeneficiario1.CargarDatosPersona(tramiteInmPruebita);
-                // Only the first block is guarded against a missing current stage. Every stage
-                // check after it reads m_etapaActual directly.
+                // Every stage check below also guards against a missing current stage.
                 m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
                 if (m_etapaActual != null)
                 {
@@ -44,7 +43,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // Beneficiary-association stage IDs come from the master parameter table rather
                 // than constants. Convert.ToInt32 throws if the entry is not numeric.
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && m_etapaActual.Estado == "I")
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && m_etapaActual.Estado == "I")
                 {
                     grpDocumen1(false);
                     userTramite1.Focus();
@@ -92,14 +91,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                     habilitar_doc_interpol(true);
                     habilitar_lugar_entrega(false);
                 }
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && m_etapaActual.Estado == "F")
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && m_etapaActual.Estado == "F")
                 {
                     userTramite1.Focus();
                     grupoDocumento.Enabled = false;
                     habilitar_doc_interpol(true);
                     habilitar_lugar_entrega(false);
                 }
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_EVALUACION"]) && m_etapaActual.Estado == "I")
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_EVALUACION"]) && m_etapaActual.Estado == "I")
                 {
                     grupoCCM.Enabled = true;
                     CmdGrabar.Enabled = true;
@@ -112,7 +111,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     habilitar_doc_interpol(true);
                     habilitar_lugar_entrega(false);
                 }
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_EVALUACION"]) && m_etapaActual.Estado == "F")
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_EVALUACION"]) && m_etapaActual.Estado == "F")
                 {
                     grupoCCM.Enabled = false;
                     CmdGrabar.Enabled = false;
@@ -126,7 +125,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     habilitar_doc_interpol(true);
                     habilitar_lugar_entrega(false);
                 }
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_REVISION"]) && m_etapaActual.Estado == "I")
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_REVISION"]) && m_etapaActual.Estado == "I")
                 {
                     cmdResolucion.Enabled = false;
                     ctlTiempoVisa.Enabled = false;
@@ -135,7 +134,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     habilitar_doc_interpol(true);
                     habilitar_lugar_entrega(true);
                 }
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_REVISION"]) && m_etapaActual.Estado == "F")
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_REVISION"]) && m_etapaActual.Estado == "F")
                 {
                     cmdResolucion.Enabled = false;
                     ctlFechaInterpol.Enabled = false;
@@ -146,7 +145,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     habilitar_doc_interpol(true);
                     habilitar_lugar_entrega(true);
                 }
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_INTERPOL"]) && m_etapaActual.Estado == "I")
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_INTERPOL"]) && m_etapaActual.Estado == "I")
                 {
                     ctlNotificar.Enabled = true;
                     cmdInforme.Enabled = true;
@@ -208,7 +207,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
 
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_INTERPOL"]) && m_etapaActual.Estado == "F")
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_INTERPOL"]) && m_etapaActual.Estado == "F")
                 {
                     grpDocumen1(false);
                     userTramite1.Focus();
@@ -216,7 +215,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     estado_ficha_interpol(false);
                     habilitar_lugar_entrega(false);
                 }
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && m_etapaActual.Estado == "I")
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && m_etapaActual.Estado == "I")
                 {
                     grpDocumen1(false);
                     userTramite1.Focus();
@@ -226,7 +225,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     grupoDocumento.Enabled = true;
                     habilitar_doc_interpol(true);
                 }
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && m_etapaActual.Estado == "F")
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && m_etapaActual.Estado == "F")
                 {
                     grpDocumen1(false);
                     userTramite1.Focus();
@@ -234,7 +233,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     habilitar_doc_interpol(true);
                     habilitar_lugar_entrega(false);
                 }
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_DINM"]) && m_etapaActual.Estado == "I")
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_DINM"]) && m_etapaActual.Estado == "I")
                 {
                     grpDocumen2();
                     cmdResolucion.Focus();
@@ -249,21 +248,21 @@ namespace Torbeto.Sim.Interfaz.Inm
                     habilitar_doc_interpol(true);
                     habilitar_lugar_entrega(false);
                 }
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_DINM"]) && m_etapaActual.Estado == "F")
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_DINM"]) && m_etapaActual.Estado == "F")
                 {
                     grpDocumen1(false);
                     grupoDocumento.Enabled = false;
                     estado_ficha_interpol(false);
                     habilitar_lugar_entrega(false);
                 }
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_PAGO_FECHA_RD"]) && m_etapaActual.Estado == "I")
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_PAGO_FECHA_RD"]) && m_etapaActual.Estado == "I")
                 {
                     grpDocumen1(false);
                     userTramite1.Focus();
                     estado_ficha_interpol(false);
                     habilitar_lugar_entrega(false);
                 }
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_PAGO_FECHA_RD"]) && m_etapaActual.Estado == "F")
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_PAGO_FECHA_RD"]) && m_etapaActual.Estado == "F")
                 {
                     grpDocumen1(false);
                     userTramite1.Focus();
@@ -273,15 +272,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 // Biometrics, card delivery and printing stages only lock the delivery place;
                 // their other controls keep whatever earlier steps set.
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_BIOMETRIA"]))
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_BIOMETRIA"]))
                 {
                     habilitar_lugar_entrega(false);
                 }
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CPTP"]))
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CPTP"]))
                 {
                     habilitar_lugar_entrega(false);
                 }
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]))
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]))
                 {
                     habilitar_lugar_entrega(false);
                 }
