@@ -59,7 +59,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 // The stage ids for these blocks come from the master parameter table, not from
                 // constants. Changing a parameter value moves the behaviour to a different stage.
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && m_etapaActual.Estado == "I")
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && m_etapaActual.Estado == "I")
                 {
                     userTramite1.Focus();
                     int v_ExpRevisor = 0;
@@ -101,14 +101,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                     habilitar_lugar_entrega(false);
                     gbxAlertas.Enabled = false;
                 }
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && m_etapaActual.Estado == "F")
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && m_etapaActual.Estado == "F")
                 {
                     userTramite1.Focus();
                     habilitar_doc_interpol(true);
                     habilitar_lugar_entrega(false);
                     gbxAlertas.Enabled = false;
                 }
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_REVISION"]) && m_etapaActual.Estado == "I")
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_REVISION"]) && m_etapaActual.Estado == "I")
                 {
                     ctlTiempoVisa.Enabled = false;
                     ctlCodCalmigNueva.Enabled = false;
@@ -119,7 +119,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     btnRevDoc.Enabled = true;
                     btnRevDoc.Focus();
                 }
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_REVISION"]) && m_etapaActual.Estado == "F")
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_REVISION"]) && m_etapaActual.Estado == "F")
                 {
                     ctlTiempoVisa.Enabled = false;
                     ctlCodCalmigNueva.Enabled = false;
@@ -129,7 +129,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     gbxAlertas.Enabled = false;
                     btnRevDoc.Enabled = true;
                 }
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_BIOMETRIA"]))
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_BIOMETRIA"]))
                 {
                     habilitar_lugar_entrega(false);
                     gbxAlertas.Enabled = false;
@@ -137,19 +137,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     BloquarDatosObservados_3_Obs();
                 }
 
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_JZ"]) && m_etapaActual.Estado == "I")
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_JZ"]) && m_etapaActual.Estado == "I")
                 {
                     gbxAlertas.Enabled = true;
                     btnRevDoc.Enabled = true;
                     BloquarDatosObservados_3_Obs();
                 }
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_JZ"]) && m_etapaActual.Estado == "F")
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_JZ"]) && m_etapaActual.Estado == "F")
                 {
                     gbxAlertas.Enabled = false;
                     BloquarDatosObservados_3_Obs();
                 }
 
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CPTP"]))
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CPTP"]))
                 {
                     habilitar_lugar_entrega(false);
                     gbxAlertas.Enabled = false;
@@ -172,14 +172,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The abandon/desist options are turned off for every procedure and turned back on
                 // only while the conformity stage is in progress.
                 userTramite1.ActivarDenDesAbanNoPre(false);
-                if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_JZ"]) && m_etapaActual.Estado == "I")
+                if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_JZ"]) && m_etapaActual.Estado == "I")
                 {
                     userTramite1.ActivarDenDesAbanNoPre(true);
                 }
 
                 // The desist button is offered only in stages 6, 63 and 75, and only while the
                 // procedure is still pending.
-                if (m_etapaActual.IdEtapa == 6 || m_etapaActual.IdEtapa == 63 || m_etapaActual.IdEtapa == 75)
+                if (m_etapaActual != null && (m_etapaActual.IdEtapa == 6 || m_etapaActual.IdEtapa == 63 || m_etapaActual.IdEtapa == 75))
                 {
                     if (tramiteInmPruebita.EstadoActual == "P")
                     {
@@ -220,7 +220,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     btnRptAlertas.Enabled = true;
                     // Alert verification is allowed only in stage 75 and only while that stage is
                     // not finished ("F").
-                    if (m_etapaActual.IdEtapa == 75)
+                    if (m_etapaActual != null && m_etapaActual.IdEtapa == 75)
                     {
                         if (m_etapaActual.Estado == "F")
                             btnVerificarAlertas.Enabled = false;
