@@ -560,7 +560,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // checked, and a time of "2" needs at least one checked. For example, time "1"
                 // with MERCOSUR checked is rejected. The checks compare text, so "02" does not
                 // count as 2.
-                if (ctlDescTipoCal.Text == "Residente")
+                if (string.Equals(ctlDescTipoCal.Text, "Residente", StringComparison.OrdinalIgnoreCase))
                 {
                     if (ctlTiempoVisa.Text != "2")
                     {
