@@ -503,7 +503,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Residency rule at the Interpol stage. Any agreement box checked requires a duration
             // of exactly "2". A duration of "2" requires at least one box checked. For example,
             // "1" with MERCOSUR checked is rejected, and "2" with nothing checked is rejected.
-            if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_INTERPOL"]) && ctlDescTipoCal.Text == "Residente")
+            if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_INTERPOL"]) && string.Equals(ctlDescTipoCal.Text, "Residente", StringComparison.OrdinalIgnoreCase))
             {
                 if (ctlTiempoVisa.Text != "2")
                 {
