@@ -516,7 +516,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Visa-period rule for Residente at the INTERPOL stage: the time must be "2" exactly
             // when at least one agreement box is ticked. For example, "1" with MERCOSUR ticked is
             // rejected, and "2" with no box ticked is also rejected.
-            if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_INTERPOL"]) && ctlDescTipoCal.Text == "Residente")
+            if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_INTERPOL"]) && string.Equals(ctlDescTipoCal.Text, "Residente", StringComparison.OrdinalIgnoreCase))
             {
                 if (ctlTiempoVisa.Text != "2")
                 {
