@@ -360,7 +360,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // In the Interpol stage, a resident must get exactly 2 years when an agreement box
             // (Argentina, MERCOSUR or foreigner regularization) is checked. A 2-year resident must
             // have one of those boxes checked.
-            if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_INTERPOL"]) && ctlDescTipoCal.Text == "Residente")
+            if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_INTERPOL"]) && string.Equals(ctlDescTipoCal.Text, "Residente", StringComparison.OrdinalIgnoreCase))
             {
                 if (ctlTiempoVisa.Text != "2")
                 {
