@@ -45,10 +45,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if (irceCarnet != null)
                         {
                             // Cases with no agreement: not "ARN", and the RCE record has neither
-                            // the MSur agreement nor the residence registration flag. irceServi is
-                            // dereferenced here, so this branch assumes the RCE record exists
-                            // whenever a card exists.
-                            if ((Beneficiario.IdPaisNacionalidad != "ARN") && (!irceServi.AcuerdoMSur) && (!irceServi.RegistroResidencia))
+                            // the MSur agreement nor the residence registration flag. A missing
+                            // RCE record counts as one with neither flag set.
+                            if ((Beneficiario.IdPaisNacionalidad != "ARN") && ((irceServi == null) || ((!irceServi.AcuerdoMSur) && (!irceServi.RegistroResidencia))))
                             {
                                 // RegFamPer selects a two-year period, and the other case a
                                 // one-year period. The start date is the card expiry minus that
@@ -204,7 +203,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 {
                                     // The Argentina or MSur flag on the RCE record applies the
                                     // two-year rule, even when RegFamPer is false.
-                                    if ((irceServi.ConvenioArg) || (irceServi.AcuerdoMSur))
+                                    if ((irceServi != null) && ((irceServi.ConvenioArg) || (irceServi.AcuerdoMSur)))
                                     {
                                         if (irceCarnet.FechaVencRes != null)
                                         {
@@ -240,7 +239,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             }
                                         }
                                     }
-                                    else if (!irceServi.ConvenioArg)
+                                    else if ((irceServi == null) || (!irceServi.ConvenioArg))
                                     {
                                         if (irceCarnet.FechaVencRes != null)
                                         {
@@ -668,11 +667,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 extranjero = Globales.ServicioRemoto.ExtranjeroLeer(Beneficiario.IdPersona);
 
-                                if (irceServi != null)
+                                if ((irceServi != null) && (irceServi.FechaVencRes != null))
                                 {
-                                    // An RCE record gives expiry minus one year. A null expiry
-                                    // becomes DateTime.MinValue, and subtracting a year from it
-                                    // throws, which the catch handles.
+                                    // An RCE record with an expiry gives expiry minus one year.
+                                    // One without an expiry falls through to the other sources.
                                     ctlFechaInicial.Text = Convert.ToDateTime(irceServi.FechaVencRes).AddYears(-1).ToShortDateString();
                                     return true;
                                 }
