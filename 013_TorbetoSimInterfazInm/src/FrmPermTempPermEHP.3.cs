@@ -85,7 +85,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             else
                             {
-                                cc.FechaVencimiento = Convert.ToDateTime(ctlFechaApro.Text).Date;
+                                cc.FechaVencimiento = cc.FechaAprobacion;
                             }
                         }
                         else
