@@ -94,7 +94,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             else
                             {
-                                m_cambioCalidad.FechaVencimiento = Convert.ToDateTime(ctlFechaApro.Text).Date;
+                                m_cambioCalidad.FechaVencimiento = m_cambioCalidad.FechaAprobacion;
                             }
                         }
                         else
