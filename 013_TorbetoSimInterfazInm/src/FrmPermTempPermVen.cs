@@ -114,7 +114,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             else
                             {
-                                cambioCalidadModifica.FechaVencimiento = (Convert.ToDateTime(ctlFechaApro.Text)).Date;
+                                cambioCalidadModifica.FechaVencimiento = cambioCalidadModifica.FechaAprobacion;
                             } 
                         }
                         else
