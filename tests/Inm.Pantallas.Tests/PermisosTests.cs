@@ -231,6 +231,8 @@ namespace Inm.Pantallas.Tests
             Assert.Contains("\"report\": \"rptCPPMayorEdad\"", reporte);
             Assert.Contains("\"Apellidos\": \"PEREZ GOMEZ\", \"Nombres\": \"CARLOS\"", reporte);
             Assert.Contains("\"NroCE\": \"000601234\"", reporte);
+            // Issued today: the day is today's too, not the day of the card's emission (02/08/2024).
+            Assert.Contains("\"FExpedicion\": \"" + DateTime.Today.ToString("dd") + " ", reporte);
             Assert.Contains("\"Linea1\": \"" + lineas[0] + "\", \"Linea2\": \"" + lineas[1] + "\", \"Linea3\": \"" + lineas[2] + "\"", reporte);
             Assert.Contains("\"report\": \"rptCPTPAnverso\"", vistos.Reportes[1]);
             Assert.Contains("\"report\": \"rptCPTPReverso\"", vistos.Reportes[2]);
