@@ -97,6 +97,10 @@ namespace Inm.Pantallas.Tests
                     Pantalla.Control<DateTimePicker>(frm, "dtpFechaFin").Value = new DateTime(2024, 9, 30);
                     Pantalla.Pulsar(frm, "btnBuscar_Click");
                     Assert.Equal("1", Pantalla.Control<Control>(frm, "lbCantidad").Text);
+                    // Office 27 chosen in the list finds its own procedure too.
+                    Pantalla.Control<ComboBox>(frm, "cmbDependencia").SelectedValue = "27";
+                    Pantalla.Pulsar(frm, "btnBuscar_Click");
+                    Assert.Equal("1", Pantalla.Control<Control>(frm, "lbCantidad").Text);
                     Pantalla.Control<ComboBox>(frm, "cmbCantidadSelec").SelectedIndex = 1;
                     Pantalla.Pulsar(frm, "cmdAprobarEtapa_Click");
                 }
