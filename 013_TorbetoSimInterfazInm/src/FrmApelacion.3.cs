@@ -463,14 +463,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 {
 
 
-                                    // If the temporary file already exists it is only deleted and
-                                    // nothing opens, so the user has to click again to see the
-                                    // document.
+                                    // If the temporary file already exists it is deleted first;
+                                    // then a fresh copy is written and opened.
                                     if (File.Exists(Ruta))
                                     {
                                         File.Delete(Ruta);
                                     }
-                                    else
                                     {
                                         string path1 = Ruta;
                                         // The file is opened with its associated application
@@ -497,7 +495,6 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 File.Delete(Ruta);
                             }
-                            else
                             {
                                 string path = Ruta;
                                 FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write);
