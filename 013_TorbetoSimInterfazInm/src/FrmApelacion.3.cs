@@ -65,9 +65,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         FechaVencimiento = ObtenerFechaVencVisa(m_CCM2.TipoPermanencia, m_CalMig);
                     }
 
-                    // Convert.ToDateTime throws on a value it cannot parse, and an empty string is
-                    // one of them, so ObtenerFechaVencVisa must return a parseable date.
-                    m_CalMig.FechaVencimiento = Convert.ToDateTime(FechaVencimiento);
+                    // ObtenerFechaVencVisa returns an empty string for an unknown permanence type,
+                    // and the notification send date is then used as the expiry date.
+                    m_CalMig.FechaVencimiento = FechaVencimiento != "" ? Convert.ToDateTime(FechaVencimiento) : Convert.ToDateTime(CedulaNotificacion.FechaEnvio).Date;
                 }
                 else
                 {
