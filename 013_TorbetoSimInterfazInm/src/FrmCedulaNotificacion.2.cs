@@ -208,7 +208,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 sFechaVctoVisa = ObtenerFechaVencVisa(m_CCM2.TipoPermanencia);
                             }
 
-                            CCM.FechaVencimiento = Convert.ToDateTime(sFechaVctoVisa);
+                            CCM.FechaVencimiento = sFechaVctoVisa != "" ? Convert.ToDateTime(sFechaVctoVisa) : Convert.ToDateTime(oficial.FechaEnvio).Date;
                         }
                         else
                         {
