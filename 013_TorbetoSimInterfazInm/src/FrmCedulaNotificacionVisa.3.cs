@@ -218,9 +218,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 vFechaVenci = ObtenerFechaVencVisa(m_CCM2.TipoPermanencia);
                             }
-                            // vFechaVenci must be a parseable date string, or Convert.ToDateTime
-                            // throws.
-                            this.CCM.FechaVencimiento = Convert.ToDateTime(vFechaVenci);
+                            // An unknown permanence type gives an empty vFechaVenci, and the send
+                            // date is then used as the expiry date.
+                            this.CCM.FechaVencimiento = vFechaVenci != "" ? Convert.ToDateTime(vFechaVenci) : Convert.ToDateTime(objDocumentoOficial.FechaEnvio).Date;
                         }
                         else
                         {
