@@ -87,14 +87,7 @@ namespace componente_ixdelor_lib.Tests
             provider.FailEvent += f => failure = f;
 
             // The operator presses Aceptar whenever the form offers it: left hand, right hand, thumbs.
-            var clicker = new Timer { Interval = 100 };
-            clicker.Tick += (s, e) =>
-            {
-                var form = Application.OpenForms.OfType<AcquisitionForm>().FirstOrDefault();
-                var accept = form?.Controls.Find("acceptAcquisitionButton", true)[0];
-                if (accept != null && accept.Enabled) ((Button)accept).PerformClick();
-            };
-            clicker.Start();
+            Timer clicker = PressAcceptWheneverOffered();
             provider.Acquire(new Dictionary<string, object>
             {
                 { "MissingFingers", new HashSet<int> { CodigoDedo.ANULAR_IZQUIERDO } },
@@ -117,6 +110,19 @@ namespace componente_ixdelor_lib.Tests
             Dictionary<int, ImagenCapturada> captured = null;
             provider.SuccessEvent += r => captured = r;
 
+            Timer clicker = PressAcceptWheneverOffered();
+            // No segmentation size given: the provider asks for 512x512.
+            provider.Acquire(new Dictionary<string, object>());
+            clicker.Stop();
+
+            var thumb = (HuellaCapturada)captured[CodigoDedo.PULGAR_IZQUIERDO];
+            Assert.Equal(new Size(512, 512), thumb.imagenRawSize);
+            Assert.Equal(new Size(512, 512), thumb.bitmap.Size);
+        }
+
+        /// <summary>A started timer that presses the capture form's Aceptar whenever it is enabled.</summary>
+        private static Timer PressAcceptWheneverOffered()
+        {
             var clicker = new Timer { Interval = 100 };
             clicker.Tick += (s, e) =>
             {
@@ -125,13 +131,7 @@ namespace componente_ixdelor_lib.Tests
                 if (accept != null && accept.Enabled) ((Button)accept).PerformClick();
             };
             clicker.Start();
-            // No segmentation size given: the provider asks for 512x512.
-            provider.Acquire(new Dictionary<string, object>());
-            clicker.Stop();
-
-            var thumb = (HuellaCapturada)captured[CodigoDedo.PULGAR_IZQUIERDO];
-            Assert.Equal(new Size(512, 512), thumb.imagenRawSize);
-            Assert.Equal(new Size(512, 512), thumb.bitmap.Size);
+            return clicker;
         }
 
         [Fact]
