@@ -71,7 +71,6 @@ namespace Torbeto.Sim.Interfaz.Inm
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return null;
             }
-            Tramite tempduplicado = Globales.ServicioRemoto.TramiteInmLeer(m_tramiteDuplicado.NumeroTramite, true);
             m_tramiteDuplicado = m_tramite;
             // For type 95 or data-modification procedures, the card data comes from the procedure
             // returned by RetornaTramiteCarnet instead of the one that was read.
@@ -566,7 +565,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
 
-                if (ubigeoList == null)
+                if (ubigeoList == null || ubigeoList.Count == 0)
                 {
                     MessageBox.Show("Registre el lugar de residencia de la persona (Ubigeo).", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     ubigeoList = null;
