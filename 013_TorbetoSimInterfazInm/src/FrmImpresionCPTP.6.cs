@@ -335,6 +335,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             try
             {
                 string strTram = "";
+                var lstIdPersonaCE = new System.Collections.Generic.List<System.Guid>();
                 bLoop = true;
                 int diasCE = System.Convert.ToInt32(DateAndTime.DateDiff(DateInterval.Day, m_fechaActual.Date, m_fechaActual.Date.AddDays(10)));
                 if (grdColaCE.SelectedRows.Count == 0)
@@ -355,9 +356,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     int i = fila.Index;
                     string numeroTramite = "";
-                    // This test reads m_tramiteDuplicado and m_tramite as an earlier row or action
-                    // left them, before the current row is read.
-                    if (m_tramiteDuplicado.IdTipoTramite == 95 || (EsTramiteModificacionDatos(m_tramite)))
+                    // The current row's trámite is read before the test.
+                    numeroTramite = grdColaCE.Rows[i].Cells[0].Value.ToString();
+                    m_tramite = Globales.ServicioRemoto.TramiteInmLeer(numeroTramite, true);
+                    if (m_tramite.IdTipoTramite == 95 || (EsTramiteModificacionDatos(m_tramite)))
                     {
                         numeroTramite = grdColaCE.Rows[i].Cells[0].Value.ToString();
                         m_tramite = Globales.ServicioRemoto.TramiteInmLeer(numeroTramite, true);
@@ -395,6 +397,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         infoCPTP.CodigoBarra = (byte[])objBarrCode.ConvertTo(GetImageFromDB((byte[])objImg.ConvertTo(barCodeImage, typeof(byte[]))), typeof(byte[]));
                         infoCPTP.NroTramite = numeroTramite;
                         lstCPTP.Add(infoCPTP);
+                        lstIdPersonaCE.Add(idPersona);
                         m_tramite = m_tramiteDuplicado;
                     }
                     else
@@ -430,7 +433,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     var reporte0 = new rptCPTPAnverso();
                     reporte0.SetDataSource(lstCPTP);
                     // Se encarga de verificar y registrar la auditoria de la consulta del Certificado de Exactitud CPTP
-                    AuditoriaConsultaData.registrarAuditoriaConsulta(m_persona.IdPersona, lstCPTP[0].NroCE, ref idPersonaValidarPersona, ref docDetalleValidar, this.Text.Trim(), "CETR", "");
+                    for (int k = 0; k < lstCPTP.Count; k++)
+                        AuditoriaConsultaData.registrarAuditoriaConsulta(lstIdPersonaCE[k], lstCPTP[k].NroCE, ref idPersonaValidarPersona, ref docDetalleValidar, this.Text.Trim(), "CETR", "");
                     // The audit is written before the preview is shown, so it is logged even if
                     // the user closes the preview straight away.
                     Impresion.Preliminar(parametros, reporte0, this);
@@ -445,7 +449,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                         var reporte1 = new rptCPTPReverso();
                         reporte1.SetDataSource(lstCPTP);
                         // Se encarga de verificar y registrar la auditoria de la consulta del Certificado de Exactitud CPTP
-                        AuditoriaConsultaData.registrarAuditoriaConsulta(m_persona.IdPersona, lstCPTP[0].NroCE, ref idPersonaValidarPersona, ref docDetalleValidar, this.Text.Trim(), "CE", "");
+                        for (int k = 0; k < lstCPTP.Count; k++)
+                            AuditoriaConsultaData.registrarAuditoriaConsulta(lstIdPersonaCE[k], lstCPTP[k].NroCE, ref idPersonaValidarPersona, ref docDetalleValidar, this.Text.Trim(), "CE", "");
                         Impresion.Preliminar(parametros, reporte1, this);
                         reporte1.Close();
                     }
