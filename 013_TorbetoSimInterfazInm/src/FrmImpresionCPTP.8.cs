@@ -368,7 +368,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (m_tramite.IdTipoTramite != 95)
                 {
                     MessageBox.Show("El trámite no tiene registrada la Resolución de Gerencia", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return true;
+                    return false;
                 
                 }
             }
@@ -420,6 +420,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                             return false;
                         }
                         carnetPTP = Globales.ServicioRemoto.CarnetPTPLeerPorNumeroTramite(m_tramite.NumeroTramite);
+                        if (carnetPTP == null)
+                        {
+                            MessageBox.Show("Se produjo un error en el registro del trámite número " + ctlNroTramite.Text + "\r\n . Verificar",
+                                            "Observación:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            return false;
+                        }
                     }
                     
                     ImpresionCPTP impresion = new ImpresionCPTP();
@@ -873,7 +879,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 foreach (Entidad.CarnetExtranjeria lisTramites in lstTramites)
                 {
-                    if (lisTramites.Entregado == true && lisTramites.Impreso && carnetNew.FechaInscripcion == lisTramites.FechaInscripcion && lisTramites.NumeroCarnet != numeroCarnet.NumeroCarnet)
+                    if (lisTramites.Entregado == true && lisTramites.Impreso && carnetNew.FechaInscripcion == lisTramites.FechaInscripcion && (numeroCarnet == null || lisTramites.NumeroCarnet != numeroCarnet.NumeroCarnet))
                     {
                         tipo = lisTramites.NumeroCarnet;
                         return tipo;
