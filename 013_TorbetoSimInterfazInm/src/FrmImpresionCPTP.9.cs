@@ -322,19 +322,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 if (this.mtd_notificar_out_date(objCV.IdDocOficial))
                 {
-                    //--Emisión de correo electrónico de alerta para notificación
-                    Torbeto.Sim.Entidad.Extranjero extran = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.ExtranjeroLeer(m_tramite.IdPersona);
-                    bool enviado = EnviarCorreo.EnviarCorreoNotificacion(extran.Email);
-                    if (!enviado)
-                    {
-                        MessageBox.Show("No pudo enviarse el correo electronico ", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        return;
-
-                    }
+                    //--El correo electrónico de alerta ya se envía en mtd_notificar_out_date
                 }
                 else
                 {
-                    Globales.ServicioRemoto.DocumentoOficialAnular(doc.NumeroDoc, doc.IdDocOficial, m_tramite.NumeroTramite);
+                    Globales.ServicioRemoto.DocumentoOficialAnular(objCV.NumeroDoc, objCV.IdDocOficial, m_tramite.NumeroTramite);
                     return;
                 }
             }
