@@ -784,12 +784,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                             DocPadUsuMenEdadT.Text = "";
                             NumDocPadUsMeEdT.Text = "";
 
-                            TipPadreT.Text = TipMadreT.Text;
+                            TipPadreT.Text = "Madre: ";
                             TipPadreT.Width = 35;
 
-                            NomPadUsuMenEdadT.Text = NomMadUsuMenEdadT.Text;
-                            DocPadUsuMenEdadT.Text = DocMadUsuMenEdadT.Text;
-                            NumDocPadUsMeEdT.Text = NumDocMadUsMeEdT.Text;
+                            NomPadUsuMenEdadT.Text = TodoMadre;
+                            DocPadUsuMenEdadT.Text = tipdocMadre;
+                            NumDocPadUsMeEdT.Text = numdocMadre;
 
                             TipMadreT.Text = "";
                             NomMadUsuMenEdadT.Text = "";
