@@ -535,9 +535,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (!docExiste)
             {
                 MessageBox.Show("El trámite no tiene registrada la Resolución de Gerencia", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                // This returns true even though the resolution is missing, so the caller is not
-                // stopped by this result. Only the alert tells the user.
-                return true;
+                // Without the resolution the procedure cannot continue, so false is returned
+                // after the alert.
+                return false;
             }
 
             //obtener la etapa actual
