@@ -524,11 +524,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (Limp200 == null || Limp200.Count == 0)
             {
                 MessageBox.Show("No existe datos registrados con la Fecha: " + fechaINI.ToShortDateString() + ".", "Información", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                if (Limp200 == null)
+                    Limp200 = new System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE>();
             }
             #region VERIFICA LAS CE FALLIDAS
             CantCEMal = 0;
-            // When the service returns null, the message above is shown but this loop still runs,
-            // and it throws on a null list; an empty list gives zero in all three totals.
+            // When the service returns null or an empty list, the message above is shown and all
+            // three totals come out as zero.
             foreach (Torbeto.Sim.Entidad.LaminaCE x in Limp200)
             {
                 if (x.bCEImpFallida == true)
@@ -605,11 +607,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
              lPerContulta = Globales.ServicioRemoto.PersonaListarPorNroTramiteInmigracion(txtNumTra1.Text);
              // The first person on the procedure supplies card number and migratory status;
-             // lCarnet[0] throws if that person has no card.
+             // the card number is left empty if that person has no card.
              if (lPerContulta.Count > 0)
             {
                 lCarnet = Globales.ServicioRemoto.CarnetExtranListarporPerso(lPerContulta[0].IdPersona);
-                ctlNumCEr.Text = lCarnet[0].NumeroCarnet;
+                ctlNumCEr.Text = (lCarnet != null && lCarnet.Count > 0) ? lCarnet[0].NumeroCarnet : "";
                 cCalidadMigra = Globales.ServicioRemoto.CalidadMigratoriaLeer(lPerContulta[0].IdCalidad);
                 ctlCalMigR.Text = cCalidadMigra.Sigla;
                 // The status id is kept in a label so the save can store it without another
