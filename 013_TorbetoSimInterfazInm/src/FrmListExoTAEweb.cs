@@ -72,6 +72,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
             }
 
+            bool v_PermisoGrabar = Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador,
+                "GRABAR_ESCANEO_TITULO_INM", false, true);
+
             if (v_TramiteInm != null)
             {
                
@@ -181,15 +184,15 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 if (v_TramiteInm.EstadoActual != "R")
                 {
-                    btnCargarImagenA.Enabled = true;
+                    btnCargarImagenA.Enabled = v_PermisoGrabar;
                     btnCargarImagenR.Enabled = true;
-                    btnGrabar.Enabled = true;
+                    btnGrabar.Enabled = v_PermisoGrabar;
                     cargarImagenes(v_TramiteInm.NumeroTramite);
                 }
             }
 
-            btnModificar.Enabled = true;
-            btnEliminar.Enabled = true;
+            btnModificar.Enabled = v_PermisoGrabar;
+            btnEliminar.Enabled = v_PermisoGrabar;
             ((TextBoxBase)ctlNumExp).ReadOnly = true;
         }
 
