@@ -563,11 +563,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                 frmOperador.BrowseColumns.Add(new BrowseColumnClass("Login", "Código", 80, 0));
                 frmOperador.BrowseColumns.Add(new BrowseColumnClass("Nombre", "Nombre", 150, 1));
 
-                // If the picker is cancelled, operadorSel stays a fresh Usuario and the loop below
-                // still runs with it.
+                // If the picker is cancelled, no row is assigned.
                 Usuario operadorSel = new Usuario();
-                if (frmOperador.ShowDialog() == DialogResult.OK)
-                    operadorSel = frmOperador.Result;
+                if (frmOperador.ShowDialog() != DialogResult.OK)
+                    return;
+                operadorSel = frmOperador.Result;
 
                 for (int i = 0; i < ctlTablaTramites.Rows.Count; i++)
                 {
