@@ -325,11 +325,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     // The event id is read from a server parameter on every load. Only cases whose
                     // last event matches it are listed.
-                    m_colTramiteInm = Globales.ServicioRemoto.TramiteInmListarPorUltimoTipoEvento(Convert.ToInt32(Globales.ServicioRemoto.ParametroLeerUnParam("ID_EVENTO_RECINM")), ctlFecIni.Value, ctlFecFin.Value.AddDays(1));
+                    m_colTramiteInm = Globales.ServicioRemoto.TramiteInmListarPorUltimoTipoEvento(Convert.ToInt32(Globales.ServicioRemoto.ParametroLeerUnParam("ID_EVENTO_RECINM")), ctlFecIni.Value.Date, ctlFecFin.Value.AddDays(1));
                 }
                 else
                 {
-                    m_colTramiteInm = Globales.ServicioRemoto.TramiteInmListarPorUltimoTipoEventoPorTipoTramite((int)ctlTipoTramite.Tag, Convert.ToInt32(Globales.ServicioRemoto.ParametroLeerUnParam("ID_EVENTO_RECINM")), ctlFecIni.Value, ctlFecFin.Value.AddDays(1));
+                    m_colTramiteInm = Globales.ServicioRemoto.TramiteInmListarPorUltimoTipoEventoPorTipoTramite((int)ctlTipoTramite.Tag, Convert.ToInt32(Globales.ServicioRemoto.ParametroLeerUnParam("ID_EVENTO_RECINM")), ctlFecIni.Value.Date, ctlFecFin.Value.AddDays(1));
                 }
                 this.TramiteInmBindingSource.DataSource = m_colTramiteInm;
                 this.lblCant.Text = m_colTramiteInm.Count.ToString();
@@ -585,7 +585,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if (ListaOperador.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {
                             // If the dialog is cancelled, OUsuario stays a new, empty Usuario, and
-                            // its values are still written to the rows.
+                            // nothing is written to the rows.
                             OUsuario = ListaOperador.Result;
                         }
 
@@ -608,7 +608,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         }
                                         else { idOperador = false; }
                                     }
-                                    if (idOperador)
+                                    if (idOperador && ListaOperador.DialogResult == System.Windows.Forms.DialogResult.OK)
                                     {
                                         ctlTablaTramites.Rows[i].Cells["IdOperadorColumn"].Value = OUsuario.IdOperador.ToString();
                                         ctlTablaTramites.Rows[i].Cells["OperadorColumn"].Value = OUsuario.Nombre;
