@@ -138,7 +138,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                if (DgTramite.CurrentCell != null || DgTramite.CurrentCell.RowIndex != 0)
+                if (DgTramite.CurrentCell != null && DgTramite.CurrentCell.RowIndex >= 0)
                 {
                     if (nIdTipoTramite == 67) //RESIDENTES
                     {
