@@ -141,15 +141,17 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
                 // ColSelecciona is read-only, so the grid never flips the check box by itself;
-                // this block does it. It sits outside the column-name check, so a content click on
-                // any cell of the row flips that row's mark. A check cell starts out null and is
-                // treated as false before it is negated.
-                if (this.DgCoincidencias.Rows[e.RowIndex].Cells["ColSelecciona"].Value == null)
+                // this block does it, only for a content click on that column of a data row. A
+                // check cell starts out null and is treated as false before it is negated.
+                if (e.RowIndex >= 0 && dataGridView.Columns[e.ColumnIndex].Name == "ColSelecciona")
                 {
-                    this.DgCoincidencias.Rows[e.RowIndex].Cells["ColSelecciona"].Value = false;
-                }
+                    if (this.DgCoincidencias.Rows[e.RowIndex].Cells["ColSelecciona"].Value == null)
+                    {
+                        this.DgCoincidencias.Rows[e.RowIndex].Cells["ColSelecciona"].Value = false;
+                    }
 
-                this.DgCoincidencias.Rows[e.RowIndex].Cells["ColSelecciona"].Value = !((bool)this.DgCoincidencias.Rows[e.RowIndex].Cells["ColSelecciona"].Value);
+                    this.DgCoincidencias.Rows[e.RowIndex].Cells["ColSelecciona"].Value = !((bool)this.DgCoincidencias.Rows[e.RowIndex].Cells["ColSelecciona"].Value);
+                }
             }
         }
 
