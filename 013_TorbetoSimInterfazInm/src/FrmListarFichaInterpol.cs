@@ -91,6 +91,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 else
                 {
+                    bBusquedaNumeroTramite = false;
                     dtFechaInicio = dtpDesde.Value;
                     dtFechaFin = dtpHasta.Value;
                     bbus_dependencia = ChkDependencia.Checked;
@@ -100,7 +101,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // Convert.ToString turns the Tag into a string, either an office id or "" for all
                 // offices.
-                inm_FichaInterpol = Interfaz.Comun.Globales.ServicioRemoto.ListaFichaInterpolRep(dtFechaInicio, dtFechaFin, Convert.ToString(ctlCodDependencia.Tag), bbus_dependencia, nTipoDocumento, bBusquedaNumeroTramite, sNumero);
+                inm_FichaInterpol = Interfaz.Comun.Globales.ServicioRemoto.ListaFichaInterpolRep(dtFechaInicio, dtFechaFin, Convert.ToString(ctlCodDependencia.Tag), bbus_dependencia, nTipoDocumento, bBusquedaNumeroTramite, sNumero) ?? inm_FichaInterpol;
 
 
                 // On a null result the grid keeps its previous rows, and the total below counts
@@ -353,7 +354,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void DgFicha_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (DgFicha.Rows.Count == 0) return;
-            if (DgFicha.Columns[e.ColumnIndex].Name == "Ver" || DgFicha.Columns[e.ColumnIndex].Name == "Activar")
+            if (e.ColumnIndex >= 0 && (DgFicha.Columns[e.ColumnIndex].Name == "Ver" || DgFicha.Columns[e.ColumnIndex].Name == "Activar"))
             {
                 DgFicha.Cursor = Cursors.Hand;
                 if (inm_FichaInterpol.Count > 0) xArchivoData = inm_FichaInterpol[0].Archivo;
