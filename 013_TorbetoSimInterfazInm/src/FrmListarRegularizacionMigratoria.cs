@@ -320,7 +320,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // BuscarPreinscripcion and BuscarCoincidencias both disable
                             // btnEvalTra, and rebinding the match grid raises SelectionChanged,
                             // which disables it too. Enabling it must therefore come last.
-                            BuscarPreinscripcion(); BuscarCoincidencias(); MessageBox.Show("Se guardaron los datos correctamente.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information); btnEvalTra.Enabled = true; 
+                            BuscarPreinscripcion(); MessageBox.Show("Se guardaron los datos correctamente.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information); btnEvalTra.Enabled = true; 
                         }
                         catch (Exception ex)
                         {
@@ -356,7 +356,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         Globales.ServicioRemoto.ActualizarDocPersonaRegularizacionPDA(objPesonaPDAActu);
 
                         txtPaterno.Text = objPersonaGrabada.ApellidoPaterno; txtMaterno.Text = objPersonaGrabada.ApellidoMaterno; txtNombres.Text = objPersonaGrabada.Nombre;
-                        BuscarPreinscripcion(); BuscarCoincidencias(); MessageBox.Show("Se actualizaron los datos correctamente.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information); btnEvalTra.Enabled = true; 
+                        BuscarPreinscripcion(); MessageBox.Show("Se actualizaron los datos correctamente.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information); btnEvalTra.Enabled = true; 
 
                     }
                 }
