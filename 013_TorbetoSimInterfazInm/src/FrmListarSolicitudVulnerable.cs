@@ -236,6 +236,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                 SolicitudVulnerable objSolicitudVulnerablePersona = new SolicitudVulnerable();
                 // The dependency always comes from the disabled combo, so every search is limited
                 // to the configured dependency.
+                if (this.cmbDependencia.SelectedValue == null)
+                {
+                    MessageBox.Show("No se ha configurado la dependencia.", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
                 objSolicitudVulnerablePersona.sDependencia = this.cmbDependencia.SelectedValue.ToString();
                 if (rbBeneficiario.Checked)
                 {
@@ -416,6 +421,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void dgvPersonaVulnera_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             // Se valida el estado de la solicitud
+            if (e.RowIndex < 0)
+                return;
             var celda1 = dgvPersonaVulnera.Rows[e.RowIndex].Cells[4].Value;
             // Index 4 is dFechaSolicitud in the designer column order. Rows without a request date
             // get no colour at all.
