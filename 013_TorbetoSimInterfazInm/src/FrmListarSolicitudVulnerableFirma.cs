@@ -291,6 +291,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private bool ValidadDatos()
         {
+            if (cmbDependencia.SelectedValue == null)
+            {
+                MessageBox.Show("No se encontró la dependencia configurada.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return false;
+            }
             if (rbEstado.Checked)
             {
                 if (!(mtd_condicion_fecha(31)))
