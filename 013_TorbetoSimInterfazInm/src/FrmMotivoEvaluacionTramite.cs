@@ -287,7 +287,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             label3.Visible = estado;
             lblSeccionados.Visible = estado;
             dgvMotivosDenegacion.Visible = estado;
-            lblCantidad.Visible = this.Visible = estado;
+            lblCantidad.Visible = estado;
             label7.Visible = estado;
         }
 
