@@ -210,12 +210,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void txtObser_TextChanged(object sender, EventArgs e)
         {            
             // Accept starts disabled in the designer and is enabled by the first non-empty text.
-            // Empty text leaves SObservacion at its last value.
-            if (this.txtObser.Text != "")
-            {
-                this.SObservacion = this.txtObser.Text;
-                this.btnAceptar.Enabled = true;
-            }
+            // Empty text clears SObservacion and disables accept again.
+            this.SObservacion = this.txtObser.Text;
+            this.btnAceptar.Enabled = this.txtObser.Text != "";
         }
 
         private void cmdCerrar_Click(object sender, EventArgs e)
