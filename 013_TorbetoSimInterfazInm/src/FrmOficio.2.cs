@@ -236,9 +236,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             this.cmdVistaPrevia.Enabled = true;
 
-            // This lookup replaces the document passed in by the caller. If no letter of any of
-            // the three types exists for the case, m_documentoOld ends up null and the number and
-            // recipient are cleared, even though they were just filled from the passed document.
+            // This lookup only decides whether the new-number option is enabled. The document
+            // passed in by the caller, with its number and recipient, is restored after it.
             m_documentoOld = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(ctlNroTramite.Text, Globales.ParametroMaestro["ID_DOC_OFICIORREE"]);
             if (m_documentoOld != null)
             {
@@ -272,6 +271,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
             }
+            m_documentoOld = c_docOficial;
+            ctlNroOficio.Text = m_documentoOld.NumeroDoc;
+            ctlDestinatario.Text = m_documentoOld.Destinatario;
         }
 
         public FrmOficio(TramiteInm c_tramiteInm, Visa c_visa, DocumentoOficial c_docOficial, string m_nIdEtapa)
@@ -314,9 +316,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             this.cmdVistaPrevia.Enabled = true;
 
-            // The passed document is discarded here in the same way as in the three-argument
-            // document constructor. The number and recipient come from whichever stored letter
-            // type is found first, or are cleared if none is found.
+            // The lookup is handled here in the same way as in the three-argument document
+            // constructor. The passed document, its number and recipient are restored after it.
             m_documentoOld = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(ctlNroTramite.Text, Globales.ParametroMaestro["ID_DOC_OFICIORREE"]);
             if (m_documentoOld != null)
             {
@@ -350,6 +351,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
             }
+            m_documentoOld = c_docOficial;
+            ctlNroOficio.Text = m_documentoOld.NumeroDoc;
+            ctlDestinatario.Text = m_documentoOld.Destinatario;
             nIdEtapa = m_nIdEtapa;
         }
 
