@@ -557,6 +557,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
             }
+            else if (mo != null)
+            {
+                nPasaport = mo.NumeroDoc;
+            }
             return nPasaport;
         }
 
@@ -651,9 +655,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             DateTime FechaActu = Globales.ServicioRemoto.FechaActual();
             DateTime fechaA =FechaActu.Date;
 
+            DateTime fechaOficioEmision;
             if (DateTime.TryParse(mkdFechaEnvio.Text, out fechaOficioEnvio))
             {
-                if (DateTime.Parse(mkdFechaEnvio.Text).Date < Convert.ToDateTime(mkdFechaEmision.Text).Date)
+                if (DateTime.TryParse(mkdFechaEmision.Text, out fechaOficioEmision) && DateTime.Parse(mkdFechaEnvio.Text).Date < fechaOficioEmision.Date)
                 {
                     MessageBox.Show("La Fecha de Envio no puede ser menor que la fecha de Emisión", "Fecha inválida", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
