@@ -228,10 +228,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 ctlTP2.Enabled = false;
                 lblOrdCobr.Text = m_ordencobranza.NumeroOrden;
                 cmdGrabar.Enabled = false;
-                ctlImporte.Text = m_ordencobranza.Importe.ToString();
-                ctlImporte.ReadOnly = true;
                 ctlFechaOrden.Text = Convert.ToString(m_ordencobranza.FechaOrden);
                 ctlFechaOrden.Enabled = false;
+                ctlImporte.Text = m_ordencobranza.Importe.ToString();
+                ctlImporte.ReadOnly = true;
             }
             else
             {
@@ -254,7 +254,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 DateTime fechapermanencia1;
                 DateTime fechapermanencia;
                 fechapermanencia1 = Convert.ToDateTime(ctlFechaOrden.Text);
-                fechapermanencia = Convert.ToDateTime(ctlfechPerma.Text);
+                fechapermanencia = ctlfechPerma.Text == "  /  /" ? DateTime.Now : Convert.ToDateTime(ctlfechPerma.Text);
 
                 Dias2 = fechapermanencia1.Subtract(fechapermanencia);
                 int mm = Convert.ToInt32(Dias2.TotalDays);
@@ -283,7 +283,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             m_ordencobranza = Globales.ServicioRemoto.OrdenCobranzaLeerNumTramite(ctlTramite.Text);
             if (m_ordencobranza != null)
             {
-                string tipope = Convert.ToString(((TipoPago)ctlTP2.SelectedItem).IdTipoPago);
+                string tipope = ctlTP2.SelectedItem != null ? Convert.ToString(((TipoPago)ctlTP2.SelectedItem).IdTipoPago) : "";
               
                 cmdImprimir.Enabled = true;
                 // For type 1856 the amount is recomputed from the dates instead of being taken
@@ -293,7 +293,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     DateTime fechapermanencia1;
                     DateTime fechapermanencia;
                     fechapermanencia1 = Convert.ToDateTime(ctlFechaOrden.Text);
-                    fechapermanencia = Convert.ToDateTime(ctlfechPerma.Text);
+                    fechapermanencia = ctlfechPerma.Text == "  /  /" ? DateTime.Now : Convert.ToDateTime(ctlfechPerma.Text);
                     Dias2 = fechapermanencia1.Subtract(fechapermanencia);
                     int mm = Convert.ToInt32(Dias2.TotalDays);
 
@@ -382,7 +382,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 rpt.SetParameterValue("MonedaSigla", "S/.");
             }
 
-            if (Convert.ToString(((TipoPago)ctlTP2.SelectedItem).IdTipoPago) == "")
+            if (ctlTP2.SelectedItem == null || Convert.ToString(((TipoPago)ctlTP2.SelectedItem).IdTipoPago) == "")
             {
                 rpt.SetParameterValue("TipoPago", "- NO ESPECIFICA -");
             }
@@ -407,6 +407,20 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
             }
 
+            decimal importe;
+            if (!decimal.TryParse(ctlImporte.Text, out importe))
+            {
+                MessageBox.Show("Colocar el Importe", "Mensaje: ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                ctlImporte.Focus();
+                return;
+            }
+
+            if (ctlTP2.SelectedItem == null)
+            {
+                MessageBox.Show("Seleccione el Tipo de Pago", "Mensaje: ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
             #region GRABA ORDENCOBRANZA
             /***********************************************************
              GRABA DATOS DE LA CLASE ORDEN DE COBRANZA
@@ -420,7 +434,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             string sEstacion = "ORC";
             string DependenciaCod = Globales.DependenciaConfigurada;
             Globales.ServicioRemoto.OrdenCobranzaRegistrar("0", ctlTramite.Text, Convert.ToDateTime(ctlFechaOrden.Text),
-                Convert.ToInt32(IdMoneda), Convert.ToDecimal(ctlImporte.Text), Convert.ToString(((TipoPago)ctlTP2.SelectedItem).IdTipoPago),
+                Convert.ToInt32(IdMoneda), importe, Convert.ToString(((TipoPago)ctlTP2.SelectedItem).IdTipoPago),
                 chkActivo.Checked, sEstacion, DependenciaCod);
 
 
