@@ -1200,8 +1200,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Disabled before the remote calls so a second click cannot register a second document
             // for the same case.
             cmdGuardar.Enabled = false;
-            // Becomes true only after the order has been read back. An exception after that point
-            // annuls the document. An exception before it leaves the document as registered.
+            // Becomes true only after the order has been read back. An exception before that point
+            // annuls a registered document. An exception after it leaves the document as registered.
             bool flag = false;
             DocumentoOficial doc = new DocumentoOficial();
 
@@ -1274,7 +1274,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             catch (Exception ex)
             {
-                if (flag)
+                if (!flag && doc != null && !String.IsNullOrEmpty(doc.IdDocOficial))
                     Globales.ServicioRemoto.DocumentoOficialAnular(doc.NumeroDoc, doc.IdDocOficial, m_TramiteInmLeer.NumeroTramite);
                 cmdGuardar.Enabled = true;
                 btnImprimir.Enabled = false;
