@@ -31,7 +31,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             // Each type sets a default period of 1, except "I", which hides the period and expiry
             // date entirely.
-            string text1 = this.cmdTipoCalidad.SelectedItem.ToString();
+            string text1 = (this.cmdTipoCalidad.SelectedItem == null) ? null : this.cmdTipoCalidad.SelectedItem.ToString();
             if (text1 != null)
             {
                 if (text1 == "T")
