@@ -294,14 +294,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // earlier always pass.
                         if (dblDias < -3)
                         {
-                            // Past the month limit, the day of the month decides: the date is
-                            // rejected only when the registration day is later than the
-                            // certificate day. With registration on 15/06, a certificate dated
-                            // 20/02 passes and one dated 10/02 is rejected.
+                            // More than four boundaries back is always rejected. At exactly four,
+                            // the day of the month decides: the date is rejected only when the
+                            // registration day is later than the certificate day. With
+                            // registration on 15/06, a certificate dated 20/02 passes and one
+                            // dated 10/02 is rejected.
                             int _int1 = tramiteInmPruebita.FechaHoraReg.Day;
                             int _int2 = Convert.ToDateTime(ctlFechaInterpol.Text).Day;
 
-                            if (_int1 > _int2)
+                            if (dblDias < -4 || _int1 > _int2)
                             {
                                 MessageBox.Show("La fecha del documento de Interpol " + Environment.NewLine
                                 + " excede los meses permitidos.", "Atencion:", MessageBoxButtons.OK, MessageBoxIcon.Stop);
