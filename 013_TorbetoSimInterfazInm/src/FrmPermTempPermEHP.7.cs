@@ -282,9 +282,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 oRpt.SetParameterValue("PaisNacimiento", Globales.PaisMaestro[v_listaPersona2[0].IdPaisNacimiento].Nombre);
                 oRpt.SetParameterValue("FechNac", v_listaPersona2[0].FechaNacimiento);
                 oRpt.SetParameterValue("Nacionalidad", Globales.PaisMaestro[v_listaPersona2[0].IdPaisNacionalidad].Nacionalidad);
-                // This parse throws FormatException if the age box on the beneficiary control is
-                // empty or not numeric.
-                int iEddd = Convert.ToInt32(userBeneficiario1.ctlEdad.Text);
+                // An empty or non-numeric age box on the beneficiary control leaves the parsed
+                // value at 0.
+                int iEddd;
+                int.TryParse(userBeneficiario1.ctlEdad.Text, out iEddd);
                 String sSexo = "";
                 if (v_listaPersona2[0].Sexo == "M")
                 {
@@ -343,7 +344,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         m_persona = Globales.ServicioRemoto.PersonaLeer(v_listaPersona2[0].IdPersona);
                         m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(v_listaPersona2[0].IdPersona);
                         List<Ubigeo> col_Ubigeo = new List<Ubigeo>();
-                        col_Ubigeo = Globales.ServicioRemoto.UbigeoListarConsolidadoTodo(m_extranjero.IdUbigeoDomicilio);
+                        col_Ubigeo = m_extranjero != null ? Globales.ServicioRemoto.UbigeoListarConsolidadoTodo(m_extranjero.IdUbigeoDomicilio) : null;
                         String sDepartamento = "";
                         String sProvincia = "";
                         String sDistrito = "";
