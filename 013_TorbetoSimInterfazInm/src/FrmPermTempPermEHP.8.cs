@@ -163,9 +163,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             int edad;
             edad = 0;
 
-            // Convert.ToInt32 throws on text that is not a number. An empty string also throws,
-            // while a null value gives 0.
-            edad = Convert.ToInt32(this.userBeneficiario1.ctlEdad.Text);
+            // The age box must hold a whole number; otherwise a warning is shown and nothing
+            // is written.
+            if (!int.TryParse(this.userBeneficiario1.ctlEdad.Text, out edad))
+            {
+                MessageBox.Show("Ingrese una edad válida.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             // An applicant under 18 may not be linked to an interdicted child. Such input is
             // refused before anything is read or written.
             if (edad < 18 && this.chkInterdicto.Checked == true)
