@@ -55,7 +55,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             // Each type decides which stay-length controls are shown. Temporary, resident and
             // undefined default to "1". Immigrant hides the length and the expiry date.
-            switch (cmdTipoCalidad.SelectedItem.ToString())
+            switch (Convert.ToString(cmdTipoCalidad.SelectedItem))
             {
                 case "T":
                     ctlDescTipoCal.Text = "TEMPORAL";
@@ -126,6 +126,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     ctlCalMigNueva.Text = "";
                     ctlCalMigNueva.Tag = "";
+                    ctlCodCalmigNueva.Tag = null;
                     grupoCal.Text = "";
                     Habiliar(false);
                 }
@@ -249,15 +250,16 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 else if (tramiteInmPruebita.IdTipoTramite == 58 || tramiteInmPruebita.IdTipoTramite == 92)
                 {
-                    // Six or more calendar months is rejected only when today's day of the month
-                    // is past the document's day. For example, if today is the 20th and the
+                    // More than six calendar months is always rejected. Exactly six is rejected
+                    // only when today's day of the month is past the document's day. For
+                    // example, if today is the 20th and the
                     // document is from the 10th six months ago, it is rejected. If the document is
                     // from the 25th of that month, it is still accepted.
                     if (tiempo >= 6)
                     {
                         fecha = Globales.ServicioRemoto.FechaActual().Day;
                         fecharec = Convert.ToDateTime(ctlFechaInterpol.Text).Day;
-                        if (fecha > fecharec)
+                        if (tiempo > 6 || fecha > fecharec)
                         {
                             MessageBox.Show("La fecha del documento de Interpol excede los meses permitidos.", "Atencion:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             ctlFechaInterpol.Focus();
@@ -314,8 +316,14 @@ namespace Torbeto.Sim.Interfaz.Inm
             DateTime fec;
             int ano;
 
-            // Text that is not a number throws here. Empty text has already returned above.
-            ano = Convert.ToInt32(ctlTiempoVisa.Text);
+            // Text that is not a number is cleared here. Empty text has already returned above.
+            if (!int.TryParse(ctlTiempoVisa.Text, out ano))
+            {
+                MessageBox.Show("Valor incorrecto.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ctlTiempoVisa.Text = "";
+                ctlTiempoVisa.Focus();
+                return;
+            }
 
             if (ctlTiempoVisa.Text != "")
             {
