@@ -417,12 +417,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // Only the size of the gap between the server date and the police-check
                         // date counts; the sign is dropped just below, so past and future dates
                         // are treated alike.
-                        intDiasTranscurridos = DateAndTime.DateDiff(DateInterval.Day, Globales.ServicioRemoto.FechaActual(), Convert.ToDateTime(ctlFechaInterpol.Text));
+                        intDiasTranscurridos = DateAndTime.DateDiff(DateInterval.Month, Globales.ServicioRemoto.FechaActual(), Convert.ToDateTime(ctlFechaInterpol.Text));
                         if (intDiasTranscurridos < 0)
                         {
                             intDiasTranscurridos = intDiasTranscurridos * -1;
                         }
-                        // For these dependencies, and for other procedure types, the day-count
+                        // For these dependencies, and for other procedure types, the month-count
                         // branches are empty, so only a missing number or an invalid date fails.
                         if (tramiteInmPruebita.IdDependencia.Trim() == "25" || tramiteInmPruebita.IdDependencia.Trim() == "90" || tramiteInmPruebita.IdDependencia.Trim() == "101" || tramiteInmPruebita.IdDependencia.Trim() == "102")
                         {
@@ -434,16 +434,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             if (tramiteInmPruebita.IdTipoTramite == 58 || tramiteInmPruebita.IdTipoTramite == 92)
                             {
-                                // For types 58 and 92 the check fails only when the gap is 6 days
-                                // or more and today's day of the month is greater than the check's
-                                // day. The months are not compared. For example, a gap of 40 days
-                                // with today the 20th and the check dated the 10th fails, while a
-                                // check dated the 25th passes.
+                                // For types 58 and 92 a check more than 6 calendar months old
+                                // fails. At exactly 6 months it fails only when today's day of the
+                                // month is greater than the check's day.
                                 if (intDiasTranscurridos >= 6)
                                 {
                                     int intMeActual = Globales.ServicioRemoto.FechaActual().Day;
                                     int intMeFicha = Convert.ToDateTime(ctlFechaInterpol.Text).Day;
-                                    if (intMeActual > intMeFicha)
+                                    if (intDiasTranscurridos > 6 || intMeActual > intMeFicha)
                                     {
                                         MessageBox.Show("La fecha del documento de Interpol excede los meses permitidos.", "Atencion:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                         ctlFechaInterpol.Focus();
