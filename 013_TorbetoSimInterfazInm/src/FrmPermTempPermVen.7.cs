@@ -250,7 +250,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
                                     List<Ubigeo> v_listaUbigeoConsDom = new List<Ubigeo>();
-                                    v_listaUbigeoConsDom = Globales.ServicioRemoto.UbigeoListarConsolidadoTodo(m_extranjero.IdUbigeoDomicilio);
+                                    v_listaUbigeoConsDom = (m_extranjero == null) ? null : Globales.ServicioRemoto.UbigeoListarConsolidadoTodo(m_extranjero.IdUbigeoDomicilio);
 
 
                                     string Departamento = "";
@@ -621,7 +621,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
                                     List<Ubigeo> v_listaUbigeoConsDom = new List<Ubigeo>();
-                                    v_listaUbigeoConsDom = Globales.ServicioRemoto.UbigeoListarConsolidadoTodo(m_extranjero.IdUbigeoDomicilio);
+                                    v_listaUbigeoConsDom = (m_extranjero == null) ? null : Globales.ServicioRemoto.UbigeoListarConsolidadoTodo(m_extranjero.IdUbigeoDomicilio);
 
 
                                     string Departamento = "";
@@ -993,7 +993,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
                                     List<Ubigeo> v_listaUbigeoConsDom = new List<Ubigeo>();
-                                    v_listaUbigeoConsDom = Globales.ServicioRemoto.UbigeoListarConsolidadoTodo(m_extranjero.IdUbigeoDomicilio);
+                                    v_listaUbigeoConsDom = (m_extranjero == null) ? null : Globales.ServicioRemoto.UbigeoListarConsolidadoTodo(m_extranjero.IdUbigeoDomicilio);
 
 
                                     string Departamento = "";
