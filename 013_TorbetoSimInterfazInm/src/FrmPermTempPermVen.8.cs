@@ -251,6 +251,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     this.EstadoFichaInterpol = interpol.sEstadoDocumento;
                     interpol.Dispose();
                 }
+                else
+                {
+                    interpol.Dispose();
+                    return;
+                }
                 // Only the state set in the ESTADO_FICHA_INTERPOL_2 parameter writes the output
                 // document and locks the fields. Any other state leaves them editable for manual
                 // entry.
