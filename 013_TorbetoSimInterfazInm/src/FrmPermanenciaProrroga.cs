@@ -1159,8 +1159,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
                 // An approved trámite shows the saved prórroga date. Without a saved prórroga it
-                // shows the carnet's residence expiry, which relies on m_carnetExt, filled only by
-                // DiasMulta.
+                // shows the carnet's residence expiry, which is read here into m_carnetExt.
                 if (tramiteInmPrueb.EstadoActual == "A")
                 {
                     UB.HabilitaAsocBen(false);
@@ -1179,7 +1178,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     else
                     {
-                        ctlFechaProrroga.Text = Convert.ToString(m_carnetExt.FechaVencRes.Value);
+                        m_carnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmPrueb.IdPersona);
+                        if (m_carnetExt != null)
+                        {
+                            ctlFechaProrroga.Text = Convert.ToString(m_carnetExt.FechaVencRes.Value);
+                        }
                     }
                 }
 
@@ -1585,9 +1588,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                     lblnumpro.Text = Convert.ToString(cantidad);
                 }
 
-                // lblCeFvencRes2 must hold a date here. CargarDatosCarExt fills it only when a
-                // prórroga was read, and Convert.ToDateTime throws on an empty label.
-                if ((Convert.ToDateTime(lblCeFvencRes2.Text) < m_fechaActual))
+                // The expiry check runs only when lblCeFvencRes2 holds a date. CargarDatosCarExt
+                // fills it only when a prórroga was read.
+                if (lblCeFvencRes2.Text != "" && (Convert.ToDateTime(lblCeFvencRes2.Text) < m_fechaActual))
                 {
                     DiasMulta();
 
@@ -1602,9 +1605,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     else
                     {
-                        // Without payments, the approval is cancelled only when m_diasMulta is 90
-                        // or more. Below that the method returns with Cancelar left as it came in.
-                        if (m_diasMulta >= 90)
+                        // Without payments, the approval is cancelled only when m_diasMulta holds
+                        // at least one fine quarter. Otherwise the method returns with Cancelar left
+                        // as it came in.
+                        if (m_diasMulta > 0)
                         {
                             Cancelar = true;
                             MessageBox.Show("Invalido, El Vencimiento de Residencia Termino\r\nEl Beneficiario debe presentar Recibo de Multa Pagada", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -2458,7 +2462,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void cmdquitar_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPrueb.IdOrganizacion != null)
+            if (tramiteInmPrueb != null && tramiteInmPrueb.IdOrganizacion != null)
             {
                 if (ctlCodEntidad.Text != "")
                 {
