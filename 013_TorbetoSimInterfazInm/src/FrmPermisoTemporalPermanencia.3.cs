@@ -168,6 +168,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // stage is also 12 and still "I". A value of 0 opens the status fields,
                         // and 1 opens only the entity buttons, and only for the listed status
                         // codes.
+                        //***** Por defecto manenerlo false en Tiempo de Visa y Cal Mig Nueva para proceso normal.
+                        ctlTiempoVisa.Enabled = false;
+                        ctlCodCalmigNueva.Enabled = false;
+                        cmdTipoCalidad.Enabled = false;
+
                         if (resultado == 0 && m_etapaActual.IdEtapa == 12 && m_etapaActual.Estado == "I")
                         {
                             grupoCCM.Enabled = true;
@@ -188,13 +193,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 cmdQuitarEntidad.Enabled = true;
                             }
                         }
-                        //***** Por defecto manenerlo false en Tiempo de Visa y Cal Mig Nueva para proceso normal.
                         grupoCCM.Enabled = true;
                         CmdGrabar.Enabled = true;
-
-                        ctlTiempoVisa.Enabled = false;
-                        ctlCodCalmigNueva.Enabled = false;
-                        cmdTipoCalidad.Enabled = false;
 
                         chkCArg.Enabled = false;
                         chkAMSur.Enabled = false;
