@@ -34,7 +34,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     return;
                 }
             }
-            switch (this.cmdTipoCalidad.SelectedItem.ToString())
+            switch (System.Convert.ToString(this.cmdTipoCalidad.SelectedItem))
             {
                 case "T":
                     this.ctlDescTipoCal.Text = "TEMPORAL";
@@ -188,7 +188,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                 this.ctlTiempoVisa.Text = "";
                 return;
             }
-            int tiempo = System.Convert.ToInt32(ctlTiempoVisa.Text);
+            int tiempo;
+            if (!int.TryParse(ctlTiempoVisa.Text, out tiempo))
+            {
+                this.ctlTiempoVisa.Text = "";
+                return;
+            }
 
             if (this.ctlTiempoVisa.Text != "")
             {
