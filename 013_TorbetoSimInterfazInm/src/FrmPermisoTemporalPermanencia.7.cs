@@ -281,8 +281,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void btnRepLegal2_Click(object sender, EventArgs e)
         {
-            // Reads NumeroTramite directly, so this handler needs a loaded case object.
-            if (tramiteInmPruebita.NumeroTramite != null)
+            // Without a loaded case object or case number, the 'no case selected' message is shown.
+            if (tramiteInmPruebita != null && tramiteInmPruebita.NumeroTramite != null)
             {
                 FrmAgregadoBuscar buscar = new FrmAgregadoBuscar("I");
                 buscar.ShowDialog();
@@ -330,6 +330,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Registro de Ficha Interpol
                 string numeroTramite = "";
                 DateTime fecha = new DateTime();
+                bool aceptado = false;
 
                 FrmFichaInterpol frmFichaInterpol = new FrmFichaInterpol(tramiteInmPruebita);
                 // The number, date and state are taken only when the dialog returns OK.
@@ -338,12 +339,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                     numeroTramite = frmFichaInterpol.sNumeroTramite;
                     fecha = frmFichaInterpol.sFechaInterpol;
                     EstadoFichaInterpol = frmFichaInterpol.sEstadoDocumento;
+                    aceptado = true;
 
                     frmFichaInterpol.Dispose();
                 }
-                // Compares the EstadoFichaInterpol field against the configured state. If the
-                // dialog was not accepted, the field keeps whatever value it held before.
-                if (EstadoFichaInterpol == int.Parse(Globales.ParametroMaestro["ESTADO_FICHA_INTERPOL_2"].ToString()))
+                // Compares the EstadoFichaInterpol field against the configured state. This is
+                // done only when the dialog was accepted.
+                if (aceptado && EstadoFichaInterpol == int.Parse(Globales.ParametroMaestro["ESTADO_FICHA_INTERPOL_2"].ToString()))
                 {
                     // Actualizar el documento del 'Trámite'
                     try
