@@ -363,10 +363,9 @@ namespace Torbeto.Sim.Interfaz.Inm {
           DateTime res;
           try
           {
-            // Each part is right-padded with '0' before parsing, so a short year, month or day
-            // becomes a different date instead of failing. For example, month "3" becomes "30",
-            // which is rejected, while day "1" becomes "10", which parses as the tenth.
-            if (!DateTime.TryParseExact((row.Cells["AnioReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(4, '0') + row.Cells["MesReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(2, '0') + row.Cells["DiaReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(2, '0')), "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out res))
+            // The year is right-padded with '0' before parsing, while the month and day are
+            // left-padded. For example, month "3" becomes "03" and day "1" becomes "01".
+            if (!DateTime.TryParseExact((row.Cells["AnioReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(4, '0') + row.Cells["MesReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadLeft(2, '0') + row.Cells["DiaReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadLeft(2, '0')), "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out res))
             {
               MessageBox.Show("La fecha no es correcta.", "Atención:", MessageBoxButtons.OK,
               MessageBoxIcon.Asterisk);
