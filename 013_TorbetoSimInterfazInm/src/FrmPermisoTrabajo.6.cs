@@ -162,7 +162,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 if (tributoTipoPagoTramite.SResultadoSql != "1")
                                 {
 
-                                    gridPagos.Rows[e.RowIndex].Cells["ValidadoDataGridViewTextBoxColumn"].Value = 1;
+                                    gridPagos.Rows[e.RowIndex].Cells["ValidadoDataGridViewTextBoxColumn"].Value = 0;
                                     MessageBox.Show(tributoTipoPagoTramite.SResultadoSql, "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     gridPagos.CurrentRow.Cells["CodVerificacion"].Value = "";
                                     gridPagos.CurrentRow.Cells["nroReciboDataGridViewTextBoxColumn"].Value = "";
