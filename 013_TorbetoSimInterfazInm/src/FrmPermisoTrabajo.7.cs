@@ -400,9 +400,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         _ctlEtapaBenCodDocRep.Text = objRepresentante.IdDocumento;
                         _ctlEtapaBenDocRep.Text = objRepresentante.NumeroDoc;
                         _ctlEtapaBenCodigoNacRep.Text = objRepresentante.IdNacionalidad;
-                        // The nationality lookup assumes every stored representative has a
-                        // nationality key present in the country table.
-                        ctlEtapaBenNacRep.Text = Globales.PaisMaestro[objRepresentante.IdNacionalidad].Nacionalidad;
+                        // The nationality lookup runs only when the representative has a
+                        // nationality, since the country table is keyed by it.
+                        ctlEtapaBenNacRep.Text = objRepresentante.IdNacionalidad != null ? Globales.PaisMaestro[objRepresentante.IdNacionalidad].Nacionalidad : "";
                         ctlEtapaBenNomRazRep.Text = objRepresentante.NombreRazon;
                     }
                     if ((objEtapa.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_RECEPCION_DINM"])) || (objEtapa.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"])))
