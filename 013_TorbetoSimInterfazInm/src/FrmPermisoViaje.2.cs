@@ -39,7 +39,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
                     // Focus is sent to the month cell for an unparseable date because month and
                     // day combinations are the usual cause.
-                    gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["MesReciboDataGridViewTextBoxColumn"];
+                    gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[i_fila].Cells["MesReciboDataGridViewTextBoxColumn"]));
                     gridPagos.Focus();
                     return;
                 }
@@ -50,7 +50,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     e.Cancel = true;
                     MessageBox.Show("La fecha no puede ser Anterior al Año 2000.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
-                    gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["AnioReciboDataGridViewTextBoxColumn"];
+                    gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[i_fila].Cells["AnioReciboDataGridViewTextBoxColumn"]));
                     gridPagos.Focus();
                     return;
                 }
@@ -62,7 +62,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     e.Cancel = true;
                     MessageBox.Show("La fecha no puede ser posterior a la Fecha actual " + tmpFecha.Date.ToShortDateString() + ".", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
-                    gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["MesReciboDataGridViewTextBoxColumn"];
+                    gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[i_fila].Cells["MesReciboDataGridViewTextBoxColumn"]));
                     gridPagos.Focus();
                     return;
                 }
@@ -86,7 +86,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         e.Cancel = true;
                         MessageBox.Show("Nro de Recibo Incorrecto, no puede ser Cero.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         gridPagos.CurrentRow.ErrorText = "Nro de Recibo Incorrecto";
-                        gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["nroReciboDataGridViewTextBoxColumn"];
+                        gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[i_fila].Cells["nroReciboDataGridViewTextBoxColumn"]));
                         gridPagos.Focus();
                         return;
                     }
@@ -103,7 +103,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         MessageBox.Show("Nro de Recibo Incorrecto", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         gridPagos.CurrentRow.ErrorText = "Nro de Recibo Incorrecto";
                         gridPagos.CurrentCell.ErrorText = "Nro de Recibo Incorrecto";
-                        gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["nroReciboDataGridViewTextBoxColumn"];
+                        gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[i_fila].Cells["nroReciboDataGridViewTextBoxColumn"]));
                         gridPagos.Focus();
                         return;
                     }
@@ -160,7 +160,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // receipt number so it can be corrected and re-checked.
                             gridPagos.CurrentRow.ErrorText = "Nro de Recibo inválido";
                             e.Cancel = true;
-                            gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["nroReciboDataGridViewTextBoxColumn"];
+                            gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[i_fila].Cells["nroReciboDataGridViewTextBoxColumn"]));
                             gridPagos.Focus();
                         }
                     }
@@ -295,7 +295,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // accepted.
                             if (i_numero > m_fechaActual.Date.Month)
                             {
-                                if ((gridPagos.Rows[e.RowIndex].Cells["AnioReciboDataGridViewTextBoxColumn"].Value.ToString() == m_fechaActual.Year.ToString()))
+                                if ((Convert.ToString(gridPagos.Rows[e.RowIndex].Cells["AnioReciboDataGridViewTextBoxColumn"].Value) == m_fechaActual.Year.ToString()))
                                 {
                                     e.Cancel = true;
                                     MessageBox.Show("El Mes no puede ser posterior al mes actual " + m_fechaActual.Date.Month.ToString() + ".", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
