@@ -71,11 +71,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                     cmdFichaRep.Enabled = m_Agregado != null;
                     var lista = Globales.ServicioRemoto.PersonaListarPorNroTramiteInmig(numero);
                     // Only the first person listed for the case is used as beneficiary. With an
-                    // empty list m_persona keeps its previous value.
+                    // empty list m_persona is cleared.
                     if(lista.Count  > 0)
                     {
                         m_persona = lista[0];
 
+                    }
+                    else
+                    {
+                        m_persona = null;
                     }
                     //************ VALIDACIONES DE TRAMITE ************
                     ValidarTramite();
@@ -119,6 +123,20 @@ namespace Torbeto.Sim.Interfaz.Inm
                     ctlEdad.Text = Funciones.CalcularEdad(DateTime.Parse(ctlBenFechaNac.Text).Date, fechaHoy).ToString();
                     m_tipoCalidad = Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Tipo.ToString();
                 }
+                else
+                {
+                    ctlBenNombres.Text = "";
+                    ctlBenApellidos.Text = "";
+                    ctlBenCodigoNac.Text = "";
+                    ctlBenNacionalidad.Text = "";
+                    ctlBenFechaNac.Text = "";
+                    ctlNumPasaporte.Text = "";
+                    ctlSexo.Text = "";
+                    ctlBenCodCalMig.Text = "";
+                    ctlBenCalMig.Text = "";
+                    ctlEdad.Text = "";
+                    m_tipoCalidad = "";
+                }
             }
             catch (Exception ex)
             {
@@ -140,6 +158,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 m_listaEtapaTramite = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(ctlExpediente.Text);
                 EtapasbindingSource.DataSource = m_listaEtapaTramite;
+                gridEtapas2.DataSource = EtapasbindingSource;
                 // The current stage is taken as the last grid row, so this relies on the service
                 // listing stages in order.
                 m_etapaActual = (EtapaTramiteInm)gridEtapas2.Rows[gridEtapas2.Rows.Count - 1].DataBoundItem;
@@ -197,8 +216,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void dateTimex2_ValueChanged(object sender, EventArgs e)
         {
             DateTime fechaHoy = Globales.ServicioRemoto.FechaActual();
-            // The check is against the server date's day of month, not the value of this picker.
-            if(fechaHoy.Date.Day > 30)
+            // The check compares this picker's date with the start date.
+            if((dateTimex2.Value.Date - dateTimex1.Value.Date).TotalDays > 30)
             {
                 MessageBox.Show("No puede pasarse el permiso por mas de 30 dias", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -326,6 +345,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
                 PagosbindingSource.DataSource = m_listaPagos;
+                gridPagos.DataSource = PagosbindingSource;
                 return true;
             }
             catch (Exception ex)
@@ -413,12 +433,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                     try
                     {
                         DateTime fecha;
-                        // The three parts are right-padded with '0' before the exact "yyyyMMdd"
-                        // parse, so a one-digit day such as "5" becomes "50" and fails, and a
-                        // month "1" becomes "10" (October) rather than January. Only rows whose
+                        // The month and day are left-padded with '0' before the exact "yyyyMMdd"
+                        // parse, so a one-digit day such as "5" becomes "05", and a
+                        // month "1" becomes "01" (January). Only rows whose
                         // Validado cell is 0, meaning no receipt was recorded at load, reach this
                         // check.
-                        if (!DateTime.TryParseExact(row.Cells["AnioReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(4, '0') + row.Cells["MesReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(2, '0') + row.Cells["DiaReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(2, '0'), "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out fecha))
+                        if (!DateTime.TryParseExact(row.Cells["AnioReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(4, '0') + row.Cells["MesReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadLeft(2, '0') + row.Cells["DiaReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadLeft(2, '0'), "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out fecha))
                         {
                             MessageBox.Show("La fecha no es correcta.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             row.ErrorText = "Fecha de Recibo es inválida";
