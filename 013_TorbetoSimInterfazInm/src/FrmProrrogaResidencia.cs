@@ -2518,6 +2518,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     cmdHojaRuta.Enabled = false;
                     cmdGrabDP.Enabled = false;
                     UE.RetroEMostrar(false);
+                    m_carnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmPrueb.IdPersona);
                     if (m_carnetExt != null)
                     {
                         ctlFechaProrroga.Text = m_carnetExt.FechaVencRes.Value.ToString();
@@ -2525,7 +2526,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmPrueb.NumeroTramite, true);
                     if (m_prorroga != null)
                         ctlFechaProrroga.Text = Convert.ToString(m_prorroga.FechaVencimiento);
-                    else
+                    else if (m_carnetExt != null)
                     {
                         ctlFechaProrroga.Text = m_carnetExt.FechaVencRes.Value.ToString();
                     }
@@ -3132,11 +3133,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                         int a1 = CargarProrrogas(tramiteInmPrueb.IdPersona, m_movmigraLista[0].IdMovMigratorio);
                         lblnumpro.Text = Convert.ToString(a1);
                     }
-                    // This needs lblCeFvencRes2 to hold a date, which CargarDatosCarExt fills only
-                    // when the person has a CE. When the residence has expired, fines are computed
+                    // lblCeFvencRes2 holds a date only when the person has a CE, since
+                    // CargarDatosCarExt fills it only then; otherwise this check is skipped. When the
+                    // residence has expired, fines are computed
                     // and the approval ends at the return below, skipping the remaining stage
                     // checks.
-                    if (Convert.ToDateTime(lblCeFvencRes2.Text) < m_fechaActual)
+                    if (lblCeFvencRes2.Text.Trim() != "" && Convert.ToDateTime(lblCeFvencRes2.Text) < m_fechaActual)
                     {
                         DiasMulta();
                         UP.CargarPagos(tramiteInmPrueb, tipoCalidad, m_multa, m_diasMulta);
@@ -3151,7 +3153,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         else
                         {
-                            if ((m_diasMulta) >= 90)
+                            if (m_multa)
                             {
                                 Cancelar = true;
                                 MessageBox.Show("Invalido, El Vencimiento de Residencia Termino" +
