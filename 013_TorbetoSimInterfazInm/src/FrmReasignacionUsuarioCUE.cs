@@ -198,8 +198,12 @@ namespace Torbeto.Sim.Interfaz.Inm
             dtFinal = dtFinal.AddDays(1);
             string sEstado = ""; string sEstadoActual = "";
             // Takes the one-letter code at the front of the item text, e.g. "P - PENDIENTES" gives
-            // "P". With no item selected, Text is empty and Substring throws here, outside the try
-            // block.
+            // "P". With no item selected, Text is empty and a message is shown before returning.
+            if (cmbEstadoTram7.Text.Length == 0)
+            {
+                MessageBox.Show("ELEGIR UN ESTADO DE TRÁMITE.", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             sEstado = cmbEstadoTram7.Text.Substring(0, 1);
             bool checkSoli = chkBoxUsuarioT.Checked;
             if (chkBoxUsuarioT.Checked == false) { int idOper = ((Operador)this.cbBoxUsuario.SelectedItem).IdOperador; }
