@@ -150,11 +150,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     switch (iddependencia)
                     {
                         case "112":
-                            sufijo4 = "-MIGRACIONES-DIROP-JZ17CALLAO-" + dependencia; break;
+                            sufijo4 = "MIGRACIONES-DIROP-JZ17CALLAO-" + dependencia; break;
                         case "26":
-                            sufijo4 = "-MIGRACIONES-DIROP-JZ17CALLAO-" + dependencia; break;
+                            sufijo4 = "MIGRACIONES-DIROP-JZ17CALLAO-" + dependencia; break;
                         case "27":
-                            sufijo4 = "-MIGRACIONES-DIROP-JZ17CALLAO-" + dependencia; break;
+                            sufijo4 = "MIGRACIONES-DIROP-JZ17CALLAO-" + dependencia; break;
                         case "15":
                             sufijo4 = dependencia + "-JZ3CHY/MIGRACIONES"; break;
                         case "MCC":
@@ -279,7 +279,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                                 else
                                 {
-                                    if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MMC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40"
+                                    if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MCC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40"
                                         || dependencia_resolver.IdDependencia.Trim() == "MCH" || dependencia_resolver.IdDependencia.Trim() == "20" || dependencia_resolver.IdDependencia.Trim() == "MCT")
                                     {
                                         correlativodoc = lstPeru[0].Ano + "-" + sufijo4;
@@ -336,7 +336,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     }
                                     else
                                     {
-                                        if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MMC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40"
+                                        if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MCC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40"
                                             || dependencia_resolver.IdDependencia.Trim() == "MCH" || dependencia_resolver.IdDependencia.Trim() == "20" || dependencia_resolver.IdDependencia.Trim() == "MCT")
                                         {
                                             correlativodoc = lstPeru[0].Ano + "-" + sufijo4;
@@ -516,7 +516,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         }
                                         else
                                         {
-                                            if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MMC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40"
+                                            if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MCC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40"
                                           || dependencia_resolver.IdDependencia.Trim() == "MCH" || dependencia_resolver.IdDependencia.Trim() == "20" || dependencia_resolver.IdDependencia.Trim() == "MCT")
                                             {
                                                 correlativodoc = lstPeru[0].Ano + "-" + sufijo4;
@@ -614,7 +614,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             }
                                             else
                                             {
-                                                if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MMC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40"
+                                                if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MCC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40"
                                        || dependencia_resolver.IdDependencia.Trim() == "MCH" || dependencia_resolver.IdDependencia.Trim() == "20" || dependencia_resolver.IdDependencia.Trim() == "MCT")
                                                 {
                                                     correlativodoc = lstPeru[0].Ano + "-" + sufijo4;
@@ -712,7 +712,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                                 }
                                                 else
                                                 {
-                                                    if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MMC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40"
+                                                    if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MCC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40"
                                              || dependencia_resolver.IdDependencia.Trim() == "MCH" || dependencia_resolver.IdDependencia.Trim() == "20" || dependencia_resolver.IdDependencia.Trim() == "MCT")
                                                     {
                                                         correlativodoc = lstPeru[0].Ano + "-" + sufijo4;
