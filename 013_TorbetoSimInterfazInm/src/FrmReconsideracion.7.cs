@@ -116,9 +116,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return false;
             }
 
-            // SelectedValue is null when no country is chosen, so this line throws instead of
-            // returning false.
-            if (cmbpais_desestimado.SelectedValue.ToString() == "")
+            // SelectedValue is null when no country is chosen, which also returns false.
+            if (cmbpais_desestimado.SelectedValue == null || cmbpais_desestimado.SelectedValue.ToString() == "")
             {
                 return false;
             }
