@@ -315,11 +315,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     Globales.ServicioRemoto.DocumentoRecursoEliminar(Int32.Parse(dgvDocumentos.Rows[dgvDocumentos.SelectedCells[0].RowIndex].Cells[1].Value.ToString()), dgvDocumentos.Rows[dgvDocumentos.SelectedCells[0].RowIndex].Cells[0].Value.ToString());
 
                                     // After the report is deleted, the resolution linked to the
-                                    // same appeal is also deleted. A null result from the lookup
-                                    // throws a NullReferenceException before the grid is reloaded.
+                                    // same appeal is also deleted, when one has been projected.
+                                    // The grid is reloaded in either case.
                                     DocumentoRecurso documento_recurso = Globales.ServicioRemoto.DocumentoRecursoLeerResolucion(this.recurso_reconsideracion.IdRecursoAdm, this.id_tipo_reconsideracion);
 
-                                    Globales.ServicioRemoto.DocumentoRecursoEliminar(documento_recurso.IdDocumentoRecurso, "");
+                                    if (documento_recurso != null)
+                                        Globales.ServicioRemoto.DocumentoRecursoEliminar(documento_recurso.IdDocumentoRecurso, "");
 
                                     mtd_cargar_list();
                                     mtd_cargar_recurso_reconsideracion();
