@@ -126,9 +126,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (this.paterno_desestimado.Text == "")
                 return false;
 
-            // SelectedValue is null when no country is selected, and the ToString call then
-            // throws.
-            if (this.cmbpais_desestimado.SelectedValue.ToString() == "")
+            // SelectedValue is null when no country is selected.
+            if (this.cmbpais_desestimado.SelectedValue == null || this.cmbpais_desestimado.SelectedValue.ToString() == "")
                 return false;
 
             if (this.cmbdocidentif_deses.Text == "")
