@@ -268,20 +268,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (var_tramite.IdDependencia.Trim() == "90" || var_tramite.IdDependencia.Trim() == "101"
                     || var_tramite.IdDependencia.Trim() == "102" || var_tramite.IdDependencia.Trim() == "25")
                 {
-                    // This branch compares the text TipoTramite, not the numeric IdTipoTramite
-                    // used in the resolution fill.
-                    if (var_tramite.TipoTramite == "133")
+                    // This branch compares the numeric IdTipoTramite, as the resolution fill does.
+                    if (var_tramite.IdTipoTramite == 113)
                     {
                         mtd_cambiar_texto(destino, "#nrocedula#", documento_impugnar.NumeroDoc + "-" + documento_impugnar.Ano + "-MIGRACIONES-JZ" + dependencia_resolver.Sigla.ToString());
                     }
                     else
                     {
-                        // Outside type "133", procedures from offices 90, 101, 102 and 25 use the
+                        // Outside type 113, procedures from offices 90, 101, 102 and 25 use the
                         // SM-IN form, for example 15-2020-MIGRACIONES-SM-IN-PRR.
                         mtd_cambiar_texto(destino, "#nrocedula#", documento_impugnar.NumeroDoc + "-" + documento_impugnar.Ano + "-MIGRACIONES-SM-IN-" + siglaTipo);
                     }
                 }
-                else if (var_tramite.TipoTramite == "133")
+                else if (var_tramite.IdTipoTramite == 113)
                 {
                     mtd_cambiar_texto(destino, "#nrocedula#", documento_impugnar.NumeroDoc + "-" + documento_impugnar.Ano + "-MIGRACIONES-JZ" + dependencia_resolver.Sigla.ToString());
                 }
