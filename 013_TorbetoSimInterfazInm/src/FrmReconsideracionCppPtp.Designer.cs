@@ -221,7 +221,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             pref_operador = lista_documento[0].Ano + "-MIGRACIONES-DIROP-JZ2PIU-" + cod_tipo_tramite;
                         }
                         else if (dependencia_resolver.IdDependencia.Trim() == "15" ||
-                               dependencia_resolver.IdDependencia.Trim() == "MMC" ||
+                               dependencia_resolver.IdDependencia.Trim() == "MCC" ||
                                dependencia_resolver.IdDependencia.Trim() == "62" ||
                                dependencia_resolver.IdDependencia.Trim() == "ILO" ||
                                dependencia_resolver.IdDependencia.Trim() == "40" ||
@@ -273,7 +273,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 pref_doc_r = lista_documento[0].Ano + "-MIGRACIONES-DIROP-JZ2PIU-" + cod_tipo_tramite;
                             }
                             else if (dependencia_resolver.IdDependencia.Trim() == "15" ||
-                                   dependencia_resolver.IdDependencia.Trim() == "MMC" ||
+                                   dependencia_resolver.IdDependencia.Trim() == "MCC" ||
                                    dependencia_resolver.IdDependencia.Trim() == "62" ||
                                    dependencia_resolver.IdDependencia.Trim() == "ILO" ||
                                    dependencia_resolver.IdDependencia.Trim() == "40" ||
@@ -432,7 +432,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 pref_doc_r = lista_documento[0].Ano + "-MIGRACIONES-DIROP-JZ2PIU-" + cod_tipo_tramite;
                             }
                             else if (dependencia_resolver.IdDependencia.Trim() == "15" ||
-                                   dependencia_resolver.IdDependencia.Trim() == "MMC" ||
+                                   dependencia_resolver.IdDependencia.Trim() == "MCC" ||
                                    dependencia_resolver.IdDependencia.Trim() == "62" ||
                                    dependencia_resolver.IdDependencia.Trim() == "ILO" ||
                                    dependencia_resolver.IdDependencia.Trim() == "40" ||
@@ -523,7 +523,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 pref_doc_r = lista_documento[0].Ano + "-MIGRACIONES-DIROP-JZ2PIU-" + cod_tipo_tramite;
                             }
                             else if (dependencia_resolver.IdDependencia.Trim() == "15" ||
-                                   dependencia_resolver.IdDependencia.Trim() == "MMC" ||
+                                   dependencia_resolver.IdDependencia.Trim() == "MCC" ||
                                    dependencia_resolver.IdDependencia.Trim() == "62" ||
                                    dependencia_resolver.IdDependencia.Trim() == "ILO" ||
                                    dependencia_resolver.IdDependencia.Trim() == "40" ||
@@ -615,7 +615,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 pref_doc_r = lista_documento[0].Ano + "-MIGRACIONES-DIROP-JZ2PIU-" + cod_tipo_tramite;
                             }
                             else if (dependencia_resolver.IdDependencia.Trim() == "15" ||
-                                   dependencia_resolver.IdDependencia.Trim() == "MMC" ||
+                                   dependencia_resolver.IdDependencia.Trim() == "MCC" ||
                                    dependencia_resolver.IdDependencia.Trim() == "62" ||
                                    dependencia_resolver.IdDependencia.Trim() == "ILO" ||
                                    dependencia_resolver.IdDependencia.Trim() == "40" ||
