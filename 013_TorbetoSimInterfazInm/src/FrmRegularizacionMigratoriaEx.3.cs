@@ -135,7 +135,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
             }
             DateTime fecha;
-            int Numero = Convert.ToInt32(ctlTiempoVisa.Text);
+            int Numero;
+            if (!int.TryParse(ctlTiempoVisa.Text, out Numero))
+            {
+                ctlTiempoVisa.Text = "";
+                ctlTiempoVisa.Focus();
+                return;
+            }
             if (ctlTiempoVisa.Text != "")
             {
 
@@ -251,7 +257,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     // "000000" marks an address location that was never filled in, so the record
                     // counts as out of date.
-                    if (extEdicion.IdUbigeoDomicilio == "000000" || extEdicion.IdUbigeoDomicilio.Trim() == " " || extEdicion.IdUbigeoDomicilio == null)
+                    if (extEdicion.IdUbigeoDomicilio == null || extEdicion.IdUbigeoDomicilio == "000000" || extEdicion.IdUbigeoDomicilio.Trim() == "")
                     {
                         DialogResult dr = MessageBox.Show("El Extranjero no tiene los datos actualizados.\r\n¿Desea registrar los datos del extranjero, con los datos registrados en las Citas-PTP ?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                         if (dr == DialogResult.Yes)
