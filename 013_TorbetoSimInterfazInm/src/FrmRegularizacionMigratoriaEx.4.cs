@@ -392,9 +392,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 else if (CarnetExtr != null)
                 {
                     List<PagoTasaAnual> ListaDatos = Globales.ServicioRemoto.PagoTasaAnualListarPorNroCarnet(CarnetExtr.NumeroCarnet);
-                    // Only the first fee record returned is examined: if its AnoPago matches the
-                    // current year the check passes, otherwise it fails at once, so a current-year
-                    // payment listed after an older one is never reached.
+                    // Every fee record returned is examined: if any AnoPago matches the current
+                    // year the check passes, otherwise it fails once all records have been read.
                     if (ListaDatos != null)
                     {
                         foreach (PagoTasaAnual registro in ListaDatos)
@@ -403,11 +402,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 return true;
                             }
-                            else
-                            {
-                                MessageBox.Show("no se ha realizado el Pago de la Tasa Anual", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                return false;
-                            }
+                        }
+                        if (ListaDatos.Count > 0)
+                        {
+                            MessageBox.Show("no se ha realizado el Pago de la Tasa Anual", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            return false;
                         }
                     }
                 }
