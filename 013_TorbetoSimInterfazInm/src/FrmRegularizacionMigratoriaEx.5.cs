@@ -550,20 +550,20 @@ namespace Torbeto.Sim.Interfaz.Inm
                 string nroFichaInter = "";
                 DateTime fechaInter = new DateTime();
                 Interfaz.Inm.FrmFichaInterpol frm = new Torbeto.Sim.Interfaz.Inm.FrmFichaInterpol(tramiteInmPruebita);
-                if (frm.ShowDialog() == DialogResult.OK)
+                DialogResult resultadoFicha = frm.ShowDialog();
+                if (resultadoFicha == DialogResult.OK)
                 {
                     nroFichaInter = frm.sNumeroTramite;
                     fechaInter = frm.sFechaInterpol;
                     // EstadoFichaInterpol is a field. When the dialog is cancelled it keeps its
-                    // previous value, and the check below can act on an earlier state with empty
-                    // number and date.
+                    // previous value, and the check below is skipped.
                     EstadoFichaInterpol = frm.sEstadoDocumento;
                     frm.Dispose();
                 }
                 // The Interpol document is recorded on the case only when the state equals the
                 // ESTADO_FICHA_INTERPOL_2 parameter. The case is then reloaded so the form
                 // reflects it.
-                if (EstadoFichaInterpol == int.Parse(Globales.ParametroMaestro["ESTADO_FICHA_INTERPOL_2"].ToString()))
+                if (resultadoFicha == DialogResult.OK && EstadoFichaInterpol == int.Parse(Globales.ParametroMaestro["ESTADO_FICHA_INTERPOL_2"].ToString()))
                 {
                     try
                     {
@@ -660,7 +660,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void dgvAlertas_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if ((dgvAlertas.CurrentCell != null || dgvAlertas.CurrentCell.RowIndex != 0))
+            if ((dgvAlertas.CurrentCell != null))
             {
                 // Only clicks on column 5 open the remediation flow, and header clicks with row -1
                 // are ignored.
