@@ -272,6 +272,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // takes its error branch and shows the message.
             if (wsMigraGenLoginResponse.codigo != "200")
             {
+                rqResponse.mensaje = "No se pudo iniciar sesión en el servicio de alertas";
                 return rqResponse;
             }
 
