@@ -1447,7 +1447,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (Beneficiario != null)
             {
-                if (cmbDatoMod.Tag != null)
+                if (cmbDatoMod.Tag != null && cmbDatoMod.Tag.ToString() != "")
                 {
                     if (MessageBox.Show("¿ Desea agregar el cambio ?", "Mensaje:",
                       MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
@@ -1881,6 +1881,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 List<ModificacionRce> lModRce = new List<ModificacionRce>();
                 List<TramiteInm> lTramitesBeneficiario = new List<TramiteInm>();
                 List<TramiteInm> lTramModifRCEs = new List<TramiteInm>();
+                if (Beneficiario == null) { lblDetallesRCE.Text = ""; return; }
                 lTramitesBeneficiario = Globales.ServicioRemoto.TramiteInmListarPorPerson(
                     Beneficiario.IdPersona);
                 //Lista todos los trámites creados del extranjero
@@ -2407,6 +2408,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (ultCarnet != "")
             {
                 v_carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(ultCarnet);
+            }
+            else
+            {
+                v_carnetExtranjeria = null;
             }
 
             if (v_carnetExtranjeria != null)
@@ -2976,6 +2981,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             string ultimoacarnet = UltimoCarnet();
             if (ultimoacarnet != "") { v_carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(ultimoacarnet); }
+            else { v_carnetExtranjeria = null; }
             if (v_carnetExtranjeria == null)
             {
                 MessageBox.Show("No se Registra Carnet Extranjería para el Número de Expediente ingresado." +
@@ -3276,6 +3282,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // cancelled. It is null when no such card exists.
                 var tr_carne = RetornaTramiteCarnet(tramite_inm);
                 var tr_temp = RetornaTramiteCarnet(tramite_inm);
+                if (tr_carne == null)
+                {
+                    MessageBox.Show("No se encontró un C.E. entregado e impreso para la persona.",
+                      "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return false;
+                }
                 tramite_inmCE =
                   Globales.ServicioRemoto.TramiteInmLeer(tr_carne.NumeroTramite, true);
 
