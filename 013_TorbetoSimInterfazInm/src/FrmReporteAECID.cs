@@ -79,7 +79,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 var save = new SaveFileDialog();
                 // HSSFWorkbook writes the .xls format, which allows at most 65,536 rows including
                 // the header.
-                save.Filter = "Excel (.xls)|.xls"; ;
+                save.Filter = "Excel (*.xls)|*.xls";
+                save.DefaultExt = "xls";
                 int j = 0;
                 for (j = 0; j < DgFicha.Rows.Count; j++)
                 {
