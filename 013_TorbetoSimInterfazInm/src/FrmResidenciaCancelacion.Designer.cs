@@ -649,7 +649,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UT.Name = "UT";
             this.UT.Representante = null;
             this.UT.Size = new System.Drawing.Size(758, 450);
-            this.UT.Click += new System.EventHandler(this.btnDocumentosAdjuntos_Click);
             this.UT.TabIndex = 0;
             this.UT.TipoTramite = Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF;
             this.UT.TramiteInm = null;
