@@ -115,7 +115,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // recorded, congregacionNacional is still the blank instance from above. In
                     // either case, an empty address stops the whole method here. centrReligion,
                     // ObtDatosRes and datosInterCorre are then left as they were before this call.
-                    if (congregacionNacional.Direccion == null || congregacionNacional.Direccion.Trim() == "")
+                    if (congregacionNacional == null || congregacionNacional.Direccion == null || congregacionNacional.Direccion.Trim() == "")
                     {
                         MessageBox.Show("Debe ingresar los datos de la congregación." + "\r\n" + "Botón 'Inf. Resol'.", "Verifique..", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
@@ -166,7 +166,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     // Same stop rule as the block above. Returning here skips every later category
                     // block and the final datosInterCorre reset.
-                    if (congregacionNacional.Direccion == null || congregacionNacional.Direccion.Trim() == "")
+                    if (congregacionNacional == null || congregacionNacional.Direccion == null || congregacionNacional.Direccion.Trim() == "")
                     {
                         MessageBox.Show("Debe ingresar los datos de la congregación." + "\r\n" + "Botón 'Inf. Resol'.", "Verifique..", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
