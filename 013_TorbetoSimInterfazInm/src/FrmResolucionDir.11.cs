@@ -123,7 +123,7 @@ namespace Torbeto.Sim.Interfaz.Inm
           // Without a readable congregation address the method returns at this point. Fields
           // already written by earlier blocks in this call keep their new values, and every later
           // block is skipped, including the generic text.
-          if (organizaAson.Direccion == null || organizaAson.Direccion.Trim() == "")
+          if (organizaAson == null || organizaAson.Direccion == null || organizaAson.Direccion.Trim() == "")
           {
             MessageBox.Show("Debe ingresar los datos de la congregación. Botón 'Inf. Resol'.", "Verifique..", MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
