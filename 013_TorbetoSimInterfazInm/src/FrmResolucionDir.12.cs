@@ -25,6 +25,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 {
     public partial class FrmResolucionDir : Form
     {
+        private bool m_errorInforme;
+
         private void cmdSustento_Click_1(object sender, EventArgs e)
         {
             /******************Si eligieron fuera de pais o fuera de plazo en la denegacion*************/
@@ -181,12 +183,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if (chk_res_fueraPais.Checked)
                         {
                             generar_informeFueraPais();
-                            cmdGrabar.Enabled = true;                            
+                            cmdGrabar.Enabled = !m_errorInforme;
                         }
                         else if (chk_res_fueraPlazo.Checked)
                         {
                             generar_informeFueraPlazo();
-                            cmdGrabar.Enabled = true;
+                            cmdGrabar.Enabled = !m_errorInforme;
                         }
                     }
                     else
@@ -204,13 +206,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     if (chk_res_fueraPais.Checked)
                     {
-                        generar_informeFueraPais();                        
-                        cmdGrabar.Enabled = true;
+                        generar_informeFueraPais();
+                        cmdGrabar.Enabled = !m_errorInforme;
                     }
                     else if (chk_res_fueraPlazo.Checked)
                     {
                         generar_informeFueraPlazo();
-                        cmdGrabar.Enabled = true;                        
+                        cmdGrabar.Enabled = !m_errorInforme;
                     }
                 }
                 else
@@ -255,8 +257,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         /// <summary>
         /// Opens the .docx, replaces every match of etiqueta in the raw XML of the main part, and
-        /// saves it on dispose. etiqueta is used as a regular expression, and reemplazo as a
-        /// substitution pattern, so "$" in reemplazo is not copied literally. A placeholder split
+        /// saves it on dispose. etiqueta is used as a regular expression, and reemplazo is
+        /// escaped for XML and inserted literally. A placeholder split
         /// across Word runs in the XML will not match and stays in the document.
         /// </summary>
         public void mtd_cambiar_texto(string destino, String etiqueta, string reemplazo)
@@ -272,7 +274,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // modifica texto en memoria
                 Regex regexText = new Regex(etiqueta);
-                docText = regexText.Replace(docText, reemplazo);
+                docText = regexText.Replace(docText, System.Security.SecurityElement.Escape(reemplazo).Replace("$", "$$"));
 
                 // carga texto modificado
                 using (StreamWriter sw = new StreamWriter(doc.MainDocumentPart.GetStream(FileMode.Create)))
@@ -292,6 +294,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         public void mtdInformeWord(string destino) //informe fuera de plazo
         {
+            m_errorInforme = false;
             try
             {
                 #region Variables
@@ -450,6 +453,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             catch (Exception ex)
             {
+                m_errorInforme = true;
                 MessageBox.Show("Cierre los archivos de word que tenga abiertos , Error Generado :  " + ex.Message.ToString());
             }
         }
@@ -457,11 +461,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         /// <summary>
         /// Same steps as mtdInformeWord, plus #FECHA_SALIDAS#. The central-office title suffix
-        /// differs here ("SM-COORD-IN" instead of "SM-IN-COORD"). The error message omits the
+        /// differs here ("SM-COORD-IN" instead of "SM-IN-COORD"). The error message includes the
         /// exception text.
         /// </summary>
         public void mtdInformeWord_FueraPais(string destino) //informe fuera de pais
         {
+            m_errorInforme = false;
             try
             {
                 #region Variables
@@ -604,9 +609,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }                    
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                MessageBox.Show("Cierre los archivos de word que tenga abiertos");
+                m_errorInforme = true;
+                MessageBox.Show("Cierre los archivos de word que tenga abiertos , Error Generado :  " + ex.Message.ToString());
             }
         }
 
@@ -678,6 +684,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
 
             this.mtdInformeWord(FileName);
+            if (m_errorInforme) return;
 
             // The bytes are read only after filling, so Imagen_Informe holds the completed
             // document. Word is opened after the read, which avoids reading a file that Word has
@@ -725,6 +732,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
 
             this.mtdInformeWord_FueraPais(FileName);
+            if (m_errorInforme) return;
             Imagen_Informe = File.ReadAllBytes(FileName);
 
             Process.Start(FileName);
