@@ -24,10 +24,10 @@ namespace Torbeto.Sim.Interfaz.Inm {
         private DateTime FechaActu = Globales.ServicioRemoto.FechaActual();
         private string GrupoArt = "";
         /// <summary>
-        /// Parsed once when the form is built, using the current culture's date order; a culture
-        /// that reads month first will fail on a day of 28.
+        /// Built once when the form is created, as a fixed date that does not depend on the
+        /// current culture.
         /// </summary>
-        private DateTime FechaCambNL = System.Convert.ToDateTime("28/03/2017");
+        private DateTime FechaCambNL = new DateTime(2017, 3, 28);
 
         private string centrEstud = "";
         private string garantesDatos = "";
