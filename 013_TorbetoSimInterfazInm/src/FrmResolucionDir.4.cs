@@ -409,16 +409,16 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 crear_pdf_resolucion(rutaArchivoPDF, archivoPDF_DENEGADO, m_documento);
                                 try
                                 {
-                                    // Delete-then-copy puts the stamped version at the original
-                                    // path. Any file error is ignored and leaves Imagen_Resolucion
-                                    // null.
-                                    System.IO.File.Delete(rutaArchivoPDF);
-                                    System.IO.File.Copy(archivoPDF_DENEGADO, rutaArchivoPDF);
+                                    // Copying with overwrite puts the stamped version at the
+                                    // original path. A file error is reported and leaves
+                                    // Imagen_Resolucion null.
+                                    System.IO.File.Copy(archivoPDF_DENEGADO, rutaArchivoPDF, true);
 
                                     Imagen_Resolucion = System.IO.File.ReadAllBytes(rutaArchivoPDF);
                                 }
-                                catch (Exception)
+                                catch (Exception exArchivo)
                                 {
+                                    SimException.LanzarError(exArchivo);
                                 }
                             }
                             else
@@ -433,9 +433,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // abandoned or withdrawn is checked.
                         if (chkRImp.Checked == true || this.chkRAnul.Checked == true || this.chkRDesest.Checked == true)
                         {
-                            // This lookup chain is shorter than the one above: it stops at the
-                            // temporary PTP type. A document found only under a later type leaves
-                            // this null.
+                            // This lookup chain follows the same order as the one above.
                             DocumentoOficial oDocumentoModificar = new DocumentoOficial();
                             oDocumentoModificar = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(ctlNroTramite.Text, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]);
                             if (oDocumentoModificar == null)
@@ -453,6 +451,18 @@ namespace Torbeto.Sim.Interfaz.Inm
                             if (oDocumentoModificar == null)
                             {
                                 oDocumentoModificar = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(ctlNroTramite.Text, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"]);
+                            }
+                            if (oDocumentoModificar == null)
+                            {
+                                oDocumentoModificar = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(ctlNroTramite.Text, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP_GEN"]);
+                            }
+                            if (oDocumentoModificar == null)
+                            {
+                                oDocumentoModificar = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(ctlNroTramite.Text, Globales.ParametroMaestro["ID_DOC_RESOL_SUB_GERENC"]);
+                            }
+                            if (oDocumentoModificar == null && (m_tramiteInm.IdTipoTramite == 113 || m_tramiteInm.IdTipoTramite == 126))
+                            {
+                                oDocumentoModificar = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(ctlNroTramite.Text, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"]);
                             }
                             DocOficialRGImprAban oDocOficial = new DocOficialRGImprAban();
                             oDocOficial.bActivo = true;
@@ -866,9 +876,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
                 ctlNroOficio.Text = m_documentoOld.NumeroDoc;
-                // FechaEnvio.Value throws when the stored send date is null. The catch then
-                // reports the error and returns false even though the writes above completed.
-                mkdFechaEnvio.Text = m_documentoOld.FechaEnvio.Value.ToString("dd/MM/yyyy");
+                // A null stored send date leaves the send date box empty.
+                mkdFechaEnvio.Text = m_documentoOld.FechaEnvio.HasValue ? m_documentoOld.FechaEnvio.Value.ToString("dd/MM/yyyy") : "";
             }
             catch (Exception ex)
             {
