@@ -160,7 +160,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             else
                 if (!docResolGer)
                 {
-                    return true;
+                    MessageBox.Show("Nro. de Resolución Duplicado. Ingresar Nro. de Resolución Correcto", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return false;
                 }
                 else
                     if (docResolDirE == true && docResolDirDIN == true && docResolGer == true && docResolGerPTPC == true && !docResolTempoPTPC == true)
@@ -673,7 +674,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (DateTime.TryParse(mkdFechaEnvio.Text, out soloFecha))
             {
                 DateTime fechaEnvio = DateTime.Parse(mkdFechaEnvio.Text);
-                if (fechaEnvio.Date < Convert.ToDateTime(mkdFechaEmision.Text).Date)
+                DateTime fechaEmision;
+                if (DateTime.TryParse(mkdFechaEmision.Text, out fechaEmision) && fechaEnvio.Date < fechaEmision.Date)
                 {
                     MessageBox.Show("La Fecha de Resolución no puede ser menor que la fecha de Emisión", "Fecha inválida", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     mkdFechaEnvio.Text = "__/__/____";
