@@ -267,7 +267,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 // Only requirements with bPresentado set are sent. Each one uses
                                 // the id in the first cell of the first row of dtReq.
-                                dtReq = Globales.ServicioRemoto.InstRequisitoNoPresentadoDet(Convert.ToInt32(dtReq.Rows[0].ItemArray[0]), det.nIdRequisito, Globales.UsuarioActual.IdSesion);
+                                dt = Globales.ServicioRemoto.InstRequisitoNoPresentadoDet(Convert.ToInt32(dtReq.Rows[0].ItemArray[0]), det.nIdRequisito, Globales.UsuarioActual.IdSesion);
                             }
                         }
                     }
