@@ -157,7 +157,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // The justification text is required because it is passed to every variant as
                 // TextoJustificacion.
-                if (m_documento.RequisitoAdjunto == null)
+                if (m_documento == null || m_documento.RequisitoAdjunto == null)
                 {
                     MessageBox.Show("Debe registrar el sustento de la Resolución.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);                    
                     return;
