@@ -321,6 +321,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     retvalz = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoOficialExisteAnio(Globales.ParametroMaestro["ID_DOC_RESOLGERENC_PTP"], ctlNroOficio.Text.Trim(), Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.FechaActual().Year.ToString(), "25");
                     retvaltemp = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoOficialExisteAnio(Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"], ctlNroOficio.Text.Trim(), Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.FechaActual().Year.ToString(), "25");
                     var retval101 = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoOficialExisteAnio(Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP_GEN"], ctlNroOficio.Text.Trim(), Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.FechaActual().Year.ToString(), "25");
+                    retvaltemp = retvaltemp || retval101;
                     retvaly2 = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoOficialExisteAnio(Globales.ParametroMaestro["ID_DOC_RESOL_SUB_GERENC"], ctlNroOficio.Text.Trim(), Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.FechaActual().Year.ToString(), "25");
                 }
                 // JZLima 200 scopes the direct, management and sub-management types to the current
@@ -334,11 +335,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     retvaly2 = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoOficialExisteAnio(Globales.ParametroMaestro["ID_DOC_RESOL_SUB_GERENC"], ctlNroOficio.Text.Trim(), Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.FechaActual().Year.ToString(), dependenciaActual.IdDependencia.Trim());
                     retvaltemp = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoOficialExisteAnio(Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"], ctlNroOficio.Text.Trim(), Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.FechaActual().Year.ToString(), "25");
                     var retval200 = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoOficialExisteAnio(Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP_GEN"], ctlNroOficio.Text.Trim(), Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.FechaActual().Year.ToString(), "25");
+                    retvaltemp = retvaltemp || retval200;
                 }
                 // When no lookup finds the number, it is free for this year.
                 if (!retval && !retvalx && !retvaly  && !retvalz && !retvaly2 && !retvaltemp)
                     return true;
-                else if(retvaly==false) return true;
                 else if (retval == true)
                 {
                     if (retvalx == true)
