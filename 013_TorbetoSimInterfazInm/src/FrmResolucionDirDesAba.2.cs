@@ -82,8 +82,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 					// August or 8 January depends on the regional settings.
 					if (m_tramiteInm.FechaHora.Date >= Convert.ToDateTime("01/08/2017").Date) {
 						// Type 92 cases dated from that cutoff up to FECH_FIN_PTPV2 get the PTP
-						// type here. The chain below always assigns IdDocumento again, so this
-						// value never reaches the saved document.
+						// type here. The chain below keeps this value unless the temporary
+						// window applies.
 						if (m_tramiteInm.FechaHora.Date <= fecfin.Date && m_tramiteInm.IdTipoTramite == 92) {
 							m_documento.IdDocumento = Globales.ParametroMaestro["ID_DOC_RESOLGERENC_PTP"];
 						}
@@ -97,7 +97,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 						m_documento.IdDocumento = Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"];
 					} else if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date >= x_fechaMin.Date && Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= x_fechaMax.Date && m_tramiteInm.IdDependencia.Trim() == Convert.ToString(102) && m_tramiteInm.IdTipoTramite == 92 && x_ListaPermiso != null) {
 						m_documento.IdDocumento = Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"];
-					} else {
+					} else if (string.IsNullOrEmpty(m_documento.IdDocumento)) {
 						m_documento.IdDocumento = Globales.ParametroMaestro["ID_DOC_RESOLGERENC"];
 					}
 					m_documento.NumeroDoc = ctlNroOficio.Text;
@@ -190,7 +190,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 						m_documento.IdDocumento = Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"];
 					} else if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date >= x_fechaMin.Date && Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= x_fechaMax.Date && m_tramiteInm.IdDependencia.Trim() == Convert.ToString(102) && m_tramiteInm.IdTipoTramite == 92 && x_ListaPermiso != null) {
 						m_documento.IdDocumento = Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"];
-					} else {
+					} else if (string.IsNullOrEmpty(m_documento.IdDocumento)) {
 						m_documento.IdDocumento = Globales.ParametroMaestro["ID_DOC_RESOLGERENC"];
 					}
 					// An empty number is filled from the old record before it is copied. That
