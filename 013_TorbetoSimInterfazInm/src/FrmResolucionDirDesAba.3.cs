@@ -136,17 +136,16 @@ namespace Torbeto.Sim.Interfaz.Inm
             // the number is free to use.
             if (!existe && !existe1 && !existe2 && !existeResolIN && !existeResolucionGPTP && !existeResolucionTemporalPTP && !existeResolucionTemporalPTPG) { return true; }
 
-            // Only a hit under ID_DOC_RESOLGERENC blocks the number; without it the method returns
-            // true here, whatever the other six checks found.
-            if (!existe2)
+            // A hit under any of the seven resolution types blocks the number; only with none
+            // found does the method return true here.
+            if (!existe2 && !existe && !existe1 && !existeResolIN && !existeResolucionGPTP && !existeResolucionTemporalPTP && !existeResolucionTemporalPTPG)
             {
                 return true;
             }
             else
             {
-                // Past this point existe2 is always true, so the innermost check only shows the
-                // duplicate warning when existe, existe1 and existeResolIN are also true and
-                // existeResolucionTemporalPTP is not.
+                // The innermost check only shows the duplicate warning when existe, existe1,
+                // existe2 and existeResolIN are true and existeResolucionTemporalPTP is not.
                 if (existe)
                 {
                     if (existe1)
@@ -163,8 +162,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
             }
 
-            // When existe2 is true, the number is rejected from here on, but only after the nested
-            // case above has been skipped.
+            // When any check found the number, it is rejected from here on, but only after the
+            // nested case above has been skipped.
             if (existe)
             {
                 MessageBox.Show("Nro. de Resolución Duplicado. Ingresar Nro. de Resolución Correcto", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -534,10 +533,11 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (DateTime.TryParse(mkdFechaEnvio.Text, out datevalue))
             {
                 DateTime testDate = DateTime.Parse(mkdFechaEnvio.Text);
+                DateTime fechaEmision;
 
-                // This requires a valid emission date; if that field still holds the empty mask,
-                // Convert.ToDateTime throws inside the validating event.
-                if (testDate.Date < Convert.ToDateTime(mkdFechaEmision.Text).Date)
+                // The comparison with the emission date only runs when that field holds a valid
+                // date; the empty mask skips it.
+                if (DateTime.TryParse(mkdFechaEmision.Text, out fechaEmision) && testDate.Date < fechaEmision.Date)
                 {
                     MessageBox.Show("La Fecha de Resolución no puede ser menor que la fecha de Emisión", "Fecha inválida", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     mkdFechaEnvio.Text = "__/__/____";
