@@ -102,7 +102,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // A congregation address is mandatory whenever infRes exists. A missing
                     // national congregation, or one without an address, stops the whole method
                     // here, after blocks earlier in the method have already been filled.
-                    if (miembro.Direccion == null || miembro.Direccion.Trim() == "")
+                    if (miembro == null || miembro.Direccion == null || miembro.Direccion.Trim() == "")
                     {
                         MessageBox.Show("Debe ingresar los datos de la congregación.\r\nBotón 'Inf. Resol'.", "Verifique..", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
@@ -143,7 +143,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     // As above, a missing congregation address ends the method for these statuses
                     // as well.
-                    if (miembro.Direccion == null || miembro.Direccion.Trim() == "")
+                    if (miembro == null || miembro.Direccion == null || miembro.Direccion.Trim() == "")
                     {
                         MessageBox.Show("Debe ingresar los datos de la congregación.\r\nBotón 'Inf. Resol'.", "Verifique..", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
