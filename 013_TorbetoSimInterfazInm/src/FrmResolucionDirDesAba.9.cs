@@ -134,7 +134,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // This return exits the entire method, not just this branch. Every later block
                     // is skipped, and so is the generic block. When m_inforPer is null the check
                     // is skipped, and the address line is left out of the text.
-                    if (org_asoc_rel_nac.Direccion == null || org_asoc_rel_nac.Direccion.Trim() == "")
+                    if (org_asoc_rel_nac == null || org_asoc_rel_nac.Direccion == null || org_asoc_rel_nac.Direccion.Trim() == "")
                     {
                         MessageBox.Show("Debe ingresar los datos de la congregación. Botón 'Inf. Resol'.", "Verifique..", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
