@@ -166,9 +166,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 m_listaEtapaTramite = new List<EtapaTramiteInm>();
                 m_listaEtapaTramite = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(sNUmTramite);
+                etapaActual = null;
 
-                // On an empty list the method returns whatever etapaActual already held from an
-                // earlier call.
+                // On an empty list the method returns null.
                 if (m_listaEtapaTramite.Count > 0)
                 {
                     foreach (EtapaTramiteInm ete in m_listaEtapaTramite)
@@ -278,8 +278,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                             dgwTramitesAsignados.FirstDisplayedScrollingRowIndex = FilaSeleccioanda;
                             dgwTramitesAsignados.Refresh();
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            MessageBox.Show(ex.Message, "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                 }
@@ -587,11 +588,11 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             else if (m_expediente.bDerivado == true)
             {
-                ckderivado.Checked = false;
                 if (MessageBox.Show("¿Desea registrar el regreso del trámite Nro. " + m_expediente.sNumeroTramite + " ?", "Información:", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.No)
                 {
                     return;
                 }
+                ckderivado.Checked = false;
                 //Actualizar expediente
                 m_expediente.bDerivado = false;
                 // On return, the area, the day count and the derivation date are cleared together.
