@@ -666,15 +666,18 @@ namespace Torbeto.Sim.Interfaz.Inm
                 Globales.ServicioRemoto.ExpedienteAgregarRevisor(m_expediente, out idRowRevisor);
                 MessageBox.Show("Se registró como 'Abandono' el trámite satisfactoriamente", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                // Unlike the stage handlers, the saved index is reused here without checking the
-                // new row count. If the expedient drops out of the list and it was the last row,
-                // this throws.
+                // The saved index is limited to the new row count. If the expedient drops out of
+                // the list and it was the last row, the row before it is selected.
                 FilaSeleccioanda = dgwTramitesAsignados.CurrentRow.Index;
                 ListarTramitesParaVerificador();
-                dgwTramitesAsignados.Rows[FilaSeleccioanda].Selected = true;
-                dgwTramitesAsignados.CurrentCell = dgwTramitesAsignados.Rows[FilaSeleccioanda].Cells[1];
-                dgwTramitesAsignados.FirstDisplayedScrollingRowIndex = FilaSeleccioanda;
-                dgwTramitesAsignados.Refresh();
+                FilaSeleccioanda = Math.Min(FilaSeleccioanda, dgwTramitesAsignados.Rows.Count - 1);
+                if (FilaSeleccioanda >= 0)
+                {
+                    dgwTramitesAsignados.Rows[FilaSeleccioanda].Selected = true;
+                    dgwTramitesAsignados.CurrentCell = dgwTramitesAsignados.Rows[FilaSeleccioanda].Cells[1];
+                    dgwTramitesAsignados.FirstDisplayedScrollingRowIndex = FilaSeleccioanda;
+                    dgwTramitesAsignados.Refresh();
+                }
             }
         }
 
@@ -735,10 +738,14 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 FilaSeleccioanda = dgwTramitesAsignados.CurrentRow.Index;
                 ListarTramitesParaVerificador();
-                dgwTramitesAsignados.Rows[FilaSeleccioanda].Selected = true;
-                dgwTramitesAsignados.CurrentCell = dgwTramitesAsignados.Rows[FilaSeleccioanda].Cells[1];
-                dgwTramitesAsignados.FirstDisplayedScrollingRowIndex = FilaSeleccioanda;
-                dgwTramitesAsignados.Refresh();
+                FilaSeleccioanda = Math.Min(FilaSeleccioanda, dgwTramitesAsignados.Rows.Count - 1);
+                if (FilaSeleccioanda >= 0)
+                {
+                    dgwTramitesAsignados.Rows[FilaSeleccioanda].Selected = true;
+                    dgwTramitesAsignados.CurrentCell = dgwTramitesAsignados.Rows[FilaSeleccioanda].Cells[1];
+                    dgwTramitesAsignados.FirstDisplayedScrollingRowIndex = FilaSeleccioanda;
+                    dgwTramitesAsignados.Refresh();
+                }
             }
         }
 
