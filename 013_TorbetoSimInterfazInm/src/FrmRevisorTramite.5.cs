@@ -290,7 +290,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if (!TramiteINM.FechaDocSalida.HasValue && m_expediente.nIdTipoTramite != 57 && m_expediente.nIdTipoTramite != 56)
                     {
 
-                        int n_id_calidad_solicitada_cedula_notificacion = cambio.IdCalSolicitada;
+                        int n_id_calidad_solicitada_cedula_notificacion = cambio != null ? cambio.IdCalSolicitada : obj_person.IdCalidad;
 
                         bool veriMSUR = false;
 
