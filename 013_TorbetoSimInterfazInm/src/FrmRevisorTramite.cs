@@ -383,11 +383,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                             if (m_expediente.DFechaDerivacion != null)
                             {
 
-                                // The end date is today plus NDiasDerivado business days.
-                                // restaFecha is the business-day count between that end date and
-                                // today.
-                                DateTime FinalDerivado = FechaDiasHabiles(Globales.ServicioRemoto.FechaActual(), Convert.ToInt32(m_expediente.NDiasDerivado));
-                                int restaFecha = CalcularDiasHabiles(FinalDerivado, fecha);
+                                // restaFecha is the business-day count between the referral date
+                                // and today.
+                                int restaFecha = CalcularDiasHabiles(Convert.ToDateTime(m_expediente.DFechaDerivacion), fecha);
 
                                 // An allotment of zero or less shows 0 and the plain caption
                                 // "Trámite Derivado" instead of a countdown.
