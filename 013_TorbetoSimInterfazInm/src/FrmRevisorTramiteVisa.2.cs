@@ -577,7 +577,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     && m_expediente.nIdTipoTramite != 57 &&
             m_expediente.nIdTipoTramite != 56)
                 {
-                    int idCalidadSolicitada = objCambiocalidm.IdCalSolicitada;
+                    int idCalidadSolicitada = objCambiocalidm != null ? objCambiocalidm.IdCalSolicitada : obj_person.IdCalidad;
                     bool bEvaaluacionAcuerdoMercoSur = false;
                     ExpedienteRevisor objTramiteRevisor=new ExpedienteRevisor();
                     objTramiteRevisor= Globales.ServicioRemoto.ExpedienteListarRevisorLeer(m_expediente.sNumeroTramite);
