@@ -749,7 +749,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         ExpedienteRevisorDetalle item = (ExpedienteRevisorDetalle)combo.SelectedItem;
                         byte[] bytes = item.xImagenDocumento;
                         string path = Path.GetTempPath();
-                        ruta = Path.Combine(path, ruta);
+                        ruta = Path.Combine(path, combo.Text);
                         escribioArchivoCopia = true;
                         // WriteAllBytes overwrites an existing file with the same path.
                         File.WriteAllBytes(ruta, bytes);
