@@ -41,7 +41,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void MostrarUltimaActividad(int nIdDetRequisito)
         {
             EvaluarTramiteInmDetalleMetaData parametroMetaDataDetalle = Globales.ServicioRemoto.MostrarDetalleMetaData(nIdDetRequisito);
-            if (parametroMetaDataDetalle.nidDetalleMetadata > 0 && parametroMetaDataDetalle.nidDetalleMetadata != null)
+            if (parametroMetaDataDetalle != null && parametroMetaDataDetalle.nidDetalleMetadata > 0 && parametroMetaDataDetalle.nidDetalleMetadata != null)
             {
               Reportes.rptDeclaracionActividades frmReporte = new Reportes.rptDeclaracionActividades();
                 // sIdProfesion must be a key of Globales.ProfesionMaestro to fill the report's
@@ -56,7 +56,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void MostrarRepresentanteLegal(int nIdDetRequisito)
         {
             EvaluarTramiteInmDetalleMetaData oEntidadSolicitudMetaData = Globales.ServicioRemoto.MostrarDetalleMetaData(nIdDetRequisito);
-            if (oEntidadSolicitudMetaData.nidDetalleMetadata > 0 && oEntidadSolicitudMetaData.nidDetalleMetadata != null && dgwTramitesAsignados.CurrentRow != null)
+            if (oEntidadSolicitudMetaData != null && oEntidadSolicitudMetaData.nidDetalleMetadata > 0 && oEntidadSolicitudMetaData.nidDetalleMetadata != null && dgwTramitesAsignados.CurrentRow != null)
             {
                ExpedienteRevisor expedinete = ( ExpedienteRevisor ) dgwTramitesAsignados.CurrentRow.DataBoundItem;
                // The representative comes from the case's AgregarRepresentante stage, not from the
@@ -106,7 +106,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private Agregado ConseguirRepresentante(int nIdDetRequisito)
         {
             EvaluarTramiteInmDetalleMetaData oEntidadSolicitudMetaData = Globales.ServicioRemoto.MostrarDetalleMetaData(nIdDetRequisito);
-            if (oEntidadSolicitudMetaData.nidDetalleMetadata > 0 && oEntidadSolicitudMetaData.nidDetalleMetadata != null && dgwTramitesAsignados.CurrentRow != null)
+            if (oEntidadSolicitudMetaData != null && oEntidadSolicitudMetaData.nidDetalleMetadata > 0 && oEntidadSolicitudMetaData.nidDetalleMetadata != null && dgwTramitesAsignados.CurrentRow != null)
             {
                ExpedienteRevisor expedinete = ( ExpedienteRevisor ) dgwTramitesAsignados.CurrentRow.DataBoundItem;
                EtapaTramiteInm etapaTramite = Globales.ServicioRemoto.EtapaTramiteInmLeer(expedinete.sNumeroTramite, ( int ) EtapaTramiteInm.EnumEtapaTramiteInm.AgregarRepresentante );
@@ -284,7 +284,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void dgwTramitesAsignados_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgwTramitesAsignados.CurrentCell != null || dgwTramitesAsignados.CurrentCell.RowIndex != 0)
+            if (dgwTramitesAsignados.CurrentCell != null && dgwTramitesAsignados.CurrentCell.RowIndex >= 0)
             {
                 // Only the column at index 19 opens the viewer, so moving grid columns changes the
                 // trigger. RowIndex -1 is the header row.
@@ -312,7 +312,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void button1_Click_3(object sender, EventArgs e)
         {
-            if (dgwTramitesAsignados.CurrentCell != null || dgwTramitesAsignados.CurrentCell.RowIndex != 0)
+            if (dgwTramitesAsignados.CurrentCell != null && dgwTramitesAsignados.CurrentCell.RowIndex >= 0)
             {
                 // Also sets m_expediente, which the correction menu later uses.
                 m_expediente = (ExpedienteRevisor)dgwTramitesAsignados.CurrentRow.DataBoundItem;
