@@ -408,6 +408,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			{
 				this.m_listaEtapaTramite = new List<EtapaTramiteInm>();
 				this.m_listaEtapaTramite = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(sNUmTramite);
+				this.etapaActual = null;
 				if (this.m_listaEtapaTramite.Count > 0)
 				{
 					foreach (EtapaTramiteInm current in this.m_listaEtapaTramite)
@@ -476,8 +477,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 					this.dgwTramitesAsignados.FirstDisplayedScrollingRowIndex = this.FilaSeleccioanda;
 					this.dgwTramitesAsignados.Refresh();
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
+					MessageBox.Show(ex.Message, "Información", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
 			}
 		}
