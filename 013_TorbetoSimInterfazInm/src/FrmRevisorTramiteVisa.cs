@@ -236,9 +236,16 @@ namespace Torbeto.Sim.Interfaz.Inm
                 data.SCodigoArea = ckderivado.Checked ? cboderivado.SelectedValue.ToString() : "";
                 data.DFechaDerivacion = Globales.ServicioRemoto.FechaActual();
                 data.BUltimo = true;
-                // Throws a FormatException when the days box does not hold a whole number; it runs
-                // after the derivation record is built but before anything is saved.
-                data.NDiasDerivacion = Convert.ToInt32(txtDiasDerivado.Text);
+                // A days box that does not hold a whole number stops the forwarding here, after the
+                // derivation record is built but before anything is saved.
+                int nDias;
+                if (!int.TryParse(txtDiasDerivado.Text, out nDias))
+                {
+                    ckderivado.Checked = false;
+                    MessageBox.Show("Ingrese un número de días válido", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                data.NDiasDerivacion = nDias;
                 data.NOpcion = 1;
                 // The derivation record is written first and the reviewer record after. If the
                 // second call fails, the derivation is stored but the file is not marked as
