@@ -15,7 +15,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// <summary>
         /// Fills the photo box and the ten fingerprint boxes for one person. Any slot with no
         /// usable image gets its label overlaid instead. Slots whose image type never shows up in
-        /// the result are left untouched.
+        /// the result are left blank.
         /// </summary>
         private void CargaImagenBio(System.Guid uIdPersona){
 
@@ -41,6 +41,17 @@ namespace Torbeto.Sim.Interfaz.Inm
             // "not found" label.
             if (System.Linq.Enumerable.Count(cRequisitos_IdentidadCUE) > 0)
             {
+                this.ctlFoto.Image = null;
+                this.picPD.Image = null;
+                this.picID.Image = null;
+                this.picMD.Image = null;
+                this.picAD.Image = null;
+                this.picQD.Image = null;
+                this.picPI.Image = null;
+                this.picII.Image = null;
+                this.picMI.Image = null;
+                this.picAI.Image = null;
+                this.picQI.Image = null;
                 foreach (BioImagenCapturada obj in cRequisitos_IdentidadCUE)
                 {
                     // Matching is by exact description text, accents included ("Meñique"). A type
@@ -410,8 +421,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (nudPosicion.Value < nudPosicion.Maximum)
             {
                 // Hides the "not found" labels from the previous match before loading the new one.
-                // Picture boxes are not cleared here, so a slot with no new record keeps the old
-                // image.
+                // Picture boxes are not cleared here.
                 this.BackImagenFotosHuellas();
 
                 // Turns off nudPosicion_ValueChanged while Value is set from code. Without this,
