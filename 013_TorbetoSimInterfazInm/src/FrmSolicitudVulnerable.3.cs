@@ -360,7 +360,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 Globales.ServicioRemoto.EtapaTramiteInmFinalizar(etapaActual);
             }
-            else if (etapaActual.Estado == "F" && etapaActual.IdEtapa == (int)EnumEtapas.ACOGIMIENTO_REFUGIO_PERSONA_VULNERABLE && solicitudVulnerabilidad.sIdEstadoSolicitud == EnumEstadoSolicitud.REGISTRADO.ToString())
+            else if (etapaActual.Estado == "F" && etapaActual.IdEtapa == (int)EnumEtapas.ACOGIMIENTO_REFUGIO_PERSONA_VULNERABLE && solicitudVulnerabilidad.sIdEstadoSolicitud == EnumEstadoSolicitud.REGISTRADO.ToString().Substring(0, 1))
             {
                 Globales.ServicioRemoto.ActualizarEstadoSolicitud(solicitudVulnerabilidad.sNumeroSolicitud, EnumEstadoSolicitud.VULNERABLE.ToString().Substring(0, 1));
             }
