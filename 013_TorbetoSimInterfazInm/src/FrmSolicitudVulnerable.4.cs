@@ -97,7 +97,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 else
                 {
                     
-                    cmdRegistrarEstado.Enabled = true;
+                    cmdRegistrarEstado.Enabled = dgwRequisitoTramite.Rows.Count == 0 || cmdRegistrarEstado.Enabled;
                     txtObservacion.Enabled = true;
                     tmSubsanar.Enabled = false;
                     tmSubsanar.Stop();
@@ -126,13 +126,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         if (m_expediente.DFechaDerivacion != null)
                         {
-                            // The due date is computed from today rather than from
-                            // DFechaDerivacion, and this call hits the service a second time for
-                            // the date. NumeroDias then counts business days from that due date
-                            // back to today, and a due date after today gives 0.
-                            DateTime dFechaVenceDeriv = FechaDiasHabiles(Globales.ServicioRemoto.FechaActual(), m_expediente.NDiasDerivado);
-
-                            int NumeroDias = CalcularDiasHabiles(dFechaVenceDeriv, dHoy);
+                            // NumeroDias counts business days from DFechaDerivacion to today.
+                            int NumeroDias = CalcularDiasHabiles(Convert.ToDateTime(m_expediente.DFechaDerivacion), dHoy);
                             if (m_expediente.NDiasDerivado > 0)
                             {
                                 // Remaining days are clamped so the label never shows a negative
