@@ -584,6 +584,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                                 catch (Exception)
                                 {
+                                    throw;
                                 }
                             }
                         }
