@@ -278,6 +278,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
         private void btnCargar_Click(object sender, EventArgs e)
         {
+            if (xArchivoDocumento == null)
+            {
+                MessageBox.Show("No se ha cargado el documento", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             GeneradorPDfVisor_Informe(xArchivoDocumento);
         }
 
@@ -335,9 +340,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // Only stage 91 in state "I" is finalized; any other stage or state stops before
                 // the report is saved.
-                if (xEtapa.IdEtapa == 91 && xEtapa.Estado == "I")
-                    Globales.ServicioRemoto.EtapaTramiteInmFinalizar(xEtapa);
-                else
+                if (!(xEtapa.IdEtapa == 91 && xEtapa.Estado == "I"))
                 {
                     MessageBox.Show("El Trámite no se encuentra en la etapa correcta.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -365,6 +368,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 int n = Globales.ServicioRemoto.ActualizarInformeVulnerable(objInforme);
                 if (n > 0)
                 {
+                    Globales.ServicioRemoto.EtapaTramiteInmFinalizar(xEtapa);
                     MessageBox.Show("Se registro el Informe correctamente", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     InformeSolicitudVulnerable informe = new InformeSolicitudVulnerable();
                     informe = Globales.ServicioRemoto.LeerSolicitudVulnerable(new SolicitudVulnerable() { xTipo=2, nIdSolicitudVulnerable = solicitudVulnerabilidad.nIdSolicitudVulnerable }); 
