@@ -73,6 +73,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 List<Tramite> xListaCOD = new List<Tramite>();//Culminacion Dependencia
                 List<Tramite> xListaArgusCol = new List<Tramite>();//Culminacion Dependencia
                 // Offices that are part of a grouped search: a primary code and its related codes.
+                // Only a primary code is searched as a group; a related code is searched on its own.
                 // Matching trims the selected value but is otherwise an exact, case-sensitive
                 // comparison.
                 string[] xArrayOrdenante = { "112", "26", "27", "15", "MCC", "62", "ILO", "40", "MCH", "20", "MCT" };
@@ -86,7 +87,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     if (xTramite2.IdDependencia.Trim() == xArrayOrdenante[xOrde])
                     {
-                        xXB = 1;
+                        xXB = Array.IndexOf(new[] { "112", "15", "62", "40", "20" }, xArrayOrdenante[xOrde]) >= 0 ? 1 : 0;
                         break;
                     }
                 }
