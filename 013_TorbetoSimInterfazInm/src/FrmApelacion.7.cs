@@ -334,7 +334,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // XML of the main part. A tag that Word has split across several runs will not be
                 // found.
                 Regex regexText = new Regex(etiqueta);
-                docText = regexText.Replace(docText, reemplazo);
+                docText = regexText.Replace(docText, System.Security.SecurityElement.Escape(reemplazo).Replace("$", "$$"));
 
                 // FileMode.Create truncates the part's stream before writing. The whole text was
                 // read into memory first, so nothing is lost. Writing before reading had finished
@@ -437,9 +437,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 // breaks both reads.
                                 Globales.ServicioRemoto.DocumentoRecursoEliminar(int.Parse(dgvDocumentos.Rows[dgvDocumentos.SelectedCells[0].RowIndex].Cells[2].Value.ToString()), dgvDocumentos.Rows[dgvDocumentos.SelectedCells[0].RowIndex].Cells[1].Value.ToString());
                                 // Deleting the report also deletes the resolution read for this
-                                // appeal, so the two are always removed together.
+                                // appeal, when one has been projected.
                                 DocumentoRecurso doc_resolucion = Globales.ServicioRemoto.DocumentoRecursoLeerResolucion(recurso_reconsideracion.IdRecursoAdm, id_tipo_apelacion);
-                                Globales.ServicioRemoto.DocumentoRecursoEliminar(doc_resolucion.IdDocumentoRecurso, "");
+                                if (doc_resolucion != null)
+                                    Globales.ServicioRemoto.DocumentoRecursoEliminar(doc_resolucion.IdDocumentoRecurso, "");
 
                                 // The document list is reloaded before the appeal data, so both
                                 // reflect the deletions.
