@@ -111,10 +111,10 @@ namespace Torbeto.Sim.Interfaz.Inm
         private List<TramiteInm> m_listatramitePrevio = new List<TramiteInm>();
         private List<TramiteInm> m_listatramitePrevio2 = new List<TramiteInm>();
         /// <summary>
-        /// Parsed with the current culture, so the string must be read day-first. DiasMulta and
+        /// A fixed date that does not depend on the current culture. DiasMulta and
         /// CargarDatosCarExt compare expiries and registration times against it.
         /// </summary>
-        private DateTime FechaCambNL = Convert.ToDateTime("28/03/2017");
+        private DateTime FechaCambNL = new DateTime(2017, 3, 28);
         private Texto TxtRutaSustento;
         private ProrrogaHumanitaria oListaProrroga = new ProrrogaHumanitaria();
 
@@ -2501,7 +2501,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         this.tabProrroga.SelectedIndex = 0;
                         return;
                     }
-                    else if (m_diasMulta >= 90)
+                    else if (m_diasMulta > 0)
                     {
                         Cancelar = true;
                         MessageBox.Show("Invalido, El Vencimiento de Residencia Termino\r\nEl Beneficiario debe presentar Recibo de Multa Pagada", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
