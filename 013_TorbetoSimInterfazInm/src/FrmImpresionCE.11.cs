@@ -219,7 +219,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     while (enumerator.MoveNext())
                     {
                         CarnetExtranjeria current = enumerator.Current;
-                        if (((current.Entregado && current.Impreso) && (local2.FechaInscripcion == current.FechaInscripcion)) && (current.NumeroCarnet != local.NumeroCarnet))
+                        if (((current.Entregado && current.Impreso) && (local2.FechaInscripcion == current.FechaInscripcion)) && (local == null || current.NumeroCarnet != local.NumeroCarnet))
                         {
                             str = current.NumeroCarnet;
                             return str;
