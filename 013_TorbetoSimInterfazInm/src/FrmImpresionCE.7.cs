@@ -508,8 +508,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         /// <summary>
         /// Registers an official notice document for m_tramite and pushes it to the electronic
-        /// notification service. If the push fails, the document is annulled by the number and id
-        /// of the local object, not by the registered result.
+        /// notification service. If the push fails, the registered document is annulled.
         /// </summary>
         private void NotificarSine() {
             if (m_tramite != null) {
@@ -538,16 +537,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 bool notSM = mtd_notificar_out_date(DocumentoOficialPregeneradoExt.IdDocOficial);
                 if (notSM) {
-                    var extran = Globales.ServicioRemoto.ExtranjeroLeer(m_tramite.IdPersona);
-                    var correoEnviado = EnviarCorreo.EnviarCorreoNotificacion(extran.Email);
-                    if( !correoEnviado )
-                    {
-                        MessageBox.Show( "No pudo enviarse el correo electronico ", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Warning );
-                        return;
-                    }
+                    //--El correo electrónico de alerta ya se envía en mtd_notificar_out_date
                 }
                  else {
-                    Globales.ServicioRemoto.DocumentoOficialAnular(docOfc.NumeroDoc, docOfc.IdDocOficial, m_tramite.NumeroTramite);
+                    Globales.ServicioRemoto.DocumentoOficialAnular(DocumentoOficialPregeneradoExt.NumeroDoc, DocumentoOficialPregeneradoExt.IdDocOficial, m_tramite.NumeroTramite);
                     return;
                 }
             }
