@@ -15,8 +15,8 @@ namespace Torbeto.Sim.Interfaz.Inm
     {
         /// <summary>
         /// Previews the front and then the back of the CE card for the queued rows, after a
-        /// separate confirmation for each side. Each confirmed side writes an audit record keyed on
-        /// the current person and the first card's NroCE.
+        /// separate confirmation for each side. Each confirmed side writes an audit record for each
+        /// card, keyed on its person and NroCE.
         /// </summary>
         private void cmdPreviewCE_Click(object sender, EventArgs e)
         {
@@ -42,6 +42,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                     {
                         List<CarnetPTPRpt> list = new List<CarnetPTPRpt>();
+                        List<Guid> idPersonas = new List<Guid>();
                         // Iterates every row in the queue, not only the selected ones. The
                         // selection check above only guards entry, so all queued cards are built
                         // into the report.
@@ -80,6 +81,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 ptpInfo.CodigoBarra = (byte[]) converter2.ConvertTo(GetImageFromDB((byte[]) converter.ConvertTo(drawingImage, typeof(byte[]))), typeof(byte[]));
                                 ptpInfo.NroTramite = grdColaCE.Rows[index].Cells[3].Value.ToString();
                                 list.Add(ptpInfo);
+                                idPersonas.Add(idPersona);
                             }
                             else if (!this.bLoop && (MessageBox.Show("¿Desea quitar este registro de la cola de impresión?", "Atención:", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes))
                             {
@@ -104,10 +106,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 rptCPTPAnverso anverso = new rptCPTPAnverso();
                                 anverso.SetDataSource(list);
-                                // The audit uses m_persona as set by the last processed row,
-                                // together with list[0].NroCE from the first card. With several
-                                // rows these two can refer to different people.
-                                AuditoriaConsultaData.registrarAuditoriaConsulta(this.m_persona.IdPersona, list[0].NroCE, ref this.idPersonaValidarPersona, ref this.docDetalleValidar, this.Text.Trim(), "CETR", "");
+                                // Each card is audited with its own person and number.
+                                for (int k = 0; k < list.Count; k++)
+                                    AuditoriaConsultaData.registrarAuditoriaConsulta(idPersonas[k], list[k].NroCE, ref this.idPersonaValidarPersona, ref this.docDetalleValidar, this.Text.Trim(), "CETR", "");
                                 Impresion.Preliminar(options, anverso, this);
                                 // The front report is closed before the back is built, so only one
                                 // report document is open at a time.
@@ -116,7 +117,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 {
                                     rptCPTPReverso reverso = new rptCPTPReverso();
                                     reverso.SetDataSource(list);
-                                    AuditoriaConsultaData.registrarAuditoriaConsulta(this.m_persona.IdPersona, list[0].NroCE, ref this.idPersonaValidarPersona, ref this.docDetalleValidar, this.Text.Trim(), "CE", "");
+                                    for (int k = 0; k < list.Count; k++)
+                                        AuditoriaConsultaData.registrarAuditoriaConsulta(idPersonas[k], list[k].NroCE, ref this.idPersonaValidarPersona, ref this.docDetalleValidar, this.Text.Trim(), "CE", "");
                                     Impresion.Preliminar(options, reverso, this);
                                     reverso.Close();
                                 }
