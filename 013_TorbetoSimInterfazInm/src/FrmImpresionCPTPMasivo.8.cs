@@ -88,7 +88,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // This matches a delivered, printed card with the same inscription date as the
                     // latest annulled card, other than the card of this application. The first
                     // match in list order wins.
-                    if (item.Entregado == true && item.Impreso == true && cmigold.FechaInscripcion == item.FechaInscripcion && item.NumeroCarnet != numtram.NumeroCarnet)
+                    if (item.Entregado == true && item.Impreso == true && cmigold.FechaInscripcion == item.FechaInscripcion && (numtram == null || item.NumeroCarnet != numtram.NumeroCarnet))
                     {
                         num = item.NumeroCarnet;
                         return num;
