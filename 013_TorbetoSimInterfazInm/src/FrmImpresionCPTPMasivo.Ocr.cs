@@ -76,7 +76,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 
                 CarnetPTP m_carnetPTP = Globales.ServicioRemoto.CarnetPTPLeerPorNumeroTramite(numTram);
 
-                TramiteInm m_tramite = Globales.ServicioRemoto.TramiteInmLeer(this.ctlNroTramite.Text.Trim(), true);
+                TramiteInm m_tramite = Globales.ServicioRemoto.TramiteInmLeer(numTram, true);
 
                 if (m_tramite.IdTipoTramite == Convert.ToInt32(Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CPTP) || EsTramiteModificacionDatos(this.m_tramite))
                 {
