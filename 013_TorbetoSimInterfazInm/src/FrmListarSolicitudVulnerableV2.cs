@@ -197,9 +197,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (ValidadDatos())
             {
                 SolicitudVulnerable objFiltro = new SolicitudVulnerable();
-                // Requires the office combo to hold a selected value. CargarDepedendencia must
-                // have found the configured office in the list, or this ToString call has nothing
-                // to work on.
+                // ValidadDatos has already stopped the search when CargarDepedendencia found no
+                // configured office in the list, so the combo holds a selected value here.
                 objFiltro.sDependencia = cmbDependencia.SelectedValue.ToString();
                 objFiltro.nTipo = 1;
                 if (rbBeneficiario.Checked)
@@ -269,6 +268,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         bool ValidadDatos()
         {
+            if (cmbDependencia.SelectedValue == null)
+            {
+                MessageBox.Show("No se encontró la dependencia configurada.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return false;
+            }
 
 
             if (rbBeneficiario.Checked)
