@@ -81,7 +81,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     FechaVence = ObtenerFechaVencVisa(label3.Text.Substring(0, 1));
                                 }
 
-                                cc.FechaVencimiento = Convert.ToDateTime(FechaVence);
+                                cc.FechaVencimiento = FechaVence != "" ? Convert.ToDateTime(FechaVence) : auxVenci.Date;
                             }
                             else
                             {
