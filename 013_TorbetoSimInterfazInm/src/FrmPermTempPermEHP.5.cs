@@ -106,6 +106,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     this.ctlCalMigNueva.Text = "";
                     this.ctlCalMigNueva.Tag = "";
+                    this.ctlCodCalmigNueva.Tag = null;
                     this.grupoCal.Text = "";
                     this.Habiliar(false);
                     return;
