@@ -168,7 +168,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void btnRepLegal2_Click(object sender, EventArgs e)
         {
-            if (((Tramite) this.tramiteInmPruebita).NumeroTramite != null)
+            if (this.tramiteInmPruebita != null && ((Tramite) this.tramiteInmPruebita).NumeroTramite != null)
             {
                 FrmAgregadoBuscar buscar = new FrmAgregadoBuscar("I");
                 buscar.ShowDialog();
