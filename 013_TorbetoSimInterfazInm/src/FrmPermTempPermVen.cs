@@ -101,7 +101,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                             String fvenci = "";
 
                             // Outside RENTISTA and INMIGRANTE, expiry comes from
-                            // ObtenerFechaVencVisa using the first character of label3. For those
+                            // ObtenerFechaVencVisa using the first character of label3, or is the
+                            // typed expiry date when no visa time is given. For those
                             // two qualities, the approval date is stored as the expiry.
                             if (ctlCalMigNueva.Text.Trim() != "RENTISTA" && ctlCalMigNueva.Text.Trim() != "INMIGRANTE")
                             {
@@ -110,7 +111,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     // Substring(0, 1) needs label3 to hold at least one character.
                                     fvenci = ObtenerFechaVencVisa(label3.Text.Substring(0, 1));
                                 } 
-                                cambioCalidadModifica.FechaVencimiento = Convert.ToDateTime(fvenci);
+                                cambioCalidadModifica.FechaVencimiento = fvenci != "" ? Convert.ToDateTime(fvenci) : f2.Date;
                             }
                             else
                             {
