@@ -354,22 +354,20 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             // For statuses other than RENTISTA and INMIGRANTE, the expiry comes
                             // from the stay length, and the unit is the first character of label3.
-                            // If the stay length is empty, fechaV stays "" and Convert.ToDateTime
-                            // throws, which the catch reports.
+                            // If the stay length is empty, the typed expiry date is stored.
                             if (ctlCalMigNueva.Text.Trim() != "RENTISTA" && ctlCalMigNueva.Text.Trim() != "INMIGRANTE")
                             {
                                 if (ctlTiempoVisa.Text != null && ctlTiempoVisa.Text != "")
                                 {
                                     fechaV = this.ObtenerFechaVencVisa(label3.Text.Substring(0, 1));
                                 }
-                                CCM.FechaVencimiento = System.Convert.ToDateTime(fechaV);
+                                CCM.FechaVencimiento = fechaV != "" ? System.Convert.ToDateTime(fechaV) : dtFechaVencimiento.Date;
                             }
                             else
                             {
                                 // For RENTISTA and INMIGRANTE the stored expiry is the approval
-                                // date. This needs ctlFechaApro to parse, or the conversion
-                                // throws.
-                                CCM.FechaVencimiento = System.Convert.ToDateTime(this.ctlFechaApro.Text).Date;
+                                // date, null while the approval is pending.
+                                CCM.FechaVencimiento = CCM.FechaAprobacion;
                             }
                             #endregion
                         }
