@@ -181,19 +181,18 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         foreach (PagoTasaAnual objtasaanual in ltmptasaanua)
                         {
-                            // Only the first payment in the list is looked at: if its year matches
-                            // the current year the check passes, otherwise it fails at once
-                            // without looking at later entries. An empty list falls through and
-                            // passes.
+                            // Every payment in the list is looked at: if any year matches the
+                            // current year the check passes, otherwise it fails once all entries
+                            // have been read. An empty list falls through and passes.
                             if (objtasaanual.AnoPago == m_fechaActual.Year.ToString())
                             {
                                 return true;
                             }
-                            else
-                            {
-                                MessageBox.Show("no se ha realizado el Pago de la Tasa Anual", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                return false;
-                            }
+                        }
+                        if (ltmptasaanua.Count > 0)
+                        {
+                            MessageBox.Show("no se ha realizado el Pago de la Tasa Anual", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            return false;
                         }
                     }
                 }
