@@ -136,7 +136,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 // Compares the stored text of the year cell with the numeric year,
                                 // which relies on the year having been stored as four digits.
-                                if (gridPagos.Rows[e.RowIndex].Cells["AnioReciboDataGridViewTextBoxColumn"].Value.ToString() == m_fechaActual.Year.ToString())
+                                if (Convert.ToString(gridPagos.Rows[e.RowIndex].Cells["AnioReciboDataGridViewTextBoxColumn"].Value) == m_fechaActual.Year.ToString())
                                 {
                                     e.Cancel = true;
                                     MessageBox.Show("El Mes no puede ser posterior al mes actual " + m_fechaActual.Date.Month.ToString() + ".", "Atención:",
