@@ -51,7 +51,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
                     // Focus goes back to the month cell for a parse failure, because an invalid
                     // month or day is the usual cause.
-                    gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["MesReciboDataGridViewTextBoxColumn"];
+                    gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["MesReciboDataGridViewTextBoxColumn"]));
                     gridPagos.Focus();
                     return;
                 }
@@ -61,7 +61,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     e.Cancel = true;
                     MessageBox.Show("La fecha no puede ser Anterior al Año 2000.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
-                    gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["AnioReciboDataGridViewTextBoxColumn"];
+                    gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["AnioReciboDataGridViewTextBoxColumn"]));
                     gridPagos.Focus();
                     return;
                 }
@@ -72,7 +72,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     e.Cancel = true;
                     MessageBox.Show("La fecha no puede ser posterior a la Fecha actual " + fecha.Date.ToShortDateString() + ".", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
-                    gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["MesReciboDataGridViewTextBoxColumn"];
+                    gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["MesReciboDataGridViewTextBoxColumn"]));
                     gridPagos.Focus();
                     return;
                 }
@@ -97,7 +97,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         e.Cancel = true;
                         MessageBox.Show("Nro de Recibo Incorrecto, no puede ser Cero.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         gridPagos.CurrentRow.ErrorText = "Nro de Recibo Incorrecto";
-                        gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["nroReciboDataGridViewTextBoxColumn"];
+                        gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["nroReciboDataGridViewTextBoxColumn"]));
                         gridPagos.Focus();
                         return;
                     }
@@ -110,7 +110,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                      MessageBox.Show("Nro de Recibo Incorrecto", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                      gridPagos.CurrentRow.ErrorText = "Nro de Recibo Incorrecto";
                      gridPagos.CurrentCell.ErrorText = "Nro de Recibo Incorrecto";
-                     gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["nroReciboDataGridViewTextBoxColumn"];
+                     gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["nroReciboDataGridViewTextBoxColumn"]));
                      gridPagos.Focus();
                      return;
                 }
@@ -189,7 +189,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 // Answering No keeps the row invalid and returns the cursor to the
                                 // receipt number.
                                 e.Cancel = true;
-                                gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["nroReciboDataGridViewTextBoxColumn"];
+                                gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["nroReciboDataGridViewTextBoxColumn"]));
                                 gridPagos.Focus();
                             }
 
@@ -281,12 +281,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
                                         // The date cells hold normalized yyyy/MM/dd text from row
-                                        // validation. PadRight only pads values shorter than
-                                        // expected.
+                                        // validation. The month and day are left-padded with '0',
+                                        // so a one-digit value keeps its meaning.
                                         p.Fecha = DateTime.Parse(
                                             dr.Cells["AnioReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(4, '0') + "/" +
-                                            dr.Cells["MesReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(2, '0') + "/" +
-                                            dr.Cells["DiaReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(2, '0'));
+                                            dr.Cells["MesReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadLeft(2, '0') + "/" +
+                                            dr.Cells["DiaReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadLeft(2, '0'));
 
 
                                         p.IdTipoPago = dr.Cells["idTipoPagoDataGridViewTextBoxColumn"].Value.ToString();
@@ -327,8 +327,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         p.Importe = Convert.ToDecimal(dr.Cells["importeDataGridViewTextBoxColumn"].Value.ToString());
                                         p.Fecha = DateTime.Parse(
                                                         dr.Cells["AnioReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(4, '0') + "/" +
-                                                        dr.Cells["MesReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(2, '0') + "/" +
-                                                        dr.Cells["DiaReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(2, '0'));
+                                                        dr.Cells["MesReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadLeft(2, '0') + "/" +
+                                                        dr.Cells["DiaReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadLeft(2, '0'));
 
                                         p.IdTipoPago = dr.Cells["idTipoPagoDataGridViewTextBoxColumn"].Value.ToString();
                                         p.IdMoneda = Convert.ToInt32(dr.Cells["idMonedaDataGridViewTextBoxColumn"].Value.ToString());
