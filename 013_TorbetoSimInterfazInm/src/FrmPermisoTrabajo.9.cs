@@ -153,8 +153,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                         _ctlEtapaDocRepresentante.Text = agreRepEtapaConfor.NumeroDoc;
                         _ctlCodigoNacRep.Text = agreRepEtapaConfor.IdNacionalidad;
                         // The nationality is looked up by the representative's nationality id,
-                        // which must exist in PaisMaestro.
-                        ctlNacRep.Text = Globales.PaisMaestro[agreRepEtapaConfor.IdNacionalidad].Nacionalidad;
+                        // only when the representative has one.
+                        ctlNacRep.Text = agreRepEtapaConfor.IdNacionalidad != null ? Globales.PaisMaestro[agreRepEtapaConfor.IdNacionalidad].Nacionalidad : "";
                         ctlEtapaNombreRazRep.Text = agreRepEtapaConfor.NombreRazon;
                     }
 
@@ -543,7 +543,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         _ctlEtapaConSubCodDocRep.Text = agreRepEtapaConSub.IdDocumento;
                         _ctlEtapaConSubDocRep.Text = agreRepEtapaConSub.NumeroDoc;
                         _ctlEtapaConSubCodigoNacRep.Text = agreRepEtapaConSub.IdNacionalidad;
-                        ctlEtapaConSubNacRep.Text = Globales.PaisMaestro[agreRepEtapaConSub.IdNacionalidad].Nacionalidad;
+                        ctlEtapaConSubNacRep.Text = agreRepEtapaConSub.IdNacionalidad != null ? Globales.PaisMaestro[agreRepEtapaConSub.IdNacionalidad].Nacionalidad : "";
                         ctlEtapaConSubNomRazRep.Text = agreRepEtapaConSub.NombreRazon;
                     }
 
