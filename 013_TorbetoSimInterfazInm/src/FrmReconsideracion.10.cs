@@ -235,6 +235,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             AprobarCulminarPRR(var_tramite.NumeroTramite, "A");
                         }
+                        else
+                            return;
 
                         cargar_etapa_actual();
                         // IdDocOficial comes from the admitted document or from the matched CDN.
