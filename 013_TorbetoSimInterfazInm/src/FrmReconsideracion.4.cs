@@ -57,13 +57,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // timestamp is compared.
                             if (tramite.FechaHora.Date >= DateTime.Parse(Comun.Globales.ParametroMaestro["FECHA_NUEVO_TUPA"]))
                             {
-                                // In the newer flow a failed save just skips approval and still
-                                // finalizes the current stage below, while the older flows return
+                                // In the newer flow, as in the older flows, a failed save returns
                                 // before reaching the stage step.
                                 if (this.GrabarProrrogaPRRNuevoFlujo())
                                 {
                                     this.AprobarCulminarPRR(this.var_tramite.NumeroTramite, "A");
                                 }
+                                else
+                                    return;
                             }
                             else
                             {
