@@ -526,7 +526,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     mtd_cambiar_texto(destino, "#SUMILLA#", "N° " + TipoTramite + "-JZ16LIM/MIGRACIONES");
                     mtd_cambiar_texto(destino, "#LUGAR_FECHA#", dependencia_resolver.Nombre + ", ");
                 }
-                else if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MMC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40" || dependencia_resolver.IdDependencia.Trim() == "MCH" || dependencia_resolver.IdDependencia.Trim() == "20" || dependencia_resolver.IdDependencia.Trim() == "MCT")
+                else if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MCC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40" || dependencia_resolver.IdDependencia.Trim() == "MCH" || dependencia_resolver.IdDependencia.Trim() == "20" || dependencia_resolver.IdDependencia.Trim() == "MCT")
                 {
                     mtd_cambiar_texto(destino, "#TIPO_RESOLUCION#", "RESOLUCION JEFATURAL");
                     mtd_cambiar_texto(destino, "#SUMILLA#", "N° " + TipoTramite.Trim() + "-" + dependencia_resolver.Sumilla.Trim() + "/MIGRACIONES");
@@ -613,7 +613,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     mtd_cambiar_texto(destino, "#sumilla#", str_tramite + "-JZ16LIM/MIGRACIONES");
                     puesto = Globales.ServicioRemoto.PuestoLeer(Globales.ParametroMaestro["COD_PUESTO_RECONS_CCM"].ToString(), dependencia_resolver.IdDependencia.Trim());
                 }
-                else if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MMC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40" || dependencia_resolver.IdDependencia.Trim() == "MCH" || dependencia_resolver.IdDependencia.Trim() == "20" || dependencia_resolver.IdDependencia.Trim() == "MCT")
+                else if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MCC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40" || dependencia_resolver.IdDependencia.Trim() == "MCH" || dependencia_resolver.IdDependencia.Trim() == "20" || dependencia_resolver.IdDependencia.Trim() == "MCT")
                 {
                     mtd_cambiar_texto(destino, "#sumilla#", str_tramite + "-" + dependencia_resolver.Sumilla.Trim() + "/MIGRACIONES");
                     puesto = Globales.ServicioRemoto.PuestoLeer(Globales.ParametroMaestro["COD_PUESTO_RECONS_CCM"].ToString(), dependencia_resolver.IdDependencia.Trim());
