@@ -551,7 +551,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     tipoT = "";
                     break;
             }
-            // Dependencies 27, 112 and 26 share one number format. 15, MMC, 62, ILO, 40, MCH, 20
+            // Dependencies 27, 112 and 26 share one number format. 15, MCC, 62, ILO, 40, MCH, 20
             // and MCT use their own trimmed Sumilla. 25 has a fixed suffix. 06 gets its own zone
             // code, and every other dependency uses its PrefijoTramite.
             if (dependencia_resolver.IdDependencia.Trim() == "27" || dependencia_resolver.IdDependencia.Trim() == "112" || dependencia_resolver.IdDependencia.Trim() == "26")
@@ -559,7 +559,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 cuardoR = dependencia_resolver.Nombre + ", " + mtd_datetime_texto(doc.FechaEmision);
                 posto = "INFORME N° " + doc.NumeroDoc + "-" + doc.Ano + "-MIGRACIONES-DIROP-JZ17CALLAO-" + tipoT;
             }
-            else if(dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MMC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40" || dependencia_resolver.IdDependencia.Trim() == "MCH" || dependencia_resolver.IdDependencia.Trim() == "20" || dependencia_resolver.IdDependencia.Trim() == "MCT")
+            else if(dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MCC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40" || dependencia_resolver.IdDependencia.Trim() == "MCH" || dependencia_resolver.IdDependencia.Trim() == "20" || dependencia_resolver.IdDependencia.Trim() == "MCT")
             {
                 cuardoR = dependencia_resolver.Nombre + ", " + mtd_datetime_texto(doc.FechaEmision);
                 posto = "INFORME N° " + doc.NumeroDoc + "-" + doc.Ano + "-" + tipoT + "-" + dependencia_resolver.Sumilla.Trim() + "/MIGRACIONES";
