@@ -84,7 +84,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 S_num_doc_dih = "N° " + doc.NumeroDoc + "-" + doc.Ano + "-" + sigla + "-" + "JZ16LIM/MIGRACIONES";
 
             }
-            else if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MMC"  || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40" || dependencia_resolver.IdDependencia.Trim() == "MCH" || dependencia_resolver.IdDependencia.Trim() == "20" || dependencia_resolver.IdDependencia.Trim() == "MCT")
+            else if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MCC"  || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40" || dependencia_resolver.IdDependencia.Trim() == "MCH" || dependencia_resolver.IdDependencia.Trim() == "20" || dependencia_resolver.IdDependencia.Trim() == "MCT")
             {
                 S_dependencia = dependencia_resolver.Nombre + ", " + mtd_datetime_texto(doc.FechaEmision);
                 // These dependencies take the trimmed Sumilla as their office segment. A null
