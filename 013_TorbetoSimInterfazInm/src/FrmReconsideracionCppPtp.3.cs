@@ -433,7 +433,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         FindAndReplace(wordApp, "#sumilla#", prefijo + "-JZ16LIM/MIGRACIONES");
                         puesto_receptor = Globales.ServicioRemoto.PuestoLeer(Globales.ParametroMaestro["COD_PUESTO_RECONS_CCM"].ToString(), dependencia_resolver.IdDependencia.Trim());
                     }
-                    else if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MMC"
+                    else if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MCC"
                         || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO"
                         || dependencia_resolver.IdDependencia.Trim() == "40" || dependencia_resolver.IdDependencia.Trim() == "MCH"
                         || dependencia_resolver.IdDependencia.Trim() == "20" || dependencia_resolver.IdDependencia.Trim() == "MCT")
