@@ -229,7 +229,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // 15-<year>-MIGRACIONES-DIROP-JZ17CALLAO-CPP".
                 numeroFinal = "INFORME N° " + doc.NumeroDoc + "-" + doc.Ano + "-MIGRACIONES-DIROP-JZ17CALLAO-" + tramiteDescrip;
             }
-            else if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MMC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || 
+            else if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MCC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || 
                      dependencia_resolver.IdDependencia.Trim() == "40" || dependencia_resolver.IdDependencia.Trim() == "MCH" || dependencia_resolver.IdDependencia.Trim() == "20" || dependencia_resolver.IdDependencia.Trim() == "MCT")
             {
                 firma = dependencia_resolver.Nombre + ", " + mtd_datetime_texto(doc.FechaEmision);
@@ -330,7 +330,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 firma = dependencia_resolver.Nombre + ", " + mtd_datetime_texto(doc.FechaEmision);
                 numeroFinal = "N° " + doc.NumeroDoc + "-" + doc.Ano + "-" + tramiteDescrip + "-JZ16LIM/MIGRACIONES";
             }
-            else if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MMC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" ||
+            else if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MCC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" ||
                      dependencia_resolver.IdDependencia.Trim() == "40" || dependencia_resolver.IdDependencia.Trim() == "MCH" || dependencia_resolver.IdDependencia.Trim() == "20" || dependencia_resolver.IdDependencia.Trim() == "MCT")
             {
                 firma = dependencia_resolver.Nombre + ", " + mtd_datetime_texto(doc.FechaEmision);
@@ -410,9 +410,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
                 // etiqueta is used as a regular expression, so characters such as "." or "(" act
-                // as pattern syntax. A "$" in reemplazo is read as a group reference.
+                // as pattern syntax. reemplazo is escaped for XML and inserted literally.
                 Regex regexText = new Regex(etiqueta);
-                docText = regexText.Replace(docText, reemplazo);
+                docText = regexText.Replace(docText, System.Security.SecurityElement.Escape(reemplazo).Replace("$", "$$"));
 
                 // FileMode.Create truncates the part first, so a shorter result leaves no old
                 // bytes behind.
@@ -525,11 +525,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                             if (MessageBox.Show("Ud. eliminará el informe asociado al recurso de reconsiderción." + Environment.NewLine + Environment.NewLine + "¿Desea realizar esta acción.?" + "", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
                                 // Deleting the report also deletes the appeal's resolution, read
-                                // from the service right after. The list and the appeal data are
-                                // then reloaded.
+                                // from the service right after, when one has been projected. The
+                                // list and the appeal data are then reloaded.
                                 Globales.ServicioRemoto.DocumentoRecursoEliminar(int.Parse(dgvDocumentos.Rows[dgvDocumentos.SelectedCells[0].RowIndex].Cells[1].Value.ToString()), dgvDocumentos.Rows[dgvDocumentos.SelectedCells[0].RowIndex].Cells[0].Value.ToString());
                                 DocumentoRecurso resolucion = Globales.ServicioRemoto.DocumentoRecursoLeerResolucion(recurso_reconsideracion.IdRecursoAdm, id_tipo_reconsideracion);
-                                Globales.ServicioRemoto.DocumentoRecursoEliminar(resolucion.IdDocumentoRecurso, "");
+                                if (resolucion != null)
+                                    Globales.ServicioRemoto.DocumentoRecursoEliminar(resolucion.IdDocumentoRecurso, "");
 
                                 mtd_cargar_list();
                                 mtd_cargar_recurso_reconsideracion();
