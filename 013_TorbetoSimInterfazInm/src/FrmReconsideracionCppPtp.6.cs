@@ -669,6 +669,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     AprobarCulminarPRR(var_tramite.NumeroTramite, "A");
 
                 }
+                else
+                    return;
 
                 cargar_etapa_actual();
 
