@@ -107,13 +107,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                     switch (id_dependencia_inform)
                     {
                         case "112":
-                            id_dependencia__a_pref_inform = "-MIGRACIONES-DIROP-JZ17CALLAO-" + cod_tipo_tramite;
+                            id_dependencia__a_pref_inform = "MIGRACIONES-DIROP-JZ17CALLAO-" + cod_tipo_tramite;
                             break;
                         case "26":
-                            id_dependencia__a_pref_inform = "-MIGRACIONES-DIROP-JZ17CALLAO-" + cod_tipo_tramite;
+                            id_dependencia__a_pref_inform = "MIGRACIONES-DIROP-JZ17CALLAO-" + cod_tipo_tramite;
                             break;
                         case "27":
-                            id_dependencia__a_pref_inform = "-MIGRACIONES-DIROP-JZ17CALLAO-" + cod_tipo_tramite;
+                            id_dependencia__a_pref_inform = "MIGRACIONES-DIROP-JZ17CALLAO-" + cod_tipo_tramite;
                             break;
                         case "15":
                             id_dependencia__a_pref_inform = cod_tipo_tramite + "-JZ3CHY/MIGRACIONES";
