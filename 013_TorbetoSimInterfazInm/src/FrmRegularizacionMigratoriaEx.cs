@@ -90,7 +90,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     // ObtenerFechaVencVisa computes the date.
                                     fechaVencVisa = ObtenerFechaVencVisa(label3.Text.Substring(0, 1));
                                 }
-                                m_cambioCalidad.FechaVencimiento = Convert.ToDateTime(fechaVencVisa);
+                                m_cambioCalidad.FechaVencimiento = fechaVencVisa != "" ? Convert.ToDateTime(fechaVencVisa) : FVENCI.Date;
                             }
                             else
                             {
