@@ -83,6 +83,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdFichaSalida_Click(object sender, EventArgs e)
         {
+            bool enviarCorreo = ordenSalidaFD;
+            ordenSalidaFD = false;
             Dependencia dependencia = Globales.ServicioRemoto.DependenciaLeer(Globales.DependenciaConfigurada);
 
             // Printing is limited to cases whose number starts with the configured dependency's
@@ -199,9 +201,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 int numeroLetras = dependencia.Nombre.Length;
                 rpt.SetParameterValue("CiudadDep", "Callao");
             }
-            // ordenSalidaFD is set only by the send-order checkbox handler. On the false branch
-            // the order goes to the print preview.
-            if (ordenSalidaFD)
+            // ordenSalidaFD is set only by the send-order checkbox handler and is cleared at the
+            // top, so it holds for that one call. On the false branch the order goes to the print
+            // preview.
+            if (enviarCorreo)
             {
                 try
                 {
@@ -2052,7 +2055,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPrueb.IdPersona);
 
-                                if (extranjero.Email == null || extranjero.Email == "")
+                                if (extranjero == null || extranjero.Email == null || extranjero.Email == "")
                                 {
                                     MessageBox.Show("El beneficiario debe Agregar un Correo Electrónico ", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     chkEnviarOrdenSalida.Checked = false;
