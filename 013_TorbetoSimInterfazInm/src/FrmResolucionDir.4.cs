@@ -199,7 +199,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         m_documento.IdDocumento = Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"];
                     }
-                    else
+                    else if (string.IsNullOrEmpty(m_documento.IdDocumento))
                     {
                         m_documento.IdDocumento = Globales.ParametroMaestro["ID_DOC_RESOLGERENC"];
                     }
@@ -630,7 +630,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         m_documento.IdDocumento = Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"];
                     }
-                    else
+                    else if (string.IsNullOrEmpty(m_documento.IdDocumento))
                     {
                         m_documento.IdDocumento = Globales.ParametroMaestro["ID_DOC_RESOLGERENC"];
                     }
