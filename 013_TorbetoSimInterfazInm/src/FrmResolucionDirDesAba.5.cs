@@ -131,7 +131,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // This check runs only after the remote reads, the signer lookup and the barcode are
             // done. A ruling without attached grounds stops here, before any report object is
             // created.
-            if(m_documento.RequisitoAdjunto==null)
+            if(m_documento==null || m_documento.RequisitoAdjunto==null)
             {
 
                 MessageBox.Show("Debe registrar el sustento de la Resolución.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
