@@ -572,9 +572,16 @@ namespace Torbeto.Sim.Interfaz.Inm
                 derivaTramite.SCodigoArea = ckderivado.Checked == true ? cboderivado.SelectedValue.ToString() : "";
                 derivaTramite.DFechaDerivacion = Globales.ServicioRemoto.FechaActual();
                 derivaTramite.BUltimo = true;
-                // Convert.ToInt32 throws on an empty or non-numeric day count, and that happens
-                // before anything is saved.
-                derivaTramite.NDiasDerivacion = Convert.ToInt32(txtDiasDerivado.Text);
+                // An empty or non-numeric day count stops the derivation here, before anything is
+                // saved.
+                int nDias;
+                if (!int.TryParse(txtDiasDerivado.Text, out nDias))
+                {
+                    ckderivado.Checked = false;
+                    MessageBox.Show("Ingrese un número de días válido", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                derivaTramite.NDiasDerivacion = nDias;
                 derivaTramite.NOpcion = 1;
                 Globales.ServicioRemoto.ExpedienteDerivaTramInm(derivaTramite);
                 //Actualizar expediente
