@@ -242,7 +242,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         ExpedienteRevisorDetalle item = (ExpedienteRevisorDetalle)combo.SelectedItem;
                         byte[] bytes = item.xImagenDocumento;
                         string path = Path.GetTempPath();
-                        ruta = Path.Combine(path, ruta);
+                        ruta = Path.Combine(path, combo.Text);
                         escribioArchivoCopia = true;
                         // WriteAllBytes overwrites an existing file with the same path.
                         File.WriteAllBytes(ruta, bytes);
@@ -795,7 +795,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private Agregado ConseguirRepresentante(int nIdDetRequisito)
         {
             EvaluarTramiteInmDetalleMetaData oEntidadSolicitudMetaData = Globales.ServicioRemoto.MostrarDetalleMetaData(nIdDetRequisito);
-            if (oEntidadSolicitudMetaData.nidDetalleMetadata > 0 && oEntidadSolicitudMetaData.nidDetalleMetadata != null && dgwTramitesAsignados.CurrentRow != null)
+            if (oEntidadSolicitudMetaData != null && oEntidadSolicitudMetaData.nidDetalleMetadata > 0 && oEntidadSolicitudMetaData.nidDetalleMetadata != null && dgwTramitesAsignados.CurrentRow != null)
             {
                ExpedienteRevisor expedinete = ( ExpedienteRevisor ) dgwTramitesAsignados.CurrentRow.DataBoundItem;
                EtapaTramiteInm etapaTramite = Globales.ServicioRemoto.EtapaTramiteInmLeer(expedinete.sNumeroTramite, ( int ) EtapaTramiteInm.EnumEtapaTramiteInm.AgregarRepresentante );
@@ -829,7 +829,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void MostrarRepresentanteLegal(int nIdDetRequisito)
         {
             EvaluarTramiteInmDetalleMetaData oEntidadSolicitudMetaData = Globales.ServicioRemoto.MostrarDetalleMetaData(nIdDetRequisito);
-            if (oEntidadSolicitudMetaData.nidDetalleMetadata > 0 && oEntidadSolicitudMetaData.nidDetalleMetadata != null && dgwTramitesAsignados.CurrentRow != null)
+            if (oEntidadSolicitudMetaData != null && oEntidadSolicitudMetaData.nidDetalleMetadata > 0 && oEntidadSolicitudMetaData.nidDetalleMetadata != null && dgwTramitesAsignados.CurrentRow != null)
             {
                ExpedienteRevisor expedinete = ( ExpedienteRevisor ) dgwTramitesAsignados.CurrentRow.DataBoundItem;
                // The representative comes from the case's AgregarRepresentante stage, not from the
@@ -851,7 +851,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void MostrarUltimaActividad(int nIdDetRequisito)
         {
             EvaluarTramiteInmDetalleMetaData parametroMetaDataDetalle = Globales.ServicioRemoto.MostrarDetalleMetaData(nIdDetRequisito);
-            if (parametroMetaDataDetalle.nidDetalleMetadata > 0 && parametroMetaDataDetalle.nidDetalleMetadata != null)
+            if (parametroMetaDataDetalle != null && parametroMetaDataDetalle.nidDetalleMetadata > 0 && parametroMetaDataDetalle.nidDetalleMetadata != null)
             {
               Reportes.rptDeclaracionActividades frmReporte = new Reportes.rptDeclaracionActividades();
                 // sIdProfesion must be a key of Globales.ProfesionMaestro to fill the report's
