@@ -268,12 +268,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             else if (m_expediente.bDerivado == true)
             {
-                ckderivado.Checked = false;
                 DialogResult result;
                 result = MessageBox.Show("¿Desea registrar el regreso del trámite Nro. " + m_expediente.sNumeroTramite + " ?", "Información:", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
 
                 if (result == DialogResult.No)
                     return;
+                ckderivado.Checked = false;
                 // On return the area, the day count and the forwarding date are cleared together
                 // so that no stale forwarding data stays on the file.
                 m_expediente.bDerivado = false;
