@@ -81,8 +81,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 List<Tramite> lista2 = new List<Tramite>();
                 List<Tramite> lista3 = new List<Tramite>();
                 // Offices whose results are merged with their linked sub-offices. Sub-office codes
-                // such as "MCC" are listed too.
-                string[] dependenciasAgrupadas = new string[] { "112", "26", "27", "15", "MCC", "62", "ILO", "40", "MCH", "20", "MCT" };
+                // such as "MCC" are queried on their own.
+                string[] dependenciasAgrupadas = new string[] { "112", "15", "62", "40", "20" };
                 bool esAgrupada = false;
                 for (int i = 0; i < dependenciasAgrupadas.Length; i++)
                 {
