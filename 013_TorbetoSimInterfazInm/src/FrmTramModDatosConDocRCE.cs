@@ -1244,7 +1244,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 		{
 			if (this.Beneficiario != null)
 			{
-				if (this.cmbDatoMod.Tag != null)
+				if (this.cmbDatoMod.Tag != null && this.cmbDatoMod.Tag.ToString() != "")
 				{
 					if (MessageBox.Show("¿ Desea agregar el cambio ?", "Mensaje:", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
 					{
