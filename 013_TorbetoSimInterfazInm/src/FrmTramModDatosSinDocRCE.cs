@@ -164,7 +164,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (Beneficiario != null)
             {
-                if (cmbDatoMod.Tag != null)
+                if (cmbDatoMod.Tag != null && cmbDatoMod.Tag.ToString() != "")
                 {
                     DialogResult result = MessageBox.Show("¿ Desea agregar el cambio ?", "Mensaje:", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
