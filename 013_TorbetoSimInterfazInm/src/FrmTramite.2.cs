@@ -567,13 +567,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                           DateTime fecOk = new DateTime();
                             try
                             {
-                                // The year, month and day cells are right-padded with zeros and
-                                // parsed as yyyyMMdd, so a year of "24" becomes "2400" and a month
-                                // of "3" becomes "30", which fails the parse instead of being read
-                                // as March.
+                                // The year cell is right-padded and the month and day cells are
+                                // left-padded with zeros and parsed as yyyyMMdd, so a year of "24"
+                                // becomes "2400" and a month of "3" becomes "03", read as March.
                                 if (!DateTime.TryParseExact(row.Cells["AnioReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(4, '0') +
-                                                                    row.Cells["MesReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(2, '0') +
-                                                                    row.Cells["DiaReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(2, '0'), "yyyyMMdd",
+                                                                    row.Cells["MesReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadLeft(2, '0') +
+                                                                    row.Cells["DiaReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadLeft(2, '0'), "yyyyMMdd",
                                                                     null, System.Globalization.DateTimeStyles.None, out fecOk))
                                 {
                                     MessageBox.Show("La fecha no es correcta.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -608,8 +607,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                             try
                             {
                                 if (!DateTime.TryParseExact(row.Cells["AnioReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(4, '0') +
-                                                                    row.Cells["MesReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(2, '0') +
-                                                                    row.Cells["DiaReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(2, '0'), "yyyyMMdd",
+                                                                    row.Cells["MesReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadLeft(2, '0') +
+                                                                    row.Cells["DiaReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadLeft(2, '0'), "yyyyMMdd",
                                                                     null, System.Globalization.DateTimeStyles.None, out fecOk))
                                 {
                                     MessageBox.Show("La fecha no es correcta.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
