@@ -406,15 +406,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                             item.Importe = Convert.ToDecimal(
                                 row.Cells["importeDataGridViewTextBoxColumn"].Value.ToString()
                             );
-                            // The date is built as year/month/day from the formatted cells. Each
-                            // part is right-padded with zeros, so a month typed as "3" becomes
-                            // "30" and fails to parse. Any parse error ends up in the catch below.
+                            // The date is built as year/month/day from the formatted cells. The
+                            // month and day are left-padded with zeros, so a month typed as "3"
+                            // becomes "03". Any parse error ends up in the catch below.
                             item.Fecha = DateTime.Parse(row.Cells["AnioReciboDataGridViewTextBoxColumn"].
                                 FormattedValue.ToString().PadRight(4, '0') + "/" +
                                 row.Cells["MesReciboDataGridViewTextBoxColumn"].
-                                FormattedValue.ToString().PadRight(2, '0') + "/" +
+                                FormattedValue.ToString().PadLeft(2, '0') + "/" +
                                 row.Cells["DiaReciboDataGridViewTextBoxColumn"].
-                                FormattedValue.ToString().PadRight(2, '0'));
+                                FormattedValue.ToString().PadLeft(2, '0'));
                             item.IdTipoPago =
                                 row.Cells["idTipoPagoDataGridViewTextBoxColumn"].Value.ToString();
                             item.IdMoneda = Convert.ToInt32(
@@ -600,9 +600,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                             item.Fecha = DateTime.Parse(row.Cells["AnioReciboDataGridViewTextBoxColumn"].
                                 FormattedValue.ToString().PadRight(4, '0') + "/" +
                                 row.Cells["MesReciboDataGridViewTextBoxColumn"].
-                                FormattedValue.ToString().PadRight(2, '0') + "/" +
+                                FormattedValue.ToString().PadLeft(2, '0') + "/" +
                                 row.Cells["DiaReciboDataGridViewTextBoxColumn"].
-                                FormattedValue.ToString().PadRight(2, '0'));
+                                FormattedValue.ToString().PadLeft(2, '0'));
                             item.IdTipoPago =
                                 row.Cells["idTipoPagoDataGridViewTextBoxColumn"].Value.ToString();
                             item.IdMoneda = Convert.ToInt32(
