@@ -265,7 +265,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // year.
                             if (valorInt > m_fechaActual.Date.Month)
                             {
-                                if (gridPagos.Rows[e.RowIndex].Cells["AnioReciboDataGridViewTextBoxColumn"].Value.ToString() == m_fechaActual.Year.ToString())
+                                if (Convert.ToString(gridPagos.Rows[e.RowIndex].Cells["AnioReciboDataGridViewTextBoxColumn"].Value) == m_fechaActual.Year.ToString())
                                 {
                                     e.Cancel = true;
                                     MessageBox.Show("El Mes no puede ser posterior al mes actual " + m_fechaActual.Date.Month.ToString() + ".", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
