@@ -51,7 +51,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // Each rejection cancels the event so the user cannot leave the row, then
                     // moves the current cell to the part to correct.
                     gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
-                    gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["MesReciboDataGridViewTextBoxColumn"];
+                    gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["MesReciboDataGridViewTextBoxColumn"]));
                     gridPagos.Focus();
                     return;
                 }
@@ -68,7 +68,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // mensaje al usuario
                         MessageBox.Show("La fecha no puede ser Anterior al Año 2000.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
-                        gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["AnioReciboDataGridViewTextBoxColumn"];
+                        gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["AnioReciboDataGridViewTextBoxColumn"]));
                         gridPagos.Focus();
                         return;
                     }
@@ -81,7 +81,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // mensaje al usuario
                         MessageBox.Show("La fecha no puede ser posterior a la Fecha actual " + fecha.Date.ToShortDateString() + ".", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
-                        gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["MesReciboDataGridViewTextBoxColumn"];
+                        gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["MesReciboDataGridViewTextBoxColumn"]));
                         gridPagos.Focus();
                         return;
                     }
@@ -106,7 +106,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // mensaje al usuario
                             MessageBox.Show("Nro de Recibo Incorrecto, no puede ser Cero.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             gridPagos.CurrentRow.ErrorText = "Nro de Recibo Incorrecto";
-                            gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["nroReciboDataGridViewTextBoxColumn"];
+                            gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["nroReciboDataGridViewTextBoxColumn"]));
                             gridPagos.Focus();
                             return;
                         }
@@ -127,7 +127,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             MessageBox.Show("Nro de Recibo Incorrecto", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             gridPagos.CurrentRow.ErrorText = "Nro de Recibo Incorrecto";
                             gridPagos.CurrentCell.ErrorText = "Nro de Recibo Incorrecto";
-                            gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["nroReciboDataGridViewTextBoxColumn"];
+                            gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["nroReciboDataGridViewTextBoxColumn"]));
                             gridPagos.Focus();
                             return;
                         }
@@ -183,10 +183,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 tributoTipoPagoTramite = Globales.ServicioRemoto.PagosConsultarTributo(fechaReciboCompleto, 56, pago.IdTipoPago, fechaRecibo);
                                 if (tributoTipoPagoTramite.SResultadoSql != "1")
                                 {
-                                    // On a failed tax check the row is still marked validated and
-                                    // the event is not cancelled, but the receipt and verification
+                                    // On a failed tax check the row is left unvalidated and the
+                                    // event is not cancelled, but the receipt and verification
                                     // cells are cleared.
-                                    gridPagos.Rows[e.RowIndex].Cells["ValidadoDataGridViewTextBoxColumn"].Value = 1;
+                                    gridPagos.Rows[e.RowIndex].Cells["ValidadoDataGridViewTextBoxColumn"].Value = 0;
                                     MessageBox.Show(tributoTipoPagoTramite.SResultadoSql, "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     gridPagos.CurrentRow.Cells["CodVerificacion"].Value = "";
                                     gridPagos.CurrentRow.Cells["nroReciboDataGridViewTextBoxColumn"].Value = "";
@@ -214,7 +214,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         // and focus returns to the receipt number cell.
                                         gridPagos.CurrentRow.ErrorText = "Nro de Recibo inválido";
                                         e.Cancel = true;
-                                        gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["nroReciboDataGridViewTextBoxColumn"];
+                                        gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["nroReciboDataGridViewTextBoxColumn"]));
                                         gridPagos.Focus();
                                     }
                                 }
@@ -237,7 +237,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 {
                                     gridPagos.CurrentRow.ErrorText = "Nro de Recibo inválido";
                                     e.Cancel = true;
-                                    gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["nroReciboDataGridViewTextBoxColumn"];
+                                    gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["nroReciboDataGridViewTextBoxColumn"]));
                                     gridPagos.Focus();
                                 }
                             }
