@@ -953,7 +953,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         else
                         {
                             extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramite.IdPersona);
-                            if (extranjero.Email == null || extranjero.Email == "")
+                            if (extranjero == null || extranjero.Email == null || extranjero.Email == "")
                             {
                                 MessageBox.Show("El beneficiario debe Agregar un Correo Electrónico ", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 chkEnviarTraslaSelloTu.Checked = false;
