@@ -307,7 +307,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void dgwAlertaTramite_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgwAlertaTramite.CurrentCell != null || dgwAlertaTramite.CurrentCell.RowIndex != 0)
+            if (dgwAlertaTramite.CurrentCell != null)
             {
                 // Acts only on clicks in column 5, and never on the header row.
                 if (Convert.ToInt32(dgwAlertaTramite.CurrentCell.ColumnIndex) == 5 && e.RowIndex != -1)
