@@ -138,6 +138,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 nIdRequisito = Convert.ToInt32(dgwRequisitoTramite.Rows[fila].Cells["nIdRequisitoDataGridViewTextBoxColumn"].Value.ToString());
 
                 EvaluarTramiteInmDetalleMetaData objDetalleMetaData = Globales.ServicioRemoto.MostrarDetalleMetaData(nidDetRequisitoTx);
+                if (objDetalleMetaData == null)
+                    continue;
                 // The tooltip is set only when the metadata has a description; rows without one
                 // keep their existing tooltip.
                 if (!string.IsNullOrEmpty(objDetalleMetaData.sDescripcionDetalle))
@@ -330,7 +332,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void MostrarRepresentanteLegal(int nIdDetRequisito)
         {
             EvaluarTramiteInmDetalleMetaData objDetalleMetaData = Globales.ServicioRemoto.MostrarDetalleMetaData(nIdDetRequisito);
-            if (objDetalleMetaData.nidDetalleMetadata > 0)
+            if (objDetalleMetaData != null && objDetalleMetaData.nidDetalleMetadata > 0)
             {
 
                 ExpedienteRevisor Expe = m_expediente;
@@ -356,7 +358,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void MostrarUltimaActividad(int nIdDetRequisito)
         {
             EvaluarTramiteInmDetalleMetaData objDetalleMetaData = Globales.ServicioRemoto.MostrarDetalleMetaData(nIdDetRequisito);
-            if (objDetalleMetaData.nidDetalleMetadata > 0)
+            if (objDetalleMetaData != null && objDetalleMetaData.nidDetalleMetadata > 0)
             {
                 rptDeclaracionActividades objactividadesDec = new rptDeclaracionActividades();
                 // The profession lookup uses the indexer, which throws if sIdProfesion is not in
