@@ -21,7 +21,7 @@ namespace Torbeto.Sim.Interfaz.Comun
         /// </summary>
         private void dgvTripulanteLanding_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvTripulanteLanding.CurrentCell != null || dgvTripulanteLanding.CurrentCell.RowIndex != 0)
+            if (dgvTripulanteLanding.CurrentCell != null && dgvTripulanteLanding.CurrentCell.RowIndex >= 0)
             {
                 LimpiarObjetos();
                 // The e.RowIndex != -1 check keeps clicks on the column header from reaching the
