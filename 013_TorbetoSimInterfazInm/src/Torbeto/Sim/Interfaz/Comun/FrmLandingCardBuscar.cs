@@ -543,7 +543,7 @@ namespace Torbeto.Sim.Interfaz.Comun
         /// </summary>
         private void dgvTramiteLanding_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvTramiteLanding.CurrentCell != null || (dgvTramiteLanding.CurrentCell.RowIndex != 0))
+            if (dgvTramiteLanding.CurrentCell != null && (dgvTramiteLanding.CurrentCell.RowIndex >= 0))
             {
                 if (Convert.ToInt32(dgvTramiteLanding.CurrentCell.ColumnIndex) == 7)
                 {
