@@ -261,13 +261,13 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                                  : row.Cells["nroReciboDataGridViewTextBoxColumn"].Value.ToString();
                             pago.Importe = Convert.ToDecimal(row.Cells["importeDataGridViewTextBoxColumn"].Value.ToString());
 
-                            // The date is built as year/month/day from the three cells, each
-                            // right-padded with '0'. For example, "2024", "3" and "7" become
-                            // "2024/30/70", so only two-digit month and day values parse as typed.
+                            // The date is built as year/month/day from the three cells, the year
+                            // right-padded and the month and day left-padded with '0'. For example,
+                            // "2024", "3" and "7" become "2024/03/07".
                             // A value that does not parse throws and is caught below.
                             pago.Fecha = DateTime.Parse(row.Cells["AnioReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(4,'0') + "/" +
-                                                        row.Cells["MesReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(2, '0') + "/" +
-                                                        row.Cells["DiaReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(2, '0'));
+                                                        row.Cells["MesReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadLeft(2, '0') + "/" +
+                                                        row.Cells["DiaReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadLeft(2, '0'));
 
                             pago.IdTipoPago = row.Cells["idTipoPagoDataGridViewTextBoxColumn"].Value.ToString();
                             pago.IdMoneda = Convert.ToInt32(row.Cells["idMonedaDataGridViewTextBoxColumn"].Value.ToString());
