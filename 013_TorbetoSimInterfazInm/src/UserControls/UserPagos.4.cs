@@ -378,12 +378,12 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                     try
                     {
                         System.DateTime newdate;
-                        // Year, month and day are right-padded with zeros before exact parsing.
-                        // For example, day "5" becomes "50" and is rejected, and an empty month
-                        // becomes "00" and fails too.
+                        // The year is right-padded and the month and day left-padded with zeros
+                        // before exact parsing. For example, day "5" becomes "05", and an empty
+                        // month becomes "00" and fails.
                         if (!DateTime.TryParseExact(fila.Cells["AnioReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(4, '0')
-                            + fila.Cells["MesReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(2, '0')
-                            + fila.Cells["DiaReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(2, '0'), "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out newdate))
+                            + fila.Cells["MesReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadLeft(2, '0')
+                            + fila.Cells["DiaReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadLeft(2, '0'), "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out newdate))
                         {
                             MessageBox.Show("La fecha no es correcta.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             fila.ErrorText = "Fecha de Recibo es inválida";
@@ -446,8 +446,8 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                     {
                         System.DateTime newdate;
                         if (!DateTime.TryParseExact(filaSeleccionada.Cells["AnioReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(4, '0')
-                            + filaSeleccionada.Cells["MesReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(2, '0')
-                            + filaSeleccionada.Cells["DiaReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(2, '0'), "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out newdate))
+                            + filaSeleccionada.Cells["MesReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadLeft(2, '0')
+                            + filaSeleccionada.Cells["DiaReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadLeft(2, '0'), "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out newdate))
                         {
                             MessageBox.Show("La fecha no es correcta.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             filaSeleccionada.ErrorText = "Fecha de Recibo es inválida";
