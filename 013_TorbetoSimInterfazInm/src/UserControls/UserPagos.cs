@@ -311,7 +311,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                             }
                             else if (iValorCelda > dtFechaActual.Date.Month)
                             {
-                                if (gridPagos.Rows[e.RowIndex].Cells["AnioReciboDataGridViewTextBoxColumn"].Value.ToString() == dtFechaActual.Year.ToString())
+                                if (Convert.ToString(gridPagos.Rows[e.RowIndex].Cells["AnioReciboDataGridViewTextBoxColumn"].Value) == dtFechaActual.Year.ToString())
                                 {
                                     e.Cancel = true;
                                     MessageBox.Show("El Mes no puede ser posterior al mes actual " + dtFechaActual.Date.Month.ToString() + ".", "Atención:",
@@ -596,7 +596,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                     e.Cancel = true;
                     MessageBox.Show("La fecha no es correcta.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
-                    gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["MesReciboDataGridViewTextBoxColumn"];
+                    gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["MesReciboDataGridViewTextBoxColumn"]));
                     gridPagos.Focus();
 
                     return;
@@ -609,7 +609,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
                     gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
-                    gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["AnioReciboDataGridViewTextBoxColumn"];
+                    gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["AnioReciboDataGridViewTextBoxColumn"]));
                     gridPagos.Focus();
                     return;
                 }
@@ -621,7 +621,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
                     gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
-                    gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["MesReciboDataGridViewTextBoxColumn"];
+                    gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["MesReciboDataGridViewTextBoxColumn"]));
                     gridPagos.Focus();
                     return;
                 }
@@ -643,7 +643,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
                         gridPagos.CurrentRow.ErrorText = "Nro de Recibo Incorrecto";
-                        gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["nroReciboDataGridViewTextBoxColumn"];
+                        gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["nroReciboDataGridViewTextBoxColumn"]));
                         gridPagos.Focus();
                         return;
                     }
@@ -663,7 +663,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
 
                         gridPagos.CurrentRow.ErrorText = "Nro de Recibo Incorrecto";
                         gridPagos.CurrentCell.ErrorText = "Nro de Recibo Incorrecto";
-                        gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["nroReciboDataGridViewTextBoxColumn"];
+                        gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["nroReciboDataGridViewTextBoxColumn"]));
                         gridPagos.Focus();
                         return;
                     }
@@ -716,7 +716,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                         {
                             gridPagos.CurrentRow.ErrorText = "Nro de Recibo inválido";
                             e.Cancel = true;
-                            gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["nroReciboDataGridViewTextBoxColumn"];
+                            gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["nroReciboDataGridViewTextBoxColumn"]));
                             gridPagos.Focus();
                         }
                     }
