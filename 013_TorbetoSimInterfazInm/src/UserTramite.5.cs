@@ -132,14 +132,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // nIdCongAsoNac, and nIdCongAsoNac is converted with Convert.ToInt32.
                     if (m_datosInfoPerResol.sCongAsoNac != null && m_datosInfoPerResol.sCongAsoNac != "")
                     {
-                        // If OrganizacionLeer returns null, the Direccion test on the next line
-                        // throws.
                         m_congAeEx = Comun.Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(m_datosInfoPerResol.nIdCongAsoNac));
                     }
 
                     // The congregation must have an address. This also blocks the case where no
                     // name was entered, because then m_congAeEx keeps the empty default object.
-                    if (m_congAeEx.Direccion == null || m_congAeEx.Direccion.Trim() == "")
+                    if (m_congAeEx == null || m_congAeEx.Direccion == null || m_congAeEx.Direccion.Trim() == "")
                     {
                         // Returns from the whole method, so no later block runs and no field is
                         // written on this call.
