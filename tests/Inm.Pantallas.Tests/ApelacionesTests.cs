@@ -74,6 +74,10 @@ namespace Inm.Pantallas.Tests
                     Assert.Equal("FIRMA INM", Pantalla.Control<Control>(frm, "ctlEtapaPrevio").Text);
                     Pagos pago = ((System.Collections.Generic.List<Pagos>)Pantalla.Control<BindingSource>(frm, "PagosbindingSource").DataSource).Single();
                     Assert.Equal("220002", pago.NroRecibo);
+                    // Cleared, the same case loads again with its stages.
+                    Pantalla.Pulsar(frm, "btnLimpiar_Click");
+                    Dejar(frm, "ctlExpediente", "ctlExpediente_Validating", "LM240902002");
+                    Assert.Equal(2, Pantalla.Control<DataGridView>(frm, "gridEtapas2").Rows.Count);
                 }
             });
             Assert.Empty(vistos.Mensajes);
