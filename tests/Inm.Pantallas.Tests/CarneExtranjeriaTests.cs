@@ -96,6 +96,9 @@ namespace Inm.Pantallas.Tests
                     frm.Show();
                     Application.DoEvents();
                     ComboBox dato = Pantalla.Control<ComboBox>(frm, "cmbDatoMod");
+                    dato.Tag = "";   // as its Validating leaves a text that matches no data item
+                    Pantalla.Control<Control>(frm, "ctlNuevoValor").Text = "ana.renueva@example.org";
+                    Pantalla.Pulsar(frm, "cmbAgregar_Click");
                     dato.SelectedValue = "EMAIL";
                     dato.Tag = "EMAIL";   // as its Validating leaves it
                     Pantalla.Control<Control>(frm, "ctlNuevoValor").Text = "ana.renueva@example.org";
@@ -107,7 +110,7 @@ namespace Inm.Pantallas.Tests
             Assert.Equal("EMAIL", cambio.IdDato);
             Assert.Equal("ana.lopez@example.org", cambio.DatoAnterior);
             Assert.Equal("ana.renueva@example.org", cambio.DatoNuevo);
-            Assert.Equal(new[] { "¿ Desea agregar el cambio ?" }, vistos.Mensajes);
+            Assert.Equal(new[] { "Seleccione el dato a modificar", "¿ Desea agregar el cambio ?" }, vistos.Mensajes);
         }
 
         [Fact]
