@@ -81,6 +81,8 @@ namespace Inm.Pantallas.Tests
                     Application.DoEvents();
                     Pulsar(frm, "CmdGrabar_Click");
                     aviso = Control<Label>(frm, "label1").Text;
+                    // The legal representative's search needs a procedure too.
+                    Pulsar(frm, "btnRepLegal2_Click");
                 }
                 using (var frm = new FrmPermTempPermVen())
                 {
@@ -108,7 +110,7 @@ namespace Inm.Pantallas.Tests
                 Pulsar(f, "cmdAceptar_Click");
             });
             Assert.Equal("Debe Seleccionar el Tipo de Calidad Migratoria.", aviso);
-            Assert.Equal(new[] { "Registro Grabado.", "Registro Grabado." }, vistos.Mensajes);
+            Assert.Equal(new[] { "No existe ningún Trámite seleccionado", "Registro Grabado.", "Registro Grabado." }, vistos.Mensajes);
             PermTempPermaResol resol = Globales.ServicioRemoto.LeerPermTempPerma("LM240060004");
             Assert.True(resol.bInterdicto);
             Assert.Equal("HIJO", resol.sVincFamiliar);
@@ -216,6 +218,8 @@ namespace Inm.Pantallas.Tests
                         Pulsar(frm, "ctlNroTramite_Validated", nro);
                         Control<CheckBox>(frm, "chkCE_Cola").Checked = true;
                         Pulsar(frm, "cmdEnviarCola_Click");
+                        // Cleared for the next number, as a user does: the queue stays and is previewed.
+                        Pulsar(frm, "cmdLimpiar_Click");
                         Control<DataGridView>(frm, "grdColaCE").Rows[0].Selected = true;
                         Pulsar(frm, "cmdPreviewCE_Click");
                     }
