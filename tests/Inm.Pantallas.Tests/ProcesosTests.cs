@@ -56,6 +56,32 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void CancelacionResidencia_TrasEnviarLaOrdenPorCorreo_ImprimirMuestraLaVistaPrevia()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                Globales.ServicioRemoto.TramiteInmActualizarEstadoActual("LM240000703", "A", 66);   // approved
+                using (Form frm = Abrir("FrmResidenciaCancelacion"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Control<CheckBox>(frm, "chkEnviarOrdenSalida").Checked = true;   // the order sent once by email
+                    Pulsar(frm, "cmdFichaSalida_Click");
+                }
+            }, DialogResult.Yes, f =>
+            {
+                Control<Control>(f, "ctlNumeroExpediente").Text = "LM240000703";
+                Pulsar(f, "cmdBuscarExpendiente_Click");
+                Pulsar(f, "cmdAceptar_Click");
+            });
+            // The send signs once (the stand-in signs nothing); the print after it goes to the preview.
+            string sinDocumento = "Por favor debería registrar el Tipo y Número de Documento principal de la persona";
+            Assert.Equal(new[] { "Se enviará un correo electrónico.¿Desea Continuar?", sinDocumento, "No se firmó correctamente", sinDocumento }, Propios(vistos));
+            Assert.Single(vistos.Reportes);
+        }
+
+        [Fact]
         public void Documentos_ListaRDImprimeLaDelPeriodo_YLaCedulaDeNotificacionSeRegistraYApruebaElTramite()
         {
             TramiteInm tramite = null;
