@@ -113,6 +113,8 @@ namespace Inm.Pantallas.Tests
                 if (f.GetType().Name == "FrmSolicitudVulnerableV2")
                 {
                     Pulsar(f, "btnGrabar_Click");
+                    // Viewing the report before any PDF is chosen.
+                    Pulsar(f, "btnCargar_Click");
                     // The report's PDF as its file chooser (btnBuscarInforme) reads it.
                     typeof(FrmSolicitudVulnerable).GetField("xArchivoDocumento", Privado).SetValue(f, new byte[] { 37, 80, 68, 70 });
                     Control<Control>(f, "txtNombreDocumento").Text = "INF-24001-2024.pdf";
@@ -127,7 +129,7 @@ namespace Inm.Pantallas.Tests
             Assert.Equal(new[] { "INF-24001-2024", "A", "INF-24001-2024.pdf" }, new[] { registrado.NumeroInforme, registrado.EstadoSolicitud, registrado.Descripcion });
             Assert.Equal("F", etapas.Single(e => e.IdEtapa == 91).Estado);
             Assert.True(firmado.bFirmado);
-            Assert.Equal(new[] { "No se ha cargado el documento", "No ha ingresado número de informe", "Se registro el Informe correctamente",
+            Assert.Equal(new[] { "No se ha cargado el documento", "No ha ingresado número de informe", "No se ha cargado el documento", "Se registro el Informe correctamente",
                                  "¿Desea firmar el informe INF-24002-2024?", "Se firmó el informe correctamente." }, Propios(vistos));
         }
 
@@ -160,6 +162,36 @@ namespace Inm.Pantallas.Tests
             Assert.Equal("001305-2024-RD", leida.NumeroDoc);
             Assert.Equal(new DateTime(2024, 8, 22), leida.FechaEnvio);
             Assert.Equal("LI WANG", leida.Destinatario);
+        }
+
+        [Fact]
+        public void ResolucionDir_SinNumeroNiFechaDeEnvio_GrabaLaResolucionConSuNumero()
+        {
+            DocumentoOficial leida = null;
+            string mensaje = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                TramiteInm tramite = Globales.ServicioRemoto.TramiteInmLeer("LM240001305", false);
+                CambioCalMig ccm = Globales.ServicioRemoto.CambioCalMigLeer("LM240001305", false);
+                DocumentoOficial resolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo("LM240001305", "RDI");
+                using (Form frm = Abrir("FrmResolucionDir", tramite, ccm, resolucion, "N", "4", "D", "", false))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    // The send date may be left empty while no number is typed; the number is then the stored one.
+                    Control<Control>(frm, "ctlDestinatario").Text = "LI WANG";
+                    Control<Control>(frm, "ctlNroOficio").Text = "";
+                    Control<Control>(frm, "mkdFechaEnvio").Text = "";
+                    Pulsar(frm, "cmdGrabar_Click");
+                    mensaje = Control<Control>(frm, "lblMensaje").Text;
+                }
+                leida = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo("LM240001305", "RGE");
+            }, DialogResult.Yes);
+            Assert.Empty(Propios(vistos));
+            Assert.Equal("Se guardó datos de Resolución Gerencia con exito", mensaje);
+            Assert.Equal("001305-2024-RD", leida.NumeroDoc);
+            Assert.Null(leida.FechaEnvio);
         }
 
         /// <summary>The case's fingerprints taken on the screen: its search, then its Registrar with the answer Yes.</summary>
