@@ -129,11 +129,16 @@ namespace Inm.Pantallas.Tests
                     DataGridViewRow fila = Pantalla.Control<DataGridView>(frm, "ctlTablaTramites").Rows.Cast<DataGridViewRow>()
                         .Single(r => ((TramiteInm)r.DataBoundItem).NumeroTramite == "LM240000801");
                     fila.Cells["SeleccionColumn"].Value = "1";
+                    // Assigning an operator with the picker cancelled leaves the row without one, so it is not sent.
+                    fila.DataGridView.CurrentCell = fila.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Pantalla.Pulsar(frm, "asignarAToolStripMenuItem_Click");
+                    Pantalla.Pulsar(frm, "cmdProcesar_Click");
                     fila.Cells["IdOperadorColumn"].Value = "2";
                     Pantalla.Pulsar(frm, "cmdProcesar_Click");
                 }
                 Assert.Contains(Globales.ServicioRemoto.TramiteInmListarEnviadosAUsuario(2), t => t.NumeroTramite == "LM240000801");
-            }, DialogResult.Yes);
+            }, DialogResult.Yes, f => f.DialogResult = DialogResult.Cancel);
+            Assert.Contains("El Tramite LM240000801 no tiene usuario asignado, no puede distribuirse", vistos.Mensajes);
             Assert.Contains("Se distribuyeron satisfactoriamente 1 de 1 seleccionados", vistos.Mensajes);
             string reporte = Assert.Single(vistos.Reportes);
             Assert.Contains("\"report\": \"rptDistribuirExpediente\"", reporte);
