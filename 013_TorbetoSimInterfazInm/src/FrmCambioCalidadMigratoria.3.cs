@@ -83,9 +83,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                             lbleval.Text = "Pendiente";
                             mSoliCambioCalMig.FechaAprobacion = null;
                         }
-                        // Update path only: the expiry is not taken from ctlFechaVenci. It is
-                        // recomputed from the visa time unit, so a hand-edited expiry date is
-                        // replaced. The field only decides whether there is an expiry at all; if
+                        // Update path only: with a visa time, the expiry is not taken from
+                        // ctlFechaVenci. It is recomputed from the visa time unit, so a hand-edited
+                        // expiry date is replaced. Without one, the ctlFechaVenci date is kept; if
                         // it does not parse, the expiry is null.
                         if (DateTime.TryParse(ctlFechaVenci.Text, out dFechaVencimiento))
                         {
@@ -94,10 +94,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // They take the approval date as expiry in the else branch below.
                             if (ctlCalMigNueva.Text.Trim() != "RENTISTA" && ctlCalMigNueva.Text.Trim() != "INMIGRANTE" && ctlCalMigNueva.Text.Trim() != "PERMANENTE")
                             {
-                                // If the visa time is empty, sFechaVenci stays "", and
-                                // Convert.ToDateTime("") throws FormatException. This branch
-                                // therefore needs a visa time, except for the statuses excluded
-                                // above.
+                                // If the visa time is empty, sFechaVenci stays "" and the
+                                // ctlFechaVenci date parsed above is stored instead.
                                 if (ctlTiempoVisa.Text != null && ctlTiempoVisa.Text != "")
                                 {
                                     // This list of statuses (SUSPENDIDA, CONSULAR, DIPLOMATICO,
@@ -115,7 +113,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         sFechaVenci = ObtenerFechaVencVisa(label3.Text.Substring(0, 1));
                                     }
                                 }
-                                mSoliCambioCalMig.FechaVencimiento = Convert.ToDateTime(sFechaVenci);
+                                mSoliCambioCalMig.FechaVencimiento = sFechaVenci != "" ? Convert.ToDateTime(sFechaVenci) : dFechaVencimiento.Date;
                             }
                             else
                             {
