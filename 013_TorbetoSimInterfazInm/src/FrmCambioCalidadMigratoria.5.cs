@@ -501,7 +501,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
             }
 
-            switch (cmdTipoCalidad.SelectedItem.ToString())
+            switch (Convert.ToString(cmdTipoCalidad.SelectedItem))
             {
                 case "T":
                     ctlDescTipoCal.Text = "TEMPORAL";
@@ -621,6 +621,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     ctlCalMigNueva.Text = "";
                     ctlCalMigNueva.Tag = "";
+                    ctlCodCalmigNueva.Tag = null;
                     grupoCal.Text = "";
                     Habiliar(false);
                 }
