@@ -110,13 +110,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             if (numDias >= 6)
                             {
-                                // Once the gap reaches 6 months, only the day-of-month values are
-                                // compared. For example, server date the 20th and Interpol date
-                                // the 15th is rejected, but an Interpol date on the 25th of an
-                                // earlier month passes.
+                                // A gap over 6 months is always rejected. At exactly 6, only the
+                                // day-of-month values are compared. For example, server date the
+                                // 20th and Interpol date the 15th is rejected, but an Interpol
+                                // date on the 25th of that month passes.
                                 int dia_Actual = Globales.ServicioRemoto.FechaActual().Day;
                                 int dia_Consul_Rpta = Convert.ToDateTime(ctlFechaInterpol.Text).Day;                                
-                                if (dia_Actual > dia_Consul_Rpta)
+                                if (numDias > 6 || dia_Actual > dia_Consul_Rpta)
                                 {
                                     MessageBox.Show("La fecha del documento de Interpol excede los meses permitidos.",
                                    "Atencion:", MessageBoxButtons.OK, MessageBoxIcon.Information);                                                            
