@@ -174,8 +174,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                     List<PagoTasaAnual> col_Pta = Globales.ServicioRemoto.PagoTasaAnualListarPorNroCarnet(oCe.NumeroCarnet);
                     if (col_Pta != null)
                     {
-                        // The loop returns on its first pass, so only the first annual-fee record
-                        // decides the result. A null or empty list falls through to true.
+                        // Every annual-fee record is examined: if any matches the current year
+                        // the check passes, otherwise it fails once all records have been read.
+                        // A null or empty list falls through to true.
                         foreach (PagoTasaAnual cPta in col_Pta)
                         {
                             // AnoPago is compared as text against the current year written as
@@ -184,11 +185,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 return true;
                             }
-                            else
-                            {
-                                MessageBox.Show("no se ha realizado el Pago de la Tasa Anual", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                return false;
-                            }
+                        }
+                        if (col_Pta.Count > 0)
+                        {
+                            MessageBox.Show("no se ha realizado el Pago de la Tasa Anual", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            return false;
                         }
 
                     }
