@@ -316,20 +316,20 @@ namespace Torbeto.Sim.Interfaz.Inm
                     List<PagoTasaAnual> listaPTT = Globales.ServicioRemoto.PagoTasaAnualListarPorNroCarnet(aCE.NumeroCarnet);
                     if (listaPTT != null)
                     {
-                        // Only the first payment in the list decides the result. If its year is
-                        // the current year the check passes, otherwise it fails, and later entries
-                        // are never looked at. An empty or null list passes.
+                        // Every payment in the list is looked at. If any year is the current year
+                        // the check passes, otherwise it fails once all entries have been read.
+                        // An empty or null list passes.
                         foreach (PagoTasaAnual apt in listaPTT)
                         {
                             if (apt.AnoPago == m_fechaActual.Year.ToString())
                             {
                                 return true;
                             }
-                            else
-                            {
-                                System.Windows.Forms.MessageBox.Show("no se ha realizado el Pago de la Tasa Anual", "Mensaje", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
-                                return false;
-                            }
+                        }
+                        if (listaPTT.Count > 0)
+                        {
+                            System.Windows.Forms.MessageBox.Show("no se ha realizado el Pago de la Tasa Anual", "Mensaje", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                            return false;
                         }
                     }
                 }
