@@ -91,9 +91,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         private List<TramiteInm> m_listatramitePrevio = new List<TramiteInm>();
         private List<TramiteInm> m_listatramitePrevio2 = new List<TramiteInm>();
         /// <summary>
-        /// Parsed with the current culture, so the literal assumes a day-first date format.
+        /// A fixed date that does not depend on the current culture.
         /// </summary>
-        private DateTime FechaCambNL = Convert.ToDateTime("28/03/2017");
+        private DateTime FechaCambNL = new DateTime(2017, 3, 28);
 
         #endregion
 
