@@ -445,7 +445,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void dgvAlertas_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvAlertas.CurrentCell != null || dgvAlertas.CurrentCell.RowIndex != 0)
+            if (dgvAlertas.CurrentCell != null)
             {
                 // Only clicks on column 5 act. RowIndex -1 is the header row.
                 if (Convert.ToInt32(dgvAlertas.CurrentCell.ColumnIndex) == 5 && e.RowIndex != -1)
