@@ -88,7 +88,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// Cutover for the quality-based terms and the fine windows. It is compared by Date against
         /// expiries and trámite dates.
         /// </summary>
-        private DateTime FechaCambNL = Convert.ToDateTime("28/03/2017");
+        private DateTime FechaCambNL = new DateTime(2017, 3, 28);
         /// <summary>
         /// Last approved trámites dated on or before this decide whether a person without a CE can
         /// proceed without CE checks.
@@ -3959,7 +3959,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // Removes the organization whose code is shown in ctlCodEntidad, and only when the
             // trámite has one.
-            if (tramiteInmPrueb.IdOrganizacion != null && ctlCodEntidad.Text != "")
+            if (tramiteInmPrueb != null && tramiteInmPrueb.IdOrganizacion != null && ctlCodEntidad.Text != "")
             {
                 Globales.ServicioRemoto.TramiteInmDesasociarOrganizacion(Convert.ToInt32(ctlCodEntidad.Text), tramiteInmPrueb.NumeroTramite);
 
