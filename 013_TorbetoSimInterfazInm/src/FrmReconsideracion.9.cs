@@ -169,7 +169,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
                 System.Text.RegularExpressions.Regex regexText = new System.Text.RegularExpressions.Regex(etiqueta);
-                docText = regexText.Replace(docText, reemplazo);
+                docText = regexText.Replace(docText, System.Security.SecurityElement.Escape(reemplazo).Replace("$", "$$"));
 
                 // GetStream(FileMode.Create) truncates the part before the edited XML is written
                 // back. The package is saved when the using block disposes it.
