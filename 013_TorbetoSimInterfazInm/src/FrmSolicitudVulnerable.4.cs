@@ -539,10 +539,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 EvaluarTramiteInmDetalleMetaData docMetaData = new EvaluarTramiteInmDetalleMetaData();
 
                 docMetaData = Globales.ServicioRemoto.MostrarDetalleMetaData(nIdDetalle);
-                if (!string.IsNullOrEmpty(docMetaData.sDescripcionDetalle))
+                if (docMetaData != null && !string.IsNullOrEmpty(docMetaData.sDescripcionDetalle))
                     this.dgwRequisitoTramite.Rows[fila].Cells["nomRequisitoDataGridViewTextBoxColumn"].ToolTipText = docMetaData.sDescripcionDetalle.Trim();
 
-                if (IdRequisito == 146)
+                if (IdRequisito == 146 && docMetaData != null)
                 {
 
                     // sTextoDeclaracion is expected to hold "@@"-separated fields, with the first
