@@ -81,13 +81,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // That includes a notice that existed before this call.
                 if (mtd_notificar_out_date(objDO.IdDocOficial))
                 {
-                    Extranjero o_ext = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.ExtranjeroLeer(m_tramite.IdPersona);
-                    Boolean correoEnviado = EnviarCorreo.EnviarCorreoNotificacion(o_ext.Email);
-                    if (!correoEnviado)
-                    {
-                        MessageBox.Show("No pudo enviarse el correo electronico ", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                        return;
-                    }
+                    //--El correo electrónico de alerta ya se envía en mtd_notificar_out_date
                 }
                 else
                 {
