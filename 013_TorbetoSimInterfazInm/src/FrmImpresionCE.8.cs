@@ -90,6 +90,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 DialogResult reply;
 
                 List<CarnetExtRpt> lista = new List<CarnetExtRpt>();                
+                List<Guid> idPersonas = new List<Guid>();
                 foreach (DataGridViewRow objCE in this.grdColaCE.SelectedRows)
                 {
                     int i = objCE.Index;
@@ -146,6 +147,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // the report can bind it as an image field.
                         reporteCE.ImagenCodigoQR= ImageToByte(codigoQR(pi.SNumeroDoc));
                         lista.Add(reporteCE);
+                        idPersonas.Add(idPersonaCarnet);
                         m_tramite = m_tramiteDuplicado;
                     }
                     else
@@ -198,10 +200,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     return;
                 }
-                // Only one audit entry is written for each side, whatever the number of selected
-                // cards. It uses the current m_persona and the first card's number. "CETR" marks
-                // the front and "CE" marks the back.
-                Torbeto.Sim.Interfaz.Comun.AuditoriaConsultaData.registrarAuditoriaConsulta(m_persona.IdPersona, lista[0].NroCE, ref this.idPersonaValidarPersona, ref this.docDetalleValidar, this.Text.Trim(), "CETR", "");
+                // One audit entry is written for each card on each side, with its own person and
+                // number. "CETR" marks the front and "CE" marks the back.
+                for (int k = 0; k < lista.Count; k++)
+                    Torbeto.Sim.Interfaz.Comun.AuditoriaConsultaData.registrarAuditoriaConsulta(idPersonas[k], lista[k].NroCE, ref this.idPersonaValidarPersona, ref this.docDetalleValidar, this.Text.Trim(), "CETR", "");
 
                 Torbeto.Sim.Interfaz.Comun.Impresion.Preliminar(objParametrosAnverso, rpt, (System.Windows.Forms.Form)this);
 
@@ -220,7 +222,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     return;
                 }
-                Torbeto.Sim.Interfaz.Comun.AuditoriaConsultaData.registrarAuditoriaConsulta(m_persona.IdPersona, lista[0].NroCE, ref this.idPersonaValidarPersona, ref this.docDetalleValidar, this.Text.Trim(), "CE", "");
+                for (int k = 0; k < lista.Count; k++)
+                    Torbeto.Sim.Interfaz.Comun.AuditoriaConsultaData.registrarAuditoriaConsulta(idPersonas[k], lista[k].NroCE, ref this.idPersonaValidarPersona, ref this.docDetalleValidar, this.Text.Trim(), "CE", "");
 
                 Torbeto.Sim.Interfaz.Comun.Impresion.Preliminar(objParametrosAnverso, rpt2, (System.Windows.Forms.Form)this);
                 rpt2.Close();
