@@ -428,7 +428,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 foreach (var items in m_listaCarnets)
                 {
                     //SE COMPARA QUE EL CARNET SEA ENTREGADO E IMPRESO, ADEMAS DE TENER LA MISMA FECHA DE INSCRIPCION
-                    if (items.Entregado == true && items.Impreso == true && VigOlds.FechaInscripcion == items.FechaInscripcion && items.NumeroCarnet != m_CarnetActual.NumeroCarnet)
+                    if (items.Entregado == true && items.Impreso == true && VigOlds.FechaInscripcion == items.FechaInscripcion && (m_CarnetActual == null || items.NumeroCarnet != m_CarnetActual.NumeroCarnet))
                     {
                         numeroCarnetAnterior = items.NumeroCarnet;
                         return numeroCarnetAnterior;
