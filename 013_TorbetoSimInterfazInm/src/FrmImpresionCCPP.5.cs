@@ -59,17 +59,16 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
             }
             // From here on m_tramite is the freshly read trámite for sNroTram, so any state held
-            // by the previous m_tramite has to be captured before this point. The return value of
-            // the call below is not kept. After the assignment on the next line,
-            // m_tramiteDuplicado refers to the same object as this fresh m_tramite. Later steps
-            // use it to put m_tramite back after RetornaTramiteCarnet swaps it out.
+            // by the previous m_tramite has to be captured before this point. After the
+            // assignment below, m_tramiteDuplicado refers to the same object as this fresh
+            // m_tramite. Later steps use it to put m_tramite back after RetornaTramiteCarnet swaps
+            // it out.
             m_tramite = Globales.ServicioRemoto.TramiteInmLeer(sNroTram, true);
             if (m_tramite == null)
             {
                 MessageBox.Show("Error al leer el tramite de asociado. Consulte a su administrador del sistema.", "Error:", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return null;
             }
-            Globales.ServicioRemoto.TramiteInmLeer(m_tramiteDuplicado.NumeroTramite, true);
             m_tramiteDuplicado = m_tramite;
             // Type 122 trámites are passed through RetornaTramiteCarnet, and its result replaces
             // m_tramite. The same swap is repeated before the image loop, because m_tramite is
