@@ -361,14 +361,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     m_tramite = Globales.ServicioRemoto.TramiteInmLeer(numeroTramite, true);
                     if (m_tramite.IdTipoTramite == 95 || (EsTramiteModificacionDatos(m_tramite)))
                     {
-                        numeroTramite = grdColaCE.Rows[i].Cells[0].Value.ToString();
-                        m_tramite = Globales.ServicioRemoto.TramiteInmLeer(numeroTramite, true);
                         m_tramite = RetornaTramiteCarnet(m_tramite);
                         numeroTramite = m_tramite.NumeroTramite;
-                    }
-                    else
-                    {
-                        numeroTramite = grdColaCE.Rows[i].Cells[0].Value.ToString();
                     }
                     //carga el reporrte DePaso
                     CarnetPTPRpt infoCPTP = GetCPTPInfo(numeroTramite);
