@@ -333,9 +333,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         this.t_Motivos_M = fm.lstMotivoImpMovMig;
                     }
 
-                    // t_Motivos_M is only refreshed when the dialog returns OK. Otherwise this
-                    // reads the list from an earlier dialog, or fails if none was ever loaded.
-                    if (t_Motivos_M[0].nIdRegistroEtapaF == 1)
+                    // t_Motivos_M is only refreshed when the dialog returns OK, so it is only
+                    // read in that case.
+                    if (out_M_R == DialogResult.OK && t_Motivos_M[0].nIdRegistroEtapaF == 1)
                     {
                         // RECARGA la Solicitud CUE en el 2do TAB PAGE, para la 1ra vez
                         if (this.G_TapPage_An_DdS == true)
