@@ -493,8 +493,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         #region CONTROL DE TABULADOR PARA CARGAR DATOS
         /// <summary>
-        /// Both tab captions set the same flag values, so selecting either tab leaves the first
-        /// flag on and the second off. Tabs with a null Tag are ignored.
+        /// Each tab caption turns its own flag on and the other flag off. Tabs with a null Tag
+        /// are ignored.
         /// </summary>
         private void tabControl_Analisis_Selecting(object sender, TabControlCancelEventArgs e)
         {
@@ -508,8 +508,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 if (e.TabPage.Tag.ToString() == "Búsqueda - Datos Personales CUE")
                 {
-                    G_TapPage_An_DdS = true;
-                    G_TapPage_An_DP = false;
+                    G_TapPage_An_DdS = false;
+                    G_TapPage_An_DP = true;
                 }
             }
         }
