@@ -429,7 +429,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // The amount is turned into the last index to tick. For example, "05" gives max 4, so
             // rows 0 to 4 are ticked (five items) and every later row is unticked.
             var max = Convert.ToInt32(cmbCantidadSelec.Text.Substring(0, 2)) - 1;
-            if (max > 0)
+            if (max >= 0)
             {
                 for (var x = 0; x < m_ListaTramiteCulmMasiva.Count; x++)
                 {
@@ -520,9 +520,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             if ((int)txtTipoTramite.Tag == 113)
             {
                 cmbEstado.Enabled = true;
+                return;
             }
 
-            // For 126 the method returns early so the status combo stays enabled. Other paths
+            // For 113 and 126 the method returns early so the status combo stays enabled. Other paths
             // reach the last line and leave it disabled.
             if ((int)txtTipoTramite.Tag == 126)
             {
