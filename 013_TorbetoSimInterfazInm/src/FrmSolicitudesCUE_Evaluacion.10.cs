@@ -65,7 +65,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             string ArchivoExcel = "";
             string fileD = "D:";
             string fileE = "E:";
-            // Output goes to the root of D:, then E:, then C:. The name carries the server time to
+            // Output goes to the root of D:, then E:, then the user's documents folder. The name carries the server time to
             // the second, so two exports within the same second get the same name.
             if (Directory.Exists(fileD))
             {
@@ -77,7 +77,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             else
             {
-                ArchivoExcel = "C:\\CUE" + Globales.ServicioRemoto.FechaActual().ToString("yyyyMMddHHmmss") + ".xlsx";
+                ArchivoExcel = Path.Combine(MiDoc, "CUE" + Globales.ServicioRemoto.FechaActual().ToString("yyyyMMddHHmmss") + ".xlsx");
             }
 
             // The button is disabled during the export to prevent a second export starting while
@@ -380,6 +380,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             catch (Exception)
             {
+                btnExportar.Enabled = true;
+                btnExportar.Text = "Exportar por Fechas";
+                btnExportar.TextAlign = ContentAlignment.MiddleRight;
+                Cursor.Current = Cursors.Default;
                 // An existing file at this point is reported as being open elsewhere. Any other
                 // failure is rethrown with its stack intact.
                 if (File.Exists(ArchivoExcel))
