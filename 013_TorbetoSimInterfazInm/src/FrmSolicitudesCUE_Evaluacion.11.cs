@@ -381,7 +381,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
+            Microsoft.Office.Interop.Excel.Application xlApp = null;
             Microsoft.Office.Interop.Excel.Workbook xlWorkbook = null;
 
             try
@@ -400,9 +400,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                     xlWorkbook.Worksheets.Add(Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                 hoja2.Name = "HojaPrueba_02";
 
-                // Move is given hoja1 as the Before argument and hoja2 as After, which sets the
+                // Move is given hoja1 as the After argument, which sets the
                 // order of the two test sheets.
-                hoja2.Move(hoja1, hoja2);
+                hoja2.Move(Type.Missing, hoja1);
                 #endregion
 
                 // Excel is made visible only after both sheets are named and ordered.
@@ -424,9 +424,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 if (xlApp != null)
                 {
-                    // Quit runs before the application reference is released, so that Excel is
-                    // asked to close while the reference is still usable.
-                    xlApp.Quit();
+                    // When Excel was not shown, Quit runs before the application reference is
+                    // released, so that Excel is asked to close while the reference is still usable.
+                    if (!xlApp.Visible)
+                    {
+                        xlApp.Quit();
+                    }
                     Marshal.ReleaseComObject(xlApp);
                 }
             }         
