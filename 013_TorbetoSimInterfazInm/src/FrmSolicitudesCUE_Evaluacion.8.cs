@@ -110,7 +110,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 String ruta_e = "E:";
 
                 // The file goes to the root of the first drive that exists, checking D: first,
-                // then E:, and falling back to C:. The name has the shape CUE + yyyyMMddHHmmss +
+                // then E:, and falling back to the user's Documents folder. The name has the shape CUE + yyyyMMddHHmmss +
                 // "_" + CUE code + "_" + serial + ".xlsx". Because it carries the time down to the
                 // second, two exports of the same request normally get different names.
                 if (Directory.Exists(ruta_d)) 
@@ -123,7 +123,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 else
                 {
-                    nom_archivo = @"C:\CUE" + Globales.ServicioRemoto.FechaActual().ToString("yyyyMMddHHmmss_" + Convert.ToString(DgSolicitudCUE.Rows[Pos_DG].Cells["sCodigoCue"].Value) + "_" + p_NroSerieDpro.Trim()) + ".xlsx";
+                    nom_archivo = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "CUE" + Globales.ServicioRemoto.FechaActual().ToString("yyyyMMddHHmmss_" + Convert.ToString(DgSolicitudCUE.Rows[Pos_DG].Cells["sCodigoCue"].Value) + "_" + p_NroSerieDpro.Trim()) + ".xlsx");
                 }
 
                 try
