@@ -496,11 +496,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 				}
 			}
 
-			// The picked number minus one is the last index to mark. With "01", xcant is 0, the
-			// loop below is skipped and existing flags stay as they were.
+			// The picked number minus one is the last index to mark. With "01", xcant is 0, so
+			// only the first row is marked.
 			xcant = Convert.ToInt32(cmbCantidadSelec.Text.Substring(0, 2)) - 1;
 
-			if (xcant > 0)
+			if (xcant >= 0)
 			{
 				for (int i = 0; i < m_ListaTramiteCulmMasiva.Count; i++)
 				{
