@@ -433,10 +433,15 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void ctlFechaEnvio_Validating(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
             // The empty mask reads "  /  /", and only then is validation skipped. A partly typed
-            // date makes DateTime.Parse throw.
+            // date is reported and not checked further.
             if (this.ctlFechaEnvio.Text.Equals("  /  /"))
                 return;
-            DateTime dttemp = DateTime.Parse(this.ctlFechaEnvio.Text);
+            DateTime dttemp;
+            if (!DateTime.TryParse(this.ctlFechaEnvio.Text, out dttemp))
+            {
+                MessageBox.Show("Fecha De Envio no es válida.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // Neither check sets e.Cancel, so focus can still leave the field. A date before the
             // emission date only warns, while a future date is replaced with the server's current
             // date.
