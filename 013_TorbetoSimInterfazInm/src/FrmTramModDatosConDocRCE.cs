@@ -2838,6 +2838,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 		private bool ValidarPersonaCE(bool bMensaje)
 		{
 			string text = this.UltimoCarnet();
+			this.v_carnetExtranjeria = null;
 			if (text != "")
 			{
 				this.v_carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(text);
@@ -2856,6 +2857,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 		private bool ValidarPersonaPTP(bool bMensaje)
 		{
 			string text = this.UltimoCarnetPTP();
+			this.v_carnetPtp = null;
 			if (text != "")
 			{
 				this.v_carnetPtp = Globales.ServicioRemoto.CarnetPTPLeer(text);
@@ -3329,7 +3331,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]) && etapaActual.Estado == "F")
                     {
                         this.txtNumPreImpreso.Enabled = true;
-                        if (!String.IsNullOrEmpty(carnetExtranjeria.NumPreImpreso))
+                        if (carnetExtranjeria != null && !String.IsNullOrEmpty(carnetExtranjeria.NumPreImpreso))
                         {
                             if (Funciones.VerificaPermisoUsuario((Globales.UsuarioActual as Operador).IdOperador, "ACTUALIZA_MOTIVO_NROPREIMPR_CE", false, true))
                             {
