@@ -880,7 +880,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
             }
 
-            ValidarPersonaFVR();
+            if (!ValidarPersonaFVR())
+            {
+                Cancelar = true;
+                return;
+            }
 
             if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && etapaActual.Estado == "I" && ValidaCalMigActiva() == false)
             {
@@ -1033,11 +1037,15 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void CargarDatosCarExt(Guid IdPersona)
         {
             // The card is found through Beneficiario (UltimoCarnet). If none is found,
-            // v_carnetExtranjeria keeps its earlier value.
+            // v_carnetExtranjeria is cleared.
             string idUltimo = UltimoCarnet();
             if (idUltimo != "")
             {
                 v_carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(idUltimo);
+            }
+            else
+            {
+                v_carnetExtranjeria = null;
             }
 
             if (v_carnetExtranjeria != null)
@@ -1459,6 +1467,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // MaxLength is set only in the free-text cases. ORGANI and UBIDOM keep the
                     // last limit set, but their box is read-only and filled by a picker.
                     ctlNuevoValor.MaxLength = 50;
+                    ctlNuevaNac.Visible = false;
                     ctlNuevaFecNac.SendToBack();
                     rdbSexMas.SendToBack();
                     rdbSexFem.SendToBack();
@@ -1501,6 +1510,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 case "DOMICI":
                     ctlNuevoValor.MaxLength = 100;
+                    ctlNuevaNac.Visible = false;
                     ctlNuevaFecNac.SendToBack();
                     rdbSexMas.SendToBack();
                     rdbSexFem.SendToBack();
@@ -1516,6 +1526,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 case "NROPAS":
                     ctlNuevoValor.MaxLength = 25;
+                    ctlNuevaNac.Visible = false;
                     ctlNuevaFecNac.SendToBack();
                     rdbSexMas.SendToBack();
                     rdbSexFem.SendToBack();
@@ -1531,6 +1542,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 default:
                     ctlNuevoValor.MaxLength = 40;
+                    ctlNuevaNac.Visible = false;
                     ctlNuevaFecNac.SendToBack();
                     rdbSexMas.SendToBack();
                     rdbSexFem.SendToBack();
