@@ -547,8 +547,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 List<ModificacionRce> lstModRCE = new List<ModificacionRce>();
                 List<TramiteInm> lstTmpTramiteInm = new List<TramiteInm>();
                 List<TramiteInm> lstTmpTramiteInmAprob = new List<TramiteInm>();
-                lstTmpTramiteInm = Globales.ServicioRemoto.TramiteInmListarPorPerson(Beneficiario.IdPersona);
                 lblDetallesRCE.Text = "";
+                if (Beneficiario == null)
+                    return;
+                lstTmpTramiteInm = Globales.ServicioRemoto.TramiteInmListarPorPerson(Beneficiario.IdPersona);
 
                 foreach(TramiteInm tramiteInmTemp in lstTmpTramiteInm)
                 {
@@ -1007,6 +1009,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     v_carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(numcarnet);
                 }
+                else
+                    v_carnetExtranjeria = null;
 
                 if (v_carnetExtranjeria != null)
                 {
@@ -1626,6 +1630,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 v_carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(numcarnet);
             }
+            else
+                v_carnetExtranjeria = null;
 
             if (v_carnetExtranjeria == null)
             {
@@ -1644,6 +1650,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 v_carnetPtp = Globales.ServicioRemoto.CarnetPTPLeer(numcarnet);
             }
+            else
+                v_carnetPtp = null;
 
             if (v_carnetPtp == null)
             {
