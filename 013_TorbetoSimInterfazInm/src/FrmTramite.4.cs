@@ -381,7 +381,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 gridPagos.CurrentRow.Cells[e.ColumnIndex].ErrorText = "";
             }
 
-            // Runs after any column's own branch (only the year branch returns early), so the
+            // Runs after any column's own branch (the year and month branches return early), so the
             // row's three parts are checked as one date. Unlike the day branch, this builds the
             // string from EditedFormattedValue, which holds what is typed now. Each part is
             // padded, so year "24", month "3", day "7" becomes "00240307".
@@ -391,8 +391,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 MessageBox.Show("La fecha no es correcta.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
 
-                // Focus is moved to the month cell so the user can correct the date there.
-                gridPagos.CurrentCell = gridPagos.CurrentRow.Cells[this.MesReciboDataGridViewTextBoxColumn.Name];
+                // The month cell is marked so the user can correct the date there.
+                gridPagos.CurrentRow.Cells[this.MesReciboDataGridViewTextBoxColumn.Name].ErrorText = "La fecha no es correcta.";
                 gridPagos.Focus();
                 return;
             }
@@ -407,7 +407,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     MessageBox.Show("La fecha no puede ser Anterior al Año 2000.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
 
-                    gridPagos.CurrentCell = gridPagos.CurrentRow.Cells[this.AnioReciboDataGridViewTextBoxColumn.Name];
+                    gridPagos.CurrentRow.Cells[this.AnioReciboDataGridViewTextBoxColumn.Name].ErrorText = "La fecha no puede ser Anterior al Año 2000.";
                     gridPagos.Focus();
                     return;
                 }
@@ -417,7 +417,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     MessageBox.Show("La fecha no puede ser posterior a la Fecha actual " + m_fechaActual.Date.ToShortDateString() + ".", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
 
-                    gridPagos.CurrentCell = gridPagos.CurrentRow.Cells[this.MesReciboDataGridViewTextBoxColumn.Name];
+                    gridPagos.CurrentRow.Cells[this.MesReciboDataGridViewTextBoxColumn.Name].ErrorText = "La fecha no puede ser posterior a la Fecha actual " + m_fechaActual.Date.ToShortDateString() + ".";
                     gridPagos.Focus();
                     return;
                 }
