@@ -31,6 +31,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         int m_tipoTramite = (int)Torbeto.Sim.Comun.TipoTramiteIMN.TRAS_SELLOS_TU;
 
         string numB1 = "";
+        private bool m_marcandoEnvio = false;
         /// <summary>
         /// Requirement id matched against IdRequisito of the attachments. GeneraDocumento also
         /// picks the temp file name from it.
@@ -302,7 +303,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         TramiteEnvioCorreo temCorreo = null;
                         temCorreo = Globales.ServicioRemoto.ObtenerTramiteEnvioCorreo(1, this.tramiteInmPruebita.NumeroTramite, this.tramiteInmPruebita.IdTipoTramite);
-                        if (temCorreo.bEnvioEmail)
+                        if (temCorreo != null && temCorreo.bEnvioEmail)
                         {
                             // Setting Checked raises CheckedChanged. bEnvioEmail is true here, so
                             // that handler sends nothing.
@@ -940,8 +941,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                             else if (this.ValidarCorreo(agregado.Email))
                             {
                                 // When the box was clear, this assignment raises CheckedChanged
-                                // before EnvioCorreo below runs.
+                                // before EnvioCorreo below runs; m_marcandoEnvio makes it return at once.
+                                m_marcandoEnvio = true;
                                 chkEnviarTraslaSelloTu.Checked = true;
+                                m_marcandoEnvio = false;
                                 this.EnvioCorreo(fileFirmado, agregado.Email.ToString());
                             }
                             else
@@ -960,7 +963,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             else if (this.ValidarCorreo(extranjero.Email))
                             {
+                                m_marcandoEnvio = true;
                                 chkEnviarTraslaSelloTu.Checked = true;
+                                m_marcandoEnvio = false;
                                 this.EnvioCorreo(fileFirmado, extranjero.Email.ToString());
                             }
                             else
@@ -1075,6 +1080,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void chkEnviarTraslaSelloTu_CheckedChanged(object sender, EventArgs e)
         {
+            if (m_marcandoEnvio)
+                return;
             if (tramiteInmPruebita != null)
             {
                 TramiteEnvioCorreo temCorreo = Globales.ServicioRemoto.ObtenerTramiteEnvioCorreo(1, this.tramiteInmPruebita.NumeroTramite, this.tramiteInmPruebita.IdTipoTramite);
