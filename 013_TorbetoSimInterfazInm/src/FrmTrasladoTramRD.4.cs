@@ -95,7 +95,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // filta47 counts rows with a blank mark. The prompt appears only when
                             // every row is blank.
                             if ((dgvBusTram.Rows[h].Cells["bAnularReg"].Value == null)
-                                || ((string)(dgvBusTram.Rows[h].Cells["bAnularReg"].Value) == ""))
+                                || (dgvBusTram.Rows[h].Cells["bAnularReg"].Value.Equals("")))
                             {
                                 ++filta47;
                                 if (dgvBusTram.RowCount == filta47)
