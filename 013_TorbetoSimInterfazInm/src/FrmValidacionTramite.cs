@@ -218,7 +218,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             CargarTramite();
             // Grid clicks open the row for editing only in state "P". They still fill the fields
             // and allow the download in any state.
-            if (m_TramiteInmLeer.EstadoActual == "P")
+            if (m_TramiteInmLeer.EstadoActual == "P" && !bOnlyView)
             {
                 gbDatos.Enabled = true;
                 btnNuevo.Visible = true;
