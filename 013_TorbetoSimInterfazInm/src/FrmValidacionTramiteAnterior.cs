@@ -33,7 +33,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void dgvValidarTramite_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             // Must match the link column's Name set in the designer.
-            if (dgvValidarTramite.Columns[e.ColumnIndex].Name == "descargadgvColumna")
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && dgvValidarTramite.Columns[e.ColumnIndex].Name == "descargadgvColumna")
             {
                 ValidacionTramite item = (ValidacionTramite)dgvValidarTramite.CurrentRow.DataBoundItem;
                 String Ruta = "";
