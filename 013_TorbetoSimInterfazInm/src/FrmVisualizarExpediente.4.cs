@@ -63,7 +63,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 aDatos.sNacionalidad = Globales.PaisMaestro[pDatosPersona.IdPaisNacionalidad].Nacionalidad;
                 List<DocPersona> listaDocumento = null;
                 listaDocumento = Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(pDatosPersona.IdPersona);
-                if (listaDocumento.Count > 0 && listaDocumento != null)
+                if (listaDocumento != null && listaDocumento.Count > 0)
                 {
                     // Every active passport overwrites the previous one, so the last active "PAS"
                     // in the list is printed. With no active passport, the document type and
