@@ -150,13 +150,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // For the criminal-record requisite the declaration text is split on "@@", and the
                 // first part is sent as the time value for the lookup. Example: "10:30@@x" yields
                 // "10:30". Text without "@@" is sent whole.
-                if (nIdRequisito == 146)//Antecedentes Penales
+                if (nIdRequisito == 146 && objDetalleMetaData.dFechaDocumento.HasValue)//Antecedentes Penales
                 {
                     string[] arrSeparador = objDetalleMetaData.sTextoDeclaracion.Split(new string[] { "@@" }, StringSplitOptions.None);
                     AntecedentesPenales objAntecedentePenal = new AntecedentesPenales();
                     objAntecedentePenal.sNumeroTramite = ctlTramite.Text.Trim();
-                    // dFechaDocumento is nullable; .Value throws if the metadata has no document
-                    // date.
+                    // Rows whose metadata has no document date are skipped above.
                     objAntecedentePenal.dFechaPago = objDetalleMetaData.dFechaDocumento.Value;
                     objAntecedentePenal.sSecuenciaRecibo = objDetalleMetaData.sNumeroDocumento.Trim();
                     objAntecedentePenal.sHora = arrSeparador[0];
@@ -227,6 +226,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 try
                 {
                     ExpedienteRevisorDetalle itemComboSeleccionado = (ExpedienteRevisorDetalle)cmb.SelectedItem;
+                    if (itemComboSeleccionado.nidDetalleAdjunto == "00")
+                    {
+                        return;
+                    }
                     // The file name is built from the procedure number, the requisite id and the
                     // shown label, so choosing the same document twice writes to the same path in
                     // the temp folder.
@@ -442,14 +445,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                     sCurrentDirectory = System.IO.Path.GetTempPath();
                     sFilePath = sCurrentDirectory + sTempFolder + ".pdf";
 
-                    // If the path already exists the old file is only deleted and nothing is
-                    // opened on that call; the document opens on a later call whose path does not
-                    // exist.
+                    // If the path already exists the old file is deleted before the document is
+                    // written and opened.
                     if (System.IO.File.Exists(sFilePath))
                     {
                         System.IO.File.Delete(sFilePath);
                     }
-                    else
                     {
                         sFileAdjuntarInforme = sFilePath;
                         System.IO.FileStream fileStream;
