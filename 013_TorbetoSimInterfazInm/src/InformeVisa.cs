@@ -134,6 +134,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
             }
 
+            if (m_persona == null)
+            {
+                MessageBox.Show("Tramite no tiene asociado extranjero", "Aviso",
+                    MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+
             rptInformeVisa rep = new rptInformeVisa();
             List <InformeRpt> d=new List<InformeRpt> ();
             // For example, day 5 and month 3 give "Lima, 5 de Marzo de " followed by the year.
@@ -203,13 +210,17 @@ namespace Torbeto.Sim.Interfaz.Inm
             // from the stored record.
             foreach (DocumentoAdjunto item in col_DocAdjunto)
             {
-                r.DescRequisito = item.DescRequisito;
-                r.DescDocumento = item.DescDocumento;
-                r.NumeroDocumento = item.NumeroDoc;
-                r.NumeroDoc = ctlNroInforme.Text;
-                d.Add(r);
+                InformeRpt fila = new InformeRpt();
+                fila.Ano = r.Ano;
+                fila.NumeroTramite = r.NumeroTramite;
+                fila.CodigoBarra = r.CodigoBarra;
+                fila.DescRequisito = item.DescRequisito;
+                fila.DescDocumento = item.DescDocumento;
+                fila.NumeroDocumento = item.NumeroDoc;
+                fila.NumeroDoc = ctlNroInforme.Text;
+                d.Add(fila);
             }
-            d.Add(r);
+            if (d.Count == 0) d.Add(r);
             rep.SetDataSource(d);
 
             rep.SetParameterValue("NumeroTramite", m_tramiteInm.NumeroTramite);
