@@ -111,6 +111,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
+                if (inscrip == null)
+                {
+                    MessageBox.Show("La inscripción para el trámite " + m_tramite.NumeroTramite + " no está registrada correctamente.", "Atención:",
+                                    MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
                 // Having both the agreement flag and the convention flag set is treated as an
                 // invalid record. Nothing is printed in that case.
                 if (inscrip.AcuerdoMSur == true && inscrip.ConvenioArg == true)
