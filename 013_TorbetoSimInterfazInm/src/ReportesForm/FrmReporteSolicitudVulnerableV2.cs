@@ -89,6 +89,7 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
             this.label6 = new System.Windows.Forms.Label();
             this.lblTipo = new System.Windows.Forms.Label();
             this.cbxTipo = new Torbeto.Sim.Interfaz.Comun.Combox();
+            this.cmbOperador = new Torbeto.Sim.Interfaz.Comun.Combox();
             this.ctlEstadoEtapa = new Torbeto.Sim.Interfaz.Comun.Combox();
             this.ctlCodDependencia = new Torbeto.Sim.Interfaz.Comun.Texto();
             this.ctlEstadoSolicitud = new Torbeto.Sim.Interfaz.Comun.Combox();
