@@ -58,10 +58,11 @@ namespace Torbeto.Sim.Interfaz.Comun
             {
                 MemberMatch<TipoTramite> lsrTipoTramite = new MemberMatch<TipoTramite>();
                 // Siglas are compared after right-padding to three characters, so "AB" matches a
-                // stored "AB ". When no type matches, Find returns null and the next line throws.
+                // stored "AB ". When no type matches, Find returns null and the id stays at 0.
                 lsrTipoTramite.FindClasses.Add(new FindClass("Sigla", ctlTipoTramite.Text.PadRight(3), TipoComparacion.Igual));
                 TipoTramite qTipoTramite = colTipoTramite.Find(lsrTipoTramite.Match);
-                idTipoTramite = qTipoTramite.IdTipoTramite;
+                if (qTipoTramite != null)
+                    idTipoTramite = qTipoTramite.IdTipoTramite;
             }
             else
             {
@@ -71,12 +72,13 @@ namespace Torbeto.Sim.Interfaz.Comun
             // Obtener Dependencia de SIGLA o ID
             MemberMatch<Dependencia> lsrDepOrigen = new MemberMatch<Dependencia>();
             // Both the IdDependencia and the Sigla conditions are added, with codes padded to
-            // three characters. Find returns null when nothing matches, and reading IdDependencia
-            // on that null result throws inside the Validating handler.
+            // three characters. Find returns null when nothing matches, and the office id then
+            // stays empty.
             lsrDepOrigen.FindClasses.Add(new FindClass("IdDependencia", ctlDepOrigenCod.Text.PadRight(3), TipoComparacion.Igual));
             lsrDepOrigen.FindClasses.Add(new FindClass("Sigla", ctlDepOrigenCod.Text.PadRight(3), TipoComparacion.Igual));
             Dependencia qDependencia = this.ListDependencia.Find(lsrDepOrigen.Match);
-            iDependencia = qDependencia.IdDependencia;
+            if (qDependencia != null)
+                iDependencia = qDependencia.IdDependencia;
 
             // Consultar si el Tramite Necesita Pagar y segun eso validar la fecha
             EstadoPago = Globales.ServicioRemoto.PagoHabilitacionDiasPosteriorLeer(idTipoTramite, iDependencia);
@@ -335,7 +337,8 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                 // An empty IdPersona is treated as a trámite that does not exist, and the form is
                 // reset for a new entry.
-                if (m_tramiteInm.IdPersona != Guid.Empty)
+                bool existeTramite = m_tramiteInm.IdPersona != Guid.Empty;
+                if (existeTramite)
                 {
                     m_persona = Globales.ServicioRemoto.PersonaLeer(m_tramiteInm.IdPersona);
                     ctlApellidoPaterno.Text = m_persona.ApellidoPaterno;
@@ -475,10 +478,10 @@ namespace Torbeto.Sim.Interfaz.Comun
                     ctlBenFechaNac.Text = "";
                     ctlEdad.Text = "";
                 }
-                this.grupoPago.Enabled = false;
-                this.grupoGarRep.Enabled = false;
-                this.grupoObservacion.Enabled = false;
-                this.ctlFecExp.Enabled = false;
+                this.grupoPago.Enabled = !existeTramite;
+                this.grupoGarRep.Enabled = !existeTramite;
+                this.grupoObservacion.Enabled = !existeTramite;
+                this.ctlFecExp.Enabled = !existeTramite;
             }
             else
             {
