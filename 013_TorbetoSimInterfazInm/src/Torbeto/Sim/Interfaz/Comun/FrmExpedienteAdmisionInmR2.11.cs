@@ -459,11 +459,10 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                     if (lista.ShowDialog() == DialogResult.OK)
                     {
-                        // Only the name is filled from the picked record; the document,
-                        // nationality and grupoGarRep.Tag keep their earlier values. A cancelled
-                        // pick changes nothing.
+                        // The name, document, nationality and grupoGarRep.Tag are filled from the
+                        // picked record. A cancelled pick changes nothing.
                         m_agregado = lista.Result;
-                        ctlNombreRazSocialGarRep.Text = m_agregado.NombreRazon;
+                        ColocarDatosAgregado();
                     }
                     break;
             }
