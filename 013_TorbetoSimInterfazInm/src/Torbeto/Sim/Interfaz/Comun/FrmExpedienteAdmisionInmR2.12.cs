@@ -371,14 +371,11 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                     //Grabo expediente
 
-                    if (m_expediente.IdTipoTramite == 62)
+                    if (m_expediente.IdTipoTramite == 62 && (v_listaPersona2[0].IdCalidad == 189 || v_listaPersona2[0].IdCalidad == 215 || v_listaPersona2[0].IdCalidad == 275 || v_listaPersona2[0].IdCalidad == 276 || v_listaPersona2[0].IdCalidad == 277 || v_listaPersona2[0].IdCalidad == 278 || v_listaPersona2[0].IdCalidad == 294 || v_listaPersona2[0].IdCalidad == 295))
                     {
-                        // For procedure 62, the file is registered only when the first person in
-                        // v_listaPersona2 has one of these status ids. For any other status
-                        // nothing is registered in this branch, but the code below still reads
-                        // m_expediente.NumeroTramite.
-                        if (v_listaPersona2[0].IdCalidad == 189 || v_listaPersona2[0].IdCalidad == 215 || v_listaPersona2[0].IdCalidad == 275 || v_listaPersona2[0].IdCalidad == 276 || v_listaPersona2[0].IdCalidad == 277 || v_listaPersona2[0].IdCalidad == 278 || v_listaPersona2[0].IdCalidad == 294 || v_listaPersona2[0].IdCalidad == 295)
-                        {
+                        // Procedure 62 is registered here when the first person in v_listaPersona2
+                        // has one of these status ids. Any other status takes the general
+                        // registration below.
                             // Procedure 62 uses lExonerarDerechoPago for the waiver. The general
                             // branch below uses the checkbox state instead.
                             if (lExonerarDerechoPago)
@@ -418,7 +415,6 @@ namespace Torbeto.Sim.Interfaz.Comun
                             {
                                 m_expediente = Globales.ServicioRemoto.ExpedienteRegistrar2SP(m_expediente, m_ListaPagos, lista, true, false, "", "DI", ctlDepOrigenCod.Tag.ToString().Trim(), vNumRecibo);
                             }
-                        }
                     }
                     else if (m_expediente.IdTipoTramite == 92 && ctlVeriRecibo.Text == "") //BOLETO MERCOSUR
                     {
