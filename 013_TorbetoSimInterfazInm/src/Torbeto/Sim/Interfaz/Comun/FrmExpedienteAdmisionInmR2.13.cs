@@ -386,12 +386,13 @@ namespace Torbeto.Sim.Interfaz.Comun
                 for (int ireq = 0; ireq < gridTodos.Rows.Count; ireq++)
                 {
                     DataGridViewRow row = gridTodos.Rows[ireq];
-                    // The break at the end of this loop means only the first general requirement
-                    // is compared with each row, not the requirement that row came from. Its
-                    // Obligatorio flag marks every row mandatory, and a match copies the attached
-                    // document into whatever row is current.
+                    int? idReqFila = ireq < lista.Count ? lista[ireq].IdRequisito : (int?)null;
+                    // Each row is compared only with the general requirement it came from. Its
+                    // Obligatorio flag marks that row mandatory, and a match copies the attached
+                    // document into that row.
                     foreach (ReqTramite reqTramite in colReqObligatorio)
                     {
+                        if (reqTramite.IdRequisito != idReqFila) continue;
                         foreach (DocumentoAdjunto docAdjunto in List_requisito)
                         {
                             if (reqTramite.Obligatorio == true)
@@ -413,10 +414,10 @@ namespace Torbeto.Sim.Interfaz.Comun
                         break;
                     }
 
-                    // Same pattern for quality requirements: only the first one is examined for
-                    // every row.
+                    // Same pattern for quality requirements: only the row's own one is examined.
                     foreach (ReqTramiteCalidad reqTramiteCalidad in colReqOblCal)
                     {
+                        if (reqTramiteCalidad.IdRequisito != idReqFila) continue;
                         foreach (DocumentoAdjunto docAdjunto in List_requisito)
                         {
                             if (reqTramiteCalidad.Obligatorio == true)
@@ -452,11 +453,11 @@ namespace Torbeto.Sim.Interfaz.Comun
             {
                 for (int ireq = 0; ireq < gridTodos.Rows.Count; ireq++)
                 {
+                    int? idReqFila = ireq < lista.Count ? lista[ireq].IdRequisito : (int?)null;
                     foreach (ReqTramite reqTramite in colReqObligatorio)
                     {
-                        // Only the first general requirement decides: if it is optional, no row is
-                        // marked mandatory here. Any mandatory quality requirement marks every row
-                        // mandatory.
+                        // Each row is marked mandatory only by its own requirement.
+                        if (reqTramite.IdRequisito != idReqFila) continue;
                         if (reqTramite.Obligatorio == false) { break; }
                         gridTodos.Rows[ireq].Cells["Obl"].Value = 1;
                         break;
@@ -464,6 +465,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                     foreach (ReqTramiteCalidad reqTramiteCalidad in colReqOblCal)
                     {
+                        if (reqTramiteCalidad.IdRequisito != idReqFila) continue;
                         if (reqTramiteCalidad.Obligatorio == true)
                         {
                             gridTodos.Rows[ireq].Cells["Obl"].Value = 1;
