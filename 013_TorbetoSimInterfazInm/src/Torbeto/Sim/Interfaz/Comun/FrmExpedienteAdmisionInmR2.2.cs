@@ -127,10 +127,10 @@ namespace Torbeto.Sim.Interfaz.Comun
             ctlFecExp.Text = fechaActu.ToShortDateString();
             m_expedienteAnt = m_expediente;
 
-            // Replaces the enabled state set in the constructor from the dependency's POS check.
+            // POS stays subject to the dependency's POS check, as in the constructor.
             // An AECID beneficiary can use neither POS nor bank payment, whatever the dependency
             // allows.
-            rbtnPOS.Enabled = !bEsBeneficiarioAECID;
+            rbtnPOS.Enabled = !bEsBeneficiarioAECID && Globales.ServicioRemoto.consultaDedendenciaPOS(Globales.DependenciaConfigurada);
             rbtnBancoNacion.Enabled = !bEsBeneficiarioAECID;
 
             // The order matters because both loaders overwrite m_persona, v_listaPersona2 and
@@ -610,8 +610,8 @@ namespace Torbeto.Sim.Interfaz.Comun
             ctlNumRecibo.Enabled = true;
             ctlVeriRecibo.Enabled = true;
             rbtnBancoNacion.Enabled = true;
-            // Re-enables POS without re-checking the dependency, unlike the constructors.
-            rbtnPOS.Enabled = true;
+            // Re-enables POS subject to the dependency's POS check, as in the constructors.
+            rbtnPOS.Enabled = Globales.ServicioRemoto.consultaDedendenciaPOS(Globales.DependenciaConfigurada);
             ctlFechaRecibo.Text = DateTime.Now.Date.ToShortDateString();
             // Clears the AECID flag so that the next case gets the normal payment options and fee
             // checks.
@@ -630,11 +630,9 @@ namespace Torbeto.Sim.Interfaz.Comun
             // Cancelling leaves the current representative as it was.
             if (frm.DialogResult == DialogResult.OK && frm.LstAgregados.Count > 0)
             {
-                // The selection is stored before the checks below. A rejected selection therefore
-                // still replaces m_agregado, even though the form controls keep the previous
-                // values.
-                agregado = frm.agregadoSeleccionado;
-                m_agregado = agregado;
+                // The selection is stored only after the checks below pass. A rejected selection
+                // leaves m_agregado and the form controls as they were.
+                nuevoAgregado = frm.agregadoSeleccionado;
                 // validar
                 if (m_persona == null)
                 {
@@ -645,7 +643,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 // "Paterno Nombre" when the second surname is empty. For example, PEREZ with no
                 // second surname and LUIS gives "PEREZ LUIS". Only the beneficiary's first
                 // document is compared, so DocPersona must contain at least one entry.
-                if (m_agregado.NombreRazon.Trim() == (m_persona.ApellidoPaterno.Trim() + " " + (m_persona.ApellidoMaterno.Trim() == "" ? m_persona.Nombre.Trim() : m_persona.ApellidoMaterno.Trim() + " " + m_persona.Nombre.Trim())) && m_agregado.NumeroDoc.Trim() == m_persona.DocPersona[0].Numero.Trim() && m_agregado.IdDocumento.Trim() == m_persona.DocPersona[0].IdDocumento.Trim())
+                if (nuevoAgregado.NombreRazon.Trim() == (m_persona.ApellidoPaterno.Trim() + " " + (m_persona.ApellidoMaterno.Trim() == "" ? m_persona.Nombre.Trim() : m_persona.ApellidoMaterno.Trim() + " " + m_persona.Nombre.Trim())) && nuevoAgregado.NumeroDoc.Trim() == m_persona.DocPersona[0].Numero.Trim() && nuevoAgregado.IdDocumento.Trim() == m_persona.DocPersona[0].IdDocumento.Trim())
                 {
                     MessageBox.Show("El representante legal no puede ser el mismo Beneficiario", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -653,11 +651,13 @@ namespace Torbeto.Sim.Interfaz.Comun
                 // "000000" is treated as no location. A representative created on the
                 // vulnerability path is stored with that value, so it is rejected here until its
                 // location is filled in.
-                if (m_agregado.IdUbigeo == null || m_agregado.IdUbigeo.Trim() == "000000")
+                if (nuevoAgregado.IdUbigeo == null || nuevoAgregado.IdUbigeo.Trim() == "000000")
                 {
                     MessageBox.Show("El ingreso del Ubigeo del Representante Legal es obligatorio", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
+                agregado = nuevoAgregado;
+                m_agregado = agregado;
                 ColocarDatosAgregado();
             }
         }
