@@ -164,9 +164,10 @@ namespace Torbeto.Sim.Interfaz.Comun {
                     if (xArchivoExoPago.Length >= MAX_LENGTH_FILE)
                     {
                         MessageBox.Show(" Solo se permite adjuntar archivos de 5 MB como máximo.", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        // Only the name is cleared. ValidarExoneracionPago tests the name, not the
-                        // bytes, to decide whether a document is attached.
+                        // The name and the bytes are cleared. ValidarExoneracionPago tests the name,
+                        // not the bytes, to decide whether a document is attached.
                         txtNombreInformeExo.Text = "";
+                        xArchivoExoPago = null;
                         return;
                     }
                     else
@@ -207,13 +208,13 @@ namespace Torbeto.Sim.Interfaz.Comun {
                 }
                 catch (Exception ex)
                 {
-                    // The form's file state is reset before the exception propagates to the
-                    // caller, so no half-read file stays attached.
+                    // The form's file state is reset after a failed read, so no half-read file
+                    // stays attached.
                     xArchivoExoPago = null;
                     sFilePathExoDerPago = "";
                     txtNombreInformeExo.Text = "";
                     MessageBox.Show("No es posible leer el archivo '" + openFileDialog.FileName + "'.", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    throw ex;
+                    return;
                 }                
             }
         }
