@@ -209,7 +209,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 string strAutoGenQR = ""; DateTime? dtFecPublicacion = null;
                 sDatosQR = RegistraVerificaEvaluacionTramite(strNumeroTramite);
                 strAutoGenQR = sDatosQR[0];
-                dtFecPublicacion = Convert.ToDateTime(sDatosQR[1]);
+                dtFecPublicacion = string.IsNullOrEmpty(sDatosQR[1]) ? (DateTime?)null : Convert.ToDateTime(sDatosQR[1]);
                 report.SetParameterValue("FechaPublicacion", dtFecPublicacion);
                 report.SetParameterValue("codigoSeguridad", strAutoGenQR);
 
