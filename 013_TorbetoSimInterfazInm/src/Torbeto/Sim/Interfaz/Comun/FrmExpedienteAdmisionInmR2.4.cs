@@ -594,7 +594,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                             det.IdPaisNacionalidad = li.IdPaisNacionalidad;
                                             det.IdPersona = li.IdPersona;
                                             det.Materno = li.ApellidoMaterno;
-                                            det.Nombre = li.ApellidoPaterno;
+                                            det.Nombre = li.Nombre;
                                             det.NumeroDoc = li.NumDocIdentidad;
                                             det.NumeroExpediente = m_expediente.NumeroExpediente;
                                             det.Paterno = li.ApellidoPaterno;
@@ -829,7 +829,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                         if (Convert.ToInt32(ctlTipoTramite.Tag) == 58 || Convert.ToInt32(ctlTipoTramite.Tag) == 55 || Convert.ToInt32(ctlTipoTramite.Tag) == 57 ||
                             Convert.ToInt32(ctlTipoTramite.Tag) == 59 || Convert.ToInt32(ctlTipoTramite.Tag) == 92 || Convert.ToInt32(ctlTipoTramite.Tag) == 93 || Convert.ToInt32(ctlTipoTramite.Tag) == 111 || Convert.ToInt32(ctlTipoTramite.Tag) == 110 || Convert.ToInt32(ctlTipoTramite.Tag) == 117
                              || Convert.ToInt32(ctlTipoTramite.Tag) == 59 || Convert.ToInt32(ctlTipoTramite.Tag) == 92 || Convert.ToInt32(ctlTipoTramite.Tag) == 93 || Convert.ToInt32(ctlTipoTramite.Tag) == 113 || Convert.ToInt32(ctlTipoTramite.Tag) == 126
-                            || Convert.ToInt32(ctlTipoTramite.Tag) == 118)
+                            || Convert.ToInt32(ctlTipoTramite.Tag) == 118 || Convert.ToInt32(ctlTipoTramite.Tag) == 116)
                         {
                             if (Convert.ToInt32(ctlTipoTramite.Tag) == 58)
                             {
