@@ -66,7 +66,8 @@ namespace Torbeto.Sim.Interfaz.Comun
         Globales.ServicioRemoto.ExpedienteAgregarRevisorDetalle(m_listaDetalleReq);
 
         // This runs after the details are saved, using the appointment id of the first entry.
-        Globales.ServicioRemoto.RegistarRequisitosEnMetaDataYDetalleAdj(lstRequisitosRegExt[0].nIdCita, _TramiteInm.NumeroTramite);
+        if (lstRequisitosRegExt.Count > 0)
+          Globales.ServicioRemoto.RegistarRequisitosEnMetaDataYDetalleAdj(lstRequisitosRegExt[0].nIdCita, _TramiteInm.NumeroTramite);
       }
 
       m_persona = null;
