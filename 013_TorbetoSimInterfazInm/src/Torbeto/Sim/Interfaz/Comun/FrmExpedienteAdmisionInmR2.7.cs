@@ -49,9 +49,9 @@ namespace Torbeto.Sim.Interfaz.Comun
                     response = true;
                 }
                 List<TramiteInm> lstTramiteInm = new List<TramiteInm>();
-                // Pre-filled so that no approved procedure of type 58 leaves a non-null object and
-                // skips the refusal below; only a null result from CambioCalMigLeer triggers it.
-                CambioCalMig objCamMig = new CambioCalMig();
+                // Starts null so that no approved procedure of type 58, or a null result from
+                // CambioCalMigLeer, triggers the refusal below.
+                CambioCalMig objCamMig = null;
                 lstTramiteInm= Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(xPersona.IdPersona, 58/*Cambio de Calidad*/);
                 if( lstTramiteInm.Count > 0)
                 {
