@@ -310,8 +310,8 @@ namespace Torbeto.Sim.Interfaz.Comun
                     // in Tag.
                     cargarPagos();
                     // For these procedures, the fee-waiver checkbox appears only if the user holds
-                    // REG_TRAM_INM_VULNERABLES. The waiver list is fetched only then. The status
-                    // code and name are blanked with "" in Tag, not null.
+                    // REG_TRAM_INM_VULNERABLES. The waiver list is fetched only then. Except for
+                    // TAR and TH1MP, the status code and name are blanked with "" in Tag, not null.
                     if ((int)ctlTipoTramite.Tag == (int)eTipoTramiteInm.PH ||
                         (int)ctlTipoTramite.Tag == (int)eTipoTramiteInm.PC1 ||
                         (int)ctlTipoTramite.Tag == (int)eTipoTramiteInm.RPA2D ||
@@ -325,10 +325,14 @@ namespace Torbeto.Sim.Interfaz.Comun
                             m_ListExoPagTipoTramite = Globales.ServicioRemoto.ListExoPagTipoTramVulUsContr();
                         }
 
-                        ctlCodCalmigNueva.Text = "";
-                        ctlCodCalmigNueva.Tag = "";
-                        ctlCalMigNueva.Text = "";
-                        ctlCalMigNueva.Tag = "";
+                        if ((int)ctlTipoTramite.Tag != (int)eTipoTramiteInm.TAR &&
+                            (int)ctlTipoTramite.Tag != (int)eTipoTramiteInm.TH1MP)
+                        {
+                            ctlCodCalmigNueva.Text = "";
+                            ctlCodCalmigNueva.Tag = "";
+                            ctlCalMigNueva.Text = "";
+                            ctlCalMigNueva.Tag = "";
+                        }
                     }
                     else
                     {
@@ -336,10 +340,12 @@ namespace Torbeto.Sim.Interfaz.Comun
                         ctlExonerarDerechoPago.Checked=false;
                     }
                 }
-                else if ((int)ctlTipoTramite.Tag == (int)eTipoTramiteInm.RSPRE1
+                else if (ctlTipoTramite.Tag is int
+                    && ((int)ctlTipoTramite.Tag == (int)eTipoTramiteInm.RSPRE1
                     || (int)ctlTipoTramite.Tag == (int)eTipoTramiteInm.RSPRE2
                     || (int)ctlTipoTramite.Tag == (int)eTipoTramiteInm.RSPRE3
                     || (int)ctlTipoTramite.Tag == (int)eTipoTramiteInm.RSPRE4)
+                    && ctlTipoTramite.Text.Trim() == Globales.TipoTramiteMaestro[(int)ctlTipoTramite.Tag].Sigla.Trim())
                 {
                     _NuevoCCM = "Nuevo";
                     ctlDescTipoCal.Text = "";
