@@ -146,14 +146,13 @@ namespace Torbeto.Sim.Interfaz.Comun
                     return;
                 }
                 this.ctlDepActualCod.Tag = "";
-                // Clearing Text here re-enters this handler, which then takes the empty branch and
-                // clears the Tag again.
-                this.ctlDepActualCod.Text = "";
+                // No office matches yet, so the typed code is kept and the office name is cleared.
+                this.ctlDepActual.Text = "";
             }
             else
             {
                 this.ctlDepActualCod.Tag = "";
-                this.ctlDepActualCod.Text = "";
+                this.ctlDepActual.Text = "";
             }
         }
 
