@@ -85,7 +85,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                 if (((Documento)ctlTipoDocumentoRep.SelectedItem).IdDocumento == "CIP")
                 {
-                    if (ctlNumeroDocumentoRep.Text.Length <= 0 && ctlNumeroDocumentoRep.Text.Length != 8)
+                    if (ctlNumeroDocumentoRep.Text.Length > 0 && ctlNumeroDocumentoRep.Text.Length != 8)
                     {
                         MessageBox.Show("Número de Documento Inválido. Maximo 8 digitos", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         ctlNumeroDocumentoRep.Text = "";
@@ -103,7 +103,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                 if (((Documento)ctlTipoDocumentoRep.SelectedItem).IdDocumento == "DNI")
                 {
-                    if (ctlNumeroDocumentoRep.Text.Length <= 0 && ctlNumeroDocumentoRep.Text.Length != 8)
+                    if (ctlNumeroDocumentoRep.Text.Length > 0 && ctlNumeroDocumentoRep.Text.Length != 8)
                     {
                         MessageBox.Show("Número de Documento Inválido. \r\n El DNI Tiene máximo 8 digitos", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         ctlNumeroDocumentoRep.Text = "";
@@ -280,10 +280,10 @@ namespace Torbeto.Sim.Interfaz.Comun
                     reciboIdCitaCCM = int.Parse(sumstring.ToString());
                 }
 
-                // The first active template is the default. This indexing throws if no template is
+                // The first active template is the default. It is null if no template is
                 // active for the procedure on FechaCambNT. The branches below can replace it with
                 // null when no row has the expected tax code.
-                PagoTramitePlantilla pagoPlantilla = m_pagosTramiteList[0];
+                PagoTramitePlantilla pagoPlantilla = m_pagosTramiteList.FirstOrDefault();
 
                 if ((int)ctlTipoTramite.Tag == (int)this.ctlCodTipoTramiteTIR.Tag)
                 {
@@ -328,12 +328,17 @@ namespace Torbeto.Sim.Interfaz.Comun
                     pagoPlantilla = m_pagosTramiteList.AsQueryable().Where(r => r.CodTupa == "VT120").FirstOrDefault();
                 }
 
+                if (reciboIdCitaTRAMiGRACIA > 0)
+                {
+                    reciboIdCitaCCM = 0;
+                }
+
                 /*Validar Plantilla config 2023-1*/
-                TributoTipoPagoTramite tributoTipoPagoTramiteValidoPlantilla = Globales.ServicioRemoto.PagosConsultarTributo(bEsBeneficiarioAECID == true ? reciboIdCitaCCI.ToString() : (cmdTipoCalidadSolicVisa.Text == "T" && ctlCodCalmigNueva.Text == "IDB" ? "" : (cmdTipoCalidadSolicVisa.Text == "T" && ctlCodCalmigNueva.Text == "R32" ? "" : (reciboIdCitaCCM > 0 ? reciboIdCitaCCM.ToString() : (reciboIdCitaTRAMiGRACIA > 0 ? reciboIdCitaTRAMiGRACIA.ToString() : (valorTemp == "" ? Globales.ZeroPad(ctlTipoTramite.Tag.ToString(), 2) + reciboIdCitaCcm : valorTemp))))), pagoPlantilla.IdTipoTramite, pagoPlantilla.IdTipoPago, fecha1);
+                TributoTipoPagoTramite tributoTipoPagoTramiteValidoPlantilla = pagoPlantilla == null ? null : Globales.ServicioRemoto.PagosConsultarTributo(bEsBeneficiarioAECID == true ? reciboIdCitaCCI.ToString() : (cmdTipoCalidadSolicVisa.Text == "T" && ctlCodCalmigNueva.Text == "IDB" ? "" : (cmdTipoCalidadSolicVisa.Text == "T" && ctlCodCalmigNueva.Text == "R32" ? "" : (reciboIdCitaCCM > 0 ? reciboIdCitaCCM.ToString() : (reciboIdCitaTRAMiGRACIA > 0 ? reciboIdCitaTRAMiGRACIA.ToString() : (valorTemp == "" ? Globales.ZeroPad(ctlTipoTramite.Tag.ToString(), 2) + reciboIdCitaCcm : valorTemp))))), pagoPlantilla.IdTipoTramite, pagoPlantilla.IdTipoPago, fecha1);
                 // The matched template is adopted only when the tax service returns a positive
                 // correlative. Adopting it also sets iIdTramitePlantillas, which turns on
                 // m_esExistePlantilla below.
-                if (tributoTipoPagoTramiteValidoPlantilla.NumCorrelativo > 0)
+                if (tributoTipoPagoTramiteValidoPlantilla != null && tributoTipoPagoTramiteValidoPlantilla.NumCorrelativo > 0)
                 {
                     if (tributoTipoPagoTramiteValidoPlantilla.NumCorrelativo > 0)
                     {
