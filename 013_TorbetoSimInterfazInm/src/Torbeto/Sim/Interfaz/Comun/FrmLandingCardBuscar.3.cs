@@ -405,7 +405,8 @@ namespace Torbeto.Sim.Interfaz.Comun{
         }
 
         /// <summary>
-        /// Finishes the current stage after the stage checks and the user confirm it. When no next
+        /// Finishes the current stage after the stage checks pass and, when MuestraMensaje is set,
+        /// the user confirms it. When no next
         /// stage follows, the procedure-closing prompt follows at once.
         /// </summary>
         public void AprobarEtapas(TramiteInm _tramiteInm, EtapaTramiteInm _etapaActual, int tipoTramite){
@@ -426,9 +427,9 @@ namespace Torbeto.Sim.Interfaz.Comun{
                         if(!ValidarEtapas("F")){
                             return;
                         }
-                        if (MuestraMensaje){
-                            DialogResult rpta = MessageBox.Show("¿ Desea finalizar la Etapa  " + etapaActual.NombreEtapa + " ?",
-                                "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                        {
+                            DialogResult rpta = MuestraMensaje ? MessageBox.Show("¿ Desea finalizar la Etapa  " + etapaActual.NombreEtapa + " ?",
+                                "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) : DialogResult.Yes;
                             if (Convert.ToString(rpta) == "Yes"){
                                 EtapaTipoTramite siguienteEtapa = Globales.ServicioRemoto.EtapaTipoTramiteLeerSiguiente(tipoTramite, etapaActual.IdEtapa);
                                 if (etapaActual.Estado == "I" && siguienteEtapa == null){
