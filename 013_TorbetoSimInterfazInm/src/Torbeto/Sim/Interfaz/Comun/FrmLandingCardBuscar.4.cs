@@ -517,7 +517,17 @@ namespace Torbeto.Sim.Interfaz.Comun
             _rqRequest.persona.sNombres = TripulantePacificoRQ.sNombre;
             _rqRequest.persona.sSexo = TripulantePacificoRQ.sSexo;
             string SerializeRequestPerOutput = Newtonsoft.Json.JsonConvert.SerializeObject(_rqRequest);
-            WsScmRqResponse obj = AlertaRqRest(SerializeLoginOutput, SerializeRequestPerOutput);
+            WsScmRqResponse obj;
+            try
+            {
+                obj = AlertaRqRest(SerializeLoginOutput, SerializeRequestPerOutput);
+            }
+            catch (Exception ex)
+            {   //no se conecto con el servicio
+                MessageBox.Show("Error: " + ex.Message, "Alerta",
+                   MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
 
             // Only the first data entry's alert list is used; any further entries are ignored.
             if (obj.codigo == "200") //Se encontraron alertas
@@ -701,17 +711,17 @@ namespace Torbeto.Sim.Interfaz.Comun
                     AlertaTramite objBD = Globales.ServicioRemoto.ListarUnoAlertasTramite(obj);
 
                     // Code "00" means the entry carries no alert, so there is nothing to resolve.
-                    if (objBD.sCodigoMensajeAlerta == "00") //no tiene alertas
+                    if (objBD != null && objBD.sCodigoMensajeAlerta == "00") //no tiene alertas
                     {
                         return;
                     }
                     // Alert type 1 can only be resolved for nationality MEX, and type 2 only for
                     // COL; other pairs are ignored without a message.
-                    if( TripulantePacificoRQ.sIdPaisNacionalidad != "MEX" && objBD.nIdAlerta == 1)
+                    if( TripulantePacificoRQ.sIdPaisNacionalidad != "MEX" && objBD != null && objBD.nIdAlerta == 1)
                     {
                         return ;
                     }
-                    if (TripulantePacificoRQ.sIdPaisNacionalidad != "COL" && objBD.nIdAlerta == 2)
+                    if (TripulantePacificoRQ.sIdPaisNacionalidad != "COL" && objBD != null && objBD.nIdAlerta == 2)
                     {
                         return;
                     }
