@@ -349,9 +349,9 @@ namespace Torbeto.Sim.Interfaz.Comun
 
             if (dgvTramiteLanding.CurrentRow != null)
             {
-                // The current row's bound item is cast to Persona, and its id is recorded in the
-                // consultation audit under the form title with type "PE".
-                AuditoriaConsultaData.registrarAuditoriaConsulta(((Persona)dgvTramiteLanding.CurrentRow.DataBoundItem).IdPersona, "", this.Text.Trim(), "PE", "");
+                // The current row's bound item is a landing card request, and its person id is
+                // recorded in the consultation audit under the form title with type "PE".
+                AuditoriaConsultaData.registrarAuditoriaConsulta(((TramiteLandingCard)dgvTramiteLanding.CurrentRow.DataBoundItem).uidPersona, "", this.Text.Trim(), "PE", "");
 
             }
         }
