@@ -331,13 +331,14 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                 {
                     if (MessageBox.Show("¿Desea cambiar de Representante?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
+                        if (gridEtapasTramite.CurrentCell == null) return;
                         representante = new Agregado();
                         m_TempRepresentante = new EtapaTramiteInm();
                         EtapaTramiteInm auxiliar = new EtapaTramiteInm();
                         // Capture the selected row before CargarEtapas reloads the stages, because
                         // the reload rebinds the grid and the current row may change. This
-                        // requires a current cell; with no selected row, CurrentCell is null and
-                        // the click throws.
+                        // requires a current cell; with no selected row, the click returns
+                        // earlier without changes.
                         auxiliar = ((EtapaTramiteInm)gridEtapasTramite.Rows[gridEtapasTramite.CurrentCell.RowIndex].DataBoundItem);
 
                         CargarEtapas(tramiteInm);
@@ -386,6 +387,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                 {
                     // The pending record is recreated on each removal, so earlier pending changes
                     // to the representative are discarded.
+                    if (gridEtapasTramite.CurrentCell == null) return;
                     m_TempRepresentante = new EtapaTramiteInm();
                     EtapaTramiteInm auxiliar = new EtapaTramiteInm();
                     auxiliar = ((EtapaTramiteInm)gridEtapasTramite.Rows[gridEtapasTramite.CurrentCell.RowIndex].DataBoundItem);
@@ -453,6 +455,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                 {
                     if (MessageBox.Show("¿Desea cambiar de Garante?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
+                        if (gridEtapasTramite.CurrentCell == null) return;
                         garante = new Agregado();
                         m_TempGarante = new EtapaTramiteInm();
                         EtapaTramiteInm auxiliar = new EtapaTramiteInm();
@@ -501,6 +504,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                 {
                     // The pending guarantor record is recreated on each removal, so earlier
                     // pending guarantor changes are discarded.
+                    if (gridEtapasTramite.CurrentCell == null) return;
                     m_TempGarante = new EtapaTramiteInm();
                     EtapaTramiteInm auxiliar = new EtapaTramiteInm();
                     auxiliar = ((EtapaTramiteInm)gridEtapasTramite.Rows[gridEtapasTramite.CurrentCell.RowIndex].DataBoundItem);
