@@ -459,6 +459,9 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                 {                    
                     //para el numero recibo 
                     gridPagos.Rows[numeroFilaSelected].Cells["nroReciboDataGridViewTextBoxColumn"].ReadOnly = true;                    
+                    gridPagos.Rows[numeroFilaSelected].Cells["CodVoucher"].ReadOnly = false;
+                    gridPagos.Rows[numeroFilaSelected].Cells["NumTarjetaPOS"].ReadOnly = false;
+                    gridPagos.Rows[numeroFilaSelected].Cells["comboTipoTarjetaPOS"].ReadOnly = false;
                     // The colour 212, 208, 200 marks the cells that do not apply to the chosen
                     // type. POS greys columns 9 and 10 and whitens 11 to 13.
                     gridPagos.Rows[numeroFilaSelected].Cells[9].Style.BackColor = Color.FromArgb(212, 208, 200);
