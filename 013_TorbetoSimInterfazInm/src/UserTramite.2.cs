@@ -396,10 +396,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                             var imageWidth = Imagen.Width;
                             var imageHeight = Imagen.Height;
                             float height = 90;
-                            // Rate is the long side over the short side, so it is at least 1
-                            // whatever the orientation. Example: a 300x100 image gives rate 3, and
+                            // Rate is width over height, so the image keeps its aspect ratio.
+                            // Example: a 300x100 image gives rate 3, and
                             // with height 90 the width becomes 270.
-                            var rate = imageWidth > imageHeight ? imageWidth / imageHeight : imageHeight / imageWidth;
+                            var rate = imageWidth / imageHeight;
 
                             var width = rate * height;
                             Imagen.ScaleAbsolute(width, height);
@@ -439,7 +439,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             var imageWidth = Imagen.Width;
                             var imageHeight = Imagen.Height;
                             float height = 90;
-                            var rate = imageWidth > imageHeight ? imageWidth / imageHeight : imageHeight / imageWidth;
+                            var rate = imageWidth / imageHeight;
 
                             var width = rate * height;
                             Imagen.ScaleAbsolute(width, height);
