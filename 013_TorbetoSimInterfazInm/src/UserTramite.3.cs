@@ -904,10 +904,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                 e_DirG = Globales.ServicioRemoto.SeguridadLeerUsuarioPorLogin(finalLoginJzCV);
                                 // The alert doesn't stop execution. Nombre is read from e_DirG
-                                // right after it.
+                                // right after it when the user exists, otherwise the name is empty.
                                 if (e_DirG == null) { System.Windows.Forms.MessageBox.Show("Ingresar en el 'regedit' : 'InmJefeGerSMJZ', comunicarse con TICE ", "Alerta", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error); }
 
-                                string apellidoJzCV1 = e_DirG.Nombre;
+                                string apellidoJzCV1 = e_DirG != null ? e_DirG.Nombre : "";
                                 string apellidoJzCV2 = "";
                                 string apellidoJzCV3 = "";
                                 bool condJzCV = false;
