@@ -337,7 +337,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                         carnetExtranjeria1 = Globales.ServicioRemoto.CarnetExtranjeriaLeerUltimo(m_tramiteInm.IdPersona);
 
-                                        rdbHabilitarArchivado.Enabled = ConsultaVisualizacionArchivado(carnetExtranjeria1.FechaVencRes);
+                                        rdbHabilitarArchivado.Enabled = carnetExtranjeria1 != null && ConsultaVisualizacionArchivado(carnetExtranjeria1.FechaVencRes);
                                         break;
                                     case 62: // CARNET RECUPERACION ANTIGUO POR CANJE
                                         carnetExtranjeria1 = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(m_tramiteInm.NumeroTramite);
@@ -350,7 +350,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                         carnetExtranjeria1 = Globales.ServicioRemoto.CarnetExtranjeriaLeerUltimo(m_tramiteInm.IdPersona);
 
-                                        rdbHabilitarArchivado.Enabled = ConsultaVisualizacionArchivado(carnetExtranjeria1.FechaVencRes);
+                                        rdbHabilitarArchivado.Enabled = carnetExtranjeria1 != null && ConsultaVisualizacionArchivado(carnetExtranjeria1.FechaVencRes);
                                         break;
                                     case 63: // CARNET RECUPERACION TEMPORAL POR REINVERSION
                                         break;
@@ -365,7 +365,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                         carnetExtranjeria1 = Globales.ServicioRemoto.CarnetExtranjeriaLeerUltimo(m_tramiteInm.IdPersona);
 
-                                        rdbHabilitarArchivado.Enabled = ConsultaVisualizacionArchivado(carnetExtranjeria1.FechaVencRes);
+                                        rdbHabilitarArchivado.Enabled = carnetExtranjeria1 != null && ConsultaVisualizacionArchivado(carnetExtranjeria1.FechaVencRes);
 
                                         break;
                                     case 92: //- RENOVACION CALIDAD
@@ -597,7 +597,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         {
                                             carnetExtranjeria1 = Globales.ServicioRemoto.CarnetExtranjeriaLeerUltimo(m_tramiteInm.IdPersona);
 
-                                            rdbHabilitarArchivado.Enabled = ConsultaVisualizacionArchivado(carnetExtranjeria1.FechaVencRes);
+                                            rdbHabilitarArchivado.Enabled = carnetExtranjeria1 != null && ConsultaVisualizacionArchivado(carnetExtranjeria1.FechaVencRes);
                                         }
                                         break;
                                     case 118: //RENOVACION DE CARNET DE RESIDENCIA TEMPORAL
@@ -613,7 +613,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         {
                                             carnetExtranjeria1 = Globales.ServicioRemoto.CarnetExtranjeriaLeerUltimo(m_tramiteInm.IdPersona);
 
-                                            rdbHabilitarArchivado.Enabled = ConsultaVisualizacionArchivado(carnetExtranjeria1.FechaVencRes);
+                                            rdbHabilitarArchivado.Enabled = carnetExtranjeria1 != null && ConsultaVisualizacionArchivado(carnetExtranjeria1.FechaVencRes);
                                         }
                                         break;
                                     case 122: //- RENOVACION REFUGIADO ANTIGUO POR CANJE
