@@ -345,10 +345,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             // Only the first two characters of the choice are read, and they must be digits. Rows
             // 0 through n-1 are ticked for a choice of n. For example, "05" gives CantidadReg = 4,
-            // so rows 0..4 are ticked and the rest unticked. A choice of "01" gives 0, which skips
-            // the loop, so no row is changed by it.
+            // so rows 0..4 are ticked and the rest unticked. A choice of "01" gives 0, so only
+            // row 0 is ticked.
             CantidadReg = Convert.ToInt32(cmbCantidadSelec.Text.Substring(0, 2)) - 1;
-            if (CantidadReg > 0)
+            if (CantidadReg >= 0)
             {
                 for (int x = 0; x < m_ListaTramiteCulmMasiva.Count; x++)
                 {
