@@ -555,14 +555,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                             if (!GeneraDocumentoOficial(m_tramite))
                             {
                                 MessageBox.Show("Problemas al Generar la Cédula de Notificación", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                return true;
+                                return false;
                             }
 
                         }
                         else
                         {
                             MessageBox.Show("El trámite no tiene registrada la Cédula de Notificación", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                            return true;
+                            return false;
                         }
                 }
             
