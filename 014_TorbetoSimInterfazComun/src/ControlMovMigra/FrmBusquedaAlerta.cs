@@ -175,7 +175,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
 				{
 					bRetorno = true;
 				}
-				else if (fechaNac >= Convert.ToDateTime(ctlFechaNacimiento.Text.Trim()))
+				else if (!DateTime.TryParse(ctlFechaNacimiento.Text.Trim(), out fechaNac) || fechaNac <= DateTime.MinValue)
 				{
 					MessageBox.Show("Registre un fecha valida", "Mensaje",
 						MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
