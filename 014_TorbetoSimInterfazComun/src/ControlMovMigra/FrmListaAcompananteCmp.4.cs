@@ -24,7 +24,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
         {
             // An empty grid has no row for e.RowIndex to point at, so every branch below is
             // skipped.
-            if (DgHistorial.Rows.Count > 0)
+            if (DgHistorial.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 if (DgHistorial.Columns[e.ColumnIndex].Name == "MovMigra")
                 {
@@ -65,12 +65,12 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                             DgHistorial.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = false;
                         }
 
-                        bool estadoCheckValor = (bool)DgHistorial.Rows[e.RowIndex].Cells["bListado_ConfirmarAcomp"].Value;
+                        bool estadoCheckValor = (DgHistorial.Rows[e.RowIndex].Cells["bListado_ConfirmarAcomp"].Value as bool?) ?? false;
 
                         // A companion that is no longer selected must not stay confirmed. The
                         // confirmation tick is cleared together with the selection so the two
                         // checkboxes stay consistent.
-                        if ((bool)DgHistorial.Rows[e.RowIndex].Cells["bListado_ConfirmarAcomp"].Value == true)
+                        if ((DgHistorial.Rows[e.RowIndex].Cells["bListado_ConfirmarAcomp"].Value as bool?) == true)
                         {
                             DgHistorial.Rows[e.RowIndex].Cells["bListado_ConfirmarAcomp"].Value = false;
                         }
