@@ -464,7 +464,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
 
                                     // The audit entry is written before flag is set to true. If
                                     // this insert throws, the catch below shows the error, and
-                                    // flag keeps its starting value of true.
+                                    // flag is set to false.
                                     Globales.ServicioRemoto.Insert_Audit_Acomp_Detalle_MovMig(oACM_Insertar);
 
                                     flag = true;
@@ -473,8 +473,9 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                             catch (System.Exception ex)
                             {
                                 // This catch covers both the query and the insert. It shows the
-                                // full exception text and does not block the association.
+                                // full exception text and blocks the association.
                                 MessageBox.Show("Error : " + ex, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                flag = false;
                             }
                             finally
                             {
