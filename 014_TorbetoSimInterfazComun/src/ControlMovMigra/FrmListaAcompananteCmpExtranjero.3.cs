@@ -12,7 +12,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
         {
             // An empty grid ignores the click entirely, so none of the branches below can index a
             // missing row.
-            if (DgHistorial.Rows.Count > 0)
+            if (DgHistorial.Rows.Count > 0 && e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 // Columns are matched by their Name. Renaming "MovMigra", "Seleccionar" or
                 // "OblevanAcompPeru" in the designer silently disables the matching branch.
