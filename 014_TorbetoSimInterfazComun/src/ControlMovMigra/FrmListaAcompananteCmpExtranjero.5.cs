@@ -34,6 +34,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
             Oinp_AcompMD.nIdCalidad = item_w.nIdCalidad;
             Oinp_AcompMD.sIdDocumento = item_w.sIdDocumento;
             Oinp_AcompMD.sNumeroDoc = item_w.sNumeroDoc;
+            Oinp_AcompMD.sIdMovMigratorio = item_w.sIdMovMigratorio;
 
             //' RECARGAR LA PERSONA SELECCIONADA EN LA LISTA DE ACOMPAÑANTES - 03/05/2021
             Globales.ServicioRemoto.PersonaLeer(item_w.uIdPersona);
