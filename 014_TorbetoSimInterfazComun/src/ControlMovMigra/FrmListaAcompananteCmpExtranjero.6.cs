@@ -26,6 +26,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                 // audit record built after a successful registry match.
                 AcompananteMovMigraDetalle recordset1 = new AcompananteMovMigraDetalle();
                 recordset1.sTipo = "01";
+                recordset1.sIdMovMigratorio = item_w.sIdMovMigratorio;
                 recordset1.uIdPersona = item_w.uIdPersona;
                 recordset1.nIdTipoVinculo = item_w.nIdTipoVinculo;
                 recordset1.sIdPaisNacionalidad = item_w.sIdPaisNacionalidad;
@@ -197,8 +198,20 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                             }
                         }
                         // Exactly one qualifying DNI is used. With none, or with two or more, the
-                        // number stays empty and the registry step below is skipped, so the method
-                        // returns true.
+                        // companion is rejected with the "no DNI" message.
+                        if (iContador_dni_001_w != 1)
+                        {
+                            MessageBox.Show("La persona seleccionada como 'Acompañante' " +
+                                item_w.sPaterno + " " +
+                                item_w.sMaterno + ", " +
+                                item_w.sNombres +
+                                " no tiene DNI asociado en nuestra base de datos. " +
+                                "Verifique el documento de viaje antes de continuar.",
+                                "Aviso", MessageBoxButtons.OK,
+                                MessageBoxIcon.Stop);
+                            bOK = false;
+                            return bOK;
+                        }
                         if (iContador_dni_001_w < 2)
                         {
                             if (iContador_dni_001_w == 1)
