@@ -485,7 +485,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
             {
                 // The Sel column is ReadOnly in the designer, so the checkbox does not toggle by
                 // itself. This handler flips it by hand.
-                if (dgHistorialMovMigra_D.Columns[e.ColumnIndex].Name == "Sel")
+                if (e.RowIndex >= 0 && dgHistorialMovMigra_D.Columns[e.ColumnIndex].Name == "Sel")
                 {
                     if (dgHistorialMovMigra_D.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null)
                     {
