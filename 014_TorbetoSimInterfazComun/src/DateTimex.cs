@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
+using System.Globalization;
 
 namespace Torbeto.Sim.Interfaz.Comun
 {
@@ -230,7 +231,8 @@ namespace Torbeto.Sim.Interfaz.Comun
             if (e.KeyCode == Keys.Delete)
             {
                 // Delete empties the control the same way as Valor = null.
-                this.m_oldCustomFormat = CustomFormat;
+                if (CustomFormat != null && CustomFormat.Trim() != "")
+                    this.m_oldCustomFormat = CustomFormat;
                 CustomFormat = " ";
                 Tag = "NULL";
                 Value = DateTime.Today;
@@ -275,6 +277,11 @@ namespace Torbeto.Sim.Interfaz.Comun
             // Shortcuts: T today, M month start, H month end, Y year start, R year end, all taken
             // from the current Value.
             String keypress = e.KeyChar.ToString().ToUpper();
+            if (CustomFormat == " " && (keypress == "T" || keypress == "M" || keypress == "H" || keypress == "Y" || keypress == "R"))
+            {
+                CustomFormat = this.m_oldCustomFormat;
+                Tag = null;
+            }
             if (keypress == "T")
             {
                 Value = DateTime.Today;
@@ -283,23 +290,23 @@ namespace Torbeto.Sim.Interfaz.Comun
             if (keypress == "M")
             {
                 // Month is padded to two digits to match MM, e.g. March 2024 gives 01/03/2024.
-                Value = DateTime.ParseExact("01/" + Value.Month.ToString().PadLeft(2, '0') + "/" + Value.Year.ToString(), "dd/MM/yyyy", null);
+                Value = DateTime.ParseExact("01/" + Value.Month.ToString().PadLeft(2, '0') + "/" + Value.Year.ToString(), "dd/MM/yyyy", CultureInfo.InvariantCulture);
                 e.Handled = true;
             }
             if (keypress == "H")
             {
                 // Example: Value 15/02/2024 gives DaysInMonth 29, parsed as 29/02/2024.
-                Value = DateTime.ParseExact(DateTime.DaysInMonth(Value.Year, Value.Month).ToString() + "/" + Value.Month.ToString().PadLeft(2, '0') + "/" + Value.Year.ToString(), "dd/MM/yyyy", null);
+                Value = DateTime.ParseExact(DateTime.DaysInMonth(Value.Year, Value.Month).ToString() + "/" + Value.Month.ToString().PadLeft(2, '0') + "/" + Value.Year.ToString(), "dd/MM/yyyy", CultureInfo.InvariantCulture);
                 e.Handled = true;
             }
             if (keypress == "Y")
             {
-                Value = DateTime.ParseExact("01/01/" + Value.Year.ToString(), "dd/MM/yyyy", null);
+                Value = DateTime.ParseExact("01/01/" + Value.Year.ToString(), "dd/MM/yyyy", CultureInfo.InvariantCulture);
                 e.Handled = true;
             }
             if (keypress == "R")
             {
-                Value = DateTime.ParseExact("31/12/" + Value.Year.ToString(), "dd/MM/yyyy", null);
+                Value = DateTime.ParseExact("31/12/" + Value.Year.ToString(), "dd/MM/yyyy", CultureInfo.InvariantCulture);
                 e.Handled = true;
             }
             base.OnKeyPress(e);
