@@ -53,7 +53,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             smtp.Credentials = new System.Net.NetworkCredential("serviciosenlinea@correo.example", "<SMTP_PASSWORD>");
             smtp.Host = Properties.Settings.Default.ServidorCorreo;
             smtp.Port = Convert.ToInt32("587");
-            smtp.EnableSsl = false;
+            smtp.EnableSsl = true;
             try
             {
                 smtp.Send(correo);
