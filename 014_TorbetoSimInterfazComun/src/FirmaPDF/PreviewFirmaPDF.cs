@@ -600,7 +600,7 @@ namespace Torbeto.Sim.Interfaz.Comun.FirmaPDF
                 page = page.Replace("tiff", string.Format("{1}{0}", ".tiff", m_fechaActual.Ticks));
             }
             result = converter.Convert(fi.FullName, page);
-            imprimir_imagen(page);
+            if (result) imprimir_imagen(page);
             if (!result)
             {
                 MessageBox.Show("Hubo un error en el proceso de impresion", "ERROR");
@@ -624,7 +624,7 @@ namespace Torbeto.Sim.Interfaz.Comun.FirmaPDF
                 page = page.Replace("tiff", string.Format("{1}{0}", ".tiff", m_fechaActual.Ticks));
             }
             result = converter32.Convert(fi.FullName, page);
-            imprimir_imagen(page);
+            if (result) imprimir_imagen(page);
             if (!result)
             {
                 MessageBox.Show("Hubo un error en el proceso de impresion", "ERROR");
@@ -672,7 +672,7 @@ namespace Torbeto.Sim.Interfaz.Comun.FirmaPDF
 
         private void PreviewFirmaPDF_Load(object sender, EventArgs e)
         {
-            eliminar_archivos(truta + "\\temp\\");
+            eliminar_archivo(temporalfirmado);
         }
     }
 }
