@@ -630,17 +630,16 @@ namespace Torbeto.Sim.Interfaz.Comun
         {
             // Selecting fires before the switch. At this point tabDatos.SelectedTab is still the
             // page being left, and e.TabPage holds the target. The permission checked depends on
-            // the former.
-            switch (tabDatos.SelectedTab.Name)
+            // the latter.
+            switch (e.TabPage.Name)
             {
                 case "tabPageGenerales":
                     if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "EDIT_MANT_REQUISITOS", false, true))
                     {
                         tabPageGenerales.Enabled = false;
                         MessageBox.Show("NO TIENE PERMISO", "Información", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        // On denial the page is disabled and the selection is sent back to the
-                        // first tab. The event itself is not cancelled.
-                        tabDatos.SelectedIndex = 0;
+                        // On denial the page is disabled and the switch to it is cancelled.
+                        e.Cancel = true;
                         return;
                     }
                     else
@@ -653,7 +652,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     {
                         tabPageRequisitos.Enabled = false;
                         MessageBox.Show("NO TIENE PERMISO", "Información", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        tabDatos.SelectedIndex = 0;
+                        e.Cancel = true;
                         return;
                     }
                     else
@@ -666,7 +665,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     {
                         tabPageReqCalidad.Enabled = false;
                         MessageBox.Show("NO TIENE PERMISO", "Información", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        tabDatos.SelectedIndex = 0;
+                        e.Cancel = true;
                         return;
                     }
                     else
@@ -680,7 +679,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     {
                         tabPagePagos.Enabled = false;
                         MessageBox.Show("NO TIENE PERMISO", "Información", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        tabDatos.SelectedIndex = 0;
+                        e.Cancel = true;
                         return;
                     }
                     else
