@@ -129,9 +129,15 @@ namespace Torbeto.Sim.Interfaz.Comun
 
             // The voucher search sends an empty procedure number. The date is parsed from the
             // control text in the current culture, the same culture ToShortDateString used to
-            // write it. Text that doesn't parse throws.
+            // write it. Text that doesn't parse is rejected with a message.
+            DateTime fechaPago;
+            if (!DateTime.TryParse(ctlBenFechaPago.Text.Trim(), out fechaPago))
+            {
+                MessageBox.Show("Debe ingresar una fecha de pago válida", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             m_ListaPagoTramite = Globales.ServicioRemoto.BuscaPagoAsociadosNumeroTramite("", 
-                Convert.ToDateTime(ctlBenFechaPago.Text.Trim()), numeroVoucher, pais, tipoDocForense, numDocForense);
+                fechaPago, numeroVoucher, pais, tipoDocForense, numDocForense);
 
             // A null result and an empty result show the same message. The grid keeps the rows it
             // already had.
