@@ -497,9 +497,10 @@ namespace Torbeto.Sim.Interfaz.Comun
                 }
                 else
                 {
-                    // In pre-registered mode the typed address is sent only here. sDireccion is
-                    // still composed from the structured fields, which are disabled in that mode.
+                    // In pre-registered mode the typed address is sent here and also used as
+                    // sDireccion, because the structured fields are disabled in that mode.
                     beEncuesta.sDescripcionVia = TxtDireccionFinal.Text.Trim();
+                    beEncuesta.sDireccion = TxtDireccionFinal.Text.Trim().ToUpper();
                 }
                 
                 for (int i = 0; i < DgConocido.Rows.Count; i++)
