@@ -55,10 +55,8 @@ namespace Torbeto.Sim.Interfaz.Comun
                     {
                         ctlDepOrigenCod.Text = v_TramiteInm.IdDepOrigen;
                         ctlDepOrigen.Text = Globales.DependenciaMaestro[v_TramiteInm.IdDepOrigen].Nombre;
-                        // Only state "P" is written to the status box. For any other state the
-                        // text from the previously selected file stays.
-                        if (v_TramiteInm.EstadoActual == "P")
-                            ctlEstadoTramite.Text = "PENDIENTE";
+                        // The status box shows the text mapped from the current state.
+                        ctlEstadoTramite.Text = EstadoTramite(v_TramiteInm.EstadoActual);
                         // The else-if compares with false explicitly, so if Automatico is a
                         // nullable bool, a null value leaves the checkbox as it was.
                         if (v_TramiteInm.Automatico == true)
@@ -101,8 +99,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     {
                         ctlDepOrigenCod.Text = v_TramiteNac.IdDepOrigen;
                         ctlDepOrigen.Text = Globales.DependenciaMaestro[v_TramiteNac.IdDepOrigen].Nombre;
-                        if (v_TramiteNac.EstadoActual == "P")
-                            ctlEstadoTramite.Text = "PENDIENTE";
+                        ctlEstadoTramite.Text = EstadoTramite(v_TramiteNac.EstadoActual);
                         if (v_TramiteNac.Automatico == true)
                             chkAutomatico.Checked = true;
                         else if (v_TramiteNac.Automatico == false)
@@ -547,12 +544,15 @@ namespace Torbeto.Sim.Interfaz.Comun
                                 // A null domicile ubigeo falls back to the master entry "000000".
                                 // Unlike the naturalization branch, an empty or blank string is
                                 // not caught here and is looked up as given.
-                                if (m_extranjero.IdUbigeoDomicilio == null)
-                                    datarpt.Distrito = Globales.UbigeoMaestro["000000"].Nombre;
-                                else
-                                    datarpt.Distrito = Globales.UbigeoMaestro[m_extranjero.IdUbigeoDomicilio].Nombre;
+                                if (Equals(m_extranjero, null) == false)
+                                {
+                                    if (m_extranjero.IdUbigeoDomicilio == null)
+                                        datarpt.Distrito = Globales.UbigeoMaestro["000000"].Nombre;
+                                    else
+                                        datarpt.Distrito = Globales.UbigeoMaestro[m_extranjero.IdUbigeoDomicilio].Nombre;
+                                }
 
-                                if (m_extranjero.UltimoPasaporte != null)
+                                if (Equals(m_extranjero, null) == false && m_extranjero.UltimoPasaporte != null)
                                 {
                                     datarpt.Pasaporte = m_extranjero.UltimoPasaporte;
                                 }
