@@ -86,12 +86,12 @@ namespace Torbeto.Sim.Interfaz.Comun
         }
         private void ctlExpedienteDataGridView_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
-            // This first loads the case's beneficiaries through the click handler and then fills
+            // This first loads the beneficiaries of the entered row's case and then fills
             // the case data for the row.
             if (ctlExpedienteDataGridView.CurrentRow != null)
             {
-                EventArgs evento = new EventArgs();
-                ctlExpedienteDataGridView_Click(ctlExpedienteDataGridView, evento);
+                String sNumeroExpediente = ((Expediente)ctlExpedienteDataGridView.Rows[e.RowIndex].DataBoundItem).NumeroExpediente;
+                MostrarBeneficariosxExp(sNumeroExpediente);
                 MostrarDatosExpediente(e.RowIndex);                 
             }
         }
@@ -99,12 +99,12 @@ namespace Torbeto.Sim.Interfaz.Comun
         private void ctlPersonaDataGridView_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
                         
-            // Entering a beneficiary row reuses the click handler, so keyboard navigation also
-            // shows the detail.
+            // Entering a beneficiary row shows the detail of the entered row, so keyboard
+            // navigation also shows the detail.
             if (ctlPersonaDataGridView.CurrentRow != null)
             {
-                EventArgs evento = new EventArgs();
-                ctlPersonaDataGridView_Click(ctlPersonaDataGridView, evento);
+                int iIdItem = ((DetalleExpediente)ctlPersonaDataGridView.Rows[e.RowIndex].DataBoundItem).IdDetalle;
+                MostrarDetalle(iIdItem);
             }
             
         }
