@@ -45,7 +45,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
             // Residence is stored as the first character of the chosen item, so "T - Temporal" is
             // saved as "T"; item texts must keep their code letter first.
-            PagoTramitePlantilla ptp = new PagoTramitePlantilla(m_IdTipoTramite, ctlIdTipoPago.Text, Convert.ToInt32(ctlMoneda.SelectedValue), Convert.ToDecimal(ctlImporte.Text), ctlInicial.Checked, ctlResidencia.SelectedItem.ToString().Substring(0,1));
+            PagoTramitePlantilla ptp = new PagoTramitePlantilla(m_IdTipoTramite, ctlIdTipoPago.Text.Trim(), Convert.ToInt32(ctlMoneda.SelectedValue), Convert.ToDecimal(ctlImporte.Text), ctlInicial.Checked, ctlResidencia.SelectedItem.ToString().Substring(0,1));
             try
             {
                 Globales.ServicioRemoto.PagoTramitePlantillaRegistrar(ptp);
@@ -141,7 +141,8 @@ namespace Torbeto.Sim.Interfaz.Comun
                 return result;
             }
 
-            if (Convert.ToDecimal(ctlImporte.Text) <= 0)
+            decimal importe;
+            if (!Decimal.TryParse(ctlImporte.Text, out importe) || importe <= 0)
             {
                 MessageBox.Show("Importe Inválido. Verifique", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 ctlImporte.Focus();
@@ -150,7 +151,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
             // Duplicates are checked on procedure type and fee type only, so a second currency or
             // residence for the same fee is still rejected.
-            PagoTramitePlantilla existe = Globales.ServicioRemoto.PagoTramitePlantillaLeer(m_IdTipoTramite, ctlIdTipoPago.Text);
+            PagoTramitePlantilla existe = Globales.ServicioRemoto.PagoTramitePlantillaLeer(m_IdTipoTramite, ctlIdTipoPago.Text.Trim());
             if (existe != null)
             {
                 MessageBox.Show("El Pago para el Trámite ya Existe. Verifique", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Hand);
