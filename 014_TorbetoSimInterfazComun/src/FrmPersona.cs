@@ -194,7 +194,8 @@ namespace Torbeto.Sim.Interfaz.Comun
                     // AgregarDoc, which prevents a second add.
                     m_dniparametro = cdni;
                     estadoonpe = RespuestaONPE.Consultando;
-                    this.bwONPE.RunWorkerAsync();
+                    if (!this.bwONPE.IsBusy)
+                        this.bwONPE.RunWorkerAsync();
                     // This only resets the names to empty. The worker writes the real names into
                     // m_sNombres later.
                     m_sNombres = nombre;
@@ -308,7 +309,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             tramiteF001.NombreDependencia = Globales.DependenciaMaestro[(tramiteF001.IdDependencia + "   ").Substring(0, 3)].Nombre;
             tramiteF001.PasaportesAnulados = "";
             // This lists the person's passports in state "A", printed as cancelled passports.
-            List<Pasaporte> listaPasporte = Globales.ServicioRemoto.PasaporteBuscarPorEstadoYPersona("A", tramitePas.Peruano.IdPersona);
+            List<Pasaporte> listaPasporte = tramitePas.Peruano != null ? Globales.ServicioRemoto.PasaporteBuscarPorEstadoYPersona("A", tramitePas.Peruano.IdPersona) : null;
             if (listaPasporte != null && listaPasporte.Count > 0)
             {
                 foreach (Pasaporte r in listaPasporte)
