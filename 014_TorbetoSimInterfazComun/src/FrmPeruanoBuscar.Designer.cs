@@ -481,7 +481,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
             if (m_consultareniec == 1)
             {
-                string AMaterno1 = m_personareniec.ApellidoMaterno;
+                string AMaterno1 = m_personareniec.ApellidoMaterno ?? "";
                 string APaterno1 = m_personareniec.ApellidoPaterno;
                 string Nombres1 = m_personareniec.Nombre;
 
