@@ -243,20 +243,19 @@ namespace Torbeto.Sim.Interfaz.Comun
                                 string und_nac = m_personareniec.IdUbigeoNacimiento;
                                 string und_dom = m_personareniec.IdUbigeoDomicilio;
                                 string est = Convert.ToString(m_personareniec.Estatura);
-                                // Each Replace starts again from the original value, so only the
-                                // comma removal below takes effect; a value that renders with a
-                                // period keeps it.
+                                // Both the period and the comma are removed, whichever separator
+                                // the value renders with.
                                 est = m_personareniec.Estatura.ToString().Replace(".", "");
-                                est = m_personareniec.Estatura.ToString().Replace(",", "");
+                                est = est.Replace(",", "");
                                 // Pads a three-digit height to four digits so the Substring(1, 3)
                                 // below has enough characters, e.g. "172" becomes "1720" and then
-                                // "1,720".
+                                // "1.720", with the current culture's decimal separator.
                                 if (est.Length == 3) est = est + "0";
                                 decimal est_nu;
                                 // Fewer than three characters, or more than four, make the
                                 // Substring calls throw, which lands in the outer catch and aborts
                                 // the whole search.
-                                est_nu = decimal.Parse(est.Substring(0, 1) + ',' + est.Substring(1, 3));
+                                est_nu = decimal.Parse(est.Substring(0, 1) + System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator + est.Substring(1, 3));
 
                                 Globales.ServicioRemoto.PeruanoActualizarOblevan(idp, doc, civ, pad, mad, dom, und_nac, und_dom, est_nu);
 
