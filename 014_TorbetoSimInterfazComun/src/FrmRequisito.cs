@@ -341,10 +341,10 @@ namespace Torbeto.Sim.Interfaz.Comun
             documentoBindingSource.DataSource = colDocReq;
         }
         /// <summary>
-        /// Counts rows flagged Obl and rows selected, and marks the requirements complete only when
-        /// the two counts are equal. It never sends false. Example: 3 mandatory rows and 3 selected
-        /// rows flags the procedure, but 3 mandatory and 4 selected does not. A null Obl counts as
-        /// not mandatory.
+        /// Counts rows flagged Obl and the selected rows among them, and marks the requirements
+        /// complete only when the two counts are equal. It never sends false. Example: 3 mandatory
+        /// rows all selected flags the procedure, whatever optional rows are also selected. A null
+        /// Obl counts as not mandatory.
         /// </summary>
         private void ActuailzarTramite()
         {
@@ -365,7 +365,9 @@ namespace Torbeto.Sim.Interfaz.Comun
 
             for (int i = 0; i < gridTodos.Rows.Count; i++)
             {
-                if (gridTodos.Rows[i].Cells["SelReqDataGridViewCheckBoxColumn"].Value.Equals(1) || gridTodos.Rows[i].Cells["SelReqDataGridViewCheckBoxColumn"].Value.Equals("1"))
+                if ((gridTodos.Rows[i].Cells["SelReqDataGridViewCheckBoxColumn"].Value.Equals(1) || gridTodos.Rows[i].Cells["SelReqDataGridViewCheckBoxColumn"].Value.Equals("1"))
+                    && gridTodos.Rows[i].Cells["Obl"].Value != null
+                    && (gridTodos.Rows[i].Cells["Obl"].Value.Equals(1) || gridTodos.Rows[i].Cells["Obl"].Value.Equals("1")))
                 {
                     conCheck++;
                 }
@@ -485,7 +487,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 {
                     foreach (ReqTramite req in colReqObligatorio)
                     {
-                        DoAd = new DocumentoAdjunto(m_expediente.NumeroExpediente, m_expediente.NumeroTramite, req.IdRequisito, "NNN", "", ((Operador)Globales.UsuarioActual).IdOperador);
+                        DoAd = new DocumentoAdjunto(m_expediente != null ? m_expediente.NumeroExpediente : null, m_expediente != null ? m_expediente.NumeroTramite : null, req.IdRequisito, "NNN", "", ((Operador)Globales.UsuarioActual).IdOperador);
                         DoAd.Activo = true;
                         DoAd.DescRequisito = req.Requisito;
                         DoAd.DescDocumento = "";
@@ -497,7 +499,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             {
                 foreach (ReqTramiteCalidad req in colReqOblCal)
                 {
-                    DoAd = new DocumentoAdjunto(m_expediente.NumeroExpediente, m_expediente.NumeroTramite, req.IdRequisito, "NNN", "", ((Operador)Globales.UsuarioActual).IdOperador);
+                    DoAd = new DocumentoAdjunto(m_expediente != null ? m_expediente.NumeroExpediente : null, m_expediente != null ? m_expediente.NumeroTramite : null, req.IdRequisito, "NNN", "", ((Operador)Globales.UsuarioActual).IdOperador);
                     DoAd.Activo = true;
                     DoAd.DescRequisito = req.DescRequisito;
                     DoAd.DescDocumento = "";
@@ -515,30 +517,30 @@ namespace Torbeto.Sim.Interfaz.Comun
                 for (int i = 0; i < gridTodos.Rows.Count; i++)
                 {
                     DataGridViewRow row = gridTodos.Rows[i];
+                    foreach (ReqTramite req in colReqObligatorio)
+                    {
+                        if (req.IdRequisito == int.Parse(row.Cells[3].Value.ToString()) && req.Obligatorio == true)
+                        {
+                            // Obl is set on every mandatory row, whether or not it matches a
+                            // saved attachment. Other rows keep a null Obl, which
+                            // ActuailzarTramite treats as not mandatory.
+                            row.Cells["Obl"].Value = 1;
+                            break;
+                        }
+                    }
+                    foreach (ReqTramiteCalidad req in colReqOblCal)
+                    {
+                        if (req.IdRequisito == int.Parse(row.Cells[3].Value.ToString()) && req.Obligatorio == true)
+                        {
+                            row.Cells["Obl"].Value = 1;
+                            break;
+                        }
+                    }
                     foreach (DocumentoAdjunto aDocR in List_requisito)
                     {
                         if (aDocR.IdRequisito.Equals(int.Parse(row.Cells[3].Value.ToString())) && aDocR.IdRequisito.HasValue == true)
                         {
                             gridTodos.Rows[i].Cells["SelReqDataGridViewCheckBoxColumn"].Value = 1;
-                            foreach (ReqTramite req in colReqObligatorio)
-                            {
-                                if (req.IdRequisito == int.Parse(row.Cells[3].Value.ToString()) && req.Obligatorio == true)
-                                {
-                                    // Obl is set only on rows that match a saved attachment. The
-                                    // remaining rows keep a null Obl, which ActuailzarTramite
-                                    // treats as not mandatory.
-                                    row.Cells["Obl"].Value = 1;
-                                    break;
-                                }
-                            }
-                            foreach (ReqTramiteCalidad req in colReqOblCal)
-                            {
-                                if (req.IdRequisito == int.Parse(row.Cells[3].Value.ToString()) && req.Obligatorio == true)
-                                {
-                                    row.Cells["Obl"].Value = 1;
-                                    break;
-                                }
-                            }
                             gridTodos.Rows[i].Cells[0].Value = aDocR.IdDocAdjunto;
                             gridTodos.Rows[i].Cells["idDocumentoDataGridViewTextBoxColumn"].Value = aDocR.IdDocumento;
                             gridTodos.Rows[i].Cells[10].Value = aDocR.NumeroDoc;
