@@ -216,7 +216,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
             byte[] imagen = new byte[0];
 
-            if (_personareniec.ImagenFoto != null)
+            if (!string.IsNullOrEmpty(_personareniec.ImagenFoto))
             {
                 imagen = ConvertirCadenaArrayBytes(_personareniec.ImagenFoto);
                 using (MemoryStream ms = new MemoryStream(imagen))
@@ -226,7 +226,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 }
             }
 
-            if (_personareniec.ImagenFirma != null)
+            if (!string.IsNullOrEmpty(_personareniec.ImagenFirma))
             {
                 imagen = new byte[0];
                 imagen = ConvertirCadenaArrayBytes(_personareniec.ImagenFirma);
