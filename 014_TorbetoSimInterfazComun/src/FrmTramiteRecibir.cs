@@ -64,11 +64,11 @@ namespace Torbeto.Sim.Interfaz.Comun
         {
             try
             {
-                Area = Globales.IdModulo;
                 // Both pickers start on the service's current date, so the first range covers one
                 // day. The service date is used rather than the local clock.
                 ctlFecIni.Value = Globales.ServicioRemoto.FechaActual().Date;
                 ctlFecFin.Value = ctlFecIni.Value;
+                Area = Globales.IdModulo;
                 // The designer starts ctlFiltrar checked ("all types"), so the type box starts
                 // disabled to match.
                 ctlTipoTramite.Enabled = false;
@@ -103,7 +103,10 @@ namespace Torbeto.Sim.Interfaz.Comun
                     grdAceptarExpNac.BringToFront();
                     grdAceptarExp.SendToBack();
 
-                    listarTraNac();
+                    if (ctlFiltrar.Checked)
+                        CargarTodos();
+                    else
+                        listarTraNac();
                             
                 }
             }
@@ -159,7 +162,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 opcion = 1;
             else
                 opcion = 0;
-            if (Area == "SIM-INM")
+            if (Area == "SIM-INM" || Area == "SIM-MPA")
             {
                 // Writes ints 0/1; RecibirExpediente accepts int 1 as well as the column's own
                 // TrueValue "1".
@@ -208,6 +211,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             // The upper bound is the end date plus one day, so the whole last day is included. For
             // a range ending on day D, records up to the start of D+1 qualify.
             m_colTramiteNac = Globales.ServicioRemoto.TramiteNacListarPorUltimoTipoEventoPorTipoTramiteRutaTram((int)ctlTipoTramite.Tag, Convert.ToInt32(Globales.ParametroMaestro["ID_EVENTO_ENV_FUE_NAC"]), ctlFecIni.Value.Date, ctlFecFin.Value.AddDays(1));
+            cmdRecibir.Enabled = true;
             tramiteNacBindingSource.DataSource = m_colTramiteNac;
             grdAceptarExpNac.DataSource = tramiteNacBindingSource.DataSource;
 
@@ -462,11 +466,11 @@ namespace Torbeto.Sim.Interfaz.Comun
                     // The description is read from the global type master by id, not from the
                     // picked item.
                     ctlDesTipo.Text = Globales.TipoTramiteMaestro[frm.Result.IdTipoTramite].Descripcion;
-                    if (Area == "SIM - INM" || Area == "SIM-MPA")
+                    if (Area == "SIM-INM" || Area == "SIM-MPA")
                     {
                         listarTraInm();
                     }
-                    else if (Area == "SIM - NAC")
+                    else if (Area == "SIM-NAC")
                     {
                         listarTraNac();
                     }
@@ -477,12 +481,12 @@ namespace Torbeto.Sim.Interfaz.Comun
 
         private void ctlFecIni_ValueChanged(object sender, EventArgs e)
         {
-            if (Area == "SIM - INM" || Area == "SIM-MPA")
+            if (Area == "SIM-INM" || Area == "SIM-MPA")
             {
                 listarTraInm();
                 ctlBuscar.Focus();
             }
-            else if (Area == "SIM - NAC")
+            else if (Area == "SIM-NAC")
             {
                 listarTraNac();
                 ctlBuscar.Focus();
@@ -491,12 +495,12 @@ namespace Torbeto.Sim.Interfaz.Comun
 
         private void ctlFecFin_ValueChanged(object sender, EventArgs e)
         {
-            if (Area == "SIM - INM" || Area == "SIM-MPA")
+            if (Area == "SIM-INM" || Area == "SIM-MPA")
             {
                 listarTraInm();
                 ctlBuscar.Focus();
             }
-            else if (Area == "SIM - NAC")
+            else if (Area == "SIM-NAC")
             {
                 listarTraNac();
                 ctlBuscar.Focus();
@@ -526,12 +530,12 @@ namespace Torbeto.Sim.Interfaz.Comun
 
         private void CargarTramites()
         {
-            if (Area == "SIM - INM" || Area == "SIM-MPA")
+            if (Area == "SIM-INM" || Area == "SIM-MPA")
             {
                 listarTraInm();
                 ctlBuscar.Focus();
             }
-            else if (Area == "SIM - NAC")
+            else if (Area == "SIM-NAC")
             {
                 listarTraNac();
                 ctlBuscar.Focus();
@@ -540,11 +544,12 @@ namespace Torbeto.Sim.Interfaz.Comun
 
         private void CargarTodos()
         {
-            if (Area == "SIM - NAC")
+            if (Area == "SIM-NAC")
             {
                 // Same date bounds as listarTraNac, plus one day on the end date, but with no type
                 // filter.
                 m_colTramiteNac = Globales.ServicioRemoto.TramiteNacListarPorUltimoTipoEventoRutaTram(Convert.ToInt32(Globales.ParametroMaestro["ID_EVENTO_ENV_FUE_NAC"]), ctlFecIni.Value.Date, ctlFecFin.Value.AddDays(1));
+                cmdRecibir.Enabled = true;
                 tramiteNacBindingSource.DataSource = m_colTramiteNac;
                 grdAceptarExpNac.DataSource = tramiteNacBindingSource.DataSource;
 
