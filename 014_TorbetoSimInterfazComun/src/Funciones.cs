@@ -506,7 +506,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 abrir.StartInfo.FileName = archivo;
                 abrir.Start();
             }
-            catch (NullReferenceException ex)
+            catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Error:", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
