@@ -90,7 +90,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 				using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromHwnd(handle)) {
 					RECT rectangle = new RECT();
 					GetWindowRect(handle, out rectangle);
-					Rectangle rect = rectangle.Rect;
+					Rectangle rect = handle == IntPtr.Zero ? SystemInformation.VirtualScreen : rectangle.Rect;
 	
 
 					// When the window's visible clip area is empty, nothing is captured and the
