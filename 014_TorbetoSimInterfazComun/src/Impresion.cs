@@ -81,6 +81,8 @@ namespace Torbeto.Sim.Interfaz.Comun
                 prw.Configurar(par, report);
                 bExportarExcel = false;
                 prw.WindowState = FormWindowState.Maximized;
+                prw.ShowDialog(owner);
+                prw.Dispose();
             }
           
             return bExportarExcel;
@@ -225,10 +227,10 @@ namespace Torbeto.Sim.Interfaz.Comun
             // right-padded with spaces to match.
             string Z = cb2d.EVALUA_XN(Globales.DependenciaMaestro[tramitePas.IdDependencia.PadRight(3)].Sigla, 3);
             string X1;
-            // For revalidation procedures the revalidation date is encoded, and an empty string is
-            // used when it is missing. All other procedures encode the issue date.
+            // For revalidation procedures the revalidation date is encoded, and a blank 11-wide
+            // field is used when it is missing. All other procedures encode the issue date.
             if (tramitePas.IdTipoTramite.ToString() == Globales.ParametroMaestro["ID_TIPOTRAMITE_REV"])
-                X1 = tramitePas.Pasaporte.FechaRevalidacion == null ? "" : cb2d.EVALUA_XN(Convert.ToDateTime(tramitePas.Pasaporte.FechaRevalidacion).ToString("dd/MM/yyyy"), 11);
+                X1 = cb2d.EVALUA_XN(tramitePas.Pasaporte.FechaRevalidacion == null ? "" : Convert.ToDateTime(tramitePas.Pasaporte.FechaRevalidacion).ToString("dd/MM/yyyy"), 11);
             else
                 X1 = cb2d.EVALUA_XN(Convert.ToDateTime(tramitePas.Pasaporte.FechaEmision).ToString("dd/MM/yyyy"), 11);
 
