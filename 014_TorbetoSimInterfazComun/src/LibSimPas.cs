@@ -143,7 +143,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                         m_RecDocExterno.p_mesapartes = "-----";
                         m_RecDocExterno.p_nrodocumento = Convert.ToString(m_nroExpediente);
                         m_RecDocExterno.p_nroexpediente = "";
-                        m_RecDocExterno.p_obsdoc = (m_persona.Observaciones.ToString());
+                        m_RecDocExterno.p_obsdoc = Convert.ToString(m_persona.Observaciones);
                         m_RecDocExterno.p_oficinadestinoSpecified = true;
                         m_RecDocExterno.p_sumilla = m_mensaje;
                         m_RecDocExterno.p_tipotramite = 1;
@@ -476,8 +476,8 @@ namespace Torbeto.Sim.Interfaz.Comun
             while (Indx >= 0)
             { myward = myward.Substring(0, Indx) + myward.Substring(Indx + 1); Indx = myward.IndexOf("  "); };
 
-            XApell = XApell.Replace("Ñ", "N");
-            XApell = XApell.Replace("-", "XX");
+            xnomb = xnomb.Replace("Ñ", "N");
+            xnomb = xnomb.Replace("-", "XX");
 
             xnomb = xnomb.Replace("Á", "A");
             xnomb = xnomb.Replace("É", "E");
