@@ -130,16 +130,16 @@ namespace Torbeto.Sim.Interfaz.Comun.PEBS
             {
                 if (this.GridConceptoPago.RowCount == 0 || this.GridConceptoPago.CurrentRow == null)
                     return;
-                // Both the name in the prompt and the id that gets deleted come from this fresh
-                // list at indice. The list must therefore be in the same order as the grid rows.
-                List<ConceptoPagoReporte> list = Globales.ServicioRemoto.ConceptoPagoVista();
-                if (MessageBox.Show("¿Desea Eliminar el Concepto: " + list[this.indice].Concepto + " ?", "Confirmación:", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                // Both the name in the prompt and the id that gets deleted come from the
+                // concept bound to the grid's current row.
+                ConceptoPagoReporte item = (ConceptoPagoReporte)this.GridConceptoPago.CurrentRow.DataBoundItem;
+                if (MessageBox.Show("¿Desea Eliminar el Concepto: " + item.Concepto + " ?", "Confirmación:", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                     return;
                 // A failed delete is reported in a message box and the screen stays open. Only
                 // failures before this point go to SimException.
                 try
                 {
-                    Globales.ServicioRemoto.ConceptoPagoEliminar(list[this.indice].idConceptoPago);
+                    Globales.ServicioRemoto.ConceptoPagoEliminar(item.idConceptoPago);
                     this.Recuperar();
                 }
                 catch (Exception ex)
@@ -158,7 +158,7 @@ namespace Torbeto.Sim.Interfaz.Comun.PEBS
             try
             {
                 this.accion = "Selec";
-                // This index is used later by cmdEliminar_Click and by the Delete key.
+                // Records the row index of the clicked cell.
                 this.indice = this.GridConceptoPago.CurrentCell.RowIndex;
             }
             catch (Exception ex)
@@ -225,15 +225,16 @@ namespace Torbeto.Sim.Interfaz.Comun.PEBS
                         {
                             if (this.GridConceptoPago.RowCount == 0 || this.GridConceptoPago.CurrentRow == null)
                                 return base.ProcessCmdKey(ref msg, keyData);
-                            List<ConceptoPagoReporte> list = Globales.ServicioRemoto.ConceptoPagoVista();
-                            // Uses the same confirmation and the same lookup by indice as
+                            ConceptoPagoReporte item = (ConceptoPagoReporte)this.GridConceptoPago.CurrentRow.DataBoundItem;
+                            // Uses the same confirmation and the same current-row lookup as
                             // cmdEliminar_Click.
-                            if (MessageBox.Show("¿Desea Eliminar el Concepto: " + list[this.indice].Concepto + " ?", "Confirmación:", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                            if (MessageBox.Show("¿Desea Eliminar el Concepto: " + item.Concepto + " ?", "Confirmación:", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
                                 try
                                 {
-                                    Globales.ServicioRemoto.ConceptoPagoEliminar(list[this.indice].idConceptoPago);
+                                    Globales.ServicioRemoto.ConceptoPagoEliminar(item.idConceptoPago);
                                     this.Recuperar();
+                                    this.accion = "";
                                     break;
                                 }
                                 catch (Exception ex)
