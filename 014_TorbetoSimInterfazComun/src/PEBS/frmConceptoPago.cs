@@ -697,9 +697,10 @@ namespace Torbeto.Sim.Interfaz.Comun.PEBS
 
         public void BuscarNacionalidad()
         {
-            // Replaces the filtered master list, so later ctlIdPais_Validating lookups search this
-            // list instead.
+            // Reloads the active countries and applies the same filter, so later
+            // ctlIdPais_Validating lookups search this list instead.
             m_colPaises = Globales.ServicioRemoto.PaisListarActivos();
+            this.FiltrarOrdenarMaestros();
             FrmLista<Pais> oFrm;
             oFrm = new FrmLista<Pais>(m_colPaises, "Nacionalidad");
             oFrm.BrowseColumns.Add(new BrowseColumnClass("IdPais", "Cod Nacionalidad", 150, 0));
