@@ -26,6 +26,7 @@ namespace Torbeto.Sim.Interfaz.Comun
         Clavel = "";
         Ultimo = Keys.None;
       }
+      base.OnTextChanged(e);
     }
     protected override void OnKeyPress(KeyPressEventArgs e)
     {
