@@ -93,6 +93,8 @@ namespace Torbeto.Sim.Interfaz.Comun.UserControls
             bool volver;
             volver = false;
             int uCol = 0;
+            if (this.CurrentCell == null)
+                return false;
             
             
             //Si la columna actual en la que se realizó la acción se encuentre en estado de error
@@ -114,7 +116,7 @@ namespace Torbeto.Sim.Interfaz.Comun.UserControls
                     return true;
                 }
             }
-            if (this.CurrentCell.ColumnIndex == this.CurrentRow.Cells[m_columnaSalto].ColumnIndex)
+            if (!string.IsNullOrEmpty(m_columnaSalto) && this.CurrentCell.ColumnIndex == this.CurrentRow.Cells[m_columnaSalto].ColumnIndex)
             {
                 try
                 {
