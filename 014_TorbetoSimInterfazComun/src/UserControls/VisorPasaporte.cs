@@ -439,12 +439,15 @@ namespace Torbeto.Sim.Interfaz.Comun.UserControls
                         picFoto4.Image = Image.FromStream(stream1);
                         picFoto4.Visible = true;
 
+                        stream2 = new MemoryStream(oblevan.xFirma);
+                        picFirma2.Image = Image.FromStream(stream2);
+
                     }
                     else
                     {
                         // The live query needs a document number and the parameter value 1.
                         // Otherwise the registry caption and comparison boxes are hidden.
-                        if (m_tramitePas.NumeroDoc != null && lestado == 1)
+                        if (m_tramitePas != null && m_tramitePas.NumeroDoc != null && lestado == 1)
                         {
                             lblreniec.Visible = true;
                             this.picFoto4.Visible = true;
@@ -984,16 +987,19 @@ namespace Torbeto.Sim.Interfaz.Comun.UserControls
                     }
                 }
 
-                m_pasaporte.OCRB1 = LibSimPas.MRVLine1(m_tramitePas.ApellidoPaterno.Trim() + " " + m_tramitePas.ApellidoMaterno.Trim(), m_tramitePas.Nombre.Trim());
+                if (m_pasaporte != null)
+                {
+                    m_pasaporte.OCRB1 = LibSimPas.MRVLine1(m_tramitePas.ApellidoPaterno.Trim() + " " + m_tramitePas.ApellidoMaterno.Trim(), m_tramitePas.Nombre.Trim());
 
-                m_pasaporte.OCRB2 = LibSimPas.MRVLine2(m_tramitePas.PasNumero, m_tramitePas.FechaNacimiento.Value, m_tramitePas.Sexo, m_pasaporte.FechaExpiracion);
+                    m_pasaporte.OCRB2 = LibSimPas.MRVLine2(m_tramitePas.PasNumero, m_tramitePas.FechaNacimiento.Value, m_tramitePas.Sexo, m_pasaporte.FechaExpiracion);
 
-                lblOCRB1.Text = m_pasaporte.OCRB1;
-                lblOCRB2.Text = m_pasaporte.OCRB2;
+                    lblOCRB1.Text = m_pasaporte.OCRB1;
+                    lblOCRB2.Text = m_pasaporte.OCRB2;
+                }
 
                 // The barcode must be generated before MostrarImagenes so the new "O" image is on
                 // the passport when the images are drawn.
-                if (m_exeGenerarCB2D == true)
+                if (m_exeGenerarCB2D == true && m_pasaporte != null)
                 {
                     GenerarCB2D();
                 }
