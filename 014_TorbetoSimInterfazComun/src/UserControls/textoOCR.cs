@@ -317,24 +317,22 @@ namespace Torbeto.Sim.Interfaz.Comun.UserControls
                 // args, without going through Mrp validation.
                 if (Torbeto.Sim.Interfaz.Comun.Globales.IdModulo == "SIM-MCM")
                 {
-                    // On COM6 the first and last character of every chunk are dropped before it is
-                    // appended. A 10-character chunk keeps indices 1 to 8, which is 8 characters.
+                    // On COM6 every chunk is appended whole; the first and last character of the
+                    // assembled reading are dropped once its terminator has arrived.
                     if (sp.PortName == "COM6")
                     {
-                        char[] nArr = new char[nCharArray.Length - 2];
-                        for (int i = 1; i <= nCharArray.Length - 2; i++) { nArr[i - 1] = nCharArray[i]; }
-                        string strReceived = new string(nArr, 0, nStrRead - 2);
-                        nBytesRead -= 2;
+                        string strReceived = new string(nCharArray, 0, nStrRead);
                         cadenaSerialPort += strReceived;
 
 
 
                         // Si el ultimo caracter recibido es el caracter de termino, entonces continuar , sino no.
-                        if (nArr[nBytesRead - 1] == Convert.ToChar(3))
+                        if (cadenaSerialPort.Length >= 2 && cadenaSerialPort[cadenaSerialPort.Length - 2] == Convert.ToChar(3))
                         {
-                            // Removes every code-2 character and each "\r" followed by code 3,
-                            // then splits into lines on code 16 followed by "\r".
-                            MRZ = cadenaSerialPort.Replace(char.ConvertFromUtf32(2), "").Replace("\r\u0003", "").Split(new string[] { "\u0010\r" }, StringSplitOptions.None);
+                            // Drops the first and last character, removes every code-2 character
+                            // and each "\r" followed by code 3, then splits into lines on code 16
+                            // followed by "\r".
+                            MRZ = cadenaSerialPort.Substring(1, cadenaSerialPort.Length - 2).Replace(char.ConvertFromUtf32(2), "").Replace("\r\u0003", "").Split(new string[] { "\u0010\r" }, StringSplitOptions.None);
                             if (EjecutaPostLecturaCorrecta != null)
                             {
                                 EjecutaPostLecturaCorrecta(null, null);
@@ -368,19 +366,16 @@ namespace Torbeto.Sim.Interfaz.Comun.UserControls
                 {
                     if (sp.PortName == "COM6")
                     {
-                        char[] nArr = new char[nCharArray.Length - 2];
-                        for (int i = 1; i <= nCharArray.Length - 2; i++) { nArr[i - 1] = nCharArray[i]; }
-                        string strReceived = new string(nArr, 0, nStrRead - 2);
-                        nBytesRead -= 2;
+                        string strReceived = new string(nCharArray, 0, nStrRead);
                         cadenaSerialPort += strReceived;
 
 
                         // Si el ultimo caracter recibido es el caracter de termino, entonces continuar , sino no.
-                        if (nArr[nBytesRead - 1] == Convert.ToChar(3))
+                        if (cadenaSerialPort.Length >= 4 && cadenaSerialPort[cadenaSerialPort.Length - 2] == Convert.ToChar(3))
                         {
                             // This path passes the current m_CantidadDeSaltos unchanged; nothing
                             // on the serial path updates it.
-                            EjecutarProcesoCadena(cadenaSerialPort.Substring(1, cadenaSerialPort.Length - 2));
+                            EjecutarProcesoCadena(cadenaSerialPort.Substring(2, cadenaSerialPort.Length - 4));
                             cadenaSerialPort = "";
                         }
                     }
