@@ -104,10 +104,10 @@ namespace Torbeto.Sim.Interfaz.Comun
         /// <param name="targetH">Alto Maximo</param>
         public static MemoryStream Redimensiona(Stream imagen, int targetW, int targetH, int resolucion)
         {
-            // Both images are read from the same input stream. One supplies the dimensions and the
-            // other is the one drawn.
+            // The image is read once from the input stream. It supplies the dimensions and a copy
+            // of it is the one drawn.
             System.Drawing.Image bitmap = System.Drawing.Image.FromStream(imagen);
-            System.Drawing.Image original = System.Drawing.Image.FromStream(imagen);
+            System.Drawing.Image original = (System.Drawing.Image)bitmap.Clone();
 
             // Each side is capped at the source size, so an image is never enlarged. The two sides
             // are capped independently and the aspect ratio is not kept. Example: a 200x100 source
@@ -292,6 +292,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     // The mark image is first scaled down to at most 130x55 at 1024 dpi or less,
                     // and only then drawn.
                     MemoryStream m_mm = Redimensiona(new MemoryStream(m_imgFotoRecortada.ImagenPersona), 130, 55, 1024);
+                    m_mm.Position = 0;
 
                     Image m_imgMarca = System.Drawing.Image.FromStream(m_mm);
 
