@@ -368,7 +368,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
             if (dniCompleto.FechaCaducidad == null)
             {
-                dniCompleto.FechaCaducidad = "01/01/1900";
+                dniCompleto.FechaCaducidad = "19000101";
             }
             if (dniCompleto.FechaCaducidad.Trim().Length > 0)
             {
@@ -382,8 +382,8 @@ namespace Torbeto.Sim.Interfaz.Comun
             }
             int xV1;
             xV1 = 0;
-            // A missing photo sets the flag to 1, but a missing signature sets it back to 0. So
-            // the method stops here only when the photo is missing and the signature is present.
+            // A missing photo sets the flag to 1 and a missing signature leaves it as it is, so the
+            // method stops here whenever the photo is missing.
             if (dniCompleto.ImagenFoto == null || dniCompleto.ImagenFoto == "")
             {
                 xV1 = 1;
@@ -391,7 +391,6 @@ namespace Torbeto.Sim.Interfaz.Comun
             }
             if (dniCompleto.ImagenFirma == null || dniCompleto.ImagenFirma == "")
             {
-                xV1 = 0;
                 MessageBox.Show("OBLEVAN NO RETORNO LA FIRMA, VERIFIQUE", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             if (xV1 == 1)
