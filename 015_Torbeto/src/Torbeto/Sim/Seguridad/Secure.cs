@@ -380,6 +380,7 @@ namespace Torbeto.Sim.Seguridad
                         {
                             MessageBox.Show("Estacion no configurada para logueo biometrico", "Seguridad", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             Application.Exit();
+                            return false;
                         }
                         Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual = LoginRet.User;
                         if (LoginRet.User.DebeCambiarPwd)
