@@ -113,7 +113,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 for (int i = 0; i < dGListadoTramRD.RowCount; i++)
                 {
                     DataGridViewRow row = dGListadoTramRD.Rows[i];
-                    if (dGListadoTramRD.Rows[i].Cells["checkDinDirgen"].Value == null || ((string)(dGListadoTramRD.Rows[i].Cells["checkDinDirgen"].Value) == ""))
+                    if (dGListadoTramRD.Rows[i].Cells["checkDinDirgen"].Value == null || (dGListadoTramRD.Rows[i].Cells["checkDinDirgen"].Value.Equals("")))
                     {
                         // The quantity label is overwritten with "NO"/"SI" while rows are scanned,
                         // replacing the count shown after the search.
@@ -155,7 +155,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         m_TramRDtrasla.sObservacionesDIN = "";
                         // A null or empty observation cell means not observed, and 1 or "1" means
                         // observed. Any other value leaves bObservadoDIN at its default.
-                        if (dGListadoTramRD.Rows[i].Cells["ObsDin"].Value == null || (string)(dGListadoTramRD.Rows[i].Cells["ObsDin"].Value) == "") m_TramRDtrasla.bObservadoDIN = false;
+                        if (dGListadoTramRD.Rows[i].Cells["ObsDin"].Value == null || dGListadoTramRD.Rows[i].Cells["ObsDin"].Value.Equals("")) m_TramRDtrasla.bObservadoDIN = false;
                         else if (dGListadoTramRD.Rows[i].Cells["ObsDin"].Value.Equals("1") || dGListadoTramRD.Rows[i].Cells["ObsDin"].Value.Equals(1)) m_TramRDtrasla.bObservadoDIN = true;
                         m_TramRDtrasla.bDGEnv = false;
                         m_TramRDtrasla.bDINRec = false;
