@@ -48,7 +48,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 for (int i = 0; i < dgvRecibidos3.RowCount; i++)
                 {
                     DataGridViewRow rowSelected = dgvRecibidos3.Rows[i];
-                    if ((dgvRecibidos3.Rows[i].Cells["CheckRECBDIN"].Value == null) || ((string)dgvRecibidos3.Rows[i].Cells["CheckRECBDIN"].Value == ""))
+                    if ((dgvRecibidos3.Rows[i].Cells["CheckRECBDIN"].Value == null) || (dgvRecibidos3.Rows[i].Cells["CheckRECBDIN"].Value.Equals("")))
                     {
                         erro++;
                         if (dgvRecibidos3.RowCount == erro)
@@ -142,7 +142,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 for (int i = 0; i < dgvRecibidosDG.RowCount; i++)
                 {
                     DataGridViewRow rowSelected = dgvRecibidosDG.Rows[i];
-                    if ((dgvRecibidosDG.Rows[i].Cells["checkDinDirgenRecib"].Value == null) || ((string)dgvRecibidosDG.Rows[i].Cells["checkDinDirgenRecib"].Value == ""))
+                    if ((dgvRecibidosDG.Rows[i].Cells["checkDinDirgenRecib"].Value == null) || (dgvRecibidosDG.Rows[i].Cells["checkDinDirgenRecib"].Value.Equals("")))
                     {
                         erro++;
                         if (dgvRecibidosDG.RowCount == erro)
@@ -229,7 +229,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 for (int i = 0; i < dgvNListDG.RowCount; i++)
                 {
                     DataGridViewRow rowSelected = dgvNListDG.Rows[i];
-                    if ((dgvNListDG.Rows[i].Cells["SeleccionarChecG"].Value == null) || ((string)dgvNListDG.Rows[i].Cells["SeleccionarChecG"].Value == ""))
+                    if ((dgvNListDG.Rows[i].Cells["SeleccionarChecG"].Value == null) || (dgvNListDG.Rows[i].Cells["SeleccionarChecG"].Value.Equals("")))
                     {
                         erro++;
                         if (dgvNListDG.RowCount == erro)
@@ -243,7 +243,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         string NumTram = Convert.ToString(dgvNListDG.Rows[i].Cells["sNumeroTramiteDC17"].Value);
                         bool Observado = false;
                         // Observado stays false unless ObservDGdgv holds 1 or "1".
-                        if ((dgvNListDG.Rows[i].Cells["ObservDGdgv"].Value == null) || ((string)dgvNListDG.Rows[i].Cells["ObservDGdgv"].Value == ""))
+                        if ((dgvNListDG.Rows[i].Cells["ObservDGdgv"].Value == null) || (dgvNListDG.Rows[i].Cells["ObservDGdgv"].Value.Equals("")))
                         { Observado = false; }
                         else if ((dgvNListDG.Rows[i].Cells["ObservDGdgv"].Value.Equals(1)) || (dgvNListDG.Rows[i].Cells["ObservDGdgv"].Value.Equals("1")))
                         {
