@@ -234,7 +234,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // The link column has no DataPropertyName. Its cell value is null, so its NullValue
             // style shows "Descargar".
-            if (this.dgvValidarTramite.Columns[e.ColumnIndex].Name == "descargadgvColumna")
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && this.dgvValidarTramite.Columns[e.ColumnIndex].Name == "descargadgvColumna")
             {
                 ValidacionTramite validarTramite = (ValidacionTramite)dgvValidarTramite.CurrentRow.DataBoundItem;
                 string nombreArchivo = "";
