@@ -2216,6 +2216,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				return;
 			}
 			string text = this.UltimoCarnet();
+			this.v_carnetExtranjeria = null;
 			if (text != "")
 			{
 				this.v_carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(text);
