@@ -63,12 +63,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                     TipoPago tipoPago = Globales.ServicioRemoto.
                         TipoPagoLeer(plantilla.IdTipoPago);
 
-                    // A fine is included only when m_multa is set, whatever the residence filter
-                    // decided. A general fine is dropped without it, and a resident-only fine is
-                    // kept with it even for another category.
+                    // A fine is included only when m_multa is set and the residence filter
+                    // allowed it. A general fine is dropped without it, and a resident-only fine
+                    // is left out for another category.
                     if (tipoPago.Multa)
                     {
-                        va = m_multa;
+                        va = va && m_multa;
                     }
 
                     if (va)
