@@ -306,11 +306,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
 
                     TipoPago tp = Globales.ServicioRemoto.TipoPagoLeer(tipoPago.IdTipoPago);
-                    // A fine-type fee ignores the residence rule and is included only when m_multa
+                    // A fine-type fee keeps the residence rule and is included only when m_multa
                     // is set.
                     if (tp.Multa)
                     {
-                        isValid = (m_multa ? true : false);
+                        isValid = isValid && m_multa;
                     }
 
                     if (isValid)
