@@ -517,10 +517,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdDocAdjuntos01_Click(object sender, EventArgs e)
         {
-            if (m_tramiteInm != null)
+            if (m_tramiteInm != null && m_persona != null)
             {
-                // Uses m_persona.IdCalidad, so a person must already be linked when a procedure is
-                // loaded.
+                // Uses m_persona.IdCalidad, so the documents open only when a person is linked to
+                // the loaded procedure.
                 FrmRequisito frm = new FrmRequisito(m_tramiteInm.NumeroTramite, m_persona.IdCalidad, false);
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.ShowDialog();
