@@ -2677,6 +2677,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				// MaxLength persists on ctlNuevoValor. Branches that do not set it keep the last
 				// length, for example 100 after DOMICI.
 				this.ctlNuevoValor.MaxLength = 50;
+				this.ctlNuevaNac.Visible = false;
 				this.ctlNuevaFecNac.SendToBack();
 				this.rdbSexMas.SendToBack();
 				this.rdbSexFem.SendToBack();
@@ -2716,6 +2717,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			if (b == "DOMICI")
 			{
 				this.ctlNuevoValor.MaxLength = 100;
+				this.ctlNuevaNac.Visible = false;
 				this.ctlNuevaFecNac.SendToBack();
 				this.rdbSexMas.SendToBack();
 				this.rdbSexFem.SendToBack();
@@ -2731,6 +2733,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			if (b == "NROPAS")
 			{
 				this.ctlNuevoValor.MaxLength = 25;
+				this.ctlNuevaNac.Visible = false;
 				this.ctlNuevaFecNac.SendToBack();
 				this.rdbSexMas.SendToBack();
 				this.rdbSexFem.SendToBack();
@@ -2751,6 +2754,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				// Typing is disabled for this dato.
 				this.ctlNuevoValor.Enabled = false;
 				this.ctlNuevoValor.MaxLength = 40;
+				this.ctlNuevaNac.Visible = false;
 				this.ctlNuevaFecNac.SendToBack();
 				this.rdbSexMas.SendToBack();
 				this.rdbSexFem.SendToBack();
@@ -2764,6 +2768,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				return;
 			}
 			this.ctlNuevoValor.MaxLength = 40;
+			this.ctlNuevaNac.Visible = false;
 			this.ctlNuevaFecNac.SendToBack();
 			this.rdbSexMas.SendToBack();
 			this.rdbSexFem.SendToBack();
