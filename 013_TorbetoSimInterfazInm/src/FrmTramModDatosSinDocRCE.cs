@@ -1441,6 +1441,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             else if (tipoSeleccion == "CIUNAC")
             {
                 ctlNuevoValor.MaxLength = 50;
+                ctlNuevaNac.Visible = false;
 
                 ctlNuevaFecNac.SendToBack();
                 rdbSexMas.SendToBack();
@@ -1483,6 +1484,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             else if (tipoSeleccion == "DOMICI")
             {
                 ctlNuevoValor.MaxLength = 100;
+                ctlNuevaNac.Visible = false;
 
                 ctlNuevaFecNac.SendToBack();
                 rdbSexMas.SendToBack();
@@ -1500,6 +1502,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             else if (tipoSeleccion == "NROPAS")
             {
                 ctlNuevoValor.MaxLength = 25;
+                ctlNuevaNac.Visible = false;
 
                 ctlNuevaFecNac.SendToBack();
                 rdbSexMas.SendToBack();
@@ -1539,6 +1542,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             else
             {
                 ctlNuevoValor.MaxLength = 40;
+                ctlNuevaNac.Visible = false;
 
                 ctlNuevaFecNac.SendToBack();
                 rdbSexMas.SendToBack();
