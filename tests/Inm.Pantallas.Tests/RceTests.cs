@@ -74,6 +74,10 @@ namespace Inm.Pantallas.Tests
                     Pantalla.Pulsar(frm, "cmbAgregar_Click");
                     Pantalla.Control<Control>(frm, "ctlNuevoValor").Text = "AV. BRASIL 2450";
                     Pantalla.Pulsar(frm, "cmbAgregar_Click");
+                    // Another beneficiary, one with no card, is associated: the first one's card is not shown for him.
+                    Persona sinCarnet = Globales.ServicioRemoto.PersonaLeer(new Guid("6f1c2a40-0000-4000-8000-000000000001"));
+                    frm.GetType().GetMethod("UB_UsuarioCambiado", Privado).Invoke(frm, new object[] { frm, sinCarnet, null, false });
+                    Assert.Equal("", Pantalla.Control<Control>(frm, "ctlNumCE").Text);
                 }
                 cambios = Globales.ServicioRemoto.ModificacionRceListarPorTramite("LM240013004");
             }, DialogResult.Yes, AceptarBusqueda);

@@ -109,6 +109,17 @@ namespace Inm.Pantallas.Tests
                 Assert.Equal(new byte[] { 37, 80, 68, 70 }, validacion.xDocumento);
                 Assert.Equal("N", consulta.sidEstadoValidacion);
 
+                // Opened view-only (as the case view opens it), a click on the row leaves saving and deleting off.
+                using (FrmValidacionTramite frm = new FrmValidacionTramite(26004, 26002, 2, "LM240906002", true))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    DataGridView g = Pantalla.Control<DataGridView>(frm, "dgvValidarTramite");
+                    frm.GetType().GetMethod("dgvValidarTramite_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { g, new DataGridViewCellEventArgs(0, 0) });
+                    Assert.False(Pantalla.Control<Button>(frm, "btnGuardar").Enabled);
+                    Assert.False(Pantalla.Control<Button>(frm, "btnEliminar").Enabled);
+                }
+
                 // The reviewer's Revisión Anterior lists the case's validated supports.
                 using (FrmRevisorTramite frm = new FrmRevisorTramite())
                 {
