@@ -373,7 +373,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 ctlNumRecibo.Enabled = !enable;
                 ctlMoneda.Enabled = !enable;
                 ctlFechaRecibo.Enabled = !enable;
-                rbtnPOS.Enabled = !enable;
+                rbtnPOS.Enabled = !enable && Globales.ServicioRemoto.consultaDedendenciaPOS(Globales.DependenciaConfigurada);
                 rbtnBancoNacion.Enabled = !enable;
             }
         }
