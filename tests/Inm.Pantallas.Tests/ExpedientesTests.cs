@@ -126,6 +126,37 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void RecepcionExpedientes_DependenciaSinPOS_NoHabilitaPOS_YElCodigoDeDependenciaSeEscribe()
+        {
+            bool pos = true, posTipo = true;
+            string nombreAqp = null, codigo = null, nombre = null;
+            Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                using (FrmExpedienteAdmisionInmR2 frm = new FrmExpedienteAdmisionInmR2())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    // The stand-in's configured dependency has no POS.
+                    pos = Pantalla.Control<Control>(frm, "rbtnPOS").Enabled;
+                    Pantalla.Control<Control>(frm, "ctlDepActualCod").Text = "AQP";
+                    nombreAqp = Pantalla.Control<Control>(frm, "ctlDepActual").Text;
+                    // The first character of another code matches no office yet.
+                    Pantalla.Control<Control>(frm, "ctlDepActualCod").Text = "L";
+                    codigo = Pantalla.Control<Control>(frm, "ctlDepActualCod").Text;
+                    nombre = Pantalla.Control<Control>(frm, "ctlDepActual").Text;
+                    frm.ctlTipoTramite.Text = "CCE";
+                    posTipo = Pantalla.Control<Control>(frm, "rbtnPOS").Enabled;
+                }
+            }, dialogo: f => ((Button)f.AcceptButton).PerformClick());
+            Assert.False(pos);
+            Assert.False(posTipo);
+            Assert.Equal("AREQUIPA", nombreAqp);
+            Assert.Equal("L", codigo);
+            Assert.Equal("", nombre);
+        }
+
+        [Fact]
         public void PermisoLandingCard_BuscarPorTramite_HallaElTramite_YSinNumeroDaSuAviso()
         {
             TramiteLandingCard hallado = null;
