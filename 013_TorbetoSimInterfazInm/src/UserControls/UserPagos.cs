@@ -675,10 +675,10 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                 // to the receipt check.
                 if (dt != DateTime.MinValue || dt != DateTime.MaxValue)
                 {
-                    // This compares object references with a string literal, so it only matches
-                    // when the cell holds that same interned "NNNNNN" instance. The FormattedValue
+                    // The placeholder "NNNNNN" is compared as text, so it is never sent to the
+                    // service. The FormattedValue
                     // tests already exclude empty values.
-                    if (gridPagos.CurrentRow.Cells["nroReciboDataGridViewTextBoxColumn"].FormattedValue.ToString() != null && gridPagos.CurrentRow.Cells["nroReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().Trim() != "" && gridPagos.CurrentRow.Cells["nroReciboDataGridViewTextBoxColumn"].Value != (object)"NNNNNN")
+                    if (gridPagos.CurrentRow.Cells["nroReciboDataGridViewTextBoxColumn"].FormattedValue.ToString() != null && gridPagos.CurrentRow.Cells["nroReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().Trim() != "" && sValorCelda != "NNNNNN")
                     {
                         // The value sent is the eight-digit date plus the six-digit number. For
                         // example, 2024-03-05 and receipt 000042 give "20240305000042".
@@ -727,12 +727,12 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
         }
 
         /// <summary>
-        /// Leaving the last row moves focus to the save button. An empty grid is treated as row 0,
-        /// but CurrentRow would be null then.
+        /// Leaving the last row moves focus to the save button. An empty grid has no current row,
+        /// so focus is left where it goes.
         /// </summary>
         private void gridPagos_ProcesarAlSalirControl(object sender, EventArgs e)
         {
-            if (gridPagos.CurrentRow.Index == (gridPagos.RowCount == 0 ? 0 : gridPagos.RowCount - 1))
+            if (gridPagos.CurrentRow != null && gridPagos.CurrentRow.Index == (gridPagos.RowCount == 0 ? 0 : gridPagos.RowCount - 1))
             {
                 cmdGrabarPagos.Focus();
             }
