@@ -124,9 +124,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                         v_TramPrevio = TPrevioTaC;
                     }
 
-                    // This reads the v_TramPrevio that is current now, which may have been set by
-                    // an earlier load when the motive is not "C".
-                    if (this.v_TramPrevio.IdTipoTramite == 58)
+                    // v_TramPrevio is read only when it was just set for this beneficiary.
+                    if (this.m_motivoTramite == "C" && this.v_TramPrevio.IdTipoTramite == 58)
                     {
                         this.m_CambCalMigPer = (CambioCalMig)Globales.ServicioRemoto.CambioCalMigLeer(this.v_TramPrevio.NumeroTramite, true);
                         // When no change-of-status record exists, RegFamPer keeps its earlier
