@@ -440,7 +440,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void btnVerificarAlertas_Click(object sender, EventArgs e)
         {
-            VerificarAlertas();
+            try { VerificarAlertas(); }
+            catch (Exception ex) { SimException.LanzarError(ex); }
         }
 
         private void dgvAlertas_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -456,7 +457,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     AlertaTramite afiliadoTemp = Globales.ServicioRemoto.ListarUnoAlertasTramite(afiliado);
 
                     // Code "00" means the alert returned nothing to resolve, so no dialog opens.
-                    if (afiliadoTemp.sCodigoMensajeAlerta == "00")
+                    if (afiliadoTemp == null || afiliadoTemp.sCodigoMensajeAlerta == "00")
                         return;
 
                     // Alert 1 applies only to "MEX" nationals, and alert 2 only to "COL"
