@@ -321,7 +321,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // instead of the grid's copy.
                     AlertaTramite objBusquedad = Globales.ServicioRemoto.ListarUnoAlertasTramite(objGrilla);
                     // Message code "00" ends the handler without opening anything.
-                    if (objBusquedad.sCodigoMensajeAlerta == "00")
+                    if (objBusquedad == null || objBusquedad.sCodigoMensajeAlerta == "00")
                     {
                         return;
                     }
