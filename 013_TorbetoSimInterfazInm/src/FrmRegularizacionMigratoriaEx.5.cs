@@ -655,7 +655,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void btnVerificarAlertas_Click(object sender, EventArgs e)
         {
-            this.VerificarAlertas();
+            try { this.VerificarAlertas(); }
+            catch (Exception ex) { SimException.LanzarError(ex); }
         }
 
         private void dgvAlertas_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -677,7 +678,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     // Code "00" ends the handler without any action. Alert 1 is acted on only for
                     // nationality MEX and alert 2 only for COL.
-                    if (oAlertaEstado.sCodigoMensajeAlerta == "00")
+                    if (oAlertaEstado == null || oAlertaEstado.sCodigoMensajeAlerta == "00")
                     {
                         return;
                     }
