@@ -408,9 +408,9 @@ namespace Torbeto.Sim.Interfaz.Inm {
 
     private void PasarFocoGrabar()
     {
-      // Focus moves to Next only when the current row is the last one. CurrentRow must not be
-      // null.
-      if (gridPagos.CurrentRow.Index == (gridPagos.RowCount == 0 ? 0 : gridPagos.RowCount - 1))
+      // Focus moves to Next only when the current row is the last one. With no current row
+      // focus stays where it goes.
+      if (gridPagos.CurrentRow != null && gridPagos.CurrentRow.Index == (gridPagos.RowCount == 0 ? 0 : gridPagos.RowCount - 1))
       {
         ctlWizard.btnNext.Focus();
       }
