@@ -651,9 +651,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         // aprieto el botón next, pase el focus al botón
         private void PasarFocoGrabar()
         {
-            // With an empty grid CurrentRow is null and this throws; on the last row focus moves
+            // With an empty grid CurrentRow is null and focus stays; on the last row focus moves
             // to the wizard's next button.
-            if (gridPagos.CurrentRow.Index ==  (gridPagos.RowCount == 0 ? 0 : gridPagos.RowCount - 1))
+            if (gridPagos.CurrentRow != null && gridPagos.CurrentRow.Index ==  (gridPagos.RowCount == 0 ? 0 : gridPagos.RowCount - 1))
             {
                 ctlWizard.btnNext.Focus();
             }
