@@ -36,7 +36,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
 
             // Rows whose verification code is the waiver marker "NNNNNN" are left alone.
-            if (gridPagos.Rows[e.RowIndex].Cells["CodVerificacion"].Value == (object)"NNNNNN")
+            if (Convert.ToString(gridPagos.Rows[e.RowIndex].Cells["CodVerificacion"].Value) == "NNNNNN")
             {
                 return;
             }
