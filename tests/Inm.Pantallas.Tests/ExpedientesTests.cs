@@ -175,6 +175,8 @@ namespace Inm.Pantallas.Tests
                     DataGridView grilla = Pantalla.Control<DataGridView>(frm, "dgvTramiteLanding");
                     hallado = (TramiteLandingCard)Assert.Single(grilla.Rows.Cast<DataGridViewRow>()).DataBoundItem;
                     cantidad = Pantalla.Control<Control>(frm, "ctlCantPersonas").Text;
+                    // Aceptar on the found row records the consultation of its person.
+                    Pantalla.Pulsar(frm, "cmdAceptar_Click");
                 }
             });
             Assert.Equal(new[] { "Ingrese el Número de Documento a Buscar." }, vistos.Mensajes);
