@@ -30,11 +30,10 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
             try
             {
                 // Copies the selected companion into a fresh detail object, so the audit fields
-                // built later read from this copy and not from the caller's item. sIdMovMigratorio
-                // is never copied, so sIdMovMigratorioAcomp in the audit entry gets this new
-                // object's default for that property.
+                // built later read from this copy and not from the caller's item.
                 AcompananteMovMigraDetalle acompananteMovMigraDetalle = new AcompananteMovMigraDetalle();
                 acompananteMovMigraDetalle.sTipo = "01";
+                acompananteMovMigraDetalle.sIdMovMigratorio = item_w.sIdMovMigratorio;
                 acompananteMovMigraDetalle.uIdPersona = item_w.uIdPersona;
                 acompananteMovMigraDetalle.nIdTipoVinculo = item_w.nIdTipoVinculo;
                 acompananteMovMigraDetalle.sIdPaisNacionalidad = item_w.sIdPaisNacionalidad;
@@ -142,8 +141,13 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                             }
                         }
                         // A DNI is taken only when exactly one record qualifies. If there are
-                        // zero, or two or more (for example two active 8-digit DNIs), sNroDni
-                        // stays empty and no registry query is made.
+                        // zero, or two or more (for example two active 8-digit DNIs), the
+                        // companion is rejected with the "no DNI" message.
+                        if (nCont_Doc_DNI_Vali_Noup != 1)
+                        {
+                            MessageBox.Show("La persona seleccionada como 'Acompañante' " + item_w.sPaterno + " " + item_w.sMaterno + ", " + item_w.sNombres + " no tiene DNI asociado en nuestra base de datos. Verifique el documento de viaje antes de continuar.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            return flag = false;
+                        }
                         if (nCont_Doc_DNI_Vali_Noup == 1)
                         {
                             // The second pass repeats the same tests as the first, so the record
@@ -167,8 +171,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                         }
                         listDocumento_l = null;
                     }
-                    // If no DNI was found, nothing is checked or recorded and the method returns
-                    // true, since flag keeps its starting value.
+                    // Every path above has set a DNI or returned false by now.
                     if (sNroDni != "")
                     {
                         // bOblevanMQ_Env selects contingency mode, which skips the registry query,
