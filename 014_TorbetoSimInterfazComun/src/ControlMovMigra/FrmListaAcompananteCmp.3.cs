@@ -344,7 +344,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
         }        
         private void DgPasajero_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (DgPasajero.Columns[e.ColumnIndex].Name == "Sel")
+            if (e.RowIndex >= 0 && DgPasajero.Columns[e.ColumnIndex].Name == "Sel")
             {
                 // A checkbox cell that was never touched holds null, so it is turned into false
                 // first; otherwise the cast below would fail.
