@@ -103,5 +103,50 @@ namespace Torbeto.Sim.Interfaz.Comun.Tests
             });
             Assert.Equal("Usuario no Autorizado a Ejecutar este Procedimiento.", Assert.Single(avisos));
         }
+
+        [Fact]
+        public void BusquedaAlerta_PorNombre_UnaFechaImposibleDaSuAviso()
+        {
+            List<string> avisos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (ControlMovMigra.FrmBusquedaAlerta frm = new ControlMovMigra.FrmBusquedaAlerta())
+                {
+                    frm.Show();
+                    Pantalla.Control<TabControl>(frm, "TabControl").SelectedIndex = 1;
+                    Pantalla.Control<TextBox>(frm, "TxtNombre").Text = "JUAN";
+                    Pantalla.Control<MaskedTextBox>(frm, "ctlFechaNacimiento").Text = "31/02/1980";
+                    Pantalla.Pulsar(frm, "CmdConsulta_Click");
+                }
+            });
+            Assert.Equal("Registre un fecha valida", Assert.Single(avisos));
+        }
+
+        class Fecha : DateTimex
+        {
+            public void Tecla(Keys k) { OnKeyDown(new KeyEventArgs(k)); }
+            public void Letra(char c) { OnKeyPress(new KeyPressEventArgs(c)); }
+        }
+
+        [Fact]
+        public void DateTimex_VaciadoDosVeces_UnDigitoOUnAtajoVuelvenAMostrarLaFecha()
+        {
+            Pantalla.Ejecutar(() =>
+            {
+                using (Fecha fecha = new Fecha { Format = DateTimePickerFormat.Custom, CustomFormat = "dd/MM/yyyy" })
+                {
+                    fecha.Tecla(Keys.Delete);
+                    fecha.Tecla(Keys.Delete);
+                    Assert.Equal(System.DateTime.MinValue, (System.DateTime)fecha.Valor);
+                    fecha.Tecla(Keys.D5);
+                    Assert.Equal("dd/MM/yyyy", fecha.CustomFormat);
+
+                    fecha.Tecla(Keys.Delete);
+                    fecha.Letra('t');
+                    Assert.Equal("dd/MM/yyyy", fecha.CustomFormat);
+                    Assert.Equal(System.DateTime.Today, (System.DateTime)fecha.Valor);
+                }
+            });
+        }
     }
 }
