@@ -832,7 +832,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             oTramiPas.PasaportesAnulados = "";
             // The list reads "Pasaportes Anulados: A, B." The trailing ", ." left by the loop is
             // collapsed to ".".
-            List<Pasaporte> listaPasaportesAnulados = Globales.ServicioRemoto.PasaporteBuscarPorEstadoYPersona("A", tramitePas.Peruano.IdPersona);
+            List<Pasaporte> listaPasaportesAnulados = tramitePas.Peruano != null ? Globales.ServicioRemoto.PasaporteBuscarPorEstadoYPersona("A", tramitePas.Peruano.IdPersona) : null;
             if (listaPasaportesAnulados != null && listaPasaportesAnulados.Count > 0)
             {
                 oTramiPas.PasaportesAnulados = "Pasaportes Anulados: ";
@@ -944,7 +944,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 m_Report.SetParameterValue("MostrarCodigoBarra", m_mostrarCodigoBarra);
                 m_Report.SetParameterValue("imprimiraviso", true);
 
-                m_Report.SetParameterValue("Oblevan", tramitePas.Peruano.ConsOblevan);
+                m_Report.SetParameterValue("Oblevan", tramitePas.Peruano != null && tramitePas.Peruano.ConsOblevan);
 
                 if (!m_FormularioF001Color.IsEmpty)
                 {
