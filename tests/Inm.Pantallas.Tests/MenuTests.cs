@@ -181,6 +181,7 @@ namespace Inm.Pantallas.Tests
                     Pantalla.Pulsar(frm, "cmdBuscarExpendiente_Click");
                     Application.DoEvents();
                     Assert.Equal("EVALUACION", Pantalla.Control<Control>(frm, "ctlNombreEtapa").Text);
+                    Assert.Equal("DENEGADO", Pantalla.Control<Control>(frm, "ctlEstadoTramite").Text);
                     Pantalla.Pulsar(frm, "cmdImprimirTramite_Click");
                 }
             });

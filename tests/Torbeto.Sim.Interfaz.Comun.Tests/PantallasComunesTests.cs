@@ -89,6 +89,23 @@ namespace Torbeto.Sim.Interfaz.Comun.Tests
         }
 
         [Fact]
+        public void PagoDeTramite_UnImporteNoNumericoDaSuAviso()
+        {
+            List<string> avisos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (FrmPagoTramiteMant frm = new FrmPagoTramiteMant(1))
+                {
+                    frm.Show();
+                    Pantalla.Control<TextBox>(frm, "ctlIdTipoPago").Text = "02";
+                    Pantalla.Control<TextBox>(frm, "ctlImporte").Text = "ABC";
+                    Pantalla.Pulsar(frm, "cmdGrabar_Click");
+                }
+            });
+            Assert.Equal("Importe Inválido. Verifique", Assert.Single(avisos));
+        }
+
+        [Fact]
         public void VerificaPermisoUsuario_LaSesionYElServidorDecidenPorElUsuario()
         {
             List<string> avisos = Pantalla.Ejecutar(() =>
