@@ -644,7 +644,7 @@ namespace Torbeto.Sim.Interfaz.Comun.UserControls
         {
 
             Image img = Image.FromStream(imagen);
-            Image image1 = Image.FromStream(imagen);
+            Image image1 = (Image)img.Clone();
             Bitmap bitmap = new Bitmap(targetW, targetH, PixelFormat.Format24bppRgb);
             // The requested dpi is capped at the new bitmap's own horizontal and vertical
             // resolution. If the bitmap reports 96, a request of 300 becomes 96 and 72 stays 72.
@@ -658,6 +658,7 @@ namespace Torbeto.Sim.Interfaz.Comun.UserControls
             g.DrawImage(image1, new Rectangle(0, 0, targetW, targetH), new Rectangle(0, 0, img.Width, img.Height), GraphicsUnit.Pixel);
             MemoryStream mtream = new MemoryStream();
             bitmap.Save(mtream, ImageFormat.Jpeg);
+            mtream.Position = 0;
             img.Dispose();
             image1.Dispose();
             bitmap.Dispose();
