@@ -106,6 +106,52 @@ namespace Torbeto.Sim.Interfaz.Comun.Tests
         }
 
         [Fact]
+        public void EliminarConceptoPago_BorraLaFilaSeleccionada_NoLaUltimaPulsada()
+        {
+            List<string> avisos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                    foreach (int id in new[] { 901, 902, 903 })
+                    {
+                        SimServer.Servidor.Datos.Filas.Add(new ConceptoPago { idConceptoPago = id, Descripcion = "CONCEPTO " + id });
+                        SimServer.Servidor.Datos.Filas.Add(new ConceptoPagoReporte { idConceptoPago = id, Concepto = "CONCEPTO " + id });
+                    }
+                using (PEBS.frmAdminConceptoPago frm = new PEBS.frmAdminConceptoPago())
+                {
+                    frm.Show();
+                    DataGridView grid = Pantalla.Control<DataGridView>(frm, "GridConceptoPago");
+                    // A click on the first row, then the selection moved to the third with the keyboard.
+                    grid.CurrentCell = grid.Rows[0].Cells[1];
+                    frm.GetType().GetMethod("GridConceptoPago_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(frm, new object[] { grid, new DataGridViewCellEventArgs(1, 0) });
+                    grid.CurrentCell = grid.Rows[2].Cells[1];
+                    Pantalla.Pulsar(frm, "cmdEliminar_Click");
+                }
+                Assert.Empty(Globales.ServicioRemoto.ConceptoPagoBuscarPorID(903));
+                Assert.Single(Globales.ServicioRemoto.ConceptoPagoBuscarPorID(901));
+            }, DialogResult.Yes);
+            Assert.Equal("\u00bfDesea Eliminar el Concepto: CONCEPTO 903 ?", Assert.Single(avisos));
+        }
+
+        [Fact]
+        public void Grid_EnterEnUnaGrillaVacia_NoHaceNada()
+        {
+            Pantalla.Ejecutar(() =>
+            {
+                using (Form frm = new Form())
+                using (UserControls.Grid grid = new UserControls.Grid { AllowUserToAddRows = false })
+                {
+                    grid.Columns.Add("Columna", "Columna");
+                    frm.Controls.Add(grid);
+                    frm.Show();
+                    // What Enter does in the grid.
+                    Assert.False(grid.ProcessRightKey());
+                }
+            });
+        }
+
+        [Fact]
         public void VerificaPermisoUsuario_LaSesionYElServidorDecidenPorElUsuario()
         {
             List<string> avisos = Pantalla.Ejecutar(() =>
