@@ -1123,7 +1123,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             List<DocPersona> v_listdocPersona = Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(IdPersona);
             // The passport is taken from the person's active PAS documents; when several are
             // active, the last one listed wins.
-            if (v_listdocPersona.Count > 0 && v_listdocPersona != null)
+            if (v_listdocPersona != null && v_listdocPersona.Count > 0)
             {
                 foreach (DocPersona v in v_listdocPersona)
                 {
