@@ -433,7 +433,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             
             List<DocPersona> docpersLista = Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(persona.IdPersona);
 
-            if (docpersLista.Count > 0 && docpersLista != null)
+            if (docpersLista != null && docpersLista.Count > 0)
             {
                 foreach (DocPersona item in docpersLista)
                 {
@@ -529,7 +529,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             List<DocPersona> docpersLista = Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(idPers);
 
-            if (docpersLista.Count > 0 && docpersLista != null)
+            if (docpersLista != null && docpersLista.Count > 0)
             {
                 foreach (DocPersona item in docpersLista)
                 {
