@@ -1430,7 +1430,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // placeholder and a warning.
                 List<DocPersona> v_ColdocumPer = new List<DocPersona>();
                 v_ColdocumPer = Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(IdPersona);
-                if (v_ColdocumPer.Count > 0 && v_ColdocumPer != null)
+                if (v_ColdocumPer != null && v_ColdocumPer.Count > 0)
                 {
                     foreach (DocPersona cod in v_ColdocumPer)
                     {
