@@ -309,7 +309,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             if (PermitirBusqueda == 0)
                             {
                                 List<DocPersona> lstDocPersona = Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(m_persona.IdPersona);
-                                if (lstDocPersona.Count > 0 && lstDocPersona != null)
+                                if (lstDocPersona != null && lstDocPersona.Count > 0)
                                 {
                                     foreach (DocPersona DP in lstDocPersona)
                                     {
@@ -512,7 +512,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if (PermitirBusqueda == 0)
                         {
                             List<DocPersona> lstDocPersona = Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(m_persona.IdPersona);
-                            if (lstDocPersona.Count > 0 && lstDocPersona != null)
+                            if (lstDocPersona != null && lstDocPersona.Count > 0)
                             {
                                 foreach (DocPersona DP in lstDocPersona)
                                 {
