@@ -903,7 +903,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if (m_persona != null)
                         {
                             List<DocPersona> listadoc = Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(m_persona.IdPersona);
-                            if (listadoc.Count > 0 && listadoc != null)
+                            if (listadoc != null && listadoc.Count > 0)
                             {
                                 foreach (DocPersona DocumentoPersona in listadoc)
                                 {
