@@ -372,9 +372,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     }
 
                     List<DocPersona> colDocPersona = Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(m_persona.IdPersona);
-                    // Count is read before the null check, so a null list throws here rather than
-                    // falling through to the movement or last-passport fallbacks.
-                    if (colDocPersona.Count > 0 && colDocPersona != null)
+                    if (colDocPersona != null && colDocPersona.Count > 0)
                     {
                         foreach (DocPersona docPersona in colDocPersona)
                         {
