@@ -350,7 +350,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                         // (the last one found wins), then the document of the latest migratory
                         // movement, then UltimoPasaporte, then "-----". If it is still empty or
                         // "-----" after that, any other active document number is used.
-                        if (docPersona.Count > 0 && docPersona != null)
+                        if (docPersona != null && docPersona.Count > 0)
                         {
                             foreach (DocPersona _docPersona in docPersona)
                             {
