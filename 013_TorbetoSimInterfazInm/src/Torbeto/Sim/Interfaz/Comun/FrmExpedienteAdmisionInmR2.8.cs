@@ -139,7 +139,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     // the latest movement; then the person's UltimoPasaporte; then a dash
                     // placeholder. If the text is still empty or the placeholder after that, any
                     // other active document is used. In each loop the last matching document wins.
-                    if (listaDocPersona.Count > 0 && listaDocPersona != null)
+                    if (listaDocPersona != null && listaDocPersona.Count > 0)
                     {
                         foreach (DocPersona obj in listaDocPersona)
                         {
