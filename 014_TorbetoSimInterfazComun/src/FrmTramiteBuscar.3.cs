@@ -259,7 +259,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                     // document number, then UltimoPasaporte, then the "-----"
                                     // placeholder.
                                     List<DocPersona> DocsPasaporte = Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(m_extranjero.IdPersona);
-                                    if (DocsPasaporte.Count > 0 && DocsPasaporte != null)
+                                    if (DocsPasaporte != null && DocsPasaporte.Count > 0)
                                     {
                                         foreach (DocPersona oDocPersona in DocsPasaporte)
                                         {
