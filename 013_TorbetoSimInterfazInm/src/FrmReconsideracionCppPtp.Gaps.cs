@@ -397,14 +397,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 if ((MessageBox.Show("Ud. Visualizará la resolución que aún no se encuentra finalizado.\r\n\r\n¿Desea realizar esta acción.?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes))
                                 {
-                                    // If the file already exists it is only deleted and nothing
-                                    // opens; the user has to click again to write and open a fresh
-                                    // copy.
+                                    // An existing file is deleted first; then a fresh copy is
+                                    // written and opened.
                                     if ((System.IO.File.Exists(pagina)))
                                     {
                                         System.IO.File.Delete(pagina);
                                     }
-                                    else
                                     {
                                         var fs = new System.IO.FileStream(pagina, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                                         fs.Write(imageBuffer, 0, imageBuffer.Length);
@@ -429,7 +427,6 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 System.IO.File.Delete(pagina);
                             }
-                            else
                             {
                                 var fs = new System.IO.FileStream(pagina, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                                 fs.Write(imageBuffer, 0, imageBuffer.Length);
