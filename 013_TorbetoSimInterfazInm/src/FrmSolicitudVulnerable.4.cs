@@ -542,11 +542,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (docMetaData != null && !string.IsNullOrEmpty(docMetaData.sDescripcionDetalle))
                     this.dgwRequisitoTramite.Rows[fila].Cells["nomRequisitoDataGridViewTextBoxColumn"].ToolTipText = docMetaData.sDescripcionDetalle.Trim();
 
-                if (IdRequisito == 146 && docMetaData != null)
+                if (IdRequisito == 146 && docMetaData != null && docMetaData.dFechaDocumento.HasValue)
                 {
 
                     // sTextoDeclaracion is expected to hold "@@"-separated fields, with the first
-                    // used as the hour. dFechaDocumento.Value throws if the date is null.
+                    // used as the hour. A row without a document date is skipped.
                     string[] DatosAntecedente = docMetaData.sTextoDeclaracion.Split(new string[] { "@@" }, StringSplitOptions.None);
                     AntecedentesPenales objAntecedente = new AntecedentesPenales();
                     objAntecedente.sNumeroTramite = lblNroTramite.Text.Trim();
