@@ -184,6 +184,7 @@ namespace Inm.Pantallas.Tests
         public void ImpresionCarnesCPPyPTP_LaVistaPreviaLlevaLosDatosYLasLineasMRZDelCarne()
         {
             string[] lineas = null;
+            string sinResolucion = null;
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 Entrar();
@@ -193,6 +194,20 @@ namespace Inm.Pantallas.Tests
                 director.SetValue(null, "DIRECTOR");
                 try
                 {
+                    // Without its resolution on record the number is refused: the card lines stay blank.
+                    DocumentoOficial resolucion;
+                    lock (SimServer.Servidor.Datos.Cerrojo)
+                        resolucion = SimServer.Servidor.Datos.Filas.OfType<DocumentoOficial>().Single(d => d.IdDocOficial == "601");
+                    resolucion.IdDocumento = "OTRO";
+                    using (Form frm = Abrir("FrmImpresionCCPP"))
+                    {
+                        frm.Show();
+                        Control nro = Control<Control>(frm, "ctlNroTramite");
+                        nro.Text = "LM240060002";
+                        Pulsar(frm, "ctlNroTramite_Validated", nro);
+                        sinResolucion = Control<Label>(frm, "lblOCRB1").Text;
+                    }
+                    resolucion.IdDocumento = "RESOLGERENCPTP";
                     using (Form frm = Abrir("FrmImpresionCCPP"))
                     {
                         frm.Show();
@@ -226,7 +241,9 @@ namespace Inm.Pantallas.Tests
                 }
                 finally { director.SetValue(null, antes); }
             });
-            Assert.Equal(new[] { "Ha seleccionado el modelo de impresora Impresora de tarjetas", "Listo para visualizar el Carné CPP.",
+            Assert.Equal("I<PER0000000000<<<<<<<<<<<<<<<", sinResolucion);
+            Assert.Equal(new[] { "El trámite no tiene registrada la Cédula de Notificación",
+                "Ha seleccionado el modelo de impresora Impresora de tarjetas", "Listo para visualizar el Carné CPP.",
                 "Listo para visualizar el ANVERSO del Carné PTP.", "Listo para visualizar el REVERSO del Carné PTP." }, vistos.Mensajes);
             // The MRZ of DV1Generator: document number with its check digit, birth date, sex, expiry, nationality; names.
             Assert.Equal(new[] { "CPVEN0006012340<<<<<<<<<<<<<<<", "8503149M2808026VEN<<<<<<<<<<<", "PEREZ<<CARLOS<<<<<<<<<<<<<<<<<" }, lineas);

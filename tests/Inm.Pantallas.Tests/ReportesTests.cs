@@ -128,6 +128,7 @@ namespace Inm.Pantallas.Tests
         [Fact]
         public void ReporteSolicitudVulnerable_ElReporteLlevaLasSolicitudesPendientes()
         {
+            string dependencia = null;
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
@@ -140,8 +141,14 @@ namespace Inm.Pantallas.Tests
                     Pantalla.Pulsar(frm, "cmdAceptar_Click");
                     Pantalla.Control<DateTimePicker>(frm, "ctlFecFin").Value = new DateTime(2024, 5, 20);
                     Pantalla.Pulsar(frm, "cmdAceptar_Click");
+                    // An unknown dependency code: the screen says so.
+                    Control codigo = Pantalla.Control<Control>(frm, "ctlCodDependencia");
+                    codigo.Text = "ZZZ";
+                    frm.GetType().GetMethod("ctlCodDependencia_Validating", Privado).Invoke(frm, new object[] { codigo, new System.ComponentModel.CancelEventArgs() });
+                    dependencia = Pantalla.Control<Control>(frm, "ctlDependencia").Text;
                 }
             });
+            Assert.Equal("Código de Dependencia Incorrecto", dependencia);
             Assert.Equal(new[] { "Se excedió el rango de dias permitidos para la consulta." }, Propios(vistos));
             string reporte = Assert.Single(vistos.Reportes);
             Assert.Contains("\"report\": \"RptSolicitudVulnerableV2\"", reporte);
