@@ -123,11 +123,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
             }
 
-            // Substring(0, 3) throws if cmbEstado.Text has fewer than three characters, so every
-            // CPP/PTP path here requires a status of at least three characters to be selected. A
+            // The status prefix is read with StartsWith, so an empty or short status is accepted. A
             // status such as "Pre-Aprobado" routes to the pre-assessed branch below; anything else
             // takes this plain stage-closing path.
-            if (cmbTipoTramite.Text == "CPP" && cmbEstado.Text.Substring(0, 3) != "Pre")
+            if (cmbTipoTramite.Text == "CPP" && !cmbEstado.Text.StartsWith("Pre", StringComparison.Ordinal))
             {
                 if (MessageBox.Show("¿Está seguro de aprobar la etapa de Conformidad de JZ de " + ListTramitesSeleccionadoImpMasiva.Count + " Expedientes ?", "Confirmación:", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
@@ -171,7 +170,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
             }
-            else if (cmbTipoTramite.Text == "CPP" && cmbEstado.Text.Substring(0, 3) == "Pre")
+            else if (cmbTipoTramite.Text == "CPP" && cmbEstado.Text.StartsWith("Pre", StringComparison.Ordinal))
             {
                 int Resultado = 0;
                 List<Tramite> ListTramiteAprobarNotificadoCPP = new List<Tramite>();
@@ -378,7 +377,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
             }
-            else if (cmbTipoTramite.Text == "PTP" && cmbEstado.Text.Substring(0, 3) != "Pre")
+            else if (cmbTipoTramite.Text == "PTP" && !cmbEstado.Text.StartsWith("Pre", StringComparison.Ordinal))
             {
                 if (MessageBox.Show("¿Está seguro de aprobar la etapa de Conformidad de JZ de " + ListTramitesSeleccionadoImpMasiva.Count + " Expedientes ?", "Confirmación:", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
@@ -415,7 +414,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
             }
-            else if (cmbTipoTramite.Text == "PTP" && cmbEstado.Text.Substring(0, 3) == "Pre")
+            else if (cmbTipoTramite.Text == "PTP" && cmbEstado.Text.StartsWith("Pre", StringComparison.Ordinal))
             {
                 int Resultado = 0;
                 List<Tramite> ListTramiteAprobarNotificadoCPP = new List<Tramite>();
