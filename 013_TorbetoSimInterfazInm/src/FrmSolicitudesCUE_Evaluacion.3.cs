@@ -435,7 +435,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 CargarEtapas(m_tramite.NumeroTramite);
                                 Globales.ServicioRemoto.EtapaTramiteInmFinalizar(m_etapaActual);
-                                Globales.ServicioRemoto.TramiteInmCulminarRegulaMigraEx(m_tramite.NumeroTramite, "E");
+                                Globales.ServicioRemoto.TramiteInmCulminarPermisoTemporalPTP(m_tramite.NumeroTramite, "E");
                                 contador++;
                                 NotifiOpcion = "E";
                             }
