@@ -538,10 +538,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 {
                                     CargarEtapas(tmp.NumeroTramite);
                                     Globales.ServicioRemoto.EtapaTramiteInmFinalizar(m_etapaActual);
-                                    // For PTP, only "E" (Desestimado) goes through
-                                    // TramiteInmCulminarRegulaMigraEx. "D", "B" and "N" use
-                                    // TramiteInmCulminarPermisoTemporalPTP.
-                                    Globales.ServicioRemoto.TramiteInmCulminarRegulaMigraEx(tmp.NumeroTramite, "E");
+                                    Globales.ServicioRemoto.TramiteInmCulminarPermisoTemporalPTP(tmp.NumeroTramite, "E");
                                     Resultado++;
                                     NotifiOpcion = "E";
                                 }
