@@ -176,7 +176,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     filtro.IdDependencia = this.cmbDependencia.SelectedValue.ToString();
                     if (culminacionCCM)
                     {
-                        m_ListaTramiteCulmMasiva = Globales.ServicioRemoto.ListarTramitesCulminacionCCMMasiva(filtro, 2);
+                        m_ListaTramiteCulmMasiva = Globales.ServicioRemoto.ListarTramitesCulminacionCCMMasiva(filtro, etapa);
                     }
                     else
                     {
