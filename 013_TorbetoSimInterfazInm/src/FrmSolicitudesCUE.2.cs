@@ -262,9 +262,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     if (xXD == 0)
                     {
-                        // The non-grouped CCM path always passes query type 2, ignoring the 3 or 4
-                        // chosen in the switch above.
-                        m_ListaTramiteCulmMasiva = Globales.ServicioRemoto.ListarTramitesCulminacionCCMMasiva(xTramite2, 2);
+                        m_ListaTramiteCulmMasiva = Globales.ServicioRemoto.ListarTramitesCulminacionCCMMasiva(xTramite2, xTipoConsulta);
                     }
                     else
                     {
