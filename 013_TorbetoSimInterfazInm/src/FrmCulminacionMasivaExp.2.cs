@@ -212,8 +212,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     TramiteSelec.IdDependencia = cmbDependencia.SelectedValue.ToString();
                     if (ico == 0)
                     {
-                        // The CCM branch always sends type 2 here, not iTipo.
-                        m_ListaTramiteCulmMasiva = Globales.ServicioRemoto.ListarTramitesCulminacionCCMMasiva(TramiteSelec, 2);
+                        m_ListaTramiteCulmMasiva = Globales.ServicioRemoto.ListarTramitesCulminacionCCMMasiva(TramiteSelec, iTipo);
                     }
                     else
                     {
