@@ -666,9 +666,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                             t_Motivos_M = osolicitudP_INM_SoliCue.lstMotivoImpMovMig;
                         }
 
-                        // t_Motivos_M[0] is read before the constant test, so t_Motivos_M must
-                        // hold at least one entry, even if it came from an earlier dialog.
-                        if (t_Motivos_M[0].nIdRegistroEtapaF == 1 || contador_Vble_Def_1 == 1)
+                        // t_Motivos_M[0] is only read when the dialog returned OK, the only case in
+                        // which t_Motivos_M was refreshed.
+                        if ((result == DialogResult.OK && t_Motivos_M[0].nIdRegistroEtapaF == 1) || contador_Vble_Def_1 == 1)
                         {
                             if (G_TapPage_Ev_DpS == true)
                             {
@@ -736,9 +736,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                             t_Motivos_M = osolicitudP_INM_SoliCue.lstMotivoImpMovMig;
                         }
 
-                        // The list is reloaded only when the search form reports nIdRegistroEtapaF
-                        // as 1. t_Motivos_M must hold at least one entry.
-                        if (t_Motivos_M[0].nIdRegistroEtapaF == 1)
+                        // The list is reloaded only when the search form closed with OK and reports
+                        // nIdRegistroEtapaF as 1.
+                        if (result == DialogResult.OK && t_Motivos_M[0].nIdRegistroEtapaF == 1)
                         {
                             if (G_TapPage_Ev_DpS == true)
                             {
