@@ -638,13 +638,14 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // The date piece gets its "<br/>" tags turned into CR LF, so the report date keeps
                 // its line breaks as plain text.
+                string sFechaOriginal = htmlSplit[3];
                 htmlSplit[3] = htmlSplit[3].Replace("<br/>", (char) 13 + "" + (char) 10 + "");
 
                 // The report body is the paragraph without its title and date pieces, with tags
                 // flattened to newlines and HTML entities decoded.
                 notificacion.strContenidoReporte = System.Web.HttpUtility.HtmlDecode(sParrafo
                     .Replace(htmlSplit[1], "")
-                    .Replace(htmlSplit[3], "")
+                    .Replace(sFechaOriginal, "")
                     .Replace("</p>", "")
                     .Replace("<strong>", "")
                     .Replace("</strong>", "")
@@ -685,7 +686,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
             }
 
-            System.Windows.Forms.MessageBox.Show("Se presentaron problemas: " + rNotExpediente.resultado.mensaje,
+            System.Windows.Forms.MessageBox.Show("Se presentaron problemas: " + (rNotExpediente != null ? rNotExpediente.resultado.mensaje : ""),
                 "SINE", MessageBoxButtons.OK, MessageBoxIcon.Error);
             return false;
         }
