@@ -760,8 +760,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 							// stripped and entities decoded. The template must produce at least
 							// four pieces.
 							string[] parafos2 = strParrafo.Split(new string[] { "<p>" }, StringSplitOptions.None);
+							string fechaSinCambio = parafos2[3];
 							parafos2[3] = parafos2[3].Replace("<br/>", "\r\n");
-							notif.strContenidoReporte = HttpUtility.HtmlDecode(strParrafo.Replace(parafos2[1], "").Replace(parafos2[3], "").Replace("</p>", "").Replace("<strong>", "").Replace("</strong>", "").Replace("<p>", "\n").Replace("</br>", "<\n>").Replace("<br>", "").Replace("<br/>", "").Trim());
+							notif.strContenidoReporte = HttpUtility.HtmlDecode(strParrafo.Replace(parafos2[1], "").Replace(fechaSinCambio, "").Replace("</p>", "").Replace("<strong>", "").Replace("</strong>", "").Replace("<p>", "\n").Replace("</br>", "<\n>").Replace("<br>", "").Replace("<br/>", "").Trim());
 
 							notif.strTituloReporte = HttpUtility.HtmlDecode(parafos2[1].Replace("<strong>", "").Replace("</strong>", "").Replace("</p>", ""));
 							notif.strFechaReporte = HttpUtility.HtmlDecode(parafos2[3].Replace("<p>", "").Replace("</p>", ""));
@@ -1808,8 +1809,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 							notif.strNomApeDestinoConExp = string.Format("{0}, {1} {2}", afiliado.expedienteT01.sNombre, afiliado.expedienteT01.sPaterno, afiliado.expedienteT01.sMaterno);
 
 							string[] parafos2 = strParrafo.Split(new string[] { "<p>" }, StringSplitOptions.None);
+							string fechaSinCambio = parafos2[3];
 							parafos2[3] = parafos2[3].Replace("<br/>", "\r\n");
-							notif.strContenidoReporte = HttpUtility.HtmlDecode(strParrafo.Replace(parafos2[1], "").Replace(parafos2[3], "").Replace("</p>", "").Replace("<strong>", "").Replace("</strong>", "").Replace("<p>", "\n").Replace("</br>", "<\n>").Replace("<br>", "").Replace("<br/>", "").Trim());
+							notif.strContenidoReporte = HttpUtility.HtmlDecode(strParrafo.Replace(parafos2[1], "").Replace(fechaSinCambio, "").Replace("</p>", "").Replace("<strong>", "").Replace("</strong>", "").Replace("<p>", "\n").Replace("</br>", "<\n>").Replace("<br>", "").Replace("<br/>", "").Trim());
 
 							notif.strTituloReporte = HttpUtility.HtmlDecode(parafos2[1].Replace("<strong>", "").Replace("</strong>", "").Replace("</p>", ""));
 							notif.strFechaReporte = HttpUtility.HtmlDecode(parafos2[3].Replace("<p>", "").Replace("</p>", ""));
@@ -1905,8 +1907,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 							notif.strNomApeDestinoConExp = string.Format("{0}, {1} {2}", afiliado.expedienteT01.sNombre, afiliado.expedienteT01.sPaterno, afiliado.expedienteT01.sMaterno);
 
 							string[] parafos2 = strParrafo.Split(new string[] { "<p>" }, StringSplitOptions.None);
+							string fechaSinCambio = parafos2[3];
 							parafos2[3] = parafos2[3].Replace("<br/>", "\r\n");
-							notif.strContenidoReporte = HttpUtility.HtmlDecode(strParrafo.Replace(parafos2[1], "").Replace(parafos2[3], "").Replace("</p>", "").Replace("<strong>", "").Replace("</strong>", "").Replace("<p>", "\n").Replace("</br>", "<\n>").Replace("<br>", "").Replace("<br/>", "").Trim());
+							notif.strContenidoReporte = HttpUtility.HtmlDecode(strParrafo.Replace(parafos2[1], "").Replace(fechaSinCambio, "").Replace("</p>", "").Replace("<strong>", "").Replace("</strong>", "").Replace("<p>", "\n").Replace("</br>", "<\n>").Replace("<br>", "").Replace("<br/>", "").Trim());
 
 							notif.strTituloReporte = HttpUtility.HtmlDecode(parafos2[1].Replace("<strong>", "").Replace("</strong>", "").Replace("</p>", ""));
 							notif.strFechaReporte = HttpUtility.HtmlDecode(parafos2[3].Replace("<p>", "").Replace("</p>", ""));
