@@ -603,11 +603,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // date paragraph. The remaining text is the body. Fewer than four
                             // "<p>" pieces make the indexing throw.
                             string[] tmpParrafo = p_mensaje.Split(new string[] { "<p>" }, StringSplitOptions.None);
+                            string fechaSinCambio = tmpParrafo[3];
                             tmpParrafo[3] = tmpParrafo[3].Replace("<br/>", "\r\n");
                             // Title and date are removed from the body by text replacement. This
                             // would also remove any identical text that appears elsewhere in the
                             // message.
-                            notificacion.strContenidoReporte = HttpUtility.HtmlDecode(p_mensaje.Replace(tmpParrafo[1], "").Replace(tmpParrafo[3], "").Replace("</p>", "").Replace("<strong>", "").Replace("</strong>", "").Replace("<p>", "\n").Replace("</br>", "<\n>").Replace("<br>", "").Replace("<br/>", "").Trim());
+                            notificacion.strContenidoReporte = HttpUtility.HtmlDecode(p_mensaje.Replace(tmpParrafo[1], "").Replace(fechaSinCambio, "").Replace("</p>", "").Replace("<strong>", "").Replace("</strong>", "").Replace("<p>", "\n").Replace("</br>", "<\n>").Replace("<br>", "").Replace("<br/>", "").Trim());
                             notificacion.strTituloReporte = HttpUtility.HtmlDecode(tmpParrafo[1].Replace("<strong>", "").Replace("</strong>", "").Replace("</p>", ""));
                             notificacion.strFechaReporte = HttpUtility.HtmlDecode(tmpParrafo[3].Replace("<p>", "").Replace("</p>", ""));
                             notificacion.numNotificacion = Convert.ToInt32(dicMSG["nNumeroDoc"]);
@@ -1431,8 +1432,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                             notificacion.strNomApeDestinoConExp = string.Format("{0}, {1} {2}", expO.expedienteT01.sNombre, expO.expedienteT01.sPaterno, expO.expedienteT01.sMaterno);
 
                             string[] tmpParrafo = p_mensaje.Split(new string[] { "<p>" }, StringSplitOptions.None);
+                            string fechaSinCambio = tmpParrafo[3];
                             tmpParrafo[3] = tmpParrafo[3].Replace("<br/>", "\r\n");
-                            notificacion.strContenidoReporte = HttpUtility.HtmlDecode(p_mensaje.Replace(tmpParrafo[1], "").Replace(tmpParrafo[3], "").Replace("</p>", "").Replace("<strong>", "").Replace("</strong>", "").Replace("<p>", "\n").Replace("</br>", "<\n>").Replace("<br>", "").Replace("<br/>", "").Trim());
+                            notificacion.strContenidoReporte = HttpUtility.HtmlDecode(p_mensaje.Replace(tmpParrafo[1], "").Replace(fechaSinCambio, "").Replace("</p>", "").Replace("<strong>", "").Replace("</strong>", "").Replace("<p>", "\n").Replace("</br>", "<\n>").Replace("<br>", "").Replace("<br/>", "").Trim());
                             notificacion.strTituloReporte = HttpUtility.HtmlDecode(tmpParrafo[1].Replace("<strong>", "").Replace("</strong>", "").Replace("</p>", ""));
                             notificacion.strFechaReporte = HttpUtility.HtmlDecode(tmpParrafo[3].Replace("<p>", "").Replace("</p>", ""));
                             notificacion.numNotificacion = Convert.ToInt32(dicMSG["nNumeroDoc"]);
@@ -1522,8 +1524,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                             notificacion.strNomApeDestinoConExp = string.Format("{0}, {1} {2}", expO.expedienteT01.sNombre, expO.expedienteT01.sPaterno, expO.expedienteT01.sMaterno);
 
                             string[] tmpParrafo = p_mensaje.Split(new string[] { "<p>" }, StringSplitOptions.None);
+                            string fechaSinCambio = tmpParrafo[3];
                             tmpParrafo[3] = tmpParrafo[3].Replace("<br/>", "\r\n");
-                            notificacion.strContenidoReporte = HttpUtility.HtmlDecode(p_mensaje.Replace(tmpParrafo[1], "").Replace(tmpParrafo[3], "").Replace("</p>", "").Replace("<strong>", "").Replace("</strong>", "").Replace("<p>", "\n").Replace("</br>", "<\n>").Replace("<br>", "").Replace("<br/>", "").Trim());
+                            notificacion.strContenidoReporte = HttpUtility.HtmlDecode(p_mensaje.Replace(tmpParrafo[1], "").Replace(fechaSinCambio, "").Replace("</p>", "").Replace("<strong>", "").Replace("</strong>", "").Replace("<p>", "\n").Replace("</br>", "<\n>").Replace("<br>", "").Replace("<br/>", "").Trim());
                             notificacion.strTituloReporte = HttpUtility.HtmlDecode(tmpParrafo[1].Replace("<strong>", "").Replace("</strong>", "").Replace("</p>", ""));
                             notificacion.strFechaReporte = HttpUtility.HtmlDecode(tmpParrafo[3].Replace("<p>", "").Replace("</p>", ""));
                             notificacion.numNotificacion = Convert.ToInt32(dicMSG["nNumeroDoc"]);
