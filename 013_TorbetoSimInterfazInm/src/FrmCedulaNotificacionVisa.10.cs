@@ -387,6 +387,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // the title and index 3 as the date, which needs at least four pieces, meaning
                 // three "<p>" tags. With fewer, the index throws IndexOutOfRangeException.
                 String[] values_Html = sParrafo.Split(new string[] { "<p>" }, StringSplitOptions.None);
+                string fechaSinCambio = values_Html[3];
                 values_Html[3] = values_Html[3].Replace("<br/>", "\r\n");
               
                 // The report body is the paragraph text with the title and date pieces removed and
@@ -394,7 +395,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // pieces; the replace chain after it would not. The HtmlDecode call runs last so
                 // that entities such as &amp; are decoded after the tags are gone and cannot be
                 // mistaken for markup.
-                notificacion.strContenidoReporte = System.Web.HttpUtility.HtmlDecode(sParrafo.Replace(values_Html[1], "").Replace(values_Html[3], "").Replace("</p>", "")
+                notificacion.strContenidoReporte = System.Web.HttpUtility.HtmlDecode(sParrafo.Replace(values_Html[1], "").Replace(fechaSinCambio, "").Replace("</p>", "")
                     .Replace("<strong>", "").Replace("</strong>", "").Replace("<p>", "\n").Replace("</br>", "<\n>").Replace("<br>", "").Replace("<br/>", "\n").Trim());
                 notificacion.strTituloReporte = System.Web.HttpUtility.HtmlDecode(values_Html[1].Replace("<strong>", "").Replace("</strong>", "").Replace("</p>", ""));
                 notificacion.strFechaReporte = System.Web.HttpUtility.HtmlDecode(values_Html[3].Replace("<p>", "").Replace("</p>", ""));
