@@ -166,12 +166,13 @@ namespace Torbeto.Sim.Interfaz.Inm{
                 // is then the title and index 3 the date. The paragraph needs at least three "<p>"
                 // tags, or partes[3] throws.
                 string[] partes = sParrafo.Split(new string[] { "<p>" }, StringSplitOptions.None);
+                string fechaSinCambio = partes[3];
                 partes[3] = partes[3].Replace("<br/>", "\r\n");
 
                 // Title and date text are removed from the body by value. Any identical text
                 // elsewhere in the body is removed too. Replacements run in order, so "</br>" is
                 // handled before "<br>" and "<br/>".
-                notificacion.strContenidoReporte = HttpUtility.HtmlDecode(sParrafo.Replace(partes[1], "").Replace(partes[3], "").Replace("</p>", "").Replace("<strong>", "").Replace("</strong>", "").Replace("<p>", "\n").Replace("</br>", "<\n>").Replace("<br>", "").Replace("<br/>", "\n").Trim());
+                notificacion.strContenidoReporte = HttpUtility.HtmlDecode(sParrafo.Replace(partes[1], "").Replace(fechaSinCambio, "").Replace("</p>", "").Replace("<strong>", "").Replace("</strong>", "").Replace("<p>", "\n").Replace("</br>", "<\n>").Replace("<br>", "").Replace("<br/>", "\n").Trim());
                 notificacion.strTituloReporte = HttpUtility.HtmlDecode(partes[1].Replace("<strong>", "").Replace("</strong>", "").Replace("</p>", ""));
                 notificacion.strFechaReporte = HttpUtility.HtmlDecode(partes[3].Replace("<p>", "").Replace("</p>", ""));
                 // The notice number and year come from the same service reply as the paragraph, so
