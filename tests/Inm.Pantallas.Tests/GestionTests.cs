@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -307,6 +308,60 @@ namespace Inm.Pantallas.Tests
             Assert.Equal(new[] { "CUE240000001,CUE240001301", "CUE240000001,CUE240001301" }, numeros);
             // The person matching the request's names (the analysis' search) and the identity declared.
             Assert.Equal(new[] { "FrmDecJurIdenCUE: MARIA", "FrmSolicitudCUEBuscarPersonas: LI", "FrmDecJurIdenCUE: MARIA" }, dialogos);
+        }
+
+        [Fact]
+        public void SolicitudCUE_AnalisisPropioCerradoSinAceptar_NoRecargaNiFalla()
+        {
+            var dialogos = new List<string>();
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Abrir("FrmSolicitudesCUE"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Pulsar(frm, "btnBuscarCUE_DdS_Click");
+                    DataGridView g = Pantalla.Control<DataGridView>(frm, "DgSolicitudCUE");
+                    // The analysis cell of a request already assigned to this analyst; its dialog is closed without OK.
+                    int fila = g.Rows.Cast<DataGridViewRow>().First(r => Celda(g, r.Index, "sNumSolicitudCUEB") == "CUE240001301").Index;
+                    g.CurrentCell = g.Rows[fila].Cells["ImagAnalisisSolCUE"];
+                    frm.GetType().GetMethod("DgSolicitudCUE_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(frm, new object[] { g, new DataGridViewCellEventArgs(g.Columns["ImagAnalisisSolCUE"].Index, fila) });
+                }
+            }, dialogo: f =>
+            {
+                dialogos.Add(f.GetType().Name);
+                f.DialogResult = DialogResult.Cancel;
+            });
+            Assert.Empty(vistos.Mensajes);
+            Assert.Equal(new[] { "FrmSolicitudCUEBuscarPersonas" }, dialogos);
+        }
+
+        [Fact]
+        public void SolicitudesCUE_Evaluacion_ExportarQueFalla_DejaElBotonUsable()
+        {
+            string carpeta = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            DateTime inicio = DateTime.Now.AddSeconds(-1);
+            bool habilitado = false;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Abrir("FrmSolicitudesCUE_Evaluacion"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    // A period without requests; the Excel stand-in's objects can't be released, so the export fails after saving.
+                    Pantalla.Control<DateTimePicker>(frm, "dtpFechaInicio").Value = new DateTime(2020, 1, 1);
+                    Pantalla.Control<DateTimePicker>(frm, "dtpFechaFin").Value = new DateTime(2020, 1, 2);
+                    Pantalla.Pulsar(frm, "btnExportar_Click");
+                    habilitado = Pantalla.Control<Button>(frm, "btnExportar").Enabled;
+                }
+            });
+            foreach (string f in Directory.GetFiles(carpeta, "CUE*.xlsx"))
+                if (File.GetLastWriteTime(f) >= inicio) File.Delete(f);
+            Assert.Equal(new[] { "El documento se encuentra abierto." }, vistos.Mensajes);
+            Assert.True(habilitado);
         }
 
         [Fact]
