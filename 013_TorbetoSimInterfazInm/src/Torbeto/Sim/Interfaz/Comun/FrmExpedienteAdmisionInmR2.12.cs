@@ -376,45 +376,45 @@ namespace Torbeto.Sim.Interfaz.Comun
                         // Procedure 62 is registered here when the first person in v_listaPersona2
                         // has one of these status ids. Any other status takes the general
                         // registration below.
-                            // Procedure 62 uses lExonerarDerechoPago for the waiver. The general
-                            // branch below uses the checkbox state instead.
-                            if (lExonerarDerechoPago)
+                        // Procedure 62 uses lExonerarDerechoPago for the waiver. The general
+                        // branch below uses the checkbox state instead.
+                        if (lExonerarDerechoPago)
+                        {
+                            objExoDerPagoTramite = new ExoPagTramVulner();
+                            objExoDerPagoTramite.uIdPersona = v_listaPersona2[0].IdPersona;
+                            objExoDerPagoTramite.sNumeroTramite = m_expediente.NumeroTramite;
+                            objExoDerPagoTramite.sTipoDoc = cboTipoDocExoneracion.SelectedValue.ToString();
+                            objExoDerPagoTramite.sMotivo = cboMotivoExoneracion.Text;
+                            objExoDerPagoTramite.sNumDoc = cboNumeroDocExoneracion.Text;
+                            objExoDerPagoTramite.bActivo = true;
+                            objExoDerPagoTramite.dFechaDoc = System.DateTime.Now;
+                            objExoDerPagoTramite.sObservaciones = txtComentarioExoneracion.Text;
+                            objExoDerPagoTramite.dFechaHoraAud = System.DateTime.Now;
+                            // The approved-CCM flow attaches the file taken from the approved
+                            // document rather than the file loaded for this waiver.
+                            if (controlUsoCCMAprobados)
                             {
-                                objExoDerPagoTramite = new ExoPagTramVulner();
-                                objExoDerPagoTramite.uIdPersona = v_listaPersona2[0].IdPersona;
-                                objExoDerPagoTramite.sNumeroTramite = m_expediente.NumeroTramite;
-                                objExoDerPagoTramite.sTipoDoc = cboTipoDocExoneracion.SelectedValue.ToString();
-                                objExoDerPagoTramite.sMotivo = cboMotivoExoneracion.Text;
-                                objExoDerPagoTramite.sNumDoc = cboNumeroDocExoneracion.Text;
-                                objExoDerPagoTramite.bActivo = true;
-                                objExoDerPagoTramite.dFechaDoc = System.DateTime.Now;
-                                objExoDerPagoTramite.sObservaciones = txtComentarioExoneracion.Text;
-                                objExoDerPagoTramite.dFechaHoraAud = System.DateTime.Now;
-                                // The approved-CCM flow attaches the file taken from the approved
-                                // document rather than the file loaded for this waiver.
-                                if (controlUsoCCMAprobados)
-                                {
-                                    objExoDerPagoTramite.archivoData = xArchivoExoPagoUsoCCMAprobados;
-                                }
-                                else
-                                {
-                                    objExoDerPagoTramite.archivoData = xArchivoExoPago;
-                                }
-
-                                objExoDerPagoTramite.archivoNombre = txtNombreInformeExo.Text;
-                                objExoDerPagoTramite.usoMultiple = chbUsoMultiple.Checked;
-                                objExoDerPagoTramite.nIdTipoTramite = (int)ctlTipoTramite.Tag;
-
-                                // The registration service returns the saved file. The reference
-                                // is replaced so that NumeroTramite and the other values set by
-                                // the service are available to the steps that follow.
-                                m_expediente = Globales.ServicioRemoto.ExpedienteRegistrar2SPConExoneracion(m_expediente, m_ListaPagos, lista, true, false, "", "DI", ctlDepOrigenCod.Tag.ToString().Trim(), vNumRecibo, objExoDerPagoTramite);
-
+                                objExoDerPagoTramite.archivoData = xArchivoExoPagoUsoCCMAprobados;
                             }
                             else
                             {
-                                m_expediente = Globales.ServicioRemoto.ExpedienteRegistrar2SP(m_expediente, m_ListaPagos, lista, true, false, "", "DI", ctlDepOrigenCod.Tag.ToString().Trim(), vNumRecibo);
+                                objExoDerPagoTramite.archivoData = xArchivoExoPago;
                             }
+
+                            objExoDerPagoTramite.archivoNombre = txtNombreInformeExo.Text;
+                            objExoDerPagoTramite.usoMultiple = chbUsoMultiple.Checked;
+                            objExoDerPagoTramite.nIdTipoTramite = (int)ctlTipoTramite.Tag;
+
+                            // The registration service returns the saved file. The reference
+                            // is replaced so that NumeroTramite and the other values set by
+                            // the service are available to the steps that follow.
+                            m_expediente = Globales.ServicioRemoto.ExpedienteRegistrar2SPConExoneracion(m_expediente, m_ListaPagos, lista, true, false, "", "DI", ctlDepOrigenCod.Tag.ToString().Trim(), vNumRecibo, objExoDerPagoTramite);
+
+                        }
+                        else
+                        {
+                            m_expediente = Globales.ServicioRemoto.ExpedienteRegistrar2SP(m_expediente, m_ListaPagos, lista, true, false, "", "DI", ctlDepOrigenCod.Tag.ToString().Trim(), vNumRecibo);
+                        }
                     }
                     else if (m_expediente.IdTipoTramite == 92 && ctlVeriRecibo.Text == "") //BOLETO MERCOSUR
                     {
