@@ -143,11 +143,6 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                         // A DNI is taken only when exactly one record qualifies. If there are
                         // zero, or two or more (for example two active 8-digit DNIs), the
                         // companion is rejected with the "no DNI" message.
-                        if (nCont_Doc_DNI_Vali_Noup != 1)
-                        {
-                            MessageBox.Show("La persona seleccionada como 'Acompañante' " + item_w.sPaterno + " " + item_w.sMaterno + ", " + item_w.sNombres + " no tiene DNI asociado en nuestra base de datos. Verifique el documento de viaje antes de continuar.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                            return flag = false;
-                        }
                         if (nCont_Doc_DNI_Vali_Noup == 1)
                         {
                             // The second pass repeats the same tests as the first, so the record
@@ -168,6 +163,11 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                     }
                                 }
                             }
+                        }
+                        else
+                        {
+                            MessageBox.Show("La persona seleccionada como 'Acompañante' " + item_w.sPaterno + " " + item_w.sMaterno + ", " + item_w.sNombres + " no tiene DNI asociado en nuestra base de datos. Verifique el documento de viaje antes de continuar.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            return flag = false;
                         }
                         listDocumento_l = null;
                     }
