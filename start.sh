@@ -4,7 +4,7 @@
 # settings Configuracion and Secure read, serves the update listing, starts the server stand-in and then the
 # client under Mono. Run from the repository root.
 set -e
-INM_PROJ=013_TorbetoSimInterfazInm/Torbeto.Sim.Interfaz.Inm.csproj
+INM_PROJ=Torbeto.Sim.Interfaz.Inm/Torbeto.Sim.Interfaz.Inm.csproj
 SERVER_PROJ=stubs/SimServer/SimServer.csproj
 export DISPLAY=${DISPLAY:-:99}
 export MONO_IOMAP=all
