@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Inm.Pantallas.Tests
 {
-    /// <summary>Payments of a procedure (issue 18): the screens of part 013 that register and print them, on the
+    /// <summary>Payments of a procedure: the screens of part 013 that register and print them, on the
     /// server stand-in (stubs/SimServer, seeded from seed.json).</summary>
     [Collection("Servidor")]
     public class PagosTests

@@ -10,7 +10,7 @@ using static Inm.Pantallas.Tests.Pantalla;
 
 namespace Inm.Pantallas.Tests
 {
-    /// <summary>Report screens of part 013 (issue 18): each fills its report from the server stand-in (seed.json)
+    /// <summary>Report screens of part 013: each fills its report from the server stand-in (seed.json)
     /// and hands it to the Crystal Reports stand-in, whose listing the preview shows.</summary>
     [Collection("Servidor")]
     public class ReportesTests
