@@ -184,7 +184,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
 
         // Dependency the file is released to when office 27 closes it; the approval path of this
-        // screen (FrmCedulaNotificacion.2.cs) releases office 27 to "25" by number.
+        // screen (FrmCedulaNotificacion.Guardar.cs) releases office 27 to "25" by number.
         private static class DependenciasInm
         {
             public const string OFI_PRIN_MIGRACIONES = "25";
