@@ -46,18 +46,17 @@ namespace Torbeto.Sim.Entidad
 		}
 		public int CodigoImagenCapturada
 		{
-			// The casts in these getters are no-ops, since the fields are already int.
-			get{ return (int)m_CodigoImagenCapturada; }
+			get{ return m_CodigoImagenCapturada; }
 			set{ m_CodigoImagenCapturada =  value; }
 		}
 		public int CodigoCaptura
 		{
-			get{ return (int)m_CodigoCaptura; }
+			get{ return m_CodigoCaptura; }
 			set{ m_CodigoCaptura =  value; }
 		}
 		public int CodigoTipoImagen
 		{
-			get{ return (int)m_CodigoTipoImagen; }
+			get{ return m_CodigoTipoImagen; }
 			set{ m_CodigoTipoImagen =  value; }
 		}
 		public string DescripcionTipoImagen
