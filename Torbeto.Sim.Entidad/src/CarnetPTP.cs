@@ -91,8 +91,7 @@ namespace Torbeto.Sim.Entidad
     /// </summary>
     public int IdCarnetPTP
     {
-      // The cast is a no-op because the field is already an int.
-      get { return (int)m_IdCarnet; }
+      get { return m_IdCarnet; }
       set { m_IdCarnet =  value; }
     }
     public string NumeroTramite
