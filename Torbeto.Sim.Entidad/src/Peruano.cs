@@ -106,7 +106,7 @@ namespace Torbeto.Sim.Entidad
             this.UltimoIngreso = ultIngreso;
             // The non-nullable argument is widened to Boolean?, so this constructor never stores
             // null in EnElPais.
-            this.EnElPais = (Boolean?)enElPais;
+            this.EnElPais = enElPais;
             this.CodAnterior = codAnterior;
             this.Observaciones = observaciones;
            
