@@ -687,7 +687,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             }
 
             oTramiPas.IdDocumento = tramitePas.IdDocumento;
-            oTramiPas.NumeroTramite = ((Torbeto.Sim.Entidad.Tramite)(tramitePas)).NumeroTramite;
+            oTramiPas.NumeroTramite = tramitePas.NumeroTramite;
             oTramiPas.NumeroDoc = tramitePas.NumeroDoc;
 
             if (tramitePas.Pasaporte != null)
@@ -784,17 +784,17 @@ namespace Torbeto.Sim.Interfaz.Comun
                 oTramiPas.DescripcionColorCabello = Globales.FisonomiaMaestro[tramitePas.Peruano.IdColorCabello].Descripcion;
 
                 //para obtener la fecha y hora en que se imprime el formulario F001.
-                oTramiPas.dFechaHora = Globales.ServicioRemoto.TramitePasBuscarPorNumeroFecha(((Torbeto.Sim.Entidad.Tramite)(tramitePas)).NumeroTramite);
+                oTramiPas.dFechaHora = Globales.ServicioRemoto.TramitePasBuscarPorNumeroFecha(tramitePas.NumeroTramite);
             }
             oTramiPas.IdTipoTramite = tramitePas.Tramite.IdTipoTramite;
 
-            if (((Torbeto.Sim.Entidad.Tramite)(tramitePas)).IdTipoTramite == 0)
+            if (tramitePas.IdTipoTramite == 0)
             {
                 oTramiPas.DescripcionTipoTramite = Globales.TipoTramiteMaestro[tramitePas.Tramite.IdTipoTramite].Descripcion;
             }
             else
             {
-                oTramiPas.DescripcionTipoTramite = Globales.TipoTramiteMaestro[((Torbeto.Sim.Entidad.Tramite)(tramitePas)).IdTipoTramite].Descripcion;
+                oTramiPas.DescripcionTipoTramite = Globales.TipoTramiteMaestro[tramitePas.IdTipoTramite].Descripcion;
             }
             oTramiPas.FechaSolicitud = DateTime.Now;
 
@@ -811,20 +811,20 @@ namespace Torbeto.Sim.Interfaz.Comun
             }
             else
             {
-                MessageBox.Show("La Revisión del trámite Origen asociada al Trámite: " + ((Torbeto.Sim.Entidad.Tramite)(tramitePas)).NumeroTramite + "\r\nno está definido en la Base de Datos \r\nNo podrá mostrarse el Revisor", "Inconsistencia de Datos", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("La Revisión del trámite Origen asociada al Trámite: " + tramitePas.NumeroTramite + "\r\nno está definido en la Base de Datos \r\nNo podrá mostrarse el Revisor", "Inconsistencia de Datos", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
             //Datos de Toma de Datos
             oTramiPas.NombreTomaDatos = Globales.UsuarioActual.Nombre;
             // Uses the base Tramite dependency when set, otherwise the nested one, padded to three
             // characters for the dependency lookup.
-            if (((Torbeto.Sim.Entidad.Tramite)(tramitePas)).IdDependencia == null)
+            if (tramitePas.IdDependencia == null)
             {
                 oTramiPas.IdDependencia = tramitePas.Tramite.IdDependencia.PadRight(3);
             }
             else
             {
-                oTramiPas.IdDependencia = ((Torbeto.Sim.Entidad.Tramite)(tramitePas)).IdDependencia.PadRight(3);
+                oTramiPas.IdDependencia = tramitePas.IdDependencia.PadRight(3);
             }
             oTramiPas.NombreDependencia = Globales.DependenciaMaestro[oTramiPas.IdDependencia.Substring(0, 3)].Nombre;
 
@@ -848,11 +848,11 @@ namespace Torbeto.Sim.Interfaz.Comun
             //observaciones del pasaporte
             if (tramitePas.Pasaporte != null)
             {
-                oTramiPas.Observaciones = tramitePas.Pasaporte.Observaciones + (((Torbeto.Sim.Entidad.Tramite)(tramitePas)).Observaciones == null ? "" : " / " + ((Torbeto.Sim.Entidad.Tramite)(tramitePas)).Observaciones);
+                oTramiPas.Observaciones = tramitePas.Pasaporte.Observaciones + (tramitePas.Observaciones == null ? "" : " / " + tramitePas.Observaciones);
             }
 
             //info del doc. de anulacion para este caso solo es valido para el doc. de anulacion del TREN
-            DocAnulacion objDocAnul = Globales.ServicioRemoto.DocAnulacionLeerPorTramite(((Torbeto.Sim.Entidad.Tramite)(tramitePas)).NumeroTramite);
+            DocAnulacion objDocAnul = Globales.ServicioRemoto.DocAnulacionLeerPorTramite(tramitePas.NumeroTramite);
             if (objDocAnul != null)
             {
                 oTramiPas.DocumentoAnulacion = objDocAnul.IdDocumento + " - " + objDocAnul.NumeroDoc + " del " + objDocAnul.FechaDocumento.ToShortDateString();
@@ -903,7 +903,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 m_Report.SetParameterValue("CodVerif02", "");
                 if (tramitePas.STextoHtml)
                 {
-                    List<Pagos> Pagos_tramite = Globales.ServicioRemoto.PagosBuscarPorTramite(((Torbeto.Sim.Entidad.Tramite)(tramitePas)).NumeroTramite);
+                    List<Pagos> Pagos_tramite = Globales.ServicioRemoto.PagosBuscarPorTramite(tramitePas.NumeroTramite);
                     if (Pagos_tramite.Count > 0)
                     {
                         switch (Pagos_tramite.Count)
@@ -983,10 +983,10 @@ namespace Torbeto.Sim.Interfaz.Comun
             #region Si esta Cancelado
             if (tramitePas.Cancelado)
             {
-                if (((Torbeto.Sim.Entidad.Tramite)(tramitePas)).IdMotivoCancelacion != null)
+                if (tramitePas.IdMotivoCancelacion != null)
                 {
-                    MessageBox.Show("El Trámite " + ((Torbeto.Sim.Entidad.Tramite)(tramitePas)).NumeroTramite + " ha sido Cancelado\r\n Motivo: "
-                     + Globales.MotivoTramiteMaestro[Convert.ToInt32(((Torbeto.Sim.Entidad.Tramite)(tramitePas)).IdMotivoCancelacion)].Descripcion.Trim(), "Atención:",
+                    MessageBox.Show("El Trámite " + tramitePas.NumeroTramite + " ha sido Cancelado\r\n Motivo: "
+                     + Globales.MotivoTramiteMaestro[Convert.ToInt32(tramitePas.IdMotivoCancelacion)].Descripcion.Trim(), "Atención:",
                      MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
@@ -998,30 +998,30 @@ namespace Torbeto.Sim.Interfaz.Comun
             // Passing -1 turns off the minimum-stage check.
             if ((evaluarEtapaHasta != -1) && tramitePas.IdEtapaActual < evaluarEtapaHasta)
             {
-                MessageBox.Show("El trámite " + ((Torbeto.Sim.Entidad.Tramite)(tramitePas)).NumeroTramite + " aun no pasa la Etapa " + Globales.EtapaMaestro[evaluarEtapaHasta].Descripcion + "\r\n" + observacion, "Información",
+                MessageBox.Show("El trámite " + tramitePas.NumeroTramite + " aun no pasa la Etapa " + Globales.EtapaMaestro[evaluarEtapaHasta].Descripcion + "\r\n" + observacion, "Información",
                             MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
             #endregion
 
             #region Si ya Culminó
-            if (((Torbeto.Sim.Entidad.Tramite)(tramitePas)).Culminado)
+            if (tramitePas.Culminado)
             {
-                MessageBox.Show("El Trámite " + ((Torbeto.Sim.Entidad.Tramite)(tramitePas)).NumeroTramite + " se encuentra culminado.\r\n" + observacion, "Observación",
+                MessageBox.Show("El Trámite " + tramitePas.NumeroTramite + " se encuentra culminado.\r\n" + observacion, "Observación",
                   MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
             #endregion
 
             #region Si esta retenido
-            if (((Torbeto.Sim.Entidad.Tramite)(tramitePas)).Retenido)
+            if (tramitePas.Retenido)
             {
-                TramiteRetenido tramiteRetenido = Globales.ServicioRemoto.TramiteRetenidoPorNumeroTramite(((Torbeto.Sim.Entidad.Tramite)(tramitePas)).NumeroTramite);
+                TramiteRetenido tramiteRetenido = Globales.ServicioRemoto.TramiteRetenidoPorNumeroTramite(tramitePas.NumeroTramite);
 
                 // A retained flag blocks processing only when a retention record is found.
                 if (tramiteRetenido != null)
                 {
-                    MessageBox.Show("El número de Expediente " + ((Torbeto.Sim.Entidad.Tramite)(tramitePas)).NumeroTramite + " ha sido Retenido \n\r"
+                    MessageBox.Show("El número de Expediente " + tramitePas.NumeroTramite + " ha sido Retenido \n\r"
                            + " Fecha  : " + tramiteRetenido.FechaRetencion.Date.ToShortDateString() + " \n\r"
                            + " Motivo : " + tramiteRetenido.DescMotivo + "."
                            + "\r\n" + observacion, "Atención:",
@@ -1034,12 +1034,12 @@ namespace Torbeto.Sim.Interfaz.Comun
             #region Si fue impreso
             // When asked, any recorded stage makes the application count as already printed. The
             // first entry supplies the dependency, date and station shown.
-            if ((evaluarSiFueImpreso) && (((Torbeto.Sim.Entidad.Tramite)(tramitePas)).EtapaTramite != null && ((Torbeto.Sim.Entidad.Tramite)(tramitePas)).EtapaTramite.Count > 0))
+            if ((evaluarSiFueImpreso) && (tramitePas.EtapaTramite != null && tramitePas.EtapaTramite.Count > 0))
             {
-                EtapaTramite etapaProcesada = ((Torbeto.Sim.Entidad.Tramite)(tramitePas)).EtapaTramite[0];
+                EtapaTramite etapaProcesada = tramitePas.EtapaTramite[0];
                 if (etapaProcesada != null)
                 {
-                    String mensaje = "El Expediente " + ((Torbeto.Sim.Entidad.Tramite)(tramitePas)).NumeroTramite + " ya fué impreso.\r\nDependencia " + Globales.DependenciaMaestro[etapaProcesada.IdDependenciaEtapa.PadRight(3)].Nombre + ", el " + etapaProcesada.FechaRegistro.ToShortDateString() + " a Horas " + etapaProcesada.FechaRegistro.ToShortTimeString() + "\r\n";
+                    String mensaje = "El Expediente " + tramitePas.NumeroTramite + " ya fué impreso.\r\nDependencia " + Globales.DependenciaMaestro[etapaProcesada.IdDependenciaEtapa.PadRight(3)].Nombre + ", el " + etapaProcesada.FechaRegistro.ToShortDateString() + " a Horas " + etapaProcesada.FechaRegistro.ToShortTimeString() + "\r\n";
                     if (etapaProcesada.Sesion != null)
                     {
                         mensaje += "\r\nEste se realizo en:" +
