@@ -434,7 +434,7 @@ namespace Torbeto.Sim.Interfaz.Comun
         private void cmdGrabar_Click(object sender, EventArgs e)
         {
 
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "EDIT_REQUI_GENER", true, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDIT_REQUI_GENER", true, true))
             {
 
                 if (!ValidarDatosGenerales())
@@ -479,7 +479,7 @@ namespace Torbeto.Sim.Interfaz.Comun
         private void hacerDeshacerObligatorioToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "EDIT_REQ_TRAMITES_H_D", true, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDIT_REQ_TRAMITES_H_D", true, true))
             {
 
                 // With no rows, CurrentRow would be null for the casts below.
@@ -514,7 +514,7 @@ namespace Torbeto.Sim.Interfaz.Comun
         private void hacerDeshacerObligatorioToolStripMenuItem1_Click(object sender, EventArgs e)
         {
 
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "EDIT_REQ_X_CAL_MIG_H_D", true, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDIT_REQ_X_CAL_MIG_H_D", true, true))
             {
 
                 if (this.reqCalDataGridView.RowCount == 0)
@@ -634,7 +634,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             switch (e.TabPage.Name)
             {
                 case "tabPageGenerales":
-                    if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "EDIT_MANT_REQUISITOS", false, true))
+                    if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDIT_MANT_REQUISITOS", false, true))
                     {
                         tabPageGenerales.Enabled = false;
                         MessageBox.Show("NO TIENE PERMISO", "Información", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -648,7 +648,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                         break;
                     }
                 case "tabPageRequisitos":
-                    if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "EDIT_REQ_TRAMITES", false, true))
+                    if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDIT_REQ_TRAMITES", false, true))
                     {
                         tabPageRequisitos.Enabled = false;
                         MessageBox.Show("NO TIENE PERMISO", "Información", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -661,7 +661,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                         break;
                     }
                 case "tabPageReqCalidad":
-                    if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "EDIT_REQ_X_CAL_MIG", false, true))
+                    if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDIT_REQ_X_CAL_MIG", false, true))
                     {
                         tabPageReqCalidad.Enabled = false;
                         MessageBox.Show("NO TIENE PERMISO", "Información", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -675,7 +675,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     }
                 case "tabPagePagos":
 
-                    if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "EDIT_REQ_X_PAGOS_TRAM", false, true))
+                    if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDIT_REQ_X_PAGOS_TRAM", false, true))
                     {
                         tabPagePagos.Enabled = false;
                         MessageBox.Show("NO TIENE PERMISO", "Información", MessageBoxButtons.OK, MessageBoxIcon.Hand);
