@@ -105,7 +105,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                         }
                         if (row.Cells[8].Value != null && row.Cells[10].Value != null)
                         {
-                            DocAdju = new DocumentoAdjunto(null, null, int.Parse(row.Cells[3].Value.ToString()), row.Cells[8].Value.ToString(), row.Cells[10].Value.ToString(), ((Operador)Globales.UsuarioActual).IdOperador);
+                            DocAdju = new DocumentoAdjunto(null, null, int.Parse(row.Cells[3].Value.ToString()), row.Cells[8].Value.ToString(), row.Cells[10].Value.ToString(), Globales.UsuarioActual.IdOperador);
                             colDocAdjuntos.Add(DocAdju);
                         }
                     }
@@ -125,7 +125,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                             // already registered.
                             if (id == 0) // es un Nuevo
                             {
-                                DocumentoAdjunto doc = new DocumentoAdjunto(ctlExpediente.Text.Trim(), ctlNumTramite.Text.Trim(), int.Parse(row.Cells[3].Value.ToString()), row.Cells[8].Value.ToString().Trim(), row.Cells[10].Value.ToString().Trim(), ((Operador)Globales.UsuarioActual).IdOperador);
+                                DocumentoAdjunto doc = new DocumentoAdjunto(ctlExpediente.Text.Trim(), ctlNumTramite.Text.Trim(), int.Parse(row.Cells[3].Value.ToString()), row.Cells[8].Value.ToString().Trim(), row.Cells[10].Value.ToString().Trim(), Globales.UsuarioActual.IdOperador);
                                 doc.NumeroExpediente = ctlExpediente.Text;
                                 Globales.ServicioRemoto.DocumentoAdjuntoRegistrar(doc);
                             }
@@ -138,7 +138,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                 DocumentoAdjunto nuevo = new DocumentoAdjunto(row.Cells[1].Value.ToString(), row.Cells[2].Value.ToString(), int.Parse(row.Cells[3].Value.ToString()), lista[i].IdDocumento, lista[i].NumeroDoc, lista[i].IdUsrReg);
                                 nuevo.IdDocAdjunto = int.Parse(row.Cells[0].Value.ToString());
 
-                                DocumentoAdjunto doc = new DocumentoAdjunto(ctlExpediente.Text.Trim(), ctlNumTramite.Text.Trim(), int.Parse(row.Cells[3].Value.ToString()), row.Cells[8].Value.ToString(), row.Cells[10].Value.ToString(), ((Operador)Globales.UsuarioActual).IdOperador);
+                                DocumentoAdjunto doc = new DocumentoAdjunto(ctlExpediente.Text.Trim(), ctlNumTramite.Text.Trim(), int.Parse(row.Cells[3].Value.ToString()), row.Cells[8].Value.ToString(), row.Cells[10].Value.ToString(), Globales.UsuarioActual.IdOperador);
                                 doc.IdDocAdjunto = int.Parse(row.Cells[0].Value.ToString());
                                 Globales.ServicioRemoto.DocumentoAdjuntoModificar(doc, nuevo);
                             }
@@ -487,7 +487,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 {
                     foreach (ReqTramite req in colReqObligatorio)
                     {
-                        DoAd = new DocumentoAdjunto(m_expediente != null ? m_expediente.NumeroExpediente : null, m_expediente != null ? m_expediente.NumeroTramite : null, req.IdRequisito, "NNN", "", ((Operador)Globales.UsuarioActual).IdOperador);
+                        DoAd = new DocumentoAdjunto(m_expediente != null ? m_expediente.NumeroExpediente : null, m_expediente != null ? m_expediente.NumeroTramite : null, req.IdRequisito, "NNN", "", Globales.UsuarioActual.IdOperador);
                         DoAd.Activo = true;
                         DoAd.DescRequisito = req.Requisito;
                         DoAd.DescDocumento = "";
@@ -499,7 +499,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             {
                 foreach (ReqTramiteCalidad req in colReqOblCal)
                 {
-                    DoAd = new DocumentoAdjunto(m_expediente != null ? m_expediente.NumeroExpediente : null, m_expediente != null ? m_expediente.NumeroTramite : null, req.IdRequisito, "NNN", "", ((Operador)Globales.UsuarioActual).IdOperador);
+                    DoAd = new DocumentoAdjunto(m_expediente != null ? m_expediente.NumeroExpediente : null, m_expediente != null ? m_expediente.NumeroTramite : null, req.IdRequisito, "NNN", "", Globales.UsuarioActual.IdOperador);
                     DoAd.Activo = true;
                     DoAd.DescRequisito = req.DescRequisito;
                     DoAd.DescDocumento = "";
