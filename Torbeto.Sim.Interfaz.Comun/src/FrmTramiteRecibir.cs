@@ -186,7 +186,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             // with this motive" under the configured send event.
             if (m_motivoEvento == 0)
             {
-                m_colTramiteInm = Globales.ServicioRemoto.TramiteInmListarEnviadosAUsuario(((Operador)Globales.UsuarioActual).IdOperador);
+                m_colTramiteInm = Globales.ServicioRemoto.TramiteInmListarEnviadosAUsuario(Globales.UsuarioActual.IdOperador);
             }
             else
             {
@@ -263,7 +263,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     {
                         // Receipt is recorded against the configured office, the user's area code
                         // and operator id.
-                        Globales.ServicioRemoto.TramiteInmRecibir(v_colTramiteRecibidos, Globales.DependenciaConfigurada, Globales.UsuarioActual.CodigoArea, ((Operador)Globales.UsuarioActual).IdOperador, null);
+                        Globales.ServicioRemoto.TramiteInmRecibir(v_colTramiteRecibidos, Globales.DependenciaConfigurada, Globales.UsuarioActual.CodigoArea, Globales.UsuarioActual.IdOperador, null);
 
                         MessageBox.Show("La recepcion de los Expedientes se realizo con exito.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.None);
                     }
@@ -321,7 +321,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     DialogResult dlgValid = MessageBox.Show("Selecciono " + nroKardex.ToString() + " expedientes para Recibir. Desea Recibirlos?", "Recepción de Expedientes", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                     if (dlgValid == DialogResult.Yes)
                     {
-                        Globales.ServicioRemoto.TramiteNacRecibirArea(v_colTramiteNacRecibidos, Globales.DependenciaConfigurada, Globales.UsuarioActual.CodigoArea, ((Operador)Globales.UsuarioActual).IdOperador, null);
+                        Globales.ServicioRemoto.TramiteNacRecibirArea(v_colTramiteNacRecibidos, Globales.DependenciaConfigurada, Globales.UsuarioActual.CodigoArea, Globales.UsuarioActual.IdOperador, null);
                         MessageBox.Show("La recepcion de los Expedientes se realizo con exito.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.None);
                     }
                     else
