@@ -220,7 +220,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 // The permission check applies only in the SIM-NAC module. Other modules skip it.
                 if (Globales.IdModulo == "SIM-NAC")
                 {
-                    if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "UNIONREGISTRO_FRMPERCOIN_NAC", true, true) == false)
+                    if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "UNIONREGISTRO_FRMPERCOIN_NAC", true, true) == false)
                     {
                         return;
                     }
