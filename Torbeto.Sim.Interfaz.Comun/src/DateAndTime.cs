@@ -41,12 +41,12 @@ namespace Torbeto.Sim.Interfaz.Comun
             // counts as one year and one month.
             if (interval == DateInterval.Year)
             {
-                return (long)(dt2.Year - dt1.Year);
+                return dt2.Year - dt1.Year;
             }
             if (interval == DateInterval.Month)
             {
                 // Month 11 to month 2 of the next year gives (2 - 11) + 12 = 3.
-                return (long)((dt2.Month - dt1.Month) + (12 * (dt2.Year - dt1.Year)));
+                return (dt2.Month - dt1.Month) + (12 * (dt2.Year - dt1.Year));
             }
             TimeSpan span = dt2 - dt1;
 
@@ -95,7 +95,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 double num4 = 4 * (dt2.Year - dt1.Year);
                 return DateAndTime.Round(num3 + num4);
             }
-            return (long)0;
+            return 0;
         }
 
         /// <summary>
