@@ -297,7 +297,7 @@ namespace Torbeto.Sim.Interfaz.Comun.FirmaPDF
         {
             int t = 0;
             for (int i = r.Length - 1; i >= 0; i--)
-                t += int.Parse((Char.IsDigit(r[i])) ? r[i].ToString() : "0") * ((int)(((r.Length - (i + 1)) % 6) + 2));
+                t += int.Parse((Char.IsDigit(r[i])) ? r[i].ToString() : "0") * (((r.Length - (i + 1)) % 6) + 2);
             int D = 11 - t % 11;
             string dverificador = (D == 11) ? "0" : (D == 10) ? "K" : D.ToString();
             return dverificador;
