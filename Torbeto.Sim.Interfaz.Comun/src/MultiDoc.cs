@@ -49,7 +49,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             }
 
             Form childInstance = (Form)Activator.CreateInstance(formType);
-            childInstance.Owner  = (Form)parentForm;
+            childInstance.Owner  = parentForm;
             childInstance.StartPosition = FormStartPosition.CenterScreen;
             return childInstance;
         }
