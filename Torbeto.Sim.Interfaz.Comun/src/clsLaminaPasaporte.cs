@@ -296,7 +296,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                     Image m_imgMarca = System.Drawing.Image.FromStream(m_mm);
 
-                    m_imgMarca = ImageManipulation.ImagenAScala((Image)m_imgMarca, Interop.TwipsToPixels(0, 0, m_proporcion), Interop.TwipsToPixels(0, 1, m_proporcion));
+                    m_imgMarca = ImageManipulation.ImagenAScala(m_imgMarca, Interop.TwipsToPixels(0, 0, m_proporcion), Interop.TwipsToPixels(0, 1, m_proporcion));
                     e.DrawImage(m_imgMarca, Interop.TwipsToPixels(105 + PV, 0, m_proporcion), Interop.TwipsToPixels(3050 + PH, 1, m_proporcion), m_imgMarca.Width, m_imgMarca.Height);
                 }
             }
