@@ -1,5 +1,5 @@
 // The client's contract with the application server, reached through .NET Remoting (Globales.ServicioRemoto,
-// obtained in Secure.Init). Each member's signature is taken from its call sites in 013, 014 and 015.
+// obtained in Secure.Init): the members that 013, 014 and 015 call.
 using System;
 using System.Collections.Generic;
 using System.Data;
