@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Torbeto.Sim.Interfaz.Comun
 {
     /// <summary>
-    /// Plain layout for the small screens written for the build: a two-column table of titled
+    /// Plain layout for the small screens that have no designer: a two-column table of titled
     /// boxes and a row of buttons at the bottom.
     /// </summary>
     internal static class Disposicion
