@@ -80,7 +80,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             {
                 // Only procedure types 62 and 64 save anything; for any other type the click does
                 // nothing.
-                if (v_tramite.IdTipoTramite == 62)
+                if (v_tramite.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE)
                 {
                     if (!ValidarIngresoDatosCE())
                         return;
@@ -147,7 +147,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     ctlGrabar.Enabled = false;
                 }
 
-                if (v_tramite.IdTipoTramite == 64)
+                if (v_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CE)
                 {
                     if (!ValidarIngresoDatosCE())
                         return;
@@ -286,7 +286,7 @@ namespace Torbeto.Sim.Interfaz.Comun
         {
             // Both procedure types start from this procedure's annulled card, if the service has
             // one. ceMod then stays set and steers Grabar to modify that record.
-            if (v_tramite.IdTipoTramite == 62)
+            if (v_tramite.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE)
             {
                 ceMod = Globales.ServicioRemoto.CarnetExtranjeriaAnuladoLeerPorNumeroTramite(v_tramite.NumeroTramite);
                 if (ceMod != null)
@@ -301,7 +301,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     ctlFecCaducidad.Text = Convert.ToDateTime(ceMod.FechaCaducidad).ToShortDateString(); 
                 }
             }
-            else if (v_tramite.IdTipoTramite == 64)
+            else if (v_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CE)
             {
                 TramiteInm tmiteCargo = v_tramite;
                 ceMod = Globales.ServicioRemoto.CarnetExtranjeriaAnuladoLeerPorNumeroTramite(tmiteCargo.NumeroTramite);
@@ -440,7 +440,7 @@ namespace Torbeto.Sim.Interfaz.Comun
         /// </summary>
         private TramiteInm RetornaTramiteCarnet(TramiteInm tramite)
         {
-            if (tramite.IdTipoTramite == 64)
+            if (tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CE)
             {
                 TramiteInm n = new TramiteInm();
                 List<CarnetExtranjeria> colCarnet = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramite.IdPersona);
