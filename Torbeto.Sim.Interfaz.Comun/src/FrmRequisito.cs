@@ -454,7 +454,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             if (m_tramite != null)
             {
                     colReqObligatorio = Globales.ServicioRemoto.ReqTramiteListarPorTipoTramite(m_tramite.IdTipoTramite);
-                    if (m_tramite.IdTipoTramite == 92 || m_tramite.IdTipoTramite == 93)
+                    if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN || m_tramite.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_EHP)
                     {
                         colReqOblCal = Globales.ServicioRemoto.ReqTramiteListarPorTipoTramiteCalidadTodo(m_tramite.IdTipoTramite, IdCalidad);
                     }
@@ -468,7 +468,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             else if (tram != null)
             {
                     colReqObligatorio = Globales.ServicioRemoto.ReqTramiteListarPorTipoTramite(tram.IdTipoTramite);
-                    if (m_tramite.IdTipoTramite == 92 || m_tramite.IdTipoTramite == 93)
+                    if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN || m_tramite.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_EHP)
                     {
                         colReqOblCal = Globales.ServicioRemoto.ReqTramiteListarPorTipoTramiteCalidadTodo(m_tramite.IdTipoTramite, IdCalidad);
                     }
@@ -481,7 +481,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
             // For other types the general requirements come first, then the quality-specific ones.
             // A requirement present in both lists yields two rows.
-            if (m_tramite.IdTipoTramite != 92 && m_tramite.IdTipoTramite != 93)
+            if (m_tramite.IdTipoTramite != (int)TipoTramiteIMN.PER_TEM_PER_VEN && m_tramite.IdTipoTramite != (int)TipoTramiteIMN.PER_TEM_PER_EHP)
             {
                 if (colReqObligatorio.Count != 0)
                 {
