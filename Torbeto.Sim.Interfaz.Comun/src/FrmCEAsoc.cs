@@ -303,8 +303,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             }
             else if (v_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CE)
             {
-                TramiteInm tmiteCargo = v_tramite;
-                ceMod = Globales.ServicioRemoto.CarnetExtranjeriaAnuladoLeerPorNumeroTramite(tmiteCargo.NumeroTramite);
+                ceMod = Globales.ServicioRemoto.CarnetExtranjeriaAnuladoLeerPorNumeroTramite(v_tramite.NumeroTramite);
                 if (ceMod != null)
                 {
                     ctlNumCE.Text = ceMod.NumeroCarnet;
