@@ -156,8 +156,7 @@ namespace Torbeto.Sim.Interfaz.Comun
         // record is still written back so the failure is stored with the lookup.
         m_Consulta.Error = m_Consulta.Error + " PR: Exception-->" + ex.Message;
         m_Consulta.RespuestaConsulta = resultadoPR;
-        Torbeto.Sim.Entidad.TIPORESPUESTAPR r = procesarRespuesta();
-        resultado = r;
+        resultado = procesarRespuesta();
       }
 
       return resultado;
