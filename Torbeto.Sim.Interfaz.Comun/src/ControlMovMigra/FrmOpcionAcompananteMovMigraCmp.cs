@@ -363,8 +363,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
 
 
                         DateTime dFactual = Globales.ServicioRemoto.FechaActual();
-                        DateTime dFControl = lstMotivoImpMovMig_D[0].dFechaControl;
-                        DateTime dFechaAnt = dFControl;
+                        DateTime dFechaAnt = lstMotivoImpMovMig_D[0].dFechaControl;
                         TimeSpan dMiNutos = dFactual.Subtract(dFechaAnt);
                         // These are whole minutes from the server's current time back to the
                         // chosen movement's control time, rounded by Convert.ToInt32. Example: a
