@@ -1,5 +1,4 @@
-// Fields (and members) the screen's own code reads but no piece declared; types as the sibling
-// screens sharing this code declare them.
+// Fields (and members) the screen's handlers share.
 using System;
 using System.Collections.Generic;
 using Torbeto.Sim.Comun;
@@ -44,8 +43,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 namespace Torbeto.Sim.Interfaz.Inm
 {
     /// <summary>
-    /// Stage ids of the migratory-quality change the screen opens its evaluation box for (numbers as
-    /// the screen's own comments give them).
+    /// Stage ids of the migratory-quality change the screen opens its evaluation box for.
     /// </summary>
     internal enum EtapasTramite
     {
