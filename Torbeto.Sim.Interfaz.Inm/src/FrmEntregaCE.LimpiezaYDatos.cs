@@ -1,5 +1,4 @@
-// Members the screen's own code calls but no piece declared, in the form of the sibling
-// screens that share this code (FrmTramite, UserTramite, FrmSolicitudesCUE).
+// Helpers the screen's handlers call: reset, clearing, status text, stage and person loading.
 using System;
 using System.Collections.Generic;
 using Torbeto.Sim.Entidad;
