@@ -1,6 +1,5 @@
-// The card queue's preview and print handlers, which no piece of this screen held: those of the
-// sibling card screen FrmImpresionCE, on this screen's controls and members (GetCPTPInfo,
-// GenerarOcr, VerificarImpresionCPTP) and its CPP reports.
+// The card queue's preview and print handlers, built on GetCPTPInfo, GenerarOcr,
+// VerificarImpresionCPTP and the CPP reports.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

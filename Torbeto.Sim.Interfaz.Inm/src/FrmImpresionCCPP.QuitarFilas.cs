@@ -1,5 +1,4 @@
-// Members the screen's own code calls but no piece declared, in the form of the sibling card
-// printing screen FrmImpresionCE, which shares this code.
+// Row removal for the two queues, and the identity document type codes the screen labels.
 using System;
 using System.Windows.Forms;
 
@@ -33,8 +32,7 @@ namespace Torbeto.Sim.Interfaz.Inm
     }
 
     /// <summary>
-    /// Identity document type ids (IdDocIdentidad / IdDocumento) that FrmImpresionCCPP labels, the
-    /// same codes the sibling FrmImpresionCE compares as literals.
+    /// Identity document type ids (IdDocIdentidad / IdDocumento) that FrmImpresionCCPP labels.
     /// </summary>
     internal static class Documentacion
     {
