@@ -1,5 +1,4 @@
-// Controls, fields and members the screen's own code uses but no piece declared: controls typed as
-// InitializeComponent creates them, fields as the sibling screens sharing this code declare them.
+// Controls, fields and members the screen's handlers share.
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
