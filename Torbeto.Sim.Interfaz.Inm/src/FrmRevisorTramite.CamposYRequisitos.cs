@@ -12,12 +12,9 @@ using Torbeto.Sim.Interfaz.Inm.Reportes;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
-    // Fields and handlers the reviewer screen's own code uses and no piece held. Where the
-    // visa reviewer (FrmRevisorTramiteVisa), the vulnerable-person request screen or the file
-    // viewer hold the same logic it is repeated here; the rest is written from its uses.
+    // Fields the reviewer screen's handlers share, and its requirement-grid and background-check handlers.
     public partial class FrmRevisorTramite
     {
-        // No piece held the screen's constructor: the one a designed form has.
         public FrmRevisorTramite()
         {
             InitializeComponent();
