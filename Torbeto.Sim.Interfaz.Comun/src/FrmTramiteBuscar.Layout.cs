@@ -1,5 +1,4 @@
-// Layout of FrmTramiteBuscar written for the build: the first commit holds its fields and handlers but no designer code.
-// Each declared control is created and placed plainly; events go to the handlers named after them.
+// Layout of FrmTramiteBuscar: each declared control is created and placed; events go to the handlers named after them.
 using Dependencia = Torbeto.Sim.Entidad.Dependencia;
 using System.Collections.Generic;
 using System.Drawing.Imaging;
