@@ -574,7 +574,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 MessageBox.Show("El certificado fue gestionado en formato físico, complete el N° y fecha de certificado", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 nIdCertificadoCita = 0;
-                                nIdCitaVerificaINPE = (int)entity.nIdCitaVerifica;
+                                nIdCitaVerificaINPE = entity.nIdCitaVerifica;
                                 ctlFechaAJudicial.Enabled = true;
                                 ctlNroAJudicial.Enabled = true;
                                 ctlNroAJudicial.Focus();
@@ -604,7 +604,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     {
                                         MessageBox.Show("El certificado fue gestionado en formato físico, complete el N° y fecha de certificado", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                         nIdCertificadoCita = 0;
-                                        nIdCitaVerificaINPE = (int)entity.nIdCitaVerifica;
+                                        nIdCitaVerificaINPE = entity.nIdCitaVerifica;
                                         ctlFechaAJudicial.Enabled = true;
                                         ctlNroAJudicial.Enabled = true;
                                         ctlNroAJudicial.Focus();

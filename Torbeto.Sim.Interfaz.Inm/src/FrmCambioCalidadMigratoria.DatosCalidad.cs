@@ -89,7 +89,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 										// Temporary stays ("T") always count Permanencia as days
 										// from the dispatch date. For example, a dispatch on 1
 										// March with 90 gives 30 May.
-										dateTime = this.m_DocumentoResolucion.FechaEnvio.Value.AddDays((double)this.m_CCM.Permanencia);
+										dateTime = this.m_DocumentoResolucion.FechaEnvio.Value.AddDays(this.m_CCM.Permanencia);
 										this.ctlFecha.Text = dateTime.ToShortDateString();
 										break;
 									case "R":
@@ -101,7 +101,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 										{
 											if (this.ctltiempo.Text.Substring(0, 1) == "D")
 											{
-												dateTime = this.m_DocumentoResolucion.FechaEnvio.Value.AddDays((double)this.m_CCM.Permanencia);
+												dateTime = this.m_DocumentoResolucion.FechaEnvio.Value.AddDays(this.m_CCM.Permanencia);
 												this.ctlFecha.Text = dateTime.ToShortDateString();
 											}
 											if (this.ctltiempo.Text.Substring(0, 1) == "A")

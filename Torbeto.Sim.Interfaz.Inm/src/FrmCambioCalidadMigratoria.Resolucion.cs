@@ -402,7 +402,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // reports it.
                         if (ctlNroNotif.Text == "")
                         {
-                            FrmNotificacion frmNotif = new FrmNotificacion((TramiteInm)(tramiteInmPruebita), "N");
+                            FrmNotificacion frmNotif = new FrmNotificacion(tramiteInmPruebita, "N");
                             frmNotif.ShowDialog();
                             // The number and date fields are only updated when the dialog returns
                             // a notification, so cancelling leaves the previous values on screen.
@@ -414,7 +414,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         else
                         {
-                            FrmNotificacion frmNotif = new FrmNotificacion((Notificacion)m_notificacion, m_notificacion.Estado);
+                            FrmNotificacion frmNotif = new FrmNotificacion(m_notificacion, m_notificacion.Estado);
                             frmNotif.ShowDialog();
                             if (frmNotif.notificacion != null)
                             {
