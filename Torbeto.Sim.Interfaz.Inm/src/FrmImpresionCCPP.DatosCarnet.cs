@@ -165,7 +165,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         _CarnetRptCCPP.NombresL = m_persona.Nombre;
                     }
 
-                    _CarnetRptCCPP.Nacionalidad = (string)Globales.PaisMaestro[m_persona.IdPaisNacionalidad].Nacionalidad;
+                    _CarnetRptCCPP.Nacionalidad = Globales.PaisMaestro[m_persona.IdPaisNacionalidad].Nacionalidad;
                     // When chkFecNac is checked, the birth date is taken as typed into the three
                     // controls instead of from the person record.
                     if (chkFecNac.Checked == false)
