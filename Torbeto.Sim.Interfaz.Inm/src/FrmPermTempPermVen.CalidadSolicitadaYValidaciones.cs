@@ -237,7 +237,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         // The cast assumes bInterdicto holds a value whenever the record exists; a
                         // null there throws.
-                        chkInterdicto.Checked = (bool)aDatosAdic.bInterdicto;
+                        chkInterdicto.Checked = aDatosAdic.bInterdicto;
                         if ((aDatosAdic.sVincFamiliar != null))
                         {
                             txtVinculoFam.Text = aDatosAdic.sVincFamiliar;

@@ -31,7 +31,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 MessageBox.Show("La calidades migratorias con el acuerdo MERCOSUR es sólo de Trabajador, Inmigrante y Familiar de Residente", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            TramiteInm tramiteInmPru = Globales.ServicioRemoto.TramiteInmLeer(((Tramite)tramiteInmPruebita).NumeroTramite, true);
+            TramiteInm tramiteInmPru = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, true);
             int edad = Funciones.CalcularEdad(m_persona.FechaNacimiento, Globales.ServicioRemoto.FechaActual());
             if (edad >= 18)
             {
@@ -58,27 +58,27 @@ namespace Torbeto.Sim.Interfaz.Inm
                     return;
                 }
             }
-            m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(((Tramite)tramiteInmPruebita).NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]);
+            m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]);
             if (m_DocumentoResolucion == null)
             {
-                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(((Tramite)tramiteInmPruebita).NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"]);
+                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"]);
             }
             if (m_DocumentoResolucion == null)
             {
-                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(((Tramite)tramiteInmPruebita).NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"]);
+                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"]);
             }
             if (m_DocumentoResolucion == null)
             {
-                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(((Tramite)tramiteInmPruebita).NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC_PTP"]);
+                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC_PTP"]);
             }
             if (m_DocumentoResolucion == null)
             {
-                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(((Tramite)tramiteInmPruebita).NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"]);
+                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"]);
             }
 
             if (m_DocumentoResolucion == null)
             {
-                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(((Tramite)tramiteInmPruebita).NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP_GEN"]);
+                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP_GEN"]);
             }
 
             if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && m_etapaActual.Estado == "I")
@@ -117,7 +117,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date >= fechaMinRES.Date)
                             {
-                                if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= fechaMaxRES.Date && ((Tramite)tramiteInmPruebita).IdDependencia.Trim() == Convert.ToString(25) && ((Tramite)tramiteInmPruebita).IdTipoTramite == 92)
+                                if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= fechaMaxRES.Date && tramiteInmPruebita.IdDependencia.Trim() == Convert.ToString(25) && tramiteInmPruebita.IdTipoTramite == 92)
                                 {
                                   
                                     if (operadorPPT!=null)
@@ -142,7 +142,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 FrmResolucionDir f1 = new FrmResolucionDir(tramiteInmPruebita, m_CCM, "N", "0", "D", "APROBADO", false);
                                 f1.ShowDialog();
                             }
-                            CargarResolucion(((Tramite)tramiteInmPruebita).NumeroTramite);
+                            CargarResolucion(tramiteInmPruebita.NumeroTramite);
                             if (m_DocumentoResolucion == null)
                             {
                                 this.ctlRD.Text = "";
@@ -197,9 +197,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date >= fechaMinRES.Date)
                             {
-                                if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= fechaMaxRES.Date && ((Tramite)tramiteInmPruebita).IdDependencia.Trim() == Convert.ToString(25) && ((Tramite)tramiteInmPruebita).IdTipoTramite == 92)
+                                if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= fechaMaxRES.Date && tramiteInmPruebita.IdDependencia.Trim() == Convert.ToString(25) && tramiteInmPruebita.IdTipoTramite == 92)
                                 {
-                                    int idtraite= ((Tramite)tramiteInmPruebita).IdTipoTramite;
+                                    int idtraite= tramiteInmPruebita.IdTipoTramite;
                                     if (operadorPPT!=null && idtraite == 92)
                                     {
                                         FrmResolucionDir f1 = new FrmResolucionDir(tramiteInmPruebita, m_CCM, m_DocumentoResolucion, "N", d_3Estado, "D", "APROBADO", false,"");
@@ -222,7 +222,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 FrmResolucionDir f1 = new FrmResolucionDir(tramiteInmPruebita, m_CCM, m_DocumentoResolucion, "N", d_3Estado, "D", "APROBADO", false,"");
                                 f1.ShowDialog();
                             }
-                            CargarResolucion(((Tramite)tramiteInmPruebita).NumeroTramite);
+                            CargarResolucion(tramiteInmPruebita.NumeroTramite);
                             if (m_DocumentoResolucion == null)
                             {
                                 this.ctlRD.Text = "";
@@ -271,7 +271,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             FrmResolucionDir f1 = new FrmResolucionDir(tramiteInmPruebita, m_CCM,"N","3", "E");
                             f1.ShowDialog();
-                            CargarResolucion(((Tramite)tramiteInmPruebita).NumeroTramite);
+                            CargarResolucion(tramiteInmPruebita.NumeroTramite);
                             if (m_DocumentoResolucion == null)
                             {
                                 this.ctlRD.Text = "";
@@ -317,7 +317,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             FrmResolucionDir f1 = new FrmResolucionDir(tramiteInmPruebita, m_CCM, m_DocumentoResolucion,"N", "4","E");
                             f1.ShowDialog();
-                            CargarResolucion(((Tramite)tramiteInmPruebita).NumeroTramite);
+                            CargarResolucion(tramiteInmPruebita.NumeroTramite);
                             if (m_DocumentoResolucion == null)
                             {
                                 this.ctlRD.Text = "";
@@ -379,7 +379,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 return;
             }
-            if (((Tramite)tramiteInmPruebita).NumeroTramite != null)
+            if (tramiteInmPruebita.NumeroTramite != null)
             {
                 this.ActualizarTramite();
                 if ((m_notificacion == null && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_NOTIFICACION", true, true)) || (m_notificacion != null && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "IMPRIMIR_NOTIFICACION", true, true)))
