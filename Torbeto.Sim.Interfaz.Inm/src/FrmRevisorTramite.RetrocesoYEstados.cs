@@ -518,10 +518,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // Only these five procedure types are looked up. Anything else gets the wrong-type
                 // message and the grid is left as it was.
-                if (((Tramite)objTramite.ResultadoTramite).IdTipoTramite == (int)Tramite.TIPO.TOCAL || ((Tramite)objTramite.ResultadoTramite).IdTipoTramite == (int)Tramite.TIPO.PRORR || ((Tramite)objTramite.ResultadoTramite).IdTipoTramite == (int)Tramite.TIPO.SOLVISA || ((Tramite)objTramite.ResultadoTramite).IdTipoTramite == (int)Tramite.TIPO.CCM || ((Tramite)objTramite.ResultadoTramite).IdTipoTramite == (int)Tramite.TIPO.CAMBCALIDAD)
+                if (objTramite.ResultadoTramite.IdTipoTramite == (int)Tramite.TIPO.TOCAL || objTramite.ResultadoTramite.IdTipoTramite == (int)Tramite.TIPO.PRORR || objTramite.ResultadoTramite.IdTipoTramite == (int)Tramite.TIPO.SOLVISA || objTramite.ResultadoTramite.IdTipoTramite == (int)Tramite.TIPO.CCM || objTramite.ResultadoTramite.IdTipoTramite == (int)Tramite.TIPO.CAMBCALIDAD)
                 {
                     // 1 si es 6 es antiguo
-                    int versionvisa = Globales.ServicioRemoto.ExpedienteListarConsultarVersionVisa(((Tramite)objTramite.ResultadoTramite).NumeroTramite);
+                    int versionvisa = Globales.ServicioRemoto.ExpedienteListarConsultarVersionVisa(objTramite.ResultadoTramite.NumeroTramite);
                     // A version value of 1 sends the user to the separate visa review module, and
                     // the grid is not changed.
                     if(versionvisa == 1)
