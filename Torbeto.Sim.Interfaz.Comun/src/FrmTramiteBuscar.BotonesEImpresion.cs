@@ -134,7 +134,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 coltramite = (TramiteInm)this.gridtramite.CurrentRow.DataBoundItem;
                 // Tramites in state "R" or flagged Cancelado cannot be accepted. The form stays
                 // open so another row can be chosen.
-                if (coltramite.EstadoActual == "R" || ((Tramite)coltramite).Cancelado)
+                if (coltramite.EstadoActual == "R" || coltramite.Cancelado)
                 {
                     MessageBox.Show("No se puede hacer un trámite CANCELADO", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -145,7 +145,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     this.DialogResult = DialogResult.OK;
                     // Each accepted selection writes one audit entry with the person id, the
                     // trimmed tramite number, the form caption and the kind "TR".
-                    AuditoriaConsultaData.registrarAuditoriaConsulta((((Tramite)coltramite).IdPersona), (((Tramite)coltramite).NumeroTramite).Trim(), this.Text.Trim(), "TR", "");
+                    AuditoriaConsultaData.registrarAuditoriaConsulta((coltramite.IdPersona), (coltramite.NumeroTramite).Trim(), this.Text.Trim(), "TR", "");
                     this.Hide();
                     return;
                 }
@@ -173,10 +173,10 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                     etapaTramites = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(coltramite.NumeroTramite);
                     // With an empty person id, nothing is printed and no message is shown.
-                    if (((Tramite)coltramite).IdPersona != System.Guid.Empty)
+                    if (coltramite.IdPersona != System.Guid.Empty)
                     {
                         
-                            m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(((Tramite)coltramite).IdPersona);
+                            m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(coltramite.IdPersona);
                             // Runs before the stage loop. The photo and signature fields it may
                             // fill are copied into each row only when they are not null.
                             MostrarImagen(m_extranjero);
