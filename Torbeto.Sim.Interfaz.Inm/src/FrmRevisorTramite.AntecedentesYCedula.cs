@@ -48,7 +48,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             bool ValVisual_2 = false;
 
-            bool ValiCieloMongo = false;
+            bool ValSustentoPID_2 = false;
             if (lstRelacion_2.Count > 0)
             {
                 ValVisual_2 = true;
@@ -68,7 +68,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // empty list does not pass.
                         if (lstRespues.Exists(x => x.sIdTipoSustento == "PID"))
                         {
-                            ValiCieloMongo = true;
+                            ValSustentoPID_2 = true;
                             break;
                         }
                     }
@@ -112,8 +112,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
 
-                    bAntecedentePenal = !ValiCieloMongo;
-                    if (ValiCieloMongo == true)
+                    bAntecedentePenal = !ValSustentoPID_2;
+                    if (ValSustentoPID_2 == true)
                     {
                         nIdRequisitoInvalido = 0;
                     }
