@@ -30,7 +30,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             CitasPTPxDiaInm m_citaPTPxdia = new CitasPTPxDiaInm();
                             List<CitasPTPxDiaInm> m_citaPTPxdiaLista = new List<CitasPTPxDiaInm>();
                             int nValidador = 0;
-                            string scampra = Globales.DependenciaConfigurada;
+                            string depTrab = Globales.DependenciaConfigurada;
                             int m_validador_citasPTP_xd = 0;
 
                             // The appointment search by the person's main document runs only when
@@ -42,7 +42,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 // Appointments are looked up for the current date and the
                                 // configured office, matching name, surnames, birth date,
                                 // nationality and document.
-                                m_citaPTPxdiaLista = Globales.ServicioRemoto.CitasxDiaPTPInmListarDatosCompletos(m_fechaActual.Date, scampra, m_persona.Nombre, m_persona.ApellidoPaterno, m_persona.ApellidoMaterno, m_persona.FechaNacimiento, m_persona.IdPaisNacionalidad, m_persona.IdDocIdentidad, m_persona.NumDocIdentidad);
+                                m_citaPTPxdiaLista = Globales.ServicioRemoto.CitasxDiaPTPInmListarDatosCompletos(m_fechaActual.Date, depTrab, m_persona.Nombre, m_persona.ApellidoPaterno, m_persona.ApellidoMaterno, m_persona.FechaNacimiento, m_persona.IdPaisNacionalidad, m_persona.IdDocIdentidad, m_persona.NumDocIdentidad);
 
                                 // nValidador decides the next step: 1 means exactly one
                                 // appointment, which prefills the editor; 2 means none or several,
@@ -84,7 +84,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 {
                                     foreach (DocPersona lDP in m_docPerLista)
                                     {
-                                        m_citaPTPxdiaLista = Globales.ServicioRemoto.CitasxDiaPTPInmListarDatosCompletos(m_fechaActual.Date, scampra, m_persona.Nombre, m_persona.ApellidoPaterno, m_persona.ApellidoMaterno, m_persona.FechaNacimiento, m_persona.IdPaisNacionalidad, lDP.IdDocumento, lDP.Numero);
+                                        m_citaPTPxdiaLista = Globales.ServicioRemoto.CitasxDiaPTPInmListarDatosCompletos(m_fechaActual.Date, depTrab, m_persona.Nombre, m_persona.ApellidoPaterno, m_persona.ApellidoMaterno, m_persona.FechaNacimiento, m_persona.IdPaisNacionalidad, lDP.IdDocumento, lDP.Numero);
                                         // The loop stops at the first document with any
                                         // appointment, so later documents are never queried. If
                                         // none matches, the list holds the empty result of the
@@ -247,13 +247,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                        CitasPTPxDiaInm m_citaPTPxdia = new CitasPTPxDiaInm();
                        List<CitasPTPxDiaInm> m_citaPTPxdiaLista = new List<CitasPTPxDiaInm>();
                        int nValidador = 0;
-                       string scampra = Globales.DependenciaConfigurada;
+                       string depTrab = Globales.DependenciaConfigurada;
                        int m_validador_citasPTP_xd = 0;
 
                       if (m_persona.IdDocIdentidad != null && m_persona.IdDocIdentidad != "NNN" && m_persona.IdDocIdentidad.Trim() != "" && m_persona.NumDocIdentidad != null && m_persona.NumDocIdentidad != "NNN" && m_persona.NumDocIdentidad.Trim() != "")
                         {
                            
-                            m_citaPTPxdiaLista = Globales.ServicioRemoto.CitasxDiaPTPInmListarDatosCompletos(m_fechaActual.Date, scampra, m_persona.Nombre, m_persona.ApellidoPaterno, m_persona.ApellidoMaterno, m_persona.FechaNacimiento, m_persona.IdPaisNacionalidad, m_persona.IdDocIdentidad, m_persona.NumDocIdentidad);
+                            m_citaPTPxdiaLista = Globales.ServicioRemoto.CitasxDiaPTPInmListarDatosCompletos(m_fechaActual.Date, depTrab, m_persona.Nombre, m_persona.ApellidoPaterno, m_persona.ApellidoMaterno, m_persona.FechaNacimiento, m_persona.IdPaisNacionalidad, m_persona.IdDocIdentidad, m_persona.NumDocIdentidad);
 
                             if (m_citaPTPxdiaLista.Count == 0)
                             {
@@ -282,7 +282,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 foreach (DocPersona lDP in m_docPerLista)
                                 {
-                                    m_citaPTPxdiaLista = Globales.ServicioRemoto.CitasxDiaPTPInmListarDatosCompletos(m_fechaActual.Date, scampra, m_persona.Nombre, m_persona.ApellidoPaterno, m_persona.ApellidoMaterno, m_persona.FechaNacimiento, m_persona.IdPaisNacionalidad, lDP.IdDocumento, lDP.Numero);
+                                    m_citaPTPxdiaLista = Globales.ServicioRemoto.CitasxDiaPTPInmListarDatosCompletos(m_fechaActual.Date, depTrab, m_persona.Nombre, m_persona.ApellidoPaterno, m_persona.ApellidoMaterno, m_persona.FechaNacimiento, m_persona.IdPaisNacionalidad, lDP.IdDocumento, lDP.Numero);
                                     if (m_citaPTPxdiaLista.Count>0)
 	                                {
                                         break; 
