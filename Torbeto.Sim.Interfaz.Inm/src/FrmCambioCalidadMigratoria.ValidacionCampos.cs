@@ -476,9 +476,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (m_persona != null)
             {
-                FrmExtranjero veranex = new FrmExtranjero(m_persona, Torbeto.Sim.Negocio.Comun.EstadosForm.Modificar);
+                FrmExtranjero frmExtranjero = new FrmExtranjero(m_persona, Torbeto.Sim.Negocio.Comun.EstadosForm.Modificar);
                 AuditoriaConsultaData.registrarAuditoriaConsulta(m_persona.IdPersona, "", this.Text.Trim(), "PE", "");
-                veranex.ShowDialog();
+                frmExtranjero.ShowDialog();
                 ActualizarTramite();
             }
         }
