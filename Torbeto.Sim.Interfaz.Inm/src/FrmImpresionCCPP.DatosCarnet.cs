@@ -764,8 +764,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             while (primero > 22)
                                             {
                                                 int apemat = ContarEspacios(item.Paterno.Trim());
-                                                int octavo = PosicionEspacios(item.Paterno.Trim(), apemat);
-                                                item.Paterno = item.Paterno.Trim().Substring(0, octavo);
+                                                int posE = PosicionEspacios(item.Paterno.Trim(), apemat);
+                                                item.Paterno = item.Paterno.Trim().Substring(0, posE);
                                                 _CarnetRptCCPP.NomMadUsuMenEdad = item.Paterno.Trim() + ", " + item.Nombre.Trim();
                                                 primero = ContarCaracteres(_CarnetRptCCPP.NomMadUsuMenEdad);
                                             }
@@ -778,8 +778,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             while (sep > 22)
                                             {
                                                 int apemat = ContarEspacios(item.Paterno.Trim());
-                                                int octavo = PosicionEspacios(item.Paterno.Trim(), apemat);
-                                                item.Paterno = item.Paterno.Trim().Substring(0, octavo);
+                                                int posE = PosicionEspacios(item.Paterno.Trim(), apemat);
+                                                item.Paterno = item.Paterno.Trim().Substring(0, posE);
                                                 _CarnetRptCCPP.NomMadUsuMenEdad = item.Paterno.Trim() + ", " + item.Nombre.Trim();
                                                 sep = ContarCaracteres(_CarnetRptCCPP.NomMadUsuMenEdad);
                                             }
@@ -804,8 +804,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             while (primero > 22)
                                             {
                                                 int apemat = ContarEspacios(item.Materno.Trim());
-                                                int octavo = PosicionEspacios(item.Materno.Trim(), apemat);
-                                                item.Materno = item.Materno.Trim().Substring(0, octavo);
+                                                int posE = PosicionEspacios(item.Materno.Trim(), apemat);
+                                                item.Materno = item.Materno.Trim().Substring(0, posE);
                                                 _CarnetRptCCPP.NomMadUsuMenEdad = item.Materno.Trim() + ", " + item.Nombre.Trim();
                                                 primero = ContarCaracteres(_CarnetRptCCPP.NomMadUsuMenEdad);
                                             }
@@ -818,8 +818,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             while (sep > 22)
                                             {
                                                 int apemat = ContarEspacios(item.Materno.Trim());
-                                                int octavo = PosicionEspacios(item.Materno.Trim(), apemat);
-                                                item.Materno = item.Materno.Trim().Substring(0, octavo);
+                                                int posE = PosicionEspacios(item.Materno.Trim(), apemat);
+                                                item.Materno = item.Materno.Trim().Substring(0, posE);
                                                 _CarnetRptCCPP.NomMadUsuMenEdad = item.Materno.Trim() + ", " + item.Nombre.Trim();
                                                 sep = ContarCaracteres(_CarnetRptCCPP.NomMadUsuMenEdad);
                                             }
@@ -914,8 +914,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             while (primero > 22)
                                             {
                                                 int apemat = ContarEspacios(item.Paterno.Trim());
-                                                int octavo = PosicionEspacios(item.Paterno.Trim(), apemat);
-                                                item.Paterno = item.Paterno.Trim().Substring(0, octavo);
+                                                int posE = PosicionEspacios(item.Paterno.Trim(), apemat);
+                                                item.Paterno = item.Paterno.Trim().Substring(0, posE);
                                                 _CarnetRptCCPP.NomPadUsuMenEdad = item.Paterno.Trim() + ", " + item.Nombre.Trim();
                                                 primero = ContarCaracteres(_CarnetRptCCPP.NomPadUsuMenEdad);
                                             }
@@ -928,8 +928,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             while (sep > 22)
                                             {
                                                 int apemat = ContarEspacios(item.Paterno.Trim());
-                                                int octavo = PosicionEspacios(item.Paterno.Trim(), apemat);
-                                                item.Paterno = item.Paterno.Trim().Substring(0, octavo);
+                                                int posE = PosicionEspacios(item.Paterno.Trim(), apemat);
+                                                item.Paterno = item.Paterno.Trim().Substring(0, posE);
                                                 _CarnetRptCCPP.NomPadUsuMenEdad = item.Paterno.Trim() + ", " + item.Nombre.Trim();
                                                 sep = ContarCaracteres(_CarnetRptCCPP.NomPadUsuMenEdad);
                                             }
@@ -954,8 +954,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             while (primero > 22)
                                             {
                                                 int apemat = ContarEspacios(item.Materno.Trim());
-                                                int octavo = PosicionEspacios(item.Materno.Trim(), apemat);
-                                                item.Materno = item.Materno.Trim().Substring(0, octavo);
+                                                int posE = PosicionEspacios(item.Materno.Trim(), apemat);
+                                                item.Materno = item.Materno.Trim().Substring(0, posE);
                                                 _CarnetRptCCPP.NomPadUsuMenEdad = item.Materno.Trim() + ", " + item.Nombre.Trim();
                                                 primero = ContarCaracteres(_CarnetRptCCPP.NomPadUsuMenEdad);
                                             }
@@ -968,8 +968,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             while (sep > 22)
                                             {
                                                 int apemat = ContarEspacios(item.Materno.Trim());
-                                                int octavo = PosicionEspacios(item.Materno.Trim(), apemat);
-                                                item.Materno = item.Materno.Trim().Substring(0, octavo);
+                                                int posE = PosicionEspacios(item.Materno.Trim(), apemat);
+                                                item.Materno = item.Materno.Trim().Substring(0, posE);
                                                 _CarnetRptCCPP.NomPadUsuMenEdad = item.Materno.Trim() + ", " + item.Nombre.Trim();
                                                 sep = ContarCaracteres(_CarnetRptCCPP.NomPadUsuMenEdad);
                                             }
@@ -1084,8 +1084,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             while (primero > 22)
                                             {
                                                 int apemat = ContarEspacios(item.Paterno.Trim());
-                                                int octavo = PosicionEspacios(item.Paterno.Trim(), apemat);
-                                                item.Paterno = item.Paterno.Trim().Substring(0, octavo);
+                                                int posE = PosicionEspacios(item.Paterno.Trim(), apemat);
+                                                item.Paterno = item.Paterno.Trim().Substring(0, posE);
                                                 _CarnetRptCCPP.NomPadUsuMenEdad = item.Paterno.Trim() + ", " + item.Nombre.Trim();
                                                 primero = ContarCaracteres(_CarnetRptCCPP.NomPadUsuMenEdad);
                                             }
@@ -1098,8 +1098,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             while (sep > 22)
                                             {
                                                 int apemat = ContarEspacios(item.Paterno.Trim());
-                                                int octavo = PosicionEspacios(item.Paterno.Trim(), apemat);
-                                                item.Paterno = item.Paterno.Trim().Substring(0, octavo);
+                                                int posE = PosicionEspacios(item.Paterno.Trim(), apemat);
+                                                item.Paterno = item.Paterno.Trim().Substring(0, posE);
                                                 _CarnetRptCCPP.NomPadUsuMenEdad = item.Paterno.Trim() + ", " + item.Nombre.Trim();
                                                 sep = ContarCaracteres(_CarnetRptCCPP.NomPadUsuMenEdad);
                                             }
@@ -1124,8 +1124,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             while (primero > 22)
                                             {
                                                 int apemat = ContarEspacios(item.Materno.Trim());
-                                                int octavo = PosicionEspacios(item.Materno.Trim(), apemat);
-                                                item.Materno = item.Materno.Trim().Substring(0, octavo);
+                                                int posE = PosicionEspacios(item.Materno.Trim(), apemat);
+                                                item.Materno = item.Materno.Trim().Substring(0, posE);
                                                 _CarnetRptCCPP.NomPadUsuMenEdad = item.Materno.Trim() + ", " + item.Nombre.Trim();
                                                 primero = ContarCaracteres(_CarnetRptCCPP.NomPadUsuMenEdad);
                                             }
@@ -1138,8 +1138,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             while (sep > 22)
                                             {
                                                 int apemat = ContarEspacios(item.Materno.Trim());
-                                                int octavo = PosicionEspacios(item.Materno.Trim(), apemat);
-                                                item.Materno = item.Materno.Trim().Substring(0, octavo);
+                                                int posE = PosicionEspacios(item.Materno.Trim(), apemat);
+                                                item.Materno = item.Materno.Trim().Substring(0, posE);
                                                 _CarnetRptCCPP.NomPadUsuMenEdad = item.Materno.Trim() + ", " + item.Nombre.Trim();
                                                 sep = ContarCaracteres(_CarnetRptCCPP.NomPadUsuMenEdad);
                                             }
