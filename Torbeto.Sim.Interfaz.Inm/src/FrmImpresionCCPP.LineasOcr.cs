@@ -257,8 +257,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             char loaded = '0';
             // The remainder 0..9 is shifted onto '0', so the result is one decimal digit. Example:
             // "12" gives 1*7 + 2*3 = 13, and 13 % 10 = 3, so "3".
-            string azero = (((char)(MySum % 10 + Convert.ToInt32(loaded))).ToString());
-            return azero;
+            return ((char)(MySum % 10 + Convert.ToInt32(loaded))).ToString();
         }
 
 
