@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm.UserControls;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -575,7 +576,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // empty Tag converts to 0, so an empty status never matches. If the current status
                 // is also 340, indefinite expiry is forced on.
                 if (Convert.ToInt32(ctlCodCalmigNueva.Tag) == 340 &&
-                    tramiteInmPruebita.IdTipoTramite == 58)
+                    tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
                 {
                     this.chkCArg.Enabled = false;
                     this.chkAMSur.Enabled = false;

@@ -7,6 +7,7 @@ using AxAcroPDFLib;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Comun.Reportes;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -216,7 +217,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // thing that stops the close.
                 fechTrast = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECH_FIN_EVALUA_CCM_" + Dep));
 
-                if (tramiteInmPruebita.IdTipoTramite == 58 || tramiteInmPruebita.TipoTramite == "58")
+                if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || tramiteInmPruebita.TipoTramite == "58")
                 {
                     if (tramiteInmPruebita.FechaHora >= fechTrast.Date && DepTra != null && m_etapaActual.IdEtapa == 46)
                     {
@@ -293,7 +294,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 DepTra = Globales.ServicioRemoto.ParametroLeerUnParam("FECH_FIN_EVALUA_CCM_" + Dep);
                 fechTrast = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECH_FIN_EVALUA_CCM_" + Dep));
 
-                if (tramiteInmPruebita.IdTipoTramite == 58 || tramiteInmPruebita.TipoTramite == "58")
+                if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || tramiteInmPruebita.TipoTramite == "58")
                 {
                     if (tramiteInmPruebita.FechaHora >= fechTrast.Date && DepTra != null && m_etapaActual.IdEtapa == 46)
                     {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
+using Torbeto.Sim.Comun;
 namespace Torbeto.Sim.Interfaz.Inm
 {
 	public partial class FrmCambioCalidadMigratoria : System.Windows.Forms.Form
@@ -124,7 +125,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 						// When a reviewer file exists, the requested status is locked for request
 						// types 55 and 58. In stages 11, 12, 13 and 46 it is then replaced with
 						// the status from the reviewer file.
-						if (num > 0 && (this.m_tipoTramite == 55 || this.m_tipoTramite == 58))
+						if (num > 0 && (this.m_tipoTramite == (int)TipoTramiteIMN.SOL_VISA || this.m_tipoTramite == (int)TipoTramiteIMN.CAM_CALMIG))
 						{
 							this.cmdTipoCalidad.Enabled = false;
 							this.ctlCodCalmigNueva.Enabled = false;
@@ -140,7 +141,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 						// length. When the current status is also 340, the indefinite expiry is
 						// checked. The Tag was set as an int just above, so the unboxing cast
 						// holds.
-						if (this.m_CCM.IdCalSolicitada == 340 && this.tramiteInmPruebita.IdTipoTramite == 58)
+						if (this.m_CCM.IdCalSolicitada == 340 && this.tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
 						{
 							this.chkCArg.Enabled = false;
 							this.chkAMSur.Enabled = false;
@@ -426,7 +427,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 								this.ctlDescTipoCal.Text = "RESIDENTE";
 								this.cmdTipoCalidad.SelectedIndex = 1;
 								this.label3.Text = "AÑOS";
-								if (expedienteRevisor.nIdCalidad == 340 && this.tramiteInmPruebita.IdTipoTramite == 58)
+								if (expedienteRevisor.nIdCalidad == 340 && this.tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
 								{
 									this.ctlTiempoVisa.Text = "2";
 								}
@@ -495,7 +496,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 		private void CargarDatosAdicionales(int TipoTra)
 		{
 			int num = TipoTra;
-			if (num != 58)
+			if (num != (int)TipoTramiteIMN.CAM_CALMIG)
 			{
 				return;
 			}

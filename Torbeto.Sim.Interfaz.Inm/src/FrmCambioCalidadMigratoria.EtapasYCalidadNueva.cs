@@ -314,7 +314,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     ActivarControles(true);
                     // For procedure types 55 and 58, the new status type and code stay locked even
                     // after the controls are activated.
-                    if (m_tipoTramite == 55 || m_tipoTramite == 58)
+                    if (m_tipoTramite == (int)TipoTramiteIMN.SOL_VISA || m_tipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
                     {
                         cmdTipoCalidad.Enabled = false;
                         ctlCodCalmigNueva.Enabled = false;

@@ -9,6 +9,7 @@ using DataTable = System.Data.DataTable;
 
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -621,7 +622,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 						// Only procedure type 62 for Venezuelan humanitarian-quality persons not
 						// already registered as humanitarian looks for a qualifying entry.
-						if (tramiteInmPruebita.IdTipoTramite == 62)
+						if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE)
 						{
 							//Buscar si tiene Entrada
 							if (m_persona.IdPaisNacionalidad == "VEN")

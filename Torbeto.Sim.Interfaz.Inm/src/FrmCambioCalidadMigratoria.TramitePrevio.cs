@@ -9,6 +9,7 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Web;
 using DocumentFormat.OpenXml.Bibliography;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -71,17 +72,17 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     if (m_motivoTramite == "L")
                     {
-                        TramiteInm p_TramitePrevio = Globales.ServicioRemoto.TramiteInmLeerUltimo(m_persona.IdPersona, 55); // Prorroga de estancia expedida (URE 55)
+                        TramiteInm p_TramitePrevio = Globales.ServicioRemoto.TramiteInmLeerUltimo(m_persona.IdPersona, (int)TipoTramiteIMN.SOL_VISA); // Prorroga de estancia expedida (URE 55)
                         v_TramPrevio = p_TramitePrevio;
                     }
                     if (m_motivoTramite == "C")
                     {
-                        TramiteInm p_TramitePrevio = Globales.ServicioRemoto.TramiteInmLeerUltimo(m_persona.IdPersona, 58); // Cambio de Calidad Migratoria (URE 58)
+                        TramiteInm p_TramitePrevio = Globales.ServicioRemoto.TramiteInmLeerUltimo(m_persona.IdPersona, (int)TipoTramiteIMN.CAM_CALMIG); // Cambio de Calidad Migratoria (URE 58)
                         v_TramPrevio = p_TramitePrevio;
                     }
                     if (m_motivoTramite == "V")
                     {
-                        TramiteInm p_TramitePrevio = Globales.ServicioRemoto.TramiteInmLeerUltimo(m_persona.IdPersona, 59); // Recalif/reclasif Cal Migratoria (URE 59)
+                        TramiteInm p_TramitePrevio = Globales.ServicioRemoto.TramiteInmLeerUltimo(m_persona.IdPersona, (int)TipoTramiteIMN.CAMCLAVISA); // Recalif/reclasif Cal Migratoria (URE 59)
                         v_TramPrevio = p_TramitePrevio;
                     }
                     // A blank TramiteInm keeps the IdTipoTramite checks below from running on
@@ -91,7 +92,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     // RegFamPer is only assigned when the visa or change record is found;
                     // otherwise it keeps whatever value it had before.
-                    if (v_TramPrevio.IdTipoTramite == 55)
+                    if (v_TramPrevio.IdTipoTramite == (int)TipoTramiteIMN.SOL_VISA)
                     {
                         m_VisaPer = Globales.ServicioRemoto.VisaLeer(v_TramPrevio.NumeroTramite, false);
                         if (m_VisaPer != null)
@@ -139,7 +140,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         }
                     }
-                    if (v_TramPrevio.IdTipoTramite == 58)
+                    if (v_TramPrevio.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
                     {
                         m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(v_TramPrevio.NumeroTramite, true);
                         if (m_CambCalMigPer != null)
@@ -178,7 +179,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                         }
                     }
-                    if (v_TramPrevio.IdTipoTramite == 59)
+                    if (v_TramPrevio.IdTipoTramite == (int)TipoTramiteIMN.CAMCLAVISA)
                     {
                         // Type 59 is read with the same CambioCalMigLeer call and the same status
                         // rules as type 58.
@@ -401,7 +402,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     Prorroga _ProrrogaCalInm = new Prorroga();
                     foreach (TramiteInm tramiteCalInm in v_TramitesInmigraciones)
                     {
-                        if (tramiteCalInm.IdTipoTramite == 57)
+                        if (tramiteCalInm.IdTipoTramite == (int)TipoTramiteIMN.PRO_RES)
                         {
                             if (tramiteCalInm.EstadoActual == "A")
                             {
@@ -431,9 +432,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         private string TramiteMotivo()
         {
             string motivo = "";
-            TramiteInm tramiteProrroga = Globales.ServicioRemoto.TramiteInmLeerUltimo(m_persona.IdPersona, 55);
-            TramiteInm tramiteCambioCalidad = Globales.ServicioRemoto.TramiteInmLeerUltimo(m_persona.IdPersona, 58);
-            TramiteInm tramiteVariacionCalidad = Globales.ServicioRemoto.TramiteInmLeerUltimo(m_persona.IdPersona, 59);
+            TramiteInm tramiteProrroga = Globales.ServicioRemoto.TramiteInmLeerUltimo(m_persona.IdPersona, (int)TipoTramiteIMN.SOL_VISA);
+            TramiteInm tramiteCambioCalidad = Globales.ServicioRemoto.TramiteInmLeerUltimo(m_persona.IdPersona, (int)TipoTramiteIMN.CAM_CALMIG);
+            TramiteInm tramiteVariacionCalidad = Globales.ServicioRemoto.TramiteInmLeerUltimo(m_persona.IdPersona, (int)TipoTramiteIMN.CAMCLAVISA);
             // With all three present and the extension and change having the same FechaHora,
             // motivo stays empty. No branch below matches either, so the method returns "".
             if (tramiteCambioCalidad != null && tramiteProrroga != null && tramiteVariacionCalidad != null)

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using DateInterval = Microsoft.VisualBasic.DateInterval;
+using Torbeto.Sim.Comun;
 #endregion
 
 namespace Torbeto.Sim.Interfaz.Inm
@@ -106,7 +107,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                        if (tramiteInmPruebita.IdDependencia.Trim() == "25" || tramiteInmPruebita.IdDependencia.Trim() == "90" || tramiteInmPruebita.IdDependencia.Trim() == "101" || tramiteInmPruebita.IdDependencia.Trim() == "102")
                     {
                     }
-                       else if (tramiteInmPruebita.IdTipoTramite == 58 || tramiteInmPruebita.IdTipoTramite == 92)
+                       else if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
                         {
                             if (numDias >= 6)
                             {
