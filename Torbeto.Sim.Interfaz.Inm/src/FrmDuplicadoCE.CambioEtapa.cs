@@ -8,6 +8,7 @@ using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Negocio.Comun;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
+using Torbeto.Sim.Comun;
 
 #endregion
 
@@ -244,7 +245,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             TramiteInm nuevoTramite;
             List<CarnetExtranjeria> carne;
-            if (tramite.IdTipoTramite == 64)
+            if (tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CE)
             {
                 nuevoTramite = new TramiteInm();
                 carne = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramite.IdPersona);
@@ -275,7 +276,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             TramiteInm nuevoTramite;
             List<CarnetExtranjeria> carne;
-            if (tramite.IdTipoTramite == 64)
+            if (tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CE)
             {
                 nuevoTramite = new TramiteInm();
                 carne = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramite.IdPersona);
@@ -344,7 +345,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     Globales.ServicioRemoto.TramiteActualizarMotivoCancelacion(m_carnetExt2.NumeroTramite);
                 }
                 m_tramite5 = null;
-                if (m_carnetExt2.IdTipoTramite == 62 && m_carnetExt2.IdTipoTramite != null)
+                if (m_carnetExt2.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE && m_carnetExt2.IdTipoTramite != null)
                 {
                     // Type 62 cards look up their inscription by request number. All other types
                     // go through the lookup by request.

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -270,7 +271,7 @@ internal partial class FrmDuplicadoCE : Form
 			m_tramite5 = null;
 			// Procedure type 62 reads the RCE registration by procedure number. Other types read
 			// it through the procedure lookup.
-			if ((m_carnetExt2.IdTipoTramite == 62) & m_carnetExt2.IdTipoTramite.HasValue)
+			if ((m_carnetExt2.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE) & m_carnetExt2.IdTipoTramite.HasValue)
 			{
 				inscripcionRCE = Globales.ServicioRemoto.InscripcionRceLeer(m_carnetExt2.NumeroTramite, especial: false);
 			}

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Comun;
 
 
 namespace Torbeto.Sim.Interfaz.Inm
@@ -237,18 +238,18 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // v_TramPrevio. An empty code leaves v_TramPrevio untouched.
                     if (m_motivoTramitePrev == "L")
                     {
-                        List<TramiteInm> v_TramPrevToxe = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.Beneficiario.IdPersona, 55);
+                        List<TramiteInm> v_TramPrevToxe = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.Beneficiario.IdPersona, (int)TipoTramiteIMN.SOL_VISA);
                         v_TramPrevio = v_TramPrevToxe;
                     }
 
                     if (m_motivoTramitePrev == "C")
                     {
-                        List<TramiteInm> v_TramPrevCamb = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.Beneficiario.IdPersona, 58); //2015 Inm Camb-Data CRTM
+                        List<TramiteInm> v_TramPrevCamb = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.Beneficiario.IdPersona, (int)TipoTramiteIMN.CAM_CALMIG); //2015 Inm Camb-Data CRTM
                         v_TramPrevio = v_TramPrevCamb;
                     }
                     if (m_motivoTramitePrev == "V")
                     {
-                        List<TramiteInm> v_TramPrevCamb = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.Beneficiario.IdPersona, 59);
+                        List<TramiteInm> v_TramPrevCamb = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.Beneficiario.IdPersona, (int)TipoTramiteIMN.CAMCLAVISA);
                         v_TramPrevio = v_TramPrevCamb;
                     }
                 }
@@ -271,11 +272,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             string v_tramiteMoviv = "";
 
-            List<TramiteInm> v_TramPrevToxe = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.Beneficiario.IdPersona, 55);
+            List<TramiteInm> v_TramPrevToxe = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.Beneficiario.IdPersona, (int)TipoTramiteIMN.SOL_VISA);
 
-            List<TramiteInm> v_TramPrevCamb = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.Beneficiario.IdPersona, 58); //2015 Inm Camb-Data CRTM
+            List<TramiteInm> v_TramPrevCamb = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.Beneficiario.IdPersona, (int)TipoTramiteIMN.CAM_CALMIG); //2015 Inm Camb-Data CRTM
 
-            List<TramiteInm> v_TramPrevViol = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.Beneficiario.IdPersona, 59);
+            List<TramiteInm> v_TramPrevViol = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.Beneficiario.IdPersona, (int)TipoTramiteIMN.CAMCLAVISA);
 
             // With all three present, L and C are compared first and the winner is then compared
             // with V. For example, if L is newer than C but V is newer than L, the result is "V".
