@@ -12,6 +12,7 @@ using acquisition_commons;
 using acquisition_manager;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
+using Torbeto.Sim.Comun;
 #endregion
 
 namespace Torbeto.Sim.Interfaz.Inm
@@ -442,7 +443,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // For application type 58, payment is checked against the fee template for the
                     // registration date and the reviewer's nIdCalidad. Only the first template's
                     // IdTipoPago and Importe are used.
-                    if (m_tramiteInm.IdTipoTramite == 58)
+                    if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
                     {
                         ExpedienteRevisor revis = new ExpedienteRevisor();
                         revis = Globales.ServicioRemoto.ExpedienteListarRevisorLeer(m_tramiteInm.NumeroTramite);

@@ -26,9 +26,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// These are IdTipoTramite values: 62 is a residence card, 64 a duplicate of one, and 58 a
         /// further type. They are compared directly against application data.
         /// </summary>
-        int m_tipoTramiteCE = 62;
-        int m_tipoTramiteDUPCE = 64;
-        int m_tipoTramiteCCM = 58;
+        int m_tipoTramiteCE = (int)TipoTramiteIMN.INS_RCE;
+        int m_tipoTramiteDUPCE = (int)TipoTramiteIMN.DUP_CE;
+        int m_tipoTramiteCCM = (int)TipoTramiteIMN.CAM_CALMIG;
 
         /// <summary>
         /// The date is read once from the remote service when the form is built and is used for the

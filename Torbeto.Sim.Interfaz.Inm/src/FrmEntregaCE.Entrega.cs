@@ -8,6 +8,7 @@ using Torbeto.Sim.Negocio.Comun;
 using System.IO;
 using System.Drawing;
 using acquisition_commons;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -167,7 +168,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             string motivoAnulacion = "NUEVO CAMBIO DE CALIDAD MIGRATORIA";
 
-            if (m_tramiteInm.IdTipoTramite == 62)
+            if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE)
             {
                 motivoAnulacion = "IRCE";
             }
