@@ -14,13 +14,14 @@ using DV1Generator;
 using System.Drawing.Drawing2D;
 using DocumentFormat.OpenXml.Wordprocessing;
 using Application = Microsoft.Office.Interop.Word.Application;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
     internal partial class FrmImpresionCCPP : Form
     {
         string m_idTramite = "";
-        int nTramDUPC = 122;
+        int nTramDUPC = (int)TipoTramiteIMN.DUP_CPP;
         bool bEsFicha = true;
 
         DateTime m_fechaActual = Globales.ServicioRemoto.FechaActual();
@@ -72,7 +73,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // Only for procedure type 122 (the same value as nTramDUPC). The duplicate labels set
             // here are overwritten at line 127, so their final visibility follows the front side.
-            if (m_tramite != null && m_tramite.IdTipoTramite == 122)
+            if (m_tramite != null && m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
             {
                 lblDupArriba.Visible = !p;
                 lblDupIzquierda.Visible = !p;
@@ -131,7 +132,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // Runs after every other assignment, so for type 122 the duplicate markings are
             // visible exactly when the front side is shown.
-            if (m_tramite != null && m_tramite.IdTipoTramite == 122)
+            if (m_tramite != null && m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
             {
                 lblDupArriba.Visible = p;
                 lblDupIzquierda.Visible = p;

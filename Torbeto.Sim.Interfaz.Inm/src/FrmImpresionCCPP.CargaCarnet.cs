@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -21,9 +22,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                 this.m_tramite = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.TramiteInmLeer(this.ctlNroTramite.Text.Trim(), true);
             }
             m_tramiteDuplicado = m_tramite;
-            if (m_tramite.IdTipoTramite == 95 ||
-                 m_tramite.IdTipoTramite == 111 ||
-                 m_tramite.IdTipoTramite == 122)
+            if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPTP ||
+                 m_tramite.IdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE ||
+                 m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
             {
                 m_tramite = RetornaTramiteCarnet(m_tramite);
             }
@@ -80,7 +81,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             Convert.ToDateTime(aux.FechaInicial);
             lblFechaVenc.Text = FechaVencPTP(this.m_tramite).ToShortDateString();
             m_tramiteDuplicado = m_tramite;
-            if (m_tramite.IdTipoTramite == 122)
+            if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
             {
                 m_tramite = RetornaTramiteCarnet(m_tramite);
             }
@@ -958,7 +959,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             m_tramite = m_tramiteDuplicado;
 
-            if (m_tramiteDuplicado.IdTipoTramite == 122)
+            if (m_tramiteDuplicado.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
             {
                 m_tramite = RetornaTramiteCarnet(m_tramite);
                 GenerarOcr(m_persona, m_tramite.NumeroTramite);
@@ -1016,7 +1017,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             m_tramite = m_tramiteDuplicado;
             
-            if (m_tramite.IdTipoTramite == 122)
+            if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
             {
                 m_tramite = RetornaTramiteCarnet(m_tramite);
             }

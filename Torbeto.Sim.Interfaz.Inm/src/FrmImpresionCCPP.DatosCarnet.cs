@@ -11,6 +11,7 @@ using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
 using CrystalDecisions;
 using CrystalDecisions.CrystalReports;
 using CrystalDecisions.CrystalReports.Engine;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -73,7 +74,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Type 122 trámites are passed through RetornaTramiteCarnet, and its result replaces
             // m_tramite. The same swap is repeated before the image loop, because m_tramite is
             // reset to m_tramiteDuplicado in between.
-            if (m_tramite.IdTipoTramite == 122)
+            if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
             {
                 m_tramite = RetornaTramiteCarnet(m_tramite);
             }
@@ -189,7 +190,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // The reset and the type 122 swap are done again, so the image loop reads the
                     // same trámite that passed the biometric checks above.
                     m_tramite = m_tramiteDuplicado;
-                    if (m_tramite.IdTipoTramite == 122)
+                    if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
                     {
                         m_tramite = RetornaTramiteCarnet(m_tramite);
                     }
@@ -1208,7 +1209,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 // row is also taken when no mother or father row has been seen
                                 // earlier in the loop. The calidad is read from the service once
                                 // per family row.
-                                if (m_tramite.IdTipoTramite == 62 && m_persona.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(m_persona.IdCalidad).Sigla == "HUM")
+                                if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE && m_persona.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(m_persona.IdCalidad).Sigla == "HUM")
                                 {
                                     if (item.IdParentesco == 11 && flagMad == false && flagPad == false)
                                     {

@@ -11,6 +11,7 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using Torbeto.Sim.Negocio.Comun;
 using Torbeto.Sim.Entidad.Comun;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -95,7 +96,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				// For type 64 the print is matched against the procedure returned by
 				// RetornaTramiteCarnet. The new record still takes the number of the type 64
 				// procedure itself, as set below.
-				if (m_tramite.IdTipoTramite == 64) {
+				if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CE) {
 					m_tramite = RetornaTramiteCarnet(m_tramite);
                 }
 
@@ -115,7 +116,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				// For type 62, no print record is made when no payment under "1872" is found,
 				// except for the listed IdCalidad values. The form itself was already printed by
 				// ProcesarImpresion above.
-				if (m_tramiteDuplicado.IdTipoTramite == 62 && m_persona.IdCalidad != 189 && m_persona.IdCalidad != 215 && m_persona.IdCalidad != 275 && m_persona.IdCalidad != 276 && m_persona.IdCalidad != 277 && m_persona.IdCalidad != 278) {
+				if (m_tramiteDuplicado.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE && m_persona.IdCalidad != 189 && m_persona.IdCalidad != 215 && m_persona.IdCalidad != 275 && m_persona.IdCalidad != 276 && m_persona.IdCalidad != 277 && m_persona.IdCalidad != 278) {
 					Pagos co = new Pagos();
 					co = Globales.ServicioRemoto.PagosLeer(m_tramiteDuplicado.NumeroTramite, "1872");
 					if (co == null) {
@@ -130,7 +131,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 					Globales.ServicioRemoto.ImpresionRceAnularAnterior(ficha.IdFicha, idImpresion, "F");
 					rce.IdMotivoImpresion = Convert.ToInt32(Globales.ParametroMaestro["ID_MOTIMPRE_TRAMITE"]);
-					if (m_tramiteDuplicado.IdTipoTramite == 64) {
+					if (m_tramiteDuplicado.IdTipoTramite == (int)TipoTramiteIMN.DUP_CE) {
                         rce.NumeroTramite = m_tramiteDuplicado.NumeroTramite;
 					} else {
                         rce.NumeroTramite = m_tramite.NumeroTramite;
@@ -254,7 +255,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 						// For type 122, the print check runs only when ValidaReImpDup finds a
 						// duplicate reprint for the card procedure. m_tramite is restored
 						// afterwards so that the queues receive the type 122 procedure.
-						if (m_tramite.IdTipoTramite == 122) {
+						if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP) {
 							m_tramite = RetornaTramiteCarnet(m_tramite);
 							if (ValidaReImpDup(m_tramite)) {
 								volverImprimir = false;
@@ -275,7 +276,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 					// This swap ends with m_tramite set back to the original procedure, so the
 					// call has no effect on what is queued below.
 					m_tramiteDuplicado = m_tramite;
-					if (m_tramite.IdTipoTramite == 122) {
+					if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP) {
 						m_tramite = RetornaTramiteCarnet(m_tramite);
 					}
 					m_tramite = m_tramiteDuplicado;
@@ -341,7 +342,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 				m_tramiteDuplicado = m_tramite;
 				if ((m_tramiteDuplicado != null)) {
-					if (m_tramite.IdTipoTramite == 122) {
+					if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP) {
 						lblDupArriba.Visible = true;
 						lblDupIzquierda.Visible = true;
 					}

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -205,7 +206,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             CarnetPTP carnetPTP;
             {
-                if (m_tramiteDuplicado.IdTipoTramite == 122)
+                if (m_tramiteDuplicado.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
                 {
                     m_tramite = RetornaTramiteCarnet(m_tramiteDuplicado);
                     carnetPTP = Comun.Globales.ServicioRemoto.CarnetPTPLeerPorNumeroTramite(m_tramite.NumeroTramite);
@@ -361,7 +362,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // is swapped for its related card procedure so the checks below run against that
                 // one.
                 m_tramiteDuplicado = m_tramite;
-                if (m_tramiteDuplicado.IdTipoTramite == 122)
+                if (m_tramiteDuplicado.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
                 {
                     m_tramite = RetornaTramiteCarnet(m_tramite);
 
@@ -390,7 +391,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     // Only types 113, 122 and 111 get past this point. Type 122 is checked through
                     // its card procedure.
-                    if (m_tramite.IdTipoTramite != 113 && m_tramite.IdTipoTramite != 122 && m_tramite.IdTipoTramite != 111)
+                    if (m_tramite.IdTipoTramite != (int)TipoTramiteIMN.REG_MIGRA_EX && m_tramite.IdTipoTramite != (int)TipoTramiteIMN.DUP_CPP && m_tramite.IdTipoTramite != (int)TipoTramiteIMN.MODDAT_CONDOC_RCE)
                     {
                         MessageBox.Show("El tipo de trámite " + Comun.Globales.TipoTramiteMaestro[m_tramite.IdTipoTramite].Descripcion + " con Número " + ctlNroTramite.Text + "\r\no requiere Impresión del Carné C.P.P.", "Observación", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
@@ -433,7 +434,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     // GenerarOcr needs the card procedure's number for type 122. m_tramite is
                     // restored right after, so the rest of the form sees the typed procedure.
-                    if (m_tramiteDuplicado.IdTipoTramite == 122)
+                    if (m_tramiteDuplicado.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
                     {
                         m_tramite = RetornaTramiteCarnet(m_tramite);
                     }
@@ -466,7 +467,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             try
             {
                 TramiteInm tramiteImp = Comun.Globales.ServicioRemoto.TramiteInmLeer(sNroTram, false);
-                if (tramiteImp.IdTipoTramite == 113 || tramiteImp.IdTipoTramite == 122 || EsTramiteActRenovCPP(tramiteImp))
+                if (tramiteImp.IdTipoTramite == (int)TipoTramiteIMN.REG_MIGRA_EX || tramiteImp.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP || EsTramiteActRenovCPP(tramiteImp))
                 {
 
                     // buscar carnet con el nro de tramite

@@ -6,6 +6,7 @@ using CrystalDecisions.Shared;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using DV1Generator;
+using Torbeto.Sim.Comun;
 
 
 namespace Torbeto.Sim.Interfaz.Inm
@@ -118,7 +119,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 TramiteInm tramite = Globales.ServicioRemoto.TramiteInmLeer(this.ctlNroTramite.Text.Trim(), true);
                 // Procedures of type 122 are resolved to their related card procedure first. A
                 // null result falls through to the warning below.
-                if (tramite != null && tramite.IdTipoTramite == 122)
+                if (tramite != null && tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
                 {
                     tramite = this.RetornaTramiteCarnet(tramite);                   
                 }

@@ -18,6 +18,7 @@ using System.IO;
 using System.Net.Mime;
 using System.Web;
 using System.Windows.Forms;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -40,7 +41,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // For type 122, a notice already recorded is reused instead of registering
                 // another. The existing record is read further down.
-                if (existeDoc && m_tramite.IdTipoTramite == 122)
+                if (existeDoc && m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
                 {
                     flagRegistroON = false;
                 }
@@ -147,7 +148,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Type 113 posts as SURCUSCARNE, and every other type as DUPLICADOCARNE.
                 CrearNotificacionOut notificacionCreada =
                     Globales.ServicioRemoto.CrearNotificacionSine(crearNotificacion,
-                                                                  (m_tramite.IdTipoTramite == 113)
+                                                                  (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.REG_MIGRA_EX)
                                                                       ? TipoTramiteNot.RegularizacionExtra
                                                                       : TipoTramiteNot.DuplicadoCPP);
 
@@ -230,7 +231,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         bool EsTramiteActRenovCPP(TramiteInm tTemporal)
         {
             bool resultado = false;
-            if (tTemporal.IdTipoTramite == 111 || tTemporal.IdTipoTramite == 117)
+            if (tTemporal.IdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE || tTemporal.IdTipoTramite == (int)TipoTramiteIMN.RENOV_CE)
             {
                 string ultimoDocumento = UltimoDocumentoGenerado(tTemporal.IdPersona);
                 if (ultimoDocumento == "CPP")
@@ -271,7 +272,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // Only case types 111 and 122 are posted to the mailbox. All others leave without
             // doing anything.
-            if (tramiteInm.IdTipoTramite != 111 && tramiteInm.IdTipoTramite != 122)
+            if (tramiteInm.IdTipoTramite != (int)TipoTramiteIMN.MODDAT_CONDOC_RCE && tramiteInm.IdTipoTramite != (int)TipoTramiteIMN.DUP_CPP)
             {
                 return;
             }
@@ -337,11 +338,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             TipoTramiteNot tipoTramite = TipoTramiteNot.ModificacionConDocRCE;
 
-            if ( tramiteInm.IdTipoTramite == 111)
+            if ( tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE)
             {
                 tipoTramite = TipoTramiteNot.ModificacionConDocRCE;
             }
-            else if ( tramiteInm.IdTipoTramite ==  122 )
+            else if ( tramiteInm.IdTipoTramite ==  (int)TipoTramiteIMN.DUP_CPP )
             {
                 tipoTramite = TipoTramiteNot.DuplicadoCPP;
             }
@@ -567,11 +568,11 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 String notificacionStr = "";
 
-                if (tramiteInm.IdTipoTramite == 111)
+                if (tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE)
                 {
                     notificacionStr = "ACTUALIZACIÓN DE DATOS N° TRAMITE {0}";
                 }
-                else if (tramiteInm.IdTipoTramite == 122)
+                else if (tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
                 {
                     notificacionStr = "DUPLICADO DE CARNÉ TEMPORAL DE PERMANENCIA N° TRAMITE {0}";
                 }

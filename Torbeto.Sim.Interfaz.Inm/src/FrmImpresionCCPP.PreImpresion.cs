@@ -8,6 +8,7 @@ using System.Drawing.Printing;
 
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
+using Torbeto.Sim.Comun;
 
 
 namespace Torbeto.Sim.Interfaz.Inm
@@ -31,7 +32,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     CarnetPTP m_carnet = new CarnetPTP();
                     // Types 122 and 111 keep the expiry of the latest card, and only 122 is marked
                     // as a duplicate.
-                    if (m_tramite.IdTipoTramite == 122 || m_tramite.IdTipoTramite == 111)//Calcular Fecha vencimiento para CCPP Duplicado
+                    if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP || m_tramite.IdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE)//Calcular Fecha vencimiento para CCPP Duplicado
                     {
                         List<CarnetPTP> listCarnetInm = Globales.ServicioRemoto.CarnetPTPListarporPerso(m_tramite.IdPersona);
                         CarnetPTP m_CarnetInmUlt = new CarnetPTP();
@@ -51,7 +52,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
 
                         m_carnet.FechaVenc = m_CarnetInmUlt.FechaVenc;
-                        m_carnet.Duplicado = m_tramite.IdTipoTramite == 122 ? true : false;//si es duplicado enviamos true else false
+                        m_carnet.Duplicado = m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP ? true : false;//si es duplicado enviamos true else false
                     }
                     else
                     {
@@ -66,16 +67,16 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // This runs after the expiry set above, so for type 122 the date read by
                     // sNumeroTramiteCPP replaces the one taken from the last card. carnetpp is
                     // dereferenced directly, so that card must be readable.
-                    if (m_tramite.IdTipoTramite == 122)
+                    if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
                     {
                         CarneCPP carnetpp = Globales.ServicioRemoto.CarneCPPLeerPorNumeroTramite(sNumeroTramiteCPP);
                         m_carnet.FechaVenc = carnetpp.dFechaVenc;
                         m_carnet.Duplicado = true;
                     }
-                    else if (m_tramite.IdTipoTramite == 111)
+                    else if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE)
                     {
                     }
-                    else if (m_tramite.IdTipoTramite == 113)
+                    else if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.REG_MIGRA_EX)
                     {
                         if (EstadoApelacion == true)
                         {
@@ -186,8 +187,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // Uses the person's latest procedures of types 55 and 58 and returns "" when neither
             // exists.
-            TramiteInm m_TramiteInmLic = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, 55);
-            TramiteInm m_TramiteInmCan = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, 58);
+            TramiteInm m_TramiteInmLic = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, (int)TipoTramiteIMN.SOL_VISA);
+            TramiteInm m_TramiteInmCan = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, (int)TipoTramiteIMN.CAM_CALMIG);
 
             string indicadorTramite = "";
 
@@ -226,9 +227,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             //RETORNA EL TIPO DE TRAMITE C:CANJE L:LICENCIA V:VIGENCIA
             string indicadorTramite = "";
 
-            TramiteInm m_TramiteInmLic = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, 55);
-            TramiteInm m_TramiteInmCan = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, 58);
-            TramiteInm m_TramiteInmVig = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, 59);
+            TramiteInm m_TramiteInmLic = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, (int)TipoTramiteIMN.SOL_VISA);
+            TramiteInm m_TramiteInmCan = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, (int)TipoTramiteIMN.CAM_CALMIG);
+            TramiteInm m_TramiteInmVig = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, (int)TipoTramiteIMN.CAMCLAVISA);
 
             // In every comparison below, equal FechaHora values leave indicadorTramite unchanged.
             // With all three present and m_TramiteInmLic equal to m_TramiteInmCan, the result is

@@ -8,6 +8,7 @@ using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
 using Torbeto.Sim.Interfaz.Inm.Properties;
 using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Comun;
 
 #endregion
 
@@ -73,7 +74,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
 
             // Only type 62 applications need the fee receipt check.
-            if (m_tramite.IdTipoTramite == 62)
+            if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE)
             {
                 #region Refugiados y Asilados nueva cuenta
                 // These calidad ids skip the receipt check. The message below names the exempt
@@ -115,12 +116,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // For a type 122 application, the selected application is kept here and restored
             // before later steps.
-            if (m_tramite.IdTipoTramite == 122)
+            if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
             {
                 m_tramiteDuplicado = m_tramite;
             }
 
-            if (m_tramite.IdTipoTramite == 122)
+            if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
             {
                 // The record, inscription and card reads below use the card application's number,
                 // not the type 122 number.
@@ -221,7 +222,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 m_tramite = m_tramiteDuplicado;
             }
 
-            if (m_tramite.IdTipoTramite == 122)
+            if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
             {
                 m_tramite = RetornaTramiteCarnet(m_tramite);
                 rptForm.FInscripcion = carnet.FechaInscripcion.ToShortDateString();
@@ -347,19 +348,19 @@ namespace Torbeto.Sim.Interfaz.Inm
             oficioAnt = TramiteMotivo(m_tramite);
             if (oficioAnt == "L")
             {
-                TramiteInm tramAnt = Globales.ServicioRemoto.TramiteInmLeerUltimo(extranjero.IdPersona, 55);
+                TramiteInm tramAnt = Globales.ServicioRemoto.TramiteInmLeerUltimo(extranjero.IdPersona, (int)TipoTramiteIMN.SOL_VISA);
                 tramPrev = tramAnt;
             }
 
             if (oficioAnt == "C")
             {
-                TramiteInm tramAnt = Globales.ServicioRemoto.TramiteInmLeerUltimo(extranjero.IdPersona, 58);
+                TramiteInm tramAnt = Globales.ServicioRemoto.TramiteInmLeerUltimo(extranjero.IdPersona, (int)TipoTramiteIMN.CAM_CALMIG);
                 tramPrev = tramAnt;
             }
 
             if (oficioAnt == "V")
             {
-                TramiteInm tramAnt = Globales.ServicioRemoto.TramiteInmLeerUltimo(extranjero.IdPersona, 59);
+                TramiteInm tramAnt = Globales.ServicioRemoto.TramiteInmLeerUltimo(extranjero.IdPersona, (int)TipoTramiteIMN.CAMCLAVISA);
                 tramPrev = tramAnt;
             }
 
@@ -432,19 +433,19 @@ namespace Torbeto.Sim.Interfaz.Inm
             ofic = TramiteMotivo(m_tramite);
             if (ofic == "L")
             {
-                TramiteInm tramAnt = Globales.ServicioRemoto.TramiteInmLeerUltimo(extranjero.IdPersona, 55);
+                TramiteInm tramAnt = Globales.ServicioRemoto.TramiteInmLeerUltimo(extranjero.IdPersona, (int)TipoTramiteIMN.SOL_VISA);
                 tramPre = tramAnt;
             }
 
             if (ofic == "C")
             {
-                TramiteInm tramAnt = Globales.ServicioRemoto.TramiteInmLeerUltimo(extranjero.IdPersona, 58);
+                TramiteInm tramAnt = Globales.ServicioRemoto.TramiteInmLeerUltimo(extranjero.IdPersona, (int)TipoTramiteIMN.CAM_CALMIG);
                 tramPre = tramAnt;
             }
 
             if (ofic == "V")
             {
-                TramiteInm tramAnt = Globales.ServicioRemoto.TramiteInmLeerUltimo(extranjero.IdPersona, 59);
+                TramiteInm tramAnt = Globales.ServicioRemoto.TramiteInmLeerUltimo(extranjero.IdPersona, (int)TipoTramiteIMN.CAMCLAVISA);
                 tramPre = tramAnt;
             }
 
@@ -484,7 +485,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 m_tramite = m_tramiteDuplicado;
             }
-            if (m_tramite.IdTipoTramite == 122)
+            if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
             {
                 m_tramite = RetornaTramiteCarnet(m_tramite);
             }

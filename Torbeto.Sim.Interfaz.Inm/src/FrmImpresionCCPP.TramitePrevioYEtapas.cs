@@ -8,6 +8,7 @@ using System.Web.UI;
 using Gma.QrCodeNet.Encoding;
 using System.Drawing.Imaging;
 using Gma.QrCodeNet.Encoding.Windows.Render;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -20,9 +21,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             try
             {
                 TramiteInm tramiteReturn;
-                TramiteInm tramiteResult = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, 55);
-                TramiteInm tramitePrevio = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, 58);
-                TramiteInm tramiteVigente = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, 59);
+                TramiteInm tramiteResult = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, (int)TipoTramiteIMN.SOL_VISA);
+                TramiteInm tramitePrevio = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, (int)TipoTramiteIMN.CAM_CALMIG);
+                TramiteInm tramiteVigente = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, (int)TipoTramiteIMN.CAMCLAVISA);
 
                 var menor = "";
 
@@ -192,7 +193,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private TramiteInm RetornaTramiteCarnet(TramiteInm tramite)
         {
             TramiteConImagenes = "";
-            if (tramite.IdTipoTramite == 122)
+            if (tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
             {
                 TramiteInm tramiteRetorna = new TramiteInm();
                 List<CarneCPP> listadocc = Globales.ServicioRemoto.CarnetCPPListarPorPersona(tramite.IdPersona);
@@ -290,9 +291,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     else
                     {
-                        TramiteInm tramiteResult = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, 55);
-                        TramiteInm tramitePrevio = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, 58);
-                        TramiteInm tramiteVigente = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, 59);
+                        TramiteInm tramiteResult = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, (int)TipoTramiteIMN.SOL_VISA);
+                        TramiteInm tramitePrevio = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, (int)TipoTramiteIMN.CAM_CALMIG);
+                        TramiteInm tramiteVigente = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, (int)TipoTramiteIMN.CAMCLAVISA);
                         string menor = "";
                         menor = TramiteMotivo(tramite);
                         if (menor == "L")
@@ -503,13 +504,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             bool flag = false;
             bool encontradoPago = false;
 
-            if (m_tramite.IdTipoTramite == 122)
+            if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
             {
                 m_tramite = RetornaTramiteCarnet(m_tramite);
                 flag = true;
             }
 
-            if (m_tramite.IdTipoTramite == 111 || m_tramite.IdTipoTramite == 117)
+            if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE || m_tramite.IdTipoTramite == (int)TipoTramiteIMN.RENOV_CE)
             {
                 flag = true;
             }
@@ -550,7 +551,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (!blnRegistraEtapa)
                 {
                     //cedula de notificacion
-                        if (m_tramite.IdTipoTramite == 111 || m_tramite.IdTipoTramite == 117 || m_tramite.IdTipoTramite == 122)
+                        if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE || m_tramite.IdTipoTramite == (int)TipoTramiteIMN.RENOV_CE || m_tramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
                         {
                             if (!GeneraDocumentoOficial(m_tramite))
                             {
