@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad;
 using DateInterval = Microsoft.VisualBasic.DateInterval;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -248,7 +249,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (tramiteInmPruebita.IdDependencia.Trim() == "25" || tramiteInmPruebita.IdDependencia.Trim() == "90" || tramiteInmPruebita.IdDependencia.Trim() == "101" || tramiteInmPruebita.IdDependencia.Trim() == "102")
                 {
                 }
-                else if (tramiteInmPruebita.IdTipoTramite == 58 || tramiteInmPruebita.IdTipoTramite == 92)
+                else if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
                 {
                     // More than six calendar months is always rejected. Exactly six is rejected
                     // only when today's day of the month is past the document's day. For

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
 using DateInterval = Microsoft.VisualBasic.DateInterval;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -133,7 +134,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             switch (TipoTra)
             {
-                case 92:
+                case (int)TipoTramiteIMN.PER_TEM_PER_VEN:
 
                     ctlInterpol.Text = tramiteInmPruebita.NroDocSalida == null ? "" : tramiteInmPruebita.NroDocSalida;
                     ctlFechaInterpol.Text = tramiteInmPruebita.FechaDocSalida == null ? "" : tramiteInmPruebita.FechaDocSalida.ToString();
@@ -432,7 +433,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         else
                         {
-                            if (tramiteInmPruebita.IdTipoTramite == 58 || tramiteInmPruebita.IdTipoTramite == 92)
+                            if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
                             {
                                 // For types 58 and 92 a check more than 6 calendar months old
                                 // fails. At exactly 6 months it fails only when today's day of the

@@ -607,7 +607,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     ctlTiempoVisa.Enabled = false;
                     ctlCodCalmigNueva.Enabled = false;
                     cmdTipoCalidad.Enabled = false;
-                    if (m_tipoTramite == 92)
+                    if (m_tipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
                     {
                         cmdTipoCalidad.Enabled = false;
                         ctlCodCalmigNueva.Enabled = false;

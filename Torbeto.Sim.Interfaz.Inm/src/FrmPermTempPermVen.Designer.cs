@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad;
 using CrystalDecisions.CrystalReports.Engine;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -117,7 +118,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date >= fechaMinRES.Date)
                             {
-                                if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= fechaMaxRES.Date && tramiteInmPruebita.IdDependencia.Trim() == Convert.ToString(25) && tramiteInmPruebita.IdTipoTramite == 92)
+                                if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= fechaMaxRES.Date && tramiteInmPruebita.IdDependencia.Trim() == Convert.ToString(25) && tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
                                 {
                                   
                                     if (operadorPPT!=null)
@@ -197,7 +198,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date >= fechaMinRES.Date)
                             {
-                                if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= fechaMaxRES.Date && tramiteInmPruebita.IdDependencia.Trim() == Convert.ToString(25) && tramiteInmPruebita.IdTipoTramite == 92)
+                                if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= fechaMaxRES.Date && tramiteInmPruebita.IdDependencia.Trim() == Convert.ToString(25) && tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
                                 {
                                     int idtraite= tramiteInmPruebita.IdTipoTramite;
                                     if (operadorPPT!=null && idtraite == 92)

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Torbeto.Sim.Negocio.Comun;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -514,7 +515,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         int existeExpediente = Globales.ServicioRemoto.ExisteExpedienteRevisor(m_tramiteInm.NumeroTramite);
                         if (existeExpediente > 0)
                         {
-                            if (m_tipoTramite == 55 || m_tipoTramite == 58)
+                            if (m_tipoTramite == (int)TipoTramiteIMN.SOL_VISA || m_tipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
                             {
                                 cmdTipoCalidad.Enabled = false;
                                 ctlCodCalmigNueva.Enabled = false;

@@ -7,6 +7,7 @@ using Torbeto.Sim.Interfaz.Comun;
 using Globales = Torbeto.Sim.Interfaz.Comun.Globales;
 using Microsoft.Office.Interop.Word;
 using System.Data.SqlClient;
+using Torbeto.Sim.Comun;
 
 
 namespace Torbeto.Sim.Interfaz.Inm
@@ -32,7 +33,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // Only cases of type 92 print this form; any other type falls through to the
                 // message at the end.
-                if (tramTemp.IdTipoTramite == 92)
+                if (tramTemp.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
                 {
                     // Unless the button is tagged "directo", the person associated on screen
                     // replaces the list loaded from the case, so the form prints that single
@@ -46,7 +47,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         else
                         {
-                            if ((tramTemp.IdTipoTramite == 92) && (m_persona == null))
+                            if ((tramTemp.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN) && (m_persona == null))
                             {
                                 MessageBox.Show("Debe asociar la persona para visualizar la impresión.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 return;
@@ -54,7 +55,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             v_listaPersona2.Clear();
                         }
                     }
-                    if ((tramTemp.IdTipoTramite == 92))
+                    if ((tramTemp.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN))
                     {
                         if (v_listaPersona2 == null)
                         {
@@ -70,7 +71,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                         }
                     }
-                    if (tramTemp.IdTipoTramite == 92)
+                    if (tramTemp.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
                     {
 
                         LugarEntregaDependencia lugarE = new LugarEntregaDependencia();
