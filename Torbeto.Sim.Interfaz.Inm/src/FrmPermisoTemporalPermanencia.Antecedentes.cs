@@ -5,6 +5,7 @@ using Torbeto.Sim.Interfaz.Inm.Reportes;
 using Newtonsoft.Json;
 using System;
 using System.Windows.Forms;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -485,7 +486,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // For case type 126 the check is queried again on every click and the cache is
                 // overwritten, so this report always reflects the latest server state. Other types
                 // reuse the cached result.
-                if (tramiteInmPruebita.IdTipoTramite == 126)
+                if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
                 {
                     #region Reporte Antecedentes
                     // This local shadows the field of the same name. The next line is what

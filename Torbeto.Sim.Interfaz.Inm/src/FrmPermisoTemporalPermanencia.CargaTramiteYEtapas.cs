@@ -339,7 +339,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 // For case type 126, Sw_alerta records that the alerts group was already enabled
                 // before it is forced on here.
-                if (tramiteInmPruebita.IdTipoTramite == 126)
+                if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
                 {
                     if (gbxAlertas.Enabled == true)
                     {

@@ -7,6 +7,7 @@ using Torbeto.Sim.Interfaz.Comun;
 using System.Xml.Serialization;
 using Gma.QrCodeNet.Encoding;
 using Newtonsoft.Json;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -481,7 +482,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     // For case type 126, alerts can be resolved only when Sw_alerta is 1. Other
                     // case types can always resolve them.
-                    if (tramiteInmPruebita.IdTipoTramite == 126)
+                    if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
                     {
                         if (Sw_alerta == 1)
                         {

@@ -7,6 +7,7 @@ using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Negocio.Comun;
 using Torbeto.Sim.Entidad.Comun;
 using System.Net.Mail;
+using Torbeto.Sim.Comun;
 #endregion
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -513,7 +514,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // requested-status fields.
                         if (idexpediente > 0)
                         {
-                            if (m_tipoTramite == 55 || m_tipoTramite == 58)
+                            if (m_tipoTramite == (int)TipoTramiteIMN.SOL_VISA || m_tipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
                             {
                                 cmdTipoCalidad.Enabled = false;
                                 ctlCodCalmigNueva.Enabled = false;

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -320,7 +321,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 						// set only for procedure type 126 and is reset to 0 when alerts pass.
 						if (validarAlertas (tramiteInmPruebita.NumeroTramite) == false)
 						{
-							if (tramiteInmPruebita.IdTipoTramite == 126)
+							if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
 							{
 								Sw_alerta = 1;
 							}
@@ -329,7 +330,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 						}
 						else
 						{
-							if (tramiteInmPruebita.IdTipoTramite == 126)
+							if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
 							{
 								Sw_alerta = 0;
 							}
