@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -179,7 +180,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (objTramite != null && objTramiteInm != null && objEtapaTramiteInm != null)
             {
                 // verificar si es prórroga de estancia
-                if (objTramite.IdTipoTramite == 58 && objTramiteInm.EstadoActual == "P" &&
+                if (objTramite.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG && objTramiteInm.EstadoActual == "P" &&
                     objEtapaTramiteInm.IdEtapa == 46 && objEtapaTramiteInm.Estado == "I"
                     && objTramite.FechaHora >= DateTime.Parse(Globales.ParametroMaestro["FECHA_NUEVO_TUPA"]))
                 {
@@ -190,7 +191,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
                 // verificar si es solicitud de residenctia
-                else if (objTramite.IdTipoTramite == 57 && objTramiteInm.EstadoActual == "P" &&
+                else if (objTramite.IdTipoTramite == (int)TipoTramiteIMN.PRO_RES && objTramiteInm.EstadoActual == "P" &&
                     objEtapaTramiteInm.IdEtapa == 22 && objEtapaTramiteInm.Estado == "I"
                     && objTramite.FechaHora >= DateTime.Parse(Globales.ParametroMaestro["FECHA_NUEVO_TUPA"]))
                 {
@@ -201,7 +202,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
                 // verificar si es originario o adquirido
-                else if (objTramite.IdTipoTramite == 56 && objTramiteInm.EstadoActual == "P" &&
+                else if (objTramite.IdTipoTramite == (int)TipoTramiteIMN.PRO_PERM && objTramiteInm.EstadoActual == "P" &&
                     objEtapaTramiteInm.IdEtapa == 22 && objEtapaTramiteInm.Estado == "I"
                     && objTramite.FechaHora >= DateTime.Parse(Globales.ParametroMaestro["FECHA_NUEVO_TUPA"]) && strEstado != "OK")
                 {
@@ -317,7 +318,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         // Quality 340 on type 58 always counts as agreement-evaluated, whatever
                         // the service returned.
-                        if ((m_expediente.nIdCalidad == 340) && TramiteINM.IdTipoTramite == 58)
+                        if ((m_expediente.nIdCalidad == 340) && TramiteINM.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
                         {
                             veriMSUR = true;
                         }
@@ -354,7 +355,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 // The same quality 340 on type 58 rule also forces the background check below,
                 // even if esVerificarAntecedenteMercosur returned false.
-                if (m_expediente.nIdCalidad == 340 && TramiteINM.IdTipoTramite == 58)
+                if (m_expediente.nIdCalidad == 340 && TramiteINM.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
                 {
                     bAntecedenteMercoSur = true;
                 }

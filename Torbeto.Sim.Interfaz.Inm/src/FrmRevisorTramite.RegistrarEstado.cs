@@ -106,7 +106,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (Tramite != null && TramiteInm != null && vobj_etapaTra != null)
             {
                 // Se valida que el operador no le de revison a los tramites de renovacion de carnet
-                if (Tramite.IdTipoTramite == 58 && TramiteInm.EstadoActual == "P" && vobj_etapaTra.IdEtapa == 46 && vobj_etapaTra.Estado == "I" && Tramite.FechaHora >= DateTime.Parse(Globales.ParametroMaestro["FECHA_NUEVO_TUPA"]))
+                if (Tramite.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG && TramiteInm.EstadoActual == "P" && vobj_etapaTra.IdEtapa == 46 && vobj_etapaTra.Estado == "I" && Tramite.FechaHora >= DateTime.Parse(Globales.ParametroMaestro["FECHA_NUEVO_TUPA"]))
                 {
                     // Only a Respuesta of exactly "OK" lets the renewal through; anything else
                     // stops the save and shows the returned Mensaje.
@@ -117,7 +117,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
                 // Se valida un tramite de renovacion de carnet
-                else if (Tramite.IdTipoTramite == 57 && TramiteInm.EstadoActual == "P" && vobj_etapaTra.IdEtapa == 22 && vobj_etapaTra.Estado == "I" && Tramite.FechaHora >= DateTime.Parse(Globales.ParametroMaestro["FECHA_NUEVO_TUPA"]))
+                else if (Tramite.IdTipoTramite == (int)TipoTramiteIMN.PRO_RES && TramiteInm.EstadoActual == "P" && vobj_etapaTra.IdEtapa == 22 && vobj_etapaTra.Estado == "I" && Tramite.FechaHora >= DateTime.Parse(Globales.ParametroMaestro["FECHA_NUEVO_TUPA"]))
                 {
                     if (respuesta != "OK")
                     {
@@ -126,7 +126,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
                 // Se valida un tramite de renovacion de visa
-                else if (Tramite.IdTipoTramite == 56 && TramiteInm.EstadoActual == "P" && vobj_etapaTra.IdEtapa == 22 && vobj_etapaTra.Estado == "I" && Tramite.FechaHora >= DateTime.Parse(Globales.ParametroMaestro["FECHA_NUEVO_TUPA"]))
+                else if (Tramite.IdTipoTramite == (int)TipoTramiteIMN.PRO_PERM && TramiteInm.EstadoActual == "P" && vobj_etapaTra.IdEtapa == 22 && vobj_etapaTra.Estado == "I" && Tramite.FechaHora >= DateTime.Parse(Globales.ParametroMaestro["FECHA_NUEVO_TUPA"]))
                 {
                     if (respuesta != "OK")
                     {
@@ -462,7 +462,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         Globales.ServicioRemoto.ExpedienteAgregarRevisorDetalle(m_ListaRequsitos);
 
                         // Validar la visualizacion del boton si el operador le dio revision a tramite de renovacion observado por la dnv
-                        if (TramiteInm.IdTipoTramite == 58 || TramiteInm.IdTipoTramite == 57 || TramiteInm.IdTipoTramite == 56 || TramiteInm.IdTipoTramite == 113 || TramiteInm.IdTipoTramite == 126 || TramiteInm.IdTipoTramite == 55)
+                        if (TramiteInm.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || TramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PRO_RES || TramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PRO_PERM || TramiteInm.IdTipoTramite == (int)TipoTramiteIMN.REG_MIGRA_EX || TramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP || TramiteInm.IdTipoTramite == (int)TipoTramiteIMN.SOL_VISA)
                         {
                             List<TramiteObservadosDnv> vobj_listaTramiteObs = new List<TramiteObservadosDnv>();
                             // xTipo 3 looks up whether this renewal has an open outside-agency

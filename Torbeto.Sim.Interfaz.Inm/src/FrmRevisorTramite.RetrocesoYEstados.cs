@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -94,7 +95,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // Only the first row returned is read. An empty list throws here, and
                             // the shared catch reports it after stage activation has already been
                             // sent.
-                            if (_existeExpedienteEnTabla[0].IdTipoTramite == 55 || _existeExpedienteEnTabla[0].IdTipoTramite == 58 || _existeExpedienteEnTabla[0].IdTipoTramite == 59 || _existeExpedienteEnTabla[0].IdTipoTramite == 57)
+                            if (_existeExpedienteEnTabla[0].IdTipoTramite == (int)TipoTramiteIMN.SOL_VISA || _existeExpedienteEnTabla[0].IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || _existeExpedienteEnTabla[0].IdTipoTramite == (int)TipoTramiteIMN.CAMCLAVISA || _existeExpedienteEnTabla[0].IdTipoTramite == (int)TipoTramiteIMN.PRO_RES)
                             {
                                 #region expedientes de tipo solicitud de calidad migratoria
                                 // Only expedients whose EstadoUnica is "I" or "F" get their
@@ -305,7 +306,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             List<Expediente> _existeExpedienteEnTabla = new List<Expediente>();
                             _existeExpedienteEnTabla = Globales.ServicioRemoto.expedientelistarnumeroestado(m_expediente.sNumeroTramite);
 
-                            if (_existeExpedienteEnTabla[0].IdTipoTramite == 55 || _existeExpedienteEnTabla[0].IdTipoTramite == 58 || _existeExpedienteEnTabla[0].IdTipoTramite == 59 || _existeExpedienteEnTabla[0].IdTipoTramite == 57)
+                            if (_existeExpedienteEnTabla[0].IdTipoTramite == (int)TipoTramiteIMN.SOL_VISA || _existeExpedienteEnTabla[0].IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || _existeExpedienteEnTabla[0].IdTipoTramite == (int)TipoTramiteIMN.CAMCLAVISA || _existeExpedienteEnTabla[0].IdTipoTramite == (int)TipoTramiteIMN.PRO_RES)
                             {
                                 #region expedientes de tipo solicitud de calidad migratoria
                                 if (_existeExpedienteEnTabla[0].EstadoUnica.ToString() == "I" || _existeExpedienteEnTabla[0].EstadoUnica.ToString() == "F")

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
@@ -230,7 +231,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
 
-                    if (tram.IdTipoTramite == 58 || tram.IdTipoTramite == 57)
+                    if (tram.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || tram.IdTipoTramite == (int)TipoTramiteIMN.PRO_RES)
                     {
 
                        
@@ -948,25 +949,25 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // after the end-of-evaluation date of its dependency. Earlier ones fall
                     // through to the final else, which hides it. Types are matched by both the
                     // numeric id and the type string.
-                    if ((tramite.IdTipoTramite == 58 || tramite.TipoTramite == "58") && tramite.FechaHora >= fechaFinEvalua.Date && texto != null)
+                    if ((tramite.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || tramite.TipoTramite == "58") && tramite.FechaHora >= fechaFinEvalua.Date && texto != null)
                     {
                         btnCedulaNotif.Visible = true;
                         // This runs after the state chain, so for these types it disables stage
                         // approval even when the state enabled it.
                         cmdProbarEtapa.Enabled = false;
                     }
-                    else if (tramite.IdTipoTramite == 57 || tramite.TipoTramite == "57")
+                    else if (tramite.IdTipoTramite == (int)TipoTramiteIMN.PRO_RES || tramite.TipoTramite == "57")
                     {
 
                         btnCedulaNotif.Visible = true;
                         cmdProbarEtapa.Enabled = false;
 
-                    }else if (tramite.IdTipoTramite == 56 || tramite.TipoTramite == "56")
+                    }else if (tramite.IdTipoTramite == (int)TipoTramiteIMN.PRO_PERM || tramite.TipoTramite == "56")
                     {
                         btnCedulaNotif.Visible = true;
                         cmdProbarEtapa.Enabled = false;
                     }
-                    else if (tramite.IdTipoTramite == 60 || tramite.TipoTramite == "60")
+                    else if (tramite.IdTipoTramite == (int)TipoTramiteIMN.PER_TRAB || tramite.TipoTramite == "60")
                     {
 
                         btnCedulaNotif.Visible = true;
@@ -984,7 +985,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // The observation and pre-application checks apply to types 58, 57, 56 and
                     // 126. Type 60 shows the certificate above but skips this block, so its
                     // certificate stays enabled.
-                    if (tramite.IdTipoTramite == 58 || tramite.IdTipoTramite == 57 || tramite.IdTipoTramite == 56 || tramite.IdTipoTramite == 126) {
+                    if (tramite.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || tramite.IdTipoTramite == (int)TipoTramiteIMN.PRO_RES || tramite.IdTipoTramite == (int)TipoTramiteIMN.PRO_PERM || tramite.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP) {
 
 
                         List<TramiteObservadosDnv> _ListaObservado = new List<TramiteObservadosDnv>();
