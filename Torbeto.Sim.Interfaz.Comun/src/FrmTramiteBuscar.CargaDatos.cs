@@ -147,7 +147,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     this.label114.Text = "Nº R.G. :"; /*Cambio a R.G en vez de RD*/ 
                 }
                 /*Cambio en resol de multa por solicitud 30 - 114 propuesta 53*/
-                if (this.m_DocumentoResolucion.IdTipoTramite == 58 && this.m_DocumentoResolucion.IdDocumento == "CDN")
+                if (this.m_DocumentoResolucion.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG && this.m_DocumentoResolucion.IdDocumento == "CDN")
                 { 
                     this.label114.Text = "Nº C.Notif.:"; 
                     

@@ -6,6 +6,7 @@ using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Comun.Reportes;
 using Torbeto.Sim.Interfaz.Comun.UserControls;
 using Dependencia = Torbeto.Sim.Entidad.Dependencia;
+using Torbeto.Sim.Comun;
 
 namespace Torbeto.Sim.Interfaz.Comun
 {
@@ -575,10 +576,10 @@ namespace Torbeto.Sim.Interfaz.Comun
                 // These tipo de trámite ids choose between the two service listings; any other id,
                 // including an unknown one, goes to PersonaListarPorNroTramiteInmig. m_tramites
                 // must not be null here or the property read throws.
-                if (m_tramites.IdTipoTramite == 31 ||
-                    m_tramites.IdTipoTramite == 43 ||
-                    m_tramites.IdTipoTramite == 55 ||
-                    m_tramites.IdTipoTramite == 59)
+                if (m_tramites.IdTipoTramite == (int)TipoTramiteIMN.CAMCONVISA ||
+                    m_tramites.IdTipoTramite == (int)TipoTramiteIMN.CERTVISA ||
+                    m_tramites.IdTipoTramite == (int)TipoTramiteIMN.SOL_VISA ||
+                    m_tramites.IdTipoTramite == (int)TipoTramiteIMN.CAMCLAVISA)
                 {
                     colPersonas = Globales.ServicioRemoto.PersonaListarPorNroTramiteInmigracion(numTram);
                 }
