@@ -495,8 +495,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 		}
 		private void CargarDatosAdicionales(int TipoTra)
 		{
-			int num = TipoTra;
-			if (num != (int)TipoTramiteIMN.CAM_CALMIG)
+			if (TipoTra != (int)TipoTramiteIMN.CAM_CALMIG)
 			{
 				return;
 			}
