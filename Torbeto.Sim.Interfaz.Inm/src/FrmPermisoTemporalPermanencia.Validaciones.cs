@@ -115,7 +115,6 @@ namespace Torbeto.Sim.Interfaz.Inm
         
         private void CargarDatosAdicionales(int TipoTra)
         {
-            int tramitee = TipoTra;
         }
         
         /// <summary>
