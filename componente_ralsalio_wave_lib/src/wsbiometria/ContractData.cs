@@ -1,8 +1,8 @@
 namespace componente_ralsalio_wave_lib.wsbiometria {
     using System.Runtime.Serialization;
     
-    // Data contracts of the validacionbiometricaSoap operations that the other pieces declare and don't
-    // hold: the match requests, the match answer and the quality answer per person.
+    // Data contracts of the validacionbiometricaSoap operations that the service interface and its
+    // client use: the match requests, the match answer and the quality answer per person.
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [DataContract(Name="MatchResponse", Namespace="http://biometricvalidation.service.example/")]

@@ -1,7 +1,7 @@
 namespace componente_ralsalio_wave_lib.wsbiometria {
     
-    // Message contracts of the validacionbiometricaSoap operations that the other pieces declare and
-    // don't hold: a request and a response per operation, each with its body.
+    // Message contracts of the validacionbiometricaSoap operations that the service interface and
+    // its client use: a request and a response per operation, each with its body.
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://servicio-biometrico.example/")]
