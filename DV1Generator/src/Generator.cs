@@ -24,8 +24,8 @@ namespace DV1Generator
             int numDoc = personalInformation.SNumeroDoc.Length;
 
             string name = personalInformation.SNombres.Replace(" ", "<");
-            string motherSurname = personalInformation.SApellidoPaterno.Replace(" ", "<");
-            string surname = motherSurname + "<<" + name;
+            string paternalSurname = personalInformation.SApellidoPaterno.Replace(" ", "<");
+            string surname = paternalSurname + "<<" + name;
             // Ñ grows by two characters here. This runs before the padding is measured, so the
             // extra length is counted.
             surname = surname.Replace("Ñ", "NXX");
@@ -104,9 +104,9 @@ namespace DV1Generator
             
             string CheckDocFecha2 = CheckDocFecha(personalInformation.SFechaVencimiento);
              
-            string empty = personalInformation.SNacionalidad+"<<<<<<<<<<<";
+            string nationalityAndFillers = personalInformation.SNacionalidad+"<<<<<<<<<<<";
             
-            linetwo = fechaNacimiento + CheckDocFecha1 + sex + fechavencimiento + CheckDocFecha2 + empty;
+            linetwo = fechaNacimiento + CheckDocFecha1 + sex + fechavencimiento + CheckDocFecha2 + nationalityAndFillers;
 
             // The composite covers line one plus everything above, so it must be appended last. If
             // the lengths do not match the weight table, nothing is appended.
