@@ -272,8 +272,7 @@ namespace DV1Generator
             string lineone = string.Empty;
             // This runs before the switch, so a number over 24 characters throws here.
             string numero = CheckDocFecha(val);
-            int opcion = num;
-            switch (opcion)
+            switch (num)
             {
                 case 4:
                     lineone = val + "<<<<<" + numero+ "<<<<<<<<<<<<<<<";
