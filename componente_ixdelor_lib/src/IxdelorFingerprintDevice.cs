@@ -266,13 +266,13 @@ namespace componente_ixdelor_lib
             var ret = 0;
             switch (occurredEventCode) {
 
-                case 0: /* Acquisition task done */
-                case 2:
-                case 3:
-                case 7:
-                case 12:
-                case 13:
-                case 14:
+                case AcquisitionEvents.SEGMENT_SUCCESS_END: /* Acquisition task done */
+                case AcquisitionEvents.DURATION_END:
+                case AcquisitionEvents.EXTRACT_FEATURE_FAIL:
+                case AcquisitionEvents.LEFT_RIGHT_HAND_CHECK_FAIL_END:
+                case AcquisitionEvents.CAPTURE_FAIL:
+                case AcquisitionEvents.CONTRAST_LOW_RETRY:
+                case AcquisitionEvents.IMAGE_QUALITY_LOW_RETRY:
                     // Terminal events store the frames and show the full image before the outcome
                     // is reported, so handlers see the current result. Event 3 still stores data
                     // but reports failure, and 7 reports a warning.
@@ -284,53 +284,53 @@ namespace componente_ixdelor_lib
                     // Any terminal event ends the scan, which allows StartCapture again.
                     this.scanning = false;
                     switch (occurredEventCode) {
-                        case 0:
+                        case AcquisitionEvents.SEGMENT_SUCCESS_END:
                             scanEvents.OnSuccessScan();
                             break;
-                        case 7:
+                        case AcquisitionEvents.LEFT_RIGHT_HAND_CHECK_FAIL_END:
                             scanEvents.OnScanWithWarning();
                             break;
-                        case 3:
+                        case AcquisitionEvents.EXTRACT_FEATURE_FAIL:
                             scanEvents.OnFailScan("No se pudo obtener la información de la huella capturada. Por favor reintentar");
                             break;
-                        case 12:
+                        case AcquisitionEvents.CAPTURE_FAIL:
                             scanEvents.OnSuccessScan();
                             break;
-                        case 13:
+                        case AcquisitionEvents.CONTRAST_LOW_RETRY:
                             scanEvents.OnSuccessScan();
                             break;
-                        case 14:
+                        case AcquisitionEvents.IMAGE_QUALITY_LOW_RETRY:
                             scanEvents.OnSuccessScan();
                             break;
-                        case 2:
+                        case AcquisitionEvents.DURATION_END:
                             scanEvents.OnSuccessScan();
                             break;
                     }
                     break;
-                case 1:
+                case AcquisitionEvents.ACQUISITION_LIVE_CAPTURE:
                     Bitmap preview = BitmapExtensions.CopyRawImageIntoBitmap(framePtr, frameSizeX, frameSizeY);
                     // Blocks the SDK callback for 50 ms per preview frame to throttle updates.
                     System.Threading.Thread.Sleep(50); // evitar llamadas muy frecuentes
                     scanEvents.OnPreview(preview);
                     ret = 0;
                     break;
-                case 6:
+                case AcquisitionEvents.LFDCHECK_FAIL_END:
                     scanning = false;
                     scanEvents.OnFailScan("Dedo falso detectado");
                     ret = 1;
                     break;
-                case 0xB:
+                case AcquisitionEvents.CAPTURE_STOP:
                     // Acquisition task stops by user 
                     scanning = false;
                     scanEvents.OnStop();
                     ret = 1;
                     break;
                 // Ignored; they return 0.
-                case 4:
-                case 5:
-                case 8:
-                case 9:
-                case 10:
+                case AcquisitionEvents.ROLL_SUCCESS_END:
+                case AcquisitionEvents.ROLL_AREA_SMALL_END:
+                case AcquisitionEvents.ROLLED_IAMGE_DISCONTINUITY:
+                case AcquisitionEvents.ROLLED_IMAGE_BACK:
+                case AcquisitionEvents.ROLLED_MULTI_FINGER:
                     break;
                 default:
                     log.Warn("Unknown event code received : " + occurredEventCode);
@@ -347,7 +347,7 @@ namespace componente_ixdelor_lib
             currentCapture.CapturesCount = (int)segmentedNum;
             currentCapture.FingerprintScanWarning = FingerprintScanWarning.NONE;
             switch (occurredEventCode) {
-                case 7:
+                case AcquisitionEvents.LEFT_RIGHT_HAND_CHECK_FAIL_END:
                     currentCapture.FingerprintScanWarning = FingerprintScanWarning.LEFT_RIGHT_HAND_CHECK_FAIL;
                     break;
             }
