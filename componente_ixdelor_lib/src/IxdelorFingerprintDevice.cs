@@ -79,7 +79,7 @@ namespace componente_ixdelor_lib
                 Dictionary<int, ImagenCapturada> result = new Dictionary<int, ImagenCapturada>();
                 foreach (var captureType in captures.Keys) {
                     foreach (var finger in captures[captureType]) {
-                        result.Add(finger.fingerPos, (ImagenCapturada)MakeHuellaCapturada(finger));
+                        result.Add(finger.fingerPos, MakeHuellaCapturada(finger));
                     }
                 }
                 return result;
@@ -192,7 +192,7 @@ namespace componente_ixdelor_lib
         /// </summary>
         private stMultiFingerParam CreateStParam(int operationType) {
             return new stMultiFingerParam() {
-                operationType = (int)operationType,
+                operationType = operationType,
                 duration = 20*1000,
                 featureFormat = 0x10,
                 IQThreshold = iqThreshold
