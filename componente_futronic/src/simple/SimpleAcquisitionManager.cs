@@ -183,7 +183,7 @@ namespace componente_futronic.simple
 			if (m_devFP.AnsiTemplateFromRAWImage(img.pAcceptedImage, img.nImageWidth, img.nImageHeight, fingerPos, ansi, ref maxSizeAnsi))
 			{
 				byte[] ansiMin = new byte[maxSizeAnsi];
-				Array.Copy(ansi, 0, ansiMin, 0, (int)maxSizeAnsi);
+				Array.Copy(ansi, 0, ansiMin, 0, maxSizeAnsi);
 				huella.ansiTemplate = ansiMin;
 			}
 			else
