@@ -32,14 +32,14 @@ namespace componente_futronic.provider {
 		public void Acquire(Dictionary<string, object> parameters) {
 			MonodactilarParams specificParameters = new MonodactilarParams();
 			// When the caller omits "FingerToAcquire", finger id 0 is requested.
-			specificParameters.IdDedo = (int)ParametersHelper.GetValue<int>(parameters, acquisitionParameters, "FingerToAcquire", 0);
+			specificParameters.IdDedo = ParametersHelper.GetValue<int>(parameters, acquisitionParameters, "FingerToAcquire", 0);
 
 			MonodactilarResult acquireResult = manager.Acquire(specificParameters);
 
 			if (acquireResult.Ok) {
 				// With no listener attached, the captured image is discarded.
 				if (SuccessEvent != null) {
-					SuccessEvent((ImagenCapturada)acquireResult.Captura);
+					SuccessEvent(acquireResult.Captura);
 				}
 			} else {
 				// Failure details reach listeners only as the error's Detalle text.
