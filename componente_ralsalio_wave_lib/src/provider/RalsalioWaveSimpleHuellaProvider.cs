@@ -80,7 +80,7 @@ namespace componente_ralsalio_wave_lib.provider
                 {
                     // The cast throws InvalidCastException if the capture is not an
                     // ImagenCapturada.
-                    SuccessEvent((ImagenCapturada)result.Captura);
+                    SuccessEvent(result.Captura);
                 }
             }
             else
