@@ -85,7 +85,7 @@ namespace componente_suprema.provider
             {
                 // Assumes Captura holds an ImagenCapturada; any other type throws
                 // InvalidCastException.
-                successHandlers?.Invoke((ImagenCapturada)result.Captura);
+                successHandlers?.Invoke(result.Captura);
             }
             else
             {
