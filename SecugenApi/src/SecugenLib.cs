@@ -84,7 +84,7 @@ namespace SecugenApi
             {
                 // This centres the image horizontally. For example, a width of 260 on a 300 canvas
                 // leaves a margin of 20 on the left.
-                reposXini = (int)((nwidth - cwidth) / 2);
+                reposXini = (nwidth - cwidth) / 2;
                 reposXfin = 0;
                 limXfin = cwidth;
             }
@@ -94,20 +94,20 @@ namespace SecugenApi
                 // When the source is wider than the canvas, the left edge is cropped by half the
                 // excess. For example, 300 into 260 skips the first 20 columns. With an odd
                 // difference the extra column is dropped on the right.
-                reposXfin = (int)((cwidth - nwidth) / 2);
+                reposXfin = (cwidth - nwidth) / 2;
                 limXfin = nwidth;
             }
 
             if (cheight <= nheight) // vertical
             {
-                reposYini = (int)((nheight - cheight) / 2);
+                reposYini = (nheight - cheight) / 2;
                 reposYfin = 0;
                 limYfin = cheight;
             }
             else
             {
                 reposYini = 0;
-                reposYfin = (int)((cheight - nheight) / 2);
+                reposYfin = (cheight - nheight) / 2;
                 limYfin = nheight;
             }
 
