@@ -99,8 +99,8 @@ namespace componente_suprema
             float scale = scaleWidth < scaleHeight ? scaleWidth : scaleHeight;
 
             // Calcula el nuevo tamaño del rectángulo dada la escala
-            var width5 = (int)(scale * width);
-            var height5 = (int)(scale * height);
+            var scaledWidth = (int)(scale * width);
+            var scaledHeight = (int)(scale * height);
 
             // Nuevo rectangulo centrado
             var newRect = new RSRect();
@@ -109,10 +109,10 @@ namespace componente_suprema
             newRect.top = rect.top;
             newRect.left = rect.left;
             // The leftover space is split evenly, so with the numbers above x is 0 and y is 75.
-            newRect.x = (rect.right - width5) / 2;
-            newRect.y = (rect.bottom - height5) / 2;
-            newRect.right = newRect.x + width5;
-            newRect.bottom = newRect.y + height5;
+            newRect.x = (rect.right - scaledWidth) / 2;
+            newRect.y = (rect.bottom - scaledHeight) / 2;
+            newRect.right = newRect.x + scaledWidth;
+            newRect.bottom = newRect.y + scaledHeight;
 
             return newRect;
         }
