@@ -1,5 +1,4 @@
-// Fields (and members) the screen's own code reads but no piece declared; types as the sibling
-// screens sharing this code declare them.
+// Fields and members the appeal screen's handlers share.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -45,8 +44,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private TramiteInm var_tramite_inm = new TramiteInm();
 
         /// <summary>
-        /// Loads the procedure typed in txtNroTramite, its holder and its appeal, as FrmReconsideracion's
-        /// Tramite_Validating_2 loads its procedure; no piece of this screen set var_tramite.
+        /// Loads the procedure typed in txtNroTramite, its holder and its appeal.
         /// </summary>
         private void txtNroTramite_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
@@ -68,8 +66,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             txtNroTramite.ReadOnly = true;
         }
 
-        // Methods the screen calls, in the form of the sibling appeal screens
-        // (FrmReconsideracion, FrmReconsideracionCppPtp), on the controls this screen has.
+        // Stage, section-lock and load/clear methods the screen calls.
 
         /// <summary>
         /// Takes as current stage the first open ("I") stage of the procedure, else its last one.
