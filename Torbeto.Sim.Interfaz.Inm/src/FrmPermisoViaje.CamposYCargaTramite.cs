@@ -1,5 +1,4 @@
-// Fields (and members) the screen's own code reads but no piece declared; types as the sibling
-// screens sharing this code declare them.
+// Fields and members the screen's handlers share.
 using System;
 using System.Collections.Generic;
 using Torbeto.Sim.Comun;
@@ -27,8 +26,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
 
         /// <summary>
-        /// The number typed in ctlExpediente loads the procedure, as FrmPermisoTrabajo's ctlTramite_Validating
-        /// loads its own; no piece started CargarTramite.
+        /// The number typed in ctlExpediente loads the procedure; when it cannot be loaded the box
+        /// keeps the focus.
         /// </summary>
         private void ctlExpediente_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
@@ -36,8 +35,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 e.Cancel = true;
         }
         /// <summary>
-        /// Only the operator the procedure is assigned to may work on it, and it needs a person
-        /// (as FrmProrrogaResidencia checks).
+        /// Only the operator the procedure is assigned to may work on it, and it needs a person.
         /// </summary>
         private bool ValidarTramite()
         {
