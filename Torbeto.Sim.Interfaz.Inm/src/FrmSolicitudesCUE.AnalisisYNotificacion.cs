@@ -16,9 +16,8 @@ using Torbeto.Sim.Interfaz.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
-    // Handlers and methods the CUE requests screen uses and no piece of it holds; the screen is a
-    // copy of FrmSolicitudesCUE_Evaluacion, and these are that screen's methods of the same name
-    // (the counters show this screen's analysis labels).
+    // Closing, notice, signing and analysis-list methods of the CUE requests screen (the counters
+    // show this screen's analysis labels).
     public partial class FrmSolicitudesCUE : Form
     {
         /// <summary>
