@@ -1,13 +1,12 @@
 namespace Torbeto.Sim.Interfaz.Comun
 {
     /// <summary>
-    /// Names FrmLandingCardBuscar reads and no part holds, written from their uses.
+    /// Stage states and master parameter keys the landing card screen reads.
     /// </summary>
     public partial class FrmLandingCardBuscar
     {
         /// <summary>
-        /// Stage states as EtapaTramiteInm.Estado holds them ("I" started, "F" finished, as the
-        /// sibling pieces and UserEtapas compare them).
+        /// Stage states as EtapaTramiteInm.Estado holds them ("I" started, "F" finished).
         /// </summary>
         static class EstadoEtapaTramite
         {
