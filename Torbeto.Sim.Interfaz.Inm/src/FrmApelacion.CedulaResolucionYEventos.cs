@@ -28,7 +28,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // The permission code is built as "APELA_" + stipoTramiteDesc + "_V_RESOLU", so
                 // each appeal type has its own right to view the ruling notice.
-                if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APELA_" + stipoTramiteDesc + "_V_RESOLU", false, true))
+                if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APELA_" + stipoTramiteDesc + "_V_RESOLU", false, true))
                 {
 
                     byte[] DocLectura = Imagen_Cedula_Resolucion;
@@ -147,7 +147,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         Dictionary<String, Object> param = Globales.ServicioRemoto.NotificacionCedulaReconsideracionResolBase(var_tramite.NumeroTramite,
                                                                                     "X", dtpFechaRecepcion.Value,
-                                                                                    ((Operador)Globales.UsuarioActual).IdOperador, "", var_sexo_recurr,
+                                                                                    Globales.UsuarioActual.IdOperador, "", var_sexo_recurr,
                                                                                     id_tipo_apelacion.ToString(), true,
                                                                                     documento_resolucion_temporal.EstadoActual.ToString(), DateTime.Now);
 

@@ -71,9 +71,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // part leaves a double space, as in "A  C".
             DocumentoRecurso.Destinatario = txtPaternoIm.Text + " " + txtMaternoIm.Text + " " + txtNombreIm.Text;
             DocumentoRecurso.Emisor = Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.Nombre;
-            // The cast requires the current user to be an Operador. Any other user type throws
-            // InvalidCastException before a document is produced.
-            DocumentoRecurso.IdOperador = ((Torbeto.Sim.Entidad.Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador;
+            DocumentoRecurso.IdOperador = Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador;
             DocumentoRecurso.IdDependencia = Torbeto.Sim.Interfaz.Comun.Globales.DependenciaConfigurada;
             DocumentoRecurso.EstadoActual = estado;
 
@@ -88,7 +86,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // argument and again in the last. The FUND, IPRC, DEST, NULD, SUST and DESI
                 // branches instead pass a fixed result word and estado.ToString(). The eighth
                 // argument is true here, as in those branches.
-                Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "Holi", Globales.ParametroMaestro["CDN_PLAZ_APEL"].ToString(), documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, Globales.ParametroMaestro["CDN_PLAZ_APEL"].ToString());
+                Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador, "Holi", Globales.ParametroMaestro["CDN_PLAZ_APEL"].ToString(), documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, Globales.ParametroMaestro["CDN_PLAZ_APEL"].ToString());
                 rptCedulaNotifRE obj_rptCedulaRE = new rptCedulaNotifRE();
 
                 // The cedula body is the returned "cuerpo", "usuario" and "gerencia" entries,
@@ -139,7 +137,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Unlike the other notification branches, this one sends the operator's txtOpinion
                 // text and passes false as the eighth argument. It passes the configured
                 // CDN_SUBS_APEL code in the same two places as the CDN_PLAZ_APEL branch.
-                Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, txtOpinion.Text, Globales.ParametroMaestro["CDN_SUBS_APEL"].ToString(), documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), false, Globales.ParametroMaestro["CDN_SUBS_APEL"].ToString());
+                Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador, txtOpinion.Text, Globales.ParametroMaestro["CDN_SUBS_APEL"].ToString(), documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), false, Globales.ParametroMaestro["CDN_SUBS_APEL"].ToString());
                 rptCedulaNotifRE obj_rptCedulaRE = new rptCedulaNotifRE();
 
                 string fMensaje = mapBitacora["cuerpo"].ToString() + "\n\n" + mapBitacora["usuario"].ToString() + "\n\n" + mapBitacora["gerencia"].ToString();
@@ -186,7 +184,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The result word passed in the fifth argument names the outcome for the service.
                 // Here and in the following outcome branches, the raw estado is sent as the last
                 // argument.
-                Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "Holi", "FUNDADO", documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, estado.ToString());
+                Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador, "Holi", "FUNDADO", documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, estado.ToString());
                 rptCedulaNotifRE obj_rptCedulaRE = new rptCedulaNotifRE();
 
                 string fMensaje = mapBitacora["cuerpo"].ToString() + "\n\n" + mapBitacora["usuario"].ToString() + "\n\n" + mapBitacora["gerencia"].ToString();
@@ -219,7 +217,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             else if (estado == System.Int32.Parse(Globales.ParametroMaestro["CDN_IPRC_APEL"]))
             {
-                Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "Holi", "IMPROCEDENTE", documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, estado.ToString());
+                Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador, "Holi", "IMPROCEDENTE", documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, estado.ToString());
                 rptCedulaNotifRE obj_rptCedulaRE = new rptCedulaNotifRE();
 
                 string fMensaje = mapBitacora["cuerpo"].ToString() + "\n\n" + mapBitacora["usuario"].ToString() + "\n\n" + mapBitacora["gerencia"].ToString();
@@ -252,7 +250,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             else if (estado == System.Int32.Parse(Globales.ParametroMaestro["CDN_DEST_APEL"]))
             {
-                Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "Holi", "DESESTIMADO", documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, estado.ToString());
+                Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador, "Holi", "DESESTIMADO", documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, estado.ToString());
                 rptCedulaNotifRE obj_rptCedulaRE = new rptCedulaNotifRE();
 
                 string fMensaje = mapBitacora["cuerpo"].ToString() + "\n\n" + mapBitacora["usuario"].ToString() + "\n\n" + mapBitacora["gerencia"].ToString();
@@ -285,7 +283,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             else if (estado == System.Int32.Parse(Globales.ParametroMaestro["CDN_INFD_APEL"]))
             {
-                Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "Holi", "INFUNDADO", documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, estado.ToString());
+                Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador, "Holi", "INFUNDADO", documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, estado.ToString());
                 rptCedulaNotifRE obj_rptCedulaRE = new rptCedulaNotifRE();
 
                 string fMensaje = mapBitacora["cuerpo"].ToString() + "\n\n" + mapBitacora["usuario"].ToString() + "\n\n" + mapBitacora["gerencia"].ToString();
@@ -318,7 +316,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             else if (estado == System.Int32.Parse(Globales.ParametroMaestro["CDN_NULD_APEL"]))
             {
-                Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "Holi", "NULIDAD", documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, estado.ToString());
+                Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador, "Holi", "NULIDAD", documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, estado.ToString());
                 rptCedulaNotifRE obj_rptCedulaRE = new rptCedulaNotifRE();
 
                 string fMensaje = mapBitacora["cuerpo"].ToString() + "\n\n" + mapBitacora["usuario"].ToString() + "\n\n" + mapBitacora["gerencia"].ToString();
@@ -351,7 +349,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             else if (estado == System.Int32.Parse(Globales.ParametroMaestro["CDN_SUST_APEL"]))
             {
-                Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "Holi", "SUSTRACCION", documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, estado.ToString());
+                Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador, "Holi", "SUSTRACCION", documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, estado.ToString());
                 rptCedulaNotifRE obj_rptCedulaRE = new rptCedulaNotifRE();
 
                 string fMensaje = mapBitacora["cuerpo"].ToString() + "\n\n" + mapBitacora["usuario"].ToString() + "\n\n" + mapBitacora["gerencia"].ToString();
@@ -384,7 +382,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             else if (estado == System.Int32.Parse(Globales.ParametroMaestro["CDN_DESI_APEL"]))
             {
-                Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "Holi", "DESISTIDO", documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, estado.ToString());
+                Dictionary<string, object> mapBitacora = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador, "Holi", "DESISTIDO", documento_rec.IdDocOficial, id_tipo_apelacion.ToString(), true, estado.ToString());
                 rptCedulaNotifRE obj_rptCedulaRE = new rptCedulaNotifRE();
 
                 string fMensaje = mapBitacora["cuerpo"].ToString() + "\n\n" + mapBitacora["usuario"].ToString() + "\n\n" + mapBitacora["gerencia"].ToString();

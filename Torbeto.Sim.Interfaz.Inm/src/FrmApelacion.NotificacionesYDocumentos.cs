@@ -24,7 +24,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // This cédula uses the CDN_PLAZ_APEL parameter for two arguments, fixed body text and
             // the flag set to true. mtd_notificar_subsanar differs only in passing the opinion
             // text, CDN_SUBS_APEL and false.
-            Dictionary<string, object> objlisNotificacion = Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", ((Operador)Globales.UsuarioActual).IdOperador, "Holi", Globales.ParametroMaestro["CDN_PLAZ_APEL"].ToString(), iddocumento, id_tipo_apelacion.ToString(), true, Globales.ParametroMaestro["CDN_PLAZ_APEL"].ToString());
+            Dictionary<string, object> objlisNotificacion = Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X", Globales.UsuarioActual.IdOperador, "Holi", Globales.ParametroMaestro["CDN_PLAZ_APEL"].ToString(), iddocumento, id_tipo_apelacion.ToString(), true, Globales.ParametroMaestro["CDN_PLAZ_APEL"].ToString());
             Torbeto.Sim.Entidad.Sine.Service.ExpedienteT01Out Expediente = Globales.ServicioRemoto.ConsultarUsuarioSine(var_tramite.NumeroTramite, Torbeto.Sim.Entidad.Sine.Entity.TipoTramiteNot.INM);
 
             // When the case file cannot be read, or its result code is not "00", the method
@@ -102,7 +102,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // The form's opinion text becomes part of the notice body for this correction request.
             Dictionary<string, object> objlisNotificacion = Globales.ServicioRemoto.NotificacionCedulaApelacion(var_tramite.NumeroTramite, "X",
-                ((Operador)Globales.UsuarioActual).IdOperador, this.txtOpinion.Text, Globales.ParametroMaestro["CDN_SUBS_APEL"].ToString(), iddocumento, id_tipo_apelacion.ToString(), false, Globales.ParametroMaestro["CDN_SUBS_APEL"].ToString());
+                Globales.UsuarioActual.IdOperador, this.txtOpinion.Text, Globales.ParametroMaestro["CDN_SUBS_APEL"].ToString(), iddocumento, id_tipo_apelacion.ToString(), false, Globales.ParametroMaestro["CDN_SUBS_APEL"].ToString());
 
 
             Torbeto.Sim.Entidad.Sine.Service.ExpedienteT01Out Expediente = Globales.ServicioRemoto.ConsultarUsuarioSine(var_tramite.NumeroTramite, Torbeto.Sim.Entidad.Sine.Entity.TipoTramiteNot.INM);
@@ -416,7 +416,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void btnEliminar_Click(object sender, EventArgs e)
         {
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APELA_CCM_ELIM_DOC", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APELA_CCM_ELIM_DOC", false, true))
             {
                 // Anything other than exactly one selected cell does nothing and shows no message.
                 if (dgvDocumentos.SelectedCells.Count == 1)
@@ -474,7 +474,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // The permission key is built from the process description, for example "APELA_" +
             // stipoTramiteDesc + "_REGISTRAR". Each process type therefore needs its own
             // permission.
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APELA_"+ stipoTramiteDesc+"_REGISTRAR", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APELA_"+ stipoTramiteDesc+"_REGISTRAR", false, true))
             {
 
 

@@ -23,7 +23,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 #region Verificación de permisos
                 // Access needs the APELA_CCM_V_INFORME permission for the current operator.
-                if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "APELA_CCM_V_INFORME", false, true))
+                if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APELA_CCM_V_INFORME", false, true))
                 {
                     #endregion
 
