@@ -556,19 +556,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     List<ExpedienteRevisor> m_expedienteRevisor_MIR = new List<ExpedienteRevisor>();
                     // The extra dependencies "90", "101" and "102" are fetched only when the box
                     // is unchecked and the user holds the matching permission.
-                    if (chkSoloDependencia.Checked == false && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
+                    if (chkSoloDependencia.Checked == false && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
                     {
                         m_expedienteRevisor_MIR = Globales.ServicioRemoto.ExpedienteListarRevisorPorFecha(dpFechaInicial.Value, dpFechaFinal.Value, (int)ctlTipoTramite.Tag, "90", "1");
                     }
 
                     List<ExpedienteRevisor> m_expedienteRevisor_LO = new List<ExpedienteRevisor>();
-                    if (chkSoloDependencia.Checked == false && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
+                    if (chkSoloDependencia.Checked == false && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
                     {
                         m_expedienteRevisor_LO = Globales.ServicioRemoto.ExpedienteListarRevisorPorFecha(dpFechaInicial.Value, dpFechaFinal.Value, (int)ctlTipoTramite.Tag, "101", "1");
                     }
 
                     List<ExpedienteRevisor> m_expedienteRevisor_LS = new List<ExpedienteRevisor>();
-                    if (chkSoloDependencia.Checked == false && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
+                    if (chkSoloDependencia.Checked == false && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
                     {
                         m_expedienteRevisor_LS = Globales.ServicioRemoto.ExpedienteListarRevisorPorFecha(dpFechaInicial.Value, dpFechaFinal.Value, (int)ctlTipoTramite.Tag, "102", "1");
                     }
@@ -601,17 +601,17 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // dependencies are added to the same matcher.
                     m_ExpedientesRevBusqueda = list_expedienteRevisor.FindAll(SelExpDependencia.Match);
 
-                    if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
+                    if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
                     {
                         // Each permission adds another idDependencia that the filter accepts.
                         SelExpDependencia.FindClasses.Add(new FindClass("idDependencia", "90", TipoComparacion.Igual));
                     }
 
-                    if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
+                    if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
                     {
                         SelExpDependencia.FindClasses.Add(new FindClass("idDependencia", "101", TipoComparacion.Igual));
                     }
-                    if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
+                    if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
                     {
                         SelExpDependencia.FindClasses.Add(new FindClass("idDependencia", "102", TipoComparacion.Igual));
                     }
