@@ -368,7 +368,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             List<Tramite> outputList = new List<Tramite>();
             foreach (Tramite tramiteItem in inputList)
             {
-                if (finalPair.ContainsKey((string)tramiteItem.NumeroTramite) == false)
+                if (finalPair.ContainsKey(tramiteItem.NumeroTramite) == false)
                 {
                     finalPair.Add(tramiteItem.NumeroTramite, "");
                     outputList.Add(tramiteItem);

@@ -48,7 +48,7 @@ namespace Torbeto.Sim.Interfaz.Inm{
             Globales.ServicioRemoto.EtapaTramiteInmFinalizar(m_etapaActual);
             // SelectedValue must not be null here, or ToString throws after the procedure has
             // already been closed.
-            Globales.ServicioRemoto.ExpedienteRevisorCuliminar(NumeroTramite, ((Operador)(Globales.UsuarioActual)).IdOperador, cmbDependencia.SelectedValue.ToString(), "", "");
+            Globales.ServicioRemoto.ExpedienteRevisorCuliminar(NumeroTramite, Globales.UsuarioActual.IdOperador, cmbDependencia.SelectedValue.ToString(), "", "");
 
             string Nombre = "PRP_56_CULM_TRAM";
             Globales.ServicioRemoto.RegistroEnvioNotificacionExpedicionTipoTramite(56, NumeroTramite, Nombre);

@@ -113,7 +113,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if (item.IdTipoTramite == 113)
                     {                        
                         this.txtTipoTramite.Text = item.Sigla;
-                        this.txtTipoTramite.Tag = (int)item.IdTipoTramite;
+                        this.txtTipoTramite.Tag = item.IdTipoTramite;
                         this.lblNombreTramite.Text = item.Descripcion;
                         this.dtpFechaInicio.Focus();
                         cmbEstadoEtapa.Visible = true;
@@ -128,7 +128,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (item.IdTipoTramite == 126)
                     {
                         this.txtTipoTramite.Text = item.Sigla;
-                        this.txtTipoTramite.Tag = (int)item.IdTipoTramite;
+                        this.txtTipoTramite.Tag = item.IdTipoTramite;
                         this.lblNombreTramite.Text = item.Descripcion;
                         this.dtpFechaInicio.Focus();
                         cmbEstadoEtapa.Visible = true;
@@ -161,7 +161,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if (item.Sigla == texto && item.IdTipoTramite == 113)
                     {
                         this.txtTipoTramite.Text = item.Sigla;
-                        this.txtTipoTramite.Tag = (int)item.IdTipoTramite;
+                        this.txtTipoTramite.Tag = item.IdTipoTramite;
                         this.cmbTipoTramite.SelectedValue = item.IdTipoTramite;
                         this.lblNombreTramite.Text = item.Descripcion;
                         this.dtpFechaInicio.Focus();
@@ -181,7 +181,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (item.Sigla == texto && item.IdTipoTramite == 126)
                     {
                         this.txtTipoTramite.Text = item.Sigla;
-                        this.txtTipoTramite.Tag = (int)item.IdTipoTramite;
+                        this.txtTipoTramite.Tag = item.IdTipoTramite;
                         this.cmbTipoTramite.SelectedValue = item.IdTipoTramite;
                         this.lblNombreTramite.Text = item.Descripcion;
                         this.dtpFechaInicio.Focus();
@@ -201,7 +201,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (item.Sigla == texto && item.IdTipoTramite == 58)
                     {
                         this.txtTipoTramite.Text = item.Sigla;
-                        this.txtTipoTramite.Tag = (int)item.IdTipoTramite;
+                        this.txtTipoTramite.Tag = item.IdTipoTramite;
                         this.cmbTipoTramite.SelectedValue = item.IdTipoTramite;
                         this.lblNombreTramite.Text = item.Descripcion;
                         this.dtpFechaInicio.Focus();
@@ -221,7 +221,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (item.Sigla == texto && item.IdTipoTramite == 57)
                     {
                         this.txtTipoTramite.Text = item.Sigla;
-                        this.txtTipoTramite.Tag = (int)item.IdTipoTramite;
+                        this.txtTipoTramite.Tag = item.IdTipoTramite;
                         this.cmbTipoTramite.SelectedValue = item.IdTipoTramite;
                         this.cmbEstado.Items.Clear();
                         this.cmbEstado.Items.Add("Pre-Aprobado");
@@ -240,7 +240,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (item.Sigla == texto && item.IdTipoTramite == 56)
                     {
                         this.txtTipoTramite.Text = item.Sigla;
-                        this.txtTipoTramite.Tag = (int)item.IdTipoTramite;
+                        this.txtTipoTramite.Tag = item.IdTipoTramite;
                         this.cmbTipoTramite.SelectedValue = item.IdTipoTramite;
                         this.cmbEstado.Items.Clear();
                         this.cmbEstado.Items.Add("Pre-Aprobado");
@@ -259,7 +259,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (item.Sigla == texto && item.IdTipoTramite == 55)
                     {
                         this.txtTipoTramite.Text = item.Sigla;
-                        this.txtTipoTramite.Tag = (int)item.IdTipoTramite;
+                        this.txtTipoTramite.Tag = item.IdTipoTramite;
                         this.cmbTipoTramite.SelectedValue = item.IdTipoTramite;
                         this.cmbEstado.Items.Clear();
                         this.cmbEstado.Items.Add("Pre-Aprobado");
