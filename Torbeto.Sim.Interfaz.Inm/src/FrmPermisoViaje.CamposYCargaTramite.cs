@@ -39,7 +39,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool ValidarTramite()
         {
-            if (m_tramiteInm.IdUsrActual != ((Operador)Globales.UsuarioActual).IdOperador)
+            if (m_tramiteInm.IdUsrActual != Globales.UsuarioActual.IdOperador)
             {
                 System.Windows.Forms.MessageBox.Show("El trámite actual se encuentra asignado a otro Operador", "Atención:", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 return false;

@@ -133,7 +133,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // Any exception from the remote call is passed to LanzarError and the
                             // row edit is cancelled, so the row stays open and unvalidated until
                             // the call succeeds.
-                            sCodVerificacion = (string)Comun.Globales.ServicioRemoto.PagosValidaReciboBN(sNroReciboTmp);
+                            sCodVerificacion = Comun.Globales.ServicioRemoto.PagosValidaReciboBN(sNroReciboTmp);
                         }
                         catch (Exception ex)
                         {
