@@ -68,7 +68,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.CargarEtapas(NumeroTramite);
             Globales.ServicioRemoto.EtapaTramiteInmFinalizar(this.m_etapaActual);
             Globales.ServicioRemoto.ExpedienteRevisorCuliminar(NumeroTramite,
-                ((Operador) Globales.UsuarioActual).IdOperador,
+                Globales.UsuarioActual.IdOperador,
                 cmbDependencia.SelectedValue.ToString(), "", "");
 
             //Enviar Notificacion Automatica
@@ -135,7 +135,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.CargarEtapas(NumeroTramite);
             Globales.ServicioRemoto.EtapaTramiteInmFinalizar(this.m_etapaActual);
             Globales.ServicioRemoto.ExpedienteRevisorCuliminar(NumeroTramite,
-                ((Operador) Globales.UsuarioActual).IdOperador,
+                Globales.UsuarioActual.IdOperador,
                 cmbDependencia.SelectedValue.ToString(), "", "");
 
             //Enviar Notificacion Automatica
@@ -159,7 +159,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				// when a data source is bound.
 				this.DgSolicitudCUE.AutoGenerateColumns = false;
 				SolicitudCUE.sTipo = "14";
-				SolicitudCUE.nIdOperadorCUE = ((Operador)Globales.UsuarioActual).IdOperador;
+				SolicitudCUE.nIdOperadorCUE = Globales.UsuarioActual.IdOperador;
                 SolicitudCUE.nPermisoReasigUsu = this.G_nPermisoReasigUsu_CUE;
 
                 this.CantidadSolicitudCUE = Globales.ServicioRemoto.ObtenerSolicitudCUE(SolicitudCUE);
@@ -192,7 +192,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The type code selects which list the service returns. The other load uses a
                 // different code for the single-request query.
                 oSolicitudCUE.sTipo = "11";
-                oSolicitudCUE.nIdOperadorCUE = ((Operador)Globales.UsuarioActual).IdOperador;
+                oSolicitudCUE.nIdOperadorCUE = Globales.UsuarioActual.IdOperador;
                 oSolicitudCUE.dFechaInicio = Globales.ServicioRemoto.FechaActual().Date;
                 // The query window runs from midnight today to midnight tomorrow on the server
                 // date, which covers the whole current day.
@@ -370,7 +370,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 DgSolicitudCUE.AutoGenerateColumns = false;
                 oSolicitudCUE.sTipo = "16";
-                oSolicitudCUE.nIdOperadorCUE = ((Operador)Globales.UsuarioActual).IdOperador;
+                oSolicitudCUE.nIdOperadorCUE = Globales.UsuarioActual.IdOperador;
                 oSolicitudCUE.nIdSolicitudCUE = nIdSolicitudCUE;
                 oSolicitudCUE.nPermisoReasigUsu = G_nPermisoReasigUsu_CUE;
                 oSolicitudCUE_Seleccionado = Globales.ServicioRemoto.ObtenerSolicitudCUE_Lista(oSolicitudCUE);
@@ -801,7 +801,7 @@ namespace Torbeto.Sim.Interfaz.Inm
       oSolicitudCUE.sTipo = "13";
       // The query is scoped to the current operator. nPermisoReasigUsu is 1 or 0 depending on
       // chkRolAdminSoliCUE.
-      oSolicitudCUE.nIdOperadorCUE = ((Operador)Globales.UsuarioActual).IdOperador;
+      oSolicitudCUE.nIdOperadorCUE = Globales.UsuarioActual.IdOperador;
       oSolicitudCUE.nPermisoReasigUsu = G_nPermisoReasigUsu_CUE;
       oSolicitudCUE.dFechaInicio = null;
       oSolicitudCUE.dFechaFinal = null;

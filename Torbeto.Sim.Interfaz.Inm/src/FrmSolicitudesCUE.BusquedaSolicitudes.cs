@@ -21,7 +21,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             CargaCantidadesAnalisis_SolicitudCUE();
             SolicitudCUE objeSolicitudCUE = new SolicitudCUE();
             objeSolicitudCUE.sTipo = "06";
-            objeSolicitudCUE.nIdOperadorCUE = ((Operador)Globales.UsuarioActual).IdOperador;
+            objeSolicitudCUE.nIdOperadorCUE = Globales.UsuarioActual.IdOperador;
             objeSolicitudCUE.nPermisoReasigUsu = G_nPermisoReasigUsu_CUE;
 
             double i;

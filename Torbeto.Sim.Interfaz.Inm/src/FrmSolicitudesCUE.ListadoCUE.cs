@@ -34,7 +34,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     // Only users with PERM_REASIG_USU_SOLI_CUE get the reassignment menu. Without
                     // it, a right-click does nothing.
-                    bool PermReasigUsu_CUE = Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "PERM_REASIG_USU_SOLI_CUE", false, true);
+                    bool PermReasigUsu_CUE = Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "PERM_REASIG_USU_SOLI_CUE", false, true);
                     if (PermReasigUsu_CUE)
                     {
                         DgSolicitudCUE.Rows[e.RowIndex].Selected = true;
@@ -122,7 +122,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 string snNumSolicitudCUE = DgSolicitudCUE.Rows[e.RowIndex].Cells["sNumSolicitudCUEB"].Value.ToString();
                 string snNombreUsuario = DgSolicitudCUE.Rows[e.RowIndex].Cells["sNombreUsuarioB"].Value.ToString();
                 int sOpera = Convert.ToInt32(DgSolicitudCUE.Rows[e.RowIndex].Cells["nIdOperadorB"].Value);
-                int UsuarioOpera = ((Operador)Globales.UsuarioActual).IdOperador;
+                int UsuarioOpera = Globales.UsuarioActual.IdOperador;
                 string NumeroTramite = DgSolicitudCUE.Rows[e.RowIndex].Cells["sNumeroTramiteB"].Value.ToString();
                 string sEtapa = DgSolicitudCUE.Rows[e.RowIndex].Cells["sEtapa"].Value.ToString();
 
@@ -414,7 +414,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         uIdPersona = lstPersCUE_D[0].uIdPersona;
                     }
                 }
-                Persona osPersona = (Persona)Globales.ServicioRemoto.PersonaLeer(uIdPersona);
+                Persona osPersona = Globales.ServicioRemoto.PersonaLeer(uIdPersona);
                 if (osPersona == null)
                 {
                     return;
