@@ -95,7 +95,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // leaves this handler without passing through
                             // SimException.LanzarError. The same holds for every guarded block
                             // below.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAASOC_BEN"))
                             {
                                 try
                                 {
@@ -127,7 +127,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             #endregion
                             // Subdirección conformity needs APROETASUBDIRECC. It is approved
                             // without forwarding.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETASUBDIRECC"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETASUBDIRECC"))
                             {
                                 #region APROBAR Etapa Subdireccion : Conformidad
                                 try
@@ -154,7 +154,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // For this type, Dirección conformity uses the plain APROETADIRECC
                             // code. CAMBIO_DE_CATEGORIA_SUBCATEGORIA_MIG uses APROETADIRECC_CCV,
                             // and the PTP types use their own suffixes, for the same stage id.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_DINM"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETADIRECC"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_DINM"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETADIRECC"))
                             {
                                 #region APROBAR Etapa Direccion : Conformidad
                                 try
@@ -213,7 +213,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             #region InsertarAsociarBeneficiario (SOLUCION_IMPLICA_CANCELACION)
                             // The beneficiary-association block is followed by an else branch tied
                             // to this condition. That branch runs only when this test fails.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAASOC_BEN"))
                             {
                                 try
                                 {
@@ -252,7 +252,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             #endregion
                             // Subdirección conformity with APROETASUBDIRECC, approved as is, with
                             // no forwarding.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETASUBDIRECC"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETASUBDIRECC"))
                             {
                                 #region APROBAR Etapa Subdireccion : Conformidad
                                 try
@@ -278,7 +278,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             // Stage 23 is compared as a literal, not through a parameter. It needs
                             // APROETADIRECC_SOLV, a code used only by this type.
-                            if (etapaActual.IdEtapa == 23 && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETADIRECC_SOLV"))
+                            if (etapaActual.IdEtapa == 23 && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETADIRECC_SOLV"))
                             {
                                 #region APROBAR Etapa Direccion : Solucion Implica Cancelacion
                                 try
@@ -305,7 +305,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // The RD date stage here needs APROETAPA_FECNRO_RD_SOLV. Other types
                             // use APROETAPA_FECNRO_RD or APROETAPA_FECNRO_RD_CCV for the same
                             // stage id.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_PAGO_FECHA_RD"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAPA_FECNRO_RD_SOLV"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_PAGO_FECHA_RD"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAPA_FECNRO_RD_SOLV"))
                             {
                                 #region APROBAR Etapa Direccion : Fecha y No RD (Solucion Implica Cancelacion)
                                 try
@@ -337,7 +337,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     case TipoTramiteIMN.PRO_PERM://56
                         {
                             #region InsertarAsociarBeneficiario (CAMBIO_DE_CALIDAD_MIGRATORIA)
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAASOC_BEN"))
                             {
                                 try
                                 {
@@ -371,7 +371,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // Literal stage 25 and the ID_ETAPA_CONFOR_SUB_DINM block below both
                             // require APROETASUBDIRECC. As separate ifs, each is tested on its
                             // own.
-                            if (etapaActual.IdEtapa == 25 && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETASUBDIRECC"))
+                            if (etapaActual.IdEtapa == 25 && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETASUBDIRECC"))
                             {
                                 #region APROBAR Etapa Subdireccion
                                 try
@@ -397,7 +397,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             // Conformity is approved without ValidaPerdidaCM, unlike the
                             // beneficiary block of this type.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETASUBDIRECC"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETASUBDIRECC"))
                             {
                                 #region APROBAR Etapa Subdireccion : Conformidad
                                 try
@@ -433,7 +433,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // Beneficiary association calls ValidaPerdidaCM, approves, and
                             // forwards to SIGE1 under the same post-approval test as the other
                             // types.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAASOC_BEN"))
                             {
                                 try
                                 {
@@ -463,7 +463,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             #endregion
                             // Beneficiary data update needs APROETAACTDATOS_BEN and calls
                             // ValidaPerdidaCM first. There is no forwarding here.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ACTDATBEN"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAACTDATOS_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ACTDATBEN"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAACTDATOS_BEN"))
                             {
                                 try
                                 {
@@ -488,7 +488,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             #region APROBAR Etapa SDM : Conformidad
                             // Conformity is approved with no ValidaPerdidaCM call.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETASUBDIRECC"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETASUBDIRECC"))
                             {
                                 try
                                 {
@@ -513,7 +513,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             #endregion
                             // The RD date stage uses the general APROETAPA_FECNRO_RD code and
                             // calls ValidaPerdidaCM before approving.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_PAGO_FECHA_RD"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAPA_FECNRO_RD"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_PAGO_FECHA_RD"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAPA_FECNRO_RD"))
                             {
                                 #region APROBAR Etapa Direccion : Fecha y No RD
                                 try
@@ -550,7 +550,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // Same beneficiary flow as the other types: ValidaPerdidaCM, approval,
                             // then SIGE1 forwarding if the stage is unchanged and not in state
                             // "I".
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAASOC_BEN"))
                             {
                                 try
                                 {
@@ -592,7 +592,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             #endregion
                             // Print authorization needs APROETA_IMPRESION_IRCE. It is approved
                             // here with no check on the person.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_IMPRESION_IRCE"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_IMPRESION_IRCE"))
                             {
                                 #region APROBAR Etapa Autorizacion de Impresion de Carnè de Extranjerìa
                                 try
@@ -619,7 +619,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // Card printing is approved on this screen for this type with
                             // APROETA_IMPRESIONCE_IRCE. Several other types send the operator to a
                             // separate option instead.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_IMPRESIONCE_IRCE"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_IMPRESIONCE_IRCE"))
                             {
                                 #region APROBAR Etapa Impresión del carnè
                                 try
@@ -645,7 +645,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             // Literal stage 16 with APROETASUBDIRECC. The id is not taken from the
                             // parameter table.
-                            if (etapaActual.IdEtapa == 16 && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETASUBDIRECC"))
+                            if (etapaActual.IdEtapa == 16 && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETASUBDIRECC"))
                             {
                                 #region APROBAR Etapa Subdireccion
                                 try
@@ -671,7 +671,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             // Delivery calls ValidaPerdidaCM before approving. This type has no
                             // biometric validation before delivery.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CE"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_REGARCHIVO"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CE"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_REGARCHIVO"))
                             {
                                 #region ENTREGA DE CÉDULA DE EXTRANJERIA
                                 try
@@ -795,7 +795,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     // An operator without TOMA_IMAGENES_ENROLAR leaves the handler
                                     // through the return in the else branch. No message says why
                                     // nothing happened.
-                                    if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "TOMA_IMAGENES_ENROLAR"))
+                                    if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "TOMA_IMAGENES_ENROLAR"))
                                     {
                                         // The enrollment form receives only the procedure number
                                         // before it is shown.
@@ -875,7 +875,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     case TipoTramiteIMN.CAMCLAVISA://59
                         {
                             #region InsertarAsociarBeneficiario (CAMBIO_DE_CATEGORIA_SUBCATEGORIA_MIG)
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAASOC_BEN"))
                             {
                                 try
                                 {
@@ -906,7 +906,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // The Interpol stage needs APROETA_INTERPOL. For this type it calls
                             // ValidaPerdidaCM first, while CALIDAD_MIGRATORIA_HUMANITARIA and
                             // ACTUALIZACION_DE_RESIDENCIA_EXTRANJERIA do not.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_INTERPOL"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_INTERPOL"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_INTERPOL"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_INTERPOL"))
                             {
                                 #region APROBAR Etapa Interpol
                                 try
@@ -931,7 +931,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                                 #endregion
                             }
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETASUBDIRECC"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETASUBDIRECC"))
                             {
                                 #region APROBAR Etapa Subdireccion : Conformidad
                                 try
@@ -957,7 +957,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             // The _CCV suffix limits Dirección conformity for this type to
                             // operators holding that specific code.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_DINM"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETADIRECC_CCV"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_DINM"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETADIRECC_CCV"))
                             {
                                 #region APROBAR Etapa Direccion : Conformidad
                                 try
@@ -983,7 +983,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             // The RD date stage uses APROETAPA_FECNRO_RD_CCV and calls
                             // ValidaPerdidaCM before approving.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_PAGO_FECHA_RD"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAPA_FECNRO_RD_CCV"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_PAGO_FECHA_RD"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAPA_FECNRO_RD_CCV"))
                             {
                                 #region APROBAR Etapa Direccion : Fecha y No RD
                                 try
@@ -1018,7 +1018,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     case TipoTramiteIMN.INS_RCE://62
                         {
                             #region InsertarAsociarBeneficiario (CALIDAD_MIGRATORIA_HUMANITARIA)
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAASOC_BEN"))
                             {
                                 try
                                 {
@@ -1047,7 +1047,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             #endregion
                             // Interpol is approved without ValidaPerdidaCM for this type.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_INTERPOL"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_INTERPOL"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_INTERPOL"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_INTERPOL"))
                             {
                                 #region APROBAR Etapa Interpol
                                 try
@@ -1071,7 +1071,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                                 #endregion
                             }
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ACTDATBEN"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAACTDATOS_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ACTDATBEN"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAACTDATOS_BEN"))
                             {
                                 try
                                 {
@@ -1100,7 +1100,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // VerificaExistenciaPersonaHumanitaria must accept the procedure's
                             // IdPersona. If the last check fails, the click does nothing at this
                             // stage and shows no message.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_BIOMETRIA"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_IMPRESION_IRCE") && VerificaExistenciaPersonaHumanitaria(((Tramite)m_tramiteInm).IdPersona))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_BIOMETRIA"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_IMPRESION_IRCE") && VerificaExistenciaPersonaHumanitaria(((Tramite)m_tramiteInm).IdPersona))
                             {
                                 #region Toma de Biometria
                                 // The capture, the stage reload and the re-read are not inside a
@@ -1148,7 +1148,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             // Print authorization and pre-print below share APROETA_IMPRESION_IRCE
                             // with the biometric stage. One code grants all three.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_IMPRESION_IRCE"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_IMPRESION_IRCE"))
                             {
                                 #region APROBAR Etapa Autorizacion de Impresion de Carnè de Extranjerìa
                                 try
@@ -1172,7 +1172,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                                 #endregion
                             }
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_PREIMPRESION"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_IMPRESION_IRCE"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_PREIMPRESION"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_IMPRESION_IRCE"))
                             {
                                 #region APROBAR Etapa Preimpresion
                                 try
@@ -1198,7 +1198,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             // Card printing for this type needs APROETA_IMPRESIONCE_IRCE and is
                             // approved here directly.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_IMPRESIONCE_IRCE"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_IMPRESIONCE_IRCE"))
                             {
                                 #region APROBAR Etapa Impresión del carnè
                                 try
@@ -1223,7 +1223,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 #endregion
                             }
                             // Signature stage ID_ETAPA_FIRMA_INM is gated by APROETADIRECC.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_FIRMA_INM"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETADIRECC"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_FIRMA_INM"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETADIRECC"))
                             {
                                 #region APROBAR Etapa Firma
                                 try
@@ -1249,7 +1249,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             // Delivery needs APROETA_REGARCHIVO, runs ValidaPerdidaCM, then the
                             // biometric validation, then the approval.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CE"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_REGARCHIVO"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CE"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_REGARCHIVO"))
                             {
                                 #region ENTREGA DE CÉDULA DE EXTRANJERIA
                                 try
@@ -1293,7 +1293,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     case TipoTramiteIMN.DUP_CE://64
                         {
                             #region InsertarAsociarBeneficiario (ACTUALIZACION_DE_RESIDENCIA)
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAASOC_BEN"))
                             {
                                 try
                                 {
@@ -1321,7 +1321,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                             }
                             #endregion
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ACTDATBEN"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAACTDATOS_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ACTDATBEN"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAACTDATOS_BEN"))
                             {
                                 try
                                 {
@@ -1346,7 +1346,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             // Print authorization requires APROETA_IMPRESION_DCE, not the _IRCE
                             // code used by INTERNACION and the humanitarian type.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_IMPRESION_DCE"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_IMPRESION_DCE"))
                             {
                                 #region APROBAR Etapa Autorizacion de Impresion de Carnè de Extranjerìa
                                 try
@@ -1372,7 +1372,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             // Printing requires APROETA_IMPRESIONCE_DCE and is approved here
                             // directly.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_IMPRESIONCE_DCE"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_IMPRESIONCE_DCE"))
                             {
                                 #region APROBAR Etapa Impresión del carnè
                                 try
@@ -1397,7 +1397,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 #endregion
                             }
                             #region APROBAR Etapa SDM : Conformidad
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETASUBDIRECC"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETASUBDIRECC"))
                             {
                                 try
                                 {
@@ -1422,7 +1422,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             #endregion
                             // Delivery requires APROETA_REGARCHIVO_DCE and calls ValidaPerdidaCM
                             // first.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CE"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_REGARCHIVO_DCE"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CE"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_REGARCHIVO_DCE"))
                             {
                                 #region ENTREGA DE CÉDULA DE EXTRANJERIA
                                 try
@@ -1455,7 +1455,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             #region APROBAR PROPIAS ETAPAS de DUPLICADO
                             #region InsertarAsociarBeneficiario (ACTUALIZACION_DE_RESIDENCIA_DUPLICADOCPP)
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAASOC_BEN"))
                             {
                                 try
                                 {
@@ -1485,7 +1485,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             #endregion
                             // UCI conformity needs APROETACONFORM_UCI. It is approved without
                             // ValidaPerdidaCM.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_UCI"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETACONFORM_UCI"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_UCI"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETACONFORM_UCI"))
                             {
                                 #region APROBAR Etapa UCI : Conformidad
                                 try
@@ -1512,7 +1512,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // The card delivery of this type is keyed on ID_ETAPA_ARCHIVO_DINM,
                             // not ID_ETAPA_ENTREGA_CE. It needs APROETA_REGARCHIVO and calls
                             // ValidaPerdidaCM first.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ARCHIVO_DINM"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_REGARCHIVO"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ARCHIVO_DINM"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_REGARCHIVO"))
                             {
                                 #region ENTREGA DE CARNET DE PERMISO TEMPORAL DE PERMANENCIA
                                 try
@@ -1546,7 +1546,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             #region APROBAR PROPIAS ETAPAS de DUPLICADO
                             #region InsertarAsociarBeneficiario (ACTUALIZACION_DE_RESIDENCIA_DUPLICADO)
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAASOC_BEN"))
                             {
                                 try
                                 {
@@ -1574,7 +1574,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                             }
                             #endregion
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETASUBDIRECC"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETASUBDIRECC"))
                             {
                                 #region APROBAR Etapa Subdireccion : Conformidad
                                 try
@@ -1612,7 +1612,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             #region InsertarAsociarBeneficiario (ACTUALIZACION_DE_RESIDENCIA_PTP)
                             // Beneficiary association needs APROETAASOC_BEN_PTPV instead of
                             // APROETAASOC_BEN.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN_PTPV"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAASOC_BEN_PTPV"))
                             {
                                 try
                                 {
@@ -1642,7 +1642,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             #endregion
                             // Review stage needs APROETA_REVISION_PTPV and calls ValidaPerdidaCM
                             // first.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_REVISION"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_REVISION_PTPV"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_REVISION"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_REVISION_PTPV"))
                             {
                                 #region APROBAR Etapa Revision
                                 try
@@ -1668,7 +1668,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 #endregion
                             }
                             // Dirección conformity needs APROETADIRECC_PTPV.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_DINM"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETADIRECC_PTPV"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_DINM"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETADIRECC_PTPV"))
                             {
                                 #region APROBAR Etapa Direccion : Conformidad
                                 try
@@ -1702,7 +1702,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             #region APROBAR PROPIAS ETAPAS de PTP-EH
                             #region InsertarAsociarBeneficiario (ACTUALIZACION_DE_RESIDENCIA_PTPEHP)
                             // Beneficiary association needs APROETAASOC_BEN_PTPEHP.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN_PTPEHP"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAASOC_BEN_PTPEHP"))
                             {
                                 try
                                 {
@@ -1740,7 +1740,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             // Review stage needs APROETA_REVISION_PTPEHP and calls ValidaPerdidaCM
                             // first.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_REVISION"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_REVISION_PTPEHP"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_REVISION"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_REVISION_PTPEHP"))
                             {
                                 #region APROBAR Etapa Revision
                                 try
@@ -1766,7 +1766,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 #endregion
                             }
                             // Dirección conformity needs APROETADIRECC_PTPEHP.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_DINM"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETADIRECC_PTPEHP"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_DINM"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETADIRECC_PTPEHP"))
                             {
                                 #region APROBAR Etapa Direccion : Conformidad
                                 try
@@ -1799,7 +1799,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             #region APROBAR PROPIAS ETAPAS de CPTP
                             // Data update is approved without ValidaPerdidaCM for this type.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ACTDATBEN"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAACTDATOS_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ACTDATBEN"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAACTDATOS_BEN"))
                             {
                                 try
                                 {
@@ -1823,7 +1823,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             // Print authorization needs APROETA_AUTORIMPRE_DCPTP and is the last
                             // stage this screen approves for this type.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_AUTORIMPRE_DCPTP"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_AUTORIMPRE_DCPTP"))
                             {
                                 #region APROBAR Etapa Autorizacion de Impresion de Carnè PTP/CPP
                                 try
@@ -1851,7 +1851,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // operator is sent to the PTP/CPP print option, and the return ends
                             // the handler, so the delivery block below is not tested. The try
                             // guards nothing but MessageBox.Show.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_APROIMPRE_DCPTP"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_APROIMPRE_DCPTP"))
                             {
                                 #region Mensaje Etapa Impresion en otra Opcion CPP
                                 try
@@ -1869,7 +1869,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // There is no return after the message, so the flow reaches the break
                             // below. The return in the catch only matters if showing the message
                             // throws. Neither path approves a stage.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CPTP"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_REGENTRE_DCPTP"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CPTP"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_REGENTRE_DCPTP"))
                             {
                                 #region Mensaje Etapa Entrega CPP en otra Opcion CPP
                                 try
@@ -1892,7 +1892,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             #region APROBAR PROPIAS ETAPAS de DCCPP
                             #region InsertarAsociarBeneficiario (ACTUALIZACION_DE_RESIDENCIA_DCCCPP)
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAASOC_BEN"))
                             {
                                 try
                                 {
@@ -1922,7 +1922,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             #endregion
                             // Uses ID_ETAPA_CONFOR_SUB_MOV, not ID_ETAPA_CONFOR_SUB_DINM, with
                             // APROETASUBDIRECC, and calls ValidaPerdidaCM first.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_MOV"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETASUBDIRECC"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_MOV"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETASUBDIRECC"))
                             {
                                 #region APROBAR Etapa Subdireccion : Movimientos
                                 try
@@ -1955,7 +1955,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     case TipoTramiteIMN.PRO_HUMA_MRE://101
                         {
                             #region InsertarAsociarBeneficiario (ASILO_EXTRANJERO_INMIGRANTE)
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAASOC_BEN"))
                             {
                                 try
                                 {
@@ -1983,7 +1983,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                             }
                             #endregion
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ACTDATBEN"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAACTDATOS_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ACTDATBEN"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAACTDATOS_BEN"))
                             {
                                 try
                                 {
@@ -2008,7 +2008,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             // Residence update is keyed on ID_ETAPA_ACTRESBEN and needs
                             // APROETAACTRESIDENCIA_BEN.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ACTRESBEN"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAACTRESIDENCIA_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ACTRESBEN"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAACTRESIDENCIA_BEN"))
                             {
                                 try
                                 {
@@ -2037,7 +2037,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     case TipoTramiteIMN.MODDAT_SINDOC_RCE://110
                         {
                             #region InsertarAsociarBeneficiario (SUSTITUCION_DE_RD)
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAASOC_BEN"))
                             {
                                 try
                                 {
@@ -2070,7 +2070,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // is approved directly. The stage with a document in
                             // MODIFICACION_DE_FILIACIONES first registers the changes on the
                             // server.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETA_MODDATO_RCE_SN_DOC"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_MODIF_DATOS"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETA_MODDATO_RCE_SN_DOC"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_MODIF_DATOS"))
                             {
                                 #region MODIFICAR DATOS RCE
                                 try
@@ -2105,7 +2105,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     case TipoTramiteIMN.MODDAT_CONDOC_RCE://111
                         {
                             #region InsertarAsociarBeneficiario (MODIFICACION_DE_FILIACIONES)
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAASOC_BEN"))
                             {
                                 try
                                 {
@@ -2135,7 +2135,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             #endregion
                             // Keyed on ID_ETA_MODDATO_RCE_CN_DOC, the stage with a document, with
                             // APROETA_MODIF_DATOS.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETA_MODDATO_RCE_CN_DOC"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_MODIF_DATOS"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETA_MODDATO_RCE_CN_DOC"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_MODIF_DATOS"))
                             {
                                 #region MODIFICAR DATOS RCE CON DOCUMENTO
                                 try
@@ -2187,7 +2187,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             // Delivery is keyed on ID_ETAPA_ENTREGA_MOD_DATO and needs ENTREGA_CE,
                             // not the APROETA_REGARCHIVO code used elsewhere.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_MOD_DATO"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "ENTREGA_CE"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_MOD_DATO"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "ENTREGA_CE"))
                             {
                                 #region ENTREGA DE CÉDULA DE EXTRANJERIA
                                 try
@@ -2243,7 +2243,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             #region InsertarAsociarBeneficiario
                             // Beneficiary association here approves only. There is no SIGE1
                             // forwarding and no ValidaPerdidaCM.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAASOC_BEN"))
                             {
                                 try
                                 {
@@ -2270,7 +2270,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // them is approved per click. The beneficiary block above is separate.
                             // If its approval moves etapaActual to one of these stages, that stage
                             // can also be approved in the same click.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_REVISION"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_REVDOC_REG_MIG_EX"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_REVISION"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_REVDOC_REG_MIG_EX"))
                             {
                                 #region APROBAR Etapa ACTIVA
                                 try
@@ -2294,7 +2294,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                                 #endregion
                             }
-                            else if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_TOMA_IMAGENES_ENROLAR"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_BIO_REG_MIG_EX"))
+                            else if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_TOMA_IMAGENES_ENROLAR"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_BIO_REG_MIG_EX"))
                             {
                                 #region APROBAR Etapa ACTIVA
                                 // For these types ID_TOMA_IMAGENES_ENROLAR is approved directly
@@ -2321,7 +2321,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                                 #endregion
                             }
-                            else if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_JZ"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_APROCONF_REG_MIG_EX"))
+                            else if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_JZ"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_APROCONF_REG_MIG_EX"))
                             {
                                 #region APROBAR Etapa ACTIVA
                                 // Conformity is keyed on ID_ETAPA_CONFOR_JZ with
@@ -2347,7 +2347,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                                 #endregion
                             }
-                            else if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_APROIMP_REG_MIG_EX"))
+                            else if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_APROIMP_REG_MIG_EX"))
                             {
                                 #region APROBAR Etapa ACTIVA
                                 // Printing is approved on this screen for these types, with
@@ -2374,7 +2374,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                                 #endregion
                             }
-                            else if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CPTP"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_APROENT_REG_MIG_EX"))
+                            else if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CPTP"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_APROENT_REG_MIG_EX"))
                             {
                                 #region APROBAR Etapa ACTIVA
                                 // Delivery of ID_ETAPA_ENTREGA_CPTP is approved here directly with
@@ -2408,7 +2408,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     case TipoTramiteIMN.RENOV_CE://117
                         {
                             #region InsertarAsociarBeneficiario (SOLICITUD_DE_CAMBIO_DE_CONDICION_MIGRATORIA)
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAASOC_BEN"))
                             {
                                 try
                                 {
@@ -2439,7 +2439,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // Keyed on ID_ETAPA_MODIFDATOS_RCE. As in MODIFICACION_DE_FILIACIONES,
                             // the changes must be registered on the server before the stage is
                             // approved.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_MODIFDATOS_RCE"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_MODIF_DATOS"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_MODIFDATOS_RCE"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_MODIF_DATOS"))
                             {
                                 #region MODIFICAR DATOS RCE CON DOCUMENTO
                                 try
@@ -2471,7 +2471,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 #endregion
                             }
                             // Print authorization needs APROETA_IMPRESION_DCE.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_IMPRESION_DCE"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_IMPRESION_DCE"))
                             {
                                 #region APROBAR Etapa Autorizacion de Impresion de Carnè de Extranjerìa
                                 try
@@ -2499,7 +2499,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             // Printing needs APROETA_IMPRESIONCE_DCE and is approved here
                             // directly.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_IMPRESIONCE_DCE"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_IMPRESIONCE_DCE"))
                             {
                                 #region APROBAR Etapa Impresión del carnè PERMISO TEMPORAL DE PERMANECIA CE
                                 try
@@ -2523,7 +2523,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                                 #endregion
                             }
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETASUBDIRECC"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETASUBDIRECC"))
                             {
                                 #region APROBAR Etapa Subdireccion : Conformidad
                                 try
@@ -2549,7 +2549,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             // Delivery needs APROETA_REGARCHIVO and calls ValidaPerdidaCM before
                             // approving. There is no biometric validation for this type.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CE"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_REGARCHIVO"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CE"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_REGARCHIVO"))
                             {
                                 #region ENTREGA DE CÉDULA DE EXTRANJERIA
                                 try
@@ -2588,7 +2588,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             #region APROBAR PROPIAS ETAPAS de EXTRANJERIA
                             #region InsertarAsociarBeneficiario (ACTUALIZACION_DE_RESIDENCIA_EXTRANJERIA)
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAASOC_BEN"))
                             {
                                 try
                                 {
@@ -2617,7 +2617,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             #endregion
                             // Interpol is approved without ValidaPerdidaCM.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_INTERPOL"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_INTERPOL"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_INTERPOL"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_INTERPOL"))
                             {
                                 #region APROBAR Etapa Interpol
                                 try
@@ -2641,7 +2641,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                                 #endregion
                             }
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ACTDATBEN"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAACTDATOS_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ACTDATBEN"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAACTDATOS_BEN"))
                             {
                                 try
                                 {
@@ -2668,7 +2668,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // instead of the person check used by CALIDAD_MIGRATORIA_HUMANITARIA.
                             // If it returns false, nothing happens at this stage and no message is
                             // shown.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_BIOMETRIA"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_IMPRESION_IRCE") && ValidarMovEntradaySalida())
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_BIOMETRIA"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_IMPRESION_IRCE") && ValidarMovEntradaySalida())
                             {
                                 #region Toma de Biometria
                                 // Not inside a try. An exception from FrmBiometria or from the
@@ -2715,7 +2715,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             // Print authorization and pre-print share APROETA_IMPRESION_IRCE with
                             // the biometric stage above.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_IMPRESION_IRCE"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_IMPRESION_IRCE"))
                             {
                                 #region APROBAR Etapa Autorizacion de Impresion de Carnè de Extranjerìa
                                 try
@@ -2739,7 +2739,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                                 #endregion
                             }
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_PREIMPRESION"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_IMPRESION_IRCE"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_PREIMPRESION"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_IMPRESION_IRCE"))
                             {
                                 #region APROBAR Etapa Preimpresion
                                 try
@@ -2763,7 +2763,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                                 #endregion
                             }
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_IMPRESIONCE_IRCE"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_IMPRESIONCE_IRCE"))
                             {
                                 #region APROBAR Etapa Impresión del carnè
                                 try
@@ -2788,7 +2788,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 #endregion
                             }
                             // Signature stage with APROETADIRECC, as in the humanitarian type.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_FIRMA_INM"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETADIRECC"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_FIRMA_INM"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETADIRECC"))
                             {
                                 #region APROBAR Etapa Firma
                                 try
@@ -2814,7 +2814,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             // Delivery needs APROETA_REGARCHIVO. ValidaPerdidaCM runs first, with
                             // no biometric validation.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CE"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_REGARCHIVO"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CE"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_REGARCHIVO"))
                             {
                                 #region ENTREGA DE CÉDULA DE EXTRANJERIA
                                 try
@@ -2847,7 +2847,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     case TipoTramiteIMN.DUP_CPP://122
                         {
                             #region InsertarAsociarBeneficiario (ACTUALIZACION_DE_DNI)
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ACTDATBEN"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAACTDATOS_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ACTDATBEN"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAACTDATOS_BEN"))
                             {
                                 try
                                 {
@@ -2871,7 +2871,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             #endregion
                             // Print authorization needs APROETA_AUTORIMPRE_DCCPP.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_AUTORIMPRE_DCCPP"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_AUTORIMPRE_DCCPP"))
                             {
                                 #region APROBAR Etapa Autorizacion de Impresion de Carnè de Extranjerìa
                                 try
@@ -2899,7 +2899,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             // Printing is not approved here. The operator is sent to the CPP print
                             // option, and the return skips the delivery block below.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_APROIMPRE_DCCPP"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_APROIMPRE_DCCPP"))
                             {
                                 #region Mensaje Etapa Impresion en otra Opcion CPP
                                 try
@@ -2916,7 +2916,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // Delivery is keyed on ID_ETAPA_ENTREGA_CCPP and only shows where to
                             // go. Without a return after the message, the flow reaches break with
                             // nothing approved.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CCPP"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_REGENTRE_DCCPP"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CCPP"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_REGENTRE_DCCPP"))
                             {
                                 #region Mensaje Etapa Entrega CPP en otra Opcion CPP
                                 try
@@ -2939,7 +2939,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             #region APROBAR PROPIAS ETAPAS de FALSIFICADO
                             #region InsertarAsociarBeneficiario (ACTUALIZACION_DE_RESIDENCIA_FALSIFICADO)
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETAASOC_BEN"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETAASOC_BEN"))
                             {
                                 try
                                 {
@@ -2970,7 +2970,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // Here ID_ETAPA_MODIFDATOS_RCE is approved directly after
                             // ValidaPerdidaCM, without registering the changes on the server first
                             // as SOLICITUD_DE_CAMBIO_DE_CONDICION_MIGRATORIA does.
-                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_MODIFDATOS_RCE"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_MODIF_DATOS"))
+                            if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_MODIFDATOS_RCE"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_MODIF_DATOS"))
                             {
                                 #region MODIFICAR DATOS RCE
                                 try

@@ -85,25 +85,25 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (m_tramiteInm != null)
             {
                 //Se está habilitando el botón solo para Residencias de Carné de Extranjería y PTP
-                if ((int)m_tramiteInm.IdTipoTramite == 92 ||//Residencia  Diplomático - Oficial
-                    (int)m_tramiteInm.IdTipoTramite == 113 ||//Residencia  por razones humanitarias
-                    (int)m_tramiteInm.IdTipoTramite == 122 ||//Residencia por reunificación familiar refugiados
-                    (int)m_tramiteInm.IdTipoTramite == 95 ||//Residencia  menores de edad (dependientes)
-                    (int)m_tramiteInm.IdTipoTramite == 58 ||//Ampliación de Plazo(Carné de Extranjería)
-                    (int)m_tramiteInm.IdTipoTramite == 62 ||//Ampliación de Plazo(Carné de Extranjería)
-                    (int)m_tramiteInm.IdTipoTramite == 118 ||//Autorización de Residencia por vínculo sentimental con peruano
-                    (int)m_tramiteInm.IdTipoTramite == 111 ||//TRABAJO - Categoría 2-B - RESID HUMAN EMP 2-B
-                    (int)m_tramiteInm.IdTipoTramite == 64 || //TRABAJO - Categoría 2-B - RESID INDIV EMP 2-B
-                     (int)m_tramiteInm.IdTipoTramite == 117 || //Residencia  Cuidadores Personas con Discapacidad
-                     (int)m_tramiteInm.IdTipoTramite == 126 || //Residencia  PTP para Familiarescuyo titular no cumpla la condición de económicamente activo
-                    (int)m_tramiteInm.IdTipoTramite == 93)  //Residencia  PTP
+                if (m_tramiteInm.IdTipoTramite == 92 ||//Residencia  Diplomático - Oficial
+                    m_tramiteInm.IdTipoTramite == 113 ||//Residencia  por razones humanitarias
+                    m_tramiteInm.IdTipoTramite == 122 ||//Residencia por reunificación familiar refugiados
+                    m_tramiteInm.IdTipoTramite == 95 ||//Residencia  menores de edad (dependientes)
+                    m_tramiteInm.IdTipoTramite == 58 ||//Ampliación de Plazo(Carné de Extranjería)
+                    m_tramiteInm.IdTipoTramite == 62 ||//Ampliación de Plazo(Carné de Extranjería)
+                    m_tramiteInm.IdTipoTramite == 118 ||//Autorización de Residencia por vínculo sentimental con peruano
+                    m_tramiteInm.IdTipoTramite == 111 ||//TRABAJO - Categoría 2-B - RESID HUMAN EMP 2-B
+                    m_tramiteInm.IdTipoTramite == 64 || //TRABAJO - Categoría 2-B - RESID INDIV EMP 2-B
+                     m_tramiteInm.IdTipoTramite == 117 || //Residencia  Cuidadores Personas con Discapacidad
+                     m_tramiteInm.IdTipoTramite == 126 || //Residencia  PTP para Familiarescuyo titular no cumpla la condición de económicamente activo
+                    m_tramiteInm.IdTipoTramite == 93)  //Residencia  PTP
                 {
                     bool existeEtapaImpresionFinalizada = false;
                     if (m_listaEtapaTramite != null)
                     {
-                        if ((int)m_tramiteInm.IdTipoTramite == 92 ||
-                            (int)m_tramiteInm.IdTipoTramite == 93 ||
-                            (int)m_tramiteInm.IdTipoTramite == 95)
+                        if (m_tramiteInm.IdTipoTramite == 92 ||
+                            m_tramiteInm.IdTipoTramite == 93 ||
+                            m_tramiteInm.IdTipoTramite == 95)
                         {
                             // For types 92, 93 and 95 only an active finished printing stage
                             // counts. For the other types a finished printing stage counts even
@@ -138,7 +138,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         bool _archivado = false;
                         // Any type not handled in this switch, including 95, stays false and
                         // cannot be archived through this path.
-                        switch ((int)m_tramiteInm.IdTipoTramite)
+                        switch (m_tramiteInm.IdTipoTramite)
                         {
                             case 58:
                                 // The stage ID comes from the master parameter table, and the
@@ -450,7 +450,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // Type 92 is rejected early if a PTP card or an approval resolution already exists.
             // Each Validar method returns false when that item is present.
-            if (m_tramiteInm != null && (int)m_tramiteInm.IdTipoTramite == 92)
+            if (m_tramiteInm != null && m_tramiteInm.IdTipoTramite == 92)
             {
                 if (!ValidarCarnetPTP())
                 {
@@ -489,7 +489,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // Withdrawal only applies when the application's type matches the TipoTramite this
                 // control is configured for.
-                if ((int)m_tramiteInm.IdTipoTramite != Convert.ToInt32(TipoTramite))
+                if (m_tramiteInm.IdTipoTramite != Convert.ToInt32(TipoTramite))
                 {
                     MessageBox.Show("No se puede aplicar Sustracción el trámite ingresado.",
                         "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -526,7 +526,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
 
-                if ((int)m_tramiteInm.IdTipoTramite == 58)//CCM!!
+                if (m_tramiteInm.IdTipoTramite == 58)//CCM!!
                 {
                     // Dependency codes, including the letter codes, are mapped to the suffix of
                     // the FECH_FIN_EVALUA_CCM_ parameter. For example, "MCC" reads
@@ -597,7 +597,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 }
 
-                if ((int)m_tramiteInm.IdTipoTramite == 113)//razones humanitarias
+                if (m_tramiteInm.IdTipoTramite == 113)//razones humanitarias
                 {
                     EtapaTramiteInm _etapaTramite = new EtapaTramiteInm();
 
@@ -614,7 +614,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         return;
                     }
                 }
-                if ((int)m_tramiteInm.IdTipoTramite == 126)//PTP familiares
+                if (m_tramiteInm.IdTipoTramite == 126)//PTP familiares
                 {
                     EtapaTramiteInm _etapaTramite = new EtapaTramiteInm();
 
@@ -640,7 +640,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 try
                 {
-                    switch ((int)m_tramiteInm.IdTipoTramite)
+                    switch (m_tramiteInm.IdTipoTramite)
                     {
                         case 56://Prórroga de permanencia
                             Globales.ServicioRemoto.TramiteInmCulminarProrrogaPermanencia(m_tramiteInm.NumeroTramite, "S");
@@ -658,7 +658,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             break;
 
                         case 92:
-                            if ((int)m_tramiteInm.IdTipoTramite == 92)
+                            if (m_tramiteInm.IdTipoTramite == 92)
                             {
                                 CambioCalMig cambioCalMig =
                                     Globales.ServicioRemoto.CambioCalMigLeer(m_tramiteInm.NumeroTramite, false);
@@ -758,8 +758,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         if (ListMovimientos[0].Tipo == "S")
                         {
-                            if ((int)tramiteInmPruebita.IdEtapaActual == 4 ||
-                                (int)tramiteInmPruebita.IdEtapaActual == 17)//confor_ccm/ supervision
+                            if (tramiteInmPruebita.IdEtapaActual == 4 ||
+                                tramiteInmPruebita.IdEtapaActual == 17)//confor_ccm/ supervision
                             {
                                 MessageBox.Show("El último movimiento migratorio de la persona fue de salida, regularizar antes de continuar",
                                                                "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);

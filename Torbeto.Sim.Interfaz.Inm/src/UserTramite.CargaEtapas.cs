@@ -658,7 +658,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             foreach (CalidadMigratoria my_listacalidadMig in listacalidadesMig)
             {
-                if (my_listacalidadMig.IdCalidad == Globales.CalidadMigratoriaMaestro[(int)persona.IdCalidad].IdCalidad)
+                if (my_listacalidadMig.IdCalidad == Globales.CalidadMigratoriaMaestro[persona.IdCalidad].IdCalidad)
                 {
                     return true;
                 }
