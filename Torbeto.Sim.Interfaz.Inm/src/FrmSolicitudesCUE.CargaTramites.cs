@@ -79,51 +79,51 @@ namespace Torbeto.Sim.Interfaz.Inm
                 string[] xArrayOrdenante = { "112", "26", "27", "15", "MCC", "62", "ILO", "40", "MCH", "20", "MCT" };
 
                 int xOrde = 0;
-                int xXB = 0;
-                int xXD = 0;
+                int xConsultaAgrupada = 0;
+                int xServicioGeneral = 0;
                 int xTipoConsulta = 0;
 
                 for (xOrde = 0; xOrde < xArrayOrdenante.Length; xOrde++)
                 {
                     if (xTramite2.IdDependencia.Trim() == xArrayOrdenante[xOrde])
                     {
-                        xXB = Array.IndexOf(new[] { "112", "15", "62", "40", "20" }, xArrayOrdenante[xOrde]) >= 0 ? 1 : 0;
+                        xConsultaAgrupada = Array.IndexOf(new[] { "112", "15", "62", "40", "20" }, xArrayOrdenante[xOrde]) >= 0 ? 1 : 0;
                         break;
                     }
                 }
 
-                // Types 56 and 57 use query type 3 and 58 uses 4, all through the CCM service (xXD
+                // Types 56 and 57 use query type 3 and 58 uses 4, all through the CCM service (xServicioGeneral
                 // = 0); any other type uses the form's xTipo through the general service.
                 switch (xTramite2.IdTipoTramite)
                 {
                     case 56:
                         xTipoConsulta = 3;
-                        xXD = 0;
+                        xServicioGeneral = 0;
                         break;
                     case 57:
                         xTipoConsulta = 3;
-                        xXD = 0;
+                        xServicioGeneral = 0;
                         break;
                     case 58:
                         xTipoConsulta = 4;
-                        xXD = 0;
+                        xServicioGeneral = 0;
                         break;
                     
                     default:                       
                         xTipoConsulta = xTipo;
-                        xXD = 1;
+                        xServicioGeneral = 1;
                         break;
                 }
 
                 // Grouped offices are queried office by office and the results concatenated in the
                 // order COD, CUE, ArgusCol; only office 112 fills xListaArgusCol, so for the other
                 // groups that list stays empty.
-                if (xXB == 1)
+                if (xConsultaAgrupada == 1)
                 {
                     #region LISTAR INF CUE
                     if (xTramite2.IdDependencia.Trim() == "112")
                     {
-                        if (xXD == 0)//ES PARA ARGUS CCM
+                        if (xServicioGeneral == 0)//ES PARA ARGUS CCM
                         {
                             xTramite2.IdDependencia = "27";
                             xListaCOD = Globales.ServicioRemoto.ListarTramitesCulminacionCCMMasiva(xTramite2, xTipoConsulta);
@@ -157,7 +157,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // a branch could make a later branch match too.
                     if (xTramite2.IdDependencia.Trim() == "15")
                     {
-                        if (xXD == 0)//ES PARA ARGUS CCM
+                        if (xServicioGeneral == 0)//ES PARA ARGUS CCM
                         {
                             xTramite2.IdDependencia = "15";
                             xListaCOD = Globales.ServicioRemoto.ListarTramitesCulminacionCCMMasiva(xTramite2, xTipoConsulta);
@@ -177,7 +177,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     if (xTramite2.IdDependencia.Trim() == "62")
                     {
-                        if (xXD == 0)//ES PARA ARGUS CCM
+                        if (xServicioGeneral == 0)//ES PARA ARGUS CCM
                         {
                             xTramite2.IdDependencia = "62";
                             xListaCOD = Globales.ServicioRemoto.ListarTramitesCulminacionCCMMasiva(xTramite2, xTipoConsulta);
@@ -197,7 +197,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     if (xTramite2.IdDependencia.Trim() == "40")
                     {
-                        if (xXD == 0)//ES PARA ARGUS CCM
+                        if (xServicioGeneral == 0)//ES PARA ARGUS CCM
                         {
                             xTramite2.IdDependencia = "40";
                             xListaCOD = Globales.ServicioRemoto.ListarTramitesCulminacionCCMMasiva(xTramite2, xTipoConsulta);
@@ -218,7 +218,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     if (xTramite2.IdDependencia.Trim() == "20")
                     {
-                        if (xXD == 0)//ES PARA ARGUS CCM
+                        if (xServicioGeneral == 0)//ES PARA ARGUS CCM
                         {
                             xTramite2.IdDependencia = "20";
                             xListaCOD = Globales.ServicioRemoto.ListarTramitesCulminacionCCMMasiva(xTramite2, xTipoConsulta);
@@ -260,7 +260,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     /*CCC Y CCM*/
                     xTramite2.IdDependencia = cmbDependencia.SelectedValue.ToString();
 
-                    if (xXD == 0)
+                    if (xServicioGeneral == 0)
                     {
                         m_ListaTramiteCulmMasiva = Globales.ServicioRemoto.ListarTramitesCulminacionCCMMasiva(xTramite2, xTipoConsulta);
                     }
