@@ -300,13 +300,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         // Column 3 holds the case number used for the stage lookup and the case
                         // search.
-                        string valorobeto = fila.Cells[3].Value.ToString();
+                        string sNumeroTramite = fila.Cells[3].Value.ToString();
                         int tipoTramite = ((int)ctlTipoTramite.Tag);
-                        if (valorobeto != null)
+                        if (sNumeroTramite != null)
                         {
                             if (tipoTramite == 55)
                             {
-                                List<EtapaTramiteInm> ent_etapatramite = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(valorobeto);
+                                List<EtapaTramiteInm> ent_etapatramite = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(sNumeroTramite);
                                 EtapaTramiteInm ent = new EtapaTramiteInm();
                                 if (ent_etapatramite.Count > 0)
                                 {
