@@ -38,10 +38,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             
             // A start date later than the end date is rejected before the range-length check, each
             // with its own message.
-            int mmm = DateTime.Compare(dtpFechaInicio.Value.Date, dtpFechaFin.Value.Date);
+            int rpta = DateTime.Compare(dtpFechaInicio.Value.Date, dtpFechaFin.Value.Date);
             // The search box is cleared on every attempt, even when validation then fails.
             txtBuscar.Text = "";
-            if (mmm > 0)
+            if (rpta > 0)
             {
                 MessageBox.Show("La fecha de final no puede ser menor a la fecha inicial", "Atención", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
