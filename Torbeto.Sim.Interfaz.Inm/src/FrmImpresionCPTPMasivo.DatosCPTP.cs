@@ -1,5 +1,4 @@
-// Members the screen's own code calls but no piece declared: the card data, built by the single
-// printing screen FrmImpresionCPTP, which holds the same GetCPTPInfo.
+// The card data the screen prints, built by the single printing screen FrmImpresionCPTP.
 using Torbeto.Sim.Interfaz.Inm.EntidadesRpt;
 
 namespace Torbeto.Sim.Interfaz.Inm
@@ -7,7 +6,7 @@ namespace Torbeto.Sim.Interfaz.Inm
     partial class FrmImpresionCPTPMasivo
     {
         /// <summary>
-        /// Card data of procedure sNroTram, or null (after a message) when a piece is missing.
+        /// Card data of procedure sNroTram, or null (after a message) when part of the data is missing.
         /// m_tramite, m_tramiteDuplicado and m_persona are left as FrmImpresionCPTP leaves its own.
         /// </summary>
         private CarnetPTPRpt GetCPTPInfo(string sNroTram)

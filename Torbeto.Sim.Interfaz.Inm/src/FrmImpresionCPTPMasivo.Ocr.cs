@@ -1,6 +1,5 @@
 // The machine-readable lines of the card (GenerarOcr, MRVLine1, MRVLine2, MRVCheckDigit) and the
-// data-modification check they use: the same members as FrmImpresionCPTP's, which this
-// screen calls but no piece of it held.
+// data-modification check they use: the same members as FrmImpresionCPTP's.
 using System;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
