@@ -10,7 +10,7 @@ using Torbeto.Sim.Interfaz.Inm.Reportes;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
-    // Fields and handlers the resolution screen's pieces use and no piece declares.
+    // Fields and handlers the resolution screen's code shares.
     public partial class FrmResolucionDir : System.Windows.Forms.Form
     {
         /// <summary>Kinds of DOCOFICIAL_RG_IMPR_ABAN lookup: by official document, or by case number.</summary>
