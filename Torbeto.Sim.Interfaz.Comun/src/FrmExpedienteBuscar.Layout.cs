@@ -1,5 +1,4 @@
-// Layout of FrmExpedienteBuscar written for the build: the first commit holds its fields and handlers but no designer code.
-// Each declared control is created and placed plainly; events go to the handlers named after them.
+// Layout of FrmExpedienteBuscar: each declared control is created and placed; events go to the handlers named after them.
 using CrystalDecisions.Shared;
 using System.Collections.Generic;
 using System.Drawing;
