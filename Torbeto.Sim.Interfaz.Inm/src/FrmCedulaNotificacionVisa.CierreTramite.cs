@@ -31,10 +31,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
 
-            // The cast assumes TramiteInmLeer returns a TramiteInm. The state is read here without
-            // a null check; the null check further down comes after this point and therefore never
+            // The state is read here without a null check; the null check further down comes after this point and therefore never
             // guards it.
-            objTramiteInm = (TramiteInm)Comun.Globales.ServicioRemoto.TramiteInmLeer(sNumTram, false);
+            objTramiteInm = Comun.Globales.ServicioRemoto.TramiteInmLeer(sNumTram, false);
 
             // States A, R, D, E, B and N count as closed, so a closed application cannot be closed
             // again. The same list is repeated in each close handler.
@@ -143,7 +142,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
 
-            objTramiteInm = (TramiteInm)Comun.Globales.ServicioRemoto.TramiteInmLeer(sNumTram, false);
+            objTramiteInm = Comun.Globales.ServicioRemoto.TramiteInmLeer(sNumTram, false);
 
             if (objTramiteInm.EstadoActual == "A" || objTramiteInm.EstadoActual == "R" || objTramiteInm.EstadoActual == "D" || objTramiteInm.EstadoActual == "E" || objTramiteInm.EstadoActual == "B" || objTramiteInm.EstadoActual == "N")
             {
@@ -225,7 +224,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             TramiteInm objTramiteInm = new TramiteInm();
 
-            objTramiteInm = (TramiteInm)Comun.Globales.ServicioRemoto.TramiteInmLeer(sNumTram, false);
+            objTramiteInm = Comun.Globales.ServicioRemoto.TramiteInmLeer(sNumTram, false);
 
             if (objTramiteInm.EstadoActual == "A" || objTramiteInm.EstadoActual == "R" || objTramiteInm.EstadoActual == "D" || objTramiteInm.EstadoActual == "E" || objTramiteInm.EstadoActual == "B" || objTramiteInm.EstadoActual == "N")
             {
@@ -448,7 +447,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
 
-            objTramiteInm = (TramiteInm)Comun.Globales.ServicioRemoto.TramiteInmLeer(sNumTram, false);
+            objTramiteInm = Comun.Globales.ServicioRemoto.TramiteInmLeer(sNumTram, false);
 
             if (objTramiteInm.EstadoActual == "A" || objTramiteInm.EstadoActual == "R" || objTramiteInm.EstadoActual == "D" || objTramiteInm.EstadoActual == "E"
                 || objTramiteInm.EstadoActual == "B" || objTramiteInm.EstadoActual == "N")
@@ -650,13 +649,13 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             bool booVisble = false;
             Persona objPersona;
-            objPersona = (Persona)Comun.Globales.ServicioRemoto.PersonaLeer(m_tramiteInm.IdPersona);
+            objPersona = Comun.Globales.ServicioRemoto.PersonaLeer(m_tramiteInm.IdPersona);
             if (objPersona == null)
             {
                 return;
             }
             CambioCalMig objCambioCalMig;
-            objCambioCalMig = (CambioCalMig)Comun.Globales.ServicioRemoto.CambioCalMigLeer(m_tramiteInm.NumeroTramite, true);
+            objCambioCalMig = Comun.Globales.ServicioRemoto.CambioCalMigLeer(m_tramiteInm.NumeroTramite, true);
             if (objCambioCalMig != null)
             {
                 // Only this exact pair of categories shows the panel and loads the certificate
@@ -696,7 +695,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 objCertificado.sIdOrigen = "PNP";
 
-                objCertificado = (CertificadoCita)Comun.Globales.ServicioRemoto.LeerCertificadoCita(objCertificado);
+                objCertificado = Comun.Globales.ServicioRemoto.LeerCertificadoCita(objCertificado);
 
                 if (objCertificado == null)
                 {

@@ -414,7 +414,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     if (m_tramiteInm.IdDependencia.Trim() != "25")
                     {
-                        if (m_tramiteInm.IdDependencia.Trim() == "90" && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR") || (m_tramiteInm.IdDependencia.Trim() == "101" && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO")) || (m_tramiteInm.IdDependencia.Trim() == "102" && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS")))
+                        if (m_tramiteInm.IdDependencia.Trim() == "90" && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR") || (m_tramiteInm.IdDependencia.Trim() == "101" && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO")) || (m_tramiteInm.IdDependencia.Trim() == "102" && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS")))
                         {
                             JZLima = 1;
                             permisoOtraSede = true;

@@ -122,7 +122,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // Without the approval right the click ends silently here. Any message to the user
                 // is left to VerificaPermisoUsuario.
-                Boolean permisoAprueba = Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETACONFORM_UCI", true, true);
+                Boolean permisoAprueba = Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETACONFORM_UCI", true, true);
                 if (!permisoAprueba) return;
 
 
@@ -275,7 +275,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 // Both branches of tramipasadAprob run the same check; TramPre2
                                 // only matters here for refreshing dtFinaliza2.
-                                m_Lcarnetextranjeria = (List<CarnetExtranjeria>)Globales.ServicioRemoto.CarnetExtranListarporPerso(m_Persona.IdPersona);
+                                m_Lcarnetextranjeria = Globales.ServicioRemoto.CarnetExtranListarporPerso(m_Persona.IdPersona);
                                 if (m_Lcarnetextranjeria.Count >= 1)
                                 {
                                     if (ctlFecFin.Value.Date > m_Lcarnetextranjeria[0].FechaVencRes)
@@ -296,7 +296,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             else
                             {
-                                m_Lcarnetextranjeria = (List<CarnetExtranjeria>)Globales.ServicioRemoto.CarnetExtranListarporPerso(m_Persona.IdPersona);
+                                m_Lcarnetextranjeria = Globales.ServicioRemoto.CarnetExtranListarporPerso(m_Persona.IdPersona);
                                 if (m_Lcarnetextranjeria.Count >= 1)
                                 {
                                     if (ctlFecFin.Value.Date > m_Lcarnetextranjeria[0].FechaVencRes)
@@ -321,7 +321,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     Globales.ServicioRemoto.EtapaTramiteInmModificar(etapa, m_etapaActual);
                     Globales.ServicioRemoto.PermisoRegistrar(permisoi);
-                    Globales.ServicioRemoto.TramiteInmRegistrarDocumentoSalida(Globales.DependenciaConfigurada, m_tramiteInm.NumeroTramite, "PMT", (DateTime)Globales.ServicioRemoto.FechaActual());
+                    Globales.ServicioRemoto.TramiteInmRegistrarDocumentoSalida(Globales.DependenciaConfigurada, m_tramiteInm.NumeroTramite, "PMT", Globales.ServicioRemoto.FechaActual());
                     Globales.ServicioRemoto.TramiteInmAsociarOrganizacion((int)permisoi.IdOrganizacion, permisoi.NumeroTramite);
 
                     MessageBox.Show("Permiso Registrado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -437,7 +437,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             TramPre2();
                             if (tramipasadAprob == true)
                             {
-                                m_Lcarnetextranjeria = (List<CarnetExtranjeria>)Globales.ServicioRemoto.CarnetExtranListarporPerso(m_Persona.IdPersona);
+                                m_Lcarnetextranjeria = Globales.ServicioRemoto.CarnetExtranListarporPerso(m_Persona.IdPersona);
                                 if (m_Lcarnetextranjeria.Count >= 1)
                                 {
                                     if (ctlFecFin.Value.Date > m_Lcarnetextranjeria[0].FechaVencRes)
@@ -458,7 +458,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             else
                             {
-                                m_Lcarnetextranjeria = (List<CarnetExtranjeria>)Globales.ServicioRemoto.CarnetExtranListarporPerso(m_Persona.IdPersona);
+                                m_Lcarnetextranjeria = Globales.ServicioRemoto.CarnetExtranListarporPerso(m_Persona.IdPersona);
                                 if (m_Lcarnetextranjeria.Count >= 1)
                                 {
                                     if (ctlFecFin.Value.Date > m_Lcarnetextranjeria[0].FechaVencRes)
