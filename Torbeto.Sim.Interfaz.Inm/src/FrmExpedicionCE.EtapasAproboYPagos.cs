@@ -95,7 +95,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // one-item list.
                     TramiteRenoEnviar.Add(tramiteInmPruebita);
                     Globales.ServicioRemoto.TramiteInmEnviar(TramiteRenoEnviar, Globales.DependenciaConfigurada,
-                             Globales.ServicioRemoto.ParametroLeerUnParam("ID_AREA_INMIGRACION"), ((Operador)Globales.UsuarioActual).IdOperador, m, "CARNET IMPRESO");
+                             Globales.ServicioRemoto.ParametroLeerUnParam("ID_AREA_INMIGRACION"), Globales.UsuarioActual.IdOperador, m, "CARNET IMPRESO");
 
                 }
             }

@@ -57,11 +57,11 @@ namespace Torbeto.Sim.Interfaz.Inm {
 				tramitesEnvio.Add(tramiteInmPruebita);
 
 				// A single-item list is built because TramiteInmEnviar takes a batch.
-				Globales.ServicioRemoto.TramiteInmEnviar(tramitesEnvio, Globales.DependenciaConfigurada, Globales.ServicioRemoto.ParametroLeerUnParam("ID_AREA_INMIGRACION"), ((Operador)Globales.UsuarioActual).IdOperador, idMotEnvir, "BIOMETRIA INSCRIPCION C.E.");
+				Globales.ServicioRemoto.TramiteInmEnviar(tramitesEnvio, Globales.DependenciaConfigurada, Globales.ServicioRemoto.ParametroLeerUnParam("ID_AREA_INMIGRACION"), Globales.UsuarioActual.IdOperador, idMotEnvir, "BIOMETRIA INSCRIPCION C.E.");
 			}
 			// Cuando la etapa esta aprobada y es uno el jefe entonces le salen las opciones 
 			if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]) && etapaActual.Estado == "I") {
-				if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_IMPRESIONCE_IRCE", true, true) == true)
+				if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_IMPRESIONCE_IRCE", true, true) == true)
 					HabilitaVerDatosCarnet(true);
 			}
 			// Registering the print stage hides the card-data view again and sends the trámite on
@@ -74,7 +74,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
 				List<TramiteInm> tramitesEnvio = new List<TramiteInm>();
 				tramitesEnvio.Add(tramiteInmPruebita);
 
-				Globales.ServicioRemoto.TramiteInmEnviar(tramitesEnvio, Globales.DependenciaConfigurada, Globales.ServicioRemoto.ParametroLeerUnParam("ID_AREA_INMIGRACION"), ((Operador)Globales.UsuarioActual).IdOperador, idMotEnvir, "AUTORIZACION IMPRESION INSCRIPCION C.E.");
+				Globales.ServicioRemoto.TramiteInmEnviar(tramitesEnvio, Globales.DependenciaConfigurada, Globales.ServicioRemoto.ParametroLeerUnParam("ID_AREA_INMIGRACION"), Globales.UsuarioActual.IdOperador, idMotEnvir, "AUTORIZACION IMPRESION INSCRIPCION C.E.");
 			}
 			// Registering the signing stage marks the card delivered. The card is looked up by
 			// trámite number, so one must already exist for it.

@@ -113,8 +113,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // This local hides the form's bFlag field; the form's field is never changed here.
             Boolean bFlag = false;
 
-            // The cast to List throws if the service returns another collection type.
-            List<MovMigra> oListMovMigra = (List<MovMigra>)Comun.Globales.ServicioRemoto.MovMigraListarPorPersonaTop(Beneficiario.IdPersona, iNroRegistros);
+            List<MovMigra> oListMovMigra = Comun.Globales.ServicioRemoto.MovMigraListarPorPersonaTop(Beneficiario.IdPersona, iNroRegistros);
             if (oListMovMigra == null || oListMovMigra.Count == 0)
             {
                 MessageBox.Show("No se encontraron movimientos migratorios.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -134,21 +133,20 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 if (tramiteInmPruebita.IdEtapaActual == 4 || tramiteInmPruebita.IdEtapaActual == 17)
                                 {
-                                    // A null FechaControl makes this cast throw, even though the
-                                    // value is not used.
-                                    DateTime dtFechaControl = (DateTime)oListMovMigra[0].FechaControl;
+                                    // The value is not used.
+                                    DateTime dtFechaControl = oListMovMigra[0].FechaControl;
                                 }
                             }
                             if (oListMovMigra[0].Tipo == "E")
                             {
-                                DateTime dtFechaControl = (DateTime)oListMovMigra[0].FechaControl;
+                                DateTime dtFechaControl = oListMovMigra[0].FechaControl;
                             }
                         }
                         else
                         {
                             if (oListMovMigra[0].Tipo == "E")
                             {
-                                DateTime dtFechaControl = (DateTime)oListMovMigra[0].FechaControl;
+                                DateTime dtFechaControl = oListMovMigra[0].FechaControl;
                             }
                             if (oListMovMigra[0].Tipo == "S")
                             {
