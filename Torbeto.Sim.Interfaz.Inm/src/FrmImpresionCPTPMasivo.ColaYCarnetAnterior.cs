@@ -130,7 +130,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             InscripcionRce trab;
 
 
-            trab = (InscripcionRce)Globales.ServicioRemoto.InscripcionRceLeer(m_tramite.NumeroTramite, false);
+            trab = Globales.ServicioRemoto.InscripcionRceLeer(m_tramite.NumeroTramite, false);
             // A prohibition in the migratory quality master applies before the per-application
             // record; only when the master allows work does the record decide.
             if (Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].ProhTrab == true)

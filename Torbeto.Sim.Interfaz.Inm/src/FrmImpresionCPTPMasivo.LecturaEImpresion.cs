@@ -195,7 +195,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // The user must hold the IMPRESION_CPTP permission before any print stage is
                 // recorded below.
-                if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "IMPRESION_CPTP", true, true))
+                if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "IMPRESION_CPTP", true, true))
                     return;
                 #endregion
 
