@@ -200,9 +200,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if (frmOperador.ShowDialog() == DialogResult.OK)
                     {
                         Usuario operadorSel = frmOperador.Result;
-                        // The chosen user is cast to Operador to read its IdOperador; only the
-                        // grid cells are updated here.
-                        ctlTablaTramites.CurrentRow.Cells["IdOperadorColumn"].Value = ((Operador)operadorSel).IdOperador.ToString();
+                        // Only the grid cells are updated here.
+                        ctlTablaTramites.CurrentRow.Cells["IdOperadorColumn"].Value = operadorSel.IdOperador.ToString();
                         ctlTablaTramites.CurrentRow.Cells["OperadorColumn"].Value = operadorSel.Nombre;
                     }
                 }
@@ -226,14 +225,14 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 for (int i = 0; i < ctlTablaExpedientes.RowCount; i++)
                 {
-                    ctlTablaExpedientes.Rows[i].Cells["colSeleccionado"].Value = (int)seleccionado;
+                    ctlTablaExpedientes.Rows[i].Cells["colSeleccionado"].Value = seleccionado;
                 }
             }
             else if (m_tipo == "D")
             {
                 for (int i = 0; i < ctlTablaTramites.RowCount; i++)
                 {
-                    ctlTablaTramites.Rows[i].Cells["SeleccionColumn"].Value = (int)seleccionado;
+                    ctlTablaTramites.Rows[i].Cells["SeleccionColumn"].Value = seleccionado;
                 }
             }
         }
@@ -300,7 +299,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
             // Only the operator who currently holds the application may change the people it
             // covers.
-            if (((TramiteInm)this.ctlTablaTramites.CurrentRow.DataBoundItem).IdUsrActual != ((Operador)Globales.UsuarioActual).IdOperador)
+            if (((TramiteInm)this.ctlTablaTramites.CurrentRow.DataBoundItem).IdUsrActual != Globales.UsuarioActual.IdOperador)
             {
                 MessageBox.Show("No puede Asociar a Ninguna persona, el expediente se encuentra recepcionado por otro operador", "Mensaje:", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -483,7 +482,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             // The same holder rule as adding applies to removal: only the operator who holds the
             // application may remove a person.
-            if (((TramiteInm)this.ctlTablaTramites.CurrentRow.DataBoundItem).IdUsrActual != ((Operador)Globales.UsuarioActual).IdOperador)
+            if (((TramiteInm)this.ctlTablaTramites.CurrentRow.DataBoundItem).IdUsrActual != Globales.UsuarioActual.IdOperador)
             {
                 MessageBox.Show("No puede Asociar a Ninguna persona, el expediente se enuentra recepcionado por otro operador", "Mensaje:", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -592,7 +591,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 // Only the grid cells change here; nothing is sent to the remote
                                 // service in this method.
-                                ctlTablaTramites.Rows[i].Cells["IdOperadorColumn"].Value = ((Operador)operadorSel).IdOperador.ToString();
+                                ctlTablaTramites.Rows[i].Cells["IdOperadorColumn"].Value = operadorSel.IdOperador.ToString();
                                 ctlTablaTramites.Rows[i].Cells["OperadorColumn"].Value = operadorSel.Nombre;                                        
                             }
                         }
@@ -687,7 +686,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     List<TramiteInm> tramites = new List<TramiteInm>();
                     tramites.Add(tramite);
 
-                    int idUsuario = ((Operador)areaInmigracion.Result).IdOperador;
+                    int idUsuario = areaInmigracion.Result.IdOperador;
                     // The one application is sent to the chosen operator inside the immigration
                     // area, with the reason read from the ID_MOT_REASIGNARTRAM parameter.
                     Globales.ServicioRemoto.TramiteInmEnviar(tramites,

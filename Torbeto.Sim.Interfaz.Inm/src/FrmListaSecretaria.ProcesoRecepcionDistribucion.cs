@@ -422,7 +422,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 int idoperador = Globales.ServicioRemoto.TramiteInmObtenerUsuarioActual(numTram);
 
                 // Only the operator who currently holds the case may unlink a person from it.
-                if (idoperador != ((Operador)Globales.UsuarioActual).IdOperador)
+                if (idoperador != Globales.UsuarioActual.IdOperador)
                 {
                     MessageBox.Show("No puede Eliminar  a esta persona, el expediente se enuentra recepcionado por otro operador", "Mensaje:", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
