@@ -45,7 +45,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             /******************Buscamos al Operador en la Tabla Especial*************/
 
             #region BuscarOperadorPorCodigo
-            x_ListaPermiso = Globales.ServicioRemoto.BuscarOperadorPorCodigo(((Operador)Globales.UsuarioActual).IdOperador);
+            x_ListaPermiso = Globales.ServicioRemoto.BuscarOperadorPorCodigo(Globales.UsuarioActual.IdOperador);
             #endregion
             
             
@@ -82,17 +82,17 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // OTRAS_DEP_TRAM_INM_LIM_* permission. Each match sets JZLima = 100.
                     if (Globales.UsuarioActual.IdDependencia.Trim() == "25")
                     {
-                        if (m_tramiteInm.IdDependencia.Trim() == "90" && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
+                        if (m_tramiteInm.IdDependencia.Trim() == "90" && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
                         {
                             JZLima = 100;
                         }
 
-                        if (m_tramiteInm.IdDependencia.Trim() == "101" && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
+                        if (m_tramiteInm.IdDependencia.Trim() == "101" && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
                         {
                             JZLima = 100;
                         }
 
-                        if (m_tramiteInm.IdDependencia.Trim() == "102" && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
+                        if (m_tramiteInm.IdDependencia.Trim() == "102" && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
                         {
                             JZLima = 100;
                         }
@@ -134,7 +134,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Both tables are stored in fields because mtdInformeWord and mtdInformeWord_FueraPais
             // read them again while filling the template. They must be loaded before
             // generar_informe* runs.
-            Datos_operador = Globales.ServicioRemoto.GetDatosOperador(((Operador)Globales.UsuarioActual).IdOperador);
+            Datos_operador = Globales.ServicioRemoto.GetDatosOperador(Globales.UsuarioActual.IdOperador);
             Datos_Persona = Globales.ServicioRemoto.GetDatosPersona(m_tramiteInm.NumeroTramite);
 
             //búsqueda de nombre del cargo para el formato
