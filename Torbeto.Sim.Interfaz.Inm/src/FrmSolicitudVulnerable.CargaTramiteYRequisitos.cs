@@ -364,7 +364,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // This step runs after the status logic and can override the enabled state of
                 // cmdRegistrarEstado that was set there, in either direction. Only the first
                 // returned record decides; if no record matches, the button is left as it was.
-                if (((Tramite)tramInm).IdTipoTramite == 58)
+                if (tramInm.IdTipoTramite == 58)
                 {
                     // habilitar opcion subsanar | reevalua DNV
 
@@ -372,7 +372,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     TramiteSubsana = Globales.ServicioRemoto.ListarTramiteObservadosDnv(new TramiteObservadosDnv()
                     {
                         xTipo = 3,
-                        sNumeroTramite = ((Tramite)tramInm).NumeroTramite,
+                        sNumeroTramite = tramInm.NumeroTramite,
                         dFechHabilitaSub = null,
                         dFechSubReevalua = null,
                         sAlertaDnv = "S"

@@ -399,7 +399,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void btnIniciarTramite_Click(object sender, EventArgs e)
         {
-            if (Funciones.VerificaPermisoUsuario(((Operador)(Globales.UsuarioActual)).IdOperador, "EDITAR_VULNERA_EXTR_INM", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_VULNERA_EXTR_INM", false, true))
             {
                 List<PersonaVulnerable> listaPersonaVulnerable = Globales.ServicioRemoto.ListarPersonaVulnerable(solicitudVulnerabilidad.nIdPersonaSolicitudVulnerable);
 
