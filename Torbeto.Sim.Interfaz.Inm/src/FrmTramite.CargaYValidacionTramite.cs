@@ -21,7 +21,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (m_tramiteInm != null)
             {
                 int IdUsuario = m_tramiteInm.IdUsrActual;
-                int IdOperadorActual = ((Operador)Globales.UsuarioActual).IdOperador;
+                int IdOperadorActual = Globales.UsuarioActual.IdOperador;
 
                 if (m_persona == null)
                 {
@@ -676,9 +676,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                 foreach (PagoTramitePlantilla registro in plantillaLista)
                 {
                     blOk = false;
-                    // The cast and comparison with bOk, which is always true, reduce to including
-                    // rows flagged as initial payments.
-                    if (!(bool)registro.PagoInicial)
+                    // The comparison with bOk, which is always true, reduces to including rows
+                    // flagged as initial payments.
+                    if (!registro.PagoInicial)
                     {
                         blOk = false;
                     }

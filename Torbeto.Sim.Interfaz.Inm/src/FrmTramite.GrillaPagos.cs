@@ -506,7 +506,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     if (item.IdMoneda > 0)
                     {
-                        rowItem.Cells[this.MonedaDataGridViewTextBoxColumn.Name].Value = Interfaz.Comun.Globales.MonedaMaestro[(int)item.IdMoneda].Sigla;
+                        rowItem.Cells[this.MonedaDataGridViewTextBoxColumn.Name].Value = Interfaz.Comun.Globales.MonedaMaestro[item.IdMoneda].Sigla;
                     }
 
                     // Validado first follows NroRecibo, but the CodVerificacion check below

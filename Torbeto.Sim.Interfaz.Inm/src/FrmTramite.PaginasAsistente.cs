@@ -361,8 +361,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                         Globales.DependenciaConfigurada, 
                         Globales.DependenciaConfigurada,
                         Globales.ParametroMaestro["ID_AREA_INMIGRACION"],
-                        ((Operador)Globales.UsuarioActual).IdOperador,
-                        ((Operador)Globales.UsuarioActual).IdOperador,
+                        Globales.UsuarioActual.IdOperador,
+                        Globales.UsuarioActual.IdOperador,
                         default(Nullable<Guid>), default(Nullable<Guid>),
                         idEtapaRecepcion, default(String), default(String),
                         default(Nullable<DateTime>), default(Nullable<DateTime>),
@@ -382,7 +382,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         default(String), default(String),
                         Globales.ServicioRemoto.FechaActual(),
                         false, "R",
-                        ((Operador)Globales.UsuarioActual).IdOperador,
+                        Globales.UsuarioActual.IdOperador,
                         default(Nullable<int>), true, "");
 
                     List<DocumentoAdjunto> listadocAdjuntos = 

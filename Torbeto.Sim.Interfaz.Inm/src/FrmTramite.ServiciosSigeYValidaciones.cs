@@ -521,7 +521,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // Only operators with the RETROCEDER_ETAPA_INM permission may roll a stage back.
             if (!Funciones.VerificaPermisoUsuario(
-                ((Operador)Globales.UsuarioActual).IdOperador,
+                Globales.UsuarioActual.IdOperador,
                 "RETROCEDER_ETAPA_INM", true, true))
             {
                 return;
@@ -541,7 +541,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         // IdUsrInicia is converted to an integer before comparison. A stage with
                         // no starting user would throw here.
-                        if (Convert.ToInt32(m_Etapa.IdUsrInicia) == ((Operador)Globales.UsuarioActual).IdOperador)
+                        if (Convert.ToInt32(m_Etapa.IdUsrInicia) == Globales.UsuarioActual.IdOperador)
                         {
 
                             DialogResult dr = MessageBox.Show("¿ Desea retroceder la Etapa  " +
@@ -569,7 +569,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     else
                     {
-                        if (Convert.ToInt32(m_Etapa.IdUsrFinaliza) == ((Operador)Globales.UsuarioActual).IdOperador)
+                        if (Convert.ToInt32(m_Etapa.IdUsrFinaliza) == Globales.UsuarioActual.IdOperador)
                         {
                             DialogResult dr = MessageBox.Show("¿ Desea retroceder la Etapa  " +
                                 m_Etapa.NombreEtapa + " ?",
