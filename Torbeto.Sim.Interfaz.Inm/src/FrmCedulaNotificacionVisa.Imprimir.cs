@@ -40,23 +40,23 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Offices "90", "25", "101" and "102" form the Lima group. Only cases registered
                 // there can be resolved from the configured office "25" when the case's own office
                 // differs.
-                if (((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdDependencia.Trim() == "90" ||
-                        ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdDependencia.Trim() == "25" ||
-                        ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdDependencia.Trim() == "101" ||
-                        ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdDependencia.Trim() == "102")
+                if (m_tramiteInm.IdDependencia.Trim() == "90" ||
+                        m_tramiteInm.IdDependencia.Trim() == "25" ||
+                        m_tramiteInm.IdDependencia.Trim() == "101" ||
+                        m_tramiteInm.IdDependencia.Trim() == "102")
                 {
                     // This applies only when this station is configured as "25" and the case
                     // belongs to one of the other three Lima-group offices.
-                    if (objDep.IdDependencia.Trim() == "25" && !(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdDependencia.Trim() == "25"))
+                    if (objDep.IdDependencia.Trim() == "25" && !(m_tramiteInm.IdDependencia.Trim() == "25"))
                     {
                         // Each case office needs its own permission code. && binds tighter than
                         // ||, so each office id is paired only with its own permission.
-                        if (((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdDependencia.Trim() == "90" &&
-                                Funciones.VerificaPermisoUsuario(((Torbeto.Sim.Entidad.Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true) ||
-                                ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdDependencia.Trim() == "101" &&
-                                Funciones.VerificaPermisoUsuario(((Torbeto.Sim.Entidad.Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true) ||
-                                ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdDependencia.Trim() == "102" &&
-                                Funciones.VerificaPermisoUsuario(((Torbeto.Sim.Entidad.Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
+                        if (m_tramiteInm.IdDependencia.Trim() == "90" &&
+                                Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true) ||
+                                m_tramiteInm.IdDependencia.Trim() == "101" &&
+                                Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true) ||
+                                m_tramiteInm.IdDependencia.Trim() == "102" &&
+                                Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
                         {
                             // JZLima = 1 means the case is handled as Lima under an explicit
                             // permission. Later steps still check that this station is "25".
@@ -73,7 +73,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // When the case office differs from this station and no Lima permission was
                 // granted, JZLima = 2 selects the zonal-office path and the zonal place name in
                 // the date line.
-                if (!permisoLima && ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdDependencia.Trim() != objDep.IdDependencia.Trim())
+                if (!permisoLima && m_tramiteInm.IdDependencia.Trim() != objDep.IdDependencia.Trim())
                 {
                     JZLima = 2;
                 }
@@ -83,10 +83,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     // The first two characters of NumeroTramite encode where the case was created.
                     // Substring(0, 2) throws on numbers shorter than two characters.
-                    if (((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite.Substring(0, 2) == "LM" ||
-                        ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite.Substring(0, 2) == "MR" ||
-                        ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite.Substring(0, 2) == "LO" ||
-                        ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite.Substring(0, 2) == "LS")
+                    if (m_tramiteInm.NumeroTramite.Substring(0, 2) == "LM" ||
+                        m_tramiteInm.NumeroTramite.Substring(0, 2) == "MR" ||
+                        m_tramiteInm.NumeroTramite.Substring(0, 2) == "LO" ||
+                        m_tramiteInm.NumeroTramite.Substring(0, 2) == "LS")
                     {
                         // Lima-prefixed cases may be printed only from offices "25" or "90". The
                         // extra messages tell the operator which office finishes each sub-office's
@@ -94,15 +94,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if (objDep.IdDependencia.Trim() != "25" && objDep.IdDependencia.Trim() != "90")
                         {
                             MessageBox.Show("Solamente se puede Imprimir el N° de Cedula de Notificación en la Dependencia donde se realizó el trámite, salvo Lima-Miraflores, Lima-Norte, Lima-Sur", "Mensaje: ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
-                            if (((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite.Substring(0, 2) == "MR")
+                            if (m_tramiteInm.NumeroTramite.Substring(0, 2) == "MR")
                             {
                                 MessageBox.Show("Los trámites creados en la sede MIRAFLORES se culminan en la sede LIMA", "Mensaje: ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                             }
-                            if (((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite.Substring(0, 2) == "LO")
+                            if (m_tramiteInm.NumeroTramite.Substring(0, 2) == "LO")
                             {
                                 MessageBox.Show("Los trámites creados en la sede LIMA NORTE se culminan en la sede LIMA", "Mensaje: ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                             }
-                            if (((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite.Substring(0, 2) == "LS")
+                            if (m_tramiteInm.NumeroTramite.Substring(0, 2) == "LS")
                             {
                                 MessageBox.Show("Los trámites creados en la sede LIMA SUR se culminan en la sede LIMA", "Mensaje: ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                             }
@@ -111,11 +111,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     // Cases from other offices registered on or after FcJZ are moved to the zonal
                     // path, even when they reached here with JZLima == 0.
-                    if (((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdDependencia.Trim() != "25" &&
-                        ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite.Substring(0, 2) != "MR" &&
-                        ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite.Substring(0, 2) != "LO" &&
-                        ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite.Substring(0, 2) != "LS" &&
-                        ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).FechaHora >= FcJZ)
+                    if (m_tramiteInm.IdDependencia.Trim() != "25" &&
+                        m_tramiteInm.NumeroTramite.Substring(0, 2) != "MR" &&
+                        m_tramiteInm.NumeroTramite.Substring(0, 2) != "LO" &&
+                        m_tramiteInm.NumeroTramite.Substring(0, 2) != "LS" &&
+                        m_tramiteInm.FechaHora >= FcJZ)
                     {
                         JZLima = 2;
                     }
@@ -124,10 +124,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // "25".
                 if (JZLima == 1)
                 {
-                    if (((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite.Substring(0, 2) == "LM" ||
-                        ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite.Substring(0, 2) == "MR" ||
-                        ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite.Substring(0, 2) == "LO" ||
-                        ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite.Substring(0, 2) == "LS")
+                    if (m_tramiteInm.NumeroTramite.Substring(0, 2) == "LM" ||
+                        m_tramiteInm.NumeroTramite.Substring(0, 2) == "MR" ||
+                        m_tramiteInm.NumeroTramite.Substring(0, 2) == "LO" ||
+                        m_tramiteInm.NumeroTramite.Substring(0, 2) == "LS")
                     {
                         if (objDep.IdDependencia.Trim() != "25")
                         {
@@ -141,11 +141,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // restriction entirely.
                 if (JZLima == 2)
                 {
-                    if (((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdDependencia.Trim() != objDep.IdDependencia.Trim())
+                    if (m_tramiteInm.IdDependencia.Trim() != objDep.IdDependencia.Trim())
                     {
-                        bool J26 = ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdDependencia.Trim() == "26" ||
-                                    ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdDependencia.Trim() == "27" ||
-                                    ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdDependencia.Trim() == "112";
+                        bool J26 = m_tramiteInm.IdDependencia.Trim() == "26" ||
+                                    m_tramiteInm.IdDependencia.Trim() == "27" ||
+                                    m_tramiteInm.IdDependencia.Trim() == "112";
                         bool UOJ26 = objDep.IdDependencia.Trim() == "26" ||
                                     objDep.IdDependencia.Trim() == "27" ||
                                     objDep.IdDependencia.Trim() == "112";
@@ -161,25 +161,25 @@ namespace Torbeto.Sim.Interfaz.Inm
                 var sTipoTramite = tiptramite(m_tramiteInm.IdTipoTramite);
                 // Types 55 and 60 skip the reference-document check. For every other type, a
                 // failed validation stops without a message here.
-                if (((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdTipoTramite != 55 && ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdTipoTramite != 60 && !ValidarDocumentoRef())
+                if (m_tramiteInm.IdTipoTramite != 55 && m_tramiteInm.IdTipoTramite != 60 && !ValidarDocumentoRef())
                     return;
                 var rptInformeRegularizaExt = new rptInformeRegularizaExt();
                 var rptInformeVisa = new rptInformeVisa();
                 var str4 = "";
                 // m_CCM is read for every type because its RegularResidencia flag chooses the last
                 // two branches. A null result there would throw.
-                m_CCM = Globales.ServicioRemoto.CambioCalMigLeer(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite, false);
+                m_CCM = Globales.ServicioRemoto.CambioCalMigLeer(m_tramiteInm.NumeroTramite, false);
                 m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(m_Persona.IdPersona, 1);
                 // Type 55 prints an informe. It tries the three informe document ids in order and
                 // uses the first one found. If none exists, documento stays null and reading
                 // FechaEnvio throws.
-                if (((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdTipoTramite == 55)
+                if (m_tramiteInm.IdTipoTramite == 55)
                 {
-                    var documento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORMEDINM"].Trim());
+                    var documento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.m_tramiteInm.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORMEDINM"].Trim());
                     if (documento == null)
-                        documento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_DIN"].Trim());
+                        documento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.m_tramiteInm.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_DIN"].Trim());
                     if (documento == null)
-                        documento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_SM_SGIN"].Trim());
+                        documento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.m_tramiteInm.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_SM_SGIN"].Trim());
                     var str1 = "";
                     // Pads the day to two digits. For example, day 7 gives "07", while day 15
                     // falls to default and gives "15".
@@ -335,11 +335,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // Type 55 only previews the report. It never sends anything to the mailbox.
                     Impresion.Preliminar(new ParametrosDevice() { MostrarDevice = true }, rptInformeVisa, this);
                 }
-                else if (((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdTipoTramite == 57)
+                else if (m_tramiteInm.IdTipoTramite == 57)
                 {
                     // Type 57 re-reads the case so that its current state, not the form's copy,
                     // decides which notice is produced.
-                    var tramiteInm2 = Globales.ServicioRemoto.TramiteInmLeer(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite);
+                    var tramiteInm2 = Globales.ServicioRemoto.TramiteInmLeer(this.m_tramiteInm.NumeroTramite);
                     var usuario = Globales.UsuarioActual.Nombre;
                     // State "A" (approved) produces the approval notice with the
                     // online-registration message.
@@ -348,7 +348,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         var rptCedulaNotifPRRSI = new rptCedulaNotifPRRSI();
                         // The notice document must already exist. A null result makes FechaEnvio
                         // throw.
-                        var lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"].Trim());
+                        var lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.m_tramiteInm.NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"].Trim());
                         var flag2 = "";
                         switch (Convert.ToDateTime(lDocumento.FechaEnvio).Day)
                         {
@@ -388,7 +388,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             str6 = "Lima, " + flag2 + " de ";
                         if (JZLima == 2)
                         {
-                            var dependencia = Globales.ServicioRemoto.DependenciaLeer(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).IdDependencia);
+                            var dependencia = Globales.ServicioRemoto.DependenciaLeer(this.m_tramiteInm.IdDependencia);
                             if (objDep.IdDependencia.Trim() == "43")
                             {
                                 str6 = "Puerto Maldonado, " + flag2 + " de ";
@@ -438,8 +438,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 str6 += "Diciembre";
                                 break;
                         }
-                        var extranjero = Globales.ServicioRemoto.ExtranjeroLeer(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).IdPersona);
-                        var carnetExtranjeriaLista = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(((Torbeto.Sim.Entidad.Persona)extranjero).IdPersona);
+                        var extranjero = Globales.ServicioRemoto.ExtranjeroLeer(this.m_tramiteInm.IdPersona);
+                        var carnetExtranjeriaLista = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(extranjero.IdPersona);
                         var dtmDocRef = this.FechaActu;
                         var dtmHasta = this.FechaActu;
                         // With no carnet on file, the stay period comes from the person record
@@ -453,7 +453,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // notice is printed.
                             if ((extranjero != null && (extranjero.FechaEstadia.HasValue || extranjero.FechaEstadia == null || extranjero.FechaEstadia.HasValue)))
                             {
-                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(((Torbeto.Sim.Entidad.Persona)extranjero).IdPersona, dtmHasta);
+                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(extranjero.IdPersona, dtmHasta);
                             }
                         }
                         else
@@ -462,21 +462,21 @@ namespace Torbeto.Sim.Interfaz.Inm
                             dtmHasta = obtenerPermanenciaHasta(extranjero, ultimoCarnetExtranjeria(carnetExtranjeriaLista));
                             if ((extranjero != null && (extranjero.FechaEstadia.HasValue || extranjero.FechaEstadia == null || extranjero.FechaEstadia.HasValue)))
                             {
-                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(((Torbeto.Sim.Entidad.Persona)extranjero).IdPersona, dtmHasta);
+                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(extranjero.IdPersona, dtmHasta);
                             }
                         }
                         string str7 = str6 + " de " + Convert.ToDateTime(lDocumento.FechaEnvio).Year;
-                        this.col_Informe = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite);
+                        this.col_Informe = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(this.m_tramiteInm.NumeroTramite);
                         var entCodigoBarra = new List<Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt>();
                         var entity = new Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt();
                         var barcode39 = new Barcode39();
-                        barcode39.Code = ((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite;
+                        barcode39.Code = this.m_tramiteInm.NumeroTramite;
                         var image = barcode39.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                         var imageConverter = new ImageConverter();
                         entity.CodigoBarra = (byte[])imageConverter.ConvertTo(image, typeof(byte[]));
                         entCodigoBarra.Add(entity);
                         rptCedulaNotifPRRSI.SetDataSource((IEnumerable<CodigoBarraRpt>)entCodigoBarra);
-                        rptCedulaNotifPRRSI.SetParameterValue("NumeroTramite", ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite);
+                        rptCedulaNotifPRRSI.SetParameterValue("NumeroTramite", m_tramiteInm.NumeroTramite);
                         rptCedulaNotifPRRSI.SetParameterValue("Nombre", m_Persona.Nombre);
                         rptCedulaNotifPRRSI.SetParameterValue("apellidos", m_Persona.ApellidoPaterno + " " + m_Persona.ApellidoMaterno);
                         rptCedulaNotifPRRSI.SetParameterValue("Nacionalidad", lblNacionalidad.Text);
@@ -487,14 +487,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                         rptCedulaNotifPRRSI.SetParameterValue("Profesion", Globales.ProfesionMaestro[m_Persona.IdProfesion].Descripcion);
                         rptCedulaNotifPRRSI.SetParameterValue("Interpol", m_tramiteInm.NroDocSalida == null ? "No Registra FCI" : "NEGATIVO");
                         rptCedulaNotifPRRSI.SetParameterValue("NroInterno", ctlNroInterno.Text);
-                        rptCedulaNotifPRRSI.SetParameterValue("FechaTramite", ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).FechaHoraReg);
+                        rptCedulaNotifPRRSI.SetParameterValue("FechaTramite", m_tramiteInm.FechaHoraReg);
                         rptCedulaNotifPRRSI.SetParameterValue("Fecha", str7);
                         rptCedulaNotifPRRSI.SetParameterValue("FechaDocRef", dtmDocRef);
                         rptCedulaNotifPRRSI.SetParameterValue("fecHasta", dtmHasta);
                         rptCedulaNotifPRRSI.SetParameterValue("fundamento", ctlFundamento.Text.Trim());
                         rptCedulaNotifPRRSI.SetParameterValue("RequisitoAdjunto", ctlrequisitosAdjunto.Text.Trim());
                         rptCedulaNotifPRRSI.SetParameterValue("Opinon", ctlOpinion.Text.Trim());
-                        rptCedulaNotifPRRSI.SetParameterValue("Sigla", Globales.TipoTramiteMaestro[((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdTipoTramite].Sigla);
+                        rptCedulaNotifPRRSI.SetParameterValue("Sigla", Globales.TipoTramiteMaestro[m_tramiteInm.IdTipoTramite].Sigla);
                         rptCedulaNotifPRRSI.SetParameterValue("CalActual", lblCodCalActual.Text);
                         rptCedulaNotifPRRSI.SetParameterValue("CalNueva", lblCodCalNueva.Text);
                         rptCedulaNotifPRRSI.SetParameterValue("del", m_Persona.Sexo == "F" ? "DE LA" : "DEL");
@@ -530,14 +530,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // The server builds the mailbox HTML text and the notice number and year.
                         // nNumeroDoc is used both to detect an earlier send and as the notice
                         // number.
-                        IDictionary<string, object> dicMSG = Globales.ServicioRemoto.CrearParrafoMensajeBuzon(((Torbeto.Sim.Entidad.Tramite)tramiteInm2).NumeroTramite.Trim(), tramiteInm2.EstadoActual, "CDN", strMensaje);
+                        IDictionary<string, object> dicMSG = Globales.ServicioRemoto.CrearParrafoMensajeBuzon(tramiteInm2.NumeroTramite.Trim(), tramiteInm2.EstadoActual, "CDN", strMensaje);
                         
                         string p_mensaje = dicMSG["sParrafo"].ToString();
                         // Paragraph tags are normalized to a plain "<p>" so that the split below
                         // can cut the text into fixed-position paragraphs.
                         p_mensaje = p_mensaje.Replace("<p style=\"text-align: justify;\">", "<p>").Replace("<p style=\"text-align: center;\">", "<p>");
 
-                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.ProrrogaResidencia);
+                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(m_tramiteInm.NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.ProrrogaResidencia);
 
                         // A nonzero id means this notice was already sent. The code offers the
                         // signed PDF for download and then returns, so nothing is sent twice.
@@ -549,7 +549,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 // This inner test is always true here, because this whole branch
                                 // handles only type 57.
-                                if (((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdTipoTramite == 57)
+                                if (m_tramiteInm.IdTipoTramite == 57)
                                 {
                                     arrayByte = Globales.ServicioRemoto.GetNotificacionFirmado(IdNotif, TipoTramiteNot.ProrrogaResidencia);
                                 }
@@ -637,7 +637,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (tramiteInm2.EstadoActual == "D" || tramiteInm2.EstadoActual == "E" || tramiteInm2.EstadoActual == "B")
                     {
                         var rptCedulaNotifPRRNO = new rptCedulaNotifPRRNO();
-                        var lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"].Trim());
+                        var lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.m_tramiteInm.NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"].Trim());
                         var flag2 = "";
                         switch (Convert.ToDateTime(lDocumento.FechaEnvio).Day)
                         {
@@ -677,7 +677,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             str6 = "Lima, " + flag2 + " de ";
                         if (JZLima == 2)
                         {
-                            var dependencia = Globales.ServicioRemoto.DependenciaLeer(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).IdDependencia);
+                            var dependencia = Globales.ServicioRemoto.DependenciaLeer(this.m_tramiteInm.IdDependencia);
                             if (objDep.IdDependencia.Trim() == "43")
                             {
                                 str6 = "Puerto Maldonado, " + flag2 + " de ";
@@ -727,8 +727,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 str6 += "Diciembre";
                                 break;
                         }
-                        var extranjero = Globales.ServicioRemoto.ExtranjeroLeer(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).IdPersona);
-                        var carnetExtranjeriaLista = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(((Torbeto.Sim.Entidad.Persona)extranjero).IdPersona);
+                        var extranjero = Globales.ServicioRemoto.ExtranjeroLeer(this.m_tramiteInm.IdPersona);
+                        var carnetExtranjeriaLista = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(extranjero.IdPersona);
                         var dtmDocRef = this.FechaActu;
                         var dtmHasta = this.FechaActu;
                         if (carnetExtranjeriaLista.Count == 0)
@@ -737,7 +737,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             dtmHasta = obtenerPermanenciaHasta(extranjero, null);
                             if ((extranjero != null && (extranjero.FechaEstadia.HasValue || extranjero.FechaEstadia == null || extranjero.FechaEstadia.HasValue)))
                             {
-                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(((Torbeto.Sim.Entidad.Persona)extranjero).IdPersona, dtmHasta);
+                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(extranjero.IdPersona, dtmHasta);
                             }
                         }
                         else
@@ -746,21 +746,21 @@ namespace Torbeto.Sim.Interfaz.Inm
                             dtmHasta = obtenerPermanenciaHasta(extranjero, ultimoCarnetExtranjeria(carnetExtranjeriaLista));
                             if ((extranjero != null && (extranjero.FechaEstadia.HasValue || extranjero.FechaEstadia == null || extranjero.FechaEstadia.HasValue)))
                             {
-                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(((Torbeto.Sim.Entidad.Persona)extranjero).IdPersona, dtmHasta);
+                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(extranjero.IdPersona, dtmHasta);
                             }
                         }
                         string str7 = str6 + " de " + Convert.ToDateTime(lDocumento.FechaEnvio).Year;
-                        this.col_Informe = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite);
+                        this.col_Informe = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(this.m_tramiteInm.NumeroTramite);
                         var entCodigoBarra = new List<Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt>();
                         var entity = new Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt();
                         var barcode39 = new Barcode39();
-                        barcode39.Code = ((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite;
+                        barcode39.Code = this.m_tramiteInm.NumeroTramite;
                         var image = barcode39.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                         var imageConverter = new ImageConverter();
                         entity.CodigoBarra = (byte[])imageConverter.ConvertTo(image, typeof(byte[]));
                         entCodigoBarra.Add(entity);
                         rptCedulaNotifPRRNO.SetDataSource((IEnumerable<CodigoBarraRpt>)entCodigoBarra);
-                        rptCedulaNotifPRRNO.SetParameterValue("NumeroTramite", ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite);
+                        rptCedulaNotifPRRNO.SetParameterValue("NumeroTramite", m_tramiteInm.NumeroTramite);
                         rptCedulaNotifPRRNO.SetParameterValue("Nombre", m_Persona.Nombre);
                         rptCedulaNotifPRRNO.SetParameterValue("apellidos", m_Persona.ApellidoPaterno + " " + m_Persona.ApellidoMaterno);
                         rptCedulaNotifPRRNO.SetParameterValue("Nacionalidad", lblNacionalidad.Text);
@@ -771,14 +771,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                         rptCedulaNotifPRRNO.SetParameterValue("Profesion", Globales.ProfesionMaestro[m_Persona.IdProfesion].Descripcion);
                         rptCedulaNotifPRRNO.SetParameterValue("Interpol", m_tramiteInm.NroDocSalida == null ? "No Registra FCI" : "NEGATIVO");
                         rptCedulaNotifPRRNO.SetParameterValue("NroInterno", ctlNroInterno.Text);
-                        rptCedulaNotifPRRNO.SetParameterValue("FechaTramite", ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).FechaHoraReg);
+                        rptCedulaNotifPRRNO.SetParameterValue("FechaTramite", m_tramiteInm.FechaHoraReg);
                         rptCedulaNotifPRRNO.SetParameterValue("Fecha", str7);
                         rptCedulaNotifPRRNO.SetParameterValue("FechaDocRef", dtmDocRef);
                         rptCedulaNotifPRRNO.SetParameterValue("fecHasta", dtmHasta);
                         rptCedulaNotifPRRNO.SetParameterValue("fundamento", ctlFundamento.Text.Trim());
                         rptCedulaNotifPRRNO.SetParameterValue("RequisitoAdjunto", ctlrequisitosAdjunto.Text.Trim());
                         rptCedulaNotifPRRNO.SetParameterValue("Opinon", ctlOpinion.Text.Trim());
-                        rptCedulaNotifPRRNO.SetParameterValue("Sigla", Globales.TipoTramiteMaestro[((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdTipoTramite].Sigla);
+                        rptCedulaNotifPRRNO.SetParameterValue("Sigla", Globales.TipoTramiteMaestro[m_tramiteInm.IdTipoTramite].Sigla);
                         rptCedulaNotifPRRNO.SetParameterValue("CalActual", lblCodCalActual.Text);
                         rptCedulaNotifPRRNO.SetParameterValue("CalNueva", lblCodCalNueva.Text);
                         rptCedulaNotifPRRNO.SetParameterValue("del", m_Persona.Sexo == "F" ? "DE LA" : "DEL");
@@ -799,7 +799,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if (col_Informe[0].IdDocumento == Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"].Trim())
                         {
                             var str5 = "";
-                            var dependencia = Globales.ServicioRemoto.DependenciaLeer(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdDependencia);
+                            var dependencia = Globales.ServicioRemoto.DependenciaLeer(m_tramiteInm.IdDependencia);
                             if (!lDocumento.IdTipoTramite.HasValue)
                                 str5 = Globales.ServicioRemoto.FechaActual().Year + "-" + ((Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "90" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "101" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "102") ? "MIGRACIONES-SM-IN" : "MIGRACIONES-JZ" + dependencia.Sigla);
                             if (lDocumento.IdTipoTramite.HasValue)
@@ -812,12 +812,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                         var enc = Servicio.EncabezadoAnoLeer(Globales.ServicioRemoto.FechaActual().Year.ToString());
                         rptCedulaNotifPRRNO.SetParameterValue("sAnnoDecenio", "\"" + enc.Decenio + "\"");
                         rptCedulaNotifPRRNO.SetParameterValue("sAnnoNombre", "\"" + enc.Nombre + "\"");
-                        IDictionary<string, object> dicMSG = Globales.ServicioRemoto.CrearParrafoMensajeBuzon(((Torbeto.Sim.Entidad.Tramite)tramiteInm2).NumeroTramite.Trim(), tramiteInm2.EstadoActual, "CDN", "");
+                        IDictionary<string, object> dicMSG = Globales.ServicioRemoto.CrearParrafoMensajeBuzon(tramiteInm2.NumeroTramite.Trim(), tramiteInm2.EstadoActual, "CDN", "");
                         
                         string p_mensaje = dicMSG["sParrafo"].ToString();
                         p_mensaje = p_mensaje.Replace("<p style=\"text-align: justify;\">", "<p>").Replace("<p style=\"text-align: center;\">", "<p>");
 
-                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.ProrrogaResidencia);
+                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(m_tramiteInm.NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.ProrrogaResidencia);
 
                         if (IdNotif != 0)
                         {
@@ -945,7 +945,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     vExpKeySum = "N° " + dicMSG["nNumeroDoc"] + "-" + dicMSG["nAnio"] + "-MIGRACIONES-DIROP-JZ" + lDependencia.Sigla + "-PRR";
                                 }
                                 rptOrdenSDT.SetParameterValue("sNotificacion", vExpKeySum);
-                                rptOrdenSDT.SetParameterValue("sExpediente", ((Torbeto.Sim.Entidad.Tramite)tramiteInm2).NumeroTramite);
+                                rptOrdenSDT.SetParameterValue("sExpediente", tramiteInm2.NumeroTramite);
 
                                 rptOrdenSDT.SetParameterValue("sFechaDene", RetornaDia(tramiteInm2.FechaFin) + " de " + RetornaMesText(tramiteInm2.FechaFin.Value) + " del " + tramiteInm2.FechaFin.Value.Year);
                                 // The exit window starts 15 working days after the denial date, as
@@ -1030,7 +1030,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (tramiteInm2.EstadoActual == "N")
                     {
                         var rptCedulaNotifPRRNOP = new rptCedulaNotifPRRNOP();
-                        var lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"].Trim());
+                        var lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.m_tramiteInm.NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"].Trim());
                         var dir = Globales.ServicioRemoto.DependenciaLeer(Globales.DependenciaConfigurada).Direccion;
 
                         var flag2 = "";
@@ -1072,7 +1072,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             str6 = "Lima, " + flag2 + " de ";
                         if (JZLima == 2)
                         {
-                            var dependencia = Globales.ServicioRemoto.DependenciaLeer(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).IdDependencia);
+                            var dependencia = Globales.ServicioRemoto.DependenciaLeer(this.m_tramiteInm.IdDependencia);
                             if (objDep.IdDependencia.Trim() == "43")
                             {
                                 str6 = "Puerto Maldonado, " + flag2 + " de ";
@@ -1122,8 +1122,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 str6 += "Diciembre";
                                 break;
                         }
-                        var extranjero = Globales.ServicioRemoto.ExtranjeroLeer(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).IdPersona);
-                        var carnetExtranjeriaLista = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(((Torbeto.Sim.Entidad.Persona)extranjero).IdPersona);
+                        var extranjero = Globales.ServicioRemoto.ExtranjeroLeer(this.m_tramiteInm.IdPersona);
+                        var carnetExtranjeriaLista = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(extranjero.IdPersona);
                         var dtmDocRef = this.FechaActu;
                         var dtmHasta = this.FechaActu;
                         if (carnetExtranjeriaLista.Count == 0)
@@ -1132,7 +1132,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             dtmHasta = obtenerPermanenciaHasta(extranjero, null);
                             if ((extranjero != null && (extranjero.FechaEstadia.HasValue || extranjero.FechaEstadia == null || extranjero.FechaEstadia.HasValue)))
                             {
-                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(((Torbeto.Sim.Entidad.Persona)extranjero).IdPersona, dtmHasta);
+                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(extranjero.IdPersona, dtmHasta);
                             }
                         }
                         else
@@ -1141,21 +1141,21 @@ namespace Torbeto.Sim.Interfaz.Inm
                             dtmHasta = obtenerPermanenciaHasta(extranjero, ultimoCarnetExtranjeria(carnetExtranjeriaLista));
                             if ((extranjero != null && (extranjero.FechaEstadia.HasValue || extranjero.FechaEstadia == null || extranjero.FechaEstadia.HasValue)))
                             {
-                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(((Torbeto.Sim.Entidad.Persona)extranjero).IdPersona, dtmHasta);
+                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(extranjero.IdPersona, dtmHasta);
                             }
                         }
                         string str7 = str6 + " de " + Convert.ToDateTime(lDocumento.FechaEnvio).Year;
-                        this.col_Informe = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite);
+                        this.col_Informe = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(this.m_tramiteInm.NumeroTramite);
                         var entCodigoBarra = new List<Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt>();
                         var entity = new Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt();
                         var barcode39 = new Barcode39();
-                        barcode39.Code = ((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite;
+                        barcode39.Code = this.m_tramiteInm.NumeroTramite;
                         var image = barcode39.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                         var imageConverter = new ImageConverter();
                         entity.CodigoBarra = (byte[])imageConverter.ConvertTo(image, typeof(byte[]));
                         entCodigoBarra.Add(entity);
                         rptCedulaNotifPRRNOP.SetDataSource((IEnumerable<CodigoBarraRpt>)entCodigoBarra);
-                        rptCedulaNotifPRRNOP.SetParameterValue("NumeroTramite", ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite);
+                        rptCedulaNotifPRRNOP.SetParameterValue("NumeroTramite", m_tramiteInm.NumeroTramite);
                         rptCedulaNotifPRRNOP.SetParameterValue("Nombre", m_Persona.Nombre);
                         rptCedulaNotifPRRNOP.SetParameterValue("apellidos", m_Persona.ApellidoPaterno + " " + m_Persona.ApellidoMaterno);
                         rptCedulaNotifPRRNOP.SetParameterValue("Nacionalidad", lblNacionalidad.Text);
@@ -1166,14 +1166,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                         rptCedulaNotifPRRNOP.SetParameterValue("Profesion", Globales.ProfesionMaestro[m_Persona.IdProfesion].Descripcion);
                         rptCedulaNotifPRRNOP.SetParameterValue("Interpol", m_tramiteInm.NroDocSalida == null ? "No Registra FCI" : "NEGATIVO");
                         rptCedulaNotifPRRNOP.SetParameterValue("NroInterno", ctlNroInterno.Text);
-                        rptCedulaNotifPRRNOP.SetParameterValue("FechaTramite", DevuelveFecha(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).FechaHoraReg));
+                        rptCedulaNotifPRRNOP.SetParameterValue("FechaTramite", DevuelveFecha(m_tramiteInm.FechaHoraReg));
                         rptCedulaNotifPRRNOP.SetParameterValue("Fecha", str7);
                         rptCedulaNotifPRRNOP.SetParameterValue("FechaDocRef", dtmDocRef);
                         rptCedulaNotifPRRNOP.SetParameterValue("fecHasta", dtmHasta);
                         rptCedulaNotifPRRNOP.SetParameterValue("fundamento", ctlFundamento.Text.Trim());
                         rptCedulaNotifPRRNOP.SetParameterValue("RequisitoAdjunto", ctlrequisitosAdjunto.Text.Trim());
                         rptCedulaNotifPRRNOP.SetParameterValue("Opinon", ctlOpinion.Text.Trim());
-                        rptCedulaNotifPRRNOP.SetParameterValue("Sigla", Globales.TipoTramiteMaestro[((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdTipoTramite].Sigla);
+                        rptCedulaNotifPRRNOP.SetParameterValue("Sigla", Globales.TipoTramiteMaestro[m_tramiteInm.IdTipoTramite].Sigla);
                         rptCedulaNotifPRRNOP.SetParameterValue("CalActual", lblCodCalActual.Text);
                         rptCedulaNotifPRRNOP.SetParameterValue("CalNueva", lblCodCalNueva.Text);
                         rptCedulaNotifPRRNOP.SetParameterValue("del", m_Persona.Sexo == "F" ? "DE LA" : "DEL");
@@ -1199,7 +1199,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if (col_Informe[0].IdDocumento == Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"].Trim())
                         {
                             var str5 = "";
-                            var dependencia = Globales.ServicioRemoto.DependenciaLeer(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdDependencia);
+                            var dependencia = Globales.ServicioRemoto.DependenciaLeer(m_tramiteInm.IdDependencia);
                             if (!lDocumento.IdTipoTramite.HasValue)
                                 str5 = Globales.ServicioRemoto.FechaActual().Year + "-" + ((Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "90" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "101" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "102") ? "MIGRACIONES-SM-IN-PRR" : "MIGRACIONES-JZ" + dependencia.Sigla);
                             if (lDocumento.IdTipoTramite.HasValue)
@@ -1213,19 +1213,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                         rptCedulaNotifPRRNOP.SetParameterValue("sAnnoDecenio", "\"" + encNO.Decenio + "\"");
                         rptCedulaNotifPRRNOP.SetParameterValue("sAnnoNombre", "\"" + encNO.Nombre + "\"");
 
-                        IDictionary<string, object> dicMSG = Globales.ServicioRemoto.CrearParrafoMensajeBuzon(((Torbeto.Sim.Entidad.Tramite)tramiteInm2).NumeroTramite.Trim(), tramiteInm2.EstadoActual, "CDN", "");
+                        IDictionary<string, object> dicMSG = Globales.ServicioRemoto.CrearParrafoMensajeBuzon(tramiteInm2.NumeroTramite.Trim(), tramiteInm2.EstadoActual, "CDN", "");
                         
                         string p_mensaje = dicMSG["sParrafo"].ToString();
                         p_mensaje = p_mensaje.Replace("@VENCIMIENTO", DevuelveFecha(lDocumento.FechaEnvio.Value.AddDays(2)));
                         p_mensaje = p_mensaje.Replace("@DIRECCION", dir);
                         p_mensaje = p_mensaje.Replace("@SSUMILLA", ctlNroInforme.Text + " - " + str4);
                         p_mensaje = p_mensaje.Replace("@FECHACEDULA", DevuelveFecha(lDocumento.FechaEnvio.Value));
-                        p_mensaje = p_mensaje.Replace("@SFECHA", DevuelveFecha(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).FechaHoraReg));
+                        p_mensaje = p_mensaje.Replace("@SFECHA", DevuelveFecha(m_tramiteInm.FechaHoraReg));
 
                         p_mensaje = p_mensaje.Replace("<p style=\"text-align: justify;\">", "<p>").Replace("<p style=\"text-align: center;\">", "<p>");
 
 
-                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.ProrrogaResidencia);
+                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(m_tramiteInm.NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.ProrrogaResidencia);
 
                         if (IdNotif != 0)
                         {
@@ -1267,7 +1267,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             notificacion.texto = notificacion.texto.Replace("@DIRECCION", dir);
                             notificacion.texto = notificacion.texto.Replace("@SSUMILLA", ctlNroInforme.Text + " - " + str4);
                             notificacion.texto = notificacion.texto.Replace("@FECHACEDULA", DevuelveFecha(lDocumento.FechaEnvio.Value));
-                            notificacion.texto = notificacion.texto.Replace("@SFECHA", DevuelveFecha(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).FechaHoraReg));
+                            notificacion.texto = notificacion.texto.Replace("@SFECHA", DevuelveFecha(m_tramiteInm.FechaHoraReg));
 
                             notificacion.idUsuDestino = expO.expedienteT01.nIdUsuario;
                             notificacion.nIdUsuario = expO.expedienteT01.nIdUsuario;
@@ -1290,7 +1290,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // The mailbox body writes @FECHACEDULA as the long date line, while
                             // the printed report uses the short date format.
                             p_mensaje = p_mensaje.Replace("@FECHACEDULA", str7);
-                            p_mensaje = p_mensaje.Replace("@SFECHA", DevuelveFecha(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).FechaHoraReg));
+                            p_mensaje = p_mensaje.Replace("@SFECHA", DevuelveFecha(m_tramiteInm.FechaHoraReg));
 
 
                             notificacion.strContenidoReporte = HttpUtility.HtmlDecode(p_mensaje.Replace(tmpParrafo[1], "").Replace(tmpParrafo[2], "").Replace("</p>", "").Replace("<strong>", "").Replace("</strong>", "").Replace("<p>", "\n").Replace("</br>", "<\n>").Replace("<br>", "").Replace("<br/>", "").Trim());
@@ -1323,13 +1323,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     
                 }
-                else if (((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.PER_TRAB))
+                else if (m_tramiteInm.IdTipoTramite == Convert.ToInt32(TipoTramiteIMN.PER_TRAB))
                 {
-                    if (!Funciones.VerificaPermisoUsuario(((Torbeto.Sim.Entidad.Operador)Globales.UsuarioActual).IdOperador, "IMPRIME_PERTRAB", true, true))
+                    if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "IMPRIME_PERTRAB", true, true))
                         return;
 
-                    var tramite = Globales.ServicioRemoto.TramiteInmLeer(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite);
-                    var permiso = Globales.ServicioRemoto.PermisoLeer(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite, true);
+                    var tramite = Globales.ServicioRemoto.TramiteInmLeer(this.m_tramiteInm.NumeroTramite);
+                    var permiso = Globales.ServicioRemoto.PermisoLeer(m_tramiteInm.NumeroTramite, true);
                     var sunat = new Torbeto.Sim.Entidad.Organizacion();
                     if (permiso != null)
                         sunat = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(permiso.IdOrganizacion));
@@ -1339,12 +1339,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                     string strDependencia = Globales.DependenciaMaestro[Globales.DependenciaConfigurada].Nombre;
                     if (tramite.EstadoActual == "A")
                     {
-                        IDictionary<string, object> dicMSG = Globales.ServicioRemoto.CrearParrafoMensajeBuzon(((Torbeto.Sim.Entidad.Tramite)tramite).NumeroTramite.Trim(), tramite.EstadoActual, "CDN", "");
+                        IDictionary<string, object> dicMSG = Globales.ServicioRemoto.CrearParrafoMensajeBuzon(tramite.NumeroTramite.Trim(), tramite.EstadoActual, "CDN", "");
                         
                         string p_mensaje = dicMSG["sParrafo"].ToString();
                         p_mensaje = p_mensaje.Replace("<p style=\"text-align: justify;\">", "<p>").Replace("<p style=\"text-align: center;\">", "<p>");
 
-                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.ProrrogaResidencia);
+                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(m_tramiteInm.NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.ProrrogaResidencia);
 
                         if (IdNotif != 0)
                         {
@@ -1379,10 +1379,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                         rptPS.SetParameterValue("CalidadM", Globales.CalidadMigratoriaMaestro[m_Persona.IdCalidad].Descripcion);
                         rptPS.SetParameterValue("Nacionalidad", Globales.PaisMaestro[m_Persona.IdPaisNacionalidad].Nacionalidad);
                         rptPS.SetParameterValue("NumPasaporte", m_Persona.UltimoPasaporte != null ? m_Persona.UltimoPasaporte : "");
-                        rptPS.SetParameterValue("DescTramite", ((Torbeto.Sim.Entidad.Tramite)tramite).DescTipoTramite);
+                        rptPS.SetParameterValue("DescTramite", tramite.DescTipoTramite);
                         rptPS.SetParameterValue("NumPermiso", "");
                         rptPS.SetParameterValue("Entidad", sunat.Nombre);
-                        rptPS.SetParameterValue("NumExp", ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite);
+                        rptPS.SetParameterValue("NumExp", m_tramiteInm.NumeroTramite);
                         rptPS.SetParameterValue("FecInicio", permiso.FechaInicioPermiso.ToShortDateString());
                         rptPS.SetParameterValue("FecFin", permiso.FechaFinPermiso.ToShortDateString());
                         rptPS.SetParameterValue("Operador", Globales.UsuarioActual.Login);
@@ -1475,12 +1475,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     else if (tramite.EstadoActual == "D")
                     {
-                        IDictionary<string, object> dicMSG = Globales.ServicioRemoto.CrearParrafoMensajeBuzon(((Torbeto.Sim.Entidad.Tramite)tramite).NumeroTramite.Trim(), tramite.EstadoActual, "CDN", "");
+                        IDictionary<string, object> dicMSG = Globales.ServicioRemoto.CrearParrafoMensajeBuzon(tramite.NumeroTramite.Trim(), tramite.EstadoActual, "CDN", "");
                         
                         string p_mensaje = dicMSG["sParrafo"].ToString();
                         p_mensaje = p_mensaje.Replace("<p style=\"text-align: justify;\">", "<p>").Replace("<p style=\"text-align: center;\">", "<p>");
 
-                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.ProrrogaResidencia);
+                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(m_tramiteInm.NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.ProrrogaResidencia);
 
                         if (IdNotif != 0)
                         {
@@ -1560,11 +1560,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 else if (!m_CCM.RegularResidencia)
                 {
-                    var tramite = Globales.ServicioRemoto.TramiteInmLeer(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite);
+                    var tramite = Globales.ServicioRemoto.TramiteInmLeer(m_tramiteInm.NumeroTramite);
                     if (tramite.EstadoActual == "A")
                     {
                         var rptCedulaNotifSI = new rptCedulaNotifSI();
-                        var lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"].Trim());
+                        var lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(m_tramiteInm.NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"].Trim());
                         var flag2 = "";
                         switch (Convert.ToDateTime(lDocumento.FechaEnvio).Day)
                         {
@@ -1604,7 +1604,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             str6 = "Lima, " + flag2 + " de ";
                         if (JZLima == 2)
                         {
-                            var dependencia = Globales.ServicioRemoto.DependenciaLeer(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdDependencia);
+                            var dependencia = Globales.ServicioRemoto.DependenciaLeer(m_tramiteInm.IdDependencia);
                             if (objDep.IdDependencia.Trim() == "43")
                             {
                                 str6 = "Puerto Maldonado, " + flag2 + " de ";
@@ -1654,8 +1654,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 str6 += "Diciembre";
                                 break;
                         }
-                        var extranjero = Globales.ServicioRemoto.ExtranjeroLeer(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdPersona);
-                        var carnetExtranjeriaLista = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(((Torbeto.Sim.Entidad.Persona)extranjero).IdPersona);
+                        var extranjero = Globales.ServicioRemoto.ExtranjeroLeer(m_tramiteInm.IdPersona);
+                        var carnetExtranjeriaLista = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(extranjero.IdPersona);
                         var dtmDocRef = this.FechaActu;
                         var dtmHasta = this.FechaActu;
                         if (carnetExtranjeriaLista.Count == 0)
@@ -1668,7 +1668,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             dtmHasta = obtenerPermanenciaHasta(extranjero, null);
                             if ((extranjero != null && (extranjero.FechaEstadia.HasValue || extranjero.FechaEstadia == null || extranjero.FechaEstadia.HasValue)))
                             {
-                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(((Torbeto.Sim.Entidad.Persona)extranjero).IdPersona, dtmHasta);
+                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(extranjero.IdPersona, dtmHasta);
                             }
                         }
                         else
@@ -1677,21 +1677,21 @@ namespace Torbeto.Sim.Interfaz.Inm
                             dtmHasta = obtenerPermanenciaHasta(extranjero, ultimoCarnetExtranjeria(carnetExtranjeriaLista));
                             if ((extranjero != null && (extranjero.FechaEstadia.HasValue || extranjero.FechaEstadia == null || extranjero.FechaEstadia.HasValue)))
                             {
-                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(((Torbeto.Sim.Entidad.Persona)extranjero).IdPersona, dtmHasta);
+                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(extranjero.IdPersona, dtmHasta);
                             }
                         }
                         string str7 = str6 + " de " + Convert.ToDateTime(lDocumento.FechaEnvio).Year;
-                        this.col_Informe = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite);
+                        this.col_Informe = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(this.m_tramiteInm.NumeroTramite);
                         var entCodigoBarra = new List<Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt>();
                         var entity = new Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt();
                         var barcode39 = new Barcode39();
-                        barcode39.Code = ((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite;
+                        barcode39.Code = this.m_tramiteInm.NumeroTramite;
                         var image = barcode39.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                         var imageConverter = new ImageConverter();
                         entity.CodigoBarra = (byte[])imageConverter.ConvertTo(image, typeof(byte[]));
                         entCodigoBarra.Add(entity);
                         rptCedulaNotifSI.SetDataSource((IEnumerable<CodigoBarraRpt>)entCodigoBarra);
-                        rptCedulaNotifSI.SetParameterValue("NumeroTramite", ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite);
+                        rptCedulaNotifSI.SetParameterValue("NumeroTramite", m_tramiteInm.NumeroTramite);
                         rptCedulaNotifSI.SetParameterValue("Nombre", m_Persona.Nombre);
                         rptCedulaNotifSI.SetParameterValue("apellidos", m_Persona.ApellidoPaterno + " " + m_Persona.ApellidoMaterno);
                         rptCedulaNotifSI.SetParameterValue("Nacionalidad", lblNacionalidad.Text);
@@ -1702,14 +1702,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                         rptCedulaNotifSI.SetParameterValue("Profesion", Globales.ProfesionMaestro[m_Persona.IdProfesion].Descripcion);
                         rptCedulaNotifSI.SetParameterValue("Interpol", m_tramiteInm.NroDocSalida == null ? "No Registra FCI" : "NEGATIVO");
                         rptCedulaNotifSI.SetParameterValue("NroInterno", ctlNroInterno.Text);
-                        rptCedulaNotifSI.SetParameterValue("FechaTramite", ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).FechaHoraReg);
+                        rptCedulaNotifSI.SetParameterValue("FechaTramite", m_tramiteInm.FechaHoraReg);
                         rptCedulaNotifSI.SetParameterValue("Fecha", str7);
                         rptCedulaNotifSI.SetParameterValue("FechaDocRef", dtmDocRef);
                         rptCedulaNotifSI.SetParameterValue("fecHasta", dtmHasta);
                         rptCedulaNotifSI.SetParameterValue("fundamento", ctlFundamento.Text.Trim());
                         rptCedulaNotifSI.SetParameterValue("RequisitoAdjunto", ctlrequisitosAdjunto.Text.Trim());
                         rptCedulaNotifSI.SetParameterValue("Opinon", ctlOpinion.Text.Trim());
-                        rptCedulaNotifSI.SetParameterValue("Sigla", Globales.TipoTramiteMaestro[((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdTipoTramite].Sigla);
+                        rptCedulaNotifSI.SetParameterValue("Sigla", Globales.TipoTramiteMaestro[m_tramiteInm.IdTipoTramite].Sigla);
                         rptCedulaNotifSI.SetParameterValue("CalActual", lblCodCalActual.Text);
                         rptCedulaNotifSI.SetParameterValue("CalNueva", lblCodCalNueva.Text);
                         rptCedulaNotifSI.SetParameterValue("del", m_Persona.Sexo == "F" ? "DE LA" : "DEL");
@@ -1739,7 +1739,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         rptCedulaNotifSI.SetParameterValue("sAnnoDecenio", "\"" + encSI.Decenio + "\"");
                         rptCedulaNotifSI.SetParameterValue("sAnnoNombre", "\"" + encSI.Nombre + "\"");
 
-                        IDictionary<string, object> dicMSG = Globales.ServicioRemoto.CrearParrafoMensajeBuzon(((Torbeto.Sim.Entidad.Tramite)tramite).NumeroTramite.Trim(), tramite.EstadoActual, "CDN", strMensaje);
+                        IDictionary<string, object> dicMSG = Globales.ServicioRemoto.CrearParrafoMensajeBuzon(tramite.NumeroTramite.Trim(), tramite.EstadoActual, "CDN", strMensaje);
                         
                         string p_mensaje = dicMSG["sParrafo"].ToString();
                         p_mensaje = p_mensaje.Replace("<p style=\"text-align: justify;\">", "<p>").Replace("<p style=\"text-align: center;\">", "<p>");
@@ -1752,7 +1752,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         rptCedulaNotifSI.SetParameterValue("texto_just_02", HttpUtility.HtmlDecode(tmpHTML[5].Replace("<p>", "").Replace("</p>", "")));
 
 
-                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.RESIDENCIA);
+                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(m_tramiteInm.NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.RESIDENCIA);
 
                         if (IdNotif != 0)
                         {
@@ -1829,7 +1829,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (tramite.EstadoActual == "D" || tramite.EstadoActual == "E" || tramite.EstadoActual == "B" || tramite.EstadoActual == "N")
                     {
                         var rptCedulaNotifNO = new rptCedulaNotifNO();
-                        var lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"].Trim());
+                        var lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(m_tramiteInm.NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"].Trim());
                         var flag2 = "";
                         switch (Convert.ToDateTime(lDocumento.FechaEnvio).Day)
                         {
@@ -1869,7 +1869,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             str6 = "Lima, " + flag2 + " de ";
                         if (JZLima == 2)
                         {
-                            var dependencia = Globales.ServicioRemoto.DependenciaLeer(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdDependencia);
+                            var dependencia = Globales.ServicioRemoto.DependenciaLeer(m_tramiteInm.IdDependencia);
                             if (objDep.IdDependencia.Trim() == "43")
                             {
                                 str6 = "Puerto Maldonado, " + flag2 + " de ";
@@ -1919,8 +1919,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 str6 += "Diciembre";
                                 break;
                         }
-                        var extranjero = Globales.ServicioRemoto.ExtranjeroLeer(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdPersona);
-                        var carnetExtranjeriaLista = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(((Torbeto.Sim.Entidad.Persona)extranjero).IdPersona);
+                        var extranjero = Globales.ServicioRemoto.ExtranjeroLeer(m_tramiteInm.IdPersona);
+                        var carnetExtranjeriaLista = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(extranjero.IdPersona);
                         var dtmDocRef = this.FechaActu;
                         var dtmHasta = this.FechaActu;
                         if (carnetExtranjeriaLista.Count == 0)
@@ -1933,7 +1933,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             dtmHasta = obtenerPermanenciaHasta(extranjero, null);
                             if ((extranjero != null && (extranjero.FechaEstadia.HasValue || extranjero.FechaEstadia == null || extranjero.FechaEstadia.HasValue)))
                             {
-                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(((Torbeto.Sim.Entidad.Persona)extranjero).IdPersona, dtmHasta);
+                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(extranjero.IdPersona, dtmHasta);
                             }
                         }
                         else
@@ -1942,21 +1942,21 @@ namespace Torbeto.Sim.Interfaz.Inm
                             dtmHasta = obtenerPermanenciaHasta(extranjero, ultimoCarnetExtranjeria(carnetExtranjeriaLista));
                             if ((extranjero != null && (extranjero.FechaEstadia.HasValue || extranjero.FechaEstadia == null || extranjero.FechaEstadia.HasValue)))
                             {
-                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(((Torbeto.Sim.Entidad.Persona)extranjero).IdPersona, dtmHasta);
+                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(extranjero.IdPersona, dtmHasta);
                             }
                         }
                         string str7 = str6 + " de " + Convert.ToDateTime(lDocumento.FechaEnvio).Year;
-                        this.col_Informe = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite);
+                        this.col_Informe = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(this.m_tramiteInm.NumeroTramite);
                         var entCodigoBarra = new List<Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt>();
                         var entity = new Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt();
                         var barcode39 = new Barcode39();
-                        barcode39.Code = ((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite;
+                        barcode39.Code = this.m_tramiteInm.NumeroTramite;
                         var image = barcode39.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                         var imageConverter = new ImageConverter();
                         entity.CodigoBarra = (byte[])imageConverter.ConvertTo(image, typeof(byte[]));
                         entCodigoBarra.Add(entity);
                         rptCedulaNotifNO.SetDataSource((IEnumerable<CodigoBarraRpt>)entCodigoBarra);
-                        rptCedulaNotifNO.SetParameterValue("NumeroTramite", ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite);
+                        rptCedulaNotifNO.SetParameterValue("NumeroTramite", m_tramiteInm.NumeroTramite);
                         rptCedulaNotifNO.SetParameterValue("Nombre", m_Persona.Nombre);
                         rptCedulaNotifNO.SetParameterValue("apellidos", m_Persona.ApellidoPaterno + " " + m_Persona.ApellidoMaterno);
                         rptCedulaNotifNO.SetParameterValue("Nacionalidad", lblNacionalidad.Text);
@@ -1967,14 +1967,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                         rptCedulaNotifNO.SetParameterValue("Profesion", Globales.ProfesionMaestro[m_Persona.IdProfesion].Descripcion);
                         rptCedulaNotifNO.SetParameterValue("Interpol", m_tramiteInm.NroDocSalida == null ? "No Registra FCI" : "NEGATIVO");
                         rptCedulaNotifNO.SetParameterValue("NroInterno", ctlNroInterno.Text);
-                        rptCedulaNotifNO.SetParameterValue("FechaTramite", ((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).FechaHoraReg);
+                        rptCedulaNotifNO.SetParameterValue("FechaTramite", m_tramiteInm.FechaHoraReg);
                         rptCedulaNotifNO.SetParameterValue("Fecha", str7);
                         rptCedulaNotifNO.SetParameterValue("FechaDocRef", dtmDocRef);
                         rptCedulaNotifNO.SetParameterValue("fecHasta", dtmHasta);
                         rptCedulaNotifNO.SetParameterValue("fundamento", ctlFundamento.Text.Trim());
                         rptCedulaNotifNO.SetParameterValue("RequisitoAdjunto", ctlrequisitosAdjunto.Text.Trim());
                         rptCedulaNotifNO.SetParameterValue("Opinon", ctlOpinion.Text.Trim());
-                        rptCedulaNotifNO.SetParameterValue("Sigla", Globales.TipoTramiteMaestro[((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdTipoTramite].Sigla);
+                        rptCedulaNotifNO.SetParameterValue("Sigla", Globales.TipoTramiteMaestro[m_tramiteInm.IdTipoTramite].Sigla);
                         rptCedulaNotifNO.SetParameterValue("CalActual", lblCodCalActual.Text);
                         rptCedulaNotifNO.SetParameterValue("CalNueva", lblCodCalNueva.Text);
                         rptCedulaNotifNO.SetParameterValue("del", m_Persona.Sexo == "F" ? "DE LA" : "DEL");
@@ -1995,7 +1995,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if (col_Informe[0].IdDocumento == Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"].Trim())
                         {
                             var str5 = "";
-                            var dependencia = Globales.ServicioRemoto.DependenciaLeer(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).IdDependencia);
+                            var dependencia = Globales.ServicioRemoto.DependenciaLeer(m_tramiteInm.IdDependencia);
                             if (!lDocumento.IdTipoTramite.HasValue)
                                 str5 = Globales.ServicioRemoto.FechaActual().Year + "-" + ((Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "90" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "101" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "102") ? "MIGRACIONES-SM-IN" : "MIGRACIONES-JZ" + dependencia.Sigla);
                             if (lDocumento.IdTipoTramite.HasValue)
@@ -2008,7 +2008,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         rptCedulaNotifNO.SetParameterValue("sAnnoDecenio", "\"" + encNO.Decenio + "\"");
                         rptCedulaNotifNO.SetParameterValue("sAnnoNombre", "\"" + encNO.Nombre + "\"");
 
-                        IDictionary<string, object> dicMSG = Globales.ServicioRemoto.CrearParrafoMensajeBuzon(((Torbeto.Sim.Entidad.Tramite)tramite).NumeroTramite.Trim(), tramite.EstadoActual, "CDN", "");
+                        IDictionary<string, object> dicMSG = Globales.ServicioRemoto.CrearParrafoMensajeBuzon(tramite.NumeroTramite.Trim(), tramite.EstadoActual, "CDN", "");
                         
                         string p_mensaje = dicMSG["sParrafo"].ToString();
                         p_mensaje = p_mensaje.Replace("<p style=\"text-align: justify;\">", "<p>").Replace("<p style=\"text-align: center;\">", "<p>");
@@ -2021,7 +2021,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         rptCedulaNotifNO.SetParameterValue("texto_just_02", HttpUtility.HtmlDecode(tramite.EstadoActual == "E" ? "" : tmpHTML[7].Replace("<p>", "").Replace("</p>", "")));
 
 
-                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(((Torbeto.Sim.Entidad.Tramite)m_tramiteInm).NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.RESIDENCIA);
+                        int IdNotif = Globales.ServicioRemoto.GetIdNotificacion(m_tramiteInm.NumeroTramite, Convert.ToInt32(dicMSG["nNumeroDoc"]), TipoTramiteNot.RESIDENCIA);
 
                         if (IdNotif != 0)
                         {
@@ -2139,7 +2139,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     vExpKeySum = "N° " + dicMSG["nNumeroDoc"] + "-" + dicMSG["nAnio"] + "-MIGRACIONES-DIROP-JZ" + lDependencia.Sigla + "-CCM";
                                 }
                                 rptOrdenSDT.SetParameterValue("sNotificacion", vExpKeySum);
-                                rptOrdenSDT.SetParameterValue("sExpediente", ((Torbeto.Sim.Entidad.Tramite)tramite).NumeroTramite);
+                                rptOrdenSDT.SetParameterValue("sExpediente", tramite.NumeroTramite);
                                 rptOrdenSDT.SetParameterValue("sFechaDene", RetornaDia(tramite.FechaFin) + " de " + RetornaMesText(tramite.FechaFin.Value) + " del " + tramite.FechaFin.Value.Year);
                                 DateTime fDesde = Globales.ServicioRemoto.FechaHabil(tramite.FechaFin.Value, 15, Globales.DependenciaConfigurada.ToString());
                                 rptOrdenSDT.SetParameterValue("sFechaDesde", "Desde " + RetornaDia(fDesde) + " de " + RetornaMesText(fDesde) + " del " + fDesde.Year);
@@ -2223,11 +2223,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // at least one recorded migration movement.
                     if (m_CCM.RegularResidencia)
                     {
-                        var lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORMEDINM"].Trim());
+                        var lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.m_tramiteInm.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORMEDINM"].Trim());
                         if (lDocumento == null)
-                            lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_DIN"].Trim());
+                            lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.m_tramiteInm.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_DIN"].Trim());
                         if (lDocumento == null)
-                            lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_SM_SGIN"].Trim());
+                            lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.m_tramiteInm.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_SM_SGIN"].Trim());
                         var str1 = "";
                         switch (Convert.ToDateTime(lDocumento.FechaEnvio).Day)
                         {
@@ -2267,7 +2267,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             str2 = "Lima, " + str1 + " de ";
                         if (JZLima == 2)
                         {
-                            var dependencia = Globales.ServicioRemoto.DependenciaLeer(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).IdDependencia);
+                            var dependencia = Globales.ServicioRemoto.DependenciaLeer(this.m_tramiteInm.IdDependencia);
                             if (objDep.IdDependencia.Trim() == "43")
                             {
                                 str2 = "Puerto Maldonado, " + str1 + " de ";
@@ -2317,8 +2317,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 str2 += "Diciembre";
                                 break;
                         }
-                        var extranjero = Globales.ServicioRemoto.ExtranjeroLeer(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).IdPersona);
-                        var carnetExtranjeriaLista = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(((Torbeto.Sim.Entidad.Persona)extranjero).IdPersona);
+                        var extranjero = Globales.ServicioRemoto.ExtranjeroLeer(this.m_tramiteInm.IdPersona);
+                        var carnetExtranjeriaLista = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(extranjero.IdPersona);
                         var dtmDocRef = this.FechaActu;
                         var dtmHasta = this.FechaActu;
                         if (carnetExtranjeriaLista.Count == 0)
@@ -2331,7 +2331,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             dtmHasta = obtenerPermanenciaHasta(extranjero, null);
                             if ((extranjero != null && (extranjero.FechaEstadia.HasValue || extranjero.FechaEstadia == null || extranjero.FechaEstadia.HasValue)))
                             {
-                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(((Torbeto.Sim.Entidad.Persona)extranjero).IdPersona, dtmHasta);
+                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(extranjero.IdPersona, dtmHasta);
                             }
                         }
                         else
@@ -2340,12 +2340,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                             dtmHasta = obtenerPermanenciaHasta(extranjero, ultimoCarnetExtranjeria(carnetExtranjeriaLista));
                             if ((extranjero != null && (extranjero.FechaEstadia.HasValue || extranjero.FechaEstadia == null || extranjero.FechaEstadia.HasValue)))
                             {
-                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(((Torbeto.Sim.Entidad.Persona)extranjero).IdPersona, dtmHasta);
+                                Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(extranjero.IdPersona, dtmHasta);
                             }
                         }
 
                         string str3 = str2 + " de " + Convert.ToDateTime(lDocumento.FechaEnvio).Year;
-                        this.col_Informe = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(((Torbeto.Sim.Entidad.Tramite)this.m_tramiteInm).NumeroTramite);
+                        this.col_Informe = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(this.m_tramiteInm.NumeroTramite);
                         rptInformeRegularizaExt.SetParameterValue("Nombre", this.m_Persona.Nombre);
                         rptInformeRegularizaExt.SetParameterValue("apellidos", this.m_Persona.ApellidoPaterno + " " + this.m_Persona.ApellidoMaterno);
                         rptInformeRegularizaExt.SetParameterValue("Nacionalidad", this.lblNacionalidad.Text);
