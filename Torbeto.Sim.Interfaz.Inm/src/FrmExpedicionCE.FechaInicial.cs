@@ -343,21 +343,21 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     // non-numeric value ends in the catch block.
                                     if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]) && m_etapaActual.Estado == "I")
                                     {
-                                        var uuu = Globales.ServicioRemoto.CambioCalMigLeer(v_TramPrevio.NumeroTramite, false);
-                                        if (uuu != null)
+                                        var cambioCalMigPrevio = Globales.ServicioRemoto.CambioCalMigLeer(v_TramPrevio.NumeroTramite, false);
+                                        if (cambioCalMigPrevio != null)
                                         {
                                             // Only the first matching flag is reported, in the
                                             // order MERCOSUR, Argentina, then regular residence. A
                                             // procedure with several flags set shows one message.
-                                            if (uuu.AcuerdoMercoSur)
+                                            if (cambioCalMigPrevio.AcuerdoMercoSur)
                                             {
                                                 MessageBox.Show("Asigne si beneficiario del trámite se acogio al acuerdo MERCOSUR.\nVERIFIQUE e INDIQUE.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                             }
-                                            else if (uuu.ConvenioArgentina)
+                                            else if (cambioCalMigPrevio.ConvenioArgentina)
                                             {
                                                 MessageBox.Show("Asigne si beneficiario del trámite se acogio al convenio ARGENTINA.\nVERIFIQUE e INDIQUE.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                             }
-                                            else if (uuu.RegularResidencia)
+                                            else if (cambioCalMigPrevio.RegularResidencia)
                                             {
                                                 MessageBox.Show("Asigne si beneficiario del trámite se acogio a REGULAR RESIDENCIA.\nVERIFIQUE e INDIQUE.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                             }
@@ -408,18 +408,18 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 {
                                     if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]) && m_etapaActual.Estado == "I")
                                     {
-                                        var uuu = Globales.ServicioRemoto.CambioCalMigLeer(v_TramPrevio.NumeroTramite, false);
-                                        if (uuu != null)
+                                        var cambioCalMigPrevio = Globales.ServicioRemoto.CambioCalMigLeer(v_TramPrevio.NumeroTramite, false);
+                                        if (cambioCalMigPrevio != null)
                                         {
-                                            if (uuu.AcuerdoMercoSur)
+                                            if (cambioCalMigPrevio.AcuerdoMercoSur)
                                             {
                                                 MessageBox.Show("Asigne si beneficiario del trámite se acogio al acuerdo MERCOSUR.\nVERIFIQUE e INDIQUE.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                             }
-                                            else if (uuu.ConvenioArgentina)
+                                            else if (cambioCalMigPrevio.ConvenioArgentina)
                                             {
                                                 MessageBox.Show("Asigne si beneficiario del trámite se acogio al convenio ARGENTINA.\nVERIFIQUE e INDIQUE.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                             }
-                                            else if (uuu.RegularResidencia)
+                                            else if (cambioCalMigPrevio.RegularResidencia)
                                             {
                                                 MessageBox.Show("Asigne si beneficiario del trámite se acogio a REGULAR RESIDENCIA.\nVERIFIQUE e INDIQUE.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                             }
@@ -522,21 +522,21 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 ctlFechaInicial.Text = Convert.ToDateTime(FechaAproRD(v_TramPrevio)).ToShortDateString();
                                 if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]) && m_etapaActual.Estado == "I")
                                 {
-                                    var uuu = Globales.ServicioRemoto.CambioCalMigLeer(v_TramPrevio.NumeroTramite, false);
-                                    if (uuu != null)
+                                    var cambioCalMigPrevio = Globales.ServicioRemoto.CambioCalMigLeer(v_TramPrevio.NumeroTramite, false);
+                                    if (cambioCalMigPrevio != null)
                                     {
-                                        if (uuu.AcuerdoMercoSur)
+                                        if (cambioCalMigPrevio.AcuerdoMercoSur)
                                         {
                                             // These first two messages omit the "VERIFIQUE e
                                             // INDIQUE" line that the regular-residence message and
                                             // the branches above include.
                                             MessageBox.Show("Asigne si beneficiario del trámite se acogio al acuerdo MERCOSUR.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                         }
-                                        else if (uuu.ConvenioArgentina)
+                                        else if (cambioCalMigPrevio.ConvenioArgentina)
                                         {
                                             MessageBox.Show("Asigne si beneficiario del trámite se acogio al convenio ARGENTINA.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                         }
-                                        else if (uuu.RegularResidencia)
+                                        else if (cambioCalMigPrevio.RegularResidencia)
                                         {
                                             MessageBox.Show("Asigne si beneficiario del trámite se acogio a REGULAR RESIDENCIA.\nVERIFIQUE e INDIQUE.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                         }

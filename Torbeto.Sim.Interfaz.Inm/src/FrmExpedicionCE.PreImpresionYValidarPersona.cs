@@ -350,10 +350,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         var cMovMig = Comun.Globales.ServicioRemoto.ConstanciaMovMigraLeer(tramiteInmPruebita.NumeroTramite);
                                         if (object.ReferenceEquals(cMovMig, null))
                                         {
-                                            var aa = MessageBox.Show("La Persona no registra movimientos Migratorios." + "\n" + "¿Desea registrar los datos de la constancia del Archivo de la Nación ?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                                            var respuesta = MessageBox.Show("La Persona no registra movimientos Migratorios." + "\n" + "¿Desea registrar los datos de la constancia del Archivo de la Nación ?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                                             // A DialogResult converted to a string gives its
                                             // member name, so this matches the Yes button.
-                                            if (Convert.ToString(aa) == "Yes")
+                                            if (Convert.ToString(respuesta) == "Yes")
                                             {
                                                 var f = new FrmConstanciaMovMig(tramiteInmPruebita, rd);
                                                 f.ShowDialog();
