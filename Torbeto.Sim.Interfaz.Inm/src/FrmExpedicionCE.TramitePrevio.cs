@@ -57,18 +57,15 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     if (m_motivoTramite == "L")
                     {
-                        TramiteInm efedef = Globales.ServicioRemoto.TramiteInmLeerUltimo(this.Beneficiario.IdPersona, 55);
-                        this.v_TramPrevio = efedef;
+                        this.v_TramPrevio = Globales.ServicioRemoto.TramiteInmLeerUltimo(this.Beneficiario.IdPersona, 55);
                     }
                     if (m_motivoTramite == "C")
                     {
-                        TramiteInm asasas = Globales.ServicioRemoto.TramiteInmLeerUltimo(this.Beneficiario.IdPersona, 58);
-                        this.v_TramPrevio = asasas;
+                        this.v_TramPrevio = Globales.ServicioRemoto.TramiteInmLeerUltimo(this.Beneficiario.IdPersona, 58);
                     }
                     if (m_motivoTramite == "V")
                     {
-                        TramiteInm sas = Globales.ServicioRemoto.TramiteInmLeerUltimo(this.Beneficiario.IdPersona, 59);
-                        this.v_TramPrevio = sas;
+                        this.v_TramPrevio = Globales.ServicioRemoto.TramiteInmLeerUltimo(this.Beneficiario.IdPersona, 59);
                     }
 
                     // An empty motive gets a blank TramiteInm. Its type then matches none of 55,
