@@ -536,7 +536,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                int tiengoperador = 0;
+                int faltaOperador = 0;
                 // Printing needs a distribution done earlier in this session. The report lists
                 // m_colTramiteInmSeleccionado, not the checked rows.
                 if (m_colTramiteInmSeleccionado == null)
@@ -562,7 +562,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             TramiteInm tramiteSeleccionado = (TramiteInm)ctlTablaTramites.Rows[i].DataBoundItem;
                             if (ctlTablaTramites.Rows[i].Cells["IdOperadorColumn"].Value == null)
                             {
-                                tiengoperador = 1;
+                                faltaOperador = 1;
                             }
                         }
                     }
@@ -570,7 +570,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // If any checked row lacks an operator, the user may pick one and write it into
                 // the grid cells. Rows that already have one are overwritten only after a per-row
                 // confirmation.
-                if (tiengoperador == 1)
+                if (faltaOperador == 1)
                 {
                     if (MessageBox.Show("Desea asignar un Operador a los tramites seleccionados?", "Confirmación", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
