@@ -84,7 +84,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 spersona = usuarioEntrada.Nombre;
                 gersm = "";
                 gersan = "";
-                bool aBol1 = false;
+                bool comaEncontrada = false;
                 // Splits the manager's stored name at the first comma. The text before it goes to
                 // gersm and the text after it goes to gersan, and every comma is dropped. For
                 // example, "Perez Diaz,Juan" gives gersm "Perez Diaz" and gersan "Juan", so the
@@ -93,18 +93,18 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Text after a second comma is appended to gersan with its comma removed.
                 for (int i = 0; i < spersona.Length; i++)
                 {
-                    if (aBol1 == false)
+                    if (comaEncontrada == false)
                     {
                         if (Convert.ToString(spersona[i]) == ",")
                         {
-                            aBol1 = true;
+                            comaEncontrada = true;
                         }
                         else
                         {
                             gersm += Convert.ToString(spersona[i]);
                         }
                     }
-                    if (aBol1 == true && Convert.ToString(spersona[i]) != ",")
+                    if (comaEncontrada == true && Convert.ToString(spersona[i]) != ",")
                     {
                         gersan += Convert.ToString(spersona[i]);
                     }
