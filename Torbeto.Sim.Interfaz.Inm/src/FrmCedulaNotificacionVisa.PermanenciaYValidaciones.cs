@@ -17,13 +17,13 @@ namespace Torbeto.Sim.Interfaz.Inm
     public partial class FrmCedulaNotificacionVisa : Form
     {
         /// <summary>
-        /// Runs only when the first previous case has type ff. State "P" sets tramipasad and state
-        /// "A" loads the approved visa. Any other state clears tramipasad, and dtFinaliza2 stays as
+        /// Runs only when the first previous case has type nTipoSolVisa. State "P" sets tramipasad
+        /// and state "A" loads the approved visa. Any other state clears tramipasad, and dtFinaliza2 stays as
         /// it was.
         /// </summary>
         public void sol_v()
         {
-            if (ff == m_listatramitePrevio[0].IdTipoTramite)
+            if (nTipoSolVisa == m_listatramitePrevio[0].IdTipoTramite)
             {
                 if (m_listatramitePrevio[0].EstadoActual == "P")
                 {
@@ -54,11 +54,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
 
         /// <summary>
-        /// Same pattern as sol_v, for the first previous case of type ss.
+        /// Same pattern as sol_v, for the first previous case of type nTipoCambioCalMig.
         /// </summary>
         public void ccm()
         {
-            if (ss == m_listatramitePrevio2[0].IdTipoTramite)
+            if (nTipoCambioCalMig == m_listatramitePrevio2[0].IdTipoTramite)
             {
                 if (m_listatramitePrevio2[0].EstadoActual == "P")
                 {
@@ -88,11 +88,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
 
         /// <summary>
-        /// Same pattern, for the first previous case of type tt.
+        /// Same pattern, for the first previous case of type nTipoCambioClaseVisa.
         /// </summary>
         public void ccv()
         {
-            if (tt == m_listatramitePrevio3[0].IdTipoTramite)
+            if (nTipoCambioClaseVisa == m_listatramitePrevio3[0].IdTipoTramite)
             {
                 if (m_listatramitePrevio3[0].EstadoActual == "P")
                 {

@@ -504,15 +504,16 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         /// <summary>
         /// Works out which kind of earlier approved application is the most recent one: the one
-        /// looked up with ff, with ss or with tt. It then hands off to sol_v, ccm or ccv. Each
+        /// looked up with nTipoSolVisa, with nTipoCambioCalMig or with nTipoCambioClaseVisa. It
+        /// then hands off to sol_v, ccm or ccv. Each
         /// lookup's first element counts as "the latest", so this relies on the service returning
         /// the newest application first. Only an EstadoActual of "A" takes part in the choice.
         /// </summary>
         private void TramPre2()
         {
-            m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_Persona.IdPersona, ff);
-            m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_Persona.IdPersona, ss);
-            m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_Persona.IdPersona, tt);
+            m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_Persona.IdPersona, nTipoSolVisa);
+            m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_Persona.IdPersona, nTipoCambioCalMig);
+            m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_Persona.IdPersona, nTipoCambioClaseVisa);
             // The three lookups above already read m_Persona.IdPersona, so a null person throws
             // before this check is reached.
             if (m_Persona != null)
@@ -537,9 +538,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                         ccv(); return;
                     }
                 }
-                // The pairs are tried in this fixed order: ff/ss, then ff/tt, then ss/tt. A tie
-                // within a pair falls through to the single checks, where ff beats ss and ss beats
-                // tt.
+                // The pairs are tried in this fixed order: nTipoSolVisa/nTipoCambioCalMig, then
+                // nTipoSolVisa/nTipoCambioClaseVisa, then nTipoCambioCalMig/nTipoCambioClaseVisa. A
+                // tie within a pair falls through to the single checks, where nTipoSolVisa beats
+                // nTipoCambioCalMig and nTipoCambioCalMig beats nTipoCambioClaseVisa.
                 if (m_listatramitePrevio.Count > 0 && m_listatramitePrevio[0].EstadoActual == "A" && m_listatramitePrevio2.Count > 0 && m_listatramitePrevio2[0].EstadoActual == "A")
                 {
                     if (m_listatramitePrevio[0].FechaHora > m_listatramitePrevio2[0].FechaHora)
@@ -576,7 +578,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
                 // At most one kind is approved, or the ones approved tie: the first match in the
-                // order ff, ss, tt wins.
+                // order nTipoSolVisa, nTipoCambioCalMig, nTipoCambioClaseVisa wins.
                 if (m_listatramitePrevio.Count > 0 && m_listatramitePrevio[0].EstadoActual == "A")
                 {
                     sol_v(); return;

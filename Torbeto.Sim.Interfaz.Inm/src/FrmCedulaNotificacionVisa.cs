@@ -30,9 +30,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         private CambioCalMig CCM = new CambioCalMig();
         private CambioCalMig m_CCM2 = new CambioCalMig();
         private DateTime m_fechaActual = Globales.ServicioRemoto.FechaActual().Date;
-        private int ff = 55;
-        private int ss = 58;
-        private int tt = 59;
+        private int nTipoSolVisa = 55;
+        private int nTipoCambioCalMig = 58;
+        private int nTipoCambioClaseVisa = 59;
         private DateTime FechaCambReglaPRR = Convert.ToDateTime("08/07/2021");
         #region Constructores
         public FrmCedulaNotificacionVisa()
@@ -176,9 +176,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                 m_movimiento = EntradaDelTramite(listamov, m_tramiteInm);
                 haveEntrada = m_movimiento != null;
                 cmdBuscarDoc.Focus();
-                // Visa applications (type 55, the value held in ff) use the reference-document
-                // fields from the visa itself, so manual document lookup is turned off.
-                if (m_tramiteInm.IdTipoTramite == ff)
+                // Visa applications (type 55, the value held in nTipoSolVisa) use the
+                // reference-document fields from the visa itself, so manual document lookup is turned off.
+                if (m_tramiteInm.IdTipoTramite == nTipoSolVisa)
                 {
 
                     cmdBuscarDoc.Enabled = false;
