@@ -22,9 +22,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // Only element 0 of each returned list is ever read, and it is treated as the latest
             // procedure of that kind.
-            m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, ff);
-            m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, ss);
-            m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, tt);
+            m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, nTipoSolVisa);
+            m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, nTipoCambioCalMig);
+            m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(this.m_persona.IdPersona, nTipoCambioClaseVisa);
 
             if (this.m_persona != null)
             {
@@ -87,8 +87,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         public void sol_v()
         {
-            // If the first entry's IdTipoTramite differs from ff, this method changes nothing.
-            if (ff == m_listatramitePrevio[0].IdTipoTramite)
+            // If the first entry's IdTipoTramite differs from nTipoSolVisa, this method changes nothing.
+            if (nTipoSolVisa == m_listatramitePrevio[0].IdTipoTramite)
             {
                 // tramipasad is true only for state "P". When called from TramPre2 the state is
                 // always "A", so it ends up false.
@@ -116,8 +116,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         public void ccm()
         {
-            // Same rule as sol_v, applied to the second list and ss.
-            if (ss == m_listatramitePrevio2[0].IdTipoTramite)
+            // Same rule as sol_v, applied to the second list and nTipoCambioCalMig.
+            if (nTipoCambioCalMig == m_listatramitePrevio2[0].IdTipoTramite)
             {
                 if (this.m_listatramitePrevio2[0].EstadoActual == "P")
                     tramipasad = true;
@@ -139,9 +139,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         public void ccv()
         {
-            // Same rule as sol_v, applied to the third list and tt. The record here is read
-            // whatever the entry's state is.
-            if (tt == m_listatramitePrevio3[0].IdTipoTramite)
+            // Same rule as sol_v, applied to the third list and nTipoCambioClaseVisa. The record
+            // here is read whatever the entry's state is.
+            if (nTipoCambioClaseVisa == m_listatramitePrevio3[0].IdTipoTramite)
             {
                 if (this.m_listatramitePrevio3[0].EstadoActual == "P")
                     tramipasad = true;

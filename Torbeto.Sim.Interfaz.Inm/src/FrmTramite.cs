@@ -58,9 +58,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool tramipasad;
         private TributoTipoPagoTramite tributoTipoPagoTramite;
 
-        private int ff = 55;
-        private int ss = 58;
-        private int tt = 59;
+        private int nTipoSolVisa = 55;
+        private int nTipoCambioCalMig = 58;
+        private int nTipoCambioClaseVisa = 59;
         private Comun.wssige.wssige servicio;
         private string id_ruta_mov1;
 
