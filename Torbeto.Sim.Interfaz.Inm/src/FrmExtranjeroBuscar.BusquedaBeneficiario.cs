@@ -6,7 +6,7 @@ using Torbeto.Sim.Interfaz.Comun;
 namespace Torbeto.Sim.Interfaz.Inm
 {
     /// <summary>
-    /// Members the admission screen (FrmExpedienteAdmisionInmR2) calls on the search, from its uses:
+    /// Members the admission screen (FrmExpedienteAdmisionInmR2) calls on the search:
     /// a search opened on a known document, the humanitarian procedure it is opened for, the
     /// document searched and the stay end date of the person chosen.
     /// </summary>
