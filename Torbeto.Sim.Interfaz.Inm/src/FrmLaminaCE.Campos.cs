@@ -1,4 +1,4 @@
-// Fields the screen's constructors set but no piece declared: the numbers and counts it is
+// Fields the screen's constructors set: the numbers and counts it is
 // opened with (FrmLaminaCE(num1, b1), FrmLaminaCE(num1..num4, b2), FrmLaminaCE(b3)).
 namespace Torbeto.Sim.Interfaz.Inm
 {
