@@ -13,10 +13,7 @@ using Entidad = Torbeto.Sim.Entidad;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
-    // Fields and methods the reconsideration screen's own code uses and no piece held. The
-    // CPP/PTP reconsideration screen (FrmReconsideracionCppPtp) was copied from this one and
-    // holds them; they are repeated here as written there. The section locks follow the
-    // appeal screen (FrmApelacion), which shares this screen's controls: true enables a section.
+    // Fields, constructors and helpers the reconsideration screen's handlers share.
     public partial class FrmReconsideracion
     {
         private int id_etapa_reconsideracion = Convert.ToInt32(Globales.ParametroMaestro["ID_RECONSIDERACION"]);
@@ -39,8 +36,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private int tipoTramite;
         private string sFecha = "";
 
-        // Constructors as in FrmReconsideracionCppPtp; this screen has no cargar_documentos, so its lists of
-        // presented documents and countries are filled here as that one fills them.
+        // The constructors fill the lists of presented documents and countries.
         public FrmReconsideracion()
         {
             InitializeComponent();
@@ -62,7 +58,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             tipoTramite = ntipoTramite;
         }
 
-        // As in FrmReconsideracionCppPtp.
         /// <summary>
         /// Closes the residence extension with the given state.
         /// </summary>
@@ -72,7 +67,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             return true;
         }
 
-        // As in FrmReconsideracionCppPtp.
         public void cargar_etapa_actual()
         {
             List<EtapaTramiteInm> lista_etapa = new List<EtapaTramiteInm>();
@@ -93,7 +87,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
         }
 
-        // As in FrmReconsideracionCppPtp.
         /// <summary>
         /// A recourse filed out of time can only be registered as not admitted.
         /// </summary>
@@ -104,7 +97,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             chbAdmitido.Enabled = false;
         }
 
-        // As in FrmReconsideracionCppPtp.
         public bool evaluar_dependencia(string iddependencia)
         {
             string numerodependencia ="";
@@ -144,7 +136,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
         }
 
-        // As in FrmReconsideracionCppPtp.
         public bool fuera_plazo_reconsideracion()
         {
 
@@ -187,7 +178,6 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         }
 
-        // As in FrmReconsideracionCppPtp.
         private void si_admitir()
         {
             chbAdmitido.Enabled = true;
@@ -195,7 +185,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             chbNoAdmitido.Checked = false;
         }
 
-        // As in FrmReconsideracionCppPtp.
         /// <summary>
         /// Signs off the resolution: registers its notice and notifies it through the mailbox.
         /// </summary>
@@ -207,7 +196,6 @@ namespace Torbeto.Sim.Interfaz.Inm
                 lblCargando.Text = "No se pudo notificar la resolución.";
         }
 
-        // As in FrmApelacion.
         // The bloquear methods set the Enabled state of a section (false = blocked).
         public void mtd_bloquearInforme(bool estado)
         {
@@ -217,7 +205,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             txtQue_informe_01.Enabled = estado;
         }
 
-        // As in FrmApelacion, without the lines for controls this screen does not have (rdb_nulidad, rdb_sustraccion, rdb_desistido).
         public void mtd_bloquearResolucion(bool estado)
         {
             rdb_Fundado.Enabled = estado;
@@ -231,7 +218,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             btn_NotificarResolucion.Enabled = estado;
         }
 
-        // As in FrmApelacion.
         public void mtd_bloquearDocumentos(bool estado)
         {
             dgvDocumentos.Enabled = estado;
@@ -239,7 +225,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             btnEliminar.Enabled = estado;
         }
 
-        // As in FrmApelacion, without the lines for controls this screen does not have (chkPreExtemporaneo).
         public void bloquear_datos_recurso(bool estado)
         {
             txtNombreIm.Enabled = estado;
@@ -254,7 +239,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             btnGrabar.Enabled = estado;
         }
 
-        // As in FrmApelacion, without the lines for controls this screen does not have (chkPreExtemporaneo).
         /// <summary>
         /// Shows the stored appeal: who filed it (holder or representative), the filing document
         /// and its reception date.
@@ -284,7 +268,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             bloquear_datos_recurso(false);
         }
 
-        // As in FrmApelacion.
         /// <summary>
         /// Loads the denial notice the appeal contests and shows its date.
         /// </summary>
@@ -297,7 +280,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
         }
 
-        // As in FrmApelacion, without its appeal-only state (estado_Temporal, Resultado_Opcion_Apelacion).
         /// <summary>
         /// Resets every field tied to the current appeal, including the stored document images.
         /// </summary>
@@ -361,7 +343,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             lblCambioTexto.Text = "";
         }
 
-        // As in FrmReconsideracionCppPtp, without the lines for controls this screen does not have (txtFechaNacimiento, lblcalidadActual, label9, ctlCalMigNueva, lblCalidadSolicitada, lblTipoCalidad, lblPais_Persona, lblTipoTramite, lblFechaInicio, lblEstadoActual).
         public void car_datos_persona(Persona beneficario)
         {
             txtNombre.Text = beneficario.Nombre;
@@ -370,7 +351,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             txtasunto.Text = "";
         }
 
-        // As in FrmReconsideracionCppPtp, without the lines for controls this screen does not have (txtFechaNacimiento, lblcalidadActual, label9, ctlCalMigNueva, lblCalidadSolicitada, lblTipoCalidad, lblPais_Persona, lblTipoTramite, lblFechaInicio, lblEstadoActual).
         public void limpiar_datos_persona()
         {
             txtNombre.Text = "";
