@@ -9,9 +9,8 @@ using Entidad = Torbeto.Sim.Entidad;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
-    // Fields and methods the extraordinary-regularization screen's own code uses and no piece
-    // held. The screen shares its code with the PTP screen (FrmPermisoTemporalPermanencia), which
-    // holds these members; they are repeated here as written there, for procedure type 113.
+    // Fields and methods the extraordinary-regularization screen's handlers share (procedure
+    // type 113).
     public partial class FrmRegularizacionMigratoriaEx
     {
         private System.ComponentModel.IContainer components = null;
@@ -43,7 +42,6 @@ namespace Torbeto.Sim.Interfaz.Inm
         string numB1 = "";
 
 
-        // As in FrmPermisoTemporalPermanencia.
         /// <summary>
         /// Order matters here. The case control has to exist and be loaded before the observation
         /// panel can read TramiteInm.
@@ -82,7 +80,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
         }
 
-        // As in FrmPermisoTemporalPermanencia.
         /// <summary>
         /// This sets the Observado and Subsanado radio buttons from the notification state the
         /// server returns for this case type and number. It reads m_etapaActual, so that field must
@@ -158,7 +155,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
         }
 
-        // As in FrmPermisoTemporalPermanencia.
         /// <summary>
         /// The group is editable only at stage ids 4 and 75. Every other stage gets a read-only
         /// panel.
@@ -175,7 +171,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
         }
 
-        // As in FrmPermisoTemporalPermanencia.
         /// <summary>
         /// This works like BloquarDatosObservados but works out the stage itself. As a side effect
         /// it replaces m_etapaActual, which later code such as the save stage check relies on.
@@ -204,7 +199,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
         }
 
-        // As in FrmPermisoTemporalPermanencia.
         /// <summary>
         /// This links a sponsoring organisation to the loaded case. The requested status has to be
         /// resolved first.
@@ -257,7 +251,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
         }
 
-        // As in FrmPermisoTemporalPermanencia.
         /// <summary>
         /// The card needs an organisation already chosen in this session through cmdEntidad_Click,
         /// or loaded into m_organizacion.
