@@ -8,11 +8,10 @@ using Torbeto.Sim.Interfaz.Inm.Reportes;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
-    // Fields and handlers the visa reviewer screen's own code uses and no piece held. The list
-    // filters and the area list are those of FrmRevisorTramite; the rest is written from uses.
+    // Fields and handlers the visa reviewer screen's code shares: constructor, load, case list,
+    // area list and list filters.
     public partial class FrmRevisorTramiteVisa
     {
-        // No piece held the screen's constructor: the one a designed form has.
         public FrmRevisorTramiteVisa()
         {
             InitializeComponent();
@@ -90,7 +89,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 bAntecedentePenal = false;
                 etapaActual = EtapaActual(m_expediente.sNumeroTramite);
 
-                // As in FrmRevisorTramite: reset on every case change; the registration runs the check.
+                // Reset on every case change; the registration runs the check.
                 DenegTram = 0;
             }
             catch (Exception ex)
@@ -99,7 +98,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
         }
 
-        // Same as FrmRevisorTramite.ListarOrganigrama.
         private void ListarOrganigrama()
         {
             n_organigrama = Globales.ServicioRemoto.AreaTorbetoListarOrdenado();
@@ -108,7 +106,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             cboderivado.ValueMember = "CodigoArea";
         }
 
-        // Same as FrmRevisorTramite.rbFaltanRevisar_CheckedChanged.
         private void rbFaltanRevisar_CheckedChanged(object sender, EventArgs e)
         {
             MemberMatch<ExpedienteRevisor> xMatch = new MemberMatch<ExpedienteRevisor>();
@@ -118,7 +115,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             lblnumTramite.Text = m_ExpedientesRevAlt.Count.ToString();
         }
 
-        // Same as FrmRevisorTramite.rb_CheckedChanged.
         private void rb_CheckedChanged(object sender, EventArgs e)
         {
             MemberMatch<ExpedienteRevisor> xMatch = new MemberMatch<ExpedienteRevisor>();
@@ -128,7 +124,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             lblnumTramite.Text = m_ExpedientesRevAlt.Count.ToString();
         }
 
-        // Same as FrmRevisorTramite.rbTodos_CheckedChanged.
         private void rbTodos_CheckedChanged(object sender, EventArgs e)
         {
             dgwTramitesAsignados.DataSource = m_ExpedientesRev;
