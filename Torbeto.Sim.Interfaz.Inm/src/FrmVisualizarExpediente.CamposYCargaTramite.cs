@@ -6,8 +6,7 @@ using Torbeto.Sim.Interfaz.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
-    // Fields and the case loader the file viewer's own code uses and no piece held, written from
-    // their uses in the style of the reviewer screens it was taken from.
+    // Fields and the case loader the file viewer's handlers share.
     public partial class FrmVisualizarExpediente
     {
         private List<ExpedienteRevisor> m_ExpedientesRev;
@@ -58,8 +57,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     lblCalMig.Text = "";
                 }
 
-                // As in FrmSolicitudVulnerable, the verification menu is offered only for a case
-                // whose file has digital documents.
+                // The verification menu is offered only for a case whose file has digital
+                // documents.
                 Expediente expediente = Globales.ServicioRemoto.ExpedienteLeerPorNumeroTramiteSimple(m_expediente.sNumeroTramite);
                 List<DetalleExpediente> detalle = expediente != null ? Globales.ServicioRemoto.DetalleExpedienteListarPorExpediente(expediente.NumeroExpediente) : null;
                 bEsAgVirtual = detalle != null && detalle.Count > 0;
