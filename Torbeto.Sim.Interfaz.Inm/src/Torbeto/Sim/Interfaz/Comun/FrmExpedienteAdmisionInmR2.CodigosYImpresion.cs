@@ -5,7 +5,7 @@ using Torbeto.Sim.Entidad;
 namespace Torbeto.Sim.Interfaz.Comun
 {
     /// <summary>
-    /// Code tables FrmExpedienteAdmisionInmR2 names and no part holds, written from their uses.
+    /// Code tables, fields and the print handler FrmExpedienteAdmisionInmR2 shares among its handlers.
     /// </summary>
     public partial class FrmExpedienteAdmisionInmR2
     {
@@ -90,8 +90,8 @@ namespace Torbeto.Sim.Interfaz.Comun
 
         /// <summary>
         /// Representative relation of an appointment (nIdTipoRelacion) and the relative code the
-        /// file stores for it: the same mapping piece .2 makes by number (1 gives 2, 2 gives 3,
-        /// any other 11).
+        /// file stores for it: the same mapping CargarDatosRegularizacion makes by number (1 gives
+        /// 2, 2 gives 3, any other 11).
         /// </summary>
         enum TipoRelacionRegExt
         {
