@@ -19,9 +19,8 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
     }
 
     /// <summary>
-    /// The rest of FrmListaAcompananteCmp: the state fields its pieces read, the designer's
-    /// container and Dispose, and the handlers its designer wires that stood only in the
-    /// FrmListaAcompananteCmpExtranjero pieces (the same screen for foreigners), copied here.
+    /// The state fields the companion list's handlers share, the designer's container and
+    /// Dispose, and the finish, link-code and search handlers its designer wires.
     /// </summary>
     public partial class FrmListaAcompananteCmp : Form
     {
