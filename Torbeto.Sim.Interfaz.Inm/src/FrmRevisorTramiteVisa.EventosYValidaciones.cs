@@ -450,7 +450,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (objTramite.IdTipoTramite == (int)Enums.TiposTramite.CambioCalidadMigratoria
                   && objTramiteInm.EstadoActual == "P"
                   && objEtapaActualTramiteInm.IdEtapa == (int)Enums.EtapasTramite.EVALUACION
-                  && objEtapaActualTramiteInm.Estado == (string)Enums.EtapaTramiteEstado.INICIADO
+                  && objEtapaActualTramiteInm.Estado == Enums.EtapaTramiteEstado.INICIADO
                   && objTramite.FechaHora >= DateTime.Parse(Comun.Globales.ParametroMaestro["FECHA_NUEVO_TUPA"]))
                 {
                     if (sRespuestaEstadoTramite != "OK")
@@ -463,7 +463,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 else if (objTramite.IdTipoTramite == 57
                   && objTramiteInm.EstadoActual == "P"
                   && objEtapaActualTramiteInm.IdEtapa == (int)Enums.EtapasTramite.CALIFICACION
-                  && objEtapaActualTramiteInm.Estado == (string)Enums.EtapaTramiteEstado.INICIADO
+                  && objEtapaActualTramiteInm.Estado == Enums.EtapaTramiteEstado.INICIADO
                   && objTramite.FechaHora >= DateTime.Parse(Comun.Globales.ParametroMaestro["FECHA_NUEVO_TUPA"]))
                 {
 
@@ -477,7 +477,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 else if (objTramite.IdTipoTramite == 56
                   && objTramiteInm.EstadoActual == "P"
                   && objEtapaActualTramiteInm.IdEtapa == (int)Enums.EtapasTramite.CALIFICACION
-                  && objEtapaActualTramiteInm.Estado == (string)Enums.EtapaTramiteEstado.INICIADO
+                  && objEtapaActualTramiteInm.Estado == Enums.EtapaTramiteEstado.INICIADO
                   && objTramite.FechaHora >= DateTime.Parse(Comun.Globales.ParametroMaestro["FECHA_NUEVO_TUPA"]))
                 {
 
@@ -501,7 +501,7 @@ namespace Torbeto.Sim.Interfaz.Inm
               && objTramite.FechaHora >= DateTime.Parse(Comun.Globales.ParametroMaestro["FECHA_NUEVO_TUPA"]) && objTramiteInm.EstadoActual == "P")
             {
                 bool bCondicion2 = objEtapaActualTramiteInm.IdEtapa == (int)Enums.EtapasTramite.EVALUACION
-                    && objEtapaActualTramiteInm.Estado == (string)Enums.EtapaTramiteEstado.INICIADO;
+                    && objEtapaActualTramiteInm.Estado == Enums.EtapaTramiteEstado.INICIADO;
                 if (!bCondicion2)
                 {
                     System.Windows.Forms.MessageBox.Show("El trámite no se encuentra en la etapa correspondiente", "Información", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -513,7 +513,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 && objTramite.FechaHora >= DateTime.Parse(Comun.Globales.ParametroMaestro["FECHA_NUEVO_TUPA"]) && objTramiteInm.EstadoActual == "P")
             {
                 bool bCondicion2 = objEtapaActualTramiteInm.IdEtapa == (int)Enums.EtapasTramite.CALIFICACION
-                    && objEtapaActualTramiteInm.Estado == (string)Enums.EtapaTramiteEstado.INICIADO;
+                    && objEtapaActualTramiteInm.Estado == Enums.EtapaTramiteEstado.INICIADO;
                 if (!bCondicion2)
                 {
                     System.Windows.Forms.MessageBox.Show("El trámite no se encuentra en la etapa correspondiente", "Información", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -525,7 +525,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 && objTramite.FechaHora >= DateTime.Parse(Comun.Globales.ParametroMaestro["FECHA_NUEVO_TUPA"]) && objTramiteInm.EstadoActual == "P")
             {
                 bool bCondicion2 = objEtapaActualTramiteInm.IdEtapa == (int)Enums.EtapasTramite.CALIFICACION
-                    && objEtapaActualTramiteInm.Estado == (string)Enums.EtapaTramiteEstado.INICIADO;
+                    && objEtapaActualTramiteInm.Estado == Enums.EtapaTramiteEstado.INICIADO;
                 if (!bCondicion2)
                 {
                     System.Windows.Forms.MessageBox.Show("El trámite no se encuentra en la etapa correspondiente", "Información", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -562,7 +562,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             TramiteInm objTramiteUltimoEstado = new TramiteInm();
             objTramiteUltimoEstado = Globales.ServicioRemoto.TramiteInmLeer(m_expediente.sNumeroTramite, false);
 
-            if (objTramiteUltimoEstado.EstadoActual == (string)Enums.EstadoTramiteVisa.ANULADO)
+            if (objTramiteUltimoEstado.EstadoActual == Enums.EstadoTramiteVisa.ANULADO)
             {
                 System.Windows.Forms.MessageBox.Show("Este es un trámite 'ANULADO' ", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -710,7 +710,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         return;
                     }
 
-                    if (this.etapaActual.IdEtapa == (int)Enums.EtapasTramite.CONFORMIDAD && this.etapaActual.Estado == (string)Enums.EtapaTramiteEstado.FINALIZADO)
+                    if (this.etapaActual.IdEtapa == (int)Enums.EtapasTramite.CONFORMIDAD && this.etapaActual.Estado == Enums.EtapaTramiteEstado.FINALIZADO)
                     {
                         System.Windows.Forms.MessageBox.Show("Para crear el 'N° de Cédula de Notificación' debe estar el trámite en la 'Etapa de CONFORMIDAD UCI' y en 'Estado Iniciado'", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
@@ -724,7 +724,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         return;
                     }
 
-                    if (this.etapaActual.IdEtapa == (int)Enums.EtapasTramite.EVALUACION && this.etapaActual.Estado == (string)Enums.EtapaTramiteEstado.FINALIZADO && m_expediente.nIdTipoTramite != 57 && m_expediente.nIdTipoTramite != 56)
+                    if (this.etapaActual.IdEtapa == (int)Enums.EtapasTramite.EVALUACION && this.etapaActual.Estado == Enums.EtapaTramiteEstado.FINALIZADO && m_expediente.nIdTipoTramite != 57 && m_expediente.nIdTipoTramite != 56)
                     {
                         System.Windows.Forms.MessageBox.Show("Para crear el 'N° de Cédula de Notificación' debe estar el trámite en la 'Etapa de Evaluación' y en 'Estado Iniciado'", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
