@@ -316,7 +316,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                                     return;
                                                 }
 
-                                                _ubigeoN = (string)m_ubigeoList[0].Nombre;
+                                                _ubigeoN = m_ubigeoList[0].Nombre;
 
                                                 string _ubigeoU = _ubigeoN;
                                                 string _NombreDepartamento = "";
@@ -344,7 +344,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                                 // the one for this workstation's configured
                                                 // dependency are looked up here.
                                                 this.m_jzd01 = Globales.ServicioRemoto.NombObtenerDepJefatZonalDep(_NombreDepartamento);
-                                                string idDep1 = (string)Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia;
+                                                string idDep1 = Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia;
                                                 this.m_jzd02 = Globales.ServicioRemoto.ObtenerJefaturaZonalDep(idDep1);
                                             }
                                             // All three fields are emptied whichever way the block
@@ -1054,7 +1054,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                             this.m_jzd01 = null;
                                             return;
                                         }
-                                        _ubigeoN = (string)m_ubigeoList[0].Nombre;
+                                        _ubigeoN = m_ubigeoList[0].Nombre;
 
                                         string _ubigeoU = _ubigeoN;
                                         string _NombreDepartamento = "";
@@ -1075,7 +1075,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                         }
 
                                         this.m_jzd01 = Globales.ServicioRemoto.NombObtenerDepJefatZonalDep(_NombreDepartamento);
-                                        string idDep = (string)Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia;
+                                        string idDep = Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia;
                                         this.m_jzd02 = Globales.ServicioRemoto.ObtenerJefaturaZonalDep(idDep);
                                     }
                                     this.m_ubigeoList = null;
@@ -1162,7 +1162,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                                 this.m_jzd01 = null;
                                                 return;
                                             }
-                                            _ubigeoN = (string)m_ubigeoList[0].Nombre;
+                                            _ubigeoN = m_ubigeoList[0].Nombre;
 
                                             string _ubigeoU = _ubigeoN;
                                             string _NombreDepartamento = "";
@@ -1183,7 +1183,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                             }
 
                                             this.m_jzd01 = Globales.ServicioRemoto.NombObtenerDepJefatZonalDep(_NombreDepartamento);
-                                            string idDep = (string)Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia;
+                                            string idDep = Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia;
                                             this.m_jzd02 = Globales.ServicioRemoto.ObtenerJefaturaZonalDep(idDep);
                                         }
                                         this.m_ubigeoList = null;
