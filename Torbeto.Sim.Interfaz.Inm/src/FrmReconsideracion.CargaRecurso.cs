@@ -772,11 +772,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     // and throw if either is null.
                                     if (recurso_reconsideracion.IdDocRecursoDes != null)
                                     {
-                                        this.chbtitular_desestimado.Checked = (bool)recurso_reconsideracion.TitularDes;
+                                        this.chbtitular_desestimado.Checked = recurso_reconsideracion.TitularDes;
                                         // When the applicant withdraws personally, the identity
                                         // fields are locked because they refer to the applicant
                                         // already shown.
-                                        if ((bool)recurso_reconsideracion.TitularDes == true)
+                                        if (recurso_reconsideracion.TitularDes == true)
                                         {
                                             this.nombre_desestimado.Enabled = false;
                                             this.cmbdocidentif_deses.Enabled = false;
@@ -791,7 +791,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         this.nrodocumento_desestimado.Text = recurso_reconsideracion.NumDocRecursoDes;
                                         // Only the date part of the reception date is kept, so any
                                         // time of day is dropped.
-                                        this.dtprecepciondesestimado.Value = new DateTime((int)recurso_reconsideracion.FecRecepRecursoDes.Value.Year, (int)recurso_reconsideracion.FecRecepRecursoDes.Value.Month, (int)recurso_reconsideracion.FecRecepRecursoDes.Value.Day);
+                                        this.dtprecepciondesestimado.Value = new DateTime(recurso_reconsideracion.FecRecepRecursoDes.Value.Year, recurso_reconsideracion.FecRecepRecursoDes.Value.Month, recurso_reconsideracion.FecRecepRecursoDes.Value.Day);
                                     }
                                 }
                                 else

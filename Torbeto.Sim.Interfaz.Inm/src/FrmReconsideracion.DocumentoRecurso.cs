@@ -68,7 +68,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 Emisor = Globales.UsuarioActual.Nombre,
                 IdOperador = ((Operador)Globales.UsuarioActual).IdOperador,
                 IdDependencia = Globales.DependenciaConfigurada,
-                EstadoActual = (int)estado
+                EstadoActual = estado
 
 
             };

@@ -566,7 +566,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 FechaEnvio = System.DateTime.Now,
                 NumeroTramite = var_tramite.NumeroTramite.ToString(),
                 IdTipoTramite = var_tramite.IdTipoTramite,
-                Ano = ((DateTime)(Globales.ServicioRemoto.FechaActual())).Year.ToString(),
+                Ano = Globales.ServicioRemoto.FechaActual().Year.ToString(),
                 IdDocumento = Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"],
                 IdDocRef = null,
                 NroDocRef = null,
