@@ -161,7 +161,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     // Checks the candidate against the remote registry before it is used; this
                     // call runs once per attempt, so every retry costs a round trip.
-                    int contador = (int)Globales.ServicioRemoto.ValidarUsuarioRegistro(UsarioGenerado);
+                    int contador = Globales.ServicioRemoto.ValidarUsuarioRegistro(UsarioGenerado);
                     // A count of zero from ValidarUsuarioRegistro is the only exit from the loop;
                     // any other count makes the loop try again.
                     if (contador == 0) bEste = false;
@@ -228,7 +228,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 usuario.UidPersona = obj_person.IdPersona;
                 usuario.SNumTramite = ctlTramite.Text;
 
-                var contador1 = (int)Globales.ServicioRemoto.UsuarioProcesar(usuario);
+                var contador1 = Globales.ServicioRemoto.UsuarioProcesar(usuario);
                 // A result of zero or less leaves UsuarioWEB and PasswordWEB empty, so callers
                 // must check for empty strings rather than rely on an exception.
                 if (contador1 > 0)
