@@ -355,7 +355,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                 List<AcompananteMovMigraDetalle> ltsItinerario = new List<AcompananteMovMigraDetalle>();
 
                 Torbeto.Sim.Entidad.Persona oPersonas = (Torbeto.Sim.Entidad.Persona)ctlPersonaDataGridView.Rows[e.RowIndex].DataBoundItem;
-                Guid uIdPersona_ = (Guid)oPersonas.IdPersona;
+                Guid uIdPersona_ = oPersonas.IdPersona;
                 // Unbound first so that a failed lookup for the newly entered row leaves no
                 // history from the previous row.
                 DgPasajero.DataSource = null;

@@ -496,7 +496,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                     Memoria_oAcompanante_Mat_Acomp_Indv_32 = Oinp_AcompMD;
                                     
                                     //Setea datos generales
-                                    Memoria_OtrosApod_Acomp_Indv_32_TipoVinculo = (int)Oinp_AcompMD.nIdTipoVinculo;
+                                    Memoria_OtrosApod_Acomp_Indv_32_TipoVinculo = Oinp_AcompMD.nIdTipoVinculo;
                                      
                                     Memoria_Pat_Acomp_Indv_32_DatosDNIHijos = 1;
 
