@@ -37,7 +37,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 this.mtd_doc_impugnar();
                 this.mtd_cargar_datos_recurso(this.recurso_reconsideracion);
                 //VALIDAR SI EL RECURSO ES DE ESTADO DE CDN,CNR O CNI
-                List<DocumentoRecurso> lstPeru = new List<DocumentoRecurso>();
+                List<DocumentoRecurso> lstDocumentosRecurso = new List<DocumentoRecurso>();
                 // cdn_plazo and eval_x_recurso only hold the state codes used to query documents.
                 // They are reassigned before each lookup and carry nothing from one stage to the
                 // next.
@@ -56,14 +56,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The state code comes from the master parameter table as text. Int32.Parse throws
                 // if the key holds something that is not a number, and a missing key also fails,
                 // so the form cannot load without these parameters.
-                lstPeru = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(lst_recurso_inicial[0].IdRecursoAdm, cdn_plazo);
+                lstDocumentosRecurso = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(lst_recurso_inicial[0].IdRecursoAdm, cdn_plazo);
 
                 // An out-of-time notice ends the evaluation. The report and the resolution stay
                 // locked, and only the notice can be viewed.
-                if (lstPeru.Count == 1)
+                if (lstDocumentosRecurso.Count == 1)
                 {
                     this.btnNotificacion.Enabled = true;
-                    this.Imagen_Cedula_Fuera_Plazo = lstPeru[0].ImagenDocumento;
+                    this.Imagen_Cedula_Fuera_Plazo = lstDocumentosRecurso[0].ImagenDocumento;
 
                     Imagen_Cedula_Subsanar = null;
                     mtd_bloquearInforme(false);
@@ -82,16 +82,16 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 //VALIDAR SI EL RECURSO ESTA PARA SUBSANAR
                 cdn_plazo = Int32.Parse(Globales.ParametroMaestro["CDN_SUBS_RECONS"]);
-                lstPeru = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(lst_recurso_inicial[0].IdRecursoAdm, cdn_plazo);
+                lstDocumentosRecurso = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(lst_recurso_inicial[0].IdRecursoAdm, cdn_plazo);
 
                 // An appeal waiting for correction also stops here, with the report and the
                 // resolution locked. Because this check runs after the out-of-time check, an
                 // out-of-time notice always wins when both documents exist.
-                if (lstPeru.Count == 1)
+                if (lstDocumentosRecurso.Count == 1)
                 {
                     mtd_bloquearInforme(false);
                     mtd_bloquearResolucion(false);
-                    Imagen_Cedula_Subsanar = lstPeru[0].ImagenDocumento;
+                    Imagen_Cedula_Subsanar = lstDocumentosRecurso[0].ImagenDocumento;
                     this.btnNotificacion.Enabled = true;
                     this.btnNotificacion.Text = "Ver Notificac.";
                     this.lblError.Text = "Recurso a subsanar.";
@@ -111,10 +111,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
 
-                // From here on, lstPeru holds the report document. Later in the method it is
-                // overwritten with each resolution lookup in turn.
+                // From here on, lstDocumentosRecurso holds the report document. Later in the method it
+                // is overwritten with each resolution lookup in turn.
                 eval_x_recurso = Int32.Parse(Globales.ParametroMaestro["INF_OPE_RECONS"]);
-                lstPeru = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(lst_recurso_inicial[0].IdRecursoAdm, eval_x_recurso);
+                lstDocumentosRecurso = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(lst_recurso_inicial[0].IdRecursoAdm, eval_x_recurso);
 
                 string dependencia = "";
                 // The procedure type picks the short office code that goes into every document
@@ -141,9 +141,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // sufijo4 is the fixed tail of the number for offices with their own format. It is
                 // worked out once from the report's office and reused later by the resolution
                 // branches.
-                if (lstPeru.Count == 1)
+                if (lstDocumentosRecurso.Count == 1)
                 {
-                    iddependencia = lstPeru[0].IdDependencia.Trim();
+                    iddependencia = lstDocumentosRecurso[0].IdDependencia.Trim();
                     // Codes "26", "27" and "112" share one tail, as do each numeric and letter
                     // pair below. Any office not listed leaves sufijo4 empty, and the report
                     // number is then built below.
@@ -175,43 +175,43 @@ namespace Torbeto.Sim.Interfaz.Inm
                             break;
                     }
                 }
-                if (lstPeru.Count == 1)
+                if (lstDocumentosRecurso.Count == 1)
                 {
                     // An empty suffix means the office was not in the table above. Offices "25"
                     // and "06" have their own fixed patterns, and any other office takes its
                     // prefix from a remote lookup of the office record.
                     if (sufijo4 == "")
                     {
-                        if (lstPeru[0].IdDependencia.Trim() == "25")
+                        if (lstDocumentosRecurso[0].IdDependencia.Trim() == "25")
                         {
-                            correlativodoc = lstPeru[0].Ano + "-" + dependencia + "-JZ16LIM/MIGRACIONES";
+                            correlativodoc = lstDocumentosRecurso[0].Ano + "-" + dependencia + "-JZ16LIM/MIGRACIONES";
                         }
-                        else if (lstPeru[0].IdDependencia.Trim() == "06")
+                        else if (lstDocumentosRecurso[0].IdDependencia.Trim() == "06")
                         {
-                            correlativodoc = lstPeru[0].Ano + "-MIGRACIONES-DIROP-JZ2PIU-" + dependencia;
+                            correlativodoc = lstDocumentosRecurso[0].Ano + "-MIGRACIONES-DIROP-JZ2PIU-" + dependencia;
                         }
                         else
                         {
                             // This makes one extra remote call per load. It assumes the office
                             // record exists, because PrefijoTramite is read from the result
                             // straight away.
-                            correlativodoc = lstPeru[0].Ano + "-MIGRACIONES-DIROP-JZ" + Globales.ServicioRemoto.DependenciaLeer(lstPeru[0].IdDependencia).PrefijoTramite + "-" + dependencia;
+                            correlativodoc = lstDocumentosRecurso[0].Ano + "-MIGRACIONES-DIROP-JZ" + Globales.ServicioRemoto.DependenciaLeer(lstDocumentosRecurso[0].IdDependencia).PrefijoTramite + "-" + dependencia;
                         }
                     }
                     else
                     {
-                        correlativodoc = lstPeru[0].Ano + "-" + sufijo4;
+                        correlativodoc = lstDocumentosRecurso[0].Ano + "-" + sufijo4;
                     }
                     // A document number of zero is shown as empty, which leaves the text starting
                     // with "-". For example, number 15 in year 2021 with sufijo4
                     // "PRR-JZ3CHY/MIGRACIONES" gives "15-2021-PRR-JZ3CHY/MIGRACIONES".
-                    this.txtNroInforme.Text = (lstPeru[0].NumeroDoc != 0 ? lstPeru[0].NumeroDoc.ToString() : "") + "-" + correlativodoc;
+                    this.txtNroInforme.Text = (lstDocumentosRecurso[0].NumeroDoc != 0 ? lstDocumentosRecurso[0].NumeroDoc.ToString() : "") + "-" + correlativodoc;
                     this.txtNumeroTramite_Informe.Text = this.txtNroTramite.Text;
-                    this.txtFechaEmisionInforme.Text = lstPeru[0].FechaEmision != null ? ((DateTime)(lstPeru[0].FechaEmision)).ToShortDateString() : "";
-                    this.txtOperador.Text = lstPeru[0].Emisor;
-                    this.txtDestinatario.Text = lstPeru[0].Destinatario;
+                    this.txtFechaEmisionInforme.Text = lstDocumentosRecurso[0].FechaEmision != null ? ((DateTime)(lstDocumentosRecurso[0].FechaEmision)).ToShortDateString() : "";
+                    this.txtOperador.Text = lstDocumentosRecurso[0].Emisor;
+                    this.txtDestinatario.Text = lstDocumentosRecurso[0].Destinatario;
 
-                    this.Imagen_Informe = lstPeru[0].ImagenDocumento;
+                    this.Imagen_Informe = lstDocumentosRecurso[0].ImagenDocumento;
                     // The subject line is rebuilt from the applicant's name fields, so
                     // car_datos_persona has to run before this point.
                     this.txtasunto.Text = "RECURSO DE RECONSIDERACION PRESENTADO POR EL CIUDADANO " + this.txtNombreIm.Text + " " + this.txtPaternoIm.Text + " " + this.txtMaternoIm.Text;
@@ -245,48 +245,48 @@ namespace Torbeto.Sim.Interfaz.Inm
                     return;
                 }
                 // The resolution stages are only reached when the report is linked to an official
-                // document. lstPeru[0] here is still the report, because the resolution lookup
-                // happens inside this block.
-                if (lstPeru[0].IdDocOficial != "")
+                // document. lstDocumentosRecurso[0] here is still the report, because the resolution
+                // lookup happens inside this block.
+                if (lstDocumentosRecurso[0].IdDocOficial != "")
 
                 {
                     eval_x_recurso = Int32.Parse(Globales.ParametroMaestro["RE_SI_FUND_RECONS"]);
-                    lstPeru = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(lst_recurso_inicial[0].IdRecursoAdm, eval_x_recurso);
+                    lstDocumentosRecurso = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(lst_recurso_inicial[0].IdRecursoAdm, eval_x_recurso);
 
                     //LECTURA DE RESOLUCIÓN DE RECURSO DE RECONSIDERACION --  FUNDADO
-                    if (lstPeru.Count == 1)
+                    if (lstDocumentosRecurso.Count == 1)
                     {
                         correlativodoc = "";
                         // This repeats the number rules of the report, but uses the resolution's
                         // own office for Callao, Lima and Piura. The offices with their own format
                         // are recognised through dependencia_resolver, and their tail is the
                         // sufijo4 worked out from the report.
-                        if (lstPeru[0].IdDependencia.Trim() == "27" || lstPeru[0].IdDependencia.Trim() == "112" || lstPeru[0].IdDependencia.Trim() == "26")
+                        if (lstDocumentosRecurso[0].IdDependencia.Trim() == "27" || lstDocumentosRecurso[0].IdDependencia.Trim() == "112" || lstDocumentosRecurso[0].IdDependencia.Trim() == "26")
                         {
-                            correlativodoc = lstPeru[0].Ano + "-MIGRACIONES-DIROP-JZ17CALLAO-" + dependencia;
+                            correlativodoc = lstDocumentosRecurso[0].Ano + "-MIGRACIONES-DIROP-JZ17CALLAO-" + dependencia;
                         }
                         else
                         {
-                            if (lstPeru[0].IdDependencia.Trim() == "25")
+                            if (lstDocumentosRecurso[0].IdDependencia.Trim() == "25")
                             {
-                                correlativodoc = lstPeru[0].Ano + "-" + dependencia + "-JZ16LIM/MIGRACIONES";
+                                correlativodoc = lstDocumentosRecurso[0].Ano + "-" + dependencia + "-JZ16LIM/MIGRACIONES";
                             }
                             else
                             {
-                                if (lstPeru[0].IdDependencia.Trim() == "06")
+                                if (lstDocumentosRecurso[0].IdDependencia.Trim() == "06")
                                 {
-                                    correlativodoc = lstPeru[0].Ano + "-MIGRACIONES-DIROP-JZ2PIU-" + dependencia;
+                                    correlativodoc = lstDocumentosRecurso[0].Ano + "-MIGRACIONES-DIROP-JZ2PIU-" + dependencia;
                                 }
                                 else
                                 {
                                     if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MCC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40"
                                         || dependencia_resolver.IdDependencia.Trim() == "MCH" || dependencia_resolver.IdDependencia.Trim() == "20" || dependencia_resolver.IdDependencia.Trim() == "MCT")
                                     {
-                                        correlativodoc = lstPeru[0].Ano + "-" + sufijo4;
+                                        correlativodoc = lstDocumentosRecurso[0].Ano + "-" + sufijo4;
                                     }
                                     else
                                     {
-                                        correlativodoc = lstPeru[0].Ano + "-MIGRACIONES-DIROP-JZ" + Globales.ServicioRemoto.DependenciaLeer(lstPeru[0].IdDependencia).PrefijoTramite + "-" + dependencia;
+                                        correlativodoc = lstDocumentosRecurso[0].Ano + "-MIGRACIONES-DIROP-JZ" + Globales.ServicioRemoto.DependenciaLeer(lstDocumentosRecurso[0].IdDependencia).PrefijoTramite + "-" + dependencia;
                                     }
                                 }
                             }
@@ -294,18 +294,18 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         this.txtNumTramite.Text = this.var_tramite.NumeroTramite;
                         // Unlike the report number, a zero NumeroDoc is printed here as "0".
-                        this.txtNroResolucion.Text = lstPeru[0].NumeroDoc + "-" + correlativodoc;
-                        this.mtbFechaResolucion.Text = lstPeru[0].FechaEmision != null ? ((DateTime)(lstPeru[0].FechaEmision)).ToShortDateString() : "";
+                        this.txtNroResolucion.Text = lstDocumentosRecurso[0].NumeroDoc + "-" + correlativodoc;
+                        this.mtbFechaResolucion.Text = lstDocumentosRecurso[0].FechaEmision != null ? ((DateTime)(lstDocumentosRecurso[0].FechaEmision)).ToShortDateString() : "";
                         this.rdb_Fundado.Checked = true;
 
-                        this.Imagen_Resolucion = lstPeru[0].ImagenDocumento;
+                        this.Imagen_Resolucion = lstDocumentosRecurso[0].ImagenDocumento;
 
                         this.mtd_bloquearResolucion(false);
                         this.btn_visualizar_resolucion.Enabled = true;
                         // A resolution without an official document is still a draft. All four
                         // outcomes stay selectable so the user can change the decision before
                         // approving it.
-                        if (lstPeru[0].IdDocOficial == null)
+                        if (lstDocumentosRecurso[0].IdDocOficial == null)
                         {
                             this.rdb_Fundado.Enabled = true;
                             this.rdb_infundado.Enabled = true;
@@ -318,58 +318,58 @@ namespace Torbeto.Sim.Interfaz.Inm
                         else
                         {
                             correlativodoc = "";
-                            if (lstPeru[0].IdDependencia.Trim() == "27" || lstPeru[0].IdDependencia.Trim() == "112" || lstPeru[0].IdDependencia.Trim() == "26")
+                            if (lstDocumentosRecurso[0].IdDependencia.Trim() == "27" || lstDocumentosRecurso[0].IdDependencia.Trim() == "112" || lstDocumentosRecurso[0].IdDependencia.Trim() == "26")
                             {
-                                correlativodoc = lstPeru[0].Ano + "-MIGRACIONES-DIROP-JZ17CALLAO-" + dependencia;
+                                correlativodoc = lstDocumentosRecurso[0].Ano + "-MIGRACIONES-DIROP-JZ17CALLAO-" + dependencia;
                             }
                             else
                             {
-                                if (lstPeru[0].IdDependencia.Trim() == "25")
+                                if (lstDocumentosRecurso[0].IdDependencia.Trim() == "25")
                                 {
-                                    correlativodoc = lstPeru[0].Ano + "-" + dependencia + "-JZ16LIM/MIGRACIONES";
+                                    correlativodoc = lstDocumentosRecurso[0].Ano + "-" + dependencia + "-JZ16LIM/MIGRACIONES";
                                 }
                                 else
                                 {
-                                    if (lstPeru[0].IdDependencia.Trim() == "06")
+                                    if (lstDocumentosRecurso[0].IdDependencia.Trim() == "06")
                                     {
-                                        correlativodoc = lstPeru[0].Ano + "-MIGRACIONES-DIROP-JZ2PIU-" + dependencia;
+                                        correlativodoc = lstDocumentosRecurso[0].Ano + "-MIGRACIONES-DIROP-JZ2PIU-" + dependencia;
                                     }
                                     else
                                     {
                                         if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MCC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40"
                                             || dependencia_resolver.IdDependencia.Trim() == "MCH" || dependencia_resolver.IdDependencia.Trim() == "20" || dependencia_resolver.IdDependencia.Trim() == "MCT")
                                         {
-                                            correlativodoc = lstPeru[0].Ano + "-" + sufijo4;
+                                            correlativodoc = lstDocumentosRecurso[0].Ano + "-" + sufijo4;
                                         }
                                         else
                                         {
-                                            correlativodoc = lstPeru[0].Ano + "-MIGRACIONES-DIROP-JZ" + Globales.ServicioRemoto.DependenciaLeer(lstPeru[0].IdDependencia).PrefijoTramite + "-" + dependencia;
+                                            correlativodoc = lstDocumentosRecurso[0].Ano + "-MIGRACIONES-DIROP-JZ" + Globales.ServicioRemoto.DependenciaLeer(lstDocumentosRecurso[0].IdDependencia).PrefijoTramite + "-" + dependencia;
                                         }
                                     }
                                 }
                             }
-                            this.txtNroResolucion.Text = lstPeru[0].NumeroDoc + "-" + correlativodoc;
+                            this.txtNroResolucion.Text = lstDocumentosRecurso[0].NumeroDoc + "-" + correlativodoc;
                             this.mtd_bloquearResolucion(false);
                             this.btn_visualizar_resolucion.Enabled = true;
                             // Once the resolution is signed, approval stays open until the
                             // matching notification of the resolution exists. When that
                             // notification is found, approval is closed and the notification
                             // becomes viewable.
-                            if (lstPeru[0].Firmado)
+                            if (lstDocumentosRecurso[0].Firmado)
                             {
                                 eval_x_recurso = Int32.Parse(Globales.ParametroMaestro["CDN_FUND_RECONS"]);
-                                lstPeru = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(lst_recurso_inicial[0].IdRecursoAdm, eval_x_recurso);
-                                if (lstPeru.Count == 1)
+                                lstDocumentosRecurso = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(lst_recurso_inicial[0].IdRecursoAdm, eval_x_recurso);
+                                if (lstDocumentosRecurso.Count == 1)
                                 {
                                     this.btnAprobar_Resolucion.Enabled = false;
                                     this.btnCedulaResolucion.Enabled = true;
                                     this.btnCedulaResolucion.Text = "Ver Cédula \nnotificada.";
                                     this.btn_visualizar_resolucion.Text = "Ver Resoluc \nfirmada.";
-                                    this.Imagen_Cedula_Resolucion = lstPeru[0].ImagenDocumento;
+                                    this.Imagen_Cedula_Resolucion = lstDocumentosRecurso[0].ImagenDocumento;
                                 }
                                 // This only runs when the notification lookup returns an empty
                                 // list. Two or more results leave the approval button as it was.
-                                if (lstPeru.Count == 0)
+                                if (lstDocumentosRecurso.Count == 0)
                                 {
                                     this.btnAprobar_Resolucion.Enabled = true;
                                 }
@@ -467,22 +467,22 @@ namespace Torbeto.Sim.Interfaz.Inm
                         //LECTURA DE RESOLUCIÓN DE RECURSO DE RECONSIDERACION --  INFUNDADO
 
                         eval_x_recurso = Int32.Parse(Globales.ParametroMaestro["RE_SI_INFD_RECONS"]);
-                        lstPeru = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(lst_recurso_inicial[0].IdRecursoAdm, eval_x_recurso);
+                        lstDocumentosRecurso = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(lst_recurso_inicial[0].IdRecursoAdm, eval_x_recurso);
 
-                        if (lstPeru.Count == 1)
+                        if (lstDocumentosRecurso.Count == 1)
                         {
                             correlativodoc = "";
                             this.txtNumTramite.Text = this.var_tramite.NumeroTramite;
-                            this.mtbFechaResolucion.Text = lstPeru[0].FechaEmision != null ? ((DateTime)(lstPeru[0].FechaEmision)).ToShortDateString() : "";
+                            this.mtbFechaResolucion.Text = lstDocumentosRecurso[0].FechaEmision != null ? ((DateTime)(lstDocumentosRecurso[0].FechaEmision)).ToShortDateString() : "";
                             this.rdb_infundado.Checked = true;
 
-                            this.Imagen_Resolucion = lstPeru[0].ImagenDocumento;
+                            this.Imagen_Resolucion = lstDocumentosRecurso[0].ImagenDocumento;
 
                             this.mtd_bloquearResolucion(false);
                             this.btn_visualizar_resolucion.Enabled = true;
                             // Same draft rule as the upheld branch: without an official document,
                             // the outcome can still be changed.
-                            if (lstPeru[0].IdDocOficial == null)
+                            if (lstDocumentosRecurso[0].IdDocOficial == null)
                             {
                                 this.rdb_Fundado.Enabled = true;
                                 this.rdb_infundado.Enabled = true;
@@ -498,54 +498,54 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 // The rejected resolution's number uses the same rules as the
                                 // upheld one. Inside this branch only the signed-path block sets
                                 // txtNroResolucion.
-                                if (lstPeru[0].IdDependencia.Trim() == "27" || lstPeru[0].IdDependencia.Trim() == "112" || lstPeru[0].IdDependencia.Trim() == "26")
+                                if (lstDocumentosRecurso[0].IdDependencia.Trim() == "27" || lstDocumentosRecurso[0].IdDependencia.Trim() == "112" || lstDocumentosRecurso[0].IdDependencia.Trim() == "26")
                                 {
-                                    correlativodoc = lstPeru[0].Ano + "-MIGRACIONES-DIROP-JZ17CALLAO-" + dependencia;
+                                    correlativodoc = lstDocumentosRecurso[0].Ano + "-MIGRACIONES-DIROP-JZ17CALLAO-" + dependencia;
                                 }
                                 else
                                 {
-                                    if (lstPeru[0].IdDependencia.Trim() == "25")
+                                    if (lstDocumentosRecurso[0].IdDependencia.Trim() == "25")
                                     {
-                                        correlativodoc = lstPeru[0].Ano + "-" + dependencia + "-JZ16LIM/MIGRACIONES";
+                                        correlativodoc = lstDocumentosRecurso[0].Ano + "-" + dependencia + "-JZ16LIM/MIGRACIONES";
                                     }
                                     else
                                     {
-                                        if (lstPeru[0].IdDependencia.Trim() == "06")
+                                        if (lstDocumentosRecurso[0].IdDependencia.Trim() == "06")
                                         {
-                                            correlativodoc = lstPeru[0].Ano + "-MIGRACIONES-DIROP-JZ2PIU-" + dependencia;
+                                            correlativodoc = lstDocumentosRecurso[0].Ano + "-MIGRACIONES-DIROP-JZ2PIU-" + dependencia;
                                         }
                                         else
                                         {
                                             if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MCC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40"
                                           || dependencia_resolver.IdDependencia.Trim() == "MCH" || dependencia_resolver.IdDependencia.Trim() == "20" || dependencia_resolver.IdDependencia.Trim() == "MCT")
                                             {
-                                                correlativodoc = lstPeru[0].Ano + "-" + sufijo4;
+                                                correlativodoc = lstDocumentosRecurso[0].Ano + "-" + sufijo4;
                                             }
                                             else
                                             {
-                                                correlativodoc = lstPeru[0].Ano + "-MIGRACIONES-DIROP-JZ" + Globales.ServicioRemoto.DependenciaLeer(lstPeru[0].IdDependencia).PrefijoTramite + "-" + dependencia;
+                                                correlativodoc = lstDocumentosRecurso[0].Ano + "-MIGRACIONES-DIROP-JZ" + Globales.ServicioRemoto.DependenciaLeer(lstDocumentosRecurso[0].IdDependencia).PrefijoTramite + "-" + dependencia;
                                             }
                                         }
                                     }
                                 }
-                                this.txtNroResolucion.Text = lstPeru[0].NumeroDoc + "-" + correlativodoc;
+                                this.txtNroResolucion.Text = lstDocumentosRecurso[0].NumeroDoc + "-" + correlativodoc;
                                 this.mtd_bloquearResolucion(false);
                                 this.btn_visualizar_resolucion.Enabled = true;
                                 // A signed rejected resolution looks for the rejection
                                 // notification, using its own parameter key.
-                                if (lstPeru[0].Firmado)
+                                if (lstDocumentosRecurso[0].Firmado)
                                 {
                                     eval_x_recurso = Int32.Parse(Globales.ParametroMaestro["CDN_INFD_RECONS"]);
-                                    lstPeru = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(lst_recurso_inicial[0].IdRecursoAdm, eval_x_recurso);
-                                    if (lstPeru.Count == 1)
+                                    lstDocumentosRecurso = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(lst_recurso_inicial[0].IdRecursoAdm, eval_x_recurso);
+                                    if (lstDocumentosRecurso.Count == 1)
                                     {
                                         this.btnAprobar_Resolucion.Enabled = false;
                                         this.btnCedulaResolucion.Enabled = true;
-                                        this.Imagen_Cedula_Resolucion = lstPeru[0].ImagenDocumento;
+                                        this.Imagen_Cedula_Resolucion = lstDocumentosRecurso[0].ImagenDocumento;
                                         this.btnCedulaResolucion.Text = "Ver Cédula \nnotificada.";
                                         this.btn_visualizar_resolucion.Text = "Ver Resoluc \nfirmada.";
                                     }
-                                    if (lstPeru.Count == 0)
+                                    if (lstDocumentosRecurso.Count == 0)
                                     {
                                         this.btnAprobar_Resolucion.Enabled = true;
                                     }
@@ -568,22 +568,22 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             //LECTURA DE RESOLUCIÓN DE RECURSO DE RECONSIDERACION --  IMPROCEDENTE
                             eval_x_recurso = Int32.Parse(Globales.ParametroMaestro["RE_SI_IPRC_RECONS"]);
-                            lstPeru = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(lst_recurso_inicial[0].IdRecursoAdm, eval_x_recurso);
+                            lstDocumentosRecurso = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(lst_recurso_inicial[0].IdRecursoAdm, eval_x_recurso);
 
                             // The inadmissible branch follows the same steps as the rejected one,
                             // with the inadmissibility parameter keys.
-                            if (lstPeru.Count == 1)
+                            if (lstDocumentosRecurso.Count == 1)
                             {
                                 correlativodoc = "";
                                 this.txtNumTramite.Text = this.var_tramite.NumeroTramite;
-                                this.mtbFechaResolucion.Text = lstPeru[0].FechaEmision != null ? ((DateTime)(lstPeru[0].FechaEmision)).ToShortDateString() : "";
+                                this.mtbFechaResolucion.Text = lstDocumentosRecurso[0].FechaEmision != null ? ((DateTime)(lstDocumentosRecurso[0].FechaEmision)).ToShortDateString() : "";
                                 this.rdb_improcedente.Checked = true;
 
-                                this.Imagen_Resolucion = lstPeru[0].ImagenDocumento;
+                                this.Imagen_Resolucion = lstDocumentosRecurso[0].ImagenDocumento;
 
                                 this.mtd_bloquearResolucion(false);
                                 this.btn_visualizar_resolucion.Enabled = true;
-                                if (lstPeru[0].IdDocOficial == null)
+                                if (lstDocumentosRecurso[0].IdDocOficial == null)
                                 {
                                     this.rdb_Fundado.Enabled = true;
                                     this.rdb_infundado.Enabled = true;
@@ -596,54 +596,54 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 else
                                 {
                                     correlativodoc = "";
-                                    if (lstPeru[0].IdDependencia.Trim() == "27" || lstPeru[0].IdDependencia.Trim() == "112" || lstPeru[0].IdDependencia.Trim() == "26")
+                                    if (lstDocumentosRecurso[0].IdDependencia.Trim() == "27" || lstDocumentosRecurso[0].IdDependencia.Trim() == "112" || lstDocumentosRecurso[0].IdDependencia.Trim() == "26")
                                     {
-                                        correlativodoc = lstPeru[0].Ano + "-MIGRACIONES-DIROP-JZ17CALLAO-" + dependencia;
+                                        correlativodoc = lstDocumentosRecurso[0].Ano + "-MIGRACIONES-DIROP-JZ17CALLAO-" + dependencia;
                                     }
                                     else
                                     {
-                                        if (lstPeru[0].IdDependencia.Trim() == "25")
+                                        if (lstDocumentosRecurso[0].IdDependencia.Trim() == "25")
                                         {
-                                            correlativodoc = lstPeru[0].Ano + "-" + dependencia + "-JZ16LIM/MIGRACIONES";
+                                            correlativodoc = lstDocumentosRecurso[0].Ano + "-" + dependencia + "-JZ16LIM/MIGRACIONES";
                                         }
                                         else
                                         {
-                                            if (lstPeru[0].IdDependencia.Trim() == "06")
+                                            if (lstDocumentosRecurso[0].IdDependencia.Trim() == "06")
                                             {
-                                                correlativodoc = lstPeru[0].Ano + "-MIGRACIONES-DIROP-JZ2PIU-" + dependencia;
+                                                correlativodoc = lstDocumentosRecurso[0].Ano + "-MIGRACIONES-DIROP-JZ2PIU-" + dependencia;
                                             }
                                             else
                                             {
                                                 if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MCC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40"
                                        || dependencia_resolver.IdDependencia.Trim() == "MCH" || dependencia_resolver.IdDependencia.Trim() == "20" || dependencia_resolver.IdDependencia.Trim() == "MCT")
                                                 {
-                                                    correlativodoc = lstPeru[0].Ano + "-" + sufijo4;
+                                                    correlativodoc = lstDocumentosRecurso[0].Ano + "-" + sufijo4;
                                                 }
                                                 else
                                                 {
-                                                    correlativodoc = lstPeru[0].Ano + "-MIGRACIONES-DIROP-JZ" + Globales.ServicioRemoto.DependenciaLeer(lstPeru[0].IdDependencia).PrefijoTramite + "-" + dependencia;
+                                                    correlativodoc = lstDocumentosRecurso[0].Ano + "-MIGRACIONES-DIROP-JZ" + Globales.ServicioRemoto.DependenciaLeer(lstDocumentosRecurso[0].IdDependencia).PrefijoTramite + "-" + dependencia;
                                                 }
                                             }
                                         }
                                     }
-                                    this.txtNroResolucion.Text = lstPeru[0].NumeroDoc + "-" + correlativodoc;
+                                    this.txtNroResolucion.Text = lstDocumentosRecurso[0].NumeroDoc + "-" + correlativodoc;
                                     this.mtd_bloquearResolucion(false);
                                     this.btn_visualizar_resolucion.Enabled = true;
-                                    if (lstPeru[0].Firmado)
+                                    if (lstDocumentosRecurso[0].Firmado)
                                     {
                                         eval_x_recurso = Int32.Parse(Globales.ParametroMaestro["CDN_IPRC_RECONS"]);
-                                        lstPeru = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(lst_recurso_inicial[0].IdRecursoAdm, eval_x_recurso);
-                                        if (lstPeru.Count == 1)
+                                        lstDocumentosRecurso = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(lst_recurso_inicial[0].IdRecursoAdm, eval_x_recurso);
+                                        if (lstDocumentosRecurso.Count == 1)
                                         {
                                             this.btnAprobar_Resolucion.Enabled = false;
                                             this.btnCedulaResolucion.Enabled = true;
-                                            this.Imagen_Cedula_Resolucion = lstPeru[0].ImagenDocumento;
+                                            this.Imagen_Cedula_Resolucion = lstDocumentosRecurso[0].ImagenDocumento;
                                             this.btnCedulaResolucion.Text = "Ver Cédula \nnotificada.";
                                             this.btn_visualizar_resolucion.Text = "Ver Resoluc \nfirmada.";
                                         }
                                         // As elsewhere, approval is reopened only when no
                                         // notification is found at all.
-                                        if (lstPeru.Count == 0)
+                                        if (lstDocumentosRecurso.Count == 0)
                                             this.btnAprobar_Resolucion.Enabled = true;
                                     }
                                     else
@@ -663,24 +663,24 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 this.btn_visualizar_resolucion.Enabled = false;
                                 //LECTURA DE RESOLUCIÓN DE RECURSO DE RECONSIDERACION --  DESESTIMADO
                                 eval_x_recurso = Int32.Parse(Globales.ParametroMaestro["RE_SI_DEST_RECONS"]);
-                                lstPeru = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(lst_recurso_inicial[0].IdRecursoAdm, eval_x_recurso);
+                                lstDocumentosRecurso = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(lst_recurso_inicial[0].IdRecursoAdm, eval_x_recurso);
 
                                 // In the dismissed branch, the withdrawal fields are locked
                                 // through mtd_bloquear_desestimar in addition to the usual
                                 // resolution handling.
-                                if (lstPeru.Count == 1)
+                                if (lstDocumentosRecurso.Count == 1)
                                 {
                                     correlativodoc = "";
                                     this.txtNumTramite.Text = this.var_tramite.NumeroTramite;
-                                    this.mtbFechaResolucion.Text = lstPeru[0].FechaEmision != null ? ((DateTime)(lstPeru[0].FechaEmision)).ToShortDateString() : "";
+                                    this.mtbFechaResolucion.Text = lstDocumentosRecurso[0].FechaEmision != null ? ((DateTime)(lstDocumentosRecurso[0].FechaEmision)).ToShortDateString() : "";
                                     this.rdbdesistimado.Checked = true;
 
-                                    this.Imagen_Resolucion = lstPeru[0].ImagenDocumento;
+                                    this.Imagen_Resolucion = lstDocumentosRecurso[0].ImagenDocumento;
 
                                     this.mtd_bloquearResolucion(false);
                                     this.mtd_bloquear_desestimar(true);
                                     this.btn_visualizar_resolucion.Enabled = true;
-                                    if (lstPeru[0].IdDocOficial == null)
+                                    if (lstDocumentosRecurso[0].IdDocOficial == null)
                                     {
                                         this.rdb_Fundado.Enabled = true;
                                         this.rdb_infundado.Enabled = true;
@@ -694,52 +694,52 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     else
                                     {
                                         correlativodoc = "";
-                                        if (lstPeru[0].IdDependencia.Trim() == "27" || lstPeru[0].IdDependencia.Trim() == "112" || lstPeru[0].IdDependencia.Trim() == "26")
+                                        if (lstDocumentosRecurso[0].IdDependencia.Trim() == "27" || lstDocumentosRecurso[0].IdDependencia.Trim() == "112" || lstDocumentosRecurso[0].IdDependencia.Trim() == "26")
                                         {
-                                            correlativodoc = lstPeru[0].Ano + "-MIGRACIONES-DIROP-JZ17CALLAO-" + dependencia;
+                                            correlativodoc = lstDocumentosRecurso[0].Ano + "-MIGRACIONES-DIROP-JZ17CALLAO-" + dependencia;
                                         }
                                         else
                                         {
-                                            if (lstPeru[0].IdDependencia.Trim() == "25")
+                                            if (lstDocumentosRecurso[0].IdDependencia.Trim() == "25")
                                             {
-                                                correlativodoc = lstPeru[0].Ano + "-" + dependencia + "-JZ16LIM/MIGRACIONES";
+                                                correlativodoc = lstDocumentosRecurso[0].Ano + "-" + dependencia + "-JZ16LIM/MIGRACIONES";
                                             }
                                             else
                                             {
-                                                if (lstPeru[0].IdDependencia.Trim() == "06")
+                                                if (lstDocumentosRecurso[0].IdDependencia.Trim() == "06")
                                                 {
-                                                    correlativodoc = lstPeru[0].Ano + "-MIGRACIONES-DIROP-JZ2PIU-" + dependencia;
+                                                    correlativodoc = lstDocumentosRecurso[0].Ano + "-MIGRACIONES-DIROP-JZ2PIU-" + dependencia;
                                                 }
                                                 else
                                                 {
                                                     if (dependencia_resolver.IdDependencia.Trim() == "15" || dependencia_resolver.IdDependencia.Trim() == "MCC" || dependencia_resolver.IdDependencia.Trim() == "62" || dependencia_resolver.IdDependencia.Trim() == "ILO" || dependencia_resolver.IdDependencia.Trim() == "40"
                                              || dependencia_resolver.IdDependencia.Trim() == "MCH" || dependencia_resolver.IdDependencia.Trim() == "20" || dependencia_resolver.IdDependencia.Trim() == "MCT")
                                                     {
-                                                        correlativodoc = lstPeru[0].Ano + "-" + sufijo4;
+                                                        correlativodoc = lstDocumentosRecurso[0].Ano + "-" + sufijo4;
                                                     }
                                                     else
                                                     {
-                                                        correlativodoc = lstPeru[0].Ano + "-MIGRACIONES-DIROP-JZ" + Globales.ServicioRemoto.DependenciaLeer(lstPeru[0].IdDependencia).PrefijoTramite + "-" + dependencia;
+                                                        correlativodoc = lstDocumentosRecurso[0].Ano + "-MIGRACIONES-DIROP-JZ" + Globales.ServicioRemoto.DependenciaLeer(lstDocumentosRecurso[0].IdDependencia).PrefijoTramite + "-" + dependencia;
                                                     }
                                                 }
                                             }
                                         }
-                                        this.txtNroResolucion.Text = lstPeru[0].NumeroDoc + "-" + correlativodoc;
+                                        this.txtNroResolucion.Text = lstDocumentosRecurso[0].NumeroDoc + "-" + correlativodoc;
                                         this.mtd_bloquearResolucion(false);
                                         this.btn_visualizar_resolucion.Enabled = true;
-                                        if (lstPeru[0].Firmado)
+                                        if (lstDocumentosRecurso[0].Firmado)
                                         {
                                             eval_x_recurso = Int32.Parse(Globales.ParametroMaestro["CDN_DEST_RECONS"]);
-                                            lstPeru = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(lst_recurso_inicial[0].IdRecursoAdm, eval_x_recurso);
-                                            if (lstPeru.Count == 1)
+                                            lstDocumentosRecurso = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(lst_recurso_inicial[0].IdRecursoAdm, eval_x_recurso);
+                                            if (lstDocumentosRecurso.Count == 1)
                                             {
                                                 this.btnAprobar_Resolucion.Enabled = false;
                                                 this.btnCedulaResolucion.Enabled = true;
-                                                this.Imagen_Cedula_Resolucion = lstPeru[0].ImagenDocumento;
+                                                this.Imagen_Cedula_Resolucion = lstDocumentosRecurso[0].ImagenDocumento;
                                                 this.btnCedulaResolucion.Text = "Ver Cédula \nnotificada.";
                                                 this.btn_visualizar_resolucion.Text = "Ver Resoluc \nfirmada.";
                                             }
-                                            if (lstPeru.Count == 0)
+                                            if (lstDocumentosRecurso.Count == 0)
                                             {
                                                 this.btnAprobar_Resolucion.Enabled = true;
                                             }
