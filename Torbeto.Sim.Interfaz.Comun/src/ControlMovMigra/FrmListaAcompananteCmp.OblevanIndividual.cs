@@ -424,7 +424,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                     Memoria_oAcompanante_Pat_Acomp_Indv_30 = Oinp_AcompMD;
 
                                     //Setea datos generales
-                                    Memoria_Pat_Acomp_Indv_30_TipoVinculo = 1;                                    
+                                    Memoria_Pat_Acomp_Indv_30_TipoVinculo = (int)ETipoVinculo.PADRE;                                    
                                     
                                     // The father's link type is stored as the literal 1, while the
                                     // mother's is stored through the enum value. The code that

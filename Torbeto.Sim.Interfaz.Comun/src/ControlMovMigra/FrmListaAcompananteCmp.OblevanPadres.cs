@@ -104,7 +104,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                 // and can still be cancelled, but no branch below compares a
                                 // companion with relationship 3 or 4, and none writes an audit
                                 // record for them.
-                                if ((oAcompanante_E.nIdTipoVinculo == 1) || (oAcompanante_E.nIdTipoVinculo == 2) || (oAcompanante_E.nIdTipoVinculo == 3) || (oAcompanante_E.nIdTipoVinculo == 4))
+                                if ((oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.PADRE) || (oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.MADRE) || (oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.OTROS_APODERADOS) || (oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.APODERADO))
                                 {
                                     //-- Correspondiente al DNI
                                     String smDocDNIEsc_Nuevo = "";
@@ -402,7 +402,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
 
                                                 //--
                                                 //--
-                                                if (oAcompanante_E.nIdTipoVinculo == 1) //-- Buscamos en OBLEVAN y en SIM - REGISTRO DEL PADRE
+                                                if (oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.PADRE) //-- Buscamos en OBLEVAN y en SIM - REGISTRO DEL PADRE
                                                 {
                                                     //--
                                                     string mAcompPat_auxPat = "";
@@ -647,7 +647,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                                             Memoria_xPersona_MaEd_Pat_01 = null;
                                                             Memoria_Pat_FechNac = "";
                                                             Memoria_oAcompanante_Pat_01 = oAcompanante_E;
-                                                            Memoria_Pat_TipoVinculo = 1;
+                                                            Memoria_Pat_TipoVinculo = (int)ETipoVinculo.PADRE;
                                                             Memoria_Pat_AviPrincipal = "";
                                                             Memoria_Pat_DatosDNIHijos = 1;
                                                             // The empty value set two lines above is replaced
@@ -695,7 +695,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                                             Memoria_xPersona_MaEd_Pat_01 = oInfoPersonaOblevanAcomp_Pat;
                                                             Memoria_Pat_FechNac = mAcompPat_FechaNac_Pat;
                                                             Memoria_oAcompanante_Pat_01 = oAcompanante_E;
-                                                            Memoria_Pat_TipoVinculo = 1;
+                                                            Memoria_Pat_TipoVinculo = (int)ETipoVinculo.PADRE;
                                                             Memoria_Pat_AviPrincipal = "";
                                                             Memoria_Pat_DatosDNIHijos = 1;
                                                             // 3: new minor, father's own OBLEVAN record found.
@@ -869,7 +869,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                                         Memoria_xPersona_MenorEdad = oInfoPersonaOblevan_MenorEdad;
                                                         Memoria_Pat_FechNac = mAcompPat_FechaNac_Pat;
                                                         Memoria_oAcompanante_Pat_01 = oAcompanante_E;
-                                                        Memoria_Pat_TipoVinculo = 1;
+                                                        Memoria_Pat_TipoVinculo = (int)ETipoVinculo.PADRE;
                                                         Memoria_Pat_AviPrincipal = mAcompPat_Mensaje;
                                                         Memoria_Pat_DatosDNIHijos = 2;
                                                         // MostDatBlanco is "SI" when the minor's record
@@ -984,7 +984,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                                 }
 
                                                 //--
-                                                if (oAcompanante_E.nIdTipoVinculo == 2) //-- Buscamos en OBLEVAN y en SIM - REGISTRO DE LA MADRE
+                                                if (oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.MADRE) //-- Buscamos en OBLEVAN y en SIM - REGISTRO DE LA MADRE
                                                 {
                                                     //--
                                                     string mAcompMat_auxPat = "";
@@ -1213,7 +1213,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                                             Memoria_xPersona_MaEd_Mat_02 = null;
                                                             Memoria_Mat_FechNac = "";
                                                             Memoria_oAcompanante_Mat_02 = oAcompanante_E;
-                                                            Memoria_Mat_TipoVinculo = 2;
+                                                            Memoria_Mat_TipoVinculo = (int)ETipoVinculo.MADRE;
                                                             Memoria_Mat_AviPrincipal = smM_Rpta_Oblevan;
                                                             Memoria_Mat_DatosDNIHijos = 1;
                                                             Memoria_Localizable_Mat = 2;
@@ -1249,7 +1249,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                                             Memoria_xPersona_MaEd_Mat_02 = oInfoPersonaOblevanAcomp_Mat;
                                                             Memoria_Mat_FechNac = mAcompMat_FechaNac_Mat;
                                                             Memoria_oAcompanante_Mat_02 = oAcompanante_E;
-                                                            Memoria_Mat_TipoVinculo = 2;
+                                                            Memoria_Mat_TipoVinculo = (int)ETipoVinculo.MADRE;
                                                             Memoria_Mat_AviPrincipal = "";
                                                             Memoria_Mat_DatosDNIHijos = 1;
                                                             // 3: new minor, mother's own OBLEVAN record found.
@@ -1407,7 +1407,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                                         Memoria_xPersona_MenorEdad = oInfoPersonaOblevan_MenorEdad;
                                                         Memoria_Mat_FechNac = mAcompMat_FechaNac_Mat;
                                                         Memoria_oAcompanante_Mat_02 = oAcompanante_E;
-                                                        Memoria_Mat_TipoVinculo = 2;
+                                                        Memoria_Mat_TipoVinculo = (int)ETipoVinculo.MADRE;
                                                         Memoria_Mat_AviPrincipal = mAcompMat_Mensaje;
                                                         Memoria_Mat_DatosDNIHijos = 2;
                                                         Memoria_Mat_MostDatBlanco = mAcompMat_DatosCoincidencia;
@@ -1531,7 +1531,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                         else
                                         {
                                             //--
-                                            if (oAcompanante_E.nIdTipoVinculo == 1) //-- Buscamos en SIM - REGISTRO DEL PADRE
+                                            if (oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.PADRE) //-- Buscamos en SIM - REGISTRO DEL PADRE
                                             {
                                                 //--
                                                 AcompananteMovMigraDetalle item_auditilla = new AcompananteMovMigraDetalle();
@@ -1624,7 +1624,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                             }
 
                                             //--
-                                            if (oAcompanante_E.nIdTipoVinculo == 2) //-- Buscamos en SIM - REGISTRO DE LA MADRE
+                                            if (oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.MADRE) //-- Buscamos en SIM - REGISTRO DE LA MADRE
                                             {
                                                 //--
                                                 AcompananteMovMigraDetalle item_auditilla = new AcompananteMovMigraDetalle();
@@ -1727,7 +1727,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                             // label.
                             if (NewPersMeEd_Env.IdDocIdentidad != "DNI")
                             {
-                                if (oAcompanante_E.nIdTipoVinculo == 1) //-- Buscamos informacion del PADRE
+                                if (oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.PADRE) //-- Buscamos informacion del PADRE
                                 {
                                     // Audit record with bAcompOblevan false and all OBLEVAN and _PdM
                                     // fields null.
@@ -1816,7 +1816,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                     v_sNombresOblevan_pdm = null;
                                 }
 
-                                if (oAcompanante_E.nIdTipoVinculo == 2) //-- Buscamos informacion de la MADRE
+                                if (oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.MADRE) //-- Buscamos informacion de la MADRE
                                 {
                                     // Same no-comparison audit for the mother.
                                     AcompananteMovMigraDetalle item_auditilla = new AcompananteMovMigraDetalle();
@@ -1920,7 +1920,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                         if (oPersona.IdPaisNacionalidad == "PER")
                         {
                             //--
-                            if ((oAcompanante_E.nIdTipoVinculo == 1) || (oAcompanante_E.nIdTipoVinculo == 2) || (oAcompanante_E.nIdTipoVinculo == 3) || (oAcompanante_E.nIdTipoVinculo == 4))
+                            if ((oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.PADRE) || (oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.MADRE) || (oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.OTROS_APODERADOS) || (oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.APODERADO))
                             {
                                 // The minor's DNI is looked for in this order. First the passport
                                 // record, when the document is PAS. Then the typed number, when
@@ -2265,7 +2265,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
 
                                             //--
                                             //--
-                                            if (oAcompanante_E.nIdTipoVinculo == 1) //-- Buscamos en OBLEVAN y en SIM - REGISTRO DEL PADRE
+                                            if (oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.PADRE) //-- Buscamos en OBLEVAN y en SIM - REGISTRO DEL PADRE
                                             {
                                                 //--
                                                 string mAcompPat_auxPat = "";
@@ -2484,7 +2484,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                                         Memoria_xPersona_MaEd_Pat_01 = null;
                                                         Memoria_Pat_FechNac = "";
                                                         Memoria_oAcompanante_Pat_01 = oAcompanante_E;
-                                                        Memoria_Pat_TipoVinculo = 1;
+                                                        Memoria_Pat_TipoVinculo = (int)ETipoVinculo.PADRE;
                                                         Memoria_Pat_DatosDNIHijos = 1;
                                                         Memoria_Pat_AviPrincipal = smP_Rpta_Oblevan;
                                                         Memoria_Localizable_Pat = 2;
@@ -2515,7 +2515,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                                         Memoria_xPersona_MaEd_Pat_01 = oInfoPersonaOblevanAcomp_Pat;
                                                         Memoria_Pat_FechNac = mAcompPat_FechaNac_Pat;
                                                         Memoria_oAcompanante_Pat_01 = oAcompanante_E;
-                                                        Memoria_Pat_TipoVinculo = 1;
+                                                        Memoria_Pat_TipoVinculo = (int)ETipoVinculo.PADRE;
                                                         Memoria_Pat_DatosDNIHijos = 1;
                                                         Memoria_Pat_AviPrincipal = "";
                                                         // 7: stored minor, father's own OBLEVAN record found.
@@ -2669,7 +2669,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                                     Memoria_xPersona_MenorEdad = oInfoPersonaOblevan_MenorEdad;
                                                     Memoria_Pat_FechNac = mAcompPat_FechaNac_Pat;
                                                     Memoria_oAcompanante_Pat_01 = oAcompanante_E;
-                                                    Memoria_Pat_TipoVinculo = 1;
+                                                    Memoria_Pat_TipoVinculo = (int)ETipoVinculo.PADRE;
                                                     Memoria_Pat_AviPrincipal = mAcompPat_Mensaje;
                                                     Memoria_Pat_DatosDNIHijos = 2;
                                                     Memoria_Pat_MostDatBlanco = mAcompPat_DatosCoincidencia;
@@ -2774,7 +2774,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                             }
 
                                             //--
-                                            if (oAcompanante_E.nIdTipoVinculo == 2) //-- Buscamos en OBLEVAN y en SIM - REGISTRO DE LA MADRE
+                                            if (oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.MADRE) //-- Buscamos en OBLEVAN y en SIM - REGISTRO DE LA MADRE
                                             {
                                                 //--
                                                 string mAcompMat_auxPat = "";
@@ -2990,7 +2990,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                                         Memoria_xPersona_MaEd_Mat_02 = null;
                                                         Memoria_Mat_FechNac = "";
                                                         Memoria_oAcompanante_Mat_02 = oAcompanante_E;
-                                                        Memoria_Mat_TipoVinculo = 2;
+                                                        Memoria_Mat_TipoVinculo = (int)ETipoVinculo.MADRE;
                                                         Memoria_Mat_AviPrincipal = smM_Rpta_Oblevan;
                                                         Memoria_Mat_DatosDNIHijos = 1;
                                                         Memoria_Localizable_Mat = 2;
@@ -3023,7 +3023,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                                         Memoria_xPersona_MaEd_Mat_02 = oInfoPersonaOblevanAcomp_Mat;
                                                         Memoria_Mat_FechNac = mAcompMat_FechaNac_Mat;
                                                         Memoria_oAcompanante_Mat_02 = oAcompanante_E;
-                                                        Memoria_Mat_TipoVinculo = 2;
+                                                        Memoria_Mat_TipoVinculo = (int)ETipoVinculo.MADRE;
                                                         Memoria_Mat_AviPrincipal = "";
                                                         Memoria_Mat_DatosDNIHijos = 1;
                                                         // 7: stored minor, mother's own OBLEVAN record found.
@@ -3174,7 +3174,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                                     Memoria_xPersona_MenorEdad = oInfoPersonaOblevan_MenorEdad;
                                                     Memoria_Mat_FechNac = mAcompMat_FechaNac_Mat;
                                                     Memoria_oAcompanante_Mat_02 = oAcompanante_E;
-                                                    Memoria_Mat_TipoVinculo = 2;
+                                                    Memoria_Mat_TipoVinculo = (int)ETipoVinculo.MADRE;
                                                     Memoria_Mat_AviPrincipal = mAcompMat_Mensaje;
                                                     Memoria_Mat_DatosDNIHijos = 2;
                                                     // MostDatBlanco is "SI" only when all three names,
@@ -3298,7 +3298,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                     else //-- Contingencia de OBLEVAN activada
                                     {
                                         //-- Indicamos a la memoria que no hay data en oblevan, el mensaje
-                                        if (oAcompanante_E.nIdTipoVinculo == 1) //-- REGISTRO DEL PADRE
+                                        if (oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.PADRE) //-- REGISTRO DEL PADRE
                                         {
                                             // Stored-minor contingency. Unlike the new-minor
                                             // contingency, no warning text is set, and
@@ -3311,7 +3311,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                             // does.
                                             Memoria_Pat_DatosCoincidencia = "CONTINGENCIA OBLEVAN ACTIVADA";
                                         }
-                                        if (oAcompanante_E.nIdTipoVinculo == 2) //-- REGISTRO DE LA MADRE
+                                        if (oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.MADRE) //-- REGISTRO DE LA MADRE
                                         {
                                             // 9: stored-minor contingency for the mother; the
                                             // label matches the new-minor one.
@@ -3320,7 +3320,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                         }
                                         // Only relationships 1 and 2 get a contingency audit
                                         // record.
-                                        if ((oAcompanante_E.nIdTipoVinculo == 1) || (oAcompanante_E.nIdTipoVinculo == 2))
+                                        if ((oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.PADRE) || (oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.MADRE))
                                         {
                                             AcompananteMovMigraDetalle item_auditilla = new AcompananteMovMigraDetalle();
                                             //--
@@ -3386,7 +3386,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                 else if (smDocDNIEsc == "")
                                 {
                                     //-- Indicamos a la memoria que no hay data en oblevan, el mensaje
-                                    if (oAcompanante_E.nIdTipoVinculo == 1) //-- REGISTRO DEL PADRE
+                                    if (oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.PADRE) //-- REGISTRO DEL PADRE
                                     {
                                         // 12: stored minor with no usable DNI from passport, typed
                                         // document or document list.
@@ -3395,7 +3395,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                     }
                                     // Same "no data" label for the mother, with Localizable value
                                     // 12.
-                                    if (oAcompanante_E.nIdTipoVinculo == 2) //-- REGISTRO DE LA MADRE
+                                    if (oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.MADRE) //-- REGISTRO DE LA MADRE
                                     {
                                         Memoria_Localizable_Mat = 12;
                                         Memoria_Mat_DatosCoincidencia = "NO HAY REGISTRO DE DATOS PARA COMPARAR";
@@ -3403,7 +3403,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                     // Only relationships 1 and 2 get an audit record when no DNI
                                     // was found. b_RegComparadosOblevan and the v_s* fields keep
                                     // their reset values.
-                                    if ((oAcompanante_E.nIdTipoVinculo == 1) || (oAcompanante_E.nIdTipoVinculo == 2))
+                                    if ((oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.PADRE) || (oAcompanante_E.nIdTipoVinculo == (int)ETipoVinculo.MADRE))
                                     {
                                         AcompananteMovMigraDetalle item_auditilla = new AcompananteMovMigraDetalle();
                                         //--

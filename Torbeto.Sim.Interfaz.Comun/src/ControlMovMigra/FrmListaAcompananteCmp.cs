@@ -295,7 +295,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
 
                 // Types 1 and 2 differ from the other links only in the coincidence column and the
                 // source label column.
-                if (oAgregadoAcompanante.nIdTipoVinculo == 1 || oAgregadoAcompanante.nIdTipoVinculo == 2)
+                if (oAgregadoAcompanante.nIdTipoVinculo == (int)ETipoVinculo.PADRE || oAgregadoAcompanante.nIdTipoVinculo == (int)ETipoVinculo.MADRE)
                 {
                     /**SE AGREGO NUEVO METODO DE OBLEVAN...**/
                     Buscar_Oblevan_Migraciones(oAgregadoAcompanante);
@@ -322,7 +322,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                          oAgregadoAcompanante.nIdCalidad,
                                          oAgregadoAcompanante.sIdDocumento,
                                          oAgregadoAcompanante.sNumeroDoc,
-                                         oAgregadoAcompanante.nIdTipoVinculo == 1 ? Memoria_Pat_DatosCoincidencia : (oAgregadoAcompanante.nIdTipoVinculo == 2 ? Memoria_Mat_DatosCoincidencia : "NO SE UTILIZA"),
+                                         oAgregadoAcompanante.nIdTipoVinculo == (int)ETipoVinculo.PADRE ? Memoria_Pat_DatosCoincidencia : (oAgregadoAcompanante.nIdTipoVinculo == (int)ETipoVinculo.MADRE ? Memoria_Mat_DatosCoincidencia : "NO SE UTILIZA"),
                                          "OBLEVAN",
                                          oAgregadoAcompanante.bConfirmaAcompanante);
                 }
@@ -774,7 +774,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                         oAcompananteSeleccionado.Add(oAgregadoPasajero); //Agregamos el ACOMPANTE a la oAcompanaateSeleccionado
 
                         //-SOLO PARA MADRE O PADRE: //
-                        if (oAgregadoPasajero.nIdTipoVinculo == 1 || oAgregadoPasajero.nIdTipoVinculo == 2)
+                        if (oAgregadoPasajero.nIdTipoVinculo == (int)ETipoVinculo.PADRE || oAgregadoPasajero.nIdTipoVinculo == (int)ETipoVinculo.MADRE)
                         {
                             /**SE AGREGO NUEVO METODO DE OBLEVAN...**/
                             Buscar_Oblevan_Migraciones(oAgregadoPasajero);
@@ -805,7 +805,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                                  oAgregadoPasajero.nIdCalidad,
                                                  oAgregadoPasajero.sIdDocumento,
                                                  oAgregadoPasajero.sNumeroDoc,
-                                                 oAgregadoPasajero.nIdTipoVinculo == 1 ? Memoria_Pat_DatosCoincidencia : (oAgregadoPasajero.nIdTipoVinculo == 2 ? Memoria_Mat_DatosCoincidencia : "NO SE UTILIZA"),
+                                                 oAgregadoPasajero.nIdTipoVinculo == (int)ETipoVinculo.PADRE ? Memoria_Pat_DatosCoincidencia : (oAgregadoPasajero.nIdTipoVinculo == (int)ETipoVinculo.MADRE ? Memoria_Mat_DatosCoincidencia : "NO SE UTILIZA"),
                                                  "OBLEVAN",
                                                  oAgregadoPasajero.bConfirmaAcompanante);
                         }
