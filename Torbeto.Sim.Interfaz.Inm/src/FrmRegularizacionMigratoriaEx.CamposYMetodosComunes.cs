@@ -16,7 +16,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private System.ComponentModel.IContainer components = null;
         private Torbeto.Sim.Interfaz.Inm.UserBeneficiario userBeneficiario1;
 
-        private Int32 m_tipoTramite = 113; //Regularización Migratorio Extraordinario
+        private Int32 m_tipoTramite = (int)TipoTramiteIMN.REG_MIGRA_EX; //Regularización Migratorio Extraordinario
         private DateTime m_fechaActual = Globales.ServicioRemoto.FechaActual().Date;
         private List<Entidad.DocumentoAdjunto> col_DocAdjunto = new List<Entidad.DocumentoAdjunto>();
         private List<Entidad.ApelacionTramite> m_ApelTramListaDIN4 = new List<Entidad.ApelacionTramite>();

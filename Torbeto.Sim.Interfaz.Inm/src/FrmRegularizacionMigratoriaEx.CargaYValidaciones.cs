@@ -548,7 +548,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // group is enabled so they can be resolved; passing resets it to 0.
                         if(!validarAlertas(tramiteInmPruebita.NumeroTramite))
                         {
-                            if (tramiteInmPruebita.IdTipoTramite == 113)
+                            if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX)
                             {
                                 Sw_alerta = 1;
                             }
@@ -557,7 +557,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         else
                         {
-                            if (tramiteInmPruebita.IdTipoTramite == 113)
+                            if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX)
                             {
                                 Sw_alerta = 0;
                             }

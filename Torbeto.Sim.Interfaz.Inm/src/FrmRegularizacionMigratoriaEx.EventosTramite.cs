@@ -207,7 +207,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // For procedure type 113 the alerts box is always enabled. Sw_alerta records
                 // whether the stage logic above had already enabled it before this override.
-                if (tramiteInmPruebita.IdTipoTramite == 113)
+                if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.REG_MIGRA_EX)
                 {
                     if (gbxAlertas.Enabled)
                     {

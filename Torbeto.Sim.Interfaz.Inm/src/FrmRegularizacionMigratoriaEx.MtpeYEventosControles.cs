@@ -704,7 +704,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         // For case type 113, remediation also requires Sw_alerta == 1. Other types
                         // open the remediation form directly.
-                        if (tramiteInmPruebita.IdTipoTramite == 113)
+                        if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX)
                         {
                             if (Sw_alerta == 1)
                             {

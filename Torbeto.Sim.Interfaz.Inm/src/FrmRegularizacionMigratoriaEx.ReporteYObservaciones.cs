@@ -317,7 +317,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // replaces the cached value, so the report reflects the current state. This also
             // happens right after the fetch above when the cache was empty. All other types print
             // the cached result.
-            if (tramiteInmPruebita.IdTipoTramite == 113)
+            if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX)
             {
                 VerificacionAntecedentesInm antecedentesInm = Globales.ServicioRemoto.getConsultaVerificacionPorTramiteDetallado(tramiteInmPruebita.NumeroTramite, "4");
                 verificacionAntecedentesResult = antecedentesInm;
