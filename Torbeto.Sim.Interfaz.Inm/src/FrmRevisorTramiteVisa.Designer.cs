@@ -10,14 +10,14 @@ namespace Torbeto.Sim.Interfaz.Inm
 	{
 		private void cmdRegistrarEstado_Click(object sender, EventArgs e)
 		{
-			int num = 0;
-			int num2 = 0;
-			int num3 = 0;
-			int num4 = 0;
+			int nIndiceSubsanar = 0;
+			int nIndiceRevisado = 0;
+			int nNoAprobados = 0;
+			int nIdSubsanar = 0;
 			string filtro = "REVISAR";
-			Dictionary<string, object> dictionary = Globales.ServicioRemoto.TramiteInmEstadoRevision(this.m_expediente.sNumeroTramite);
-			string text = dictionary["Respuesta"].ToString();
-			string text2 = dictionary["Mensaje"].ToString();
+			Dictionary<string, object> estadoRevision = Globales.ServicioRemoto.TramiteInmEstadoRevision(this.m_expediente.sNumeroTramite);
+			string sRespuesta = estadoRevision["Respuesta"].ToString();
+			string sMensaje = estadoRevision["Mensaje"].ToString();
 			Tramite tramite = new Tramite();
 			tramite = Globales.ServicioRemoto.TramiteLeer(this.m_expediente.sNumeroTramite);
 			TramiteInm tramiteInm = new TramiteInm();
@@ -28,25 +28,25 @@ namespace Torbeto.Sim.Interfaz.Inm
 			{
 				if (tramite.IdTipoTramite == 58 && tramiteInm.EstadoActual == "P" && etapaTramiteInm.IdEtapa == 46 && etapaTramiteInm.Estado == "I" && tramite.FechaHora >= DateTime.Parse(Globales.ParametroMaestro["FECHA_NUEVO_TUPA"]))
 				{
-					if (text != "OK")
+					if (sRespuesta != "OK")
 					{
-						MessageBox.Show("Error: " + text2, "Información", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show("Error: " + sMensaje, "Información", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return;
 					}
 				}
 				else if (tramite.IdTipoTramite == 57 && tramiteInm.EstadoActual == "P" && etapaTramiteInm.IdEtapa == 22 && etapaTramiteInm.Estado == "I" && tramite.FechaHora >= DateTime.Parse(Globales.ParametroMaestro["FECHA_NUEVO_TUPA"]))
 				{
-					if (text != "OK")
+					if (sRespuesta != "OK")
 					{
-						MessageBox.Show("Error: " + text2, "Información", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show("Error: " + sMensaje, "Información", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return;
 					}
 				}
 				else if (tramite.IdTipoTramite == 56 && tramiteInm.EstadoActual == "P" && etapaTramiteInm.IdEtapa == 22 && etapaTramiteInm.Estado == "I" && tramite.FechaHora >= DateTime.Parse(Globales.ParametroMaestro["FECHA_NUEVO_TUPA"]))
 				{
-					if (text != "OK")
+					if (sRespuesta != "OK")
 					{
-						MessageBox.Show("Error: " + text2, "Información", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show("Error: " + sMensaje, "Información", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return;
 					}
 				}
@@ -72,12 +72,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 					}
 					if (this.m_expediente.sEstado == "S" || this.m_expediente.sEstado == "R")
 					{
-						uint num5 = 0u;
+						uint nNoPresentados = 0u;
 						foreach (ExpedienteRevisorDetalle requisitoPendiente in this.m_ListaRequsitos)
 						{
 							if (!requisitoPendiente.bPresentado && requisitoPendiente.bObligatorio)
 							{
-								num5 += 1u;
+								nNoPresentados += 1u;
 								if (requisitoPendiente.sObservacion == null || requisitoPendiente.sObservacion == "")
 								{
 									MessageBox.Show("- En Observación por requisito -\nEscribir el motivo por la cual se va ha subsanar ó no presentar el requisito:\n'" + requisitoPendiente.NomRequisito + "'\nRecuerde:\n1º Marque en el Listado el Requisito observado\n2º Escriba el motivo en Observación por requisito\n3º Presione 'Agregar ó Modificar Observación' y continue.", "información", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -85,7 +85,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 								}
 							}
 						}
-						if (num5 > 0u)
+						if (nNoPresentados > 0u)
 						{
 							DialogResult dialogResult = MessageBox.Show("En el trámite " + this.m_expediente.sNumeroTramite + " hay uno o varios requisitos que no se presentaron. ¿Desea continuar con el registro de la revisión?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 							if (Convert.ToString(dialogResult) == "No")
@@ -100,31 +100,31 @@ namespace Torbeto.Sim.Interfaz.Inm
 						{
 							if (!requisito.AproboRevisor && requisito.bObligatorio)
 							{
-								this.m_ListaRequsitos[num2].bPresentado = false;
-								num3++;
+								this.m_ListaRequsitos[nIndiceRevisado].bPresentado = false;
+								nNoAprobados++;
 							}
 							if (!requisito.AproboRevisor && requisito.bPresentado)
 							{
-								this.m_ListaRequsitos[num2].bPresentado = false;
-								num3++;
+								this.m_ListaRequsitos[nIndiceRevisado].bPresentado = false;
+								nNoAprobados++;
 							}
-							this.m_ListaRequsitos[num2].opcion = 2;
-							num2++;
+							this.m_ListaRequsitos[nIndiceRevisado].opcion = 2;
+							nIndiceRevisado++;
 						}
 					}
 					else
 					{
-						uint num6 = 0;
+						uint nObligatoriosNoAprobados = 0;
 						foreach (ExpedienteRevisorDetalle requisitoRevisado in this.m_ListaRequsitos)
 						{
 							if (!requisitoRevisado.AproboRevisor && requisitoRevisado.bObligatorio)
 							{
-								num6 += 1;
+								nObligatoriosNoAprobados += 1;
 							}
-							this.m_ListaRequsitos[num2].opcion = 2;
-							num2++;
+							this.m_ListaRequsitos[nIndiceRevisado].opcion = 2;
+							nIndiceRevisado++;
 						}
-						if (num6 > 0)
+						if (nObligatoriosNoAprobados > 0)
 						{
 							MessageBox.Show("Para registrar su revisión debe aprobar todos los requisitos obligatorios", "información", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							return;
@@ -132,42 +132,42 @@ namespace Torbeto.Sim.Interfaz.Inm
 					}
 					TramiteInm tramiteInm2 = new TramiteInm();
 					tramiteInm2 = Globales.ServicioRemoto.TramiteInmLeer(this.m_expediente.sNumeroTramite, false);
-					string text3 = "";
+					string sDescripcionEstado = "";
 					string estadoActual = tramiteInm2.EstadoActual;
 					if (estadoActual != null)
 					{
 						switch (estadoActual)
 						{
 						case "R":
-							text3 = "'ANULADO'";
+							sDescripcionEstado = "'ANULADO'";
 							break;
 						case "D":
-							text3 = "'DENEGADO'";
+							sDescripcionEstado = "'DENEGADO'";
 							break;
 						case "A":
-							text3 = "'APROBADO'";
+							sDescripcionEstado = "'APROBADO'";
 							break;
 						case "E":
-							text3 = "'DESISTIDO'";
+							sDescripcionEstado = "'DESISTIDO'";
 							break;
 						case "B":
-							text3 = "'ABANDONO'";
+							sDescripcionEstado = "'ABANDONO'";
 							break;
 						case "N":
-							text3 = "'NO PRESENTADA'";
+							sDescripcionEstado = "'NO PRESENTADA'";
 							break;
 						}
 					}
 					if (tramiteInm2.EstadoActual == "A" || tramiteInm2.EstadoActual == "R" || tramiteInm2.EstadoActual == "D" || tramiteInm2.EstadoActual == "E" || tramiteInm2.EstadoActual == "B" || tramiteInm2.EstadoActual == "N")
 					{
-						MessageBox.Show("No se puede registrar el trámite Nro. " + this.m_expediente.sNumeroTramite + " porque está como " + text3, "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						MessageBox.Show("No se puede registrar el trámite Nro. " + this.m_expediente.sNumeroTramite + " porque está como " + sDescripcionEstado, "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					}
 					else
 					{
 						DialogResult dialogResult2 = MessageBox.Show("¿Desea registrar la revisión del trámite Nro. " + this.m_expediente.sNumeroTramite + "?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 						if (Convert.ToString(dialogResult2) == "Yes")
 						{
-							if (num3 != 0 && !this.ckderivado.Checked && this.m_expediente.sEstado == "R")
+							if (nNoAprobados != 0 && !this.ckderivado.Checked && this.m_expediente.sEstado == "R")
 							{
 								this.m_expediente.DFechaSubsa = Globales.ServicioRemoto.FechaActual();
 								SubSanarTramiteInm subSanarTramiteInm = new SubSanarTramiteInm();
@@ -178,18 +178,18 @@ namespace Torbeto.Sim.Interfaz.Inm
 								subSanarTramiteInm.SObservacion = this._sObservacion;
 								subSanarTramiteInm.BDiaAumentado = this._bDiaAumentado;
 								subSanarTramiteInm.NOpcion = 1;
-								Globales.ServicioRemoto.ExpedienteSubsanarTramitedeRevision(subSanarTramiteInm, out num4);
+								Globales.ServicioRemoto.ExpedienteSubsanarTramitedeRevision(subSanarTramiteInm, out nIdSubsanar);
 								foreach (ExpedienteRevisorDetalle expedienteRevisorDetalle in this.m_ListaRequsitos)
 								{
 									if (!expedienteRevisorDetalle.AproboRevisor)
 									{
 										DetalleRequesitoSubSanarNoPresentado detalleRequesitoSubSanarNoPresentado = new DetalleRequesitoSubSanarNoPresentado();
-										detalleRequesitoSubSanarNoPresentado.NIdRequesito = this.m_ListaRequsitos[num].nIdRequisito;
-										detalleRequesitoSubSanarNoPresentado.NIdSubSanar = num4;
-										detalleRequesitoSubSanarNoPresentado.Observacion = this.m_ListaRequsitos[num].sObservacion;
+										detalleRequesitoSubSanarNoPresentado.NIdRequesito = this.m_ListaRequsitos[nIndiceSubsanar].nIdRequisito;
+										detalleRequesitoSubSanarNoPresentado.NIdSubSanar = nIdSubsanar;
+										detalleRequesitoSubSanarNoPresentado.Observacion = this.m_ListaRequsitos[nIndiceSubsanar].sObservacion;
 										Globales.ServicioRemoto.ExpedienteDetaRequiSubSanarNoPresenTramitedeRevision(detalleRequesitoSubSanarNoPresentado);
 									}
-									num++;
+									nIndiceSubsanar++;
 								}
 								if (this.m_expediente.sEstado == "R")
 								{
@@ -197,23 +197,23 @@ namespace Torbeto.Sim.Interfaz.Inm
 									this.m_expediente.DFechaRev = Globales.ServicioRemoto.FechaActual();
 									this.m_expediente.opcion = 3;
 									this.m_expediente.sObservacionOtro = this.txtObserOtros.Text;
-									int num7 = 0;
+									int nIndicePresentado = 0;
 									foreach (ExpedienteRevisorDetalle expedienteRevisorDetalle2 in this.m_ListaRequsitos)
 									{
-										this.m_ListaRequsitos[num7].bPresentadoInicial = expedienteRevisorDetalle2.bPresentado;
-										if (!this.m_ListaRequsitos[num7].bPresentado)
+										this.m_ListaRequsitos[nIndicePresentado].bPresentadoInicial = expedienteRevisorDetalle2.bPresentado;
+										if (!this.m_ListaRequsitos[nIndicePresentado].bPresentado)
 										{
-											this.m_ListaRequsitos[num7].FechaPresentado = null;
+											this.m_ListaRequsitos[nIndicePresentado].FechaPresentado = null;
 										}
-										num7++;
+										nIndicePresentado++;
 									}
 								}
 							}
-							else if (num3 == 0 && !this.ckderivado.Checked)
+							else if (nNoAprobados == 0 && !this.ckderivado.Checked)
 							{
 								if (this.m_expediente.sEstado == "S")
 								{
-									int num8 = 0;
+									int nIndiceSubsanado = 0;
 									SubSanarTramiteInm subSanarTramiteInm2 = new SubSanarTramiteInm();
 									subSanarTramiteInm2.SNumeroTramite = this.m_expediente.sNumeroTramite;
 									subSanarTramiteInm2.DFechaSubsanacion = Globales.ServicioRemoto.FechaActual();
@@ -222,18 +222,18 @@ namespace Torbeto.Sim.Interfaz.Inm
 									subSanarTramiteInm2.SEstado = "F";
 									subSanarTramiteInm2.SObservacion = "";
 									subSanarTramiteInm2.NOpcion = 2;
-									Globales.ServicioRemoto.ExpedienteSubsanarTramitedeRevision(subSanarTramiteInm2, out num4);
+									Globales.ServicioRemoto.ExpedienteSubsanarTramitedeRevision(subSanarTramiteInm2, out nIdSubsanar);
 									foreach (ExpedienteRevisorDetalle expedienteRevisorDetalle3 in this.m_ListaRequsitos)
 									{
 										if (expedienteRevisorDetalle3.Subsanado.GetValueOrDefault() && expedienteRevisorDetalle3.Subsanado.HasValue)
 										{
 											DetalleRequesitoSubSanar detalleRequesitoSubSanar = new DetalleRequesitoSubSanar();
-											detalleRequesitoSubSanar.NIdRequesito = this.m_ListaRequsitos[num8].nIdRequisito;
-											detalleRequesitoSubSanar.NIdSubSanar = num4;
-											detalleRequesitoSubSanar.Observacion = this.m_ListaRequsitos[num8].sObservacion;
+											detalleRequesitoSubSanar.NIdRequesito = this.m_ListaRequsitos[nIndiceSubsanado].nIdRequisito;
+											detalleRequesitoSubSanar.NIdSubSanar = nIdSubsanar;
+											detalleRequesitoSubSanar.Observacion = this.m_ListaRequsitos[nIndiceSubsanado].sObservacion;
 											Globales.ServicioRemoto.ExpedienteDetalleRequisitoSubsanarTramitedeRevision(detalleRequesitoSubSanar);
 										}
-										num8++;
+										nIndiceSubsanado++;
 									}
 								}
 								if (this.m_expediente.sEstado == "R")
