@@ -297,35 +297,35 @@ namespace Torbeto.Sim.Interfaz.Inm
 				{
 					TramiteInm tramiteInm = new TramiteInm();
 					tramiteInm = Globales.ServicioRemoto.TramiteInmLeer(this.m_expediente.sNumeroTramite, false);
-					string text = "";
+					string sDescripcionEstado = "";
 					string estadoActual = tramiteInm.EstadoActual;
 					if (estadoActual != null)
 					{
 						switch (estadoActual)
 						{
 						case "R":
-							text = "'ANULADO'";
+							sDescripcionEstado = "'ANULADO'";
 							break;
 						case "D":
-							text = "'DENEGADO'";
+							sDescripcionEstado = "'DENEGADO'";
 							break;
 						case "A":
-							text = "'APROBADO'";
+							sDescripcionEstado = "'APROBADO'";
 							break;
 						case "E":
-							text = "'DESISTIDO'";
+							sDescripcionEstado = "'DESISTIDO'";
 							break;
 						case "B":
-							text = "'ABANDONO'";
+							sDescripcionEstado = "'ABANDONO'";
 							break;
 						case "N":
-							text = "'NO PRESENTADA'";
+							sDescripcionEstado = "'NO PRESENTADA'";
 							break;
 						}
 					}
 					if (tramiteInm.EstadoActual == "A" || tramiteInm.EstadoActual == "R" || tramiteInm.EstadoActual == "D" || tramiteInm.EstadoActual == "E" || tramiteInm.EstadoActual == "B" || tramiteInm.EstadoActual == "N")
 					{
-						MessageBox.Show("No se puede aprobar el trámite Nro. " + this.m_expediente.sNumeroTramite + " porque está como " + text, "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						MessageBox.Show("No se puede aprobar el trámite Nro. " + this.m_expediente.sNumeroTramite + " porque está como " + sDescripcionEstado, "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					}
 					else if (this.m_expediente.bCompletado)
 					{
