@@ -219,9 +219,9 @@ namespace Torbeto.Sim.Interfaz.Comun
 				wssige.wssige wssige = new wssige.wssige();
 				Console.WriteLine("Service creado------------------------------------------------");
 				int p_idusuario = Convert.ToInt32(m_tramiteSige.sloginsige);
-				int num = 0;
-				string text = Convert.ToString(fechaActu);
-				Console.WriteLine("[FECHA] " + text);
+				int filasAfectadas = 0;
+				string sFecha = Convert.ToString(fechaActu);
+				Console.WriteLine("[FECHA] " + sFecha);
 				string p_anio = Convert.ToString(fechaActu.Year);
 				RegistraDocumentoExterno registraDocumentoExterno = new RegistraDocumentoExterno();
 				registraDocumentoExterno.p_anio = p_anio;
@@ -256,7 +256,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 				registraDocumentoExterno.p_tipotramite = 1;
 				registraDocumentoExterno.p_tipotramiteSpecified = true;
 				RegistraDocumentoExternoResponse registraDocumentoExternoResponse = wssige.RegistraDocumentoExterno(registraDocumentoExterno);
-				Console.WriteLine(" filas afectadas : " + num);
+				Console.WriteLine(" filas afectadas : " + filasAfectadas);
 				Console.WriteLine(" filas afectadas : " + registraDocumentoExternoResponse.@return);
 				Console.WriteLine("1.0 [REQUEST] " + wssige.Url);
 				string respuesta = registraDocumentoExternoResponse.@return;
@@ -264,21 +264,21 @@ namespace Torbeto.Sim.Interfaz.Comun
 				// The reply is split on commas: the second field is the document number and the
 				// third is the route id. For "0,123,456", v_nrodocumento is "123" and v_idruta is
 				// "456".
-				string[] array = respuesta.Split(separator);
-				int num2 = 0;
+				string[] campos = respuesta.Split(separator);
+				int nCampo = 0;
 				string v_nrodocumento = "";
 				string v_idruta = "";
-				string[] array2 = array;
-				foreach (string text2 in array2)
+				string[] camposRespuesta = campos;
+				foreach (string campo in camposRespuesta)
 				{
-					num2++;
-					if (num2 == 2)
+					nCampo++;
+					if (nCampo == 2)
 					{
-						v_nrodocumento = text2;
+						v_nrodocumento = campo;
 					}
-					if (num2 == 3)
+					if (nCampo == 3)
 					{
-						v_idruta = text2;
+						v_idruta = campo;
 					}
 				}
 				id_ruta_mov1 = v_idruta;
@@ -309,11 +309,11 @@ namespace Torbeto.Sim.Interfaz.Comun
 				Convert.ToInt32(Globales.ServicioRemoto.ParametroLeerUnParam("DIR_INMIGRACION_SIGE"));
 				int id_ofiicnadestino = Convert.ToInt32(Globales.ServicioRemoto.ParametroLeerUnParam("SECRETARIA_INMIGR_SIGE"));
 				Convert.ToInt32(Globales.ServicioRemoto.ParametroLeerUnParam("DIREC_INMIGRA_SIGE"));
-				int num = 1;
-				int[] array = new int[num];
-				array[0] = 1;
-				int num2 = 1;
-				string[] array2 = new string[num2];
+				int nFolios = 1;
+				int[] foliosRuta = new int[nFolios];
+				foliosRuta[0] = 1;
+				int nRutas = 1;
+				string[] idRutas = new string[nRutas];
 				m_tramiteSige = Globales.ServicioRemoto.TramiteBuscarPorTramiteSigexNumTramiteINM(m_expediente.NumeroTramite, idEtapaMP);
 				if (m_tramiteSige.IdRutaSige == 0)
 				{
@@ -324,30 +324,30 @@ namespace Torbeto.Sim.Interfaz.Comun
 				// read back from the service.
 				if (id_ruta_mov1 != "" && id_ruta_mov1 != null)
 				{
-					array2[0] = id_ruta_mov1;
+					idRutas[0] = id_ruta_mov1;
 				}
 				else
 				{
-					array2[0] = Convert.ToString(m_tramiteSige.IdRutaSige);
+					idRutas[0] = Convert.ToString(m_tramiteSige.IdRutaSige);
 				}
 				wssige.wssige wssige = new wssige.wssige();
 				Console.WriteLine("Service creado---------- DerivarDocumento ------------------");
-				string text = Convert.ToString(fechaActu);
+				string sFecha = Convert.ToString(fechaActu);
 				derivarDocumento derivarDocumento = new derivarDocumento();
 				derivarDocumento.id_accion = "1";
-				derivarDocumento.id_foliosruta = array;
+				derivarDocumento.id_foliosruta = foliosRuta;
 				derivarDocumento.id_oficinaorigen = id_oficinaorigen;
 				derivarDocumento.id_oficinaorigenSpecified = true;
 				derivarDocumento.id_ofiicnadestino = id_ofiicnadestino;
 				derivarDocumento.id_ofiicnadestinoSpecified = true;
 				derivarDocumento.id_usuarioorigen = Convert.ToInt32(m_tramiteSige.sloginsige);
 				derivarDocumento.id_usuarioorigenSpecified = true;
-				derivarDocumento.idRuta = array2;
+				derivarDocumento.idRuta = idRutas;
 				derivarDocumento.observaciones = "Trámite Creado";
 				derivarDocumento.TF = 0;
 				derivarDocumento.TFSpecified = true;
 				derivarDocumentoResponse derivarDocumentoResponse = wssige.derivarDocumento(derivarDocumento);
-				Console.WriteLine("[FECHA] " + text);
+				Console.WriteLine("[FECHA] " + sFecha);
 				Console.WriteLine(" filas afectadas : " + derivarDocumentoResponse.@return);
 				// "-1" is stored as the document number together with the value returned by the
 				// forward call.
