@@ -268,8 +268,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 				int nCampo = 0;
 				string v_nrodocumento = "";
 				string v_idruta = "";
-				string[] camposRespuesta = campos;
-				foreach (string campo in camposRespuesta)
+				foreach (string campo in campos)
 				{
 					nCampo++;
 					if (nCampo == 2)
@@ -309,11 +308,9 @@ namespace Torbeto.Sim.Interfaz.Comun
 				Convert.ToInt32(Globales.ServicioRemoto.ParametroLeerUnParam("DIR_INMIGRACION_SIGE"));
 				int id_ofiicnadestino = Convert.ToInt32(Globales.ServicioRemoto.ParametroLeerUnParam("SECRETARIA_INMIGR_SIGE"));
 				Convert.ToInt32(Globales.ServicioRemoto.ParametroLeerUnParam("DIREC_INMIGRA_SIGE"));
-				int nFolios = 1;
-				int[] foliosRuta = new int[nFolios];
+				int[] foliosRuta = new int[1];
 				foliosRuta[0] = 1;
-				int nRutas = 1;
-				string[] idRutas = new string[nRutas];
+				string[] idRutas = new string[1];
 				m_tramiteSige = Globales.ServicioRemoto.TramiteBuscarPorTramiteSigexNumTramiteINM(m_expediente.NumeroTramite, idEtapaMP);
 				if (m_tramiteSige.IdRutaSige == 0)
 				{
