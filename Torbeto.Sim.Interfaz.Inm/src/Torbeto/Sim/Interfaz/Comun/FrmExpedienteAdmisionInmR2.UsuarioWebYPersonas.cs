@@ -111,8 +111,8 @@ namespace Torbeto.Sim.Interfaz.Comun
                 _personaSL.SNumeroTramite = lblNumTram.Text.Trim();
                 _personaSL.UidPersona = m_persona.IdPersona;
                 _personaSL.SNumTramite = lblNumTram.Text;
-                Int32 flag2 = Globales.ServicioRemoto.UsuarioProcesar(_personaSL);
-                if (flag2 > 0)
+                Int32 nProcesados = Globales.ServicioRemoto.UsuarioProcesar(_personaSL);
+                if (nProcesados > 0)
                 {
                     // The name returned is the drawn value as generated. It is already upper case
                     // because the alphabet has no lower-case letters, so it matches the sUsuario
