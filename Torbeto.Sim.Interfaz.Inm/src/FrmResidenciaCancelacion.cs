@@ -319,7 +319,6 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Beneficiario is replaced with a fresh copy, so the caller sees the person as
             // currently stored.
             Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
-            string a;
             string numpas = "";
             string tipodoc = Beneficiario.IdDocIdentidad;
             string nropas = Beneficiario.NumDocIdentidad;
@@ -346,8 +345,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 MessageBox.Show("Por favor debería registrar el Tipo y Número de Documento principal de la persona", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 numpas = "------------------";
             }
-            a = numpas;
-            return a;
+            return numpas;
         }
 
         private void cmdGrabar_Click(object sender, EventArgs e)
