@@ -67,8 +67,8 @@ namespace Torbeto.Sim.Interfaz.Comun
 
         /// <summary>
         /// Procedure type ids (IdTipoTramite, keys of Globales.TipoTramiteMaestro) the screen
-        /// compares ctlTipoTramite.Tag with, named by their siglas. No number elsewhere names them;
-        /// the server's seed must hold procedure types with these ids.
+        /// compares ctlTipoTramite.Tag with, named by their siglas. The server must hold procedure
+        /// types with these ids.
         /// </summary>
         enum eTipoTramiteInm
         {
