@@ -151,7 +151,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                                 // each parent, reusing mRpta_Oblevan as its out
                                                 // parameter. The returned object is cast to
                                                 // WsPersonaOblevanII.
-                                                oInfoPersonaOblevan_MenorEdad = (WsPersonaOblevanII)Globales.ServicioRemoto.ConsultaDatosOblevanVisita(mDNI, oPersonaIdentificacion.DNI, oPersonaIdentificacion, out mRpta_Oblevan);
+                                                oInfoPersonaOblevan_MenorEdad = Globales.ServicioRemoto.ConsultaDatosOblevanVisita(mDNI, oPersonaIdentificacion.DNI, oPersonaIdentificacion, out mRpta_Oblevan);
                                                 // The minor is checked in this order: service
                                                 // message, null result, null DniConsulta,
                                                 // restriction, then result code. Every failure
@@ -433,7 +433,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                                         // minor's record lists his document type as "01".
                                                         // The number used is NumeroDocumentoPadre from that
                                                         // record, not the number typed for the companion.
-                                                        oInfoPersonaOblevanAcomp_Pat = (WsPersonaOblevanII)Globales.ServicioRemoto.ConsultaDatosOblevanVisita(mDNI_Acomp_Pat, oPersonaIdentificacion.DNI, oPersonaIdentificacion, out mRpta_Oblevan);
+                                                        oInfoPersonaOblevanAcomp_Pat = Globales.ServicioRemoto.ConsultaDatosOblevanVisita(mDNI_Acomp_Pat, oPersonaIdentificacion.DNI, oPersonaIdentificacion, out mRpta_Oblevan);
                                                         // Failures in the father's query do not cancel or
                                                         // close the form. They set smP_Rpta_Oblevan, label
                                                         // the result "MENSAJE DE OBLEVAN", set the
@@ -1012,7 +1012,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                                         // The mother's own record is queried only when the
                                                         // minor's record lists her document type as "01",
                                                         // using NumeroDocumentoMadre from that record.
-                                                        oInfoPersonaOblevanAcomp_Mat = (WsPersonaOblevanII)Globales.ServicioRemoto.ConsultaDatosOblevanVisita(mDNI_Acomp_Mat, oPersonaIdentificacion.DNI, oPersonaIdentificacion, out mRpta_Oblevan);
+                                                        oInfoPersonaOblevanAcomp_Mat = Globales.ServicioRemoto.ConsultaDatosOblevanVisita(mDNI_Acomp_Mat, oPersonaIdentificacion.DNI, oPersonaIdentificacion, out mRpta_Oblevan);
                                                         // Failures in the mother's query set
                                                         // smM_Rpta_Oblevan, label the result "MENSAJE DE
                                                         // OBLEVAN", set the Localizable value to 1 and
@@ -2050,7 +2050,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                             // The minor is queried with the DNI found by the
                                             // lookup above, which may come from a passport record
                                             // or from the document list.
-                                            oInfoPersonaOblevan_MenorEdad = (WsPersonaOblevanII)Globales.ServicioRemoto.ConsultaDatosOblevanVisita(mDNI, oPersonaIdentificacion.DNI, oPersonaIdentificacion, out mRpta_Oblevan);
+                                            oInfoPersonaOblevan_MenorEdad = Globales.ServicioRemoto.ConsultaDatosOblevanVisita(mDNI, oPersonaIdentificacion.DNI, oPersonaIdentificacion, out mRpta_Oblevan);
                                             //--
                                             if (mRpta_Oblevan != "")
                                             {
@@ -2292,7 +2292,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                                     // The father's own record is queried only when the
                                                     // minor's record lists his document type as "01",
                                                     // using the number from that record.
-                                                    oInfoPersonaOblevanAcomp_Pat = (WsPersonaOblevanII)Globales.ServicioRemoto.ConsultaDatosOblevanVisita(mDNI_Acomp_Pat, oPersonaIdentificacion.DNI, oPersonaIdentificacion, out mRpta_Oblevan);
+                                                    oInfoPersonaOblevanAcomp_Pat = Globales.ServicioRemoto.ConsultaDatosOblevanVisita(mDNI_Acomp_Pat, oPersonaIdentificacion.DNI, oPersonaIdentificacion, out mRpta_Oblevan);
                                                     // Failures here fill smP_Rpta_Oblevan and the
                                                     // Localizable value 1, then return without
                                                     // cancelling or writing an audit record.
@@ -2800,7 +2800,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                                     WsPersonaOblevanII oInfoPersonaOblevanAcomp_Mat = new WsPersonaOblevanII();
                                                     // The mother's own record is queried only when the
                                                     // minor's record lists her document type as "01".
-                                                    oInfoPersonaOblevanAcomp_Mat = (WsPersonaOblevanII)Globales.ServicioRemoto.ConsultaDatosOblevanVisita(mDNI_Acomp_Mat, oPersonaIdentificacion.DNI, oPersonaIdentificacion, out mRpta_Oblevan);
+                                                    oInfoPersonaOblevanAcomp_Mat = Globales.ServicioRemoto.ConsultaDatosOblevanVisita(mDNI_Acomp_Mat, oPersonaIdentificacion.DNI, oPersonaIdentificacion, out mRpta_Oblevan);
                                                     // Failures here fill smM_Rpta_Oblevan and the
                                                     // Localizable value 1, then return without
                                                     // cancelling or writing an audit record.
