@@ -488,7 +488,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (mtd_notificar_out_date(do_ret.IdDocOficial))
             {
 
-                Extranjero ext = (Extranjero)Globales.ServicioRemoto.ExtranjeroLeer(var_tramite.IdPersona);
+                Extranjero ext = Globales.ServicioRemoto.ExtranjeroLeer(var_tramite.IdPersona);
                 // An email failure only raises a warning. The stage is still registered and
                 // closed.
                 bool coi = EnviarCorreo.EnviarCorreoNotificacion(ext.Email);
