@@ -93,8 +93,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                                                                                                 (Globales.ParametroMaestro["CDN_PLAZ_RECONS"]).ToString(),
                                                                                                                 documento_rec.IdDocOficial, id_tipo_reconsideracion.ToString(), true,
                 (Globales.ParametroMaestro["CDN_PLAZ_RECONS"]).ToString());
-                rptCedulaNotifRE var_00000013_rpt;
-                var_00000013_rpt = new rptCedulaNotifRE();
+                rptCedulaNotifRE var_fuera_plazo_rpt;
+                var_fuera_plazo_rpt = new rptCedulaNotifRE();
 
                 // The notice body joins three blocks with a blank line between each: body, then
                 // user, then office.
@@ -120,22 +120,22 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // The data source is set before the parameters, and every branch keeps this same
                 // order.
-                var_00000013_rpt.SetDataSource(codigoBarralist_fr);
+                var_fuera_plazo_rpt.SetDataSource(codigoBarralist_fr);
 
 
 
                 // NumeroTramite is assigned twice, first from the loaded procedure and then from
                 // the text box, with the same pattern in every branch.
-                var_00000013_rpt.SetParameterValue("NumeroTramite", var_tramite.NumeroTramite);
-                var_00000013_rpt.SetParameterValue("Cedula", contenido_fr["cabecera"].ToString());
-                var_00000013_rpt.SetParameterValue("Fecha", contenido_fr["fecha"].ToString());
-                var_00000013_rpt.SetParameterValue("Mensaje", message_fr);
-                var_00000013_rpt.SetParameterValue("NumeroTramite", txtNroTramite.Text);
+                var_fuera_plazo_rpt.SetParameterValue("NumeroTramite", var_tramite.NumeroTramite);
+                var_fuera_plazo_rpt.SetParameterValue("Cedula", contenido_fr["cabecera"].ToString());
+                var_fuera_plazo_rpt.SetParameterValue("Fecha", contenido_fr["fecha"].ToString());
+                var_fuera_plazo_rpt.SetParameterValue("Mensaje", message_fr);
+                var_fuera_plazo_rpt.SetParameterValue("NumeroTramite", txtNroTramite.Text);
                 // EncabezadoAnoLeer is called twice with the same year key, once for the decade
                 // label and once for the year's name, so each notice costs two extra service
                 // calls.
-                var_00000013_rpt.SetParameterValue("sAnnoDecenio", Globales.ServicioRemoto.EncabezadoAnoLeer(contenido_fr["sano"].ToString()).Decenio);
-                var_00000013_rpt.SetParameterValue("sAnnoNombre", Globales.ServicioRemoto.EncabezadoAnoLeer(contenido_fr["sano"].ToString()).Nombre);
+                var_fuera_plazo_rpt.SetParameterValue("sAnnoDecenio", Globales.ServicioRemoto.EncabezadoAnoLeer(contenido_fr["sano"].ToString()).Decenio);
+                var_fuera_plazo_rpt.SetParameterValue("sAnnoNombre", Globales.ServicioRemoto.EncabezadoAnoLeer(contenido_fr["sano"].ToString()).Nombre);
 
 
 
@@ -143,7 +143,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 MemoryStream reporte_fr = new MemoryStream();
                 // The Crystal export is cast to MemoryStream, and the buffer is sized from its
                 // Length. A report larger than int.MaxValue bytes would overflow Convert.ToInt32.
-                reporte_fr = (MemoryStream)var_00000013_rpt.ExportToStream(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat);
+                reporte_fr = (MemoryStream)var_fuera_plazo_rpt.ExportToStream(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat);
                 Buffer_Pdf = new byte[reporte_fr.Length];
                 reporte_fr.Read(Buffer_Pdf, 0, Convert.ToInt32(reporte_fr.Length)); //Total que se calcula el peso
 
