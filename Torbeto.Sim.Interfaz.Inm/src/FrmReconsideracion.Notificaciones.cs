@@ -308,7 +308,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // notice later fails, it is undone together with the official document.
                         Globales.ServicioRemoto.OrdenSalidaDenegatoriaRegistrar(obj_ordenSalidaDenegatoria);
 
-                        Stream stream = (Stream)ordenSalidad.ExportToStream(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat);
+                        Stream stream = ordenSalidad.ExportToStream(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat);
                         var arrayOS = new Byte[stream.Length];
                         stream.Read(arrayOS, 0, Convert.ToInt32(stream.Length));
                         String idFileOS = Globales.ServicioRemoto.UploadFileSine(arrayOS, TipoTramiteNot.SIM_INM_MIGRACION);
