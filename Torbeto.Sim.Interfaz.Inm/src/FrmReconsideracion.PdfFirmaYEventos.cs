@@ -551,9 +551,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                             CodigoBarraRpt cbrt = new CodigoBarraRpt();
                             // Despite the variable name, this is a Code 39 barcode of the tramite
                             // number, converted to bytes for the report's data source.
-                            Barcode39 cod128 = new Barcode39();
-                            cod128.Code = this.var_tramite.NumeroTramite;
-                            Image im = cod128.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
+                            Barcode39 code39 = new Barcode39();
+                            code39.Code = this.var_tramite.NumeroTramite;
+                            Image im = code39.CreateDrawingImage(Color.Black, Color.White).ImagenDrawing();
                             ImageConverter b1 = new ImageConverter();
                             cbrt.CodigoBarra = (byte[])b1.ConvertTo(im, typeof(byte[]));
                             dc.Add(cbrt);
