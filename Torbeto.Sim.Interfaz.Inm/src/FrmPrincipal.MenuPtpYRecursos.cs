@@ -130,7 +130,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
 
         /// <summary>
-        /// This opens the same form type as the handler at 102. Both menu entries therefore lead to
+        /// This opens the same form type as entregaDeCarnéPtpToolStripMenuItem_Click. Both menu entries therefore lead to
         /// the same delivery screen.
         /// </summary>
         private void entregaDeCarnetPTPToolStripMenuItem_Click(object sender, EventArgs e)
@@ -239,7 +239,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // This form is built with new on every click rather than obtained through MultiDoc, so
             // each click opens another window. The constructor argument is the only difference
-            // from the handler at 347, which passes 57.
+            // from recursoDeApelaciónPRRToolStripMenuItem_Click, which passes 57.
             var obj = new FrmApelacion(58) { MdiParent = this, StartPosition = FormStartPosition.CenterScreen };
             obj.Show();
         }
@@ -364,7 +364,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void reporteDeModificaciónDatosRCEToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            // This assigns the same value, 36, as the handler at 409. Both menu entries therefore
+            // This assigns the same value, 36, as reporteDeModificaciónDatosRCE_Click. Both menu entries therefore
             // open the agency list filtered the same way.
             var frm = (FrmListaTramiteAgencia)MultiDoc.MdiChildInstance(typeof(FrmListaTramiteAgencia), this);
             frm.WindowState = FormWindowState.Normal;
@@ -375,14 +375,14 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void recursoDeReconsideraciónPRRToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // A new instance is created on each click, and it is parented to this MDI window and
-            // centred. The argument 57 matches the value the appeal handler at 347 passes.
+            // centred. The argument 57 matches the value recursoDeApelaciónPRRToolStripMenuItem_Click passes.
             var obj = new FrmReconsideracion(57) { MdiParent = this, StartPosition = FormStartPosition.CenterScreen };
             obj.Show();            
         }
 
         private void recursoDeApelaciónPRRToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Same construction as the handler at 242, but with 57 instead of 58. The number is
+            // Same construction as recursoDeApelaciónToolStripMenuItem_Click, but with 57 instead of 58. The number is
             // the only thing that tells the two appeal entries apart.
             var obj = new FrmApelacion(57) { MdiParent = this, StartPosition = FormStartPosition.CenterScreen };
             obj.Show();
@@ -538,7 +538,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             var obj = (FrmFraccioEvaluacion)MultiDoc.MdiChildInstance(typeof(FrmFraccioEvaluacion), this);
             // The flag is set before Show, so it is already in place when the form is displayed.
-            // Without it, this entry behaves the same as the evaluation entry at 481, which opens
+            // Without it, this entry behaves the same as evaluaciónDeLaSolicitudToolStripMenuItem_Click, which opens
             // the same form type.
             obj._perdidaBeneficio = true;
             obj.Show();
