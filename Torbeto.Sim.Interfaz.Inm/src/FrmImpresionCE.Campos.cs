@@ -1,5 +1,4 @@
-// Fields (and members) the screen's own code reads but no piece declared; types as the sibling
-// screens sharing this code declare them.
+// Fields the screen's handlers share, the constructor, and the front/back switch.
 using System;
 using System.Collections.Generic;
 using Torbeto.Sim.Comun;
@@ -26,7 +25,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
 
         /// <summary>
-        /// Shows the card's front when p is true, otherwise its back (as FrmImpresionCCPP does).
+        /// Shows the card's front when p is true, otherwise its back.
         /// </summary>
         private void VerAnverso(bool p)
         {
