@@ -1,6 +1,5 @@
-// The screen's missing designer code: InitializeComponentPart2/Part3 (FrmPermisoTrabajo.cs, .Designer.cs) hold the
-// layout of the old design; the start that created the controls is missing. Controls are typed as the code and
-// the layout use them (sibling screens' fields, name prefixes, Wizard pages/headers).
+// The screen's controls and the InitializeComponent that creates them; InitializeComponentPart2/Part3
+// (FrmPermisoTrabajo.cs, .Designer.cs) lay them out.
 namespace Torbeto.Sim.Interfaz.Inm
 {
     partial class FrmPermisoTrabajo
@@ -276,7 +275,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private System.Windows.Forms.DataGridViewTextBoxColumn observacionesDataGridViewTextBoxColumn1;
         private System.Windows.Forms.DataGridViewTextBoxColumn observacionesDataGridViewTextBoxColumn2;
 
-        // fields the screen's code reads and writes, typed as the sibling screens sharing this code declare them
+        // fields the screen's code reads and writes
         private System.Collections.Generic.List<Torbeto.Sim.Entidad.CalidadMigratoria> m_ListaCalMigPerTra;
         private Torbeto.Sim.Entidad.Persona m_persona;
         private Torbeto.Sim.Entidad.TramiteInm m_tramiteInm;
