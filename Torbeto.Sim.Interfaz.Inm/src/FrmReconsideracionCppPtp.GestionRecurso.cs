@@ -13,9 +13,8 @@ using Entidad = Torbeto.Sim.Entidad;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
-    // Members the CPP/PTP reconsideration screen uses and no piece declares. The first five
-    // methods are FrmReconsideracion's (the screen this one was copied from); the rest are
-    // written from their callers.
+    // Fields and members the CPP/PTP reconsideration screen's handlers share: saving the
+    // extension, viewing and notifying the resolution, locking the sections and loading the appeal.
     public partial class FrmReconsideracionCppPtp : Form
     {
         private TramiteInm var_tramite_inm = new TramiteInm();
