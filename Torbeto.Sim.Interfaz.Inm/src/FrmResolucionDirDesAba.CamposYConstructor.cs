@@ -8,8 +8,7 @@ using Torbeto.Sim.Interfaz.Inm.Reportes;
 
 namespace Torbeto.Sim.Interfaz.Inm
 {
-    // Fields, constructor and helpers the unfavourable-resolution screen uses; they follow
-    // FrmResolucionDir, whose pieces this screen was copied from.
+    // Fields, constructor and helpers the unfavourable-resolution screen uses.
     public partial class FrmResolucionDirDesAba : Form
     {
         private UsuarioTemporalPPT x_ListaPermiso = new UsuarioTemporalPPT();
