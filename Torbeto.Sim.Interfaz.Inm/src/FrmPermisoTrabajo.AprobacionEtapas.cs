@@ -21,7 +21,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // representative is read.
             CargarEtapas();
             Agregado agregado = Globales.ServicioRemoto.AgregadoLeer(m_etapaActual.IdRepresentante);
-            if ((object)agregado != null)
+            if (agregado != null)
             {
                 Comun.FrmRegAgregado frm = new Comun.FrmRegAgregado(agregado, true);
                 frm.ShowDialog();
@@ -55,13 +55,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Approving the stage needs a registered permit on the server. Without one, the
                 // user is warned and nothing changes.
                 m_permiso = Globales.ServicioRemoto.PermisoLeer(m_tramiteInm.NumeroTramite, true);
-                if ((object)m_permiso == null)
+                if (m_permiso == null)
                 {
                     MessageBox.Show("Es necesario Registrar el Permiso de Trabajo", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
 
-                if ((object)m_persona != null)
+                if (m_persona != null)
                 {
                     if (!ValidarPersonaFecPerm())
                         return;
@@ -124,7 +124,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                if ((object)gridEtapasWP2.CurrentRow != null)
+                if (gridEtapasWP2.CurrentRow != null)
                 {
                     // The controls are cleared before they are filled. The enable rule for
                     // cmdAsociarRep relies on the representative document code being empty when
@@ -147,7 +147,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         ctlObsRegPer.Text = etapaConforUCI.Observaciones;
 
 
-                    if ((object)agreRepEtapaConfor != null)
+                    if (agreRepEtapaConfor != null)
                     {
                         _ctlEtapaCodDocRepresentante.Text = agreRepEtapaConfor.IdDocumento;
                         _ctlEtapaDocRepresentante.Text = agreRepEtapaConfor.NumeroDoc;
@@ -163,7 +163,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         // Tag holds the representative's IdAgregado, or an empty string when the
                         // stage has none.
-                        grpRepEtapaConfor.Tag = (object)agreRepEtapaConfor != null ? (object)agreRepEtapaConfor.IdAgregado : "";
+                        grpRepEtapaConfor.Tag = agreRepEtapaConfor != null ? (object)agreRepEtapaConfor.IdAgregado : "";
                         // A representative can be associated only while the stage is started and
                         // none is shown. Removal needs a started stage that has a representative.
                         // Observations are locked once the stage is finished ("F").
@@ -289,14 +289,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                     this.m_tramiteInm = Globales.ServicioRemoto.TramiteInmLeer(m_tramiteInm.NumeroTramite, false);
                     CargarEtapas();
 
-                    if ((object)frmAgregado.agregadoSeleccionado != null)
+                    if (frmAgregado.agregadoSeleccionado != null)
                     {
                         _ctlEtapaConSubCodDocRep.Text = frmAgregado.agregadoSeleccionado.IdDocumento;
                         _ctlEtapaConSubDocRep.Text = frmAgregado.agregadoSeleccionado.NumeroDoc;
                         ctlEtapaConSubNomRazRep.Text = frmAgregado.agregadoSeleccionado.NombreRazon;
                         // The nationality is filled in only when the selected representative has
                         // one, because PaisMaestro is indexed by that id.
-                        if ((object)frmAgregado.agregadoSeleccionado.IdNacionalidad != null)
+                        if (frmAgregado.agregadoSeleccionado.IdNacionalidad != null)
                         {
                             _ctlEtapaConSubCodigoNacRep.Text = Globales.PaisMaestro[frmAgregado.agregadoSeleccionado.IdNacionalidad].IdPais;
                             ctlEtapaConSubNacRep.Text = Globales.PaisMaestro[frmAgregado.agregadoSeleccionado.IdNacionalidad].Nacionalidad;
@@ -308,7 +308,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdEtapaConSubQuitarRep_Click(System.Object sender, System.EventArgs e)
         {
-            if ((object)m_tramiteInm != null)
+            if (m_tramiteInm != null)
             {
                 if (System.Windows.Forms.MessageBox.Show("¿Desea quitar el Representante?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
@@ -345,7 +345,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             CargarEtapas();
             Agregado agregado = Globales.ServicioRemoto.AgregadoLeer(m_etapaActual.IdRepresentante);
-            if ((object)agregado != null)
+            if (agregado != null)
             {
                 Comun.FrmRegAgregado frm = new Comun.FrmRegAgregado(agregado, true);
                 frm.ShowDialog();
@@ -394,7 +394,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // DependenciaSufijo. For example, id 51 in server year Y gives "Y-EXTRANJERIA-JZAQP".
             Sufijo = Globales.ServicioRemoto.FechaActual().Year.ToString() + "-" + ((Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia == "25 ") ? "EXTRANJERIA-SM" : this.DependenciaSufijo(Convert.ToInt32(Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia)));
             nombreDependencia = Globales.DependenciaMaestro[Globales.DependenciaConfigurada].Nombre;
-            if ((object)permiso != null)
+            if (permiso != null)
                 organizacion = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(permiso.IdOrganizacion));
 
             // Only a case whose current state is "A" can be printed. That is the state set by
@@ -516,7 +516,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             try
             {
-                if ((object)this.gridEtapasWP3.CurrentRow != null)
+                if (this.gridEtapasWP3.CurrentRow != null)
                 {
                     Funciones.LimpiarControles(grpEtapaWP3, true, false, true);
                     // These clears follow the same order rule as the UCI grid: they empty the
@@ -538,7 +538,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         ctlObsConSub.Text = etapaConfSubDinm.Observaciones;
 
 
-                    if ((object)agreRepEtapaConSub != null)
+                    if (agreRepEtapaConSub != null)
                     {
                         _ctlEtapaConSubCodDocRep.Text = agreRepEtapaConSub.IdDocumento;
                         _ctlEtapaConSubDocRep.Text = agreRepEtapaConSub.NumeroDoc;
@@ -552,7 +552,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         // Same enable rules as the UCI stage, applied to the SUB-DINM conformation
                         // stage and its controls.
-                        grpRepEtapaConSub.Tag = (object)agreRepEtapaConSub != null ? (object)agreRepEtapaConSub.IdAgregado : "";
+                        grpRepEtapaConSub.Tag = agreRepEtapaConSub != null ? (object)agreRepEtapaConSub.IdAgregado : "";
                         cmdEtapaConSubAsociarRep.Enabled = (etapaConfSubDinm.Estado == "I" & _ctlEtapaConSubCodDocRep.Text == "");
                         cmdEtapaConSubFichaRep.Enabled = etapaConfSubDinm.IdRepresentante != null;
                         cmdEtapaConSubQuitarRep.Enabled = (etapaConfSubDinm.Estado == "I" & etapaConfSubDinm.IdRepresentante != null);
