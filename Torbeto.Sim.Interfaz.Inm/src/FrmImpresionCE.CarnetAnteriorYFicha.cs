@@ -633,7 +633,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             byte[] buffer;
             using (MemoryStream stream = new MemoryStream())
             {
-                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize((Stream)stream, (object)oReporte);
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, oReporte);
                 stream.Seek(0L, SeekOrigin.Begin);
                 buffer = stream.ToArray();
             }
