@@ -44,7 +44,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 mtd_cambiar_texto(destino, "#tipo_recurso#", "reconsideración");
                 // The nationality name is lower-cased for the resolution body, while the report
                 // keeps it as returned.
-                mtd_cambiar_texto(destino, "#nacionalidad#", Globales.ServicioRemoto.PaisLeer((string)cmb_Nacionalidad_impugnar.SelectedValue.ToString()).Nacionalidad.ToLower());
+                mtd_cambiar_texto(destino, "#nacionalidad#", Globales.ServicioRemoto.PaisLeer(cmb_Nacionalidad_impugnar.SelectedValue.ToString()).Nacionalidad.ToLower());
                 mtd_cambiar_texto(destino, "#nombre#", txtPaternoIm.Text.ToUpper() + " " + txtMaternoIm.Text.ToUpper() + " " + txtNombreIm.Text.ToUpper());
                 mtd_cambiar_texto(destino, "#escrito_recurso#", "recurso de reconsideración");
 
@@ -302,7 +302,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 vsexo_individual = var_persona.Sexo == "M" ? "EL CIUDADANO" : "LA CIUDADANA";
 
                 mtd_cambiar_texto(destino, "#asunto#", "RECURSO DE RECONSIDERACION PRESENTADO POR " + vsexo_individual + " DE NACIONALIDAD " +
-                                                        Globales.ServicioRemoto.PaisLeer((string)cmb_Nacionalidad_impugnar.SelectedValue.ToString()).Nacionalidad + " " + txtPaternoIm.Text + " " +
+                                                        Globales.ServicioRemoto.PaisLeer(cmb_Nacionalidad_impugnar.SelectedValue.ToString()).Nacionalidad + " " + txtPaternoIm.Text + " " +
                                                         txtMaternoIm.Text + " " + txtNombreIm.Text);
                 mtd_cambiar_texto(destino, "#nroexpediente#", var_tramite.NumeroTramite);
 
