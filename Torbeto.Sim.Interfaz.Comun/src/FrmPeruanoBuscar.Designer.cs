@@ -136,9 +136,9 @@ namespace Torbeto.Sim.Interfaz.Comun
                 }
                 else
                 {
-                    ctlNumeroDocumento.MaxLength = Globales.DocumentoMaestro[(string)ctlTipoDocumento.SelectedValue.ToString()].Longitud == null ||
-                                                   Globales.DocumentoMaestro[(string)ctlTipoDocumento.SelectedValue.ToString()].Longitud == 0
-                                                        ? 25 : Globales.DocumentoMaestro[(string)ctlTipoDocumento.SelectedValue.ToString()].Longitud.Value;
+                    ctlNumeroDocumento.MaxLength = Globales.DocumentoMaestro[ctlTipoDocumento.SelectedValue.ToString()].Longitud == null ||
+                                                   Globales.DocumentoMaestro[ctlTipoDocumento.SelectedValue.ToString()].Longitud == 0
+                                                        ? 25 : Globales.DocumentoMaestro[ctlTipoDocumento.SelectedValue.ToString()].Longitud.Value;
 
                     if (ctlNumeroDocumento.Text.Length > ctlNumeroDocumento.MaxLength)
                     {
