@@ -225,12 +225,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // An empty person id means the case has no person record yet, so nothing can be
                 // read or printed.
-                if (((Tramite)m_tramite).IdPersona == Guid.Empty)
+                if (m_tramite.IdPersona == Guid.Empty)
                 {
                     MessageBox.Show("El trámite aún no tiene asociada un registro de Persona.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                m_persona = Globales.ServicioRemoto.PersonaLeer(((Tramite)m_tramite).IdPersona);
+                m_persona = Globales.ServicioRemoto.PersonaLeer(m_tramite.IdPersona);
                 if (m_persona != null)
                 {
 

@@ -28,7 +28,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The true argument is passed to every TramiteInmLeer call in this method, and the
                 // image loop further down reads m_tramite.Imagenes from the result.
                 m_tramite = Globales.ServicioRemoto.TramiteInmLeer(nroTram, true);
-                m_persona = Globales.ServicioRemoto.PersonaLeer(((Tramite)m_tramite).IdPersona);
+                m_persona = Globales.ServicioRemoto.PersonaLeer(m_tramite.IdPersona);
                 m_CarnetExtrUlt = Globales.ServicioRemoto.CarnetExtranjeriaLeerUltimo(m_persona.IdPersona);
                 IList<ImagenExtranjero> imagenes = m_tramite.Imagenes;
             }
@@ -49,7 +49,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Type 64 and data-modification procedures print the three "duplicate / invalidates
             // the previous card" labels. Their card data come from the procedure that
             // RetornaTramiteCarnet returns, not from the requested one.
-            if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+            if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
             {
                 m_tramite = RetornaTramiteCarnet(m_tramite);
                 ((Control)lblTipoTramite2).Text = "DUPLICADO";
@@ -62,15 +62,15 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // Types 111 and 117 keep the other two labels but blank the "DUPLICADO" line. This
             // test reads m_tramite, which may already be the switched procedure.
-            if (((Tramite)m_tramite).IdTipoTramite == 111 || ((Tramite)m_tramite).IdTipoTramite == 117)
+            if (m_tramite.IdTipoTramite == 111 || m_tramite.IdTipoTramite == 117)
                 ((Control)lblTipoTramite2).Text = "";
             // The status, date and number shown are always those of the requested procedure, never
             // of the procedure switched in above.
-            lblEstadoTram.Text = ((Tramite)m_tramiteDuplicado).DescTipoTramite;
-            lblFechaTram.Text = ((Tramite)m_tramiteDuplicado).FechaHora.ToShortDateString();
-            ((Control)ctlNroTramite).Text = ((Tramite)m_tramiteDuplicado).NumeroTramite;
+            lblEstadoTram.Text = m_tramiteDuplicado.DescTipoTramite;
+            lblFechaTram.Text = m_tramiteDuplicado.FechaHora.ToShortDateString();
+            ((Control)ctlNroTramite).Text = m_tramiteDuplicado.NumeroTramite;
             if (((Control)ctlNroTramite).Text == "")
-                ((Control)ctlNroTramite).Text = ((Tramite)m_tramiteDuplicado).NumeroTramite;
+                ((Control)ctlNroTramite).Text = m_tramiteDuplicado.NumeroTramite;
             // Both branches fill exactly the same fields from m_persona, so the ficha argument
             // does not change the output here.
             if (ficha == null)
@@ -121,7 +121,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // The foreigner record is read for the person of the switched procedure. m_tramite is
             // restored right after, whatever the result.
-            Extranjero ext = Globales.ServicioRemoto.ExtranjeroLeer(((Tramite)m_tramite).IdPersona);
+            Extranjero ext = Globales.ServicioRemoto.ExtranjeroLeer(m_tramite.IdPersona);
             m_tramite = m_tramiteDuplicado;
             // A missing foreigner record stops the load and leaves the fields filled so far on
             // screen.
@@ -204,11 +204,11 @@ namespace Torbeto.Sim.Interfaz.Inm
             // and data-modification requests. Everything else runs against the requested
             // procedure.
             m_tramiteDuplicado = m_tramite;
-            if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+            if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                 m_tramite = RetornaTramiteCarnet(m_tramite);
             // The card found here supplies the issue date and the registration date printed
             // further down, so this lookup must succeed for those fields to fill.
-            CarnetExtranjeria carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(((Tramite)m_tramite).NumeroTramite);
+            CarnetExtranjeria carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(m_tramite.NumeroTramite);
             lblNroCE.Text = LeerNumeroCE(m_persona.IdPersona);
             // "NO AUTORIZADO PARA TRABAJAR" is suppressed for the RCA and RNA siglas even when
             // NoAutorizadoTrabajar reports true.
@@ -225,7 +225,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             m_tramite = m_tramiteDuplicado;
             Globales.ServicioRemoto.FechaActual();
             DateTime fechaEmision = carnetExtranjeria.FechaEmision;
-            if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+            if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
             {
                 List<Dependencia> dependencias = Globales.ServicioRemoto.DependenciaListarRegistrosImpresion();
                 // The first two characters of the procedure number choose the issuing office. The
@@ -233,7 +233,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // shows only "Lug. Expedición: ". For example, a number starting "LI" prints the
                 // sigla of the first office whose prefix is "LI". A number shorter than two
                 // characters cannot take this substring.
-                string prefijo = ((Tramite)m_tramite).NumeroTramite.Substring(0, 2);
+                string prefijo = m_tramite.NumeroTramite.Substring(0, 2);
                 string siglaDependencia = "";
                 foreach (Dependencia dependencia in dependencias)
                 {
@@ -250,13 +250,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The registry entry read for the agreement label belongs to the card procedure
                 // when the request is a duplicate or a data modification, and to the requested
                 // procedure otherwise.
-                if (((Tramite)m_tramiteDuplicado).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                if (m_tramiteDuplicado.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                 {
                     tram = RetornaTramiteCarnet(m_tramite);
-                    inscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(((Tramite)tram).NumeroTramite, false);
+                    inscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tram.NumeroTramite, false);
                 }
                 else
-                    inscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(((Tramite)m_tramite).NumeroTramite, false);
+                    inscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(m_tramite.NumeroTramite, false);
                 // MERCOSUR takes precedence over PER-ARG when both flags are set. If no entry is
                 // found, lblConvenios keeps its previous text.
                 if (inscripcionRce != null)
@@ -282,7 +282,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             else
             {
                 List<Dependencia> dependencias = Globales.ServicioRemoto.DependenciaListarRegistrosImpresion();
-                string prefijo = ((Tramite)m_tramite).NumeroTramite.Substring(0, 2);
+                string prefijo = m_tramite.NumeroTramite.Substring(0, 2);
                 string siglaDependencia = "";
                 foreach (Dependencia dependencia in dependencias)
                 {
@@ -296,13 +296,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                 DondeImpresion.Text = "Lug. Expedición: " + siglaDependencia + " ";
                 InscripcionRce inscripcionRce = new InscripcionRce();
                 TramiteInm tram = new TramiteInm();
-                if (((Tramite)m_tramiteDuplicado).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                if (m_tramiteDuplicado.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                 {
                     tram = RetornaTramiteCarnet(m_tramite);
-                    inscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(((Tramite)tram).NumeroTramite, false);
+                    inscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tram.NumeroTramite, false);
                 }
                 else
-                    inscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(((Tramite)m_tramite).NumeroTramite, false);
+                    inscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(m_tramite.NumeroTramite, false);
                 if (inscripcionRce != null)
                 {
                     if (inscripcionRce.AcuerdoMSur)
@@ -334,19 +334,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
                     // Substring(0, 10) takes the date part of DateTime.ToString(). This relies on
                     // a culture whose short date is exactly ten characters, such as "05/03/2024".
-                    if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == 62)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == 118)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == 117)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == 58)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 case 216:
@@ -355,19 +355,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == 62)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == 118)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == 117)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == 58)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 case 221:
@@ -376,19 +376,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == 62)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == 118)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == 117)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == 58)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 case 313:
@@ -397,7 +397,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
@@ -408,26 +408,26 @@ namespace Torbeto.Sim.Interfaz.Inm
                     int edad = Funciones.CalcularEdad(m_persona.FechaNacimiento.Date, m_fechaActual.Date);
                     if (edad >= 18)
                     {
-                        if (((Tramite)m_tramite).IdTipoTramite == 62)
+                        if (m_tramite.IdTipoTramite == 62)
                             lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(5).ToString().Substring(0, 10);
-                        else if (((Tramite)m_tramite).IdTipoTramite == 118)
+                        else if (m_tramite.IdTipoTramite == 118)
                             lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(5).ToString().Substring(0, 10);
-                        else if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                        else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                             lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                        else if (((Tramite)m_tramite).IdTipoTramite == 117)
+                        else if (m_tramite.IdTipoTramite == 117)
                             lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(5).ToString().Substring(0, 10);
-                        else if (((Tramite)m_tramite).IdTipoTramite == 58)
+                        else if (m_tramite.IdTipoTramite == 58)
                             lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     }
-                    else if (((Tramite)m_tramite).IdTipoTramite == 62)
+                    else if (m_tramite.IdTipoTramite == 62)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(3).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == 118)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(3).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == 117)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(3).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == 58)
                     {
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     }
@@ -438,19 +438,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == 62)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == 118)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == 117)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == 58)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 case 222:
@@ -459,19 +459,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == 62)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == 118)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == 117)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == 58)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 case 223:
@@ -480,19 +480,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == 62)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == 118)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == 117)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == 58)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 case 218:
@@ -501,19 +501,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == 62)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == 118)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == 117)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == 58)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 case 224:
@@ -522,19 +522,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == 62)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == 118)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == 117)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == 58)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 case 219:
@@ -543,19 +543,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == 62)
                         lblRev_FExped.Text = "Caducidad C.E.: " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == 118)
                         lblRev_FExped.Text = "Caducidad C.E.: " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == 117)
                         lblRev_FExped.Text = "Caducidad C.E.: " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == 58)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 case 225:
@@ -564,19 +564,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == 62)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == 118)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == 117)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == 58)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 case 220:
@@ -585,19 +585,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == 62)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == 118)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == 117)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == 58)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 case 312:
@@ -606,19 +606,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == 62)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == 118)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == 117)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == 58)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 // Status 318 prefixes the number with "Nº PNA:" when the identity document is PNA,
@@ -635,19 +635,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == 62)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == 118)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == 117)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (((Tramite)m_tramite).IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == 58)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 // In the default case the break statements leave the switch. For duplicates and
@@ -661,20 +661,20 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                     {
                         lblRev_Cabello.Text = "Fec. Emisión:  " + m_fechaActual.ToString().Substring(0, 10);
-                        if (((Tramite)m_tramite).IdTipoTramite == 62)
+                        if (m_tramite.IdTipoTramite == 62)
                         {
                             lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
                             break;
                         }
-                        if (((Tramite)m_tramite).IdTipoTramite == 118)
+                        if (m_tramite.IdTipoTramite == 118)
                         {
                             lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
                             break;
                         }
-                        if (((Tramite)m_tramite).IdTipoTramite == 64)
+                        if (m_tramite.IdTipoTramite == 64)
                         {
                             lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                             break;
@@ -689,12 +689,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                     lblRev_Cabello.Text = "Fec. Emisión:" + m_fechaActual.ToShortDateString();
                     // Non-duplicate procedures of types 62, 58, 118 and 117 all get today plus 4
                     // years here, with the culture's short date.
-                    if (((Tramite)m_tramite).IdTipoTramite == 62 || ((Tramite)m_tramite).IdTipoTramite == 58 || ((Tramite)m_tramite).IdTipoTramite == 118 || ((Tramite)m_tramite).IdTipoTramite == 117)
+                    if (m_tramite.IdTipoTramite == 62 || m_tramite.IdTipoTramite == 58 || m_tramite.IdTipoTramite == 118 || m_tramite.IdTipoTramite == 117)
                     {
                         lblRev_FExped.Text = "Caducidad C.E. :" + m_fechaActual.AddYears(4).ToShortDateString();
                         break;
                     }
-                    if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                     {
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                         break;
@@ -1176,7 +1176,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // whose status sigla is "HUM". Because the condition matches the previous
                         // block, it writes the same values again. The status is read from the
                         // service once per relative.
-                        if (((Tramite)m_tramite).IdTipoTramite == 62 && m_persona.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(m_persona.IdCalidad).Sigla == "HUM")
+                        if (m_tramite.IdTipoTramite == 62 && m_persona.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(m_persona.IdCalidad).Sigla == "HUM")
                         {
                             if (familiar.IdParentesco.GetValueOrDefault() == 11 && familiar.IdParentesco.HasValue && !tienePadre && !tieneMadre)
                             {
@@ -1489,11 +1489,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // printable relative.
                     if (!tieneMadre && !tienePadre && !tieneApoderado)
                     {
-                        MessageBox.Show("Falta ingresar los datos de un familiar, Apoderado, Padre o Madre, para el trámite : " + ((Tramite)m_tramite).NumeroTramite, "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show("Falta ingresar los datos de un familiar, Apoderado, Padre o Madre, para el trámite : " + m_tramite.NumeroTramite, "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
                 else
-                    MessageBox.Show("Falta ingresar los datos de un familiar, Padre o Madre para el trámite: " + ((Tramite)m_tramite).NumeroTramite, "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("Falta ingresar los datos de un familiar, Padre o Madre para el trámite: " + m_tramite.NumeroTramite, "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
@@ -1511,20 +1511,20 @@ namespace Torbeto.Sim.Interfaz.Inm
             // procedure is written back to the service with the last card's expiry. Loading the
             // preview therefore changes stored data for these procedure types.
             m_tramite = m_tramiteDuplicado;
-            if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+            if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
             {
                 m_tramite = RetornaTramiteCarnet(m_tramite);
-                CarnetExtranjeria carnet = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(((Tramite)m_tramite).NumeroTramite);
+                CarnetExtranjeria carnet = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(m_tramite.NumeroTramite);
                 if (carnet != null)
                 {
-                    if (((Tramite)m_tramiteDuplicado).IdTipoTramite != 117)
+                    if (m_tramiteDuplicado.IdTipoTramite != 117)
                         Globales.ServicioRemoto.CarnetExtranjeriaActualizarFechaCaducidad(carnet.IdCarnet, m_CarnetExtrUlt.FechaCaducidad);
                 }
             }
 
             // The OCR data is generated from the switched procedure's number when the request is a
             // duplicate or a data modification.
-            GenerarOcr(m_persona, ((Tramite)m_tramite).NumeroTramite);
+            GenerarOcr(m_persona, m_tramite.NumeroTramite);
             // The previous photo, signature and fingerprint are detached and disposed before new
             // ones are loaded, to release their GDI+ resources. The boxes stay empty if the images
             // turn out to be missing below.
@@ -1544,7 +1544,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (m_tramiteDuplicado == null)
                 return;
             m_tramite = m_tramiteDuplicado;
-            if (((Tramite)m_tramite).IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+            if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
                 m_tramite = RetornaTramiteCarnet(m_tramite);
             // A null image list clears the form. An empty list first gets one retry with nroTram;
             // note that this reads nroTram, not the number in ctlNroTramite.
@@ -1563,7 +1563,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     string mensaje = "Hay un problema con los datos biométricos de la persona asociada a este trámite.\r\nEl ciudadano extranjero no registra imágenes en la base de datos.\r\nComuníquese con el Administrador del Sistema - UNIE.";
                     // For types 117, 64 and 111 of the requested procedure, the message points the
                     // user to the image capture form.
-                    if (((Tramite)m_tramiteDuplicado).IdTipoTramite == 117 || ((Tramite)m_tramiteDuplicado).IdTipoTramite == 64 || ((Tramite)m_tramiteDuplicado).IdTipoTramite == 111)
+                    if (m_tramiteDuplicado.IdTipoTramite == 117 || m_tramiteDuplicado.IdTipoTramite == 64 || m_tramiteDuplicado.IdTipoTramite == 111)
                         mensaje = "El último trámite de Inscripción no tiene las huellas activas, Porfavor ir al formulario de captura de imagenes";
                     MessageBox.Show(mensaje, "Error:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     LimpiarClick();
