@@ -161,12 +161,12 @@ namespace Torbeto.Sim.Interfaz.Comun
                 if (this.ctlPeruanoDataGridView.Rows.Count > 0 && this.ctlPeruanoDataGridView.CurrentRow != null)
                 {
                     Peruano Persona = (Peruano)this.ctlPeruanoDataGridView.CurrentRow.DataBoundItem;
-                    List<TramitePas> ListaTramites = Globales.ServicioRemoto.TramitePasBuscarPendientesPorPersona(((Persona)Persona).IdPersona, true);
+                    List<TramitePas> ListaTramites = Globales.ServicioRemoto.TramitePasBuscarPendientesPorPersona(Persona.IdPersona, true);
                     // With no pending trámites the user is told and nothing is printed or audited.
                     if (ListaTramites.Count == 0)
                     {
                         MessageBox.Show(
-                            "El Sr(a) " +  ((Persona)Persona).Nombre + " " + ((Persona)Persona).ApellidoPaterno + " " + ((Persona)Persona).ApellidoMaterno +
+                            "El Sr(a) " +  Persona.Nombre + " " + Persona.ApellidoPaterno + " " + Persona.ApellidoMaterno +
                             "\r\n" + "No tiene Expedientes en trámite, es por ello que no es posible imprimir ningun Expediente.", 
                             "Atención:",
                             MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -176,7 +176,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     {
                         // Only trámites that pass this check are audited and printed; the rest are
                         // skipped silently here. The message text is built per trámite number.
-                        if (LibSimPas.EvaluarExpedienteAProcesar(Tramite, "No puede modificar el Expediente "   + ((Tramite)Tramite).NumeroTramite, false, -1))
+                        if (LibSimPas.EvaluarExpedienteAProcesar(Tramite, "No puede modificar el Expediente "   + Tramite.NumeroTramite, false, -1))
                         {
                             Tramite.Peruano = Persona;
                             // Operator precedence: the first recorded stage wins. An automatic
@@ -199,7 +199,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                             // Each printed trámite is audited with type "TR" before printing, and
                             // the ref fields may be updated by the call.
-                            AuditoriaConsultaData.registrarAuditoriaConsulta(((Tramite)Tramite).IdPersona, ((Tramite)Tramite).NumeroTramite, ref idPersonaValidarMovimiento, ref docDetalleValidar, this.Text.Trim(), "TR", "");
+                            AuditoriaConsultaData.registrarAuditoriaConsulta(Tramite.IdPersona, Tramite.NumeroTramite, ref idPersonaValidarMovimiento, ref docDetalleValidar, this.Text.Trim(), "TR", "");
                             // The minor flag counts only while the checkbox is visible; a hidden
                             // but checked box prints as an adult.
                             if (this.chkmenores.Visible && chkmenores.Checked == true)
