@@ -117,7 +117,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // Compares the first two characters of the procedure number with the session
                 // office prefix; a number shorter than two characters throws here.
-                if (((Tramite)m_tramiteInm).NumeroTramite.Substring(0, 2) != l_DependenciaLogeo.PrefijoTramite.Trim())
+                if (m_tramiteInm.NumeroTramite.Substring(0, 2) != l_DependenciaLogeo.PrefijoTramite.Trim())
                 {
                     MessageBox.Show("Solamente se puede Grabar el Número de Resolución en la Dependencia donde se realizó el trámite.", "Mensaje: ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     return;
