@@ -36,9 +36,9 @@ namespace Torbeto.Sim.Interfaz.Inm {
         /// </summary>
         private void GeneraEnvioBuzonElectronicoModDatosRCE(TramiteInm tramiteInm)
         {
-            if (tramiteInm.IdTipoTramite != 111 &&
-                    tramiteInm.IdTipoTramite != 117 &&
-                    tramiteInm.IdTipoTramite != 064)
+            if (tramiteInm.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.MODDAT_CONDOC_RCE &&
+                    tramiteInm.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE &&
+                    tramiteInm.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE)
             {
                 return;
             }
@@ -110,15 +110,15 @@ namespace Torbeto.Sim.Interfaz.Inm {
             #endregion Mensaje
 
             #region InsertarNotificacion 2014
-            if (tramiteInm.IdTipoTramite == 111)
+            if (tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.MODDAT_CONDOC_RCE)
             {
                 iTipoTramiteNot = TipoTramiteNot.ModificacionConDocRCE;
             }
-            else if (tramiteInm.IdTipoTramite == 117)
+            else if (tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
             {
                 iTipoTramiteNot = TipoTramiteNot.RenovacionCE;
             }
-            else if (tramiteInm.IdTipoTramite == 064)
+            else if (tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE)
             {
                 iTipoTramiteNot = TipoTramiteNot.DuplicadoCE;
             }
@@ -300,15 +300,15 @@ namespace Torbeto.Sim.Interfaz.Inm {
             {
                 // Formar el asunto de la notificacion
                 string strAsunto = "";
-                if (tramiteInm.IdTipoTramite == 111)
+                if (tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.MODDAT_CONDOC_RCE)
                 {
                     strAsunto = "ACTUALIZACIÓN DE DATOS N° TRAMITE {0}";
                 }
-                else if (tramiteInm.IdTipoTramite == 117)
+                else if (tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                 {
                     strAsunto = "RENOVACIÓN DE CARNÉ DE EXTRANJERÍA N° TRAMITE {0}";
                 }
-                else if (tramiteInm.IdTipoTramite == 064)
+                else if (tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE)
                 {
                     strAsunto = "DUPLICADO DE CARNÉ DE EXTRANJERÍA N° TRAMITE {0}";
                 }
@@ -430,7 +430,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
                 InscripcionRce inscripcionRce = new InscripcionRce();
                 // Type 62 reads the registration by its own trámite; every other type uses the
                 // trámite-based lookup.
-                if (carnet.IdTipoTramite == 62 && carnet.IdTipoTramite != null)
+                if (carnet.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && carnet.IdTipoTramite != null)
                 {
                     inscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(carnet.NumeroTramite, false);
                 }

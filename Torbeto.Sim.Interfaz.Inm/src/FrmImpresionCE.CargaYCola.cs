@@ -159,7 +159,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
 
 
-            if (m_tramite.IdTipoTramite == 118)
+            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
             {
                 GrabarPreImpresionExpedicionCE();
             }
@@ -170,7 +170,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             m_tramiteDuplicado = m_tramite;
             // Type 64 and data-change cases carry no card of their own, so they are swapped for
             // the case that issued the card.
-            if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
             {
                 m_tramite = RetornaTramiteCarnet(m_tramite);
             }
@@ -245,7 +245,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // The receipt is required only for type 62 cases whose person's status is none
                     // of the listed ids and whose status code is not "HUM"; all other cases go
                     // straight to the form check.
-                    if (m_ExoneraBachiller == null && m_tramiteDuplicado.IdTipoTramite == 62 &&
+                    if (m_ExoneraBachiller == null && m_tramiteDuplicado.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE &&
                         m_persona.IdCalidad != 189 && m_persona.IdCalidad != 215 && m_persona.IdCalidad != 275 && m_persona.IdCalidad != 276 && m_persona.IdCalidad != 277 && m_persona.IdCalidad != 278
                         && m_persona.IdCalidad != 294 && m_persona.IdCalidad != 295 && Globales.ServicioRemoto.CalidadMigratoriaLeer(m_persona.IdCalidad).Sigla != "HUM")
                     {
@@ -264,7 +264,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // Swap again to the card case, since the registration form is filed under the
                     // case that issues the card.
                     m_tramite = m_tramiteDuplicado;
-                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                     {
                         m_tramite = RetornaTramiteCarnet(m_tramite);
                     }
@@ -301,7 +301,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Keeps the current case so it can be restored after the OCR line is built from
                 // the card case.
                 m_tramiteDuplicado = m_tramite;
-                if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                 {
                     m_tramite = RetornaTramiteCarnet(m_tramite);
                 }
@@ -314,19 +314,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Queue options depend on the entered case type: for data-change and renewal cases
                 // both the card and form can be queued; for first-issue and duplicate cases the
                 // form is registered here and only the form can be queued.
-                if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                 {
                     chkCE_Cola.Visible = true;
                     chkFicha_Cola.Visible = true;
                     cmdRegistraFicha.Visible = false;
                 }
-                else if (m_tramite.IdTipoTramite == 62 || m_tramite.IdTipoTramite == 58)//CE duplicdo ó por primera vez
+                else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)//CE duplicdo ó por primera vez
                 {
                     chkCE_Cola.Visible = false;
                     chkFicha_Cola.Visible = true;
                     cmdRegistraFicha.Visible = true;
                 }
-                else if (m_tramite.IdTipoTramite == 117)// Renovación CE
+                else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)// Renovación CE
                 {
                     chkCE_Cola.Visible = true;
                     chkFicha_Cola.Visible = true;

@@ -664,7 +664,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool EsTramiteModificacionDatos(TramiteInm tTemporal)
         {
             bool flag = false;
-            if ((tTemporal.IdTipoTramite == 0x6f) || (tTemporal.IdTipoTramite == 0x75))
+            if ((tTemporal.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.MODDAT_CONDOC_RCE) || (tTemporal.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE))
             {
                 CarnetExtranjeria local = Globales.ServicioRemoto.CarnetExtranjeriaLeerUltimo(tTemporal.IdPersona);
                 if (local != null)

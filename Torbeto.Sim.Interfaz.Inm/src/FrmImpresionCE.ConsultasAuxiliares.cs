@@ -86,7 +86,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Only for procedure types 111 and 117, and only when the document data was
                 // modified, is the current identity document preferred over the passport. It is
                 // printed with its own type code as the label.
-                if (m_tramite.IdTipoTramite == 111 || m_tramite.IdTipoTramite == 117)
+                if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.MODDAT_CONDOC_RCE || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                 {
                     if (EsTramiteModificacionDatos(m_tramite) && VerificaModificacionDocumentoViaje())
                     {
@@ -265,7 +265,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Type 62 reads the expiry from the registration of this procedure. Every other type
             // reads it from the card record of the form's current person, not from the procedure's
             // person. Convert.ToDateTime returns DateTime.MinValue for a null value.
-            if (tramiteInm.IdTipoTramite == 62)
+            if (tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
             {
                 fechavenRes = Convert.ToDateTime(inscrip.FechaVencRes);
             }
@@ -621,7 +621,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private TramiteInm RetornaTramiteCarnet(TramiteInm tramite)
         {
 
-            if (tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+            if (tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
             {
                 TramiteInm tramiteInmCarnet = new TramiteInm();
                 int contador = 0;

@@ -51,7 +51,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // Which queue checkboxes are required depends on the case type. Types with no
                 // branch here pass with any combination, including none checked.
-                if (m_tramite.IdTipoTramite == 62 || m_tramite.IdTipoTramite == 58)//Inscripción de Residente o Residente Turista
+                if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)//Inscripción de Residente o Residente Turista
                 {
                     if (chkFicha_Cola.Checked == false)
                     {
@@ -59,7 +59,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         return;
                     }
                 }
-                else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite)) //Carnet de Extranjería
+                else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite)) //Carnet de Extranjería
                 {
                     // Type 64 and data-modification cases may go to either queue or both, but at
                     // least one must be checked.
@@ -86,7 +86,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // is "HUM" are let through without one.
                     if (exoDer == null)
                     {
-                        if (m_tramite.IdTipoTramite == 62)
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         {
                             if (m_persona.IdCalidad != 189
                                 && m_persona.IdCalidad != 215
@@ -142,7 +142,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // restore m_tramite from it before continuing.
                         m_tramiteDuplicado = m_tramite;
                         //Control para modificacion de datos (cambio de calidad)
-                        if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         {
                             // For type 64 and data-modification cases, the reprint and duplicate
                             // checks run against the case returned by RetornaTramiteCarnet, not
@@ -152,7 +152,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // A type-117 case whose card case passes ValidaReImpRenov goes to
                             // VerificarImpresionCE with the original case restored, and the
                             // duplicate check is skipped.
-                            if (m_tramiteDuplicado.IdTipoTramite == 117 && ValidaReImpRenov(m_tramite))//Reimpresión Fallida Residente Indocumentado
+                            if (m_tramiteDuplicado.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE && ValidaReImpRenov(m_tramite))//Reimpresión Fallida Residente Indocumentado
                             {
                                 volverImprimir = false;
                                 m_tramite = m_tramiteDuplicado;
@@ -206,7 +206,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             oInscripcionRce.IdInscripcion = Convert.ToInt32(exo.UltimaInscripcion);
                             oInscrip = Globales.ServicioRemoto.InscripcionRceLeer(nIdInscripcionTemp, true);
 
-                            if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                             {
                                 // For type 64 and data-modification cases, the number of the
                                 // person's last valid card is kept as the previous card number on
@@ -227,11 +227,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // The residence expiry comes from the registration for type 62 and from
                         // the last card for types 64, 111 and 117. Any other type leaves it unset
                         // unless the data-modification rule below sets it.
-                        if (m_tramite.IdTipoTramite == 62)
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         {
                             oInscripcionRce.FechaVencRes = oInscrip.FechaVencRes;
                         }
-                        else if (m_tramite.IdTipoTramite == 64 || m_tramite.IdTipoTramite == 111 || m_tramite.IdTipoTramite == 117)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.MODDAT_CONDOC_RCE || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         {
                             oInscripcionRce.FechaVencRes = m_CarnetExtrUlt.FechaVencRes;
                         }
@@ -257,30 +257,30 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     // younger. All other statuses get 4 years.
                                     if (nEdad >= 18)
                                     {
-                                        if (m_tramite.IdTipoTramite == 62)//Inscripción o Residente
+                                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)//Inscripción o Residente
                                         {
                                             oInscripcionRce.FechaCaducidad = m_fechaActual.AddYears(5);
                                         }
-                                        else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                                         {
                                             oInscripcionRce.FechaCaducidad = m_CarnetExtrUlt.FechaCaducidad;
                                         }
-                                        else if (m_tramite.IdTipoTramite == 117)//Reimpresión Primaria Residente Indocumentado
+                                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)//Reimpresión Primaria Residente Indocumentado
                                         {
                                             oInscripcionRce.FechaCaducidad = m_fechaActual.AddYears(5);
                                         }
                                     }
                                     else
                                     {
-                                        if (m_tramite.IdTipoTramite == 62)//Inscripción o Residente
+                                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)//Inscripción o Residente
                                         {
                                             oInscripcionRce.FechaCaducidad = m_fechaActual.AddYears(3);
                                         }
-                                        else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                                         {
                                             oInscripcionRce.FechaCaducidad = m_CarnetExtrUlt.FechaCaducidad;
                                         }
-                                        else if (m_tramite.IdTipoTramite == 117)//Reimpresión Primaria Residente Indocumentado
+                                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)//Reimpresión Primaria Residente Indocumentado
                                         {
                                             oInscripcionRce.FechaCaducidad = m_fechaActual.AddYears(3);
                                         }
@@ -288,11 +288,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     break;
                                 }
                             default:
-                                if (m_tramite.IdTipoTramite == 62)//Inscripción o Residente
+                                if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)//Inscripción o Residente
                                 {
                                     oInscripcionRce.FechaCaducidad = m_fechaActual.AddYears(4);
                                 }
-                                else if (m_tramite.IdTipoTramite == 64)
+                                else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE)
                                 {
                                     oInscripcionRce.FechaCaducidad = m_CarnetExtrUlt.FechaCaducidad;
                                 }
@@ -300,7 +300,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 {
                                     oInscripcionRce.FechaCaducidad = m_CarnetExtrUlt.FechaCaducidad;
                                 }
-                                else if (m_tramite.IdTipoTramite == 117)//Reimpresión Primaria Residente Indocumentado
+                                else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)//Reimpresión Primaria Residente Indocumentado
                                 {
                                     oInscripcionRce.FechaCaducidad = m_fechaActual.AddYears(4);
                                 }
@@ -386,7 +386,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
 
                     //Control para modificacion de datos (cambio de calidad)
-                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                     {
                         if (chkFicha_Cola.Checked == true)
                         {
@@ -420,7 +420,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                         }
                     }
-                    else if (m_tramite.IdTipoTramite == 62 || m_tramite.IdTipoTramite == 58 || m_tramite.IdTipoTramite == 118)//Inscripción de Residente o Residente Turista
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)//Inscripción de Residente o Residente Turista
                     {
                         if (chkFicha_Cola.Checked == true)
                         {
@@ -433,7 +433,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                         }
                     }
-                    else if (m_tramite.IdTipoTramite == 117)//Reimpresión Primaria Residente Indocumentado
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)//Reimpresión Primaria Residente Indocumentado
                     {
                         if (chkFicha_Cola.Checked == true)
                         {
@@ -489,7 +489,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // The card number shown is read while the card case is swapped in, then the selected
             // case is restored, following the same save-and-restore rule as when queueing.
             m_tramiteDuplicado = m_tramite;
-            if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                 m_tramite = RetornaTramiteCarnet(m_tramite);
             lblNroCE.Text = LeerNumeroCE(m_persona.IdPersona);
             m_tramite = m_tramiteDuplicado;

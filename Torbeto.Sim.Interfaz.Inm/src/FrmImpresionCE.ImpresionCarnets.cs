@@ -399,7 +399,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     // Type 58 sends a notice through the electronic service. Type
                                     // 118 registers a mailbox notice and emails the person only
                                     // when registration returns exactly "OK".
-                                    if (m_tramite.IdTipoTramite == 58)
+                                    if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
                                     {
                                         if (m_persona != null)
                                         {
@@ -408,7 +408,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     }
                                     else
                                     {
-                                        if (m_tramite.IdTipoTramite == 118)
+                                        if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.EXPEDICION_CE)
                                         {
                                             /* BUZON ELECTRONICO */
 

@@ -29,7 +29,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     LimpiarClick();
                     return;
                 }
-                if (tipoTramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                if (tipoTramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                 {
                     m_CarnetExtrUlt = Comun.Globales.ServicioRemoto.CarnetExtranjeriaLeerUltimo(m_persona.IdPersona);
                     if (m_persona.IdCalidad != 209 && m_persona.IdCalidad != 216 && m_persona.IdCalidad != 221 && m_persona.IdCalidad != 217 && m_persona.IdCalidad != 222 && m_persona.IdCalidad != 223 && m_persona.IdCalidad != 218 && m_persona.IdCalidad != 224 && m_persona.IdCalidad != 219 && m_persona.IdCalidad != 225 && m_persona.IdCalidad != 220 && m_persona.IdCalidad != 312 && m_persona.IdCalidad != 313)
@@ -81,7 +81,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 if (verificar && m_CarnetExtran.FechaVencRes != null)
                 {
-                    if (m_tramiteDuplicado.IdTipoTramite == 62)
+                    if (m_tramiteDuplicado.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE)
                     {
                         MessageBox.Show("Hay un problema con la calidad migratoria de la persona y la fecha de residencia del C.E. VERIFICAR.", "Error:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         LimpiarClick();
@@ -215,7 +215,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The residency-expiry check applies only to request type 64 or to data-change
                 // requests. Qualities 314 and 315 skip it when their last card has no residency
                 // expiry date.
-                if (tipoTramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                if (tipoTramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                 {
                     m_CarnetExtrUlt = Comun.Globales.ServicioRemoto.CarnetExtranjeriaLeerUltimo(m_persona.IdPersona);
                     if (m_persona.IdCalidad != 209 && m_persona.IdCalidad != 216 && m_persona.IdCalidad != 221 && m_persona.IdCalidad != 217 && m_persona.IdCalidad != 222 && m_persona.IdCalidad != 223 && m_persona.IdCalidad != 218 && m_persona.IdCalidad != 224 && m_persona.IdCalidad != 219 && m_persona.IdCalidad != 225 && m_persona.IdCalidad != 220 && m_persona.IdCalidad != 312 && m_persona.IdCalidad != 313)
@@ -275,7 +275,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // date but the person's quality is one that should not carry one.
                 if (verificar && m_CarnetExtran.FechaVencRes != null)
                 {
-                    if (m_tramiteDuplicado.IdTipoTramite == 62)
+                    if (m_tramiteDuplicado.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE)
                     {
                         MessageBox.Show("Hay un problema con la calidad migratoria de la persona y la fecha de residencia del C.E. VERIFICAR.", "Error:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         LimpiarClick();

@@ -120,13 +120,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             // The order matters here. The original case is saved before the next line replaces
             // m_tramite with the card case, and it is put back at several later points. Swapping
             // these two steps would lose the original case number.
-            if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                 m_tramiteDuplicado = m_tramite;
 
             
             // For type 64 or data-modification cases, the card, registration form and RCE data
             // below are read under the card case's number, not the number picked in the grid.
-            if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                 m_tramite = RetornaTramiteCarnet(m_tramite);
 
             //Recupero datos de la Ficha de Inscripción segun el N° de tramits
@@ -251,7 +251,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (m_tramiteDuplicado != null)
                 m_tramite = m_tramiteDuplicado;
 
-            if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
             {
                 m_tramite = RetornaTramiteCarnet(m_tramite);
                 oFicha.FInscripcion = oCarnetExt.FechaInscripcion.ToShortDateString();
@@ -533,7 +533,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 m_tramite = m_tramiteDuplicado;
 
             //LEO EL SEGUNDO CARNET O OLD
-            if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
             {
                 CarnetExtranjeria oCeSegundo = SegundoCarnetOlds(Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(m_tramite.IdPersona));
 
@@ -612,7 +612,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // From here on, m_tramite stays as the card case for type 64 or modification cases.
             // The observations, organization, previous-case text and audit entry below all use
             // that case.
-            if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                 m_tramite = RetornaTramiteCarnet(m_tramite);
 
             oFicha.NroOficio = StrNroOficioRef;

@@ -34,7 +34,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 TramiteInm xtemp = Globales.ServicioRemoto.TramiteInmLeer(sNroTram, false);
                 // For these three type ids the card is looked up directly by sNroTram. Other ids
                 // either go through RetornaTramiteCarnet or fall through to the final return true.
-                if (xtemp.IdTipoTramite == 62 || xtemp.IdTipoTramite == 58 || xtemp.IdTipoTramite == 118)
+                if (xtemp.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE || xtemp.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG || xtemp.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                 {
                     CarnetExtranjeria cextranj = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(sNroTram);
                     // No card on record means nothing was printed before, so printing continues
@@ -164,7 +164,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             return false;
                     }
                 }
-                else if (xtemp.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                else if (xtemp.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                 {
                     // El tramite es un tramite carné, si pertenece a otro tramite busca carné
                     Entidad.TramiteInm oTramiteInm_Carnet = new Entidad.TramiteInm();
@@ -176,7 +176,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // For type 64 or a data-change procedure, the card belongs to a linked
                     // procedure. RetornaTramiteCarnet supplies that procedure, and the card is
                     // looked up by its number.
-                    if (oTramiteInm.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (oTramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         oTramiteInm_Carnet = RetornaTramiteCarnet(oTramiteInm);
                     // The card number comes from the linked procedure. The prompt text and the new
                     // record still use sNroTram.
@@ -189,7 +189,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if (cextranj.Impreso == true)
                     {
                         //Valida Reimpresión Renovacion
-                        if (xtemp.IdTipoTramite == 117 && ValidaReImpRenov(oTramiteInm_Carnet))
+                        if (xtemp.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE && ValidaReImpRenov(oTramiteInm_Carnet))
                             volverImprimir = true;
                         else if (!ValidaReImpDup(oTramiteInm_Carnet))
                         { volverImprimir = false; return true; }
@@ -290,7 +290,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     }
                 }
-                else if (xtemp.IdTipoTramite == 117)
+                else if (xtemp.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                 {
                     // El tramite es un tramite carné, si pertenece a otro tramite busca carné
                     Entidad.TramiteInm oTramiteInm_Carnet = new Entidad.TramiteInm();
@@ -299,7 +299,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // taken from the linked procedure.
                     oTramiteInm = Globales.ServicioRemoto.TramiteInmLeer(sNroTram, false);
                     oTramiteInm_Carnet = oTramiteInm;
-                    if (oTramiteInm.IdTipoTramite == 117)
+                    if (oTramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         oTramiteInm_Carnet = RetornaTramiteCarnet(oTramiteInm);
                     CarnetExtranjeria cextranj = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(oTramiteInm_Carnet.NumeroTramite);
                     if (cextranj == null)

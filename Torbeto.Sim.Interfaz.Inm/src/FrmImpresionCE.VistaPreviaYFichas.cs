@@ -137,7 +137,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // the carnet procedure. It is restored after the row is added, so later
                         // rows start from their own reading.
                         m_tramiteDuplicado =  m_tramite;
-                        if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         {
                             m_tramite = RetornaTramiteCarnet(m_tramite);
                         }
@@ -295,7 +295,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (listaLogImp == null)
                     listaLogImp = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.ImpresionRceListar("F", "P", m_tramite.NumeroTramite);
 
-                if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                 {
                     m_tramite = RetornaTramiteCarnet(m_tramite);
                 }
@@ -322,7 +322,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // IdCalidad outside the listed ids. CalidadMigratoriaLeer is called only when
                 // every earlier condition holds. If no payment with code "1872" exists,
                 // imprimir_ficha becomes true, and that skips the record step below.
-                if (exo == null && m_tramiteDuplicado.IdTipoTramite == 62 && m_persona.IdCalidad != 189 && m_persona.IdCalidad != 215 &&
+                if (exo == null && m_tramiteDuplicado.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && m_persona.IdCalidad != 189 && m_persona.IdCalidad != 215 &&
                     m_persona.IdCalidad != 275 && m_persona.IdCalidad != 276 &&
                     m_persona.IdCalidad != 277 && m_persona.IdCalidad != 278 && m_persona.IdCalidad != 294 && m_persona.IdCalidad != 295 &&
                     Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.CalidadMigratoriaLeer(m_persona.IdCalidad).Sigla != "HUM"
@@ -346,7 +346,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.ImpresionRceAnularAnterior(objFichaIns.IdFicha, impresion_id_ultmo, "F");
                     objImp.IdMotivoImpresion = Convert.ToInt32(Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["ID_MOTIMPRE_TRAMITE"]);
                     // porque en el caso de los modificados se pasa el tramite anterior para control de las fichas
-                    if (m_tramiteDuplicado.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramiteDuplicado))
+                    if (m_tramiteDuplicado.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramiteDuplicado))
                     {
                         objImp.NumeroTramite = m_tramiteDuplicado.NumeroTramite;
                     }

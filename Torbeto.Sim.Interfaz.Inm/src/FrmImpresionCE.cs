@@ -49,7 +49,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Type 64 and data-modification procedures print the three "duplicate / invalidates
             // the previous card" labels. Their card data come from the procedure that
             // RetornaTramiteCarnet returns, not from the requested one.
-            if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
             {
                 m_tramite = RetornaTramiteCarnet(m_tramite);
                 ((Control)lblTipoTramite2).Text = "DUPLICADO";
@@ -62,7 +62,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // Types 111 and 117 keep the other two labels but blank the "DUPLICADO" line. This
             // test reads m_tramite, which may already be the switched procedure.
-            if (m_tramite.IdTipoTramite == 111 || m_tramite.IdTipoTramite == 117)
+            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.MODDAT_CONDOC_RCE || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                 ((Control)lblTipoTramite2).Text = "";
             // The status, date and number shown are always those of the requested procedure, never
             // of the procedure switched in above.
@@ -204,7 +204,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // and data-modification requests. Everything else runs against the requested
             // procedure.
             m_tramiteDuplicado = m_tramite;
-            if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                 m_tramite = RetornaTramiteCarnet(m_tramite);
             // The card found here supplies the issue date and the registration date printed
             // further down, so this lookup must succeed for those fields to fill.
@@ -225,7 +225,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             m_tramite = m_tramiteDuplicado;
             Globales.ServicioRemoto.FechaActual();
             DateTime fechaEmision = carnetExtranjeria.FechaEmision;
-            if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
             {
                 List<Dependencia> dependencias = Globales.ServicioRemoto.DependenciaListarRegistrosImpresion();
                 // The first two characters of the procedure number choose the issuing office. The
@@ -250,7 +250,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The registry entry read for the agreement label belongs to the card procedure
                 // when the request is a duplicate or a data modification, and to the requested
                 // procedure otherwise.
-                if (m_tramiteDuplicado.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                if (m_tramiteDuplicado.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                 {
                     tram = RetornaTramiteCarnet(m_tramite);
                     inscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tram.NumeroTramite, false);
@@ -296,7 +296,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 DondeImpresion.Text = "Lug. Expedición: " + siglaDependencia + " ";
                 InscripcionRce inscripcionRce = new InscripcionRce();
                 TramiteInm tram = new TramiteInm();
-                if (m_tramiteDuplicado.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                if (m_tramiteDuplicado.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                 {
                     tram = RetornaTramiteCarnet(m_tramite);
                     inscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tram.NumeroTramite, false);
@@ -334,19 +334,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
                     // Substring(0, 10) takes the date part of DateTime.ToString(). This relies on
                     // a culture whose short date is exactly ten characters, such as "05/03/2024".
-                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (m_tramite.IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 case 216:
@@ -355,19 +355,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (m_tramite.IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 case 221:
@@ -376,19 +376,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (m_tramite.IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 case 313:
@@ -397,7 +397,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
@@ -408,26 +408,26 @@ namespace Torbeto.Sim.Interfaz.Inm
                     int edad = Funciones.CalcularEdad(m_persona.FechaNacimiento.Date, m_fechaActual.Date);
                     if (edad >= 18)
                     {
-                        if (m_tramite.IdTipoTramite == 62)
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                             lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(5).ToString().Substring(0, 10);
-                        else if (m_tramite.IdTipoTramite == 118)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                             lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(5).ToString().Substring(0, 10);
-                        else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                             lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                        else if (m_tramite.IdTipoTramite == 117)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                             lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(5).ToString().Substring(0, 10);
-                        else if (m_tramite.IdTipoTramite == 58)
+                        else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                             lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     }
-                    else if (m_tramite.IdTipoTramite == 62)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(3).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(3).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (m_tramite.IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(3).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                     {
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     }
@@ -438,19 +438,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (m_tramite.IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 case 222:
@@ -459,19 +459,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (m_tramite.IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 case 223:
@@ -480,19 +480,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (m_tramite.IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 case 218:
@@ -501,19 +501,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (m_tramite.IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 case 224:
@@ -522,19 +522,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (m_tramite.IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 case 219:
@@ -543,19 +543,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         lblRev_FExped.Text = "Caducidad C.E.: " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         lblRev_FExped.Text = "Caducidad C.E.: " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (m_tramite.IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         lblRev_FExped.Text = "Caducidad C.E.: " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 case 225:
@@ -564,19 +564,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (m_tramite.IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 case 220:
@@ -585,19 +585,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (m_tramite.IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 case 312:
@@ -606,19 +606,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (m_tramite.IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 // Status 318 prefixes the number with "Nº PNA:" when the identity document is PNA,
@@ -635,19 +635,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToString().Substring(0, 10);
                     else
                         lblRev_Cabello.Text = "Fec. Emisión:\t" + m_fechaActual.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 62)
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 118)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
-                    else if (m_tramite.IdTipoTramite == 117)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
-                    else if (m_tramite.IdTipoTramite == 58)
+                    else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
                 // In the default case the break statements leave the switch. For duplicates and
@@ -661,20 +661,20 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         lblRev_Pasaporte.Text = "Nº Pas:\t";
                     lblRev_Ojos.Text = "Fec. Inscripción:" + carnetExtranjeria.FechaInscripcion.ToShortDateString();
-                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                     {
                         lblRev_Cabello.Text = "Fec. Emisión:  " + m_fechaActual.ToString().Substring(0, 10);
-                        if (m_tramite.IdTipoTramite == 62)
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         {
                             lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
                             break;
                         }
-                        if (m_tramite.IdTipoTramite == 118)
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                         {
                             lblRev_FExped.Text = "Caducidad C.E. : " + m_fechaActual.AddYears(4).ToString().Substring(0, 10);
                             break;
                         }
-                        if (m_tramite.IdTipoTramite == 64)
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE)
                         {
                             lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                             break;
@@ -689,12 +689,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                     lblRev_Cabello.Text = "Fec. Emisión:" + m_fechaActual.ToShortDateString();
                     // Non-duplicate procedures of types 62, 58, 118 and 117 all get today plus 4
                     // years here, with the culture's short date.
-                    if (m_tramite.IdTipoTramite == 62 || m_tramite.IdTipoTramite == 58 || m_tramite.IdTipoTramite == 118 || m_tramite.IdTipoTramite == 117)
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE || m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                     {
                         lblRev_FExped.Text = "Caducidad C.E. :" + m_fechaActual.AddYears(4).ToShortDateString();
                         break;
                     }
-                    if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+                    if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                     {
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                         break;
@@ -1176,7 +1176,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // whose status sigla is "HUM". Because the condition matches the previous
                         // block, it writes the same values again. The status is read from the
                         // service once per relative.
-                        if (m_tramite.IdTipoTramite == 62 && m_persona.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(m_persona.IdCalidad).Sigla == "HUM")
+                        if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && m_persona.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(m_persona.IdCalidad).Sigla == "HUM")
                         {
                             if (familiar.IdParentesco.GetValueOrDefault() == 11 && familiar.IdParentesco.HasValue && !tienePadre && !tieneMadre)
                             {
@@ -1511,13 +1511,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             // procedure is written back to the service with the last card's expiry. Loading the
             // preview therefore changes stored data for these procedure types.
             m_tramite = m_tramiteDuplicado;
-            if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
             {
                 m_tramite = RetornaTramiteCarnet(m_tramite);
                 CarnetExtranjeria carnet = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(m_tramite.NumeroTramite);
                 if (carnet != null)
                 {
-                    if (m_tramiteDuplicado.IdTipoTramite != 117)
+                    if (m_tramiteDuplicado.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE)
                         Globales.ServicioRemoto.CarnetExtranjeriaActualizarFechaCaducidad(carnet.IdCarnet, m_CarnetExtrUlt.FechaCaducidad);
                 }
             }
@@ -1544,7 +1544,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (m_tramiteDuplicado == null)
                 return;
             m_tramite = m_tramiteDuplicado;
-            if (m_tramite.IdTipoTramite == 64 || EsTramiteModificacionDatos(m_tramite))
+            if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                 m_tramite = RetornaTramiteCarnet(m_tramite);
             // A null image list clears the form. An empty list first gets one retry with nroTram;
             // note that this reads nroTram, not the number in ctlNroTramite.
@@ -1563,7 +1563,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     string mensaje = "Hay un problema con los datos biométricos de la persona asociada a este trámite.\r\nEl ciudadano extranjero no registra imágenes en la base de datos.\r\nComuníquese con el Administrador del Sistema - UNIE.";
                     // For types 117, 64 and 111 of the requested procedure, the message points the
                     // user to the image capture form.
-                    if (m_tramiteDuplicado.IdTipoTramite == 117 || m_tramiteDuplicado.IdTipoTramite == 64 || m_tramiteDuplicado.IdTipoTramite == 111)
+                    if (m_tramiteDuplicado.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE || m_tramiteDuplicado.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || m_tramiteDuplicado.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.MODDAT_CONDOC_RCE)
                         mensaje = "El último trámite de Inscripción no tiene las huellas activas, Porfavor ir al formulario de captura de imagenes";
                     MessageBox.Show(mensaje, "Error:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     LimpiarClick();
