@@ -391,7 +391,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Type 58 re-enables a change of migratory status. It reopens the procedure, registers
             // stage 15, restores the requested status on the person and asks the service to close
             // the procedure.
-            if (var_tramite_inm.IdTipoTramite == 58)
+            if (var_tramite_inm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
             {
               
                     if (MessageBox.Show("¿Desea Habilitar por recurso de Reconsideración al trámite de Cambio Calidad Migratoria N°: " + var_tramite.NumeroTramite + "  ?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -485,7 +485,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // Type 57 re-enables an extension. It needs the earlier notice (CDN) and resolution
             // (RSI) to be paired before any stage is changed.
-            if (var_tramite_inm.IdTipoTramite == 57)
+            if (var_tramite_inm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES)
             {
 
                 DocumentoRecurso documento_rec = null;
@@ -503,7 +503,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // This only applies to pending type 57 procedures filed on or after the
                 // FECHA_NUEVO_TUPA date. For those, an existing founded-notice record means the
                 // earlier notice was already removed, so no pairing is needed.
-                if (var_tramite_inm.IdTipoTramite == 57 && var_tramite_inm.FechaHora.Date >= DateTime.Parse(Globales.ParametroMaestro["FECHA_NUEVO_TUPA"]) && var_tramite_inm.EstadoActual == "P")
+                if (var_tramite_inm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES && var_tramite_inm.FechaHora.Date >= DateTime.Parse(Globales.ParametroMaestro["FECHA_NUEVO_TUPA"]) && var_tramite_inm.EstadoActual == "P")
         {
                     esPrimeraVezPRORRACCPP = lstDocumentosR.Count > 0 ? true : false;
         }

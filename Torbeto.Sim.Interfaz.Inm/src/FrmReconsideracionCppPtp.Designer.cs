@@ -318,7 +318,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         DateTime fecha_verificar = Convert.ToDateTime("09/07/2021");
 
-                        if (var_tramite_inm.IdTipoTramite == 58)
+                        if (var_tramite_inm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         {
                             if (var_tramite_inm.FechaHora.Date >= fecha_verificar && var_tramite_inm.EstadoActual == "A")
                             {
@@ -348,7 +348,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                         }
                         //Valido para habilitar reconsideracion de Proreso procedido y fundado luego desasignarlo-------------------------
-                        if (var_tramite_inm.IdTipoTramite == 57)
+                        if (var_tramite_inm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES)
                         {
                             if (var_tramite_inm.FechaHora.Date >= fecha_verificar && var_tramite_inm.EstadoActual == "P")
                             {
@@ -361,7 +361,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 lista_documento_rsold_pr = Globales.ServicioRemoto.DocumentoRecursoListarPorRecursoEstado(id_recurso_pr, int.Parse(Globales.ParametroMaestro["RE_SI_FUND_RECONS"]));
                                 bool tieneProrroga = false;
                                 //Valido que se emitio prorroga
-                                tieneProrroga = (var_tramite_inm.IdTipoTramite == 57 && var_tramite_inm.FechaHora.Date >= fecha_verificar && var_tramite_inm.EstadoActual == "P" && lista_documento_rsold_pr.Count > 0) ? true : false;
+                                tieneProrroga = (var_tramite_inm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES && var_tramite_inm.FechaHora.Date >= fecha_verificar && var_tramite_inm.EstadoActual == "P" && lista_documento_rsold_pr.Count > 0) ? true : false;
                                 //Luego valido por vuelto a plazo o improcedente                                
                                 bool denegadosPreanteriores = false;
                                 List<Torbeto.Sim.Entidad.DocumentoOficial> lista_documento_devuelpa = new List<Entidad.DocumentoOficial>();

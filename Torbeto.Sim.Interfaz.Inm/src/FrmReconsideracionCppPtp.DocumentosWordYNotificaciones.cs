@@ -148,7 +148,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (var_tramite.IdDependencia.Trim() == "90" || var_tramite.IdDependencia.Trim() == "101"
                     || var_tramite.IdDependencia.Trim() == "102" || var_tramite.IdDependencia.Trim() == "25")
                 {
-                    if (var_tramite.IdTipoTramite == 113)
+                    if (var_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX)
                     {
                         // Type 113 notice numbers end with the resolving office's Sigla and carry
                         // no abbreviation, for example 15-2020-MIGRACIONES-JZ followed by the
@@ -160,7 +160,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         mtd_cambiar_texto(destino, "#cedula#", documento_impugnar.NumeroDoc + "-" + documento_impugnar.Ano + "-MIGRACIONES-" + dependencia_resolver.Sumilla.ToString() + '-' + siglaTipo);
                     }
                 }
-                else if (var_tramite.IdTipoTramite == 113)
+                else if (var_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX)
                 {
                     mtd_cambiar_texto(destino, "#cedula#", documento_impugnar.NumeroDoc + "-" + documento_impugnar.Ano + "-MIGRACIONES-JZ" + dependencia_resolver.Sigla.ToString());
                 }
@@ -269,7 +269,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     || var_tramite.IdDependencia.Trim() == "102" || var_tramite.IdDependencia.Trim() == "25")
                 {
                     // This branch compares the numeric IdTipoTramite, as the resolution fill does.
-                    if (var_tramite.IdTipoTramite == 113)
+                    if (var_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX)
                     {
                         mtd_cambiar_texto(destino, "#nrocedula#", documento_impugnar.NumeroDoc + "-" + documento_impugnar.Ano + "-MIGRACIONES-JZ" + dependencia_resolver.Sigla.ToString());
                     }
@@ -280,7 +280,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         mtd_cambiar_texto(destino, "#nrocedula#", documento_impugnar.NumeroDoc + "-" + documento_impugnar.Ano + "-MIGRACIONES-SM-IN-" + siglaTipo);
                     }
                 }
-                else if (var_tramite.IdTipoTramite == 113)
+                else if (var_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX)
                 {
                     mtd_cambiar_texto(destino, "#nrocedula#", documento_impugnar.NumeroDoc + "-" + documento_impugnar.Ano + "-MIGRACIONES-JZ" + dependencia_resolver.Sigla.ToString());
                 }

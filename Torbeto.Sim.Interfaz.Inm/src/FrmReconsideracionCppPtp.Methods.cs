@@ -593,7 +593,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
             }
             // Only case types 126 and 113 are accepted, the ones tiptramite maps to PTP and CPP.
-            if (_tramite.IdTipoTramite != 126 && _tramite.IdTipoTramite != 113)
+            if (_tramite.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PTP && _tramite.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX)
             {
                 string strTipoTramite;
                 strTipoTramite = "Este no es un trámite de PERMISO TEMPORAL DE PERMANENCIA o REGULARIZACION DE EXTRANJEROS";
@@ -690,7 +690,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             limpiar_datos_recurso();
                             lblError.Text = "El trámite no cuenta con evaluación finalizada.";
                             // For case type 57 the message is replaced with a different one.
-                            if (_tramite.IdTipoTramite == 57)
+                            if (_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES)
                             {
                                 lblError.Text = "El trámite no se genero por agencia.";
                             }
@@ -701,7 +701,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         limpiar_datos_persona();
                         limpiar_datos_recurso();
                         lblError.Text = "El trámite no cuenta con evaluación finalizada.";
-                        if (_tramite.IdTipoTramite == 57)
+                        if (_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES)
                         {
                             lblError.Text = "El trámite no se genero por agencia.";
                         }

@@ -457,7 +457,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // is replaced by the COD_PUESTO_JZ position.
                     if (var_tramite.IdDependencia.Trim() == "90" || var_tramite.IdDependencia.Trim() == "101" || var_tramite.IdDependencia.Trim() == "102" || var_tramite.IdDependencia.Trim() == "25")
                     {
-                        if (var_tramite.IdTipoTramite == 113)
+                        if (var_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX)
                         {
                             FindAndReplace(wordApp, "#nrocedula#", documento_impugnar.NumeroDoc + "-" + documento_impugnar.Ano + "-MIGRACIONES-JZ" + dependencia_resolver.Sigla.ToString());
                         }
@@ -468,7 +468,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     else
                     {
-                        if (var_tramite.IdTipoTramite == 113)
+                        if (var_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX)
                         {
                             FindAndReplace(wordApp, "#nrocedula#", documento_impugnar.NumeroDoc + "-" + documento_impugnar.Ano + "-MIGRACIONES-JZ" + dependencia_resolver.Sigla.ToString());
                         }
