@@ -74,7 +74,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // For procedure type 55 the description field is left untouched; for every other
                 // type the IdDocRef must exist in DocumentoMaestro, or the indexer is reached with
                 // a missing key.
-                if (m_tramiteInm.IdTipoTramite != 55)
+                if (m_tramiteInm.IdTipoTramite != (int)TipoTramiteIMN.SOL_VISA)
                 {
                     ctlDocumentoRef.Text = Globales.DocumentoMaestro[m_informe.IdDocRef].Descripcion.Trim();
                 }
@@ -331,31 +331,31 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Only one branch can match, chosen by procedure type, and the user must also hold
                 // the matching permission; without it the number and resolution date stay as the
                 // designer left them and RegRG is not set.
-                if (m_tramiteInm.IdTipoTramite == 58 && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REGISTRAR_RESOLUCION_CCM", false, true))
+                if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REGISTRAR_RESOLUCION_CCM", false, true))
                 {
                     ctlNroOficio.Enabled = true;
                     mkdFechaEnvio.Enabled = true;
                     RegRG = true;
                 }
-                else if (m_tramiteInm.IdTipoTramite == 55 && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REGISTRAR_RESOLUCION_SOL", false, true))
+                else if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.SOL_VISA && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REGISTRAR_RESOLUCION_SOL", false, true))
                 {
                     ctlNroOficio.Enabled = true;
                     mkdFechaEnvio.Enabled = true;
                     RegRG = true;
                 }
-                else if (m_tramiteInm.IdTipoTramite == 59 && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REGISTRAR_RESOLUCION_CCV", false, true))
+                else if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.CAMCLAVISA && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REGISTRAR_RESOLUCION_CCV", false, true))
                 {
                     ctlNroOficio.Enabled = true;
                     mkdFechaEnvio.Enabled = true;
                     RegRG = true;
                 }
-                else if (m_tramiteInm.IdTipoTramite == 92 && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REGISTRAR_RESOLUCION_PTPV", false, true))
+                else if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REGISTRAR_RESOLUCION_PTPV", false, true))
                 {
                     ctlNroOficio.Enabled = true;
                     mkdFechaEnvio.Enabled = true;
                     RegRG = true;
                 }
-                else if (m_tramiteInm.IdTipoTramite == 93 && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REGISTRAR_RESOLUCION_PTPEHP", false, true))
+                else if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_EHP && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REGISTRAR_RESOLUCION_PTPEHP", false, true))
                 {
                     ctlNroOficio.Enabled = true;
                     mkdFechaEnvio.Enabled = true;
@@ -398,7 +398,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         string tCalAnterior = Globales.CalidadMigratoriaMaestro[m_cambioCalidad.IdCalAnterior].IdCalidad.ToString();
                         string tCalSolicitada = Globales.CalidadMigratoriaMaestro[m_cambioCalidad.IdCalSolicitada].IdCalidad.ToString();
 
-                        if (m_tramiteInm.IdTipoTramite == 58)
+                        if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
                         {
                             if (tCalSolicitada == "317" && tValidaEnrolamiento == "1")
                             {
@@ -447,7 +447,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
                 #region Prorroga Permanencia
-                if (m_tramiteInm.IdTipoTramite == 57)
+                if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PRO_RES)
                 {
                     // The test is always true, so for type 57 these controls are always locked and
                     // print is always hidden, whatever m_prorrogaResid holds.
@@ -638,10 +638,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 m_tramiteInm = Globales.ServicioRemoto.TramiteInmLeer(ctlNroTramite.Text, false);
 
                 // Types 92 and 93 get fixed PTP labels; all others use the service description.
-                if (m_tramiteInm.IdTipoTramite == 92) {
+                if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN) {
                     this.lblDesTramite.Text = "PTP - VENEZOLANOS";
                 }
-                else if (m_tramiteInm.IdTipoTramite == 93) {
+                else if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_EHP) {
                     this.lblDesTramite.Text = "PTP - EXTRANJERO CON HIJO PERUANO";
                 }
                 else {

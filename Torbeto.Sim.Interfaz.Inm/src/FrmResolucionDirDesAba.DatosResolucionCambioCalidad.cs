@@ -613,7 +613,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     // Only procedure types 92 and 93 fill datosInterCorre here. Any other type
                     // leaves it unchanged.
-                    if (m_tramiteInm.IdTipoTramite == 92)
+                    if (m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN)
                     {
                         if (datosEdad >= 18) 
                         {
@@ -689,7 +689,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     }
 
-                    if (m_tramiteInm.IdTipoTramite == 93)
+                    if (m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_EHP)
                     {
                         if (datosEdad >= 18)
                         {

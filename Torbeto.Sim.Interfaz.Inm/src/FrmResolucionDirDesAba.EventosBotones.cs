@@ -156,7 +156,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // was before GrabarResolucion ran.
                 t_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(m_tramiteInm.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"]);
 
-                if (m_tramiteInm.IdTipoTramite == 58)
+                if (m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                 {
                     /// Se llama al metodo de acuerdo a nueva verificacion
                     string l_Depen = Globales.ServicioRemoto.Depenencia_EnrrolaImagen_OmiteGerencia(l_DependenciaLogeo.IdDependencia.Trim(), "DEP_OMITE_GERENCIA_");

@@ -31,18 +31,18 @@ namespace Torbeto.Sim.Interfaz.Inm
 				// stops the save only for type 92 cases of those offices and only when
 				// x_ListaPermiso is set; for other cases a reversed window just never matches
 				// below.
-				if(x_fechaMin.Date > x_fechaMax.Date && m_tramiteInm.IdDependencia.Trim() == Convert.ToString(25) && m_tramiteInm.IdTipoTramite == 92 && x_ListaPermiso != null)
+				if(x_fechaMin.Date > x_fechaMax.Date && m_tramiteInm.IdDependencia.Trim() == Convert.ToString(25) && m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN && x_ListaPermiso != null)
 				{
 					MessageBox.Show("Los Parámetro de fecha estan mal configurados", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return false;
 				}
-				if (x_fechaMin.Date > x_fechaMax.Date && m_tramiteInm.IdDependencia.Trim() == Convert.ToString(101) && m_tramiteInm.IdTipoTramite == 92 && x_ListaPermiso != null)
+				if (x_fechaMin.Date > x_fechaMax.Date && m_tramiteInm.IdDependencia.Trim() == Convert.ToString(101) && m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN && x_ListaPermiso != null)
 				{
 					MessageBox.Show("Los Parámetro de fecha estan mal configurados", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return false;
 				}
 				
-				if (x_fechaMin.Date > x_fechaMax.Date && m_tramiteInm.IdDependencia.Trim() == Convert.ToString(102) && m_tramiteInm.IdTipoTramite == 92 && x_ListaPermiso != null)
+				if (x_fechaMin.Date > x_fechaMax.Date && m_tramiteInm.IdDependencia.Trim() == Convert.ToString(102) && m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN && x_ListaPermiso != null)
 				{
 					MessageBox.Show("Los Parámetro de fecha estan mal configurados", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return false;
@@ -84,18 +84,18 @@ namespace Torbeto.Sim.Interfaz.Inm
 						// Type 92 cases dated from that cutoff up to FECH_FIN_PTPV2 get the PTP
 						// type here. The chain below keeps this value unless the temporary
 						// window applies.
-						if (m_tramiteInm.FechaHora.Date <= fecfin.Date && m_tramiteInm.IdTipoTramite == 92) {
+						if (m_tramiteInm.FechaHora.Date <= fecfin.Date && m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN) {
 							m_documento.IdDocumento = Globales.ParametroMaestro["ID_DOC_RESOLGERENC_PTP"];
 						}
 					}
 					// FechaActual is the server date, not the local clock. On every pass through
 					// the window test, min and max are inclusive at day level. Example: with min
 					// 01/03 and max 31/03, both 01/03 and 31/03 select the temporary PTP type.
-					if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date >= x_fechaMin.Date && Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= x_fechaMax.Date && m_tramiteInm.IdDependencia.Trim() == Convert.ToString(25) && m_tramiteInm.IdTipoTramite == 92 && x_ListaPermiso != null) {
+					if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date >= x_fechaMin.Date && Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= x_fechaMax.Date && m_tramiteInm.IdDependencia.Trim() == Convert.ToString(25) && m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN && x_ListaPermiso != null) {
 						m_documento.IdDocumento = Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"];
-					} else if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date >= x_fechaMin.Date && Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= x_fechaMax.Date && m_tramiteInm.IdDependencia.Trim() == Convert.ToString(101) && m_tramiteInm.IdTipoTramite == 92 && x_ListaPermiso != null) {
+					} else if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date >= x_fechaMin.Date && Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= x_fechaMax.Date && m_tramiteInm.IdDependencia.Trim() == Convert.ToString(101) && m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN && x_ListaPermiso != null) {
 						m_documento.IdDocumento = Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"];
-					} else if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date >= x_fechaMin.Date && Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= x_fechaMax.Date && m_tramiteInm.IdDependencia.Trim() == Convert.ToString(102) && m_tramiteInm.IdTipoTramite == 92 && x_ListaPermiso != null) {
+					} else if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date >= x_fechaMin.Date && Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= x_fechaMax.Date && m_tramiteInm.IdDependencia.Trim() == Convert.ToString(102) && m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN && x_ListaPermiso != null) {
 						m_documento.IdDocumento = Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"];
 					} else if (string.IsNullOrEmpty(m_documento.IdDocumento)) {
 						m_documento.IdDocumento = Globales.ParametroMaestro["ID_DOC_RESOLGERENC"];
@@ -133,7 +133,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 						string nIdCalAnterior = Globales.CalidadMigratoriaMaestro[m_cambioCalidad.IdCalAnterior].IdCalidad.ToString();
 						string nIdCalSolicitada = Globales.CalidadMigratoriaMaestro[m_cambioCalidad.IdCalSolicitada].IdCalidad.ToString();
 
-						if (m_tramiteInm.IdTipoTramite == 58 && nIdCalSolicitada == "317" && omiteGerenciaDirector == "1") {
+						if (m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG && nIdCalSolicitada == "317" && omiteGerenciaDirector == "1") {
 							if (nIdCalAnterior == "286" || nIdCalAnterior == "287") {
 								m_documento.IdDocumento = "RSG";
 							}
@@ -180,15 +180,15 @@ namespace Torbeto.Sim.Interfaz.Inm
 					
 					fecfin = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECH_FIN_PTPV2"));
 					if (m_tramiteInm.FechaHora.Date >= Convert.ToDateTime("01/08/2017").Date) {
-						if (m_tramiteInm.FechaHora.Date <= fecfin.Date && m_tramiteInm.IdTipoTramite == 92) {
+						if (m_tramiteInm.FechaHora.Date <= fecfin.Date && m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN) {
 							m_documento.IdDocumento = Globales.ParametroMaestro["ID_DOC_RESOLGERENC_PTP"];
 						}
 					}
-					if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date >= x_fechaMin.Date && Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= x_fechaMax.Date && m_tramiteInm.IdDependencia.Trim() == Convert.ToString(25) && m_tramiteInm.IdTipoTramite == 92 && x_ListaPermiso != null) {
+					if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date >= x_fechaMin.Date && Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= x_fechaMax.Date && m_tramiteInm.IdDependencia.Trim() == Convert.ToString(25) && m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN && x_ListaPermiso != null) {
 						m_documento.IdDocumento = Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"];
-					} else if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date >= x_fechaMin.Date && Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= x_fechaMax.Date && m_tramiteInm.IdDependencia.Trim() == Convert.ToString(101) && m_tramiteInm.IdTipoTramite == 92 && x_ListaPermiso != null) {
+					} else if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date >= x_fechaMin.Date && Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= x_fechaMax.Date && m_tramiteInm.IdDependencia.Trim() == Convert.ToString(101) && m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN && x_ListaPermiso != null) {
 						m_documento.IdDocumento = Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"];
-					} else if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date >= x_fechaMin.Date && Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= x_fechaMax.Date && m_tramiteInm.IdDependencia.Trim() == Convert.ToString(102) && m_tramiteInm.IdTipoTramite == 92 && x_ListaPermiso != null) {
+					} else if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date >= x_fechaMin.Date && Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= x_fechaMax.Date && m_tramiteInm.IdDependencia.Trim() == Convert.ToString(102) && m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN && x_ListaPermiso != null) {
 						m_documento.IdDocumento = Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"];
 					} else if (string.IsNullOrEmpty(m_documento.IdDocumento)) {
 						m_documento.IdDocumento = Globales.ParametroMaestro["ID_DOC_RESOLGERENC"];
@@ -235,7 +235,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 								string nIdCalAnterior = Globales.CalidadMigratoriaMaestro[m_cambioCalidad.IdCalAnterior].IdCalidad.ToString();
 								string nIdCalSolicitada = Globales.CalidadMigratoriaMaestro[m_cambioCalidad.IdCalSolicitada].IdCalidad.ToString();
 
-								if (m_tramiteInm.IdTipoTramite == 58 && nIdCalSolicitada == "317" && omiteGerenciaDirector == "1") {
+								if (m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG && nIdCalSolicitada == "317" && omiteGerenciaDirector == "1") {
 									if (nIdCalAnterior == "286" || nIdCalAnterior == "287") {
 										m_documento.IdDocumento = "RSG";
 										Globales.ServicioRemoto.DocumentoOficialModificar2(m_documento, m_documentoOld);
@@ -260,14 +260,14 @@ namespace Torbeto.Sim.Interfaz.Inm
 						string omiteGerenciaDirector = "";
 						string nIdCalAnterior = "";
 						string nIdCalSolicitada = "";
-						if (m_tramiteInm.IdTipoTramite == 58) {
+						if (m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG) {
 							Dependencia dependencia = Globales.ServicioRemoto.DependenciaLeer(Globales.DependenciaConfigurada);
 							omiteGerenciaDirector = Globales.ServicioRemoto.Depenencia_EnrrolaImagen_OmiteGerencia(dependencia.IdDependencia.Trim(), "DEP_OMITE_GERENCIA_");
 							nIdCalAnterior = Globales.CalidadMigratoriaMaestro[m_cambioCalidad.IdCalAnterior].IdCalidad.ToString();
 							nIdCalSolicitada = Globales.CalidadMigratoriaMaestro[m_cambioCalidad.IdCalSolicitada].IdCalidad.ToString();
 						}
 						if (m_documentoOld.NumeroDoc == "" && m_tramiteInm.IdEtapaActual == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"])) {
-							if (m_tramiteInm.IdTipoTramite == 58 && nIdCalSolicitada == "317" && omiteGerenciaDirector == "1") {
+							if (m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG && nIdCalSolicitada == "317" && omiteGerenciaDirector == "1") {
 								if (nIdCalAnterior == "286" || nIdCalAnterior == "287") {
 									m_documento.IdDocumento = "RSG";
 									m_documento.IdTipoTramite = (int)m_tramiteInm.IdTipoTramite;
@@ -275,7 +275,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 								}
 							}
 						} else if (m_documentoOld.NumeroDoc != "" && m_tramiteInm.IdEtapaActual == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"])) {
-							if (m_tramiteInm.IdTipoTramite == 58 && nIdCalSolicitada == "317" && omiteGerenciaDirector == "1") {
+							if (m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG && nIdCalSolicitada == "317" && omiteGerenciaDirector == "1") {
 								if (nIdCalAnterior == "286" || nIdCalAnterior == "287") {
 									m_documento.IdDocumento = "RSG";
 									m_documento.IdTipoTramite = (int)m_tramiteInm.IdTipoTramite;
