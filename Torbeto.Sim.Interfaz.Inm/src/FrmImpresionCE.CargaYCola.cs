@@ -246,8 +246,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // of the listed ids and whose status code is not "HUM"; all other cases go
                     // straight to the form check.
                     if (m_ExoneraBachiller == null && m_tramiteDuplicado.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE &&
-                        m_persona.IdCalidad != 189 && m_persona.IdCalidad != 215 && m_persona.IdCalidad != 275 && m_persona.IdCalidad != 276 && m_persona.IdCalidad != 277 && m_persona.IdCalidad != 278
-                        && m_persona.IdCalidad != 294 && m_persona.IdCalidad != 295 && Globales.ServicioRemoto.CalidadMigratoriaLeer(m_persona.IdCalidad).Sigla != "HUM")
+                        m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Bajo_Convenio_humanitarios_DS_23 && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Bajo_Convenio_humanitarios_PTL && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Bajo_Convenio_tuberculosis_DS_23 && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Bajo_Convenio_tuberculosis_PTL && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Bajo_Convenio_seguridad_DS_23 && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Bajo_Convenio_seguridad_PTL
+                        && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Supervenientes_Convenio_humanitarios_DS_23 && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Supervenientes_Convenio_humanitarios_PTL && Globales.ServicioRemoto.CalidadMigratoriaLeer(m_persona.IdCalidad).Sigla != "HUM")
                     {
                         Pagos m_Pagos = new Pagos();
                         // Looks up a receipt for the entered case under payment code "1872";
@@ -285,7 +285,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         return;
                     }
                     if (m_persona == null) return;
-                    if (m_persona.IdCalidad == 209 || m_persona.IdCalidad == 313)
+                    if (m_persona.IdCalidad == (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TRAA_CIENT_INVE_U_DOC || m_persona.IdCalidad == (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.RESID_ASILADO)
                     {
                         DateTime FechaActual = Globales.ServicioRemoto.FechaActual();
 

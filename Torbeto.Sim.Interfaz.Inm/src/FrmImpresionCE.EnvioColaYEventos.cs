@@ -88,14 +88,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                         {
-                            if (m_persona.IdCalidad != 189
-                                && m_persona.IdCalidad != 215
-                                && m_persona.IdCalidad != 275
-                                && m_persona.IdCalidad != 276
-                                && m_persona.IdCalidad != 277
-                                && m_persona.IdCalidad != 278
-                                && m_persona.IdCalidad != 294
-                                && m_persona.IdCalidad != 295
+                            if (m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Bajo_Convenio_humanitarios_DS_23
+                                && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Bajo_Convenio_humanitarios_PTL
+                                && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Bajo_Convenio_tuberculosis_DS_23
+                                && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Bajo_Convenio_tuberculosis_PTL
+                                && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Bajo_Convenio_seguridad_DS_23
+                                && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Bajo_Convenio_seguridad_PTL
+                                && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Supervenientes_Convenio_humanitarios_DS_23
+                                && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Supervenientes_Convenio_humanitarios_PTL
                                 && Globales.ServicioRemoto.CalidadMigratoriaLeer(m_persona.IdCalidad).Sigla != "HUM")
                             {
                                 pagoEmbarque = new Pagos();
@@ -247,7 +247,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // status-313 holder on type 62 gets today plus 5 years.
                         switch (m_persona.IdCalidad)
                         {
-                            case 313: //Hijo Transeunte
+                            case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.RESID_ASILADO: //Hijo Transeunte
                                 {
                                     Int32 nEdad = 0;
                                     // Age is taken on the dates alone, so an 18th birthday falling

@@ -32,7 +32,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (tipoTramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                 {
                     m_CarnetExtrUlt = Comun.Globales.ServicioRemoto.CarnetExtranjeriaLeerUltimo(m_persona.IdPersona);
-                    if (m_persona.IdCalidad != 209 && m_persona.IdCalidad != 216 && m_persona.IdCalidad != 221 && m_persona.IdCalidad != 217 && m_persona.IdCalidad != 222 && m_persona.IdCalidad != 223 && m_persona.IdCalidad != 218 && m_persona.IdCalidad != 224 && m_persona.IdCalidad != 219 && m_persona.IdCalidad != 225 && m_persona.IdCalidad != 220 && m_persona.IdCalidad != 312 && m_persona.IdCalidad != 313)
+                    if (m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TRAA_CIENT_INVE_U_DOC && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_REFUGIADO && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_ASILADO && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_SUBSE_CIENT && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_COND_ART_IMMLE && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_RREE && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_INM && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_FAM_INMIGRA && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_FAM_HUMAN_OFICIAL && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_FAM_OFICIAL && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_PADRES && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_CIR_REFUGIADO && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.RESID_ASILADO)
                     {
                         if ((m_persona.IdCalidad == 314) && m_CarnetExtrUlt.FechaVencRes == null)
                         {
@@ -64,7 +64,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 tipoTramite = null;
                 m_CarnetExtrUlt = Comun.Globales.ServicioRemoto.CarnetExtranjeriaLeerUltimo(m_persona.IdPersona);
                 bool verificar = true;
-                if (m_persona.IdCalidad != 209 && m_persona.IdCalidad != 216 && m_persona.IdCalidad != 221 && m_persona.IdCalidad != 217 && m_persona.IdCalidad != 222 && m_persona.IdCalidad != 223 && m_persona.IdCalidad != 218 && m_persona.IdCalidad != 224 && m_persona.IdCalidad != 219 && m_persona.IdCalidad != 225 && m_persona.IdCalidad != 220 && m_persona.IdCalidad != 312 && m_persona.IdCalidad != 313)
+                if (m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TRAA_CIENT_INVE_U_DOC && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_REFUGIADO && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_ASILADO && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_SUBSE_CIENT && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_COND_ART_IMMLE && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_RREE && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_INM && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_FAM_INMIGRA && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_FAM_HUMAN_OFICIAL && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_FAM_OFICIAL && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_PADRES && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_CIR_REFUGIADO && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.RESID_ASILADO)
                 {
                     if ((m_persona.IdCalidad == 314) && m_CarnetExtrUlt.FechaVencRes == null)
                     {
@@ -112,7 +112,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 nECEmision = 0;
                 switch (m_persona.IdCalidad)
                 {
-                    case 313:
+                    case (int)CalidadMigratoriaIMN.RESID_ASILADO:
                         edad = 0;
                         edad = Funciones.CalcularEdad(m_persona.FechaNacimiento.Date, m_fechaActual.Date);
                         if (edad >= 18) { nECEmision = 5; } else { nECEmision = 3; }
@@ -218,7 +218,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (tipoTramite.IdTipoTramite == (int)TipoTramiteIMN.DUP_CE || EsTramiteModificacionDatos(m_tramite))
                 {
                     m_CarnetExtrUlt = Comun.Globales.ServicioRemoto.CarnetExtranjeriaLeerUltimo(m_persona.IdPersona);
-                    if (m_persona.IdCalidad != 209 && m_persona.IdCalidad != 216 && m_persona.IdCalidad != 221 && m_persona.IdCalidad != 217 && m_persona.IdCalidad != 222 && m_persona.IdCalidad != 223 && m_persona.IdCalidad != 218 && m_persona.IdCalidad != 224 && m_persona.IdCalidad != 219 && m_persona.IdCalidad != 225 && m_persona.IdCalidad != 220 && m_persona.IdCalidad != 312 && m_persona.IdCalidad != 313)
+                    if (m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TRAA_CIENT_INVE_U_DOC && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_REFUGIADO && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_ASILADO && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_SUBSE_CIENT && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_COND_ART_IMMLE && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_RREE && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_INM && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_FAM_INMIGRA && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_FAM_HUMAN_OFICIAL && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_FAM_OFICIAL && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_PADRES && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_CIR_REFUGIADO && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.RESID_ASILADO)
                     {
                         if ((m_persona.IdCalidad == 314) && m_CarnetExtrUlt.FechaVencRes == null)
                         {
@@ -256,7 +256,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // After this block, verificar stays true for the listed qualities 209-225, 312 and
                 // 313, for 314 when the last card has no residency date, and for 315 only when
                 // that date is null; it is false for every other quality.
-                if (m_persona.IdCalidad != 209 && m_persona.IdCalidad != 216 && m_persona.IdCalidad != 221 && m_persona.IdCalidad != 217 && m_persona.IdCalidad != 222 && m_persona.IdCalidad != 223 && m_persona.IdCalidad != 218 && m_persona.IdCalidad != 224 && m_persona.IdCalidad != 219 && m_persona.IdCalidad != 225 && m_persona.IdCalidad != 220 && m_persona.IdCalidad != 312 && m_persona.IdCalidad != 313)
+                if (m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TRAA_CIENT_INVE_U_DOC && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_REFUGIADO && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_ASILADO && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_SUBSE_CIENT && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_COND_ART_IMMLE && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_RREE && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_INM && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_FAM_INMIGRA && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_FAM_HUMAN_OFICIAL && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_FAM_OFICIAL && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_PADRES && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.TAE_RESID_CIR_REFUGIADO && m_persona.IdCalidad != (int)CalidadMigratoriaIMN.RESID_ASILADO)
                 {
                     if ((m_persona.IdCalidad == 314) && m_CarnetExtrUlt.FechaVencRes == null)
                     {
@@ -304,7 +304,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 nECEmision = 0;
                 switch (m_persona.IdCalidad)
                 {
-                    case 313:
+                    case (int)CalidadMigratoriaIMN.RESID_ASILADO:
                         edad = 0;
                         DateTime fechaA = m_persona.FechaNacimiento;
                         edad = Funciones.CalcularEdad(fechaA.Date, m_fechaActual.Date);

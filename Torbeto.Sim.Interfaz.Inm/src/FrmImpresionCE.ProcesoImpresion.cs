@@ -79,15 +79,15 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (oExoDer == null &&
                    m_tramite.IdTipoTramite == 62)//62: solicitud de devoluciÃ³n de derecho de ingreso
             {
-                if (m_persona.IdCalidad != 189 &&
-                     m_persona.IdCalidad != 215 &&
-                     m_persona.IdCalidad != 275 &&
-                     m_persona.IdCalidad != 276 &&
-                     m_persona.IdCalidad != 277 &&
-                     m_persona.IdCalidad != 278)
+                if (m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Bajo_Convenio_humanitarios_DS_23 &&
+                     m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Bajo_Convenio_humanitarios_PTL &&
+                     m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Bajo_Convenio_tuberculosis_DS_23 &&
+                     m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Bajo_Convenio_tuberculosis_PTL &&
+                     m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Bajo_Convenio_seguridad_DS_23 &&
+                     m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Bajo_Convenio_seguridad_PTL)
                 {
-                    if (m_persona.IdCalidad != 294
-                        && m_persona.IdCalidad != 295)
+                    if (m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Supervenientes_Convenio_humanitarios_DS_23
+                        && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.Supervenientes_Convenio_humanitarios_PTL)
                     {
                         if (Globales.ServicioRemoto.CalidadMigratoriaLeer(m_persona.IdCalidad).Sigla != "HUM")
                         {
@@ -283,43 +283,43 @@ namespace Torbeto.Sim.Interfaz.Inm
             // When no latest card exists, FVencimtoRes is left unset.
             switch (m_persona.IdCalidad)
             {
-                case 209:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TRAA_CIENT_INVE_U_DOC:
                     oFicha.FVencimtoRes = "INDEFINIDO";
                     break;
-                case 216:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_REFUGIADO:
                     oFicha.FVencimtoRes = "INDEFINIDO";
                     break;
-                case 221:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_ASILADO:
                     oFicha.FVencimtoRes = "INDEFINIDO";
                     break;
-                case 217:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUBSE_CIENT:
                     oFicha.FVencimtoRes = "INDEFINIDO";
                     break;
-                case 222:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_COND_ART_IMMLE:
                     oFicha.FVencimtoRes = "INDEFINIDO";
                     break;
-                case 223:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_RREE:
                     oFicha.FVencimtoRes = "INDEFINIDO";
                     break;
-                case 218:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_INM:
                     oFicha.FVencimtoRes = "INDEFINIDO";
                     break;
-                case 224:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_INMIGRA:
                     oFicha.FVencimtoRes = "INDEFINIDO";
                     break;
-                case 225:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_OFICIAL:
                     oFicha.FVencimtoRes = "INDEFINIDO";
                     break;
-                case 219:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_HUMAN_OFICIAL:
                     oFicha.FVencimtoRes = "INDEFINIDO";
                     break;
-                case 220:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_PADRES:
                     oFicha.FVencimtoRes = "INDEFINIDO";
                     break;
-                case 312:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_CIR_REFUGIADO:
                     oFicha.FVencimtoRes = "INDEFINIDO";
                     break;
-                case 313:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.RESID_ASILADO:
                     oFicha.FVencimtoRes = "INDEFINIDO";
                     break;
                 case 314:

@@ -136,43 +136,43 @@ namespace Torbeto.Sim.Interfaz.Inm
             // is written only when a last card exists; otherwise it keeps its previous text.
             switch (m_persona.IdCalidad)
             {
-                case 209:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TRAA_CIENT_INVE_U_DOC:
                     lblFechaVenc.Text = "Venc. Residencia:\tConsultar en la página web  www.consulta-residencia.example";
                     break;
-                case 216:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_REFUGIADO:
                     lblFechaVenc.Text = "Venc. Residencia:\tConsultar en la página web  www.consulta-residencia.example";
                     break;
-                case 221:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_ASILADO:
                     lblFechaVenc.Text = "Venc. Residencia:\tConsultar en la página web  www.consulta-residencia.example";
                     break;
-                case 217:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUBSE_CIENT:
                     lblFechaVenc.Text = "Venc. Residencia:\tConsultar en la página web  www.consulta-residencia.example";
                     break;
-                case 222:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_COND_ART_IMMLE:
                     lblFechaVenc.Text = "Venc. Residencia:\tConsultar en la página web  www.consulta-residencia.example";
                     break;
-                case 223:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_RREE:
                     lblFechaVenc.Text = "Venc. Residencia:\tConsultar en la página web  www.consulta-residencia.example";
                     break;
-                case 218:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_INM:
                     lblFechaVenc.Text = "Venc. Residencia:\tConsultar en la página web  www.consulta-residencia.example";
                     break;
-                case 224:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_INMIGRA:
                     lblFechaVenc.Text = "Venc. Residencia:\tConsultar en la página web  www.consulta-residencia.example";
                     break;
-                case 219:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_HUMAN_OFICIAL:
                     lblFechaVenc.Text = "Venc. Residencia:\tConsultar en la página web  www.consulta-residencia.example";
                     break;
-                case 225:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_OFICIAL:
                     lblFechaVenc.Text = "Venc. Residencia:\tConsultar en la página web  www.consulta-residencia.example";
                     break;
-                case 220:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_PADRES:
                     lblFechaVenc.Text = "Venc. Residencia:\tConsultar en la página web  www.consulta-residencia.example";
                     break;
-                case 312:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_CIR_REFUGIADO:
                     lblFechaVenc.Text = "Venc. Residencia:\tConsultar en la página web  www.consulta-residencia.example";
                     break;
-                case 313:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.RESID_ASILADO:
                     lblFechaVenc.Text = "Venc. Residencia:\tConsultar en la página web  www.consulta-residencia.example";
                     break;
                 case 314:
@@ -274,7 +274,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // non-duplicate branch below always calls it. This condition dereferences
                 // m_CarnetExtrUlt once the status checks pass, so a last card must exist at that
                 // point.
-                if (m_persona.IdCalidad != 209 && m_persona.IdCalidad != 216 && m_persona.IdCalidad != 221 && m_persona.IdCalidad != 217 && m_persona.IdCalidad != 222 && m_persona.IdCalidad != 223 && m_persona.IdCalidad != 218 && m_persona.IdCalidad != 224 && m_persona.IdCalidad != 219 && m_persona.IdCalidad != 225 && m_persona.IdCalidad != 220 && m_persona.IdCalidad != 312 && m_persona.IdCalidad != 313 && m_persona.IdCalidad != 314 && m_CarnetExtrUlt.FechaVencRes.HasValue && m_persona.IdCalidad != 315 && m_CarnetExtrUlt.FechaVencRes.HasValue)
+                if (m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TRAA_CIENT_INVE_U_DOC && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_REFUGIADO && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_ASILADO && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUBSE_CIENT && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_COND_ART_IMMLE && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_RREE && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_INM && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_INMIGRA && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_HUMAN_OFICIAL && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_OFICIAL && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_PADRES && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_CIR_REFUGIADO && m_persona.IdCalidad != (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.RESID_ASILADO && m_persona.IdCalidad != 314 && m_CarnetExtrUlt.FechaVencRes.HasValue && m_persona.IdCalidad != 315 && m_CarnetExtrUlt.FechaVencRes.HasValue)
                 {
                     FechaVencResidencia(m_tramite);
                 }
@@ -326,7 +326,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // type leaves lblRev_FExped untouched.
             switch (m_persona.IdCalidad)
             {
-                case 209:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TRAA_CIENT_INVE_U_DOC:
                     if (NumeroPasaporte(m_persona) != "")
                         lblRev_Pasaporte.Text = NumeroPasaporte(m_persona);
                     else
@@ -349,7 +349,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
-                case 216:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_REFUGIADO:
                     if (NumeroPasaporte(m_persona) != "")
                         lblRev_Pasaporte.Text = NumeroPasaporte(m_persona);
                     else
@@ -370,7 +370,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
-                case 221:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_ASILADO:
                     if (NumeroPasaporte(m_persona) != "")
                         lblRev_Pasaporte.Text = NumeroPasaporte(m_persona);
                     else
@@ -391,7 +391,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
-                case 313:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.RESID_ASILADO:
                     if (NumeroPasaporte(m_persona) != "")
                         lblRev_Pasaporte.Text = NumeroPasaporte(m_persona);
                     else
@@ -432,7 +432,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     }
                     break;
-                case 217:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUBSE_CIENT:
                     if (NumeroPasaporte(m_persona) != "")
                         lblRev_Pasaporte.Text = NumeroPasaporte(m_persona);
                     else
@@ -453,7 +453,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
-                case 222:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_COND_ART_IMMLE:
                     if (NumeroPasaporte(m_persona) != "")
                         lblRev_Pasaporte.Text = NumeroPasaporte(m_persona);
                     else
@@ -474,7 +474,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
-                case 223:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_RREE:
                     if (NumeroPasaporte(m_persona) != "")
                         lblRev_Pasaporte.Text = NumeroPasaporte(m_persona);
                     else
@@ -495,7 +495,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
-                case 218:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_SUB_ASIG_INM:
                     if (NumeroPasaporte(m_persona) != "")
                         lblRev_Pasaporte.Text = NumeroPasaporte(m_persona);
                     else
@@ -516,7 +516,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
-                case 224:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_INMIGRA:
                     if (NumeroPasaporte(m_persona) != "")
                         lblRev_Pasaporte.Text = NumeroPasaporte(m_persona);
                     else
@@ -537,7 +537,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
-                case 219:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_HUMAN_OFICIAL:
                     if (NumeroPasaporte(m_persona) != "")
                         lblRev_Pasaporte.Text = NumeroPasaporte(m_persona);
                     else
@@ -558,7 +558,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
-                case 225:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_FAM_OFICIAL:
                     if (NumeroPasaporte(m_persona) != "")
                         lblRev_Pasaporte.Text = NumeroPasaporte(m_persona);
                     else
@@ -579,7 +579,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
-                case 220:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_PADRES:
                     if (NumeroPasaporte(m_persona) != "")
                         lblRev_Pasaporte.Text = NumeroPasaporte(m_persona);
                     else
@@ -600,7 +600,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (m_tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         lblRev_FExped.Text = "Caducidad C.E. :\t" + RetornaDia(m_CarnetExtrUlt.FechaCaducidad) + " " + RetornaMes(m_CarnetExtrUlt.FechaCaducidad) + " " + m_CarnetExtrUlt.FechaCaducidad.ToString().Substring(6, 4);
                     break;
-                case 312:
+                case (int)Torbeto.Sim.Comun.CalidadMigratoriaIMN.TAE_RESID_CIR_REFUGIADO:
                     if (NumeroPasaporte(m_persona) != "")
                         lblRev_Pasaporte.Text = NumeroPasaporte(m_persona);
                     else
