@@ -102,9 +102,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Decides the wording of the confirmation. "de Gerencia" is added only when no
             // temporary-residence resolution exists.
             m_DocumentoResolucion1 = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(m_tramiteInm.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"]);
-            string Tritutema = m_DocumentoResolucion1 == null ? "de Gerencia" : "";
+            string textoGerencia = m_DocumentoResolucion1 == null ? "de Gerencia" : "";
 
-            if (MessageBox.Show("Está seguro de eliminar el número de Resolución " + Tritutema + "?", "Mensaje:", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+            if (MessageBox.Show("Está seguro de eliminar el número de Resolución " + textoGerencia + "?", "Mensaje:", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
             {
                 return;
             }
