@@ -1,4 +1,4 @@
-// Layout of FrmPeruanoBuscar written for the build: the first commit holds its fields and handlers but no designer code.
+// Layout of FrmPeruanoBuscar.
 // Each declared control is created and placed plainly; events go to the handlers named after them.
 using System.Collections.Generic;
 using System.Collections;
