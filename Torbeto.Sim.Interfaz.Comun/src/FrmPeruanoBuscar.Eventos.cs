@@ -120,7 +120,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             // Materno, Nombre".
             if (this.ctlPeruanoDataGridView.SelectedRows.Count > 0 && ((Peruano)this.ctlPeruanoDataGridView.SelectedRows[0].DataBoundItem).Foto != null)
             {
-                FrmFoto f = new FrmFoto(((Peruano)this.ctlPeruanoDataGridView.SelectedRows[0].DataBoundItem).Foto, ((Persona)((Peruano)this.ctlPeruanoDataGridView.SelectedRows[0].DataBoundItem)).ApellidoPaterno + " " + ((Persona)((Peruano)this.ctlPeruanoDataGridView.SelectedRows[0].DataBoundItem)).ApellidoMaterno + ", " + ((Persona)((Peruano)this.ctlPeruanoDataGridView.SelectedRows[0].DataBoundItem)).Nombre, "Foto");
+                FrmFoto f = new FrmFoto(((Peruano)this.ctlPeruanoDataGridView.SelectedRows[0].DataBoundItem).Foto, ((Peruano)this.ctlPeruanoDataGridView.SelectedRows[0].DataBoundItem).ApellidoPaterno + " " + ((Peruano)this.ctlPeruanoDataGridView.SelectedRows[0].DataBoundItem).ApellidoMaterno + ", " + ((Peruano)this.ctlPeruanoDataGridView.SelectedRows[0].DataBoundItem).Nombre, "Foto");
                 f.CerrarOnClickForm = true;
                 f.ShowDialog(this);
             }
