@@ -131,7 +131,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
             }
 
-            Convert.ToDateTime((object)ext.FechaInicial);
+            Convert.ToDateTime(ext.FechaInicial);
             // Every branch here writes the same residence-expiry text. For 314 and 315 the label
             // is written only when a last card exists; otherwise it keeps its previous text.
             switch (m_persona.IdCalidad)
