@@ -375,8 +375,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Image.FromStream needs its stream to stay open for the life of the image, so the
             // stream is not disposed here.
             MemoryStream ms = new MemoryStream(byteArrayIn);
-            Image returnImage = Image.FromStream(ms);
-            return returnImage;
+            return Image.FromStream(ms);
         }
 
         // function to calculate 7-3-1 check digit on a string
