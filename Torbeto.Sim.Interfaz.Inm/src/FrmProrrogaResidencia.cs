@@ -1366,10 +1366,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // how many prórrogas the person has under the latest migratory movement, which is
                 // 0 when there is no movement.
                 m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmPrueb.IdPersona, 1);
-                int a1 = 0;
+                int nroProrrogas = 0;
                 if (m_movmigraLista != null && m_movmigraLista.Count > 0)
                 {
-                    a1 = CargarProrrogas(tramiteInmPrueb.IdPersona, m_movmigraLista[0].IdMovMigratorio);
+                    nroProrrogas = CargarProrrogas(tramiteInmPrueb.IdPersona, m_movmigraLista[0].IdMovMigratorio);
                 }
 
                 if (m_prorroga != null)
@@ -1378,7 +1378,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 else
                 {
-                    lblnumpro.Text = Convert.ToString(a1);
+                    lblnumpro.Text = Convert.ToString(nroProrrogas);
                 }
 
             }
@@ -1668,14 +1668,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                 m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmPrueb.IdPersona, 1);
                 if (m_movmigraLista != null && m_movmigraLista.Count > 0)
                 {
-                    int a1 = CargarProrrogas(tramiteInmPrueb.IdPersona, m_movmigraLista[0].IdMovMigratorio);
+                    int nroProrrogas = CargarProrrogas(tramiteInmPrueb.IdPersona, m_movmigraLista[0].IdMovMigratorio);
                     if (m_prorroga != null)
                     {
                         lblnumpro.Text = Convert.ToString(m_prorroga.Numero);
                     }
                     else
                     {
-                        lblnumpro.Text = Convert.ToString(a1);
+                        lblnumpro.Text = Convert.ToString(nroProrrogas);
                     }
                 }
                 Tramite tramitenes = new Tramite();
@@ -3130,8 +3130,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmPrueb.IdPersona, 1);
                     if (m_movmigraLista != null && m_movmigraLista.Count > 0)
                     {
-                        int a1 = CargarProrrogas(tramiteInmPrueb.IdPersona, m_movmigraLista[0].IdMovMigratorio);
-                        lblnumpro.Text = Convert.ToString(a1);
+                        int nroProrrogas = CargarProrrogas(tramiteInmPrueb.IdPersona, m_movmigraLista[0].IdMovMigratorio);
+                        lblnumpro.Text = Convert.ToString(nroProrrogas);
                     }
                     // lblCeFvencRes2 holds a date only when the person has a CE, since
                     // CargarDatosCarExt fills it only then; otherwise this check is skipped. When the
@@ -3486,9 +3486,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             if (m_movmigraLista != null && m_movmigraLista.Count > 0)
                             {
-                                int a1 = CargarProrrogas(tramiteInmPrueb.IdPersona, m_movmigraLista[0].IdMovMigratorio);
-                                a1++;
-                                lblnumpro.Text = Convert.ToString(a1);
+                                int nroProrrogas = CargarProrrogas(tramiteInmPrueb.IdPersona, m_movmigraLista[0].IdMovMigratorio);
+                                nroProrrogas++;
+                                lblnumpro.Text = Convert.ToString(nroProrrogas);
                             }
                         }
                         if (lblnumpro.Text != "")
