@@ -638,11 +638,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool ValidaIngHolograma()
         {
-            bool s1 = true;
+            bool requiereHolograma = true;
             if (chkConstanciaPTA.Checked == true)
-                s1 = false;
+                requiereHolograma = false;
             else
-                s1 = true;
+                requiereHolograma = true;
 
             // These strings count as "not entered". If fechaActu falls in year Y, the texts "-",
             // "-" + (Y - 2), "-" + (Y - 1), "-" + Y and "-" + (Y + 1) are all refused, as is an
@@ -656,7 +656,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             String fechaActu33 = "-" + fechaActu3.Year.ToString();
             String vacio = "-";
 
-            if (s1 == false)
+            if (requiereHolograma == false)
             {
                 ctlNroHolograma.Text = "";
                 ctlNroHolograma.Enabled = false;
@@ -674,7 +674,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 ctlAnoExo.Focus();
                 return false;
             }
-            if (s1 == false)
+            if (requiereHolograma == false)
             {
                 return true;
             }
@@ -682,14 +682,14 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Uniqueness lookups. The first runs only when ctlAnoExo equals fechaActu's year. The
             // second runs whenever the first found nothing. Both are given fechaActu's year, not
             // the typed year.
-            bool o1 = false;
+            bool hologramaExiste = false;
             if (ctlAnoExo.Text == fechaActu.Year.ToString())
             {
-                o1 = Globales.ServicioRemoto.PagoTasaAnualHologramaExiste(fechaActu.Year.ToString(), ctlNroHolograma.Text);
+                hologramaExiste = Globales.ServicioRemoto.PagoTasaAnualHologramaExiste(fechaActu.Year.ToString(), ctlNroHolograma.Text);
             }
-            if (o1 == false)
+            if (hologramaExiste == false)
             {
-                o1 = Globales.ServicioRemoto.PagoTasaAnualHologramaExiste2(fechaActu.Year.ToString(), ctlNroHolograma.Text);
+                hologramaExiste = Globales.ServicioRemoto.PagoTasaAnualHologramaExiste2(fechaActu.Year.ToString(), ctlNroHolograma.Text);
             }
 
 
@@ -697,7 +697,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // holds exactly the same number. That way, approving the stage again does not reject
             // the trámite's own hologram. On rejection the field goes back to the "-" + year
             // prefill.
-            if (o1)
+            if (hologramaExiste)
             {
                 PagoTasaAnual v_pagoAniu = Globales.ServicioRemoto.PagoTasaAnualLeer(tramiteInmPruebita.NumeroTramite);
                 if (v_pagoAniu == null)
