@@ -2303,18 +2303,18 @@ namespace Torbeto.Sim.Interfaz.Inm
             ubigeo = m_ubigeoList[0].Nombre;
 
             //Extrayendo el nombre del departamento
-            string val01 = ubigeo;
+            string nombreUbigeo = ubigeo;
             string valor = "";
-            bool val = false;
-            for (int v = 0; v < val01.Length; v++)
+            bool barraEncontrada = false;
+            for (int v = 0; v < nombreUbigeo.Length; v++)
             {
-                if (val == false)
+                if (barraEncontrada == false)
                 {
-                    string val02 = Convert.ToString(val01[v]);
-                    if (val02 == "/")
-                        val = true;
+                    string caracter = Convert.ToString(nombreUbigeo[v]);
+                    if (caracter == "/")
+                        barraEncontrada = true;
                     else
-                        valor += Convert.ToString(val01[v]);
+                        valor += Convert.ToString(nombreUbigeo[v]);
                 }
             }
 
