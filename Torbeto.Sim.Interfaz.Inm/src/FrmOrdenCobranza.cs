@@ -257,11 +257,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                 fechapermanencia = ctlfechPerma.Text == "  /  /" ? DateTime.Now : Convert.ToDateTime(ctlfechPerma.Text);
 
                 Dias2 = fechapermanencia1.Subtract(fechapermanencia);
-                int mm = Convert.ToInt32(Dias2.TotalDays);
+                int dias = Convert.ToInt32(Dias2.TotalDays);
 
-                if (mm >= 0)
+                if (dias >= 0)
                 {
-                    ctlImporte.Text = mm.ToString();
+                    ctlImporte.Text = dias.ToString();
                 }
                 else
                 {
@@ -295,12 +295,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                     fechapermanencia1 = Convert.ToDateTime(ctlFechaOrden.Text);
                     fechapermanencia = ctlfechPerma.Text == "  /  /" ? DateTime.Now : Convert.ToDateTime(ctlfechPerma.Text);
                     Dias2 = fechapermanencia1.Subtract(fechapermanencia);
-                    int mm = Convert.ToInt32(Dias2.TotalDays);
+                    int dias = Convert.ToInt32(Dias2.TotalDays);
 
                     // Stored currency 3 maps to index 0 (DOLARES) and 2 maps to index 1 (SOLES).
                     // This is the reverse of the mapping in cmdGrabar_Click.
                     ctlTipoMoneda.SelectedIndex = m_ordencobranza.IdMoneda == 3 ? 0 : m_ordencobranza.IdMoneda == 2 ? 1 : 2;
-                    ctlImporte.Text = mm.ToString();
+                    ctlImporte.Text = dias.ToString();
 
                     ctlCodTipoPago.Enabled = false;
                     ctlTP2.Enabled = false;
@@ -528,13 +528,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Convert.ToInt32 rounds the fractional day count to the nearest whole number, with
             // halves going to the even number. For example, 4.5 becomes 4 and 5.5 becomes 6. An
             // order dated 15/03 against a stay ending 10/03 gives 5, which becomes the amount.
-            int mm = Convert.ToInt32(Dias2.TotalDays);
+            int dias = Convert.ToInt32(Dias2.TotalDays);
 
             // A negative count means the order date falls before the end of the permitted stay.
             // The amount keeps its previous text and the field is locked.
-            if (mm >= 0)
+            if (dias >= 0)
             {
-                ctlImporte.Text = mm.ToString();
+                ctlImporte.Text = dias.ToString();
             }
             else
             {
