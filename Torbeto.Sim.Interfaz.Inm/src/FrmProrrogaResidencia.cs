@@ -3567,7 +3567,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             DateTime fechaVendRes;
             DateTime fechaActual;
-            DateTime FILEA = tramiteInmPrueb.FechaHoraReg;
+            DateTime fechaRegistro = tramiteInmPrueb.FechaHoraReg;
             int multa1;
             int dias = 0;
             int trimestre;
@@ -3590,7 +3590,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 // registration date. It is negative when the trámite was
                                 // registered before the expiry, and that case ends in the no-fine
                                 // branch below.
-                                v_dias = DateAndTime.DateDiff(DateInterval.Day, Convert.ToDateTime(m_carnetExt.FechaVencRes), FILEA);
+                                v_dias = DateAndTime.DateDiff(DateInterval.Day, Convert.ToDateTime(m_carnetExt.FechaVencRes), fechaRegistro);
                                 // The loop only caps the count. Any value above 365 ends at
                                 // exactly 365, and a value of 365 or less is left unchanged.
                                 // Example: 800 becomes 435, then 70, then 365; 200 stays 200.
@@ -3628,7 +3628,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     // dias is the uncapped day count, so a trámite registered 800
                                     // days after expiry still reaches ObtenerTrimestre with 800
                                     // and gets 4. The capped v_dias only chose this branch.
-                                    dias = Convert.ToInt32(DateAndTime.DateDiff(DateInterval.Day, fechaVendRes, FILEA));
+                                    dias = Convert.ToInt32(DateAndTime.DateDiff(DateInterval.Day, fechaVendRes, fechaRegistro));
 
                                     // The value stored in m_diasMulta is a count of quarters from
                                     // 0 to 4, not days. UP.CargarPagos receives it in that form.
@@ -3691,7 +3691,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // type E, so the type of the last movement does not change the result.
                             if (Convert.ToDateTime(m_carnetExt.FechaVencRes) <= m_fechaActual)
                             {
-                                v_dias = DateAndTime.DateDiff(DateInterval.Day, Convert.ToDateTime(m_carnetExt.FechaVencRes), FILEA);
+                                v_dias = DateAndTime.DateDiff(DateInterval.Day, Convert.ToDateTime(m_carnetExt.FechaVencRes), fechaRegistro);
                                 do
                                 {
                                     if (v_dias > 365)
@@ -3721,7 +3721,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     m_multa = true;
                                     diasExcedidos = Convert.ToInt32(v_dias);
                                     fechaVendRes = Convert.ToDateTime(m_carnetExt.FechaVencRes);
-                                    dias = Convert.ToInt32(DateAndTime.DateDiff(DateInterval.Day, fechaVendRes, FILEA));
+                                    dias = Convert.ToInt32(DateAndTime.DateDiff(DateInterval.Day, fechaVendRes, fechaRegistro));
 
                                     trimestre = ObtenerTrimestre(dias);
                                     if (fechaVendRes.Date < FechaCambNL.Date)
@@ -3774,7 +3774,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // on record.
                         if (Convert.ToDateTime(m_carnetExt.FechaVencRes) <= m_fechaActual)
                         {
-                            v_dias = DateAndTime.DateDiff(DateInterval.Day, Convert.ToDateTime(m_carnetExt.FechaVencRes), FILEA);
+                            v_dias = DateAndTime.DateDiff(DateInterval.Day, Convert.ToDateTime(m_carnetExt.FechaVencRes), fechaRegistro);
                             do
                             {
                                 if (v_dias > 365)
@@ -3804,7 +3804,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 m_multa = true;
                                 diasExcedidos = Convert.ToInt32(v_dias);
                                 fechaVendRes = Convert.ToDateTime(m_carnetExt.FechaVencRes);
-                                dias = Convert.ToInt32(DateAndTime.DateDiff(DateInterval.Day, fechaVendRes, FILEA));
+                                dias = Convert.ToInt32(DateAndTime.DateDiff(DateInterval.Day, fechaVendRes, fechaRegistro));
 
                                 trimestre = ObtenerTrimestre(dias);
                                 if (fechaVendRes.Date < FechaCambNL.Date)
