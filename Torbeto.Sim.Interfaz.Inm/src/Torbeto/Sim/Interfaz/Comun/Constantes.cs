@@ -1,8 +1,8 @@
 namespace Torbeto.Sim.Interfaz.Comun
 {
     /// <summary>
-    /// Code tables that FrmImpresionCE names through Constantes. Partial so that other screens
-    /// may add the constants they read in their own piece.
+    /// Code tables that FrmImpresionCE names through Constantes. Partial so that the constants
+    /// other screens read can live in their own files, such as Constantes.CCPP.cs.
     /// </summary>
     public static partial class Constantes
     {
