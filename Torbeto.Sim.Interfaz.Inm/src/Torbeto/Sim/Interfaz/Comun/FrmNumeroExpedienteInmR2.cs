@@ -14,7 +14,7 @@ namespace Torbeto.Sim.Interfaz.Comun
     }
 
     /// <summary>
-    /// The number dialog as the receipt handlers of FrmExpedienteAdmisionInmR2 (piece FrmExpedienteAdmisionInmR2.ValidacionRecibo.cs) name it (see Inm.FrmNumeroExpediente).
+    /// The number dialog as the receipt handlers of FrmExpedienteAdmisionInmR2 (in FrmExpedienteAdmisionInmR2.ValidacionRecibo.cs) name it (see Inm.FrmNumeroExpediente).
     /// </summary>
     public class FrmNumeroExpedienteWellazoR2 : Torbeto.Sim.Interfaz.Inm.FrmNumeroExpediente
     {
