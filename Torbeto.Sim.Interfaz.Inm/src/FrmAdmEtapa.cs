@@ -62,7 +62,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             if (buscarTramite.DialogResult == DialogResult.OK)
             {
-                Tramite tramite = (Tramite)buscarTramite.ResultadoTramite;
+                Tramite tramite = buscarTramite.ResultadoTramite;
 
                 ctlTramite.Text = tramite.NumeroTramite.Trim();
                 ctlTramite_Validating(ctlTramite, new System.ComponentModel.CancelEventArgs());
