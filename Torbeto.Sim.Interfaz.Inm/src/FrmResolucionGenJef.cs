@@ -136,7 +136,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 // The viewer receives the application as read again from the service, not the
                 // objTram copy kept from the search.
-                TramiteInm objtramActual = (TramiteInm)Globales.ServicioRemoto.TramiteInmLeer(objTram.NumeroTramite, false);
+                TramiteInm objtramActual = Globales.ServicioRemoto.TramiteInmLeer(objTram.NumeroTramite, false);
                 DocumentoOficial objDoc = new DocumentoOficial();
                 // The four resolution document types are tried in this order and the first one
                 // found is used, so the order sets which resolution is shown when more than one
@@ -154,7 +154,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if (objTram.IdTipoTramite == 58 || objTram.IdTipoTramite == 59)
                     {
 
-                        CambioCalMig objTraCCoInm = (CambioCalMig)Globales.ServicioRemoto.CambioCalMigLeer(objTram.NumeroTramite, false);
+                        CambioCalMig objTraCCoInm = Globales.ServicioRemoto.CambioCalMigLeer(objTram.NumeroTramite, false);
                         if (objTraCCoInm != null)
                         {
                             FrmResolucionDir frm = new FrmResolucionDir(objtramActual, objTraCCoInm, objDoc, "N", "5", "V");
@@ -164,7 +164,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     if (objTram.IdTipoTramite == 55)
                     {
-                        Visa objTramVisa = (Visa)Globales.ServicioRemoto.VisaLeer(objTram.NumeroTramite, false);
+                        Visa objTramVisa = Globales.ServicioRemoto.VisaLeer(objTram.NumeroTramite, false);
                         if (objTramVisa != null)
                         {
                             FrmResolucionDir frm = new FrmResolucionDir(objtramActual, objTramVisa, objDoc, "N", "5", "V");
