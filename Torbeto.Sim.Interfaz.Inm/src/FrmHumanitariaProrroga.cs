@@ -1751,7 +1751,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 MessageBox.Show("No existen pagos para exonerar.", "Error:", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            FrmPagosExoneracion v_FrmExoneracion = new FrmPagosExoneracion((List<Pagos>)null, m_tramite);
+            FrmPagosExoneracion v_FrmExoneracion = new FrmPagosExoneracion(null, m_tramite);
             v_FrmExoneracion.ShowDialog();
 
             List<Exoneracion> v_exonera = Globales.ServicioRemoto.ExoneracionListarPorTramite(m_tramite.NumeroTramite);
