@@ -1281,7 +1281,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if (m_listatramitePrevio.Count >= 1 && m_listatramitePrevio2.Count == 0 && m_listatramitePrevio3.Count == 0)
                     {
                         v_visa = Globales.ServicioRemoto.VisaLeer(m_listatramitePrevio[0].NumeroTramite, false);
-                        if (v_visa.IdMotivoVisa == (short)MotivoVisa.DIFERIDA_FAMILIA_RESIDENTE_PERUANO)
+                        if (v_visa.IdMotivoVisa == MotivoVisa.DIFERIDA_FAMILIA_RESIDENTE_PERUANO)
                             ctlFechaProrroga.Text = v_visa.FechaVencimiento.Value.AddYears(2).ToString();
                         else
                             ctlFechaProrroga.Text = v_visa.FechaVencimiento.Value.AddYears(1).ToString();
@@ -1301,7 +1301,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if (m_listatramitePrevio[0].FechaHora > m_listatramitePrevio3[0].FechaHora)
                         {
                             v_visa = Globales.ServicioRemoto.VisaLeer(m_listatramitePrevio[0].NumeroTramite, false);
-                            if (v_visa.IdMotivoVisa == (short)MotivoVisa.DIFERIDA_FAMILIA_RESIDENTE_PERUANO)
+                            if (v_visa.IdMotivoVisa == MotivoVisa.DIFERIDA_FAMILIA_RESIDENTE_PERUANO)
                                 ctlFechaProrroga.Text = v_visa.FechaVencimiento.Value.AddYears(2).ToString();
                             else
                                 ctlFechaProrroga.Text = v_visa.FechaVencimiento.Value.AddYears(1).ToString();
@@ -1346,7 +1346,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(m_listatramitePrevio2[0].NumeroTramite, false);
                             v_visa = Globales.ServicioRemoto.VisaLeer(m_listatramitePrevio[0].NumeroTramite, false);
-                            if (v_visa.IdMotivoVisa == (short)MotivoVisa.DIFERIDA_FAMILIA_RESIDENTE_PERUANO)
+                            if (v_visa.IdMotivoVisa == MotivoVisa.DIFERIDA_FAMILIA_RESIDENTE_PERUANO)
                                 ctlFechaProrroga.Text = m_prorroga.FechaVencimiento.AddYears(2).ToString();
                             else
                                 ctlFechaProrroga.Text = m_prorroga.FechaVencimiento.AddYears(1).ToString();
@@ -1354,7 +1354,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         else
                         {
                             v_visa = Globales.ServicioRemoto.VisaLeer(m_listatramitePrevio[0].NumeroTramite, false);
-                            if (v_visa.IdMotivoVisa == (short)MotivoVisa.DIFERIDA_FAMILIA_RESIDENTE_PERUANO)
+                            if (v_visa.IdMotivoVisa == MotivoVisa.DIFERIDA_FAMILIA_RESIDENTE_PERUANO)
                                 ctlFechaProrroga.Text = v_visa.FechaVencimiento.Value.AddYears(2).ToString();
                             else
                                 ctlFechaProrroga.Text = v_visa.FechaVencimiento.Value.AddYears(1).ToString();
@@ -1578,7 +1578,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                                 if (m_listatramitePrevio.Count >= 1 && m_listatramitePrevio2.Count == 0)
                                                 {
                                                     v_visa = Globales.ServicioRemoto.VisaLeer(m_listatramitePrevio[0].NumeroTramite, false);
-                                                    if (v_visa.IdMotivoVisa == (short)MotivoVisa.DIFERIDA_FAMILIA_RESIDENTE_PERUANO)
+                                                    if (v_visa.IdMotivoVisa == MotivoVisa.DIFERIDA_FAMILIA_RESIDENTE_PERUANO)
                                                         ctlFechaProrroga.Text = m_carnetExt.FechaVencRes.Value.AddYears(2).ToString();
                                                     else if (v_visa.IdCalSolicitada == 204 || v_visa.IdCalSolicitada == 205 || v_visa.IdCalSolicitada == 206 || v_visa.IdCalSolicitada == 207)
                                                         ctlFechaProrroga.Text = m_carnetExt.FechaVencRes.Value.AddYears(2).ToString();
@@ -1600,7 +1600,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                                     if (m_listatramitePrevio[0].FechaHora > m_listatramitePrevio2[0].FechaHora)
                                                     {
                                                         v_visa = Globales.ServicioRemoto.VisaLeer(m_listatramitePrevio[0].NumeroTramite, false);
-                                                        if (v_visa.IdMotivoVisa == (short)MotivoVisa.DIFERIDA_FAMILIA_RESIDENTE_PERUANO)
+                                                        if (v_visa.IdMotivoVisa == MotivoVisa.DIFERIDA_FAMILIA_RESIDENTE_PERUANO)
                                                             ctlFechaProrroga.Text = m_carnetExt.FechaVencRes.Value.AddYears(2).ToString();
                                                         else if (v_visa.IdCalSolicitada == 204 || v_visa.IdCalSolicitada == 205 || v_visa.IdCalSolicitada == 206 || v_visa.IdCalSolicitada == 207)
                                                             ctlFechaProrroga.Text = m_carnetExt.FechaVencRes.Value.AddYears(2).ToString();
@@ -2136,7 +2136,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 MessageBox.Show("No existen pagos para exonerar.", "Error:", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            FrmPagosExoneracion frmPagos = new FrmPagosExoneracion(null, m_tramite as TramiteInm);
+            FrmPagosExoneracion frmPagos = new FrmPagosExoneracion(null, m_tramite);
             frmPagos.ShowDialog();
 
             List<Exoneracion> m_exonerados = Globales.ServicioRemoto.ExoneracionListarPorTramite(m_tramite.NumeroTramite);
@@ -2181,7 +2181,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdHojaRuta_Click(object sender, EventArgs e)
         {
-            if ((tramiteInmPrueb as TramiteInm) == null)
+            if (tramiteInmPrueb == null)
             {
                 MessageBox.Show("Debe elegir un trámite válido.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
