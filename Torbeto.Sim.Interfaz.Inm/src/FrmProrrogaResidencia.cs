@@ -1943,12 +1943,12 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool ValidarProrroga()
         {
             // The parameter is read from the server on each call and compared by date only.
-            DateTime FILED1 = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECHA_NUEVO_FLUJO_PRR"));
+            DateTime fechaNuevoFlujo = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECHA_NUEVO_FLUJO_PRR"));
             m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmPrueb.NumeroTramite, false);
             if (m_prorroga == null)
             {
                 // si el trámite ingresó con el nuevo flujo, no se valida el registro de prórroga
-                if (tramiteInmPrueb.FechaHora.Date < FILED1.Date)
+                if (tramiteInmPrueb.FechaHora.Date < fechaNuevoFlujo.Date)
                 {
                     MessageBox.Show("Falta Grabar PRORROGA de la RESIDENCIA", "Atención:",
                                         MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -2595,9 +2595,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_PAGO_FECHA_RD"]) && m_etapaActual.Estado == "I")
                 {
                     cmdResolucion.Enabled = true;
-                    var FILED1 = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECHA_NUEVO_FLUJO_PRR"));
+                    var fechaNuevoFlujo = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECHA_NUEVO_FLUJO_PRR"));
                     var habilitado = true;
-                    if (tramiteInmPrueb.FechaHora.Date >= FILED1.Date)
+                    if (tramiteInmPrueb.FechaHora.Date >= fechaNuevoFlujo.Date)
                         habilitado = false;
                     grupoProrroga.Enabled = habilitado;
                     cmdGrabDP.Enabled = habilitado;
@@ -3185,9 +3185,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // A trámite registered on or after FECHA_NUEVO_FLUJO_PRR cannot approve this stage
                 // here while it is in state I. It is cancelled with a message pointing to
                 // distribution and evaluation.
-                DateTime FILED1 = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECHA_NUEVO_FLUJO_PRR"));
-                DateTime FILEDA = tramiteInm.FechaHora;
-                if ((FILEDA.Date >= FILED1.Date && (etapaActual.Estado == "I")))
+                DateTime fechaNuevoFlujo = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECHA_NUEVO_FLUJO_PRR"));
+                DateTime fechaTramite = tramiteInm.FechaHora;
+                if ((fechaTramite.Date >= fechaNuevoFlujo.Date && (etapaActual.Estado == "I")))
                 {
                     MessageBox.Show("Continuar con el trámite mediante la distribución y evaluación.", "Mensaje",
                                    MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -3213,12 +3213,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                         return;
                     }
                     m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmPrueb.NumeroTramite, true);
-                    DateTime FILED1 = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECHA_NUEVO_FLUJO_PRR"));
+                    DateTime fechaNuevoFlujo = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECHA_NUEVO_FLUJO_PRR"));
                     // Only trámites registered before FECHA_NUEVO_FLUJO_PRR need a stored prórroga
                     // at this point. cmdGrabDP ends up disabled on every path through this block.
                     if (m_prorroga == null)
                     {
-                        if (tramiteInmPrueb.FechaHora.Date < FILED1.Date)
+                        if (tramiteInmPrueb.FechaHora.Date < fechaNuevoFlujo.Date)
                         {
                             MessageBox.Show("Grabe la Prórroga", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             tabProrroga.SelectedIndex = 0;
