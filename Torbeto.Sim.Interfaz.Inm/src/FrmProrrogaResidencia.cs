@@ -2316,11 +2316,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool validaAnioProrroga()
         {
             bool habilitado = false;
-            List<Prorroga> morrogas = Globales.ServicioRemoto.ProrrogaListarRegPorPersona(tramiteInmPrueb.IdPersona);
-            if (morrogas.Count > 0)
+            List<Prorroga> prorrogas = Globales.ServicioRemoto.ProrrogaListarRegPorPersona(tramiteInmPrueb.IdPersona);
+            if (prorrogas.Count > 0)
             {
 
-                foreach (Prorroga var in morrogas)
+                foreach (Prorroga var in prorrogas)
                 {
                     if (var.FechaVencimiento == Convert.ToDateTime(ctlFechaProrroga.Text) && var.NumeroTramite != tramiteInmPrueb.NumeroTramite)
                     {
@@ -2333,7 +2333,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         habilitado = true;
                 }
             }
-            if (morrogas.Count == 0)
+            if (prorrogas.Count == 0)
                 habilitado = true;
 
             return habilitado;
