@@ -916,8 +916,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // The tramite is re-read from the service because this approval can move it to state
             // "A", and the cached copy would not show that.
-            TramiteInm aganu = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-            if (aganu.EstadoActual == "A")
+            TramiteInm tramiteActualizado = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+            if (tramiteActualizado.EstadoActual == "A")
             {
                 // numpasant is filled only in the modification-stage branch above. The passport is
                 // therefore written only when that stage's approval is the one that completes the
