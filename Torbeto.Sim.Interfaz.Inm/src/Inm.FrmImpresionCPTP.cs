@@ -623,16 +623,16 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     foreach (Familiar fam in familiares)
                     {
-                        FamiliarRpt againe = new FamiliarRpt();
-                        againe.Tipo = fam.DescParentesco;
-                        againe.ApePat = fam.Paterno + " " + fam.Materno;
-                        againe.ApeMat = "";
-                        againe.Nombre = fam.Nombre;
-                        againe.Nacionalidad = fam.IdPaisNacimiento;
-                        if (fam.Activo == true) { againe.Estado = "Activo"; }
-                        if (fam.Activo == false) { againe.Estado = "No Activo"; }
-                        againe.Residencia = fam.IdPaisResidencia;
-                        familiaresRpt.Add(againe);
+                        FamiliarRpt familiarRpt = new FamiliarRpt();
+                        familiarRpt.Tipo = fam.DescParentesco;
+                        familiarRpt.ApePat = fam.Paterno + " " + fam.Materno;
+                        familiarRpt.ApeMat = "";
+                        familiarRpt.Nombre = fam.Nombre;
+                        familiarRpt.Nacionalidad = fam.IdPaisNacimiento;
+                        if (fam.Activo == true) { familiarRpt.Estado = "Activo"; }
+                        if (fam.Activo == false) { familiarRpt.Estado = "No Activo"; }
+                        familiarRpt.Residencia = fam.IdPaisResidencia;
+                        familiaresRpt.Add(familiarRpt);
                     }
                 }
 
