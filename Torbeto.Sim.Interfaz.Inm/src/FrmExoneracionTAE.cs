@@ -1120,16 +1120,16 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private bool ValidaCalMigActiva()
         {
-            bool var = false;
+            bool activa = false;
             if (Globales.CalidadMigratoriaMaestro[Beneficiario.IdCalidad].Activo == true)
             {
-                var = true;
+                activa = true;
             }
             else if (Globales.CalidadMigratoriaMaestro[Beneficiario.IdCalidad].Activo == false)
             {
-                var = false;
+                activa = false;
             }
-            return var;
+            return activa;
         }
 
         /// <summary>
@@ -1140,13 +1140,13 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool ValidaConyugePeruano()
         {
-            bool var = false;
+            bool esConyugePeruano = false;
             List<Familiar> colFamiliar = new List<Familiar>();
 
             if (Globales.CalidadMigratoriaMaestro[Beneficiario.IdCalidad].Sigla.Trim() == "FPB")
             {
-                var = true;
-                return var;
+                esConyugePeruano = true;
+                return esConyugePeruano;
             }
 
             colFamiliar = Globales.ServicioRemoto.FamiliarListarPorPersona(tramiteInmPruebita.IdPersona);
@@ -1169,12 +1169,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                             if (f.IdPaisNacimiento.Trim() != "PER")
                                 continue;
                         }
-                        var = true;
-                        return var;
+                        esConyugePeruano = true;
+                        return esConyugePeruano;
                     }
                 }
             }
-            return var;
+            return esConyugePeruano;
         }
         #endregion
         /// <summary>
