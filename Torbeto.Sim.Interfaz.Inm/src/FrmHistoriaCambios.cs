@@ -61,10 +61,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // with this action code.
                 m_ListAuditoria = Comun.Globales.ServicioRemoto.AuditoriaOpeListarPorRegistroAccion(m_extranjero.IdPersona.ToString(), "AFEEXT");
 
-                foreach (AuditoriaOpe var in m_ListAuditoria)
+                foreach (AuditoriaOpe auditoria in m_ListAuditoria)
                 {
-                    v_fecha1 = var.DataAuditar.Substring(0, var.DataAuditar.IndexOf(""));
-                    v_fecha2 = var.DataAuditar.IndexOf(",Actual=") >= 0 ? var.DataAuditar.Substring(var.DataAuditar.IndexOf(",Actual=") + ",Actual=".Length) : null;
+                    v_fecha1 = auditoria.DataAuditar.Substring(0, auditoria.DataAuditar.IndexOf(""));
+                    v_fecha2 = auditoria.DataAuditar.IndexOf(",Actual=") >= 0 ? auditoria.DataAuditar.Substring(auditoria.DataAuditar.IndexOf(",Actual=") + ",Actual=".Length) : null;
 
                     // Taken before Add. Users cannot add rows, so there is no trailing new-row
                     // placeholder, and the count before Add equals the index of the new row.
@@ -73,7 +73,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // Cell indexes follow the order the columns were added: Column1, Column3,
                     // Column2, Column4. So cell 1 is the hidden previous-expiry column and cell 2
                     // the modified-expiry column.
-                    gridAuditoria.Rows[row].Cells[0].Value = var.FechaHora;
+                    gridAuditoria.Rows[row].Cells[0].Value = auditoria.FechaHora;
                     if (v_fecha1 != null)
                         gridAuditoria.Rows[row].Cells[1].Value = v_fecha1;
                     else
@@ -83,7 +83,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         gridAuditoria.Rows[row].Cells[2].Value = v_fecha2;
                     else
                         gridAuditoria.Rows[row].Cells[2].Value = "";
-                    gridAuditoria.Rows[row].Cells[3].Value = var.Referencia;
+                    gridAuditoria.Rows[row].Cells[3].Value = auditoria.Referencia;
 
 
                 }
