@@ -2320,12 +2320,12 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (prorrogas.Count > 0)
             {
 
-                foreach (Prorroga var in prorrogas)
+                foreach (Prorroga prorroga in prorrogas)
                 {
-                    if (var.FechaVencimiento == Convert.ToDateTime(ctlFechaProrroga.Text) && var.NumeroTramite != tramiteInmPrueb.NumeroTramite)
+                    if (prorroga.FechaVencimiento == Convert.ToDateTime(ctlFechaProrroga.Text) && prorroga.NumeroTramite != tramiteInmPrueb.NumeroTramite)
                     {
                         habilitado = false;
-                        MessageBox.Show("La persona ya registra la fecha de prórroga " + var.FechaVencimiento.ToShortDateString() + " en el trámite " + var.NumeroTramite + ".VERIFICAR ESTADO DEL TRÁMITE.\nNo se registro la prórroga.", "Atención;", MessageBoxButtons.OK,
+                        MessageBox.Show("La persona ya registra la fecha de prórroga " + prorroga.FechaVencimiento.ToShortDateString() + " en el trámite " + prorroga.NumeroTramite + ".VERIFICAR ESTADO DEL TRÁMITE.\nNo se registro la prórroga.", "Atención;", MessageBoxButtons.OK,
                                        MessageBoxIcon.Exclamation);
                         break;
                     }
