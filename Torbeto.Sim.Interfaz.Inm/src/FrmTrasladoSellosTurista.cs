@@ -1013,9 +1013,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // With no entry movement, the local machine clock is used, unlike m_fechaActual,
                 // which comes from the remote service.
-                DateTime date1 = DateTime.Now;
-                DateTime date2 = date1.Date;
-                fechaPDF = date2.ToShortDateString();
+                fechaPDF = DateTime.Now.Date.ToShortDateString();
                 numeroDocAnterior = "No definido";
             }
             else
