@@ -1089,12 +1089,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 		{
 			// Dependencia "100" never shows the biometric observation buttons.
 			if (this.UT.TramiteInm.IdDependencia != "100") { 
-            string text = "";
+            string estadoNotificacion = "";
 
             //OBSERVADO SUBSANADO
-            text = Globales.ServicioRemoto.ConsultarEnvioNotificacion3(111, this.UT.TramiteInm.NumeroTramite);
+            estadoNotificacion = Globales.ServicioRemoto.ConsultarEnvioNotificacion3(111, this.UT.TramiteInm.NumeroTramite);
             groupBox1.Visible = true;
-            if (string.IsNullOrEmpty(text))
+            if (string.IsNullOrEmpty(estadoNotificacion))
             {
                 rbtObservado.Checked = false;
                 rbtObservado.Enabled = true;
@@ -1104,7 +1104,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 rbtSubsanado.Enabled = false;
                 rbtSubsanado.BackColor = SystemColors.ButtonFace;
             }
-            if (text == "0")
+            if (estadoNotificacion == "0")
             {
                 rbtObservado.Checked = true;
                 rbtObservado.Enabled = false;
@@ -1114,7 +1114,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 rbtSubsanado.Enabled = true;
                 rbtSubsanado.BackColor = SystemColors.ButtonFace;
             }
-            else if (text == "1")
+            else if (estadoNotificacion == "1")
             {
                 rbtSubsanado.Checked = true;
                 rbtSubsanado.Enabled = false;
@@ -1203,8 +1203,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 		private void cmdUbigeo_Click(object sender, EventArgs e)
 		{
-			List<Ubigeo> list = new List<Ubigeo>(Globales.DistritoMaestro.Values);
-			FrmListaSmall<Ubigeo> frmListaSmall = new FrmListaSmall<Ubigeo>(list, "Distrito del Domicilio");
+			List<Ubigeo> distritos = new List<Ubigeo>(Globales.DistritoMaestro.Values);
+			FrmListaSmall<Ubigeo> frmListaSmall = new FrmListaSmall<Ubigeo>(distritos, "Distrito del Domicilio");
 			frmListaSmall.BrowseColumns.Add(new BrowseColumnClass("IdUbigeo", "Código", 50, 0));
 			frmListaSmall.BrowseColumns.Add(new BrowseColumnClass("Nombre", "Descripción", 400, 1));
 			if (frmListaSmall.ShowDialog() == DialogResult.OK)
@@ -1300,24 +1300,24 @@ namespace Torbeto.Sim.Interfaz.Inm
 				if (this.dgvDatosMod.CurrentRow != null)
 				{
 					string numeroTramite = (this.dgvDatosMod.Rows[e.RowIndex].DataBoundItem as ModificacionRce).NumeroTramite;
-					string text = (this.dgvDatosMod.Rows[e.RowIndex].DataBoundItem as ModificacionRce).IdDato;
+					string idDato = (this.dgvDatosMod.Rows[e.RowIndex].DataBoundItem as ModificacionRce).IdDato;
 					string datoAnterior = (this.dgvDatosMod.Rows[e.RowIndex].DataBoundItem as ModificacionRce).DatoAnterior;
 					string datoNuevo = (this.dgvDatosMod.Rows[e.RowIndex].DataBoundItem as ModificacionRce).DatoNuevo;
 					this.DatoEliminar = new ModificacionRce();
 					this.DatoEliminar.NumeroTramite = numeroTramite;
-					this.DatoEliminar.IdDato = text;
+					this.DatoEliminar.IdDato = idDato;
 					this.DatoEliminar.DatoAnterior = datoAnterior;
 					this.DatoEliminar.DatoNuevo = datoNuevo;
-					List<DatoRce> list = Globales.ServicioRemoto.DatoRceListar();
-					foreach (DatoRce current in list)
+					List<DatoRce> datosRce = Globales.ServicioRemoto.DatoRceListar();
+					foreach (DatoRce dato in datosRce)
 					{
-						if (current.IdDato == text)
+						if (dato.IdDato == idDato)
 						{
 							// Setting SelectedValue fires SelectedIndexChanged, and
 							// MostrarControlesDatosMod clears every input. The new-value controls
 							// must therefore be filled after this point, as the branches below do.
-							this.cmbDatoMod.SelectedValue = current.IdDato;
-							this.cmbDatoMod.Tag = current.IdDato;
+							this.cmbDatoMod.SelectedValue = dato.IdDato;
+							this.cmbDatoMod.Tag = dato.IdDato;
 							break;
 						}
 					}
@@ -1678,207 +1678,207 @@ namespace Torbeto.Sim.Interfaz.Inm
 					this.UP.ControlPagoModoLectura(false);
 					this.UE.RetroEMostrar(true);
 				}
-				List<TramiteInm> list2 = new List<TramiteInm>();
-				List<ModificacionRce> list3 = new List<ModificacionRce>();
-				List<TramiteInm> list4 = new List<TramiteInm>();
-				list4 = Globales.ServicioRemoto.TramiteInmListarPorPerson(this.Beneficiario.IdPersona);
+				List<TramiteInm> tramitesDelTipo = new List<TramiteInm>();
+				List<ModificacionRce> modificaciones = new List<ModificacionRce>();
+				List<TramiteInm> tramitesPersona = new List<TramiteInm>();
+				tramitesPersona = Globales.ServicioRemoto.TramiteInmListarPorPerson(this.Beneficiario.IdPersona);
 				this.lblDetallesRCE.Text = "";
-				foreach (TramiteInm current in list4)
+				foreach (TramiteInm tramite in tramitesPersona)
 				{
 					// History lists only the person's trámites of m_tipoTramite that are in state
 					// "A". The current trámite appears once it reaches that state.
-					if (current.IdTipoTramite == this.m_tipoTramite && current.EstadoActual == "A")
+					if (tramite.IdTipoTramite == this.m_tipoTramite && tramite.EstadoActual == "A")
 					{
-						list2.Add(current);
+						tramitesDelTipo.Add(tramite);
 					}
 				}
-				if (list2.Count != 0)
+				if (tramitesDelTipo.Count != 0)
 				{
-					string text = "";
-					foreach (TramiteInm current2 in list2)
+					string detalles = "";
+					foreach (TramiteInm tramiteDelTipo in tramitesDelTipo)
 					{
-						list3 = Globales.ServicioRemoto.ModificacionRceListarPorTramite(current2.NumeroTramite);
-						foreach (ModificacionRce current3 in list3)
+						modificaciones = Globales.ServicioRemoto.ModificacionRceListarPorTramite(tramiteDelTipo.NumeroTramite);
+						foreach (ModificacionRce modificacion in modificaciones)
 						{
-							string text3 = "";
-							string text4 = "";
-							if (current3.IdDato == "UBIDOM")
+							string datoAnterior = "";
+							string datoNuevo = "";
+							if (modificacion.IdDato == "UBIDOM")
 							{
-								List<Ubigeo> list5 = new List<Ubigeo>();
-								list5 = Globales.ServicioRemoto.UbigeoListarConsolidadoTodo(current3.DatoAnterior);
-								if (list5 == null || list5.Count == 0)
+								List<Ubigeo> ubigeosAnterior = new List<Ubigeo>();
+								ubigeosAnterior = Globales.ServicioRemoto.UbigeoListarConsolidadoTodo(modificacion.DatoAnterior);
+								if (ubigeosAnterior == null || ubigeosAnterior.Count == 0)
 								{
-									text3 = "";
+									datoAnterior = "";
 								}
 								else
 								{
-									text3 = list5[0].Nombre;
+									datoAnterior = ubigeosAnterior[0].Nombre;
 								}
-								List<Ubigeo> list6 = new List<Ubigeo>();
-								list6 = Globales.ServicioRemoto.UbigeoListarConsolidadoTodo(current3.DatoNuevo);
-								if (list6 == null || list6.Count == 0)
+								List<Ubigeo> ubigeosNuevo = new List<Ubigeo>();
+								ubigeosNuevo = Globales.ServicioRemoto.UbigeoListarConsolidadoTodo(modificacion.DatoNuevo);
+								if (ubigeosNuevo == null || ubigeosNuevo.Count == 0)
 								{
-									text4 = "";
+									datoNuevo = "";
 								}
 								else
 								{
-									text4 = list6[0].Nombre;
+									datoNuevo = ubigeosNuevo[0].Nombre;
 								}
 							}
-							if (current3.IdDato == "NACION")
+							if (modificacion.IdDato == "NACION")
 							{
-								Pais pais = new Pais();
-								pais = Globales.ServicioRemoto.PaisLeer(current3.DatoAnterior);
-								if (pais == null)
+								Pais paisAnterior = new Pais();
+								paisAnterior = Globales.ServicioRemoto.PaisLeer(modificacion.DatoAnterior);
+								if (paisAnterior == null)
 								{
-									text3 = "";
+									datoAnterior = "";
 								}
 								else
 								{
-									text3 = pais.Nombre;
+									datoAnterior = paisAnterior.Nombre;
 								}
-								Pais pais2 = new Pais();
-								pais2 = Globales.ServicioRemoto.PaisLeer(current3.DatoNuevo);
-								if (pais2 == null)
+								Pais paisNuevo = new Pais();
+								paisNuevo = Globales.ServicioRemoto.PaisLeer(modificacion.DatoNuevo);
+								if (paisNuevo == null)
 								{
-									text4 = "";
+									datoNuevo = "";
 								}
 								else
 								{
-									text4 = pais2.Nombre;
+									datoNuevo = paisNuevo.Nombre;
 								}
 							}
 							// Civil-state letters map as C CASADO, S SOLTERO, V VIUDO, D
 							// DIVORCIADO and N NO DEFINIDO. Any other letter leaves the text
 							// empty.
-							if (current3.IdDato == "ESTCIV")
+							if (modificacion.IdDato == "ESTCIV")
 							{
-								if (current3.DatoAnterior == "C")
+								if (modificacion.DatoAnterior == "C")
 								{
-									text3 = "CASADO";
+									datoAnterior = "CASADO";
 								}
-								if (current3.DatoAnterior == "S")
+								if (modificacion.DatoAnterior == "S")
 								{
-									text3 = "SOLTERO";
+									datoAnterior = "SOLTERO";
 								}
-								if (current3.DatoAnterior == "V")
+								if (modificacion.DatoAnterior == "V")
 								{
-									text3 = "VIUDO";
+									datoAnterior = "VIUDO";
 								}
-								if (current3.DatoAnterior == "D")
+								if (modificacion.DatoAnterior == "D")
 								{
-									text3 = "DIVORCIADO";
+									datoAnterior = "DIVORCIADO";
 								}
-								if (current3.DatoAnterior == "N")
+								if (modificacion.DatoAnterior == "N")
 								{
-									text3 = "NO DEFINIDO";
+									datoAnterior = "NO DEFINIDO";
 								}
-								if (current3.DatoNuevo == "C")
+								if (modificacion.DatoNuevo == "C")
 								{
-									text4 = "CASADO";
+									datoNuevo = "CASADO";
 								}
-								if (current3.DatoNuevo == "S")
+								if (modificacion.DatoNuevo == "S")
 								{
-									text4 = "SOLTERO";
+									datoNuevo = "SOLTERO";
 								}
-								if (current3.DatoNuevo == "V")
+								if (modificacion.DatoNuevo == "V")
 								{
-									text4 = "VIUDO";
+									datoNuevo = "VIUDO";
 								}
-								if (current3.DatoNuevo == "D")
+								if (modificacion.DatoNuevo == "D")
 								{
-									text4 = "DIVORCIADO";
+									datoNuevo = "DIVORCIADO";
 								}
-								if (current3.DatoNuevo == "N")
+								if (modificacion.DatoNuevo == "N")
 								{
-									text4 = "NO DEFINIDO";
+									datoNuevo = "NO DEFINIDO";
 								}
 							}
-							if (current3.IdDato == "ORGANI")
+							if (modificacion.IdDato == "ORGANI")
 							{
-								Organizacion organizacion = new Organizacion();
-								if (current3.DatoAnterior.Equals(""))
+								Organizacion organizacionAnterior = new Organizacion();
+								if (modificacion.DatoAnterior.Equals(""))
 								{
 									// An empty earlier organisation is read as id 0. The "0" is
 									// written back into the listed item, which is used only for
 									// this text.
-									current3.DatoAnterior = "0";
-									organizacion = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(current3.DatoAnterior));
+									modificacion.DatoAnterior = "0";
+									organizacionAnterior = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(modificacion.DatoAnterior));
 								}
 								else
 								{
-									organizacion = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(current3.DatoAnterior));
+									organizacionAnterior = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(modificacion.DatoAnterior));
 								}
-								if (organizacion == null)
+								if (organizacionAnterior == null)
 								{
-									text3 = "";
-								}
-								else
-								{
-									text3 = organizacion.Nombre;
-								}
-								Organizacion organizacion2 = new Organizacion();
-								organizacion2 = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(current3.DatoNuevo));
-								if (organizacion2 == null)
-								{
-									text4 = "";
+									datoAnterior = "";
 								}
 								else
 								{
-									text4 = organizacion2.Nombre;
+									datoAnterior = organizacionAnterior.Nombre;
+								}
+								Organizacion organizacionNueva = new Organizacion();
+								organizacionNueva = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(modificacion.DatoNuevo));
+								if (organizacionNueva == null)
+								{
+									datoNuevo = "";
+								}
+								else
+								{
+									datoNuevo = organizacionNueva.Nombre;
 								}
 							}
 							// Only an earlier "M" and a new "F" get a label here. Every other sex
 							// value shows as empty.
-							if (current3.IdDato.Trim() == "SEXO")
+							if (modificacion.IdDato.Trim() == "SEXO")
 							{
-								if (current3.DatoAnterior == "M")
+								if (modificacion.DatoAnterior == "M")
 								{
-									text3 = "MASCULINO";
+									datoAnterior = "MASCULINO";
 								}
-								if (current3.DatoNuevo == "F")
+								if (modificacion.DatoNuevo == "F")
 								{
-									text4 = "FEMENINO";
+									datoNuevo = "FEMENINO";
 								}
 							}
-							if (current3.IdDato != "NACION" && current3.IdDato != "UBIDOM" && current3.IdDato != "ESTCIV" && current3.IdDato != "ORGANI" && !(current3.IdDato.Trim() == "SEXO"))
+							if (modificacion.IdDato != "NACION" && modificacion.IdDato != "UBIDOM" && modificacion.IdDato != "ESTCIV" && modificacion.IdDato != "ORGANI" && !(modificacion.IdDato.Trim() == "SEXO"))
 							{
-								if (current3.DatoAnterior == null)
+								if (modificacion.DatoAnterior == null)
 								{
-									text3 = "";
+									datoAnterior = "";
 								}
 								else
 								{
-									text3 = current3.DatoAnterior;
+									datoAnterior = modificacion.DatoAnterior;
 								}
-								if (current3.DatoNuevo == null)
+								if (modificacion.DatoNuevo == null)
 								{
-									text4 = "";
+									datoNuevo = "";
 								}
 								else
 								{
-									text4 = current3.DatoNuevo;
+									datoNuevo = modificacion.DatoNuevo;
 								}
 							}
 							// Each change adds a block such as "Trámite: N / Descripción: D / Dato
 							// Anterior: A / Dato Nuevo: B" followed by a dashed rule, with lines
 							// split by CRLF.
-							string text5 = string.Concat(new string[]
+							string detalle = string.Concat(new string[]
 							{
 								"Trámite: ", 
-								current3.NumeroTramite, 
+								modificacion.NumeroTramite, 
 								"\r\nDescripción: ", 
-								current3.DescDato, 
+								modificacion.DescDato, 
 								"\r\nDato Anterior: ", 
-								text3, 
+								datoAnterior, 
 								"\r\nDato Nuevo: ", 
-								text4, 
+								datoNuevo, 
 								"\r\n--------------------\r\n"
 							});
-							text += text5;
+							detalles += detalle;
 						}
 					}
-					this.lblDetallesRCE.Text = text;
+					this.lblDetallesRCE.Text = detalles;
 				}
 			}
 		}
@@ -1928,9 +1928,10 @@ namespace Torbeto.Sim.Interfaz.Inm
         public bool mtd_validacion_biometrica(TramiteInm inm_tramite)
         {
             bool MbResultado = false;
-            int flag = 0;
-            // flag stays 0 unless the last generated document is a CE (m_Habilitacion_CE, 2) or a
-            // CTP (m_Habilitacion_PTP, 1). Types other than 111 and 117 always send 0.
+            int habilitacionDocumento = 0;
+            // habilitacionDocumento stays 0 unless the last generated document is a CE
+            // (m_Habilitacion_CE, 2) or a CTP (m_Habilitacion_PTP, 1). Types other than 111 and 117
+            // always send 0.
             if (inm_tramite.IdTipoTramite == 111
                 || inm_tramite.IdTipoTramite == 117)
             {
@@ -1940,14 +1941,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (carne != null)
                 {
                     if (carne.sIdDocumento == "CE")
-                        flag = this.m_Habilitacion_CE;
+                        habilitacionDocumento = this.m_Habilitacion_CE;
                     else if (carne.sIdDocumento == "CTP")
-                        flag = this.m_Habilitacion_PTP;
+                        habilitacionDocumento = this.m_Habilitacion_PTP;
 
                 }
             }
 
-            int tipoHabilitacion = Globales.ServicioRemoto.DependenciaHabilitaLectorBiometrico(Globales.EstacionActual.IdDependencia, flag);
+            int tipoHabilitacion = Globales.ServicioRemoto.DependenciaHabilitaLectorBiometrico(Globales.EstacionActual.IdDependencia, habilitacionDocumento);
             // Only a result of 1 asks for fingerprints. Any other value passes without a check.
             if (tipoHabilitacion == 1)
             {
@@ -2018,13 +2019,13 @@ namespace Torbeto.Sim.Interfaz.Inm
 						{
 							Cancelar = false;
 						}
-						string a = this.UltimoDocumentoGenerado(tramiteInm.IdPersona);
+						string tipoDocumento = this.UltimoDocumentoGenerado(tramiteInm.IdPersona);
 						// When the data-change stage is finished, the card type decides the
 						// pre-print path. CE goes to GrabarPreImpresionCE, and CTP or CPP go to
 						// GrabarPreImpresionPTP.
 						if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETA_MODDATO_RCE_CN_DOC"]) && etapaActual.Estado == "F")
 						{
-							if (a == "CE")
+							if (tipoDocumento == "CE")
 							{
 								if (!this.GrabarPreImpresionCE())
 								{
@@ -2032,7 +2033,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 									return;
 								}
 							}
-							if ((a == "CTP" || a == "CPP") && !this.GrabarPreImpresionPTP())
+							if ((tipoDocumento == "CTP" || tipoDocumento == "CPP") && !this.GrabarPreImpresionPTP())
 							{
 								Cancelar = true;
 							}
@@ -2086,45 +2087,45 @@ namespace Torbeto.Sim.Interfaz.Inm
 		{
 			this.UB.CargarEtapa(etapaActual);
 			this.BloquarDatosObservados_3_Obs();
-			string text = "";
-			bool flag = false;
+			string numeroPasaporte = "";
+			bool pasaporteRegistrado = false;
 			if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && etapaActual.Estado == "F")
 			{
 				this.UB.HabilitaAsocBen(false);
 			}
 			if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETA_MODDATO_RCE_CN_DOC"]) && etapaActual.Estado == "F")
 			{
-				bool flag2 = false;
-				List<ModificacionRce> list = new List<ModificacionRce>(Globales.ServicioRemoto.ModificacionRceListarPorTramite(this.tramiteInmPruebita.NumeroTramite));
-				if (list.Count > 0)
+				bool cambiaPasaporte = false;
+				List<ModificacionRce> modificaciones = new List<ModificacionRce>(Globales.ServicioRemoto.ModificacionRceListarPorTramite(this.tramiteInmPruebita.NumeroTramite));
+				if (modificaciones.Count > 0)
 				{
-					foreach (ModificacionRce current in list)
+					foreach (ModificacionRce modificacion in modificaciones)
 					{
 						// A passport number change (NROPAS) is carried over to the person's
 						// documents once the trámite becomes "A".
-						if (current.IdDato == "NROPAS")
+						if (modificacion.IdDato == "NROPAS")
 						{
-							flag2 = true;
-							text = current.DatoNuevo;
+							cambiaPasaporte = true;
+							numeroPasaporte = modificacion.DatoNuevo;
 						}
 					}
 				}
-				if (flag2)
+				if (cambiaPasaporte)
 				{
-					List<DocPersona> list2 = Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(this.tramiteInmPruebita.IdPersona);
-					if (list2.Count > 0)
+					List<DocPersona> documentos = Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(this.tramiteInmPruebita.IdPersona);
+					if (documentos.Count > 0)
 					{
-						foreach (DocPersona current2 in list2)
+						foreach (DocPersona documento in documentos)
 						{
-							if (current2.IdDocumento == "PAS")
+							if (documento.IdDocumento == "PAS")
 							{
-								Globales.ServicioRemoto.DocumentoPersonaActualizarNum(this.tramiteInmPruebita.IdPersona, "PAS", current2.Numero, current2.Numero, false);
-								// flag marks that the person already holds a PAS document with the
-								// new number. In that case it is updated instead of registered
-								// again.
-								if (current2.Numero == text)
+								Globales.ServicioRemoto.DocumentoPersonaActualizarNum(this.tramiteInmPruebita.IdPersona, "PAS", documento.Numero, documento.Numero, false);
+								// pasaporteRegistrado marks that the person already holds a PAS
+								// document with the new number. In that case it is updated
+								// instead of registered again.
+								if (documento.Numero == numeroPasaporte)
 								{
-									flag = true;
+									pasaporteRegistrado = true;
 								}
 							}
 						}
@@ -2134,21 +2135,22 @@ namespace Torbeto.Sim.Interfaz.Inm
 				Cancelar = false;
 			}
 			TramiteInm tramiteInm2 = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
-			// Document updates are applied only when the re-read trámite is in state "A". text
-			// stays empty unless this approval finished the data-change stage with an NROPAS row.
+			// Document updates are applied only when the re-read trámite is in state "A".
+			// numeroPasaporte stays empty unless this approval finished the data-change stage with
+			// an NROPAS row.
 			if (tramiteInm2.EstadoActual == "A")
 			{
-				if (text != null && text != "")
+				if (numeroPasaporte != null && numeroPasaporte != "")
 				{
-					if (!flag)
+					if (!pasaporteRegistrado)
 					{
-						Globales.ServicioRemoto.DocumentoRegistrar(this.tramiteInmPruebita.IdPersona, "PAS", text.Trim(), true);
+						Globales.ServicioRemoto.DocumentoRegistrar(this.tramiteInmPruebita.IdPersona, "PAS", numeroPasaporte.Trim(), true);
 					}
-					if (flag)
+					if (pasaporteRegistrado)
 					{
-						Globales.ServicioRemoto.DocumentoPersonaActualizarNum(this.tramiteInmPruebita.IdPersona, "PAS", text.Trim(), text.Trim(), true);
+						Globales.ServicioRemoto.DocumentoPersonaActualizarNum(this.tramiteInmPruebita.IdPersona, "PAS", numeroPasaporte.Trim(), numeroPasaporte.Trim(), true);
 					}
-					Globales.ServicioRemoto.PersonaActualizaDocumentoIdentidad(this.tramiteInmPruebita.IdPersona, "PAS", text.Trim());
+					Globales.ServicioRemoto.PersonaActualizaDocumentoIdentidad(this.tramiteInmPruebita.IdPersona, "PAS", numeroPasaporte.Trim());
 				}
 				this.UT.ActualilizarEstadoTramite();
 				this.UE.ControlEtapaModoLectura(true);
@@ -2215,11 +2217,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 				this.ctlFecCad.Text = carne.dFechaCaducidad.ToShortDateString();
 				return;
 			}
-			string text = this.UltimoCarnet();
+			string numeroCarnet = this.UltimoCarnet();
 			this.v_carnetExtranjeria = null;
-			if (text != "")
+			if (numeroCarnet != "")
 			{
-				this.v_carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(text);
+				this.v_carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(numeroCarnet);
 			}
 			if (this.v_carnetExtranjeria != null)
 			{
@@ -2291,26 +2293,26 @@ namespace Torbeto.Sim.Interfaz.Inm
 			}
 			// Attachments are looked up by numB1. When there are none, trámite type 111 gets its
 			// own dato list and other types get the whole DatoRce table.
-			List<DocumentoAdjunto> list = Globales.ServicioRemoto.ListarDocuAdjTramiteSinRequisito(2, this.numB1);
-			if (list.Count == 0)
+			List<DocumentoAdjunto> documentosAdjuntos = Globales.ServicioRemoto.ListarDocuAdjTramiteSinRequisito(2, this.numB1);
+			if (documentosAdjuntos.Count == 0)
 			{
 				if (this.tramiteInmPruebita.IdTipoTramite == 111)
 				{
-					List<DatoRceTipoTramite> list3 = new List<DatoRceTipoTramite>();
-					list3 = this.ListaTipoDatoRce();
+					List<DatoRceTipoTramite> tiposDatoRce = new List<DatoRceTipoTramite>();
+					tiposDatoRce = this.ListaTipoDatoRce();
 					if (this.colDatoMod == null)
 					{
 						this.colDatoMod = new List<DatoRce>();
 					}
-					foreach (DatoRceTipoTramite current in list3)
+					foreach (DatoRceTipoTramite tipoDatoRce in tiposDatoRce)
 					{
 						DatoRce datoRce = new DatoRce();
-						datoRce.IdDato = current.sIdDato;
-						datoRce.Descripcion = current.sDescripcion;
+						datoRce.IdDato = tipoDatoRce.sIdDato;
+						datoRce.Descripcion = tipoDatoRce.sDescripcion;
 						datoRce.Activo = true;
 						this.colDatoMod.Add(datoRce);
 					}
-					this.cmbDatoMod.DataSource = list3;
+					this.cmbDatoMod.DataSource = tiposDatoRce;
 					this.cmbDatoMod.DisplayMember = "sDescripcion";
 					this.cmbDatoMod.ValueMember = "sIdDato";
 				}
@@ -2324,18 +2326,18 @@ namespace Torbeto.Sim.Interfaz.Inm
 				this.cmbDatoMod.AutoCompleteSource = AutoCompleteSource.ListItems;
 				return;
 			}
-			List<DatoRce> list4 = new List<DatoRce>();
+			List<DatoRce> datosPermitidos = new List<DatoRce>();
 			this.colDatoMod = Globales.ServicioRemoto.DatoRceListar();
-			foreach (DatoRce current2 in this.colDatoMod)
+			foreach (DatoRce dato in this.colDatoMod)
 			{
 				// With attachments present, only these eight datos can be changed.
-				if (current2.IdDato == "DOMICI" || current2.IdDato == "ESTCIV" || current2.IdDato == "APEMAT" || current2.IdDato == "APEPAT" || current2.IdDato == "TIBIOM" || current2.IdDato == "TIDOVI" || current2.IdDato == "NUDOVI" || current2.IdDato == "NOMBRE")
+				if (dato.IdDato == "DOMICI" || dato.IdDato == "ESTCIV" || dato.IdDato == "APEMAT" || dato.IdDato == "APEPAT" || dato.IdDato == "TIBIOM" || dato.IdDato == "TIDOVI" || dato.IdDato == "NUDOVI" || dato.IdDato == "NOMBRE")
 				{
-					list4.Add(current2);
+					datosPermitidos.Add(dato);
 				}
 			}
 			this.colDatoMod.Clear();
-			this.colDatoMod = list4;
+			this.colDatoMod = datosPermitidos;
 			this.cmbDatoMod.DataSource = this.colDatoMod;
 			this.cmbDatoMod.DisplayMember = "Descripcion";
 			this.cmbDatoMod.ValueMember = "IdDato";
@@ -2383,10 +2385,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 		/// </summary>
 		private void AgregarCambio()
 		{
-			string text = "";
-			string text2 = "";
-			string text3 = "";
-			string text4 = "";
+			string nombreTabla = "";
+			string nombreCampo = "";
+			string datoNuevo = "";
+			string datoAnterior = "";
 
 			this.lblF12.Visible = false;
 			ModificacionRce ModRceAntigua = new ModificacionRce();
@@ -2399,22 +2401,22 @@ namespace Torbeto.Sim.Interfaz.Inm
 				{
 					if (this.rdbSexMas.Checked)
 					{
-						text3 = "M";
+						datoNuevo = "M";
 					}
 					else if (this.rdbSexFem.Checked)
 					{
-						text3 = "F";
+						datoNuevo = "F";
 					}
 				}
 				else if (this.cmbDatoMod.Tag.ToString() == "ESTCIV")
 				{
 					if (this.cmbEstadoCivil.SelectedValue != null)
 					{
-						text3 = this.cmbEstadoCivil.SelectedValue.ToString();
+						datoNuevo = this.cmbEstadoCivil.SelectedValue.ToString();
 					}
 					else if (this.cmbEstadoCivil.Tag != null)
 					{
-						text3 = this.cmbEstadoCivil.Tag.ToString();
+						datoNuevo = this.cmbEstadoCivil.Tag.ToString();
 					}
 				}
 				else if (this.cmbDatoMod.Tag.ToString() == "FECNAC")
@@ -2423,7 +2425,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 					{
 						return;
 					}
-					text3 = this.ctlNuevaFecNac.Text;
+					datoNuevo = this.ctlNuevaFecNac.Text;
 				}
 				else if (this.cmbDatoMod.Tag.ToString() == "NACION")
 				{
@@ -2432,13 +2434,13 @@ namespace Torbeto.Sim.Interfaz.Inm
 					{
 						return;
 					}
-					text3 = this.ctlNuevaNac.Text;
+					datoNuevo = this.ctlNuevaNac.Text;
 				}
 				else if (this.cmbDatoMod.Tag.ToString() == "TIBIOM")
 				{
 					if (this.ctlNuevoValor.Text != "")
 					{
-						text3 = this.ctlNuevoValor.Text;
+						datoNuevo = this.ctlNuevoValor.Text;
 					}
 					else
 					{
@@ -2448,7 +2450,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				}
 				else if (this.ctlNuevoValor.Text != "")
 				{
-					text3 = this.ctlNuevoValor.Text;
+					datoNuevo = this.ctlNuevoValor.Text;
 				}
 				else
 				{
@@ -2457,61 +2459,61 @@ namespace Torbeto.Sim.Interfaz.Inm
 				}
 				try
 				{
-					List<DatoRce> list = Globales.ServicioRemoto.DatoRceListar();
+					List<DatoRce> datosRce = Globales.ServicioRemoto.DatoRceListar();
 					foreach (DatoRce rce in this.colDatoMod)
 					{
-						text = rce.NombreTabla;
-						text2 = rce.NombreCampo;
+						nombreTabla = rce.NombreTabla;
+						nombreCampo = rce.NombreCampo;
 						if (this.cmbDatoMod.Tag.ToString() == rce.IdDato)
 						{
-							bool flag = false;
+							bool sinNombreTabla = false;
 							if (rce.NombreTabla == "" || rce.NombreTabla == null)
 							{
-								flag = true;
+								sinNombreTabla = true;
 							}
-							if (flag && list != null && list.Count > 0)
+							if (sinNombreTabla && datosRce != null && datosRce.Count > 0)
 							{
 								// ModRceAntigua carries the values being entered now, and
 								// ModificacionRceNueva is filled below from the stored row.
 								// Entries built from DatoRceTipoTramite in cargarDatoMod have no
 								// NombreTabla or NombreCampo, so both are looked up in the full
 								// DatoRce list by IdDato.
-								text = list.Find((DatoRce x) => x.IdDato == rce.IdDato).NombreTabla;
-								text2 = list.Find((DatoRce x) => x.IdDato == rce.IdDato).NombreCampo;
+								nombreTabla = datosRce.Find((DatoRce x) => x.IdDato == rce.IdDato).NombreTabla;
+								nombreCampo = datosRce.Find((DatoRce x) => x.IdDato == rce.IdDato).NombreCampo;
 							}
 							if (rce.IdDato != "TIBIOM")
 							{
 								// TIBIOM has no stored column to read, so "-" becomes its earlier
 								// value.
-								text4 = Globales.ServicioRemoto.ExtranjeroLeerDatoRce(this.Beneficiario.IdPersona, text, text2);
+								datoAnterior = Globales.ServicioRemoto.ExtranjeroLeerDatoRce(this.Beneficiario.IdPersona, nombreTabla, nombreCampo);
 								break;
 							}
-							text4 = "-";
+							datoAnterior = "-";
 							break;
 						}
 					}
 					ModRceAntigua.NumeroTramite = this.tramiteInmPruebita.NumeroTramite;
-					ModRceAntigua.DatoNuevo = text3;
-					ModRceAntigua.DatoAnterior = text4;
-					ModRceAntigua.NombreCampo = text2;
-					ModRceAntigua.NombreTabla = text;
+					ModRceAntigua.DatoNuevo = datoNuevo;
+					ModRceAntigua.DatoAnterior = datoAnterior;
+					ModRceAntigua.NombreCampo = nombreCampo;
+					ModRceAntigua.NombreTabla = nombreTabla;
 					ModRceAntigua.IdDato = this.cmbDatoMod.Tag.ToString();
 					// One row per trámite and IdDato is allowed. A second change to the same dato
 					// overwrites the first.
 					if (Globales.ServicioRemoto.ModificacionRceExiste(this.tramiteInmPruebita.NumeroTramite, ModRceAntigua.IdDato))
 					{
-						List<ModificacionRce> list2 = Globales.ServicioRemoto.ModificacionRceListarPorTramite(this.tramiteInmPruebita.NumeroTramite);
-						foreach (ModificacionRce current in list2)
+						List<ModificacionRce> modificaciones = Globales.ServicioRemoto.ModificacionRceListarPorTramite(this.tramiteInmPruebita.NumeroTramite);
+						foreach (ModificacionRce modificacion in modificaciones)
 						{
-							if (ModRceAntigua.IdDato == current.IdDato)
+							if (ModRceAntigua.IdDato == modificacion.IdDato)
 							{
-								ModificacionRceNueva.DatoAnterior = current.DatoAnterior;
-								ModificacionRceNueva.DatoNuevo = current.DatoNuevo;
-								ModificacionRceNueva.DescDato = current.DescDato;
-								ModificacionRceNueva.IdDato = current.IdDato;
-								ModificacionRceNueva.NombreCampo = current.NombreCampo;
-								ModificacionRceNueva.NombreTabla = current.NombreTabla;
-								ModificacionRceNueva.NumeroTramite = current.NumeroTramite;
+								ModificacionRceNueva.DatoAnterior = modificacion.DatoAnterior;
+								ModificacionRceNueva.DatoNuevo = modificacion.DatoNuevo;
+								ModificacionRceNueva.DescDato = modificacion.DescDato;
+								ModificacionRceNueva.IdDato = modificacion.IdDato;
+								ModificacionRceNueva.NombreCampo = modificacion.NombreCampo;
+								ModificacionRceNueva.NombreTabla = modificacion.NombreTabla;
+								ModificacionRceNueva.NumeroTramite = modificacion.NumeroTramite;
 								// The first argument holds the values just entered and the second
 								// the row already stored for this IdDato. Keep this order whenever
 								// the two objects are renamed.
@@ -2552,7 +2554,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 		private void MostrarControlesDatosMod()
 		{
-			string b = "";
+			string idDato = "";
 			// Every selection clears all inputs first. Values loaded from the grid therefore have
 			// to be set after this runs.
 			this.ctlDetNuevo.Text = "";
@@ -2567,20 +2569,21 @@ namespace Torbeto.Sim.Interfaz.Inm
 			this.lblTipoDoc.Visible = false;
 			this.cbTipDoc.Visible = false;
 			this.ctlNuevoValor.Enabled = true;
-			// With neither flag set, b stays empty and the default free-text layout below is used.
+			// With neither flag set, idDato stays empty and the default free-text layout below is
+			// used.
 			if (this.indexChanged)
 			{
-				b = this.cmbDatoMod.SelectedValue.ToString();
+				idDato = this.cmbDatoMod.SelectedValue.ToString();
 				this.indexChanged = false;
 			}
 			if (this.validating)
 			{
-				b = this.cmbDatoMod.Tag.ToString();
+				idDato = this.cmbDatoMod.Tag.ToString();
 				this.validating = false;
 			}
 			// The value controls share one spot in the group, so each branch both hides and
 			// reorders them to leave one on top.
-			if (b == "FECNAC")
+			if (idDato == "FECNAC")
 			{
 				this.rdbSexMas.SendToBack();
 				this.rdbSexFem.SendToBack();
@@ -2597,7 +2600,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				this.ctlNuevaNac.Focus();
 				return;
 			}
-			if (b == "ORGANI")
+			if (idDato == "ORGANI")
 			{
 				this.ctlNuevaFecNac.SendToBack();
 				this.ctlNuevaNac.SendToBack();
@@ -2617,7 +2620,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				this.ctlNuevaNac.Focus();
 				return;
 			}
-			if (b == "SEXO  ")
+			if (idDato == "SEXO  ")
 			{
 				this.ctlNuevaFecNac.SendToBack();
 				this.ctlNuevoValor.SendToBack();
@@ -2634,7 +2637,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				this.ctlNuevaNac.Focus();
 				return;
 			}
-			if (b == "ESTCIV")
+			if (idDato == "ESTCIV")
 			{
 				this.rdbSexMas.SendToBack();
 				this.rdbSexFem.SendToBack();
@@ -2652,7 +2655,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				this.ctlNuevaNac.Focus();
 				return;
 			}
-			if (b == "NACION")
+			if (idDato == "NACION")
 			{
                 this.lblF12.Visible = true;
 				this.rdbSexMas.SendToBack();
@@ -2672,7 +2675,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				this.ctlNuevaNac.Focus();
                 return;
 			}
-			if (b == "CIUNAC")
+			if (idDato == "CIUNAC")
 			{
 				// MaxLength persists on ctlNuevoValor. Branches that do not set it keep the last
 				// length, for example 100 after DOMICI.
@@ -2690,7 +2693,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				this.ctlNuevaNac.Focus();
 				return;
 			}
-			if (b == "UBIDOM")
+			if (idDato == "UBIDOM")
 			{
 				this.rdbSexMas.SendToBack();
 				this.rdbSexFem.SendToBack();
@@ -2714,7 +2717,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				this.ctlNuevaNac.Focus();
 				return;
 			}
-			if (b == "DOMICI")
+			if (idDato == "DOMICI")
 			{
 				this.ctlNuevoValor.MaxLength = 100;
 				this.ctlNuevaNac.Visible = false;
@@ -2730,7 +2733,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				this.ctlNuevaNac.Focus();
 				return;
 			}
-			if (b == "NROPAS")
+			if (idDato == "NROPAS")
 			{
 				this.ctlNuevoValor.MaxLength = 25;
 				this.ctlNuevaNac.Visible = false;
@@ -2746,7 +2749,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				this.ctlNuevaNac.Focus();
 				return;
 			}
-			if (b == "TIDOVI")
+			if (idDato == "TIDOVI")
 			{
 				this.lblTipoDoc.Visible = true;
 				this.cbTipDoc.Visible = true;
@@ -2783,32 +2786,32 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 		private string UltimoCarnet()
 		{
-			string text = "";
+			string numeroCarnet = "";
 			if (this.Beneficiario != null)
 			{
 				// Whatever the service lists first counts as the latest card. An empty string
 				// means no card or no beneficiary.
-				foreach (CarnetExtranjeria current in Globales.ServicioRemoto.CarnetExtranListarporPerso(this.Beneficiario.IdPersona))
+				foreach (CarnetExtranjeria carnet in Globales.ServicioRemoto.CarnetExtranListarporPerso(this.Beneficiario.IdPersona))
 				{
-					text = current.NumeroCarnet;
-					return text;
+					numeroCarnet = carnet.NumeroCarnet;
+					return numeroCarnet;
 				}
 			}
-			return text;
+			return numeroCarnet;
 		}
 
 		private string UltimoCarnetPTP()
 		{
-			string text = "";
+			string numeroCarnet = "";
 			if (this.Beneficiario != null)
 			{
-				foreach (CarnetPTP current in Globales.ServicioRemoto.CarnetPTPListarporPerso(this.Beneficiario.IdPersona))
+				foreach (CarnetPTP carnet in Globales.ServicioRemoto.CarnetPTPListarporPerso(this.Beneficiario.IdPersona))
 				{
-					text = current.NumeroCarnet;
-					return text;
+					numeroCarnet = carnet.NumeroCarnet;
+					return numeroCarnet;
 				}
 			}
-			return text;
+			return numeroCarnet;
 		}
 
 		/// <summary>
@@ -2818,10 +2821,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 		{
 			if (this.Beneficiario != null)
 			{
-				string text = this.UltimoCarnet();
-				if (text != "")
+				string numeroCarnet = this.UltimoCarnet();
+				if (numeroCarnet != "")
 				{
-					this.v_carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(text);
+					this.v_carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(numeroCarnet);
 				}
 				this.ValidarPersonaCM();
 			}
@@ -2843,11 +2846,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 		/// </summary>
 		private bool ValidarPersonaCE(bool bMensaje)
 		{
-			string text = this.UltimoCarnet();
+			string numeroCarnet = this.UltimoCarnet();
 			this.v_carnetExtranjeria = null;
-			if (text != "")
+			if (numeroCarnet != "")
 			{
-				this.v_carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(text);
+				this.v_carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(numeroCarnet);
 			}
 			if (this.v_carnetExtranjeria == null)
 			{
@@ -2862,11 +2865,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 		private bool ValidarPersonaPTP(bool bMensaje)
 		{
-			string text = this.UltimoCarnetPTP();
+			string numeroCarnet = this.UltimoCarnetPTP();
 			this.v_carnetPtp = null;
-			if (text != "")
+			if (numeroCarnet != "")
 			{
-				this.v_carnetPtp = Globales.ServicioRemoto.CarnetPTPLeer(text);
+				this.v_carnetPtp = Globales.ServicioRemoto.CarnetPTPLeer(numeroCarnet);
 			}
 			if (this.v_carnetPtp == null)
 			{
@@ -2899,10 +2902,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 		{
 			if (this.Beneficiario != null)
 			{
-				string text = this.UltimoCarnet();
-				if (text != "")
+				string numeroCarnet = this.UltimoCarnet();
+				if (numeroCarnet != "")
 				{
-					this.v_carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(text);
+					this.v_carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(numeroCarnet);
 				}
 				if (this.v_carnetExtranjeria != null)
 				{
@@ -2928,10 +2931,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 		{
 			if (this.Beneficiario != null)
 			{
-				string text = this.UltimoCarnet();
-				if (text != "")
+				string numeroCarnet = this.UltimoCarnet();
+				if (numeroCarnet != "")
 				{
-					this.v_carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(text);
+					this.v_carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(numeroCarnet);
 				}
 				if (this.v_carnetExtranjeria != null)
 				{
@@ -3004,17 +3007,17 @@ namespace Torbeto.Sim.Interfaz.Inm
 			{
 				return;
 			}
-			string text = "";
+			string idDato = "";
 			if (this.dgvDatosMod.Columns[e.ColumnIndex].Name == "Visualizar")
 			{
 				// Index 4 is the hidden IdDato column, counting desc, nuevo, anterior and
 				// numeroTramite before it. Reordering the grid columns changes what is read here.
-				text = this.dgvDatosMod[4, e.RowIndex].Value.ToString();
-				if (text != "TIFAMI")
+				idDato = this.dgvDatosMod[4, e.RowIndex].Value.ToString();
+				if (idDato != "TIFAMI")
 				{
-					if (text != "")
+					if (idDato != "")
 					{
-						this.MostrarPDF(text);
+						this.MostrarPDF(idDato);
 						return;
 					}
 				}
@@ -3028,12 +3031,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 		private void MostrarPDF(string sIdDato)
 		{
-			bool flag = false;
+			bool escribiendoArchivo = false;
 			string path = "";
 			try
 			{
-				byte[] array = Globales.ServicioRemoto.DevuelveDocumentoRequisito("01", this.tramiteInmPruebita.NumeroTramite, sIdDato);
-				if (array != null)
+				byte[] documento = Globales.ServicioRemoto.DevuelveDocumentoRequisito("01", this.tramiteInmPruebita.NumeroTramite, sIdDato);
+				if (documento != null)
 				{
 					// The temp file is named after IdDato, so every trámite that shows the same
 					// dato reuses and overwrites one file.
@@ -3043,9 +3046,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 					// The flag is true only while the bytes are written. An exception in that
 					// window, with the file already on disk, is reported as the PDF still being
 					// open in a viewer rather than as an error.
-					flag = true;
-					File.WriteAllBytes(path, array);
-					flag = false;
+					escribiendoArchivo = true;
+					File.WriteAllBytes(path, documento);
+					escribiendoArchivo = false;
 					System.Diagnostics.Process.Start(path);
 				}
 				else
@@ -3055,7 +3058,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			}
 			catch (Exception ex)
 			{
-				if (File.Exists(path) && flag)
+				if (File.Exists(path) && escribiendoArchivo)
 				{
 					MessageBox.Show("El documento se encuentra abierto.", "Información", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
@@ -3122,9 +3125,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 				// three years.
 				if (this.Beneficiario.IdCalidad == 313)
 				{
-					int num = 0;
-					num = Funciones.CalcularEdad(this.Beneficiario.FechaNacimiento.Date, date.Date);
-					if (num >= 18)
+					int edad = 0;
+					edad = Funciones.CalcularEdad(this.Beneficiario.FechaNacimiento.Date, date.Date);
+					if (edad >= 18)
 					{
 						inscripcionRce.FechaCaducidad = date.AddYears(5);
 					}
@@ -3203,9 +3206,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 			TramiteInm tramiteInm2 = null;
 			try
 			{
-				List<CarnetPTP> list = new List<CarnetPTP>();
-				list = Globales.ServicioRemoto.CarnetPTPListarporPersona(this.tramiteInmPruebita.IdPersona);
-				Globales.ServicioRemoto.TramiteLeer(list[0].NumeroTramite);
+				List<CarnetPTP> carnets = new List<CarnetPTP>();
+				carnets = Globales.ServicioRemoto.CarnetPTPListarporPersona(this.tramiteInmPruebita.IdPersona);
+				Globales.ServicioRemoto.TramiteLeer(carnets[0].NumeroTramite);
 				tramiteInm = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
 				tramiteInm2 = this.RetornaTramiteCarnetPTP(tramiteInm);
 				if (tramiteInm2 != null)
@@ -3229,16 +3232,16 @@ namespace Torbeto.Sim.Interfaz.Inm
 			if (tramite.IdTipoTramite == 111)
 			{
 				TramiteInm tramiteInm = new TramiteInm();
-				List<CarnetExtranjeria> list = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramite.IdPersona);
-				if (list.Count != 0)
+				List<CarnetExtranjeria> carnets = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramite.IdPersona);
+				if (carnets.Count != 0)
 				{
-					foreach (CarnetExtranjeria current in list)
+					foreach (CarnetExtranjeria carnet in carnets)
 					{
 						// The first card that is delivered, printed and not annulled decides the
 						// trámite. Only type 111 trámites are looked up.
-						if (current.Entregado && !current.Anulado && current.Impreso)
+						if (carnet.Entregado && !carnet.Anulado && carnet.Impreso)
 						{
-							tramiteInm = Globales.ServicioRemoto.TramiteInmLeer(current.NumeroTramite, true);
+							tramiteInm = Globales.ServicioRemoto.TramiteInmLeer(carnet.NumeroTramite, true);
 							tramite = tramiteInm;
 							return tramite;
 						}
@@ -3253,14 +3256,14 @@ namespace Torbeto.Sim.Interfaz.Inm
 			if (tramite.IdTipoTramite == 111)
 			{
 				TramiteInm tramiteInm = new TramiteInm();
-				List<CarnetPTP> list = Globales.ServicioRemoto.CarnetPTPListarporPersona(tramite.IdPersona);
-				if (list.Count != 0)
+				List<CarnetPTP> carnets = Globales.ServicioRemoto.CarnetPTPListarporPersona(tramite.IdPersona);
+				if (carnets.Count != 0)
 				{
-					foreach (CarnetPTP current in list)
+					foreach (CarnetPTP carnet in carnets)
 					{
-						if (current.Entregado && !current.Anulado && current.Impreso)
+						if (carnet.Entregado && !carnet.Anulado && carnet.Impreso)
 						{
-							tramiteInm = Globales.ServicioRemoto.TramiteInmLeer(current.NumeroTramite, true);
+							tramiteInm = Globales.ServicioRemoto.TramiteInmLeer(carnet.NumeroTramite, true);
 							tramite = tramiteInm;
 							return tramite;
 						}
