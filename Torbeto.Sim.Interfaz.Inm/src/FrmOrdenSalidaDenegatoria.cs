@@ -1202,7 +1202,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             cmdGuardar.Enabled = false;
             // Becomes true only after the order has been read back. An exception before that point
             // annuls a registered document. An exception after it leaves the document as registered.
-            bool flag = false;
+            bool ordenLeida = false;
             DocumentoOficial doc = new DocumentoOficial();
 
             try
@@ -1245,7 +1245,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if (ord != null)
                     {
                         cbExtension.Enabled = false;
-                        flag = true;
+                        ordenLeida = true;
                         string sNumDocCompleto = "";
                         if (ord.sIdDependencia.Trim() == "25" || ord.sIdDependencia.Trim() == "90" || ord.sIdDependencia.Trim() == "101" || ord.sIdDependencia.Trim() == "102")
                         {
@@ -1274,7 +1274,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             catch (Exception ex)
             {
-                if (!flag && doc != null && !String.IsNullOrEmpty(doc.IdDocOficial))
+                if (!ordenLeida && doc != null && !String.IsNullOrEmpty(doc.IdDocOficial))
                     Globales.ServicioRemoto.DocumentoOficialAnular(doc.NumeroDoc, doc.IdDocOficial, m_TramiteInmLeer.NumeroTramite);
                 cmdGuardar.Enabled = true;
                 btnImprimir.Enabled = false;
