@@ -141,8 +141,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void GeneraDocumento(byte[] vArchivo, int orden)
         {
-            bool flag = false;
-            string str = "";
+            bool escribiendoArchivo = false;
+            string rutaArchivo = "";
             try
             {
                 string text3;
@@ -160,17 +160,17 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     // For example, row 2 is written as "Documento-Vinculo-Familiar-2.pdf" in the
                     // user's temp folder.
-                    str = "Documento-Vinculo-Familiar-" + orden.ToString() + ".pdf";
+                    rutaArchivo = "Documento-Vinculo-Familiar-" + orden.ToString() + ".pdf";
                     string tempPath = Path.GetTempPath();
-                    str = Path.Combine(tempPath, str);
+                    rutaArchivo = Path.Combine(tempPath, rutaArchivo);
 
                     // The flag is true only while the bytes are written. The catch block can then
                     // tell a failed write from a failed launch.
-                    flag = true;
-                    File.WriteAllBytes(str, vArchivo);
-                    flag = false;
+                    escribiendoArchivo = true;
+                    File.WriteAllBytes(rutaArchivo, vArchivo);
+                    escribiendoArchivo = false;
                     // Starting a file path opens it with the application registered for .pdf.
-                    System.Diagnostics.Process.Start(str);
+                    System.Diagnostics.Process.Start(rutaArchivo);
 
                 }
             }
@@ -181,7 +181,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // A write that fails on a file that already exists is reported as the document
                 // still being open. Every other error, including a failed launch, goes to the
                 // shared error handler.
-                if (File.Exists(str) && flag != false)
+                if (File.Exists(rutaArchivo) && escribiendoArchivo != false)
                 {
                     string text = "El documento se encuentra abierto.";
                     string text2 = "Información";
