@@ -76,8 +76,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         public FrmListarFamiliarModRCE(string NumTra)
         {
             this.InitializeComponent();
-            string str = NumTra;
-            this.sNumTram = str;
+            this.sNumTram = NumTra;
         }
 
         private void cmdCerrar_Click(object sender, EventArgs e)
@@ -145,14 +144,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             string rutaArchivo = "";
             try
             {
-                string text3;
                 if (vArchivo == null)
                 {
-                    text3 = "No se existe el documento adjunto";
-                    string caption = "Información";
-                    MessageBoxButtons ok = MessageBoxButtons.OK;
-                    MessageBoxIcon asterisk = MessageBoxIcon.Asterisk;
-                    MessageBox.Show(text3, caption, ok, asterisk);
+                    MessageBox.Show("No se existe el documento adjunto", "Información", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
                 }
                 else
@@ -183,11 +177,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // shared error handler.
                 if (File.Exists(rutaArchivo) && escribiendoArchivo != false)
                 {
-                    string text = "El documento se encuentra abierto.";
-                    string text2 = "Información";
-                    MessageBoxButtons button1 = MessageBoxButtons.OK;
-                    MessageBoxIcon asterisk = MessageBoxIcon.Asterisk;
-                    MessageBox.Show(text, text2, button1, asterisk);
+                    MessageBox.Show("El documento se encuentra abierto.", "Información", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
                 }
                 else
