@@ -70,7 +70,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         // Registro en DIN
         private void btnRegDIN_Click(object sender, EventArgs e)
         {
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "REG_APEL_TRAM_INM", true, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REG_APEL_TRAM_INM", true, true))
             {
                 if (txtTramRegDIN.Text.Trim() == "")
                 {
@@ -943,7 +943,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void btnModifDIN_Click(object sender, EventArgs e)
         {
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "MOD_AP_TR_INM", true, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "MOD_AP_TR_INM", true, true))
             {
                 // Verificación por si se olvida marcar trámite y presiona el botón 'selecionar'
                 if (lblTramiteDIN.Text.Trim() == "" || lblTramiteDIN.Text.Trim() == ".")
@@ -1063,7 +1063,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void btnRegApelDG_Click(object sender, EventArgs e)
         {
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "MOD_AP_TR_DG", true, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "MOD_AP_TR_DG", true, true))
             {
                 // Verificación por si se olvida marcar trámite y presiona el botón 'selecionar'
                 if (lblTramiteDG.Text.Trim() == "" || lblTramiteDG.Text.Trim() == ".")
@@ -1227,11 +1227,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                 bool bDIN = false;
                 bool bDG = false;
                 
-                    if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APEL_AP_TR_INM", false, true))
+                    if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APEL_AP_TR_INM", false, true))
                     {
                         bDIN = true;
                     } 
-                    if(Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APEL_AP_TR_DG", false, true))
+                    if(Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APEL_AP_TR_DG", false, true))
                     {
                         bDG = true;
                     }
