@@ -587,10 +587,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         AuditoriaEstadoAntecedentesInm AuditoriaEstadoAntecedentesInm = new AuditoriaEstadoAntecedentesInm();
                         AuditoriaEstadoAntecedentesInm.nIdVerificacionAntecedentes = nIdVerificacionAntecedentes_;
                         AuditoriaEstadoAntecedentesInm.nIdEstadoVerificacion = nIdEstadoVerificacion;
-                        // UsuarioActual is cast to Operador here and on the next line. A user
-                        // object of any other type throws InvalidCastException.
-                        AuditoriaEstadoAntecedentesInm.nIdoperador = ((Operador)Globales.UsuarioActual).IdOperador;
-                        AuditoriaEstadoAntecedentesInm.nIdSesion = ((Operador)Globales.UsuarioActual).IdOperador;
+                        // nIdSesion also receives the operator id, not UsuarioActual.IdSesion.
+                        AuditoriaEstadoAntecedentesInm.nIdoperador = Globales.UsuarioActual.IdOperador;
+                        AuditoriaEstadoAntecedentesInm.nIdSesion = Globales.UsuarioActual.IdOperador;
                         AuditoriaEstadoAntecedentesInm.sIpAuditoria = Globales.EstacionActual.NumeroIP;
                         AuditoriaEstadoAntecedentesInm.sMacAuditoria = Globales.EstacionActual.SerieTarjeta;
                         AuditoriaEstadoAntecedentesInm.sObservaciones = observaciones;
@@ -703,7 +702,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // permission. Otherwise the selection is cleared, and ValidaIngDepen then blocks
                 // both searches until a code is set again.
                 if (ctlCodDependencia.Text != Globales.DependenciaMaestro[Globales.DependenciaConfigurada].Sigla &&                                                 // Valida dependencia actual
-                    !Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEPENDENCIAS_INM", false, true))                         // Valida permisos
+                    !Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEPENDENCIAS_INM", false, true))                         // Valida permisos
                 {
                     MessageBox.Show("No está autorizado a Ver otras Dependencias", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     ctlCodDependencia.Tag = "";
