@@ -57,18 +57,18 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void btnBuscar_Click(object sender, EventArgs e)
         {
-            if (((Control)ctlNumExp).Text.Trim() == "")
+            if (ctlNumExp.Text.Trim() == "")
             {
                 MessageBox.Show("Ingrese el número de Trámite.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                ((Control)ctlNumExp).Focus();
+                ctlNumExp.Focus();
                 return;
             }
 
-            v_TramiteInm = Globales.ServicioRemoto.TramiteInmLeer(((Control)ctlNumExp).Text, false);
+            v_TramiteInm = Globales.ServicioRemoto.TramiteInmLeer(ctlNumExp.Text, false);
             if (v_TramiteInm == null)
             {
                 MessageBox.Show("No se encontró ningún Trámite.\nVerificar", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                ((Control)ctlNumExp).Focus();
+                ctlNumExp.Focus();
                 return;
             }
 
@@ -82,7 +82,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (v_TramiteInm.IdTipoTramite != 65)
                 {
                     MessageBox.Show("El Trámite tiene que ser de Exoneración TAE y realizado vía WEB.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    ((Control)ctlNumExp).Focus();
+                    ctlNumExp.Focus();
                     return;
                 }
                 // Web requests are told apart by the "SW" prefix of their number as well as by the
@@ -90,7 +90,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (v_TramiteInm.NumeroTramite.Substring(0,2) != "SW")
                 {
                     MessageBox.Show("El Trámite tiene que ser de Exoneración TAE y realizado vía WEB.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    ((Control)ctlNumExp).Focus();
+                    ctlNumExp.Focus();
                     return;
                 }
 
@@ -99,7 +99,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (v_TramiteInm.EstadoActual == "R")
                 {
                     MessageBox.Show("El Trámite está Anulado.\nBuscar otro trámite de Exoneración TAE.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    ((Control)ctlNumExp).Focus();
+                    ctlNumExp.Focus();
                     return;
                 }
 
@@ -111,10 +111,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // A person record with an empty id is treated the same as no record.
                         if (m_persona.IdPersona != Guid.Empty)
                         {
-                            ((Control)ctlApellidos).Text = m_persona.ApellidoPaterno.Trim() + " " + m_persona.ApellidoMaterno.Trim();
-                            ((Control)ctlNombres).Text = m_persona.Nombre.Trim();
-                            ((Control)ctlFecNac).Text = Convert.ToDateTime(m_persona.FechaNacimiento).ToString();
-                            ((Control)ctlNumExp).Text = v_TramiteInm.NumeroTramite;
+                            ctlApellidos.Text = m_persona.ApellidoPaterno.Trim() + " " + m_persona.ApellidoMaterno.Trim();
+                            ctlNombres.Text = m_persona.Nombre.Trim();
+                            ctlFecNac.Text = Convert.ToDateTime(m_persona.FechaNacimiento).ToString();
+                            ctlNumExp.Text = v_TramiteInm.NumeroTramite;
                             // Codes not listed below leave the status label blank.
                             string tram = "";
                             if (v_TramiteInm.EstadoActual == "D")
@@ -154,24 +154,24 @@ namespace Torbeto.Sim.Interfaz.Inm
                         else
                         {
                             MessageBox.Show("El Trámite NO está Asociado a una persona.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                            ((Control)ctlNumExp).Focus();
+                            ctlNumExp.Focus();
                             return;
                         }
                     }
                     else
                     {
                         MessageBox.Show("El Trámite NO está Asociado a una persona.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        ((Control)ctlNumExp).Focus();
+                        ctlNumExp.Focus();
                         return;
                     }
                 }
                 if (v_TramiteInm.IdTipoTramite == 65)
                 {
-                    ((Control)ctlDescripcion).Text = v_TramiteInm.Observaciones;
+                    ctlDescripcion.Text = v_TramiteInm.Observaciones;
                 }
                 else
                 {
-                    ((Control)ctlDescripcion).Text = "";
+                    ctlDescripcion.Text = "";
                     btnBuscar.Enabled = false;
 
                     btnCargarImagenA.Enabled = false;
@@ -193,7 +193,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             btnModificar.Enabled = v_PermisoGrabar;
             btnEliminar.Enabled = v_PermisoGrabar;
-            ((TextBoxBase)ctlNumExp).ReadOnly = true;
+            ctlNumExp.ReadOnly = true;
         }
 
         private void btnLimpiar_Click(object sender, EventArgs e)
@@ -204,11 +204,11 @@ namespace Torbeto.Sim.Interfaz.Inm
             // This restores the number box to the state the current search mode expects.
             if (rdB2.Checked == true)
             {
-                ((TextBoxBase)ctlNumExp).ReadOnly = false;
+                ctlNumExp.ReadOnly = false;
             }
             if (rdB1.Checked == true)
             {
-                ((TextBoxBase)ctlNumExp).ReadOnly = true;
+                ctlNumExp.ReadOnly = true;
             }
 
 
@@ -216,7 +216,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         public void LimpiarT()
         {
             Funciones.LimpiarControles(grpDatos, true, false, true);
-            ((Control)ctlDescripcion).Text = "";
+            ctlDescripcion.Text = "";
             btnBuscar.Enabled = true;
             btnCargarImagenA.Enabled = false;
             btnCargarImagenR.Enabled = false;
@@ -443,7 +443,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             btnCargarImagenA.Enabled = false;
             if (rdB1.Checked == true)
             {
-                ((TextBoxBase)ctlNumExp).ReadOnly = true;
+                ctlNumExp.ReadOnly = true;
             }
 
             //Creando ruta para la imagen descargada
@@ -552,7 +552,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         Tramite TramiteSeleccionado = (Tramite)dtGListExoTaeWeb.Rows[e.RowIndex].DataBoundItem;
 
-                        ((Control)ctlNumExp).Text = TramiteSeleccionado.NumeroTramite;
+                        ctlNumExp.Text = TramiteSeleccionado.NumeroTramite;
                         string tram = "";
                         if (TramiteSeleccionado.EstadoActual == "D")
                         {
@@ -589,8 +589,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                         lblEstaTram.Text = tram;
                         // The notes come from the full record read again by number, not from the
                         // listed row. The listed row is used for the person lookup.
-                        v_TramiteInm = Globales.ServicioRemoto.TramiteInmLeer(((Control)ctlNumExp).Text, false);
-                        ((Control)ctlDescripcion).Text = v_TramiteInm.Observaciones;
+                        v_TramiteInm = Globales.ServicioRemoto.TramiteInmLeer(ctlNumExp.Text, false);
+                        ctlDescripcion.Text = v_TramiteInm.Observaciones;
 
 
                         m_persona = Globales.ServicioRemoto.PersonaLeer(TramiteSeleccionado.IdPersona);
@@ -598,21 +598,21 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             if (m_persona.IdPersona != Guid.Empty)
                             {
-                                ((Control)ctlApellidos).Text = m_persona.ApellidoPaterno.Trim() + " " + m_persona.ApellidoMaterno.Trim();
-                                ((Control)ctlNombres).Text = m_persona.Nombre.Trim();
-                                ((Control)ctlFecNac).Text = Convert.ToDateTime(m_persona.FechaNacimiento).ToString();
+                                ctlApellidos.Text = m_persona.ApellidoPaterno.Trim() + " " + m_persona.ApellidoMaterno.Trim();
+                                ctlNombres.Text = m_persona.Nombre.Trim();
+                                ctlFecNac.Text = Convert.ToDateTime(m_persona.FechaNacimiento).ToString();
                             }
                             else
                             {
                                 MessageBox.Show("El Trámite NO está Asociado a una persona.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                ((Control)ctlNumExp).Focus();
+                                ctlNumExp.Focus();
                                 return;
                             }
                         }
                         else
                         {
                             MessageBox.Show("El Trámite NO está Asociado a una persona.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                            ((Control)ctlNumExp).Focus();
+                            ctlNumExp.Focus();
                             return;
                         }
 
@@ -630,7 +630,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (rdB2.Checked == false)
             {
-                ((TextBoxBase)ctlNumExp).ReadOnly = true;
+                ctlNumExp.ReadOnly = true;
                 grBxListar.Enabled = true;
             }
             LimpiarT();
@@ -643,7 +643,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (rdB1.Checked == false)
             {
-                ((TextBoxBase)ctlNumExp).ReadOnly = false;
+                ctlNumExp.ReadOnly = false;
                 grBxListar.Enabled = false;
             }
             LimpiarT();
