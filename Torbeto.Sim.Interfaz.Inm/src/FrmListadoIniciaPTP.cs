@@ -879,24 +879,24 @@ namespace Torbeto.Sim.Interfaz.Inm
                     rptDocumento.SetParameterValue("sCorreoElectronicoContacto", oInformacionPTP.sCorreoElectronicoContacto);
                     rptDocumento.SetParameterValue("sCelularContacto", oInformacionPTP.sTelefonoContacto);
                     rptDocumento.SetParameterValue("sCabello", "");
-                    Fisonomia fisonomia = (Fisonomia)Globales.FisonomiaMaestro[oInformacionPTP.sCabello];
+                    Fisonomia fisonomia = Globales.FisonomiaMaestro[oInformacionPTP.sCabello];
                     if (fisonomia != null)
                     {
                         rptDocumento.SetParameterValue("sCabello", fisonomia.Descripcion);
                     }
                     rptDocumento.SetParameterValue("sOjos", "");
-                    fisonomia = (Fisonomia)Globales.FisonomiaMaestro[oInformacionPTP.sOjos];
+                    fisonomia = Globales.FisonomiaMaestro[oInformacionPTP.sOjos];
                     if (fisonomia != null)
                     {
                         rptDocumento.SetParameterValue("sOjos", fisonomia.Descripcion);
                     }
-                    Religion religion = (Religion)Globales.ReligionMaestro[oInformacionPTP.sReligion];
+                    Religion religion = Globales.ReligionMaestro[oInformacionPTP.sReligion];
                     rptDocumento.SetParameterValue("sReligion", "");
                     if (religion != null)
                     {
                         rptDocumento.SetParameterValue("sReligion", religion.Descripcion);
                     }
-                    EstadoCivil estadoCivil = (EstadoCivil)Globales.EstadoCivilMaestro[oInformacionPTP.sEstadoCivil];
+                    EstadoCivil estadoCivil = Globales.EstadoCivilMaestro[oInformacionPTP.sEstadoCivil];
                     rptDocumento.SetParameterValue("sEstadoCivil", "");
                     if (estadoCivil != null)
                     {
@@ -955,7 +955,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // the blank value in place.
                     if (Globales.ProfesionMaestro.ContainsKey(oInformacionPTP.sOcupacion))
                     {
-                        Profesion profesion = (Profesion)Globales.ProfesionMaestro[oInformacionPTP.sOcupacion];
+                        Profesion profesion = Globales.ProfesionMaestro[oInformacionPTP.sOcupacion];
                         if (profesion != null)
                         {
                             rptDocumento.SetParameterValue("sOcupacion", profesion.Descripcion);
