@@ -765,7 +765,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void datosTramite()
         {
             m_TramiteInmLeer = new TramiteInm();
-            m_TramiteInmLeer = (TramiteInm)Globales.ServicioRemoto.TramiteInmLeer(ctlTramite.Text, false);
+            m_TramiteInmLeer = Globales.ServicioRemoto.TramiteInmLeer(ctlTramite.Text, false);
 
             objTipoTramite = new TipoTramite();
             objTipoTramite = Globales.ServicioRemoto.TipoTramiteLeer(tipoTramite);
@@ -995,15 +995,15 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (objForm.DialogResult == DialogResult.OK)
             {
                 limpiar();
-                tipoTramite = ((Tramite)objForm.ResultadoTramite).IdTipoTramite;
+                tipoTramite = objForm.ResultadoTramite.IdTipoTramite;
                 estado = objForm.ResultadoTramite.EstadoActual.Trim();
                 // Only a denied case ("D") of type 57, 58 or 92 is loaded.
                 if (estado == "D")
                 {
                     if (tipoTramite == 57 || tipoTramite == 58 || tipoTramite == 92)
                     {
-                        ctlTramite.Text = ((Tramite)objForm.ResultadoTramite).NumeroTramite;
-                        txtdFechaTramite.Text = ((Tramite)objForm.ResultadoTramite).FechaHora.ToShortDateString();
+                        ctlTramite.Text = objForm.ResultadoTramite.NumeroTramite;
+                        txtdFechaTramite.Text = objForm.ResultadoTramite.FechaHora.ToShortDateString();
                         // datosTramite must run first, because datosOrdSalidaDene reads the
                         // FechaFin that it loads.
                         datosTramite();
@@ -1025,8 +1025,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         // For a valid type that is not in DENEGADO state, only the count of
                         // inactive orders is reported.
-                        List<OrdenSalidaDenegatoria> listaOD = Globales.ServicioRemoto.ListarOrdSalidaDeneInactivos(((Tramite)objForm.ResultadoTramite).NumeroTramite);
-                        MessageBox.Show("El expediente " + ((Tramite)objForm.ResultadoTramite).NumeroTramite + " no se encuentra en estado DENEGADO; El expediente presenta " + listaOD.Count + " Orden(es) de Salida(s) por Denegatorias Inactiva(s)", "Información", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        List<OrdenSalidaDenegatoria> listaOD = Globales.ServicioRemoto.ListarOrdSalidaDeneInactivos(objForm.ResultadoTramite.NumeroTramite);
+                        MessageBox.Show("El expediente " + objForm.ResultadoTramite.NumeroTramite + " no se encuentra en estado DENEGADO; El expediente presenta " + listaOD.Count + " Orden(es) de Salida(s) por Denegatorias Inactiva(s)", "Información", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
             }
