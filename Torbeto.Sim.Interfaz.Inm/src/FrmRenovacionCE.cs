@@ -1309,7 +1309,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdDocumentosAdjuntos_Click(object sender, EventArgs e)
         {
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador,
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador,
               "CONSREQUISITOS", true, true))
             {
                 if (tramiteInmPruebita != null && Beneficiario != null)
@@ -1334,7 +1334,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdHojaRuta_Click(object sender, EventArgs e)
         {
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador,
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador,
               "CONSHOJARUTA", true, true))
             {
                 if (tramiteInmPruebita != null)
@@ -3421,7 +3421,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 txtNumPreImpreso.Enabled = true;
                 if (carnetExtranjeria != null && !string.IsNullOrEmpty(carnetExtranjeria.NumPreImpreso))
                 {
-                    if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "ACTUALIZA_MOTIVO_NROPREIMPR_CE", false, true))
+                    if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "ACTUALIZA_MOTIVO_NROPREIMPR_CE", false, true))
                     {
                         btnActualizarNumPreImpreso.Enabled = true;
                     }
@@ -3553,7 +3553,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (Result == DialogResult.Yes)
             {
                 Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite,
-                    tramiteInmPruebita.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS", Globales.UsuarioActual.IdSesion, ((Operador)Globales.UsuarioActual).IdOperador);
+                    tramiteInmPruebita.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
 
                 rbtObservado.Checked = false;
                 rbtSubsanado.Checked = true;
@@ -3620,7 +3620,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 rbtSubsanado.Enabled = true;
 
                 Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite,
-                    tramiteInmPruebita.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS", Globales.UsuarioActual.IdSesion, ((Operador)Globales.UsuarioActual).IdOperador);
+                    tramiteInmPruebita.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
 
                 bFlag = false;
             }
