@@ -1176,7 +1176,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
         private void cmdDocumentosAdjuntos_Click(object sender, EventArgs e)
 		{
-			if (Funciones.VerificaPermisoUsuario((Globales.UsuarioActual as Operador).IdOperador, "CONSREQUISITOS", true, true) && this.tramiteInmPruebita != null && this.Beneficiario != null)
+			if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSREQUISITOS", true, true) && this.tramiteInmPruebita != null && this.Beneficiario != null)
 			{
 				FrmRequisito frmRequisito = new FrmRequisito(this.tramiteInmPruebita.NumeroTramite, this.Beneficiario.IdCalidad, false);
 				frmRequisito.ShowDialog();
@@ -1194,7 +1194,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 		private void cmdHojaRuta_Click(object sender, EventArgs e)
 		{
-			if (Funciones.VerificaPermisoUsuario((Globales.UsuarioActual as Operador).IdOperador, "CONSHOJARUTA", true, true) && this.tramiteInmPruebita != null)
+			if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSHOJARUTA", true, true) && this.tramiteInmPruebita != null)
 			{
 				FrmHojaRuta frmHojaRuta = new FrmHojaRuta(this.tramiteInmPruebita);
 				frmHojaRuta.ShowDialog();
@@ -1463,7 +1463,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         // Entry 17 of FormatosInmMaestro forces the pre-printed field visible when
                         // its Valor1 equals the current new value.
-                        if (ctlNuevoValor.Text.Trim() == ((Torbeto.Sim.Entidad.FormatoInm)Globales.FormatosInmMaestro[17]).Valor1) 
+                        if (ctlNuevoValor.Text.Trim() == Globales.FormatosInmMaestro[17].Valor1) 
                         {
                            txtNumPreImpreso.Visible = true;
                         }
@@ -3342,7 +3342,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         this.txtNumPreImpreso.Enabled = true;
                         if (carnetExtranjeria != null && !String.IsNullOrEmpty(carnetExtranjeria.NumPreImpreso))
                         {
-                            if (Funciones.VerificaPermisoUsuario((Globales.UsuarioActual as Operador).IdOperador, "ACTUALIZA_MOTIVO_NROPREIMPR_CE", false, true))
+                            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "ACTUALIZA_MOTIVO_NROPREIMPR_CE", false, true))
                             {
                                 this.btnActualizarNumPreImpreso.Enabled = true;
                             }
@@ -3508,7 +3508,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         // Code 0 is what ConsultarEnvioNotificacion3 later returns as "0", which
                         // restores the locked OBSERVADO state when the trámite is reopened.
-                        Globales.ServicioRemoto.RegistroEnvioNotificacion(this.tramiteInmPruebita.IdTipoTramite, this.tramiteInmPruebita.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS", Globales.UsuarioActual.IdSesion, ((Operador)Globales.UsuarioActual).IdOperador);
+                        Globales.ServicioRemoto.RegistroEnvioNotificacion(this.tramiteInmPruebita.IdTipoTramite, this.tramiteInmPruebita.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
                         bFlag = false;
                     }
                     else
@@ -3533,7 +3533,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Code 1 matches the "1" read back in
                 // Tramites_Observados_Subsanados_Datos_Biometricos, which locks both buttons on
                 // later loads.
-                Globales.ServicioRemoto.RegistroEnvioNotificacion(this.tramiteInmPruebita.IdTipoTramite, this.tramiteInmPruebita.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS", Globales.UsuarioActual.IdSesion, ((Operador)Globales.UsuarioActual).IdOperador);
+                Globales.ServicioRemoto.RegistroEnvioNotificacion(this.tramiteInmPruebita.IdTipoTramite, this.tramiteInmPruebita.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
 
                 rbtObservado.Checked = false;
                 rbtSubsanado.Checked = true;
