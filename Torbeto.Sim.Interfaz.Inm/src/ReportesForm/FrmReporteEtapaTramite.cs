@@ -103,15 +103,15 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
 
             // These are the same permission names VerificaPermisoUsuario checks for MIR, LO and
             // LS. This keeps the F12 list and the later permission check in step.
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
             {
                 m1.FindClasses.Add(new FindClass("IdDependencia", "90 ", TipoComparacion.Igual));
             }
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
             {
                 m1.FindClasses.Add(new FindClass("IdDependencia", "101", TipoComparacion.Igual));
             }
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
             {
                 m1.FindClasses.Add(new FindClass("IdDependencia", "102", TipoComparacion.Igual));
             }
@@ -435,25 +435,25 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
         {
             // The general permission allows any dependency. Otherwise a per-sigla permission is
             // required.
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEPENDENCIAS_INM", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEPENDENCIAS_INM", false, true))
             {
                 return true;
             }
 
             // VISUALIZAR OTRAS DEPENDENCIAS POR TRAMITE
-            if (ctlCodDependencia.Text == "AIJ" && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTR_DEP_REP_TRAM_INM_AIJCH", false, true))
+            if (ctlCodDependencia.Text == "AIJ" && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTR_DEP_REP_TRAM_INM_AIJCH", false, true))
             {
                 return true;
             }
-            if (ctlCodDependencia.Text == "MIR" && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
+            if (ctlCodDependencia.Text == "MIR" && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
             {
                 return true;
             }
-            if (ctlCodDependencia.Text == "LO" && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
+            if (ctlCodDependencia.Text == "LO" && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
             {
                 return true;
             }
-            if (ctlCodDependencia.Text == "LS" && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
+            if (ctlCodDependencia.Text == "LS" && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
             {
                 return true;
             }
@@ -488,7 +488,7 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
 
         private void ctlDependenciaTodos_CheckedChanged(object sender, EventArgs e)
         {
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "TODAS_DEPENDENCIAS_INM", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "TODAS_DEPENDENCIAS_INM", false, true))
             {
                 if (!ctlDependenciaTodos.Checked)
                 {
@@ -891,13 +891,13 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
             int destHeight = (int)(sourceHeight * nPercent);
 
             Bitmap b = new Bitmap(destWidth, destHeight);
-            Graphics g = Graphics.FromImage((Image)b);
+            Graphics g = Graphics.FromImage(b);
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
             g.DrawImage(imgToResize, 0, 0, destWidth, destHeight);
             g.Dispose();
 
-            return (Image)b;
+            return b;
         }
 
         public static int LoadImage(HSSFWorkbook wb)
