@@ -389,17 +389,17 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
             cargarTipoSolicitudad();
             colDependencia = new List<Dependencia>(Globales.DependenciaMaestro.Values);
             MemberMatch<Dependencia> objBus = new MemberMatch<Dependencia>();
-            objBus.FindClasses.Add(new FindClass("IdTipoDependencia", (int)2, TipoComparacion.Igual));
+            objBus.FindClasses.Add(new FindClass("IdTipoDependencia", 2, TipoComparacion.Igual));
             // Ids are compared as strings. "27 " and "90 " carry a trailing space, so trimming
             // them changes what matches.
             objBus.FindClasses.Add(new FindClass("IdDependencia", "27 ", TipoComparacion.Igual));
             // Each extra office is added only when the operator holds the matching permission
             // code. The same codes gate manual selection in VerificaPermisoUsuario.
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
                 objBus.FindClasses.Add(new FindClass("IdDependencia", "90 ", TipoComparacion.Igual));
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
                 objBus.FindClasses.Add(new FindClass("IdDependencia", "101", TipoComparacion.Igual));
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
                 objBus.FindClasses.Add(new FindClass("IdDependencia", "102", TipoComparacion.Igual));
             colDependencia = colDependencia.FindAll(new Predicate<Dependencia>(objBus.Match));
             // This must come before cargarLugarDeEntrega, which reads ctlCodDependencia.Tag.
@@ -658,15 +658,15 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
         private bool VerificaPermisoUsuario()
         {
             // Todas
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEPENDENCIAS_INM", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEPENDENCIAS_INM", false, true))
                 return true;
-            if (ctlCodDependencia.Text == "AIJ" && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTR_DEP_REP_TRAM_INM_AIJCH", false, true))
+            if (ctlCodDependencia.Text == "AIJ" && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTR_DEP_REP_TRAM_INM_AIJCH", false, true))
                 return true;
-            if (ctlCodDependencia.Text == "MIR" && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
+            if (ctlCodDependencia.Text == "MIR" && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
                 return true;
-            if (ctlCodDependencia.Text == "LO" && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
+            if (ctlCodDependencia.Text == "LO" && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
                 return true;
-            if (ctlCodDependencia.Text == "LS" && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
+            if (ctlCodDependencia.Text == "LS" && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
                 return true;
             return false;
         }
@@ -700,7 +700,7 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
         private void ctlDependenciaTodos_CheckedChanged(object sender, EventArgs e)
         {
             // Verificar permiso
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "TODAS_DEPENDENCIAS_INM", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "TODAS_DEPENDENCIAS_INM", false, true))
             {
                 if (ctlDependenciaTodos.Checked == false)
                 {
@@ -861,13 +861,13 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
             int destHeight = (int)(sourceHeight * nPercent);
 
             System.Drawing.Bitmap b = new System.Drawing.Bitmap(destWidth, destHeight);
-            System.Drawing.Graphics g = System.Drawing.Graphics.FromImage((System.Drawing.Image)b);
+            System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(b);
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
             g.DrawImage(imgToResize, 0, 0, destWidth, destHeight);
             g.Dispose();
 
-            return (System.Drawing.Image)b;
+            return b;
         }
 
 
