@@ -1902,126 +1902,126 @@ namespace Torbeto.Sim.Interfaz.Inm
                 //Recupera todas las modificaciones realizadas a los datos del extranjero en el RCE
                 string datosModif = "";
                 string datosMod_edit = "";
-                string cadena1 = "";
-                string cadena2 = "";
+                string datoAnterior = "";
+                string datoNuevo = "";
                 foreach (TramiteInm tram in lTramModifRCEs)
                 {
                     lModRce = Globales.ServicioRemoto.ModificacionRceListarPorTramite(tram.NumeroTramite);
                     foreach (ModificacionRce modRce in lModRce)
                     {
-                        cadena1 = "";
-                        cadena2 = "";
+                        datoAnterior = "";
+                        datoNuevo = "";
                         if (modRce.IdDato == "UBIDOM")
                         {
-                            List<Ubigeo> lUbigeo = new List<Ubigeo>();
-                            lUbigeo = Globales.ServicioRemoto.UbigeoListarConsolidadoTodo(modRce.DatoAnterior);
-                            if ((lUbigeo == null) || (lUbigeo.Count == 0))
+                            List<Ubigeo> lUbigeoAnterior = new List<Ubigeo>();
+                            lUbigeoAnterior = Globales.ServicioRemoto.UbigeoListarConsolidadoTodo(modRce.DatoAnterior);
+                            if ((lUbigeoAnterior == null) || (lUbigeoAnterior.Count == 0))
                             {
-                                cadena1 = "";
+                                datoAnterior = "";
                             }
                             else
                             {
-                                cadena1 = lUbigeo[0].Nombre;
+                                datoAnterior = lUbigeoAnterior[0].Nombre;
                             }
-                            List<Ubigeo> lUbigeo2 = new List<Ubigeo>();
-                            lUbigeo2 = Globales.ServicioRemoto.UbigeoListarConsolidadoTodo(modRce.DatoNuevo);
-                            if ((lUbigeo2 == null) || (lUbigeo2.Count == 0))
+                            List<Ubigeo> lUbigeoNuevo = new List<Ubigeo>();
+                            lUbigeoNuevo = Globales.ServicioRemoto.UbigeoListarConsolidadoTodo(modRce.DatoNuevo);
+                            if ((lUbigeoNuevo == null) || (lUbigeoNuevo.Count == 0))
                             {
-                                cadena2 = "";
+                                datoNuevo = "";
                             }
                             else
                             {
-                                cadena2 = lUbigeo2[0].Nombre;
+                                datoNuevo = lUbigeoNuevo[0].Nombre;
                             }
                         }
                         if (modRce.IdDato == "NACION")
                         {
-                            Pais pais = new Pais();
-                            pais = Globales.ServicioRemoto.PaisLeer(modRce.DatoAnterior);
-                            if (pais == null)
+                            Pais paisAnterior = new Pais();
+                            paisAnterior = Globales.ServicioRemoto.PaisLeer(modRce.DatoAnterior);
+                            if (paisAnterior == null)
                             {
-                                cadena1 = "";
+                                datoAnterior = "";
                             }
                             else
                             {
-                                cadena1 = pais.Nombre;
+                                datoAnterior = paisAnterior.Nombre;
                             }
-                            Pais pais2 = new Pais();
-                            pais2 = Globales.ServicioRemoto.PaisLeer(modRce.DatoNuevo);
-                            if (pais2 == null)
+                            Pais paisNuevo = new Pais();
+                            paisNuevo = Globales.ServicioRemoto.PaisLeer(modRce.DatoNuevo);
+                            if (paisNuevo == null)
                             {
-                                cadena2 = "";
+                                datoNuevo = "";
                             }
                             else
                             {
-                                cadena2 = pais2.Nombre;
+                                datoNuevo = paisNuevo.Nombre;
                             }
                         }
                         if (modRce.IdDato == "ESTCIV")
                         {
-                            if (modRce.DatoAnterior == "C") { cadena1 = "CASADO"; }
-                            if (modRce.DatoAnterior == "S") { cadena1 = "SOLTERO"; }
-                            if (modRce.DatoAnterior == "V") { cadena1 = "VIUDO"; }
-                            if (modRce.DatoAnterior == "D") { cadena1 = "DIVORCIADO"; }
-                            if (modRce.DatoAnterior == "N") { cadena1 = "NO DEFINIDO"; }
-                            if (modRce.DatoNuevo == "C") { cadena2 = "CASADO"; }
-                            if (modRce.DatoNuevo == "S") { cadena2 = "SOLTERO"; }
-                            if (modRce.DatoNuevo == "V") { cadena2 = "VIUDO"; }
-                            if (modRce.DatoNuevo == "D") { cadena2 = "DIVORCIADO"; }
-                            if (modRce.DatoNuevo == "N") { cadena2 = "NO DEFINIDO"; }
+                            if (modRce.DatoAnterior == "C") { datoAnterior = "CASADO"; }
+                            if (modRce.DatoAnterior == "S") { datoAnterior = "SOLTERO"; }
+                            if (modRce.DatoAnterior == "V") { datoAnterior = "VIUDO"; }
+                            if (modRce.DatoAnterior == "D") { datoAnterior = "DIVORCIADO"; }
+                            if (modRce.DatoAnterior == "N") { datoAnterior = "NO DEFINIDO"; }
+                            if (modRce.DatoNuevo == "C") { datoNuevo = "CASADO"; }
+                            if (modRce.DatoNuevo == "S") { datoNuevo = "SOLTERO"; }
+                            if (modRce.DatoNuevo == "V") { datoNuevo = "VIUDO"; }
+                            if (modRce.DatoNuevo == "D") { datoNuevo = "DIVORCIADO"; }
+                            if (modRce.DatoNuevo == "N") { datoNuevo = "NO DEFINIDO"; }
                         }
                         if (modRce.IdDato == "ORGANI")
                         {
-                            Organizacion Organizacion1 = new Organizacion();
+                            Organizacion organizacionAnterior = new Organizacion();
                             // An empty former organisation is looked up as id 0. The change is
                             // made only to the row in this local list.
                             if (modRce.DatoAnterior.Equals(""))
                             {
                                 modRce.DatoAnterior = "0";
-                                Organizacion1 = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(modRce.DatoAnterior));
+                                organizacionAnterior = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(modRce.DatoAnterior));
                             }
                             else
                             {
-                                Organizacion1 = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(modRce.DatoAnterior));
+                                organizacionAnterior = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(modRce.DatoAnterior));
                             }
-                            if (Organizacion1 == null)
+                            if (organizacionAnterior == null)
                             {
-                                cadena1 = "";
-                            }
-                            else
-                            {
-                                cadena1 = Organizacion1.Nombre;
-                            }
-                            Organizacion Organizacion2 = new Organizacion();
-                            Organizacion2 = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(modRce.DatoNuevo));
-                            if (Organizacion2 == null)
-                            {
-                                cadena2 = "";
+                                datoAnterior = "";
                             }
                             else
                             {
-                                cadena2 = Organizacion2.Nombre;
+                                datoAnterior = organizacionAnterior.Nombre;
+                            }
+                            Organizacion organizacionNueva = new Organizacion();
+                            organizacionNueva = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(modRce.DatoNuevo));
+                            if (organizacionNueva == null)
+                            {
+                                datoNuevo = "";
+                            }
+                            else
+                            {
+                                datoNuevo = organizacionNueva.Nombre;
                             }
                         }
                         if (modRce.IdDato.Trim() == "SEXO")
                         {
-                            if (modRce.DatoAnterior == "M") { cadena1 = "MASCULINO"; }
-                            if (modRce.DatoAnterior == "F") { cadena1 = "FEMENINO"; }
-                            if (modRce.DatoNuevo == "M") { cadena2 = "MASCULINO"; }
-                            if (modRce.DatoNuevo == "F") { cadena2 = "FEMENINO"; }
+                            if (modRce.DatoAnterior == "M") { datoAnterior = "MASCULINO"; }
+                            if (modRce.DatoAnterior == "F") { datoAnterior = "FEMENINO"; }
+                            if (modRce.DatoNuevo == "M") { datoNuevo = "MASCULINO"; }
+                            if (modRce.DatoNuevo == "F") { datoNuevo = "FEMENINO"; }
                         }
                         // Any other kind of data is shown as stored, with null shown as empty.
                         if (modRce.IdDato != "NACION" && modRce.IdDato != "UBIDOM" && modRce.IdDato != "ESTCIV"
                           && modRce.IdDato != "ORGANI" && modRce.IdDato.Trim() != "SEXO")
                         {
-                            if (modRce.DatoAnterior == null) { cadena1 = ""; } else { cadena1 = modRce.DatoAnterior; }
-                            if (modRce.DatoNuevo == null) { cadena2 = ""; } else { cadena2 = modRce.DatoNuevo; }
+                            if (modRce.DatoAnterior == null) { datoAnterior = ""; } else { datoAnterior = modRce.DatoAnterior; }
+                            if (modRce.DatoNuevo == null) { datoNuevo = ""; } else { datoNuevo = modRce.DatoNuevo; }
                         }
 
                         datosModif = "Trámite: " + modRce.NumeroTramite + "\r\n" +
                           "Descripción: " + modRce.DescDato + "\r\n" +
-                          "Dato Anterior: " + cadena1 + "\r\n" +
-                          "Dato Nuevo: " + cadena2 + "\r\n--------------------\r\n";
+                          "Dato Anterior: " + datoAnterior + "\r\n" +
+                          "Dato Nuevo: " + datoNuevo + "\r\n--------------------\r\n";
                         datosMod_edit = lblDetallesRCE.Text + datosModif;
                         lblDetallesRCE.Text = datosMod_edit;
                     }
@@ -3178,8 +3178,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (documentoPdf != null)
                 {
                     newFile = sIdDato + ".pdf";
-                    string fulname2 = System.IO.Path.GetTempPath();
-                    newFile = System.IO.Path.Combine(fulname2, newFile);
+                    string carpetaTemporal = System.IO.Path.GetTempPath();
+                    newFile = System.IO.Path.Combine(carpetaTemporal, newFile);
                     abierto = true;
                     System.IO.File.WriteAllBytes(newFile, documentoPdf);
                     abierto = false;
