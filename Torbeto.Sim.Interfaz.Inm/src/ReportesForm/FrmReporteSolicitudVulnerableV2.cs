@@ -421,7 +421,7 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
         private void cmdAceptar_Click(object sender, EventArgs e)
         {
 			CrystalDecisions.CrystalReports.Engine.ReportDocument rpt = null;
-			List<SolicitudVulnerable> data = new List<SolicitudVulnerable>();
+			List<SolicitudVulnerable> solicitudes = new List<SolicitudVulnerable>();
 			List<Interfaz.Inm.EntidadesRpt.SolicitudVulnerableRpt> entidades = new List<Interfaz.Inm.EntidadesRpt.SolicitudVulnerableRpt>();
 			
 			TimeSpan intervalo;
@@ -516,11 +516,11 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
 					}
 
 					listaSol = Globales.ServicioRemoto.ListarSolicitudVulnerableReporteV2(oBusquedaReporteSolicitudVuln);
-					data.AddRange(listaSol);
+					solicitudes.AddRange(listaSol);
 				}
 				// Nothing is built for an empty result. The cursor is reset by hand on this and
 				// every other early return, since there is no finally block.
-				if (data.Count == 0)
+				if (solicitudes.Count == 0)
 				{
 					this.Cursor = Cursors.Arrow;
 					MessageBox.Show("No se Encontraron Registros Coincidentes", "Atención", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -528,32 +528,32 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
 				}
 				rpt = new RptSolicitudVulnerableV2();
 
-				foreach (SolicitudVulnerable data1 in data)
+				foreach (SolicitudVulnerable solicitud in solicitudes)
 				{
 					Interfaz.Inm.EntidadesRpt.SolicitudVulnerableRpt entidad = new Interfaz.Inm.EntidadesRpt.SolicitudVulnerableRpt();
-					entidad.sNumeroSolicitud = data1.sNumeroSolicitud;
-					entidad.sFechaSolicitud = data1.sFechaSolicitud;
-					entidad.sDependencia = data1.sDependencia;
-					entidad.sNumeroSgd = data1.sNumeroSgd;
-					entidad.dFechaSgd = data1.dFechaSgd.Date.ToString("dd/MM/yyyy");
-					entidad.sEstado = data1.sIdEstadoSolicitud;
-					entidad.sTipoDoc = data1.sIdTipoDocumento;
-					entidad.sNumeroDoc = data1.sNroDocumento;
-					entidad.sDescripcionTipoSolicitudVulnerable = data1.sTipoTramite;
-					entidad.sPaterno = data1.sApellidoPaterno;
-					entidad.sMaterno = data1.sApellidoMaterno;
-					entidad.sNombres = data1.sNombres;
-					entidad.sFechaNacimiento = data1.dFechaNacimiento.Date.ToString("dd/MM/yyyy");
-					entidad.sSexo = data1.sSexo;
-					entidad.sEdad = data1.nEdad.ToString();
+					entidad.sNumeroSolicitud = solicitud.sNumeroSolicitud;
+					entidad.sFechaSolicitud = solicitud.sFechaSolicitud;
+					entidad.sDependencia = solicitud.sDependencia;
+					entidad.sNumeroSgd = solicitud.sNumeroSgd;
+					entidad.dFechaSgd = solicitud.dFechaSgd.Date.ToString("dd/MM/yyyy");
+					entidad.sEstado = solicitud.sIdEstadoSolicitud;
+					entidad.sTipoDoc = solicitud.sIdTipoDocumento;
+					entidad.sNumeroDoc = solicitud.sNroDocumento;
+					entidad.sDescripcionTipoSolicitudVulnerable = solicitud.sTipoTramite;
+					entidad.sPaterno = solicitud.sApellidoPaterno;
+					entidad.sMaterno = solicitud.sApellidoMaterno;
+					entidad.sNombres = solicitud.sNombres;
+					entidad.sFechaNacimiento = solicitud.dFechaNacimiento.Date.ToString("dd/MM/yyyy");
+					entidad.sSexo = solicitud.sSexo;
+					entidad.sEdad = solicitud.nEdad.ToString();
 					// Only pending requests show each record's own stage. "V" and "F" get a fixed
 					// label, and any other state gets an empty one.
-					entidad.sDescripcionEtapa = ctlEstadoSolicitud.SelectedValue.ToString() == "P" ? data1.sDescripcionEtapa : ctlEstadoSolicitud.SelectedValue.ToString() == "V" ? "EVALUACIÓN FINALIZADA" : ctlEstadoSolicitud.SelectedValue.ToString() == "F" ? "EVALUACIÓN FINALIZADA" : "";
-					entidad.sOperador = data1.sOperador;
-					entidad.sNumeroInforme = data1.sNumeroInforme;
+					entidad.sDescripcionEtapa = ctlEstadoSolicitud.SelectedValue.ToString() == "P" ? solicitud.sDescripcionEtapa : ctlEstadoSolicitud.SelectedValue.ToString() == "V" ? "EVALUACIÓN FINALIZADA" : ctlEstadoSolicitud.SelectedValue.ToString() == "F" ? "EVALUACIÓN FINALIZADA" : "";
+					entidad.sOperador = solicitud.sOperador;
+					entidad.sNumeroInforme = solicitud.sNumeroInforme;
 					// A date that was never set is DateTime.MinValue, which prints as 01/01/0001.
 					// That case is shown as an empty signature date.
-					entidad.sFechaFirma = data1.dFechaHoraFirmado.Date.ToString("dd/MM/yyyy") == "01/01/0001" ? "" : data1.dFechaHoraFirmado.Date.ToString("dd/MM/yyyy");
+					entidad.sFechaFirma = solicitud.dFechaHoraFirmado.Date.ToString("dd/MM/yyyy") == "01/01/0001" ? "" : solicitud.dFechaHoraFirmado.Date.ToString("dd/MM/yyyy");
 					entidades.Add(entidad);
 				}
 				rpt.SetDataSource(entidades);
@@ -575,7 +575,7 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
 				rpt.SetParameterValue("RangoFechas", string.Format("{0:dd/MM/yyyy} Al {1:dd/MM/yyyy}", ctlFecIni.Value, ctlFecFin.Value));
 				rpt.SetParameterValue("UsuarioConsulta", "");
 				// The total counts rows from all chunks together.
-				rpt.SetParameterValue("Total", data.Count.ToString());
+				rpt.SetParameterValue("Total", solicitudes.Count.ToString());
 
 				ParametrosDevice configuracion = new ParametrosDevice();
 				configuracion.MostrarDevice = true;
@@ -586,7 +586,7 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
 				bool result = Impresion.Preliminar_Boton_Excel(configuracion, rpt, this, true);
 				if (result == true)
 				{
-					ExportaExcel(data);
+					ExportaExcel(solicitudes);
 				}
 			}
 			catch (Exception ex)
