@@ -90,7 +90,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // Only type ids 55, 58 and 59 are accepted. The message names these as the three
                 // kinds of procedure this screen handles.
-                if (tramite.IdTipoTramite != 55 && tramite.IdTipoTramite != 58 && tramite.IdTipoTramite != 59)
+                if (tramite.IdTipoTramite != (int)TipoTramiteIMN.SOL_VISA && tramite.IdTipoTramite != (int)TipoTramiteIMN.CAM_CALMIG && tramite.IdTipoTramite != (int)TipoTramiteIMN.CAMCLAVISA)
                 {
                     MessageBox.Show("El Nº de Trámite '" + txtTramRegDIN.Text + "' NO es de Cambio Clase de Visa, Cambio Calidad Migratoria ó Solicitud de Visa", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     txtTramRegDIN.Text = "";
