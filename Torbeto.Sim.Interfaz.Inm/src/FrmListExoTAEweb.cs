@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Comun;
 using System.Drawing.Imaging;
 using System.IO;
 
@@ -79,7 +80,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                
                 // This type must match the one passed to the listing query.
-                if (v_TramiteInm.IdTipoTramite != 65)
+                if (v_TramiteInm.IdTipoTramite != (int)TipoTramiteIMN.EXO_TAE)
                 {
                     MessageBox.Show("El Trámite tiene que ser de Exoneración TAE y realizado vía WEB.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     ctlNumExp.Focus();
@@ -165,7 +166,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         return;
                     }
                 }
-                if (v_TramiteInm.IdTipoTramite == 65)
+                if (v_TramiteInm.IdTipoTramite == (int)TipoTramiteIMN.EXO_TAE)
                 {
                     ctlDescripcion.Text = v_TramiteInm.Observaciones;
                 }
