@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Comun;
 using Torbeto.Sim.Interfaz.Comun;
 
 namespace Torbeto.Sim.Interfaz.Inm
@@ -104,25 +105,25 @@ namespace Torbeto.Sim.Interfaz.Inm
             DgTramite.AutoGenerateColumns = false;
             // Any id not listed here keeps the designer title "Consulta de Traslado de Sello en
             // Linea". Ids 67 and 97 append a suffix to that title, and the others replace it.
-            if (nIdTipoTramite == 67)
+            if (nIdTipoTramite == (int)TipoTramiteIMN.TRAS_SELLOS)
                 this.Text = this.Text + " - Residente";
-            else if (nIdTipoTramite == 97)
+            else if (nIdTipoTramite == (int)TipoTramiteIMN.TRAS_SELLOS_TU)
                 this.Text = this.Text + " - Turista";
-            else if (nIdTipoTramite == 36)
+            else if (nIdTipoTramite == (int)TipoTramiteIMN.MODDAT_RCE)
                 this.Text = "Consulta de Modificacion de Datos en Linea";
-            else if (nIdTipoTramite == 110)
+            else if (nIdTipoTramite == (int)TipoTramiteIMN.MODDAT_SINDOC_RCE)
                 this.Text = "Consulta de Actualización de Datos en Linea";
-            else if (nIdTipoTramite == 111)
+            else if (nIdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE)
                 this.Text = "Consulta de Actualización de Datos en Linea - Con Emisión De Documento";
-            else if (nIdTipoTramite == 117)
+            else if (nIdTipoTramite == (int)TipoTramiteIMN.RENOV_CE)
                 this.Text = "Consulta de Renovación de Carné de Extranjería";
-            else if (nIdTipoTramite == 122)
+            else if (nIdTipoTramite == (int)TipoTramiteIMN.DUP_CPP)
                 this.Text = "Consulta de Duplicado de Carné C.P.P.";
-            else if (nIdTipoTramite == 64)
+            else if (nIdTipoTramite == (int)TipoTramiteIMN.DUP_CE)
                 this.Text = "Consulta de Duplicado de Carné de Extranjería";
-            else if (nIdTipoTramite == 95)
+            else if (nIdTipoTramite == (int)TipoTramiteIMN.DUP_CPTP)
                 this.Text = "Consulta de Duplicado de Carné PTP";
-            else if (nIdTipoTramite == 118)
+            else if (nIdTipoTramite == (int)TipoTramiteIMN.EXPEDICION_CE)
                 this.Text = "Expedición de Carnet de Extranjería";
 
             // This runs on every Load, after the title is set, using the same nIdTipoTramite.
@@ -140,7 +141,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 if (DgTramite.CurrentCell != null && DgTramite.CurrentCell.RowIndex >= 0)
                 {
-                    if (nIdTipoTramite == 67) //RESIDENTES
+                    if (nIdTipoTramite == (int)TipoTramiteIMN.TRAS_SELLOS) //RESIDENTES
                     {
                         // Only a click on column 0, the NumeroTramite link column, opens a form.
                         // e.RowIndex is -1 for a header click, so this also guards the
@@ -162,7 +163,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             FrmTramiteBuscar.SNumeroTramite = "";
                         }
                     }
-                    else if (nIdTipoTramite == 97) //TURISTA
+                    else if (nIdTipoTramite == (int)TipoTramiteIMN.TRAS_SELLOS_TU) //TURISTA
                     {
                         if (Convert.ToInt32(DgTramite.CurrentCell.ColumnIndex) == 0 && e.RowIndex != -1)
                         {
@@ -176,7 +177,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             FrmTramiteBuscar.SNumeroTramite = "";
                         }
                     }
-                    else if (nIdTipoTramite == 36) //RESIDENTES - MODIFICACION DATOS RCE
+                    else if (nIdTipoTramite == (int)TipoTramiteIMN.MODDAT_RCE) //RESIDENTES - MODIFICACION DATOS RCE
                     {
                         if (Convert.ToInt32(DgTramite.CurrentCell.ColumnIndex) == 0 && e.RowIndex != -1)
                         {
@@ -190,7 +191,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             FrmTramiteBuscar.SNumeroTramite = "";
                         }
                     }
-                    else if (nIdTipoTramite == 110) //RESIDENTES - MODIFICACION SIN DOCUMENTO
+                    else if (nIdTipoTramite == (int)TipoTramiteIMN.MODDAT_SINDOC_RCE) //RESIDENTES - MODIFICACION SIN DOCUMENTO
                     {
                         if (Convert.ToInt32(DgTramite.CurrentCell.ColumnIndex) == 0 && e.RowIndex != -1)
                         {
@@ -204,7 +205,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             FrmTramiteBuscar.SNumeroTramite = "";
                         }
                     }
-                    else if (nIdTipoTramite == 111) //RESIDENTES - MODIFICACION CON DOCUMENTO
+                    else if (nIdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE) //RESIDENTES - MODIFICACION CON DOCUMENTO
                     {
                         if (Convert.ToInt32(DgTramite.CurrentCell.ColumnIndex) == 0 && e.RowIndex != -1)
                         {
@@ -218,7 +219,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 FrmTramiteBuscar.SNumeroTramite = "";                                                    
                         }
                     }
-                    else if (nIdTipoTramite == 117) //RESIDENTES - RENOVACION CE
+                    else if (nIdTipoTramite == (int)TipoTramiteIMN.RENOV_CE) //RESIDENTES - RENOVACION CE
                     {
                         if (Convert.ToInt32(DgTramite.CurrentCell.ColumnIndex) == 0 && e.RowIndex != -1)
                         {
@@ -232,7 +233,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             FrmTramiteBuscar.SNumeroTramite = "";
                         }
                     }
-                    else if (nIdTipoTramite == 122) //RESIDENTES - DUPLICADO CCPP
+                    else if (nIdTipoTramite == (int)TipoTramiteIMN.DUP_CPP) //RESIDENTES - DUPLICADO CCPP
                     {
                         if (Convert.ToInt32(DgTramite.CurrentCell.ColumnIndex) == 0 && e.RowIndex != -1)
                         {
@@ -246,7 +247,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             FrmTramiteBuscar.SNumeroTramite = "";
                         }
                     }
-                    else if (nIdTipoTramite == 64) //RESIDENTES - DUPLICADO CE
+                    else if (nIdTipoTramite == (int)TipoTramiteIMN.DUP_CE) //RESIDENTES - DUPLICADO CE
                     {
                         if (Convert.ToInt32(DgTramite.CurrentCell.ColumnIndex) == 0 && e.RowIndex != -1)
                         {
@@ -260,7 +261,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             FrmTramiteBuscar.SNumeroTramite = "";
                         }
                     }
-                    else if (nIdTipoTramite == 95) //RESIDENTES - DUPLICADO CPTP
+                    else if (nIdTipoTramite == (int)TipoTramiteIMN.DUP_CPTP) //RESIDENTES - DUPLICADO CPTP
                     {
                         if (Convert.ToInt32(DgTramite.CurrentCell.ColumnIndex) == 0 && e.RowIndex != -1)
                         {
@@ -274,7 +275,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             FrmTramiteBuscar.SNumeroTramite = "";
                         }
                     }
-                    else if(nIdTipoTramite == 118) //RESIDENTES - EXPEDIR CE
+                    else if(nIdTipoTramite == (int)TipoTramiteIMN.EXPEDICION_CE) //RESIDENTES - EXPEDIR CE
                     {
                         if (Convert.ToInt32(DgTramite.CurrentCell.ColumnIndex) == 0 && e.RowIndex != -1)
                         {
@@ -306,7 +307,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void OcultarColumnaPorTramite(int nIdTipoTramite)
         {
-            if (nIdTipoTramite == 117)
+            if (nIdTipoTramite == (int)TipoTramiteIMN.RENOV_CE)
             {
                 DgTramite.Columns["EstadoTramite"].Visible = false;
                 DgTramite.Columns["FechaRecepcion"].Visible = false;
