@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Torbeto.Sim.Entidad;
+using Torbeto.Sim.Comun;
 using Torbeto.Sim.Interfaz.Comun;
 using Torbeto.Sim.Interfaz.Inm;
 using Torbeto.Sim.Interfaz.Inm.Reportes;
@@ -1000,7 +1001,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Only a denied case ("D") of type 57, 58 or 92 is loaded.
                 if (estado == "D")
                 {
-                    if (tipoTramite == 57 || tipoTramite == 58 || tipoTramite == 92)
+                    if (tipoTramite == (int)TipoTramiteIMN.PRO_RES || tipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || tipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
                     {
                         ctlTramite.Text = objForm.ResultadoTramite.NumeroTramite;
                         txtdFechaTramite.Text = objForm.ResultadoTramite.FechaHora.ToShortDateString();
@@ -1011,13 +1012,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     else
                     {
-                        if (tipoTramite != 57 && tipoTramite != 58 && tipoTramite != 92)
+                        if (tipoTramite != (int)TipoTramiteIMN.PRO_RES && tipoTramite != (int)TipoTramiteIMN.CAM_CALMIG && tipoTramite != (int)TipoTramiteIMN.PER_TEM_PER_VEN)
                             MessageBox.Show("El tipo de tramite: " + Globales.ServicioRemoto.TipoTramiteLeer(tipoTramite).Descripcion + ", no es un trámite válido para generar Orden de Salida por Denegatoria", "Información", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
                 else
                 {
-                    if (tipoTramite != 57 && tipoTramite != 58 && tipoTramite != 92)
+                    if (tipoTramite != (int)TipoTramiteIMN.PRO_RES && tipoTramite != (int)TipoTramiteIMN.CAM_CALMIG && tipoTramite != (int)TipoTramiteIMN.PER_TEM_PER_VEN)
                     {
                         MessageBox.Show("El tipo de tramite: " + Globales.ServicioRemoto.TipoTramiteLeer(tipoTramite).Descripcion + ", no es un trámite válido para generar Orden de Salida por Denegatoria", "Información", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
