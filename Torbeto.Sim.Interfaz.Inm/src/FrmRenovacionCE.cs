@@ -3259,7 +3259,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 trTemp = null;
                 // Card cases of type 62 read the inscription by case number; all others use
                 // InscripcionRceLeerTramite.
-                if (carnet.IdTipoTramite == 62 && carnet.IdTipoTramite != null)
+                if (carnet.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE && carnet.IdTipoTramite != null)
                 {
                     iNRce = Globales.ServicioRemoto.InscripcionRceLeer(carnet.NumeroTramite, false);
                 }
