@@ -59,7 +59,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 		private Label label19;
 
-		private int m_tipoTramite = 111;
+		private int m_tipoTramite = (int)TipoTramiteIMN.MODDAT_CONDOC_RCE;
 
 		private GroupBox grupoDatosGenerales;
 
@@ -1092,7 +1092,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             string estadoNotificacion = "";
 
             //OBSERVADO SUBSANADO
-            estadoNotificacion = Globales.ServicioRemoto.ConsultarEnvioNotificacion3(111, this.UT.TramiteInm.NumeroTramite);
+            estadoNotificacion = Globales.ServicioRemoto.ConsultarEnvioNotificacion3((int)TipoTramiteIMN.MODDAT_CONDOC_RCE, this.UT.TramiteInm.NumeroTramite);
             groupBox1.Visible = true;
             if (string.IsNullOrEmpty(estadoNotificacion))
             {
@@ -1912,7 +1912,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 // The fingerprint check applies only when m_tipoTramite is 111 and the current
                 // stage is 6. On failure it leaves Cancelar unchanged and skips registration.
-                if (this.m_tipoTramite == 111 && this.m_etapaActual.IdEtapa == 6 && !this.mtd_validacion_biometrica(this.tramiteInmPruebita))
+                if (this.m_tipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE && this.m_etapaActual.IdEtapa == 6 && !this.mtd_validacion_biometrica(this.tramiteInmPruebita))
                 {
                     MessageBox.Show("Validacion biometrica Incorrecta", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
@@ -1932,8 +1932,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             // habilitacionDocumento stays 0 unless the last generated document is a CE
             // (m_Habilitacion_CE, 2) or a CTP (m_Habilitacion_PTP, 1). Types other than 111 and 117
             // always send 0.
-            if (inm_tramite.IdTipoTramite == 111
-                || inm_tramite.IdTipoTramite == 117)
+            if (inm_tramite.IdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE
+                || inm_tramite.IdTipoTramite == (int)TipoTramiteIMN.RENOV_CE)
             {
                 Torbeto.Sim.Entidad.Carne carne = new Torbeto.Sim.Entidad.Carne();
                 carne.uIdPersona = inm_tramite.IdPersona;
@@ -2296,7 +2296,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			List<DocumentoAdjunto> documentosAdjuntos = Globales.ServicioRemoto.ListarDocuAdjTramiteSinRequisito(2, this.numB1);
 			if (documentosAdjuntos.Count == 0)
 			{
-				if (this.tramiteInmPruebita.IdTipoTramite == 111)
+				if (this.tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE)
 				{
 					List<DatoRceTipoTramite> tiposDatoRce = new List<DatoRceTipoTramite>();
 					tiposDatoRce = this.ListaTipoDatoRce();
@@ -3229,7 +3229,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 		private TramiteInm RetornaTramiteCarnet(TramiteInm tramite)
 		{
-			if (tramite.IdTipoTramite == 111)
+			if (tramite.IdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE)
 			{
 				TramiteInm tramiteInm = new TramiteInm();
 				List<CarnetExtranjeria> carnets = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramite.IdPersona);
@@ -3253,7 +3253,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 		private TramiteInm RetornaTramiteCarnetPTP(TramiteInm tramite)
 		{
-			if (tramite.IdTipoTramite == 111)
+			if (tramite.IdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE)
 			{
 				TramiteInm tramiteInm = new TramiteInm();
 				List<CarnetPTP> carnets = Globales.ServicioRemoto.CarnetPTPListarporPersona(tramite.IdPersona);
