@@ -647,19 +647,19 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
             List<TipoTramite> lstTipoTramite = Globales.ServicioRemoto.TipoTramiteListarPorTipo("I", true);
             // Each id kept here has a branch in CargarEtapaTipoTramite. An id without a branch
             // there leaves the stage combo unbound.
-            colTipoTramite = lstTipoTramite.FindAll(x => x.IdTipoTramite == 58 || x.IdTipoTramite == 62
-                                                          || x.IdTipoTramite == 118 || x.IdTipoTramite == 64
-                                                          || x.IdTipoTramite == 92 || x.IdTipoTramite == 95
-                                                          || x.IdTipoTramite == 111 || x.IdTipoTramite == 117
-                                                          || x.IdTipoTramite == 113 || x.IdTipoTramite == 122
-                                                          || x.IdTipoTramite == 126 || x.IdTipoTramite == 57);
+            colTipoTramite = lstTipoTramite.FindAll(x => x.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || x.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE
+                                                          || x.IdTipoTramite == (int)TipoTramiteIMN.EXPEDICION_CE || x.IdTipoTramite == (int)TipoTramiteIMN.DUP_CE
+                                                          || x.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN || x.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPTP
+                                                          || x.IdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE || x.IdTipoTramite == (int)TipoTramiteIMN.RENOV_CE
+                                                          || x.IdTipoTramite == (int)TipoTramiteIMN.REG_MIGRA_EX || x.IdTipoTramite == (int)TipoTramiteIMN.DUP_CPP
+                                                          || x.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP || x.IdTipoTramite == (int)TipoTramiteIMN.PRO_RES);
 
             // The service list must contain type 111. Find returns null otherwise and this line
             // throws.
-            string sDescripcionTMP = colTipoTramite.Find(x => x.IdTipoTramite == 111).Descripcion;
+            string sDescripcionTMP = colTipoTramite.Find(x => x.IdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE).Descripcion;
 
 
-            colTipoTramite.Find(x => x.IdTipoTramite == 111).Descripcion = sDescripcionTMP + " - CPP";
+            colTipoTramite.Find(x => x.IdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE).Descripcion = sDescripcionTMP + " - CPP";
 
             TipoTramite tipoTramite = new TipoTramite();
             tipoTramite = Globales.TipoTramiteMaestro[111];
