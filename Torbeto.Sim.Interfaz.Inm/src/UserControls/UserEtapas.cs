@@ -29,7 +29,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
         /// turns them off.
         /// </summary>
         private bool MuestraMensaje = true;
-        private int m_tipoTramite = 118; //Tipo Tramite Específico
+        private int m_tipoTramite = (int)TipoTramiteIMN.EXPEDICION_CE; //Tipo Tramite Específico
         private TramiteInm tramiteInm;
         private int tipoTramite;
         private TipoTramiteIMN tipoTramiteInm;
