@@ -1,5 +1,4 @@
-// Fields (and members) the screen's own code reads but no piece declared; types as the sibling
-// screens sharing this code declare them.
+// Fields the screen's handlers share.
 using System;
 using System.Collections.Generic;
 using Torbeto.Sim.Comun;
