@@ -1,5 +1,4 @@
-// Fields (and members) the screen's own code reads but no piece declared; types as the sibling
-// screens sharing this code declare them.
+// Fields (and members) the screen's handlers share.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -78,8 +77,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private int tt = 59;
         private CarnetExtranjeria v_carnetExtranjeria;
 
-        // Constructors as its callers create it (FrmRevisorTramite, FrmRevisorTramiteVisa, UserTramite),
-        // in the form of FrmCedulaNotificacionVisa's.
+        // Constructors as its callers create it (FrmRevisorTramite, FrmRevisorTramiteVisa, UserTramite).
         public FrmCedulaNotificacion()
         {
             InitializeComponent();
@@ -184,7 +182,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
 
         // Dependency the file is released to when office 27 closes it; the approval path of this
-        // screen (FrmCedulaNotificacion.Guardar.cs) releases office 27 to "25" by number.
+        // screen (cmdGuardar_Click) releases office 27 to "25" by number.
         private static class DependenciasInm
         {
             public const string OFI_PRIN_MIGRACIONES = "25";
