@@ -1,5 +1,4 @@
-// Fields the screen's own code reads but no piece declared; types as the sibling screens sharing
-// this code (FrmSolicitudesCUE, FrmCulminacionMasivaExp) declare them.
+// Fields the screen's handlers share.
 namespace Torbeto.Sim.Interfaz.Inm
 {
     partial class FrmSolicitudesCUE_Evaluacion

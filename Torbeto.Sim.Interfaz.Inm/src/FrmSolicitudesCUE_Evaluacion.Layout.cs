@@ -1,4 +1,4 @@
-// Layout written for the missing designer code: the controls declared in the class, placed plainly, and the handlers named after them wired.
+// Layout of the screen: the controls declared in the class, placed plainly, and the handlers named after them wired.
 namespace Torbeto.Sim.Interfaz.Inm
 {
     partial class FrmSolicitudesCUE_Evaluacion
