@@ -3,6 +3,6 @@ namespace Torbeto.Sim.Interfaz.Inm
 {
     partial class FrmSolicitudesCUE_Evaluacion
     {
-        private long a;
+        private long codigoFirma;
     }
 }
