@@ -1,6 +1,4 @@
-// The rest of FrmPersona written for the build: the first commit holds its handlers only (no
-// constructor, fields, load or save). Written from the callers (FrmPeruanoBuscar.cs.cs) and the
-// names the handlers use.
+// FrmPersona's fields, constructor, load and save.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

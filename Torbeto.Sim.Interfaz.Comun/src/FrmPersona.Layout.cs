@@ -1,4 +1,4 @@
-// Layout of FrmPersona written for the build: the first commit holds its handlers but no designer code.
+// Layout of FrmPersona.
 // Each control the code uses is created and placed plainly; events go to the handlers named after them.
 using System;
 using System.Drawing;
