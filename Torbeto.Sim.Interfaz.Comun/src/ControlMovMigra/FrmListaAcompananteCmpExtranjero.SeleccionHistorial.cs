@@ -320,7 +320,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                             // dFechaControls, not on today. It applies no 5-hour
                                             // window because the search was already filtered by
                                             // that control date.
-                                            dFechaNacimientoHistorial = (DateTime)t_AcompanaMovMigraDetalle[0].dFechaNacimiento;
+                                            dFechaNacimientoHistorial = t_AcompanaMovMigraDetalle[0].dFechaNacimiento;
                                             int nEdadHistorial = Funciones.CalcularEdad(dFechaNacimientoHistorial.Date, dFechaControls);
                                             if (nEdadHistorial <= 13)
                                             {
@@ -488,7 +488,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                             //PARA CONTROL DE SALIDA
                                             if (sIdModuloDigita_Env == "SIM-CMP" || sIdModuloDigita_Env == "SIM-MCM")
                                             {
-                                                dFechaNacimientoHistorial = (DateTime)t_AcompanaMovMigraDetalle[0].dFechaNacimiento;
+                                                dFechaNacimientoHistorial = t_AcompanaMovMigraDetalle[0].dFechaNacimiento;
                                                 int nEdadHistorial = Funciones.CalcularEdad(dFechaNacimientoHistorial.Date, Globales.ServicioRemoto.FechaActual());
                                                 if (nEdadHistorial <= 13)
                                                 {
@@ -506,7 +506,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                                 
 
                                                 DateTime CurrentDate = Globales.ServicioRemoto.FechaActual();
-                                                DateTime HistorialDate = (DateTime)t_AcompanaMovMigraDetalle[0].dFechaControl;
+                                                DateTime HistorialDate = t_AcompanaMovMigraDetalle[0].dFechaControl;
 
                                                 DateTime HistorialDate2 = HistorialDate;
                                                 TimeSpan nDiasTranscurridos = CurrentDate.Subtract(HistorialDate2);
@@ -538,7 +538,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                             //RECEPCION CONTROL MIGRATORIO
                                             if (sIdModuloDigita_Env == "SIM-RCM")
                                             {
-                                                dFechaNacimientoHistorial = (DateTime)t_AcompanaMovMigraDetalle[0].dFechaNacimiento;
+                                                dFechaNacimientoHistorial = t_AcompanaMovMigraDetalle[0].dFechaNacimiento;
                                                 int nEdadHistorial = Funciones.CalcularEdad(dFechaNacimientoHistorial.Date, dFechaControls);
                                                 if (nEdadHistorial <= 13)
                                                 {
@@ -685,7 +685,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                             //PARA CONTROL DE SALIDA
                                             if (sIdModuloDigita_Env == "SIM-CMP" || sIdModuloDigita_Env == "SIM-MCM")
                                             {
-                                                dFechaNacimientoHistorial = (DateTime)t_AcompanaMovMigraDetalle[0].dFechaNacimiento;
+                                                dFechaNacimientoHistorial = t_AcompanaMovMigraDetalle[0].dFechaNacimiento;
                                                 int nEdadHistorial = Funciones.CalcularEdad(dFechaNacimientoHistorial.Date, Globales.ServicioRemoto.FechaActual());
                                                 if (nEdadHistorial <= 13)
                                                 {
@@ -706,7 +706,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                                 
 
                                                 DateTime CurrentDate = Globales.ServicioRemoto.FechaActual();
-                                                DateTime HistorialDate = (DateTime)t_AcompanaMovMigraDetalle[0].dFechaControl;
+                                                DateTime HistorialDate = t_AcompanaMovMigraDetalle[0].dFechaControl;
 
                                                 DateTime HistorialDate2 = HistorialDate;
                                                 TimeSpan nDiasTranscurridos = CurrentDate.Subtract(HistorialDate2);
@@ -738,7 +738,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                             //RECEPCION CONTROL MIGRATORIO
                                             if (sIdModuloDigita_Env == "SIM-RCM")
                                             {
-                                                dFechaNacimientoHistorial = (DateTime)t_AcompanaMovMigraDetalle[0].dFechaNacimiento;
+                                                dFechaNacimientoHistorial = t_AcompanaMovMigraDetalle[0].dFechaNacimiento;
                                                 int nEdadHistorial = Funciones.CalcularEdad(dFechaNacimientoHistorial.Date, dFechaControls);
                                                 if (nEdadHistorial <= 13)
                                                 {
