@@ -258,7 +258,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             // For Temporal the value is a day count from the current date, e.g. 90
                             // days from 01/03 gives 30/05. It is capped at 365 just above.
-                            DateTime time = this.m_fechaActual.AddDays((double)days);
+                            DateTime time = this.m_fechaActual.AddDays(days);
                             this.ctlFecha.Text = time.ToShortDateString();
                         }
                         else if (text1 == "R")
@@ -426,7 +426,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 {
                                     if (text3 == "T")
                                     {
-                                        time = this.m_DocumentoResolucion.FechaEnvio.Value.AddDays((double)this.m_CCM.Permanencia);
+                                        time = this.m_DocumentoResolucion.FechaEnvio.Value.AddDays(this.m_CCM.Permanencia);
                                         this.ctlFecha.Text = time.ToShortDateString();
                                     }
                                     else if (text3 == "R")
