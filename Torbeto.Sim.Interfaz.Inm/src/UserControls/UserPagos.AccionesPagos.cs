@@ -82,7 +82,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                         }
                         else
                         {
-                            monedaPago = Globales.ServicioRemoto.MonedaLeer((int) pagos.IdMoneda);
+                            monedaPago = Globales.ServicioRemoto.MonedaLeer(pagos.IdMoneda);
                         }
 
                         pagoRpt.Moneda = monedaPago.Nombre;
