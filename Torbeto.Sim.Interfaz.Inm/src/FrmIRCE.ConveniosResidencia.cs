@@ -479,10 +479,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                         //Solo se registro el visa turista
                         if (m_listatramitePrevio.Count >= 1 && m_listatramitePrevio2.Count == 0)
                         {
-                            m_VisaPer = Globales.ServicioRemoto.VisaLeer(((Tramite)m_listatramitePrevio[0]).NumeroTramite, false);
+                            m_VisaPer = Globales.ServicioRemoto.VisaLeer(m_listatramitePrevio[0].NumeroTramite, false);
                             // Procedures registered before the fixed cutoff date never qualify,
                             // whatever the visa says.
-                            if (((Tramite)m_listatramitePrevio[0]).FechaHora >= Convert.ToDateTime("28/03/2017"))
+                            if (m_listatramitePrevio[0].FechaHora >= Convert.ToDateTime("28/03/2017"))
                             {
 
                                 // When the visa cannot be read, RegFamPer is left unchanged and is
@@ -516,8 +516,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // the flag methods above read ConvAcueVencIndef from that field. This
                             // method therefore has to run before them for that value to be
                             // current.
-                            m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(((Tramite)m_listatramitePrevio2[0]).NumeroTramite, true);
-                            if (((Tramite)m_listatramitePrevio2[0]).FechaHora >= Convert.ToDateTime("28/03/2017"))
+                            m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(m_listatramitePrevio2[0].NumeroTramite, true);
+                            if (m_listatramitePrevio2[0].FechaHora >= Convert.ToDateTime("28/03/2017"))
                             {
                                 if (m_CambCalMigPer != null)
                                 {
@@ -544,10 +544,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                             RegFamPer = false;
                         }
                         //Se registraron las dos entonces comparo el que tenga un registro proximo
-                        else if (((Tramite)m_listatramitePrevio[0]).FechaHora > ((Tramite)m_listatramitePrevio2[0]).FechaHora )
+                        else if (m_listatramitePrevio[0].FechaHora > m_listatramitePrevio2[0].FechaHora )
                         {
-                            m_VisaPer = Globales.ServicioRemoto.VisaLeer(((Tramite)m_listatramitePrevio[0]).NumeroTramite, false);
-                            if (((Tramite)m_listatramitePrevio[0]).FechaHora >= Convert.ToDateTime("28/03/2017"))
+                            m_VisaPer = Globales.ServicioRemoto.VisaLeer(m_listatramitePrevio[0].NumeroTramite, false);
+                            if (m_listatramitePrevio[0].FechaHora >= Convert.ToDateTime("28/03/2017"))
                             {
 
                                 if (m_VisaPer != null)
@@ -570,8 +570,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         else
                         {
-                            m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(((Tramite)m_listatramitePrevio2[0]).NumeroTramite, true);
-                            if (((Tramite)m_listatramitePrevio2[0]).FechaHora >= Convert.ToDateTime("28/03/2017"))
+                            m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(m_listatramitePrevio2[0].NumeroTramite, true);
+                            if (m_listatramitePrevio2[0].FechaHora >= Convert.ToDateTime("28/03/2017"))
                             {
                                 if (m_CambCalMigPer != null)
                                 {
@@ -604,8 +604,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                         //Solo se registro el visa turista
                         if (m_listatramitePrevio.Count >=1 && m_listatramitePrevio2.Count==0 && m_listatramitePrevio3.Count==0)
                         {
-                            m_VisaPer = Globales.ServicioRemoto.VisaLeer(((Tramite)m_listatramitePrevio[0]).NumeroTramite, false);
-                            if (((Tramite)m_listatramitePrevio[0]).FechaHora >= Convert.ToDateTime("28/03/2017"))
+                            m_VisaPer = Globales.ServicioRemoto.VisaLeer(m_listatramitePrevio[0].NumeroTramite, false);
+                            if (m_listatramitePrevio[0].FechaHora >= Convert.ToDateTime("28/03/2017"))
                             {
                                 if (m_VisaPer != null)
                                 {
@@ -629,8 +629,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                             //Solo se registro el cambio de calidad
                         else if (m_listatramitePrevio2.Count >= 1 && m_listatramitePrevio.Count==0 && m_listatramitePrevio3.Count == 0)
                         {
-                            m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(((Tramite)m_listatramitePrevio2[0]).NumeroTramite, true);
-                            if (((Tramite)m_listatramitePrevio2[0]).FechaHora >= Convert.ToDateTime("28/03/2017"))
+                            m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(m_listatramitePrevio2[0].NumeroTramite, true);
+                            if (m_listatramitePrevio2[0].FechaHora >= Convert.ToDateTime("28/03/2017"))
                             {
                                 if (m_CambCalMigPer != null)
                                 {
@@ -652,8 +652,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                         //Solo se registro el documento de extraajeria
                         else if (m_listatramitePrevio3.Count>= 1 && m_listatramitePrevio.Count == 0 && m_listatramitePrevio2.Count == 0)
                         {
-                            m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(((Tramite)m_listatramitePrevio3[0]).NumeroTramite, true);
-                            if (((Tramite)m_listatramitePrevio3[0]).FechaHora >= Convert.ToDateTime("28/03/2017"))
+                            m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(m_listatramitePrevio3[0].NumeroTramite, true);
+                            if (m_listatramitePrevio3[0].FechaHora >= Convert.ToDateTime("28/03/2017"))
                             {
                                 if (m_CambCalMigPer != null)
                                 {
@@ -673,10 +673,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                         }
                         //Se registraron dos o tres entonces comparo el que tenga un registro proximo
-                        else if (m_listatramitePrevio.Count >= 1 && (m_listatramitePrevio2.Count == 0 || ((Tramite)m_listatramitePrevio[0]).FechaHora > ((Tramite)m_listatramitePrevio2[0]).FechaHora) && (m_listatramitePrevio3.Count == 0 || ((Tramite)m_listatramitePrevio[0]).FechaHora> ((Tramite)m_listatramitePrevio3[0]).FechaHora))
+                        else if (m_listatramitePrevio.Count >= 1 && (m_listatramitePrevio2.Count == 0 || m_listatramitePrevio[0].FechaHora > m_listatramitePrevio2[0].FechaHora) && (m_listatramitePrevio3.Count == 0 || m_listatramitePrevio[0].FechaHora> m_listatramitePrevio3[0].FechaHora))
                         {
-                            m_VisaPer = Globales.ServicioRemoto.VisaLeer(((Tramite)m_listatramitePrevio[0]).NumeroTramite, false);
-                            if (((Tramite)m_listatramitePrevio[0]).FechaHora >= Convert.ToDateTime("28/03/2017"))
+                            m_VisaPer = Globales.ServicioRemoto.VisaLeer(m_listatramitePrevio[0].NumeroTramite, false);
+                            if (m_listatramitePrevio[0].FechaHora >= Convert.ToDateTime("28/03/2017"))
                             {
 
                                 if (m_VisaPer != null)
@@ -696,10 +696,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                                RegFamPer = false;//Si es el proximo de la lista es visa turista y no es visa familiar no tiene derecho
                             }
                         }
-                        else if (m_listatramitePrevio2.Count >= 1 && (m_listatramitePrevio.Count == 0 || ((Tramite)m_listatramitePrevio2[0]).FechaHora> ((Tramite)m_listatramitePrevio[0]).FechaHora) && (m_listatramitePrevio3.Count == 0 || ((Tramite)m_listatramitePrevio2[0]).FechaHora > ((Tramite)m_listatramitePrevio3[0]).FechaHora))
+                        else if (m_listatramitePrevio2.Count >= 1 && (m_listatramitePrevio.Count == 0 || m_listatramitePrevio2[0].FechaHora> m_listatramitePrevio[0].FechaHora) && (m_listatramitePrevio3.Count == 0 || m_listatramitePrevio2[0].FechaHora > m_listatramitePrevio3[0].FechaHora))
                         {
-                            m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(((Tramite)m_listatramitePrevio2[0]).NumeroTramite, true);
-                            if (((Tramite)m_listatramitePrevio2[0]).FechaHora >= Convert.ToDateTime("28/03/2017"))
+                            m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(m_listatramitePrevio2[0].NumeroTramite, true);
+                            if (m_listatramitePrevio2[0].FechaHora >= Convert.ToDateTime("28/03/2017"))
                             {
                                 if (m_CambCalMigPer != null)
                                 {
@@ -718,10 +718,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 RegFamPer = false;
                             }
                         }
-                        else if (m_listatramitePrevio3.Count >= 1 && (m_listatramitePrevio.Count == 0 || ((Tramite)m_listatramitePrevio3[0]).FechaHora > ((Tramite)m_listatramitePrevio[0]).FechaHora) && (m_listatramitePrevio2.Count == 0 || ((Tramite)m_listatramitePrevio3[0]).FechaHora > ((Tramite)m_listatramitePrevio2[0]).FechaHora))
+                        else if (m_listatramitePrevio3.Count >= 1 && (m_listatramitePrevio.Count == 0 || m_listatramitePrevio3[0].FechaHora > m_listatramitePrevio[0].FechaHora) && (m_listatramitePrevio2.Count == 0 || m_listatramitePrevio3[0].FechaHora > m_listatramitePrevio2[0].FechaHora))
                         {
-                            m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(((Tramite)m_listatramitePrevio3[0]).NumeroTramite, true);
-                            if (((Tramite)m_listatramitePrevio3[0]).FechaHora >= Convert.ToDateTime("28/03/2017"))
+                            m_CambCalMigPer = Globales.ServicioRemoto.CambioCalMigLeer(m_listatramitePrevio3[0].NumeroTramite, true);
+                            if (m_listatramitePrevio3[0].FechaHora >= Convert.ToDateTime("28/03/2017"))
                             {
                                 if (m_CambCalMigPer != null)
                                 {
