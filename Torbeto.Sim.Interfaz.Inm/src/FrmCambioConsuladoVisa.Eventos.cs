@@ -75,15 +75,15 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // Only trámites whose type matches m_tipoTramiteVisa can be linked; any other pick
                 // is dropped before the text boxes change.
-                if (((Tramite)frm.ResultadoTramite).IdTipoTramite != m_tipoTramiteVisa)
+                if (frm.ResultadoTramite.IdTipoTramite != m_tipoTramiteVisa)
                 {
                     MessageBox.Show("El Tramite seleccionado no es un tramite de Solicitud de Visas.", "Mensaje",
                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
 
-                ctlTramiteAnt.Text = ((Tramite)frm.ResultadoTramite).NumeroTramite;
-                ctlIpoTramite.Text = ((Tramite)frm.ResultadoTramite).DescTipoTramite;
+                ctlTramiteAnt.Text = frm.ResultadoTramite.NumeroTramite;
+                ctlIpoTramite.Text = frm.ResultadoTramite.DescTipoTramite;
 
                 // Runs the same validation as typing the number by hand, so linking from the
                 // search dialog also asks for confirmation and moves beneficiaries.
