@@ -210,12 +210,12 @@ namespace Torbeto.Sim.Interfaz.Inm
             // again needs IMPRIMIR_NOTIFICACION.
             if (m_notificacion == null)
             {
-                if (!Funciones.VerificaPermisoUsuario(((Operador) Globales.UsuarioActual).IdOperador, "EDITAR_NOTIFIC"))
+                if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_NOTIFIC"))
                     return;
             }
             else
             {
-                if (!Funciones.VerificaPermisoUsuario(((Operador) Globales.UsuarioActual).IdOperador, "IMPRIMIR_NOTIFICACION"))
+                if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "IMPRIMIR_NOTIFICACION"))
                     return;
             }
             try
