@@ -141,7 +141,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         sIdDependenciaLiberar = DependenciasInm.OFI_PRIN_MIGRACIONES;
                     }
-                    Globales.ServicioRemoto.ExpedienteRevisorCuliminar(oTramiteActual.NumeroTramite, ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, sIdDependenciaLiberar, "", "");
+                    Globales.ServicioRemoto.ExpedienteRevisorCuliminar(oTramiteActual.NumeroTramite, Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador, sIdDependenciaLiberar, "", "");
 
                     // The notice prints only after the file has been released. It reuses the
                     // original click's sender and args.
@@ -229,7 +229,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     sIdDependenciaLiberar = DependenciasInm.OFI_PRIN_MIGRACIONES;
                 }
-                Globales.ServicioRemoto.ExpedienteRevisorCuliminar(oTramiteActual.NumeroTramite, ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador,
+                Globales.ServicioRemoto.ExpedienteRevisorCuliminar(oTramiteActual.NumeroTramite, Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador,
                     sIdDependenciaLiberar, "", "");
                 this.cmdImprimir_Click(sender, e);
             }
@@ -301,7 +301,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     sIdDependenciaLiberar = DependenciasInm.OFI_PRIN_MIGRACIONES;
                 }
-                Globales.ServicioRemoto.ExpedienteRevisorCuliminar(oTramiteActual.NumeroTramite, ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador,
+                Globales.ServicioRemoto.ExpedienteRevisorCuliminar(oTramiteActual.NumeroTramite, Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador,
                     sIdDependenciaLiberar, "", "");
                 this.cmdImprimir_Click(sender, e);
             }
@@ -378,7 +378,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     sIdDependenciaLiberar = Globales.DependenciaConfigurada;
                 }
-                Globales.ServicioRemoto.ExpedienteRevisorCuliminar(oTramiteActual.NumeroTramite, ((Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador,
+                Globales.ServicioRemoto.ExpedienteRevisorCuliminar(oTramiteActual.NumeroTramite, Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador,
                     sIdDependenciaLiberar, "", "");
                 this.cmdImprimir_Click(sender, e);
             }

@@ -77,11 +77,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // unchanged.
                     if (_Tramite.IdDependencia.Trim() != "25")
                     {
-                        if (_Tramite.IdDependencia.Trim() == "90" && Comun.Funciones.VerificaPermisoUsuario(((Entidad.Operador)Comun.Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true) == true)
+                        if (_Tramite.IdDependencia.Trim() == "90" && Comun.Funciones.VerificaPermisoUsuario(Comun.Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true) == true)
                             JZLima = 1;
-                        else if (_Tramite.IdDependencia.Trim() == "101" && Comun.Funciones.VerificaPermisoUsuario(((Entidad.Operador)Comun.Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true) == true)
+                        else if (_Tramite.IdDependencia.Trim() == "101" && Comun.Funciones.VerificaPermisoUsuario(Comun.Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true) == true)
                             JZLima = 1;
-                        else if (_Tramite.IdDependencia.Trim() == "102" && Comun.Funciones.VerificaPermisoUsuario(((Entidad.Operador)Comun.Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true) == true)
+                        else if (_Tramite.IdDependencia.Trim() == "102" && Comun.Funciones.VerificaPermisoUsuario(Comun.Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true) == true)
                             JZLima = 1;
                         else
                         {
@@ -309,7 +309,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                         reserv = Comun.Globales.DependenciaConfigurada;
 
-                    Comun.Globales.ServicioRemoto.ExpedienteRevisorCuliminar(_Tramite.NumeroTramite, ((Entidad.Operador)Comun.Globales.UsuarioActual).IdOperador, reserv, "", "");
+                    Comun.Globales.ServicioRemoto.ExpedienteRevisorCuliminar(_Tramite.NumeroTramite, Comun.Globales.UsuarioActual.IdOperador, reserv, "", "");
                     // Printing runs automatically once the approval is complete.
                     cmdImprimir_Click(sender, e);
                     #endregion ETAPAS_INM
@@ -353,10 +353,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                             if (m_etapaActual.IdEtapa == Convert.ToInt32(Comun.Globales.ParametroMaestro["ID_ETAPA_CONFOR_UCI"]) && m_etapaActual.Estado == "I")
                             {
 
-                                if (m_etapaActual.IdEtapa == Convert.ToInt32(Comun.Globales.ParametroMaestro["ID_ETAPA_CONFOR_UCI"]) && Comun.Funciones.VerificaPermisoUsuario(((Entidad.Operador)Comun.Globales.UsuarioActual).IdOperador, "APROETACONFORM_UCI", true, true) == false)
+                                if (m_etapaActual.IdEtapa == Convert.ToInt32(Comun.Globales.ParametroMaestro["ID_ETAPA_CONFOR_UCI"]) && Comun.Funciones.VerificaPermisoUsuario(Comun.Globales.UsuarioActual.IdOperador, "APROETACONFORM_UCI", true, true) == false)
                                     return;
 
-                                if (Comun.Funciones.VerificaPermisoUsuario(((Entidad.Operador)Comun.Globales.UsuarioActual).IdOperador, "APRO_TRAM_PERTRAB", true, true) == false)
+                                if (Comun.Funciones.VerificaPermisoUsuario(Comun.Globales.UsuarioActual.IdOperador, "APRO_TRAM_PERTRAB", true, true) == false)
                                     return;
 
                                 DialogResult result = MessageBox.Show("¿ Desea Finalizar el trámite de Permiso de Trabajo ?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -421,7 +421,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // Unlike the other path, the configured office is passed unchanged, with no
                 // mapping from 27 to 25.
-                Comun.Globales.ServicioRemoto.ExpedienteRevisorCuliminar(_Tramite.NumeroTramite, ((Entidad.Operador)Comun.Globales.UsuarioActual).IdOperador, Comun.Globales.DependenciaConfigurada, "", "");
+                Comun.Globales.ServicioRemoto.ExpedienteRevisorCuliminar(_Tramite.NumeroTramite, Comun.Globales.UsuarioActual.IdOperador, Comun.Globales.DependenciaConfigurada, "", "");
                 if (!tramiteFinalizado)
                     cmdImprimir_Click(sender, e);
             }
@@ -442,7 +442,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             Boolean flgResultado = false;
             //Si tiene permiso
-            if (Comun.Funciones.VerificaPermisoUsuario(((Entidad.Operador)Comun.Globales.UsuarioActual).IdOperador, "APROBAR_ETAPA_REG_PRORRO", true, true) == true)
+            if (Comun.Funciones.VerificaPermisoUsuario(Comun.Globales.UsuarioActual.IdOperador, "APROBAR_ETAPA_REG_PRORRO", true, true) == true)
             {
                 //Obtenemos los datos del Tramite
                 Entidad.TramiteInm objTramite = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.TramiteInmLeer(lblNumeroTramite.Text, false);
