@@ -546,7 +546,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     Int32 idmotivo = Convert.ToInt32(Globales.ParametroMaestro["ID_MOT_ENVIAR_VENT_CE"]);
                     var ListadoTramitesAEnviar = new List<Torbeto.Sim.Entidad.TramiteInm>();
                     ListadoTramitesAEnviar.Add(tramiteInmPruebita);
-                    Globales.ServicioRemoto.TramiteInmEnviar(ListadoTramitesAEnviar, Globales.DependenciaConfigurada, Globales.ServicioRemoto.ParametroLeerUnParam("ID_AREA_INMIGRACION"), ((Operador)Globales.UsuarioActual).IdOperador, idmotivo, "CARNET IMPRESO");
+                    Globales.ServicioRemoto.TramiteInmEnviar(ListadoTramitesAEnviar, Globales.DependenciaConfigurada, Globales.ServicioRemoto.ParametroLeerUnParam("ID_AREA_INMIGRACION"), Globales.UsuarioActual.IdOperador, idmotivo, "CARNET IMPRESO");
                 }
             }
 

@@ -201,7 +201,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // ValidarNumeroPreImpreso skip its own save.
                     if (!string.IsNullOrEmpty(carne.NumPreImpreso))
                     {
-                        if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "ACTUALIZA_MOTIVO_NROPREIMPR_CE", false, true))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "ACTUALIZA_MOTIVO_NROPREIMPR_CE", false, true))
                         {
                             btnActualizarNumPreImpreso.Enabled = true;
                         }
@@ -355,7 +355,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // report file.
                 if ((oInscripcion != null) && (oInscripcion.vArchivo != null))
                 {
-                    bMostrarImprimirViewer = Funciones.VerificaPermisoUsuario_2(((Operador)Globales.UsuarioActual).IdOperador, "IMPRIMIR_FICHA_RCE", true, true);
+                    bMostrarImprimirViewer = Funciones.VerificaPermisoUsuario_2(Globales.UsuarioActual.IdOperador, "IMPRIMIR_FICHA_RCE", true, true);
                     bool bExportarReporte = true;
                     // The print and export flags of the viewer follow the IMPRIMIR_FICHA_RCE
                     // permission. The first flag is always on.
@@ -426,7 +426,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             bool isError = false;
             // The check runs only in the print authorisation stage, and only for operators with
             // APROETA_IMPRESION_IRCE. In every other case it passes.
-            if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETA_IMPRESION_IRCE", true, true))
+            if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_IMPRESION_IRCE", true, true))
             {
                 bool flagHumanitaria = VerificaExistenciaPersonaHumanitaria(this.Beneficiario.IdPersona);
                 // A humanitarian beneficiary also needs the ministry office data to pass
@@ -504,7 +504,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // corrected state.
                 Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite
                        , tramiteInmPruebita.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS"
-                       , Globales.UsuarioActual.IdSesion, ((Operador)Globales.UsuarioActual).IdOperador);
+                       , Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
 
                 rbtObservado.Checked = false;
                 rbtSubsanado.Checked = true;
@@ -575,7 +575,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // after the controls are updated.
                     Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite
                         , tramiteInmPruebita.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS"
-                        , Globales.UsuarioActual.IdSesion, ((Operador)Globales.UsuarioActual).IdOperador);
+                        , Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
 
                 bFlag = false;
             }

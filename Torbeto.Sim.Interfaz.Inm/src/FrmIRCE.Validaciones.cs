@@ -153,7 +153,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         else
                         {
                             // Validar si el usuario tiene permiso para aprobar direcciones
-                            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETADIRECC", true, true))
+                            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETADIRECC", true, true))
                             {
                                 validacion = false;
                                 return validacion;
@@ -209,7 +209,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         else
                         {
                             // Validar si el usuario tiene permiso para aprobar direcciones
-                            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETADIRECC", true, true))
+                            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETADIRECC", true, true))
                             {
                                 validacion = false;
                                 return validacion;
@@ -265,7 +265,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         else
                         {
                             // Validar si el usuario tiene permiso para aprobar direcciones
-                            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETADIRECC", true, true))
+                            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETADIRECC", true, true))
                             {
                                 validacion = false;
                                 return validacion;
@@ -321,7 +321,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         else
                         {
                             // Validar si el usuario tiene permiso para aprobar direcciones
-                            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETADIRECC", true, true))
+                            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETADIRECC", true, true))
                             {
                                 validacion = false;
                                 return validacion;
