@@ -152,7 +152,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     hoja_trabajo.Cells[4, 11] = "HORA:";
                     hoja_trabajo.Cells[4, 12] = Globales.ServicioRemoto.FechaActual().ToShortTimeString();
                     hoja_trabajo.Cells[5, 11] = "USUARIO:";
-                    hoja_trabajo.Cells[5, 12] = Globales.ServicioRemoto.UsuarioObtenerNombre(((Operador)Globales.UsuarioActual).IdOperador);
+                    hoja_trabajo.Cells[5, 12] = Globales.ServicioRemoto.UsuarioObtenerNombre(Globales.UsuarioActual.IdOperador);
 
                     //Creando cabecera
                     hoja_trabajo.Cells[9, 7] = "REPORTE DE SOLICITUD CUE, ETAPAS Y COINCIDENCIAS";
@@ -415,7 +415,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     String UserAsignVigente = DgSolicitudCUE.Rows[e.RowIndex].Cells["sNombreUsuarioB"].Value.ToString();
 
                     Int32 P_USERCtesCUE = Convert.ToInt32(DgSolicitudCUE.Rows[e.RowIndex].Cells["nIdOperadorB"].Value);
-                    Int32 P_USERMatch = ((Operador)Globales.UsuarioActual).IdOperador;
+                    Int32 P_USERMatch = Globales.UsuarioActual.IdOperador;
 
                     String NumeroTram = DgSolicitudCUE.Rows[e.RowIndex].Cells["sNumeroTramiteB"].Value.ToString();
                     String EtapaCUE = DgSolicitudCUE.Rows[e.RowIndex].Cells["sEtapa"].Value.ToString();

@@ -453,7 +453,7 @@ namespace Torbeto.Sim.Interfaz.Inm
       oSolicitudCUE.sTipo = "13";
       // The query is scoped to the current operator. nPermisoReasigUsu is 1 or 0 depending on
       // chkRolAdminSoliCUE.
-      oSolicitudCUE.nIdOperadorCUE = ((Operador)Globales.UsuarioActual).IdOperador;
+      oSolicitudCUE.nIdOperadorCUE = Globales.UsuarioActual.IdOperador;
       oSolicitudCUE.nPermisoReasigUsu = G_nPermisoReasigUsu_CUE;
       oSolicitudCUE.dFechaInicio = null;
       oSolicitudCUE.dFechaFinal = null;

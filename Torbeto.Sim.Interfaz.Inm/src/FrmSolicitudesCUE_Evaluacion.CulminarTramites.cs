@@ -36,7 +36,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
                         {
                             // Options D, N, B and E go through SINE. The first failed send stops
                             // the loop, so later procedures in the list are not attempted.
-                            bool notificado = NotificarSine(tramiteInmPruebita as TramiteInm);
+                            bool notificado = NotificarSine(tramiteInmPruebita);
 
 
                             if (notificado == true)
@@ -127,7 +127,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
                         {
                             // The first failed SINE send stops the loop, so later procedures in
                             // the list are not attempted.
-                            bool notificado = NotificarSine(tramiteInmPruebita as TramiteInm);
+                            bool notificado = NotificarSine(tramiteInmPruebita);
 
 
                             if (notificado == true)

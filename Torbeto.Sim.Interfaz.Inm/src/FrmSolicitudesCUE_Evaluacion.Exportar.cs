@@ -215,7 +215,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 oRng.Borders.Weight = Excel.XlBorderWeight.xlThin;
 
                 Excel.Range RangoImagen = (Excel.Range)oSheet.Cells[1, 1];
-                Image imgL = (Image)Properties.Resources.cabecera_migra;
+                Image imgL = Properties.Resources.cabecera_migra;
                 // The logo is scaled to 338x110 pixels so it fits above the title block that
                 // starts at row 3.
                 imgL = new Bitmap(imgL, new Size(338, 110));
@@ -346,7 +346,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 oRng2.Borders.Weight = Excel.XlBorderWeight.xlThin;
 
                 Excel.Range RangoImagen2 = (Excel.Range)oSheetOriginal.Cells[1, 1];
-                Image imgL2 = (Image)Properties.Resources.cabecera_migra;
+                Image imgL2 = Properties.Resources.cabecera_migra;
                 imgL2 = new Bitmap(imgL2, new Size(338, 110));
                 Clipboard.SetImage(imgL2);
                 oSheetOriginal.Paste(RangoImagen2, false);

@@ -130,7 +130,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Type "13" asks the service for the request list;
             // CargaCantidadesAnalisis_SolicitudCUE uses "14" for the counters.
             SolicitudCUE.sTipo = "13";
-            SolicitudCUE.nIdOperadorCUE = ((Operador)Globales.UsuarioActual).IdOperador;
+            SolicitudCUE.nIdOperadorCUE = Globales.UsuarioActual.IdOperador;
             SolicitudCUE.nPermisoReasigUsu = this.G_nPermisoReasigUsu_CUE;
 
 
@@ -620,7 +620,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				// when a data source is bound.
 				this.DgSolicitudCUE.AutoGenerateColumns = false;
 				SolicitudCUE.sTipo = "14";
-				SolicitudCUE.nIdOperadorCUE = ((Operador)Globales.UsuarioActual).IdOperador;
+				SolicitudCUE.nIdOperadorCUE = Globales.UsuarioActual.IdOperador;
                 SolicitudCUE.nPermisoReasigUsu = this.G_nPermisoReasigUsu_CUE;
 
                 this.CantidadSolicitudCUE = Globales.ServicioRemoto.ObtenerSolicitudCUE(SolicitudCUE);

@@ -27,7 +27,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The type code selects which list the service returns. The other load uses a
                 // different code for the single-request query.
                 oSolicitudCUE.sTipo = "11";
-                oSolicitudCUE.nIdOperadorCUE = ((Operador)Globales.UsuarioActual).IdOperador;
+                oSolicitudCUE.nIdOperadorCUE = Globales.UsuarioActual.IdOperador;
                 oSolicitudCUE.dFechaInicio = Globales.ServicioRemoto.FechaActual().Date;
                 // The query window runs from midnight today to midnight tomorrow on the server
                 // date, which covers the whole current day.
@@ -206,7 +206,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 DgSolicitudCUE.AutoGenerateColumns = false;
                 oSolicitudCUE.sTipo = "16";
-                oSolicitudCUE.nIdOperadorCUE = ((Operador)Globales.UsuarioActual).IdOperador;
+                oSolicitudCUE.nIdOperadorCUE = Globales.UsuarioActual.IdOperador;
                 oSolicitudCUE.nIdSolicitudCUE = nIdSolicitudCUE;
                 oSolicitudCUE.nPermisoReasigUsu = G_nPermisoReasigUsu_CUE;
                 oSolicitudCUE_Seleccionado = Globales.ServicioRemoto.ObtenerSolicitudCUE_Lista(oSolicitudCUE);
@@ -368,7 +368,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         // Without that flag, the operator's permission is checked on every
                         // right-click. The menu stays hidden if the check fails.
-                        if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "PERM_REASIG_USU_SOLI_CUE", false, true))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "PERM_REASIG_USU_SOLI_CUE", false, true))
                         {
                             DgSolicitudCUE.Rows[e.RowIndex].Selected = true;
                             DgSolicitudCUE_filaSeleccionada = e.RowIndex;

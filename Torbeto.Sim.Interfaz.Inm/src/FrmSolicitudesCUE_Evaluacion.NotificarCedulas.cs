@@ -69,7 +69,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
             this.CargarEtapas(NumeroTramite);
             Globales.ServicioRemoto.EtapaTramiteInmFinalizar(this.m_etapaActual);
             Globales.ServicioRemoto.ExpedienteRevisorCuliminar(NumeroTramite,
-                ((Operador) Globales.UsuarioActual).IdOperador,
+                Globales.UsuarioActual.IdOperador,
                 cmbDependencia.SelectedValue.ToString(), "", "");
 
             //Enviar Notificacion Automatica
@@ -127,7 +127,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
             this.CargarEtapas(NumeroTramite);
             Globales.ServicioRemoto.EtapaTramiteInmFinalizar(this.m_etapaActual);
             Globales.ServicioRemoto.ExpedienteRevisorCuliminar(NumeroTramite,
-                ((Operador) Globales.UsuarioActual).IdOperador,
+                Globales.UsuarioActual.IdOperador,
                 cmbDependencia.SelectedValue.ToString(), "", "");
 
             //Enviar Notificacion Automatica

@@ -75,7 +75,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 			// The reassignment checkbox is shown, and starts checked, only for operators holding
 			// PERM_REASIG_USU_SOLI_CUE.
-			if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "PERM_REASIG_USU_SOLI_CUE"))
+			if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "PERM_REASIG_USU_SOLI_CUE"))
 			{
 				chkRolAdminSoliCUE.Visible = true;
 				chkRolAdminSoliCUE.Checked = true;
@@ -139,7 +139,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 		private void CargarUsuario()
 		{
-			lblNombOperCUE.Text = Globales.ServicioRemoto.UsuarioObtenerNombre(((Operador)Globales.UsuarioActual).IdOperador);
+			lblNombOperCUE.Text = Globales.ServicioRemoto.UsuarioObtenerNombre(Globales.UsuarioActual.IdOperador);
 		}
 			
 		private void CargarDepedendencia()
