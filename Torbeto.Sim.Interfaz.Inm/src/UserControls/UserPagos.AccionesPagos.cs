@@ -93,7 +93,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                         {
                             exoneraPago =
                                 Globales.ServicioRemoto.ExoneracionLeerPorTramiteTipoPago(
-                                    ((Tramite) ImprimirTramiteInm).NumeroTramite, pagos.IdTipoPago);
+                                    ImprimirTramiteInm.NumeroTramite, pagos.IdTipoPago);
                         }
                         
 
@@ -135,10 +135,10 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                         // rows is the one that gets its parameters and is previewed.
                         if (tipoTramite != 55)
                         {
-                            ficha.SetParameterValue("sDescTramite", ((Tramite) ImprimirTramiteInm).DescTipoTramite);
-                            ficha.SetParameterValue("sNumExped", ((Tramite) ImprimirTramiteInm).NumeroTramite);
+                            ficha.SetParameterValue("sDescTramite", ImprimirTramiteInm.DescTipoTramite);
+                            ficha.SetParameterValue("sNumExped", ImprimirTramiteInm.NumeroTramite);
                             Persona per = new Persona();
-                            per = Globales.ServicioRemoto.PersonaLeer(((Tramite) ImprimirTramiteInm).IdPersona);
+                            per = Globales.ServicioRemoto.PersonaLeer(ImprimirTramiteInm.IdPersona);
                             if (per != null)
                             {
                                 ficha.SetParameterValue("sNombres",
@@ -167,7 +167,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                         {
                             listaper =
                                 Globales.ServicioRemoto.PersonaListarPorNroTramiteInmigracion(
-                                    ((Tramite) ImprimirTramiteInm).NumeroTramite);
+                                    ImprimirTramiteInm.NumeroTramite);
                             foreach (Persona persona in listaper)
                             {
                                 fichaPagos = new FichaPagosMulBenRpt();
@@ -182,8 +182,8 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                             // The subreport takes the applicant rows. They come from the procedure
                             // number, not from the procedure's own IdPersona.
                             fichaMultiple.OpenSubreport("rptFichaPagosMulBen.rpt").SetDataSource(lstListaPagoMul);
-                            fichaMultiple.SetParameterValue("sDescTramite", ((Tramite) ImprimirTramiteInm).DescTipoTramite);
-                            fichaMultiple.SetParameterValue("sNumExped", ((Tramite) ImprimirTramiteInm).NumeroTramite);
+                            fichaMultiple.SetParameterValue("sDescTramite", ImprimirTramiteInm.DescTipoTramite);
+                            fichaMultiple.SetParameterValue("sNumExped", ImprimirTramiteInm.NumeroTramite);
                             fichaMultiple.SetParameterValue("sOperador", Globales.UsuarioActual.Login);
                             Impresion.Preliminar(new ParametrosDevice { MostrarDevice = false }, fichaMultiple, formulario);
                         }
@@ -296,7 +296,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                             {
                                 pago.CodVoucher = row.Cells["CodVoucher"].Value.ToString();
                                 pago.IdPagoTramite = Convert.ToInt32(row.Cells["IdPagoTramite"].Value.ToString());
-                                Globales.ServicioRemoto.RegistraPagoTramiteAsociado(((Tramite) tramiteInm).NumeroTramite, pago.CodVoucher, pago.Fecha, pago.IdTipoPago, m_pagoTramite.IdTipoTramite, pago.IdPagoTramite);
+                                Globales.ServicioRemoto.RegistraPagoTramiteAsociado(tramiteInm.NumeroTramite, pago.CodVoucher, pago.Fecha, pago.IdTipoPago, m_pagoTramite.IdTipoTramite, pago.IdPagoTramite);
                                 registroExitoso = true;
                             }
                         }

@@ -159,9 +159,9 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                         // saved-payment lookup, so a saved record still wins.
                         if (item.IdTipoPago == "5505")
                         {
-                            if (((TramiteInm)tramiteInm).IdTipoTramite == 62)
+                            if (tramiteInm.IdTipoTramite == 62)
                             {
-                                string mdlInv = TramiteMotivo(((TramiteInm)tramiteInm).IdPersona);
+                                string mdlInv = TramiteMotivo(tramiteInm.IdPersona);
 
                                 if (mdlInv == "L")
                                 {
@@ -173,9 +173,9 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                         }
                         if (item.IdTipoPago == "5506")
                         {
-                            if (((TramiteInm)tramiteInm).IdTipoTramite == 62)
+                            if (tramiteInm.IdTipoTramite == 62)
                             {
-                                string mdlAnios = TramiteMotivo(((TramiteInm)tramiteInm).IdPersona);
+                                string mdlAnios = TramiteMotivo(tramiteInm.IdPersona);
 
                                 if (mdlAnios == "L")
                                 {
@@ -209,7 +209,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
 
                         if (pagoExistente == null && item.IdTipoPago == "5523")
                         {
-                            if (((TramiteInm)tramiteInm).IdTipoTramite == 65)
+                            if (tramiteInm.IdTipoTramite == 65)
                             {
                                 pago.NroRecibo = "NNNNNN";
                                 pago.CodVerificacion = "NNNNNN";
