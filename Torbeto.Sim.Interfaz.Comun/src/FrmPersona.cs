@@ -235,7 +235,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             if (tramitePas.Peruano != null)
             {
                 tramiteF001.IdPersona = tramitePas.Peruano.IdPersona;
-                tramiteF001.IdEstadoCivil = Globales.EstadoCivilMaestro[((Persona)tramitePas.Peruano).IdEstadoCivil].Descripcion;
+                tramiteF001.IdEstadoCivil = Globales.EstadoCivilMaestro[tramitePas.Peruano.IdEstadoCivil].Descripcion;
                 tramiteF001.IdProfesion = tramitePas.Peruano.IdProfesion;
                 tramiteF001.Paterno = tramitePas.Peruano.ApellidoPaterno;
                 tramiteF001.Materno = tramitePas.Peruano.ApellidoMaterno;
@@ -243,8 +243,8 @@ namespace Torbeto.Sim.Interfaz.Comun
                 // Any sex code other than "M" prints as FEMENINO.
                 tramiteF001.Sexo = tramitePas.Peruano.Sexo == "M" ? "MASCULINO" : "FEMENINO";
                 tramiteF001.Telefono = tramitePas.Peruano.Telefono;
-                tramiteF001.DescripcionProfesion = Globales.ProfesionMaestro[((Persona)tramitePas.Peruano).IdProfesion].Descripcion;
-                tramiteF001.FechaNacimiento = ((Persona)tramitePas.Peruano).FechaNacimiento;
+                tramiteF001.DescripcionProfesion = Globales.ProfesionMaestro[tramitePas.Peruano.IdProfesion].Descripcion;
+                tramiteF001.FechaNacimiento = tramitePas.Peruano.FechaNacimiento;
                 tramiteF001.Estatura = tramitePas.Peruano.Estatura;
                 tramiteF001.NombrePadre = tramitePas.Peruano.NombrePadre;
                 tramiteF001.NombreMadre = tramitePas.Peruano.NombreMadre;
@@ -263,9 +263,9 @@ namespace Torbeto.Sim.Interfaz.Comun
                 }
                 // For people born abroad the country name is printed. Otherwise the department of
                 // the birth place is printed in the same field.
-                if (((Persona) tramitePas.Peruano).IdPaisNacimiento != "PER")
+                if (tramitePas.Peruano.IdPaisNacimiento != "PER")
                 {
-                    tramiteF001.PaisNacimiento = Globales.PaisMaestro[((Persona) tramitePas.Peruano).IdPaisNacimiento].Nombre;
+                    tramiteF001.PaisNacimiento = Globales.PaisMaestro[tramitePas.Peruano.IdPaisNacimiento].Nombre;
                 }
                 else if (tramitePas.Peruano.IdUbigeoNacimiento != null)
                 {
@@ -392,7 +392,7 @@ namespace Torbeto.Sim.Interfaz.Comun
         private void bwONPE_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             cnom = "";
-            estadoonpe = (RespuestaONPE)Globales.ServicioRemoto.ConsultaONPE(cdni, out cnom, out HTML, out cerror);
+            estadoonpe = Globales.ServicioRemoto.ConsultaONPE(cdni, out cnom, out HTML, out cerror);
             m_sNombres = cnom;
         }
 
