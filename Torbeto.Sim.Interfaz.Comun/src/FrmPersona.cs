@@ -520,7 +520,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
             // m_deuda holds the same numbers as the enum, 0 to 4. ctlNumeroDocumento_Validated
             // maps them back into Resp.
-            if ((int)this.Resp == 0)
+            if (this.Resp == RespuestaONPEPERSONA.SinRespuesta)
                 this.m_deuda = 0;
             if (this.Resp == RespuestaONPEPERSONA.NoAdeuda)
                 this.m_deuda = 1;
