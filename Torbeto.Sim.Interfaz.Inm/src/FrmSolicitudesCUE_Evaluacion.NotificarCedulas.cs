@@ -325,13 +325,13 @@ namespace Torbeto.Sim.Interfaz.Inm {
         /// with "Pre" needs at least three characters for Substring(0, 3).
         /// </summary>
         private void cmbEstado_SelectedIndexChanged(object sender, EventArgs e) {
-            if ((int) txtTipoTramite.Tag == 58 || (int) txtTipoTramite.Tag == 57)
+            if ((int) txtTipoTramite.Tag == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG || (int) txtTipoTramite.Tag == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES)
             {
                 btnNotificar.Visible = false;
                 cmdAprobarEtapa.Visible = true;
             }
 
-            if ((int) txtTipoTramite.Tag == 113) //Regularizacion Extraordinaria
+            if ((int) txtTipoTramite.Tag == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX) //Regularizacion Extraordinaria
             {
                 if (cmbEstado.Text.Substring(0, 1) == "D" || cmbEstado.Text.Substring(0, 1) == "E" ||
                     cmbEstado.Text.Substring(0, 1) == "B") {
@@ -368,7 +368,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
                 }
             }
 
-            if ((int) txtTipoTramite.Tag == 126) //PTP
+            if ((int) txtTipoTramite.Tag == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PTP) //PTP
             {
                 if (cmbEstado.Text.Substring(0, 1) == "D" || cmbEstado.Text.Substring(0, 1) == "E" ||
                     cmbEstado.Text.Substring(0, 1) == "B") {
@@ -418,11 +418,11 @@ namespace Torbeto.Sim.Interfaz.Inm {
         }
 
         private void btnNotificar_Click(object sender, EventArgs e) {
-            if ((int) txtTipoTramite.Tag == 113) //Regularizacion Extraordinaria
+            if ((int) txtTipoTramite.Tag == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX) //Regularizacion Extraordinaria
             {
                 TramitesNotificar();
             }
-            else if ((int) txtTipoTramite.Tag == 126) //PTP 
+            else if ((int) txtTipoTramite.Tag == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PTP) //PTP 
             {
                 TramitesNotificar();
             }
@@ -589,17 +589,17 @@ namespace Torbeto.Sim.Interfaz.Inm {
         private bool mtd_notificar_out_date(string iddocumento) {
             Dictionary<string, object> rNotificacionCedulaCambioCalidad =
                 new Dictionary<string, object>();
-            if (this.tramiteInmPruebita.IdTipoTramite == 58) //NotificacionCedulaCCMTemporal
+            if (this.tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG) //NotificacionCedulaCCMTemporal
             {
                 rNotificacionCedulaCambioCalidad =
                     Globales.ServicioRemoto.NotificacionCedulaCCMTemporal(this.tramiteInmPruebita.NumeroTramite);
             }
-            else if (this.tramiteInmPruebita.IdTipoTramite == 113) //NotificacionRegExt
+            else if (this.tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX) //NotificacionRegExt
             {
                 rNotificacionCedulaCambioCalidad =
                     Globales.ServicioRemoto.NotificacionRegExt(NotifiOpcion, this.tramiteInmPruebita.NumeroTramite);
             }
-            else if (this.tramiteInmPruebita.IdTipoTramite == 126) //NotificacionNuevoPTP
+            else if (this.tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PTP) //NotificacionNuevoPTP
             {
                 rNotificacionCedulaCambioCalidad =
                     Globales.ServicioRemoto.NotificacionNuevoPTP(NotifiOpcion, this.tramiteInmPruebita.NumeroTramite);
@@ -608,17 +608,17 @@ namespace Torbeto.Sim.Interfaz.Inm {
             ExpedienteT01Out rNotExpediente = new ExpedienteT01Out();
 
             string sTipoAsunto = "";
-            if (this.tramiteInmPruebita.IdTipoTramite == 58) {
+            if (this.tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG) {
                 sTipoAsunto = "NOTIFICACIÓN DE CAMBIO DE CALIDAD MIGRATORIA";
                 rNotExpediente = Globales.ServicioRemoto.ConsultarUsuarioSine(this.tramiteInmPruebita.NumeroTramite,
                     TipoTramiteNot.CambioCalidadMigratoria);
             }
-            else if (this.tramiteInmPruebita.IdTipoTramite == 113) {
+            else if (this.tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX) {
                 sTipoAsunto = "NOTIFICACIÓN DE REGULARIZACIÓN MIGRATORIA";
                 rNotExpediente = Globales.ServicioRemoto.ConsultarUsuarioSine(this.tramiteInmPruebita.NumeroTramite,
                     TipoTramiteNot.RegularizacionExtra);
             }
-            else if (this.tramiteInmPruebita.IdTipoTramite == 126) {
+            else if (this.tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PTP) {
                 sTipoAsunto = "NOTIFICACIÓN DE PERMISO TEMPORAL DE PERMANENCIA";
                 rNotExpediente = Globales.ServicioRemoto.ConsultarUsuarioSine(this.tramiteInmPruebita.NumeroTramite,
                     TipoTramiteNot.NuevoPTP);

@@ -200,7 +200,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			{
 				foreach (TipoTramite item in colTipoTramite)
 				{
-					if (item.IdTipoTramite == 113)
+					if (item.IdTipoTramite == (int)TipoTramiteIMN.REG_MIGRA_EX)
 					{
 						txtTipoTramite.Text = item.Sigla;
 						txtTipoTramite.Tag = item.IdTipoTramite;
@@ -217,7 +217,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 						break;
 					}
-                    else if (item.IdTipoTramite == 126)
+                    else if (item.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
                     {
                         txtTipoTramite.Text = item.Sigla;
                         txtTipoTramite.Tag = item.IdTipoTramite;
@@ -253,7 +253,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 foreach (TipoTramite item in colTipoTramite)
                 {
-                    if (item.Sigla == texto && item.IdTipoTramite == 113)
+                    if (item.Sigla == texto && item.IdTipoTramite == (int)TipoTramiteIMN.REG_MIGRA_EX)
                     {
                         txtTipoTramite.Text = item.Sigla;
                         txtTipoTramite.Tag = item.IdTipoTramite;
@@ -275,7 +275,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         label6.Visible = true;
 
                         break;
-                    }else if(item.Sigla == texto && item.IdTipoTramite == 126)
+                    }else if(item.Sigla == texto && item.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
                     {
                         txtTipoTramite.Text = item.Sigla;
                         txtTipoTramite.Tag = item.IdTipoTramite;
@@ -298,7 +298,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         break;
                     }
-                    else if (item.Sigla == texto && item.IdTipoTramite == 58)
+                    else if (item.Sigla == texto && item.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
                     {
                         txtTipoTramite.Text = item.Sigla;
                         txtTipoTramite.Tag = item.IdTipoTramite;
@@ -321,7 +321,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         break;
                     }
-                    else if (item.Sigla == texto && item.IdTipoTramite == 57)
+                    else if (item.Sigla == texto && item.IdTipoTramite == (int)TipoTramiteIMN.PRO_RES)
                     {
                         txtTipoTramite.Text = item.Sigla;
                         txtTipoTramite.Tag = item.IdTipoTramite;
@@ -344,7 +344,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         break;
                     }
-					else if (item.Sigla == texto && item.IdTipoTramite == 56)
+					else if (item.Sigla == texto && item.IdTipoTramite == (int)TipoTramiteIMN.PRO_PERM)
 					{
 						txtTipoTramite.Text = item.Sigla;
 						txtTipoTramite.Tag = item.IdTipoTramite;
@@ -367,7 +367,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 						break;
 					}
-					else if (item.Sigla == texto && item.IdTipoTramite == 55)
+					else if (item.Sigla == texto && item.IdTipoTramite == (int)TipoTramiteIMN.SOL_VISA)
 					{
 						txtTipoTramite.Text = item.Sigla;
 						txtTipoTramite.Tag = item.IdTipoTramite;
@@ -626,11 +626,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // Tag is unboxed to int, so a procedure type must have been loaded into txtTipoTramite
             // before searching. Only types 113 and 126 let the operator pick a state.
-            if ((int)txtTipoTramite.Tag == 113)
+            if ((int)txtTipoTramite.Tag == (int)TipoTramiteIMN.REG_MIGRA_EX)
             {
                 cmbEstado.Enabled = true;
             }
-            else if ((int)txtTipoTramite.Tag == 126)
+            else if ((int)txtTipoTramite.Tag == (int)TipoTramiteIMN.PER_TEM_PTP)
             {
                 cmbEstado.Enabled = true;
             }
