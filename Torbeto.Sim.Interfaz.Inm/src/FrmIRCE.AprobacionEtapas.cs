@@ -203,7 +203,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 #region "VALIDACION ASIGNACIÓN DE VISA RECURRENTE"
 
-                if (tramiteInmPruebita.IdTipoTramite == 62 
+                if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE 
                     && Beneficiario.IdPaisNacionalidad == "VEN" 
                     && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM"
                     )
@@ -414,7 +414,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
             }
 
-            if (tramiteInmPruebita.IdTipoTramite == 62
+            if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE
                 && Beneficiario.IdCalidad != 189
                 && Beneficiario.IdCalidad != 215
                 && Beneficiario.IdCalidad != 275
@@ -569,7 +569,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
             }
 
-            if (tramiteInmPruebita.IdTipoTramite == 62
+            if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE
                 && Beneficiario.IdCalidad != 189
                 && Beneficiario.IdCalidad != 215
                 && Beneficiario.IdCalidad != 275
@@ -598,7 +598,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void UE_ValidarPagos(object sender, Torbeto.Sim.Entidad.TramiteInm tramiteInm, ref Boolean Cancelar)
         {
-            if (tramiteInmPruebita.IdTipoTramite == 62
+            if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE
                 && Beneficiario.IdPaisNacionalidad == "VEN"
                 && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM"
                 )

@@ -164,7 +164,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 this.m_exoderpagtram5 = Globales.ServicioRemoto.LeerExoDerPagTram(tramiteInmPruebita.NumeroTramite);
 
                 /* VALIDA QUE TENGA EL RECIBO PARA LA IMPRESION DEL CARNÉ Y DE LA FICHA */
-                if (this.m_exoderpagtram5 == null && tramiteInmPruebita.IdTipoTramite == 62 && Beneficiario != null &&
+                if (this.m_exoderpagtram5 == null && tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && Beneficiario != null &&
                     Beneficiario.IdCalidad != 189 && Beneficiario.IdCalidad != 215 && Beneficiario.IdCalidad != 275 && Beneficiario.IdCalidad != 276
                     && Beneficiario.IdCalidad != 277 && Beneficiario.IdCalidad != 278 && Beneficiario.IdCalidad != 294 && Beneficiario.IdCalidad != 295
                     && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla != "HUM")
@@ -340,7 +340,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     UE.RetroEMostrar(false);
                     ctlActualizarDatos.Enabled = false;
                     ctlModFecIni.Enabled = false;
-                    if (tramiteInmPruebita.IdTipoTramite == 62 && Beneficiario != null && Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM")
+                    if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && Beneficiario != null && Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM")
                     {
                         ctlFechaInicial.Enabled = false;
                     }
@@ -495,7 +495,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     return;
 
                 /* VALIDA QUE TENGA EL RECIBO PARA LA IMPRESION DEL CARNÉ Y DE LA FICHA */
-                if (tramiteInmPruebita.IdTipoTramite == 62 &&
+                if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE &&
                     Beneficiario.IdCalidad != 189 && Beneficiario.IdCalidad != 215 && Beneficiario.IdCalidad != 275 && Beneficiario.IdCalidad != 276
                     && Beneficiario.IdCalidad != 277 && Beneficiario.IdCalidad != 278 && Beneficiario.IdCalidad != 294 && Beneficiario.IdCalidad != 295
                     && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla != "HUM")
@@ -639,7 +639,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
 
             /* VALIDA QUE TENGA EL RECIBO PARA LA IMPRESION DEL CARNÉ Y DE LA FICHA */
-            if (tramiteInmPruebita.IdTipoTramite == 62 && Beneficiario != null &&
+            if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && Beneficiario != null &&
                     Beneficiario.IdCalidad != 189 && Beneficiario.IdCalidad != 215 && Beneficiario.IdCalidad != 275 && Beneficiario.IdCalidad != 276
                     && Beneficiario.IdCalidad != 277 && Beneficiario.IdCalidad != 278 && Beneficiario.IdCalidad != 294 && Beneficiario.IdCalidad != 295
                     && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla != "HUM")

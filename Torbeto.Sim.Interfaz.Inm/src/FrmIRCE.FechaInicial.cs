@@ -605,7 +605,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // start date must be the first entry since FECHA_INI_VALIDA_ENT_VEN,
                         // unless the person is already registered as humanitarian. The sigla
                         // lookup fetches the status remotely on every call.
-                        if (this.tramiteInmPruebita.IdTipoTramite == 62 && this.Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(this.Beneficiario.IdCalidad).Sigla == "HUM" && !VerificaExistenciaPersonaHumanitaria(Beneficiario.IdPersona))
+                        if (this.tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && this.Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(this.Beneficiario.IdCalidad).Sigla == "HUM" && !VerificaExistenciaPersonaHumanitaria(Beneficiario.IdPersona))
                         {
                             listMovMigra = Globales.ServicioRemoto.MovMigraListarEntreFechaPersona(fecha_inival, DateTime.Now, this.Beneficiario.IdPersona);
                             // The field is locked so that staff cannot edit the computed entry

@@ -103,7 +103,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         // Types 58 and 59 open the resolution with the migratory status change
                         // record. Type 55 opens it with the visa record.
-                        if (v_TramPrevio.IdTipoTramite == 58 || v_TramPrevio.IdTipoTramite == 59)
+                        if (v_TramPrevio.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG || v_TramPrevio.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAMCLAVISA)
                         {
                             CambioCalMig vTramCalMig = Globales.ServicioRemoto.CambioCalMigLeer(v_TramPrevio.NumeroTramite, false);
                             if (vTramCalMig != null)
@@ -113,7 +113,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 return;
                             }
                         }
-                        else if (v_TramPrevio.IdTipoTramite == 55)
+                        else if (v_TramPrevio.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.SOL_VISA)
                         {
                             Visa vVisa = Globales.ServicioRemoto.VisaLeer(v_TramPrevio.NumeroTramite, false);
                             if (vVisa != null)

@@ -564,7 +564,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // sigla HUM are accepted here, before the state check. Their prior procedure does
                 // not need to be approved, but it still has to be non-null and pass the Residente
                 // type checks above.
-                if (tramiteInmPruebita.IdTipoTramite == 62 && Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM")
+                if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM")
                 {
                     return true;
                 }

@@ -440,7 +440,7 @@ namespace Torbeto.Sim.Interfaz.Inm
               foreach (TramiteInm ob in listPrientInm)
                 {
                   //obtener prórroga regular vigente
-                        if (ob.IdTipoTramite == 57 && ob.EstadoActual == "A")
+                        if (ob.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES && ob.EstadoActual == "A")
                         {
                             objProrrogaTim = Globales.ServicioRemoto.ProrrogaLeer(ob.NumeroTramite,false);
 
@@ -519,7 +519,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         // Caso de cuando la constancia de prórroga extraordinaria
                         // no tiene un carnet asociado.
-                        if (obi.IdTipoTramite == 65 || obi.IdTipoTramite == 34)
+                        if (obi.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXO_TAE || obi.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PAGO_TAE)
                         {
                             // Verificamos si el trámite fue registrado el mismo año que estamos haciendo la validación.
                             if (obi.FechaHoraReg.Year.ToString() == anioAnterior)
@@ -558,7 +558,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
                         //obtener prórroga regular vigente
-                        if (ob.IdTipoTramite == 57 && ob.EstadoActual == "A")
+                        if (ob.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES && ob.EstadoActual == "A")
                         {
                             objProrrogaTim = Globales.ServicioRemoto.ProrrogaLeer(ob.NumeroTramite,false);
 
@@ -845,7 +845,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
 
                         //obtener prórroga regular vigente
-                        if (ob.IdTipoTramite == 57)
+                        if (ob.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES)
                         {
                             objProrrogaTim = Globales.ServicioRemoto.ProrrogaLeer(ob.NumeroTramite,false);
 

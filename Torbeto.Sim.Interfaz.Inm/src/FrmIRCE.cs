@@ -239,7 +239,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             InscripcionRce insRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
             string strAdd = "del Ministerio del Interior";
 
-            if (tramiteInmPruebita.IdTipoTramite == 62 && Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM") //PARA PERSONAS HUMANITARIAS SE SOLICITA EL NRO DE OFICIO
+            if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE && Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM") //PARA PERSONAS HUMANITARIAS SE SOLICITA EL NRO DE OFICIO
             {
                 strAdd = "del Oficio";
             }
