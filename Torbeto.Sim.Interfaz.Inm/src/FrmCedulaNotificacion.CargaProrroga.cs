@@ -32,7 +32,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 #region
                 // For any other procedure type the date stays untouched, and only the extension
                 // count is filled.
-                if (tran.IdTipoTramite == 57)//Ampliacion desde calidad migratoria  distinta a Visitante-Turismo de Corta estancia
+                if (tran.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES)//Ampliacion desde calidad migratoria  distinta a Visitante-Turismo de Corta estancia
                 {
                     Visa visa = null;
                     CambioCalMig calmig = null;

@@ -413,7 +413,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     cmdDesestimar.Enabled = false;
                     ctlrequisitosAdjunto.Enabled = true;
                 }
-                if (m_tramiteInm.IdTipoTramite == 60)
+                if (m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TRAB)
                 {
                     cmdNoPresentada.Enabled = false;
                     cmdAbandonar.Enabled = false;
@@ -422,8 +422,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     cmdGuardar.Enabled = false;
                     ctlrequisitosAdjunto.Enabled = true;
                 }
-                if ((m_tramiteInm.IdTipoTramite == 55) || (m_tramiteInm.IdTipoTramite == 56) || 
-                    (m_tramiteInm.IdTipoTramite == 57) || (m_tramiteInm.IdTipoTramite == 58))
+                if ((m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.SOL_VISA) || (m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_PERM) || 
+                    (m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES) || (m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG))
                 {
                     cmdSustraccion.Enabled = true;
                 }else

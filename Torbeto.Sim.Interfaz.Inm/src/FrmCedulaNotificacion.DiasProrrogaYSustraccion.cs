@@ -39,7 +39,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				this.txtDiasOtorga.Text = m_prorroga.Dias.ToString();
 				this.lblnumpro.Text = "1";
 				this.cmdGuardar.Enabled = false;
-                if (m_tramiteInm.IdTipoTramite == 56)
+                if (m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_PERM)
 			    {
                     List<TramiteObservadosDnv> obsDnvs = new List<TramiteObservadosDnv>();
                     obsDnvs = Globales.ServicioRemoto.ListarTramiteObservadosDnv(new TramiteObservadosDnv { xTipo = 3, sNumeroTramite = m_tramiteInm.NumeroTramite, dFechHabilitaSub = null, dFechSubReevalua = null, sAlertaDnv = "S" });
@@ -73,7 +73,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			// of the loop.
 			foreach (TramiteInm tramiteAexaminar in tramitesPersona)
 			{
-                if (tramiteAexaminar.IdTipoTramite == 58 && tramiteAexaminar.EstadoActual == "A")
+                if (tramiteAexaminar.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG && tramiteAexaminar.EstadoActual == "A")
                 {
                     CambioCalMig CamMigActual = Globales.ServicioRemoto.CambioCalMigLeer(tramiteAexaminar.NumeroTramite, true);
                     // A missing status-change record or a current status of a type other than "T"
@@ -105,7 +105,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         break;
                     }
                 }
-				else if (tramiteAexaminar.IdTipoTramite == 56 &&
+				else if (tramiteAexaminar.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_PERM &&
 						   tramiteAexaminar.EstadoActual == "P")
 				{
 					if (nIdCalActu == 41 || nIdCalActu == 227)

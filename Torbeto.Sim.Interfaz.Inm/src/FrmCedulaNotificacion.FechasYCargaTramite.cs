@@ -313,7 +313,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool permisoDeViaje(Guid idPersona) {
             List<TramiteInm> col = Globales.ServicioRemoto.TramiteInmListarPorPersona(idPersona);
             for (int i = 0; i < col.Count; i++) {
-                if (col[i].IdTipoTramite == 39){
+                if (col[i].IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PERVIAJE){
                     m_permisoViaje = col[i];
                     return true;
                 }
@@ -433,7 +433,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 m_expediente = Globales.ServicioRemoto.ExpedienteLeerPorNumeroTramite(numero);
                 m_Persona = Globales.ServicioRemoto.PersonaLeer(m_tramiteInm.IdPersona);
                 // A type-55 procedure with no person attached loads its beneficiaries instead.
-                if (m_tramiteInm.IdTipoTramite == 55 && m_tramiteInm.IdPersona == Guid.Empty) {
+                if (m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.SOL_VISA && m_tramiteInm.IdPersona == Guid.Empty) {
                    CargarListaBeneficiarios(m_tramiteInm.NumeroTramite);//tramite sin personas
                 }
 
@@ -441,7 +441,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 col_Informe = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(m_tramiteInm.NumeroTramite);
                 listamov = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(m_tramiteInm.IdPersona, 10);// 11 nov2010
                 listaPro = Globales.ServicioRemoto.ProrrogaListarSinEstadoPorPersona(m_tramiteInm.IdPersona);
-                if (m_tramiteInm.IdTipoTramite != 55)
+                if (m_tramiteInm.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.SOL_VISA)
                 {
                     lblCodCalActual.Text = Globales.CalidadMigratoriaMaestro[nIdCalActu].Sigla;
                     lblDescCalActual.Text = Globales.CalidadMigratoriaMaestro[nIdCalActu].Descripcion + " : " + Globales.CalidadMigratoriaMaestro[nIdCalActu].Tipo;
@@ -470,7 +470,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
                 DocumentoOficial documSP = null;
-                if (m_tramiteInm.IdTipoTramite == 58)
+                if (m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                 {
                     documSP = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo_SP(numero, (Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"]).Trim());                    
                 }
@@ -495,7 +495,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // otherwise the defaults are shown with printing turned off.
                 if (documEtapa != null)
                 {
-                    if (m_tramiteInm.IdTipoTramite == 58)
+                    if (m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                     {
                         if (documSP != null)
                         {
@@ -506,7 +506,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             mkdFechaDocRef.Text = documSP.FechaDocRef.ToString();
                             ctlNroDocRef.Text = documSP.NroDocRef;
                             ctlIdDocumentoRef.Text = documSP.IdDocRef;
-                            if (m_tramiteInm.IdTipoTramite != 55 && m_tramiteInm.IdTipoTramite != 60)
+                            if (m_tramiteInm.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.SOL_VISA && m_tramiteInm.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TRAB)
                             {
                                 if (documSP.IdDocRef.Equals("FIC"))
                                     ctlDocumentoRef.Text = "Ficha de Incripcion";
@@ -536,7 +536,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // The reference date defaults to the migration movement, and the
                             // reference document defaults to the Andean card.
                             mkdFechaDocRef.Text = Convert.ToString(movMigra());
-                            if (m_tramiteInm.IdTipoTramite != 55)
+                            if (m_tramiteInm.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.SOL_VISA)
                             {
                                 ctlIdDocumentoRef.Text = "TAM";
                                 ctlDocumentoRef.Text = "TARJETA ANDINA";
@@ -554,7 +554,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         mkdFechaDocRef.Text = documEtapa.FechaDocRef.ToString();
                         ctlNroDocRef.Text = documEtapa.NroDocRef;
                         ctlIdDocumentoRef.Text = documEtapa.IdDocRef;
-                        if (m_tramiteInm.IdTipoTramite != 55 && m_tramiteInm.IdTipoTramite != 60)
+                        if (m_tramiteInm.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.SOL_VISA && m_tramiteInm.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TRAB)
                         {
                             if (documEtapa.IdDocRef.Equals("FIC"))
                                 ctlDocumentoRef.Text = "Ficha de Incripcion";
@@ -587,7 +587,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             mkdFechaDocRef.Text = col_Informe[0].FechaDocRef.ToString();
                             ctlNroDocRef.Text = col_Informe[0].NroDocRef;
                             ctlIdDocumentoRef.Text = col_Informe[0].IdDocRef;
-                            if (m_tramiteInm.IdTipoTramite != 55)
+                            if (m_tramiteInm.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.SOL_VISA)
                             {
                                 if (col_Informe[0].IdDocRef.Equals("FIC"))
                                     ctlDocumentoRef.Text = "Ficha de Incripcion";
@@ -612,7 +612,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             ctlOpinion.Text = CargarObservaciones();
                             cmdImprimir.Enabled = false;
                             mkdFechaDocRef.Text = Convert.ToString(movMigra());
-                            if (m_tramiteInm.IdTipoTramite != 55)
+                            if (m_tramiteInm.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.SOL_VISA)
                             {
                                 ctlIdDocumentoRef.Text = "TAM";
                                 ctlDocumentoRef.Text = "TARJETA ANDINA";
@@ -631,7 +631,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         ctlOpinion.Text = CargarObservaciones();
                         cmdImprimir.Enabled = false;
                         mkdFechaDocRef.Text = Convert.ToString(movMigra());
-                        if (m_tramiteInm.IdTipoTramite != 55)
+                        if (m_tramiteInm.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.SOL_VISA)
                         {
                             ctlIdDocumentoRef.Text = "TAM";
                             ctlDocumentoRef.Text = "TARJETA ANDINA";

@@ -86,7 +86,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
             // Procedure type 55 does not use the current-status labels read in this block.
-            if (m_tramiteInm.IdTipoTramite != 55)
+            if (m_tramiteInm.IdTipoTramite != (int)TipoTramiteIMN.SOL_VISA)
             {
                 string ActTramiteNew1 = "";
                 for (int i = 0; i < lblDescCalActual.Text.Length; i++)
@@ -168,7 +168,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     DocOficial.IdDocumento = Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"];
                 }
 
-                if (m_tramiteInm.IdTipoTramite != 55)
+                if (m_tramiteInm.IdTipoTramite != (int)TipoTramiteIMN.SOL_VISA)
                 {
                     DocOficial.IdDocRef = (ctlIdDocumentoRef.Text == "") ? null : ctlIdDocumentoRef.Text;
                     DocOficial.NroDocRef = (ctlNroDocRef.Text == "") ? null : ctlNroDocRef.Text.Trim();

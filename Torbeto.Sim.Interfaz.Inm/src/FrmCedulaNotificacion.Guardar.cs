@@ -19,7 +19,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             Entidad.TramiteInm _Tramite = new Entidad.TramiteInm();
             _Tramite = Comun.Globales.ServicioRemoto.TramiteInmLeer(sNumTram, false);
             //Si el tipo de tramite es 58, 57 o 56 se revisan los antecedentes del beneficiario
-            if (_Tramite.IdTipoTramite == 58 || _Tramite.IdTipoTramite == 57 || _Tramite.IdTipoTramite == 56)
+            if (_Tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG || _Tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES || _Tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_PERM)
             {
                 // Types 56, 57 and 58 need the beneficiary's background record. If it is missing
                 // or BLOQUEADO, the method returns before anything else is read or stored.
@@ -40,7 +40,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             //EVALÚA PRIMERO SI NO ES UN PERMISO DE TRABAJO, PUES EN ESE CASO
             //NUEVO PROCEDIMIENTOS Y SOLO INGRESA CUANDO NO SEA UN PERMISO DE TRABAJO
-            if (_Tramite.IdTipoTramite != 60)
+            if (_Tramite.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TRAB)
             {
                 // Any of these final states means the case is already closed, so it cannot be
                 // approved again.
@@ -145,7 +145,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
                 // Type 55 skips the reference document check.
-                if (_Tramite.IdTipoTramite != 55)
+                if (_Tramite.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.SOL_VISA)
                 {
                     if (!ValidarDocumentoRef())
                         return;
@@ -264,7 +264,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
 
                     // VERIFICACION SI EL TRAMITE ES PRORROGA
-                    if (_Tramite.IdTipoTramite == 57)
+                    if (_Tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES)
                     {
                         if (GrabarProrroga())
                         {
@@ -273,7 +273,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         else
                             return;
                     }
-                    else if (_Tramite.IdTipoTramite == 56)
+                    else if (_Tramite.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_PERM)
                     {
                         if (GrabarProrrogaPerma())
                         {

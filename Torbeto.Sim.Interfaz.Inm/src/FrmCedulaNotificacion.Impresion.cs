@@ -177,7 +177,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				FechaAut = tiptramite(m_tramiteInm.IdTipoTramite);
 				// Types 55 and 60 skip the reference-document validation. A failed validation ends
 				// the click with no report and no service write.
-				if (m_tramiteInm.IdTipoTramite != 55 && m_tramiteInm.IdTipoTramite != 60 && !ValidarDocumentoRef())
+				if (m_tramiteInm.IdTipoTramite != (int)TipoTramiteIMN.SOL_VISA && m_tramiteInm.IdTipoTramite != (int)TipoTramiteIMN.PER_TRAB && !ValidarDocumentoRef())
 				{
 					return;
 				}
@@ -202,7 +202,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 				// Type 55 prints a visa report with a barcode. It only shows a preview and sends
 				// nothing to the mailbox.
-				if (m_tramiteInm.IdTipoTramite == 55)
+				if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.SOL_VISA)
 				{
 					// The report document is looked up in three types, in order. If none exists,
 					// objuUltInfo stays null and reading FechaEnvio throws into the catch block.
@@ -419,7 +419,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 					// saved or sent.
 					Impresion.Preliminar(new ParametrosDevice() { MostrarDevice = true }, objVisa, this);
 				}
-				else if (m_tramiteInm.IdTipoTramite == 57) // Prórroga Residentes
+				else if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PRO_RES) // Prórroga Residentes
 				{
 					TramiteInm managerTramite = new TramiteInm();
 					// The case is read again from the service so the decision uses the current
@@ -697,7 +697,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 							if (response == DialogResult.Yes)
 							{
-								if (m_tramiteInm.IdTipoTramite == 57)
+								if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PRO_RES)
 								{
 									fileBytes = Globales.ServicioRemoto.GetNotificacionFirmado(intIdNotificacion, TipoTramiteNot.CEDULA);
 								}

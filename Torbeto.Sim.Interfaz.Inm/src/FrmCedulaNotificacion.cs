@@ -29,7 +29,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             if (m_tramiteInm.EstadoActual == "P")
             {
-                if (m_tramiteInm.IdTipoTramite == 58 || m_tramiteInm.IdTipoTramite == 57 || m_tramiteInm.IdTipoTramite == 56)
+                if (m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG || m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES || m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_PERM)
                 {
                     // Reads with sNumTram, not m_tramiteInm.NumeroTramite; both must refer to the
                     // same case for this check to be meaningful.
@@ -37,19 +37,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // Only type 58 needs a saved status-change record first. The form closes and
                     // returns "OK", so the caller treats this as handled even though nothing was
                     // recorded.
-                    if (objCambioCalMig == null && m_tramiteInm.IdTipoTramite == 58)
+                    if (objCambioCalMig == null && m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                     {
                         MessageBox.Show("Presione el botón 'GUARDAR' en el Interfaz de Cambio de Calidad Migratoria", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         Close();
                         return "OK";
                     }
-                    if(m_tramiteInm.IdTipoTramite == 57)
+                    if(m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES)
                     {
                         // A failed extension save returns "OK" without recording the decision. The
                         // user-facing message is expected to come from the save method.
                         if (!GrabarProrroga()) return "OK";
                     }
-                    if (m_tramiteInm.IdTipoTramite == 56)
+                    if (m_tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_PERM)
                     {
                         if (!GrabarProrrogaPerma()) return "OK";
                     }
