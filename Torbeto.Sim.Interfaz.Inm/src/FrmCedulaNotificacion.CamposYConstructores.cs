@@ -181,8 +181,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             return FechaVenc;
         }
 
-        // Dependency the file is released to when office 27 closes it; the approval path of this
-        // screen (cmdGuardar_Click) releases office 27 to "25" by number.
+        // Dependency the file is released to when office 27 closes it.
         private static class DependenciasInm
         {
             public const string OFI_PRIN_MIGRACIONES = "25";

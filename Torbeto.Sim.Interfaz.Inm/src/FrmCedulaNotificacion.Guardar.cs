@@ -305,7 +305,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     string reserv = "";
                     // Office 27 is recorded as office 25 when closing the reviewer's file.
                     if (Comun.Globales.DependenciaConfigurada.Trim() == "27")
-                        reserv = "25";
+                        reserv = DependenciasInm.OFI_PRIN_MIGRACIONES;
                     else
                         reserv = Comun.Globales.DependenciaConfigurada;
 
