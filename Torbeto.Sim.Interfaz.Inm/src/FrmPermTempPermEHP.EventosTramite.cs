@@ -672,7 +672,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     // This repeats the disables just above, so type 93 gets the same result as
                     // every other type.
-                    if (m_tipoTramite == 93)
+                    if (m_tipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_EHP)
                     {
                         cmdTipoCalidad.Enabled = false;
                         ctlCodCalmigNueva.Enabled = false;
