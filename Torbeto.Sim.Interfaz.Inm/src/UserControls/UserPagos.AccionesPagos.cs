@@ -89,7 +89,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
 
                         // For procedure type 65 no exemption lookup is made, so exoneraPago keeps
                         // whatever value it already holds.
-                        if (tipoTramite != 65)
+                        if (tipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXO_TAE)
                         {
                             exoneraPago =
                                 Globales.ServicioRemoto.ExoneracionLeerPorTramiteTipoPago(
@@ -119,7 +119,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                         // Procedure type 55 uses the multi-applicant sheet and every other type
                         // uses the single-applicant sheet. The same fee rows feed whichever report
                         // is chosen.
-                        if (tipoTramite != 55)
+                        if (tipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.SOL_VISA)
                         {
                             ficha.SetDataSource(listapagos);
                         }
@@ -133,7 +133,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                         FichaPagosMulBenRpt fichaPagos;
                         // This branch must match the one above so that the report given the fee
                         // rows is the one that gets its parameters and is previewed.
-                        if (tipoTramite != 55)
+                        if (tipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.SOL_VISA)
                         {
                             ficha.SetParameterValue("sDescTramite", ImprimirTramiteInm.DescTipoTramite);
                             ficha.SetParameterValue("sNumExped", ImprimirTramiteInm.NumeroTramite);

@@ -50,24 +50,24 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                 List<PagoTramitePlantilla> mListaPagoTramitePlantillaInm = new List<PagoTramitePlantilla>();
 
 
-                if (tipoTramite == 58)
+                if (tipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                 {
                     mListaPagoTramitePlantillaInm = Comun.Globales.ServicioRemoto.PagoTramitePlantillaBuscarPorTipoTramiteFechaCalidad(tipoTramite, _mFechaTramite, mExpRevisor.nIdCalidad);
 
                 }
-                else if (tipoTramite == 55 && _mFechaTramite.Date >= fechavisacorte.Date)
+                else if (tipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.SOL_VISA && _mFechaTramite.Date >= fechavisacorte.Date)
                 {
                     mListaPagoTramitePlantillaInm = Comun.Globales.ServicioRemoto.PagoTramitePlantillaBuscarPorTipoTramiteFechaCalidad(tipoTramite, _mFechaTramite, mExpRevisor.nIdCalidad);
                 }
-                else if (tipoTramite == 57)
+                else if (tipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES)
                 {
                     mListaPagoTramitePlantillaInm = Comun.Globales.ServicioRemoto.PagoTramitePlantillaBuscarPorTipoTramiteFecha(tipoTramite, _mFechaTramite);
                 }
-                else if (tipoTramite == 110)
+                else if (tipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.MODDAT_SINDOC_RCE)
                 {
                     mListaPagoTramitePlantillaInm = Comun.Globales.ServicioRemoto.PagoTramitePlantillaBuscarPorTipoTramiteFecha(tipoTramite, _mFechaTramite);
                 }
-                else if (tipoTramite == 113)
+                else if (tipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX)
                 {
                     // Type 113 takes its single template from the payment type of the first
                     // recorded payment, so it throws when no payment exists yet.
@@ -75,15 +75,15 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                     mListaPagoTramitePlantillaInm.Add(Comun.Globales.ServicioRemoto.PagoTramitePlantillaLeer(tipoTramite, ListPagosTemp1[0].IdTipoPago));
 
                 }
-                else if (tipoTramite == 111)
+                else if (tipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.MODDAT_CONDOC_RCE)
                 {
                     mListaPagoTramitePlantillaInm = Comun.Globales.ServicioRemoto.PagoTramitePlantillaBuscarPorTipoTramiteFecha(tipoTramite, _mFechaTramite);
                 }
-                else if (tipoTramite == 118)
+                else if (tipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                 {
                     mListaPagoTramitePlantillaInm = Comun.Globales.ServicioRemoto.PagoTramitePlantillaBuscarPorTipoTramiteFecha(tipoTramite, _mFechaTramite);
                 }
-                else if (tipoTramite == 64 || tipoTramite == 122 || tipoTramite == 95)//300568266
+                else if (tipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || tipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CPP || tipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CPTP)//300568266
                 {
                     // Types 64, 122 and 95 always load the 1016 template as of FechaCambNT,
                     // regardless of the procedure date.
@@ -118,18 +118,18 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                     //Agregar Estampilla Digital al Pago o solo Estampilla Manual 
                     //SOLO PARA REGISTAR RESIDENCIA
                     //Si en Base de Datos el Pago del Tipo Residencia esta no activo se Agrega al Valor encontrado en BD           
-                    if (ListPagosTemp[0].IdTipoPago == "5517" && ListPagosTemp[0].Fecha > FechaCambNT.Date && tipoTramite == 64)
+                    if (ListPagosTemp[0].IdTipoPago == "5517" && ListPagosTemp[0].Fecha > FechaCambNT.Date && tipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE)
                     {
                         mListaPagoTramitePlantillaInm.Add(Comun.Globales.ServicioRemoto.PagoTramitePlantillaLeer(tipoTramite, ListPagosTemp[0].IdTipoPago));
                     }
                     // For these pairs of payment type and procedure type, a first payment dated
                     // before FechaCambNT also brings in the template without a date, so the list
                     // can hold two templates for the same IdTipoPago.
-                    if ((ListPagosTemp[0].IdTipoPago == "5521" && ListPagosTemp[0].Fecha < FechaCambNT.Date && tipoTramite == 66)||
-                        (ListPagosTemp[0].IdTipoPago == "5522" && ListPagosTemp[0].Fecha < FechaCambNT.Date && tipoTramite == 67)||
-                        (ListPagosTemp[0].IdTipoPago == "5517" && ListPagosTemp[0].Fecha < FechaCambNT.Date && tipoTramite == 64)||
-                        (ListPagosTemp[0].IdTipoPago == "5503" && ListPagosTemp[0].Fecha < FechaCambNT.Date && tipoTramite == 55)||
-                        (ListPagosTemp[0].IdTipoPago == "5520") && ListPagosTemp[0].Fecha < FechaCambNT.Date && tipoTramite == 36)
+                    if ((ListPagosTemp[0].IdTipoPago == "5521" && ListPagosTemp[0].Fecha < FechaCambNT.Date && tipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF)||
+                        (ListPagosTemp[0].IdTipoPago == "5522" && ListPagosTemp[0].Fecha < FechaCambNT.Date && tipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.TRAS_SELLOS)||
+                        (ListPagosTemp[0].IdTipoPago == "5517" && ListPagosTemp[0].Fecha < FechaCambNT.Date && tipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE)||
+                        (ListPagosTemp[0].IdTipoPago == "5503" && ListPagosTemp[0].Fecha < FechaCambNT.Date && tipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.SOL_VISA)||
+                        (ListPagosTemp[0].IdTipoPago == "5520") && ListPagosTemp[0].Fecha < FechaCambNT.Date && tipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.MODDAT_RCE)
                     {
                         mListaPagoTramitePlantillaInm.Add(Comun.Globales.ServicioRemoto.PagoTramitePlantillaLeer(tipoTramite, ListPagosTemp[0].IdTipoPago));
                     }
@@ -182,7 +182,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                         // for every template.
                         var mtipoPago = Comun.Globales.ServicioRemoto.TipoPagoLeer(mPagoTramitePlantilla.IdTipoPago);
                         //FIX si el pago es estampilla o adicinal no debe aparecer en solicitud inmugrafiza
-                        if (mPagoTramitePlantilla.IdTipoPago == "M001" && tramiteInm.IdTipoTramite == 58)
+                        if (mPagoTramitePlantilla.IdTipoPago == "M001" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG)
                         {
                             mostrar = false;
                         }
@@ -191,7 +191,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                         {
                             // Types 62 and 118 are built by the branches further down; every other
                             // type uses this general path.
-                            if (tramiteInm.IdTipoTramite != 62 && tramiteInm.IdTipoTramite != 118)
+                            if (tramiteInm.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && tramiteInm.IdTipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                             {
                                 Pagos mpago = new Pagos();
                                 mpago.IdTipoPago = mPagoTramitePlantilla.IdTipoPago;
@@ -298,7 +298,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                 //Caso Especial Revisión de Expediente
                                 //Si desea regularizar y en la Plantilla ya hay un pago inicial = 5505(Material)
                                 //Se coloca una estampilla manual por defecto
-                                if (mPagoTramitePlantilla.IdTipoPago == "5505" && tramiteInm.IdTipoTramite == 62)
+                                if (mPagoTramitePlantilla.IdTipoPago == "5505" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                                 {
                                     string lTipoMotivoCambio = TramiteMotivo(tramiteInm.IdPersona);
                                     if (lTipoMotivoCambio == "L")
@@ -312,7 +312,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                         mpago.Fecha = Comun.Globales.ServicioRemoto.FechaActual().Date;
                                     }
                                 }
-                                if (mPagoTramitePlantilla.IdTipoPago == "5506" && tramiteInm.IdTipoTramite == 62)
+                                if (mPagoTramitePlantilla.IdTipoPago == "5506" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                                 {
                                     string lTipoMotivoCambio = TramiteMotivo(tramiteInm.IdPersona);
                                     if (lTipoMotivoCambio == "L")
@@ -338,11 +338,11 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                     // For type 57 registered after FechaCambNT with no payment
                                     // under the template type, the receipt recorded under 5501 is
                                     // used instead.
-                                    if (pago == null && tramiteInm.IdTipoTramite == 57 && tramiteInm.FechaHoraReg > FechaCambNT.Date)
+                                    if (pago == null && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PRO_RES && tramiteInm.FechaHoraReg > FechaCambNT.Date)
                                     {
                                         pago = Comun.Globales.ServicioRemoto.PagosLeer(this.tramiteInm.NumeroTramite, "5501");
                                     }
-                                    else if (pago == null && tramiteInm.IdTipoTramite == 58 && tramiteInm.FechaHoraReg > FechaCambNT.Date)
+                                    else if (pago == null && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.CAM_CALMIG && tramiteInm.FechaHoraReg > FechaCambNT.Date)
                                     {
                                         pago = Comun.Globales.ServicioRemoto.PagosLeer(this.tramiteInm.NumeroTramite, "5510");
                                         if (pago != null)
@@ -409,7 +409,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                     }
 
                                     //300568266
-                                    if (mPagoTramitePlantilla.IdTipoPago == "5566" && tramiteInm.IdTipoTramite == 114)
+                                    if (mPagoTramitePlantilla.IdTipoPago == "5566" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_DE_TIERRA)
                                     {
                                         chkSeleccionar.Visible = false;
                                         this.cmdFichaPagos.Visible = false;
@@ -422,7 +422,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                     if (pago == null)
                                     {
                                         //Buscar Estampilla Digital y Crear Valores no Encontrados en Consulta
-                                        if (mPagoTramitePlantilla.IdTipoPago == "5523" && tramiteInm.IdTipoTramite == 65)
+                                        if (mPagoTramitePlantilla.IdTipoPago == "5523" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXO_TAE)
                                         {
                                             mpago.NroRecibo = "NNNNNN";
                                             mpago.CodVerificacion = "NNNNNN";
@@ -432,7 +432,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                             mpago.NombreTarjeta = "";
                                             mpago.Fecha = Comun.Globales.ServicioRemoto.FechaActual().Date;
                                         }
-                                        if (mPagoTramitePlantilla.IdTipoPago == "5572" && tramiteInm.IdTipoTramite == 92)
+                                        if (mPagoTramitePlantilla.IdTipoPago == "5572" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN)
                                         {
                                             mpago.NroRecibo = "NNNNNN";
                                             mpago.CodVerificacion = "NNNNNN";
@@ -442,7 +442,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                             mpago.NombreTarjeta = "";
                                             mpago.Fecha = Comun.Globales.ServicioRemoto.FechaActual().Date;
                                         }
-                                        if (mPagoTramitePlantilla.IdTipoPago == "5573" && tramiteInm.IdTipoTramite == 93)
+                                        if (mPagoTramitePlantilla.IdTipoPago == "5573" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_EHP)
                                         {
                                             mpago.NroRecibo = "NNNNNN";
                                             mpago.CodVerificacion = "NNNNNN";
@@ -454,7 +454,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                         }
                                         if (mPagoTramitePlantilla.IdTipoPago == "1016")
                                         {
-                                            if (tramiteInm.IdTipoTramite == 64 || tramiteInm.IdTipoTramite == 122 || tramiteInm.IdTipoTramite == 95)
+                                            if (tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CE || tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CPP || tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.DUP_CPTP)
                                             {
                                                 mpago.NroRecibo = "NNNNNN";
                                                 mpago.CodVerificacion = "NNNNNN";
@@ -478,7 +478,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
 
                                 // Procedure type 65 ignores exemptions here, so its rows keep the
                                 // stored or template values.
-                                if (tipoTramite != 65 && mExoneracion != null)
+                                if (tipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXO_TAE && mExoneracion != null)
                                 {
 
                                     mpago.NroRecibo = "NNNNNN";
@@ -533,11 +533,11 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                 }
                             }
 
-                            else if (tramiteInm.IdTipoTramite == 118)
+                            else if (tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                             {
                                 // For type 118 only the 1019 template produces a row; the other
                                 // templates of the list are dropped silently.
-                                if (tramiteInm.IdTipoTramite == 118 && mPagoTramitePlantilla.IdTipoPago == "1019")
+                                if (tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE && mPagoTramitePlantilla.IdTipoPago == "1019")
                                 {
                                     Pagos mpago = new Pagos();
                                     mpago.IdTipoPago = mPagoTramitePlantilla.IdTipoPago;
@@ -596,7 +596,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                     // Throws when PersonaLeer returns null, because the
                                     // nationality is read without a check.
                                     Persona personaNT = Comun.Globales.ServicioRemoto.PersonaLeer(tramiteInm.IdPersona);
-                                    if (tramiteInm.IdTipoTramite == 118 && personaNT.IdPaisNacionalidad == "VEN")
+                                    if (tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE && personaNT.IdPaisNacionalidad == "VEN")
                                     {
                                         var calidadmigratoria = Comun.Globales.ServicioRemoto.CalidadMigratoriaLeer(personaNT.IdCalidad);
 
@@ -641,7 +641,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                 // every template; at or after the cutoff it does so only outside
                                 // dependencies 25 and 100. The cutoff string is parsed with the
                                 // current culture.
-                                if ((tramiteInm.IdTipoTramite == 62 && tramiteInm.FechaHora < Convert.ToDateTime("25/04/2018")) || (tramiteInm.IdTipoTramite == 62 && tramiteInm.FechaHora >= Convert.ToDateTime("25/04/2018") && tramiteInm.IdDependencia.Trim() != "25" && tramiteInm.IdDependencia.Trim() != "100"))
+                                if ((tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && tramiteInm.FechaHora < Convert.ToDateTime("25/04/2018")) || (tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && tramiteInm.FechaHora >= Convert.ToDateTime("25/04/2018") && tramiteInm.IdDependencia.Trim() != "25" && tramiteInm.IdDependencia.Trim() != "100"))
                                 {
                                     // This branch repeats the general path, but it also lets 1872
                                     // on a VEN person with HUM calidad be marked manual, and it
@@ -736,7 +736,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                     //Caso Especial Revisión de Expediente
                                     //Si desea regularizar y en la Plantilla ya hay un pago inicial = 5505(Material)
                                     //Se coloca una estampilla manual por defecto
-                                    if (mPagoTramitePlantilla.IdTipoPago == "5505" && tramiteInm.IdTipoTramite == 62)
+                                    if (mPagoTramitePlantilla.IdTipoPago == "5505" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                                     {
                                         string lTipoMotivoCambio = TramiteMotivo(tramiteInm.IdPersona);
                                         if (lTipoMotivoCambio == "L")
@@ -750,7 +750,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                             mpago.Fecha = Comun.Globales.ServicioRemoto.FechaActual().Date;
                                         }
                                     }
-                                    if (mPagoTramitePlantilla.IdTipoPago == "5506" && tramiteInm.IdTipoTramite == 62)
+                                    if (mPagoTramitePlantilla.IdTipoPago == "5506" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                                     {
                                         string lTipoMotivoCambio = TramiteMotivo(tramiteInm.IdPersona);
                                         if (lTipoMotivoCambio == "L")
@@ -791,7 +791,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                         // there.
                                         Persona personaTemp = Comun.Globales.ServicioRemoto.PersonaLeer(tramiteInm.IdPersona);
                                         //Buscar Estampilla Digital y Crear Valores no Encontrados en Consulta
-                                        if (mPagoTramitePlantilla.IdTipoPago == "5523" && tramiteInm.IdTipoTramite == 65)
+                                        if (mPagoTramitePlantilla.IdTipoPago == "5523" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXO_TAE)
                                         {
                                             mpago.NroRecibo = "NNNNNN";
                                             mpago.CodVerificacion = "NNNNNN";
@@ -801,7 +801,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                             mpago.NombreTarjeta = "";
                                             mpago.Fecha = Comun.Globales.ServicioRemoto.FechaActual().Date;
                                         }
-                                        if (mPagoTramitePlantilla.IdTipoPago == "5572" && tramiteInm.IdTipoTramite == 92)
+                                        if (mPagoTramitePlantilla.IdTipoPago == "5572" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN)
                                         {
                                             mpago.NroRecibo = "NNNNNN";
                                             mpago.CodVerificacion = "NNNNNN";
@@ -811,7 +811,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                             mpago.NombreTarjeta = "";
                                             mpago.Fecha = Comun.Globales.ServicioRemoto.FechaActual().Date;
                                         }
-                                        if (mPagoTramitePlantilla.IdTipoPago == "5573" && tramiteInm.IdTipoTramite == 93)
+                                        if (mPagoTramitePlantilla.IdTipoPago == "5573" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_EHP)
                                         {
                                             mpago.NroRecibo = "NNNNNN";
                                             mpago.CodVerificacion = "NNNNNN";
@@ -824,7 +824,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                         // 1872 is marked manual for type 62 only when nationality
                                         // is VEN and the calidad has sigla HUM; this makes one
                                         // more remote call per matching template.
-                                        if (mPagoTramitePlantilla.IdTipoPago == "1872" && tramiteInm.IdTipoTramite == 62 && personaTemp.IdPaisNacionalidad == "VEN" && Comun.Globales.ServicioRemoto.CalidadMigratoriaLeer(personaTemp.IdCalidad).Sigla == "HUM")
+                                        if (mPagoTramitePlantilla.IdTipoPago == "1872" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && personaTemp.IdPaisNacionalidad == "VEN" && Comun.Globales.ServicioRemoto.CalidadMigratoriaLeer(personaTemp.IdCalidad).Sigla == "HUM")
                                         {
                                             mpago.NroRecibo = "NNNNNN";
                                             mpago.CodVerificacion = "NNNNNN";
@@ -843,7 +843,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                         mpago.IdTipoPago
                                     );
 
-                                    if (tipoTramite != 65 && mExoneracionPlantilla != null)
+                                    if (tipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXO_TAE && mExoneracionPlantilla != null)
                                     {
                                         mpago.NroRecibo = "NNNNNN";
                                         mpago.Fecha = mExoneracionPlantilla.FechaHora.Date;
@@ -860,7 +860,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                     // it was already read above.
                                     Persona personaFecha = Comun.Globales.ServicioRemoto.PersonaLeer(tramiteInm.IdPersona);
                                     //Comprobacion del PagoFechado bandera pagado 
-                                    if (tramiteInm.IdTipoTramite == 62 && personaFecha.IdPaisNacionalidad == "VEN")
+                                    if (tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && personaFecha.IdPaisNacionalidad == "VEN")
                                     {
                                         var calidadmigratoria = Comun.Globales.ServicioRemoto.CalidadMigratoriaLeer(personaFecha.IdCalidad);
 
@@ -891,7 +891,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                             mpago.Importe, manual);
                                     }
                                 }
-                                else if ((tramiteInm.IdTipoTramite == 62 && mExoneracion != null) || (tramiteInm.IdTipoTramite == 118 && mExoneracion != null))//revisión
+                                else if ((tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && mExoneracion != null) || (tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE && mExoneracion != null))//revisión
                                 {
                                     Pagos mpago = new Pagos();
                                     mpago.IdTipoPago = mPagoTramitePlantilla.IdTipoPago;
@@ -983,7 +983,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                     //Caso Especial Revisión de Expediente
                                     //Si desea regularizar y en la Plantilla ya hay un pago inicial = 5505(Material)
                                     //Se coloca una estampilla manual por defecto
-                                    if (mPagoTramitePlantilla.IdTipoPago == "5505" && tramiteInm.IdTipoTramite == 62)
+                                    if (mPagoTramitePlantilla.IdTipoPago == "5505" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                                     {
                                         string lTipoMotivoCambio = TramiteMotivo(tramiteInm.IdPersona);
                                         if (lTipoMotivoCambio == "L")
@@ -997,7 +997,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                             mpago.Fecha = Comun.Globales.ServicioRemoto.FechaActual().Date;
                                         }
                                     }
-                                    if (mPagoTramitePlantilla.IdTipoPago == "5506" && tramiteInm.IdTipoTramite == 62)
+                                    if (mPagoTramitePlantilla.IdTipoPago == "5506" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                                     {
                                         string lTipoMotivoCambio = TramiteMotivo(tramiteInm.IdPersona);
                                         if (lTipoMotivoCambio == "L")
@@ -1038,7 +1038,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                     if (pago == null)
                                     {
                                         //Buscar Estampilla Digital y Crear Valores no Encontrados en Consulta
-                                        if (mPagoTramitePlantilla.IdTipoPago == "5523" && tramiteInm.IdTipoTramite == 65)
+                                        if (mPagoTramitePlantilla.IdTipoPago == "5523" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXO_TAE)
                                         {
                                             mpago.NroRecibo = "NNNNNN";
                                             mpago.CodVerificacion = "NNNNNN";
@@ -1048,7 +1048,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                             mpago.NombreTarjeta = "";
                                             mpago.Fecha = Comun.Globales.ServicioRemoto.FechaActual().Date;
                                         }
-                                        if (mPagoTramitePlantilla.IdTipoPago == "5572" && tramiteInm.IdTipoTramite == 92)
+                                        if (mPagoTramitePlantilla.IdTipoPago == "5572" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN)
                                         {
                                             mpago.NroRecibo = "NNNNNN";
                                             mpago.CodVerificacion = "NNNNNN";
@@ -1058,7 +1058,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                             mpago.NombreTarjeta = "";
                                             mpago.Fecha = Comun.Globales.ServicioRemoto.FechaActual().Date;
                                         }
-                                        if (mPagoTramitePlantilla.IdTipoPago == "5573" && tramiteInm.IdTipoTramite == 93)
+                                        if (mPagoTramitePlantilla.IdTipoPago == "5573" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_EHP)
                                         {
                                             mpago.NroRecibo = "NNNNNN";
                                             mpago.CodVerificacion = "NNNNNN";
@@ -1076,7 +1076,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                         mpago.IdTipoPago
                                     );
 
-                                    if (tipoTramite != 65 && mExoneracionPlantilla != null)
+                                    if (tipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXO_TAE && mExoneracionPlantilla != null)
                                     {
                                         mpago.NroRecibo = "NNNNNN";
                                         mpago.Fecha = mExoneracionPlantilla.FechaHora.Date;
@@ -1112,7 +1112,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                     }
                                 }//Fin Revisión  
                                 //Agregar la estampilla al tipo de pago
-                                else if (tramiteInm.IdTipoTramite == 62
+                                else if (tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE
                                     && mPagoTramitePlantilla.IdTipoPago == "1872")
                                 {
                                     Pagos mpago = new Pagos();
@@ -1207,7 +1207,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                     //Caso Especial Revisión de Expediente
                                     //Si desea regularizar y en la Plantilla ya hay un pago inicial = 5505(Material)
                                     //Se coloca una estampilla manual por defecto
-                                    if (mPagoTramitePlantilla.IdTipoPago == "5505" && tramiteInm.IdTipoTramite == 62)
+                                    if (mPagoTramitePlantilla.IdTipoPago == "5505" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                                     {
                                         string lTipoMotivoCambio = TramiteMotivo(tramiteInm.IdPersona);
                                         if (lTipoMotivoCambio == "L")
@@ -1221,7 +1221,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                             mpago.Fecha = Comun.Globales.ServicioRemoto.FechaActual().Date;
                                         }
                                     }
-                                    if (mPagoTramitePlantilla.IdTipoPago == "5506" && tramiteInm.IdTipoTramite == 62)
+                                    if (mPagoTramitePlantilla.IdTipoPago == "5506" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE)
                                     {
                                         string lTipoMotivoCambio = TramiteMotivo(tramiteInm.IdPersona);
                                         if (lTipoMotivoCambio == "L")
@@ -1259,7 +1259,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                     if (pago == null)
                                     {
                                         //Buscar Estampilla Digital y Crear Valores no Encontrados en Consulta
-                                        if (mPagoTramitePlantilla.IdTipoPago == "5523" && tramiteInm.IdTipoTramite == 65)
+                                        if (mPagoTramitePlantilla.IdTipoPago == "5523" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXO_TAE)
                                         {
                                             mpago.NroRecibo = "NNNNNN";
                                             mpago.CodVerificacion = "NNNNNN";
@@ -1269,7 +1269,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                             mpago.NombreTarjeta = "";
                                             mpago.Fecha = Comun.Globales.ServicioRemoto.FechaActual().Date;
                                         }
-                                        if (mPagoTramitePlantilla.IdTipoPago == "5572" && tramiteInm.IdTipoTramite == 92)
+                                        if (mPagoTramitePlantilla.IdTipoPago == "5572" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_VEN)
                                         {
                                             mpago.NroRecibo = "NNNNNN";
                                             mpago.CodVerificacion = "NNNNNN";
@@ -1279,7 +1279,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                             mpago.NombreTarjeta = "";
                                             mpago.Fecha = Comun.Globales.ServicioRemoto.FechaActual().Date;
                                         }
-                                        if (mPagoTramitePlantilla.IdTipoPago == "5573" && tramiteInm.IdTipoTramite == 93)
+                                        if (mPagoTramitePlantilla.IdTipoPago == "5573" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.PER_TEM_PER_EHP)
                                         {
                                             mpago.NroRecibo = "NNNNNN";
                                             mpago.CodVerificacion = "NNNNNN";
@@ -1297,7 +1297,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                         mpago.IdTipoPago
                                     );
 
-                                    if (tipoTramite != 65 && mExoneracionPlantilla != null)
+                                    if (tipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXO_TAE && mExoneracionPlantilla != null)
                                     {
                                         mpago.NroRecibo = "NNNNNN";
                                         mpago.Fecha = mExoneracionPlantilla.FechaHora.Date;
@@ -1333,7 +1333,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                     }
                                 }
 
-                                else if (tramiteInm.IdTipoTramite == 118 && mPagoTramitePlantilla.IdTipoPago == "1019")
+                                else if (tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE && mPagoTramitePlantilla.IdTipoPago == "1019")
                                 {
                                     Pagos mpago = new Pagos();
                                     mpago.IdTipoPago = mPagoTramitePlantilla.IdTipoPago;
@@ -1427,7 +1427,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                     //Caso Especial Revisión de Expediente
                                     //Si desea regularizar y en la Plantilla ya hay un pago inicial = 5505(Material)
                                     //Se coloca una estampilla manual por defecto
-                                    if (mPagoTramitePlantilla.IdTipoPago == "5505" && tramiteInm.IdTipoTramite == 118)
+                                    if (mPagoTramitePlantilla.IdTipoPago == "5505" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                                     {
                                         string lTipoMotivoCambio = TramiteMotivo(tramiteInm.IdPersona);
                                         if (lTipoMotivoCambio == "L")
@@ -1441,7 +1441,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                             mpago.Fecha = Comun.Globales.ServicioRemoto.FechaActual().Date;
                                         }
                                     }
-                                    if (mPagoTramitePlantilla.IdTipoPago == "5506" && tramiteInm.IdTipoTramite == 118)
+                                    if (mPagoTramitePlantilla.IdTipoPago == "5506" && tramiteInm.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXPEDICION_CE)
                                     {
                                         string lTipoMotivoCambio = TramiteMotivo(tramiteInm.IdPersona);
                                         if (lTipoMotivoCambio == "L")
@@ -1481,7 +1481,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                                         mpago.IdTipoPago
                                     );
 
-                                    if (tipoTramite != 65 && mExoneracionPlantilla != null)
+                                    if (tipoTramite != (int)Torbeto.Sim.Comun.TipoTramiteIMN.EXO_TAE && mExoneracionPlantilla != null)
                                     {
                                         mpago.NroRecibo = "NNNNNN";
                                         mpago.Fecha = mExoneracionPlantilla.FechaHora.Date;

@@ -159,7 +159,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                         // saved-payment lookup, so a saved record still wins.
                         if (item.IdTipoPago == "5505")
                         {
-                            if (tramiteInm.IdTipoTramite == 62)
+                            if (tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE)
                             {
                                 string mdlInv = TramiteMotivo(tramiteInm.IdPersona);
 
@@ -173,7 +173,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                         }
                         if (item.IdTipoPago == "5506")
                         {
-                            if (tramiteInm.IdTipoTramite == 62)
+                            if (tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE)
                             {
                                 string mdlAnios = TramiteMotivo(tramiteInm.IdPersona);
 
@@ -209,7 +209,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
 
                         if (pagoExistente == null && item.IdTipoPago == "5523")
                         {
-                            if (tramiteInm.IdTipoTramite == 65)
+                            if (tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.EXO_TAE)
                             {
                                 pago.NroRecibo = "NNNNNN";
                                 pago.CodVerificacion = "NNNNNN";
@@ -222,7 +222,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                         // whatever was set above. Procedure type 65 never takes over exemptions
                         // here.
                         Exoneracion exoneracion = Globales.ServicioRemoto.ExoneracionLeerPorTramiteTipoPago(tramiteInm.NumeroTramite, pago.IdTipoPago);
-                        if (this.tipoTramite != 65)
+                        if (this.tipoTramite != (int)TipoTramiteIMN.EXO_TAE)
                         {
                             if (exoneracion != null)
                             {
@@ -328,7 +328,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                             pago.CodVerificacion = pagoExistente.CodVerificacion;
                         }
                         Exoneracion exoneracion = Globales.ServicioRemoto.ExoneracionLeerPorTramiteTipoPago(tramiteInm.NumeroTramite, pago.IdTipoPago);
-                        if (this.tipoTramite != 65)
+                        if (this.tipoTramite != (int)TipoTramiteIMN.EXO_TAE)
                         {
                             if (exoneracion != null)
                             {
@@ -502,11 +502,11 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
             Int32 rowCount = 0;
             try
             {
-                if (this.tipoTramite != 62)
+                if (this.tipoTramite != (int)TipoTramiteIMN.INS_RCE)
                 {
                     rowCount = this.gridPagos.Rows.Count;
                 }
-                else if (this.tipoTramite == 62 && this.diasMulta != 0)
+                else if (this.tipoTramite == (int)TipoTramiteIMN.INS_RCE && this.diasMulta != 0)
                 {
                     rowCount = this.gridPagos.Rows.Count;
                 }
@@ -546,7 +546,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
 
                         if (!pagosIngresados)
                         {
-                            if (this.tipoTramite == 65)
+                            if (this.tipoTramite == (int)TipoTramiteIMN.EXO_TAE)
                             {
                                 pagosIngresados = true;
                             }
@@ -582,7 +582,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
 
                         if (!pagosIngresados)
                         {
-                            if (this.tipoTramite == 65)
+                            if (this.tipoTramite == (int)TipoTramiteIMN.EXO_TAE)
                             {
                                 pagosIngresados = true;
                             }
@@ -764,11 +764,11 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
             {
                 // For procedure type 62 with zero fine days, the last grid row is left out of the
                 // check. The other branches check all rows.
-                if (this.tipoTramite != 62)
+                if (this.tipoTramite != (int)TipoTramiteIMN.INS_RCE)
                 {
                     rowCount = this.gridPagos.Rows.Count;
                 }
-                else if (this.tipoTramite == 62 && this.diasMulta != 0)
+                else if (this.tipoTramite == (int)TipoTramiteIMN.INS_RCE && this.diasMulta != 0)
                 {
                     rowCount = this.gridPagos.Rows.Count;
                 }
@@ -826,7 +826,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                     {
                         // Procedure type 65 resets the flag and moves on, so missing receipts
                         // never block it.
-                        if (this.tipoTramite == 65)
+                        if (this.tipoTramite == (int)TipoTramiteIMN.EXO_TAE)
                         {
                             pagosIngresados = true;
                         }
