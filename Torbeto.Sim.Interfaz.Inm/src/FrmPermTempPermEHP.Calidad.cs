@@ -31,10 +31,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             // Each type sets a default period of 1, except "I", which hides the period and expiry
             // date entirely.
-            string text1 = (this.cmdTipoCalidad.SelectedItem == null) ? null : this.cmdTipoCalidad.SelectedItem.ToString();
-            if (text1 != null)
+            string tipoCalidad = (this.cmdTipoCalidad.SelectedItem == null) ? null : this.cmdTipoCalidad.SelectedItem.ToString();
+            if (tipoCalidad != null)
             {
-                if (text1 == "T")
+                if (tipoCalidad == "T")
                 {
                     this.ctlDescTipoCal.Text = "TEMPORAL";
                     this.label3.Visible = true;
@@ -46,7 +46,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     this.chkAMSur.Visible = false;
                     this.chkRegResid.Visible = false;
                 }
-                else if (text1 == "R")
+                else if (tipoCalidad == "R")
                 {
                     this.ctlDescTipoCal.Text = "RESIDENTE";
                     this.label3.Visible = true;
@@ -58,7 +58,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     this.chkRegResid.Visible = false;
                     this.ctlTiempoVisa.Text = "1";
                 }
-                else if (text1 == "I")
+                else if (tipoCalidad == "I")
                 {
                     this.ctlDescTipoCal.Text = "INMIGRANTE";
                     this.label7.Visible = false;
@@ -67,7 +67,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     this.label3.Text = "";
                     this.label3.Visible = false;
                 }
-                else if (text1 == "N")
+                else if (tipoCalidad == "N")
                 {
                     this.ctlDescTipoCal.Text = "NO DEFINIDO";
                     this.label3.Visible = true;
@@ -244,10 +244,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 int days = Convert.ToInt32(this.ctlTiempoVisa.Text);
                 if (this.ctlTiempoVisa.Text != "")
                 {
-                    string text1 = this.cmdTipoCalidad.Text;
-                    if (text1 != null)
+                    string tipoCalidad = this.cmdTipoCalidad.Text;
+                    if (tipoCalidad != null)
                     {
-                        if (text1 == "T")
+                        if (tipoCalidad == "T")
                         {
                             if (days > 365)
                             {
@@ -261,7 +261,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             DateTime time = this.m_fechaActual.AddDays(days);
                             this.ctlFecha.Text = time.ToShortDateString();
                         }
-                        else if (text1 == "R")
+                        else if (tipoCalidad == "R")
                         {
                             DateTime time2;
                             if (this.chkRegResid.Checked && !this.chkAMSur.Checked && !this.chkCArg.Checked)
@@ -361,8 +361,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                int num3;
-                int num4;
+                int expedientesRevisorSinCCM;
+                int apelado;
                 if (m_tramiteInm != null)
                 {
                     this.m_CCM = Globales.ServicioRemoto.CambioCalMigLeer(m_tramiteInm.NumeroTramite, false);
@@ -394,16 +394,16 @@ namespace Torbeto.Sim.Interfaz.Inm
                             this.chkCArg.Visible = false;
                             this.chkRegResid.Visible = false;
                         }
-                        string text1 = this.m_CCM.TipoPermanencia;
-                        if (text1 != null)
+                        string tipoPermanencia = this.m_CCM.TipoPermanencia;
+                        if (tipoPermanencia != null)
                         {
-                            if (!(text1 == "D"))
+                            if (!(tipoPermanencia == "D"))
                             {
-                                if (text1 == "M")
+                                if (tipoPermanencia == "M")
                                 {
                                     this.label3.Text = "AÑO";
                                 }
-                                else if (text1 == "A")
+                                else if (tipoPermanencia == "A")
                                 {
                                     this.label3.Text = "AÑO";
                                 }
@@ -421,15 +421,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                             DateTime time;
                             if (this.m_DocumentoResolucion.FechaEnvio.HasValue)
                             {
-                                string text3 = this.cmdTipoCalidad.Text;
-                                if (text3 != null)
+                                string tipoCalidad = this.cmdTipoCalidad.Text;
+                                if (tipoCalidad != null)
                                 {
-                                    if (text3 == "T")
+                                    if (tipoCalidad == "T")
                                     {
                                         time = this.m_DocumentoResolucion.FechaEnvio.Value.AddDays(this.m_CCM.Permanencia);
                                         this.ctlFecha.Text = time.ToShortDateString();
                                     }
-                                    else if (text3 == "R")
+                                    else if (tipoCalidad == "R")
                                     {
                                         time = this.m_DocumentoResolucion.FechaEnvio.Value.AddYears(this.m_CCM.Permanencia);
                                         this.ctlFecha.Text = time.ToShortDateString();
@@ -443,18 +443,18 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 this.ctlFechaVenci.Text = Convert.ToString(this.m_CCM.FechaVencimiento);
                             }
                         }
-                        int num = Globales.ServicioRemoto.ExisteExpedienteRevisor(m_tramiteInm.NumeroTramite);
+                        int expedientesRevisorTipo = Globales.ServicioRemoto.ExisteExpedienteRevisor(m_tramiteInm.NumeroTramite);
                         // When a reviewer file exists and the procedure type is 0x37 or 0x3a, the
                         // requested status is locked from editing.
-                        if ((num > 0) && ((this.m_tipoTramite == 0x37) || (this.m_tipoTramite == 0x3a)))
+                        if ((expedientesRevisorTipo > 0) && ((this.m_tipoTramite == 0x37) || (this.m_tipoTramite == 0x3a)))
                         {
                             this.cmdTipoCalidad.Enabled = false;
                             this.ctlCodCalmigNueva.Enabled = false;
                         }
-                        int num2 = Globales.ServicioRemoto.ExisteExpedienteRevisor(m_tramiteInm.NumeroTramite);
+                        int expedientesRevisorEtapa = Globales.ServicioRemoto.ExisteExpedienteRevisor(m_tramiteInm.NumeroTramite);
                         // For stages 11, 12, 2 and 0x17 with a reviewer file, the requested status
                         // is refreshed from that file.
-                        if ((num2 > 0) && ((((this.m_etapaActual.IdEtapa == 11) || (this.m_etapaActual.IdEtapa == 12)) || (this.m_etapaActual.IdEtapa == 2)) || (this.m_etapaActual.IdEtapa == 0x17)))
+                        if ((expedientesRevisorEtapa > 0) && ((((this.m_etapaActual.IdEtapa == 11) || (this.m_etapaActual.IdEtapa == 12)) || (this.m_etapaActual.IdEtapa == 2)) || (this.m_etapaActual.IdEtapa == 0x17)))
                         {
                             this.MostrarCalSolicitadaActualizada(m_tramiteInm.NumeroTramite);
                         }
@@ -469,32 +469,32 @@ namespace Torbeto.Sim.Interfaz.Inm
                             this.ctlCodCalmigActual.Text = Globales.CalidadMigratoriaMaestro[this.m_persona.IdCalidad].Sigla;
                             this.ctlDesCalmigActual.Text = Globales.CalidadMigratoriaMaestro[this.m_persona.IdCalidad].Descripcion.ToString();
                             this.ctlCodCalmigActual.Tag = this.m_persona.IdCalidad;
-                            string text4 = Globales.CalidadMigratoriaMaestro[this.m_persona.IdCalidad].Tipo;
-                            if (text4 != null)
+                            string tipoCalidadActual = Globales.CalidadMigratoriaMaestro[this.m_persona.IdCalidad].Tipo;
+                            if (tipoCalidadActual != null)
                             {
-                                if (text4 == "T")
+                                if (tipoCalidadActual == "T")
                                 {
                                     this.ctlDesTipoCalActual.Text = "TEMPORAL";
                                 }
-                                else if (text4 == "R")
+                                else if (tipoCalidadActual == "R")
                                 {
                                     this.ctlDesTipoCalActual.Text = "RESIDENTE";
                                 }
-                                else if (text4 == "I")
+                                else if (tipoCalidadActual == "I")
                                 {
                                     this.ctlDesTipoCalActual.Text = "INMIGRANTE";
                                 }
-                                else if (text4 == "N")
+                                else if (tipoCalidadActual == "N")
                                 {
                                     this.ctlDesTipoCalActual.Text = "NO DEFINIDO";
                                 }
                             }
                         }
                         this.MostrarCalSolicitadaActualizada(m_tramiteInm.NumeroTramite);
-                        num3 = Globales.ServicioRemoto.ExisteExpedienteRevisor(m_tramiteInm.NumeroTramite);
+                        expedientesRevisorSinCCM = Globales.ServicioRemoto.ExisteExpedienteRevisor(m_tramiteInm.NumeroTramite);
                         // In stage 2 the requested status is locked when a reviewer file already
                         // exists, and editable when none does.
-                        if (num3 > 0)
+                        if (expedientesRevisorSinCCM > 0)
                         {
                             if (this.m_etapaActual.IdEtapa == 2)
                             {
@@ -511,28 +511,28 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // The appeal label and the appeal button are enabled only when this case is
                     // listed as appealed and not annulled. Every other outcome clears them.
                     this.m_ApelTramListaDIN4 = Globales.ServicioRemoto.ListTramRegApeladosDINDG(this.tramiteInmPruebita.NumeroTramite);
-                    num4 = 0;
+                    apelado = 0;
                     if ((this.m_ApelTramListaDIN4 != null) && (this.m_ApelTramListaDIN4.Count > 0))
                     {
-                        foreach (ApelacionTramite tramite1 in this.m_ApelTramListaDIN4)
+                        foreach (ApelacionTramite apelacion in this.m_ApelTramListaDIN4)
                         {
                             // Only the first entry matching this case number decides the result.
-                            if (tramite1.sNumeroTramite == this.tramiteInmPruebita.NumeroTramite)
+                            if (apelacion.sNumeroTramite == this.tramiteInmPruebita.NumeroTramite)
                             {
-                                if (tramite1.bApelacion && !tramite1.bAnulado)
+                                if (apelacion.bApelacion && !apelacion.bAnulado)
                                 {
                                     this.lblApelacion.Text = "TRÁMITE APELADO";
                                     this.btnApelarCCM.Enabled = true;
-                                    num4 = 1;
+                                    apelado = 1;
                                 }
                                 else
                                 {
-                                    num4 = 0;
+                                    apelado = 0;
                                 }
                                 break;
                             }
                         }
-                        if (num4 == 0)
+                        if (apelado == 0)
                         {
                             this.lblApelacion.Text = "";
                             this.btnApelarCCM.Enabled = false;
@@ -577,29 +577,29 @@ namespace Torbeto.Sim.Interfaz.Inm
                 this.ctlCodCalmigActual.Text = Globales.CalidadMigratoriaMaestro[this.m_persona.IdCalidad].Sigla;
                 this.ctlDesCalmigActual.Text = Globales.CalidadMigratoriaMaestro[this.m_persona.IdCalidad].Descripcion.ToString();
                 this.ctlCodCalmigActual.Tag = this.m_persona.IdCalidad;
-                string text1 = Globales.CalidadMigratoriaMaestro[this.m_persona.IdCalidad].Tipo;
-                if (text1 != null)
+                string tipoCalidadActual = Globales.CalidadMigratoriaMaestro[this.m_persona.IdCalidad].Tipo;
+                if (tipoCalidadActual != null)
                 {
-                    if (text1 == "T")
+                    if (tipoCalidadActual == "T")
                     {
                         this.ctlDesTipoCalActual.Text = "TEMPORAL";
                     }
-                    else if (text1 == "R")
+                    else if (tipoCalidadActual == "R")
                     {
                         this.ctlDesTipoCalActual.Text = "RESIDENTE";
                     }
-                    else if (text1 == "I")
+                    else if (tipoCalidadActual == "I")
                     {
                         this.ctlDesTipoCalActual.Text = "INMIGRANTE";
                     }
-                    else if (text1 == "N")
+                    else if (tipoCalidadActual == "N")
                     {
                         this.ctlDesTipoCalActual.Text = "NO DEFINIDO";
                     }
                 }
             }
-            int num = Globales.ServicioRemoto.ExisteExpedienteRevisor(sNumeroTramite);
-            if (num > 0)
+            int expedientesRevisor = Globales.ServicioRemoto.ExisteExpedienteRevisor(sNumeroTramite);
+            if (expedientesRevisor > 0)
             {
                 ExpedienteRevisor oRevisor = new ExpedienteRevisor();
                 oRevisor = Globales.ServicioRemoto.ExpedienteListarRevisorLeer(sNumeroTramite);
@@ -607,10 +607,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // a saved period is not overwritten with 1.
                 if (this.m_CCM == null)
                 {
-                    string text2 = Globales.CalidadMigratoriaMaestro[oRevisor.nIdCalidad].Tipo;
-                    if (text2 != null)
+                    string tipoCalidadSolicitada = Globales.CalidadMigratoriaMaestro[oRevisor.nIdCalidad].Tipo;
+                    if (tipoCalidadSolicitada != null)
                     {
-                        if (text2 == "T")
+                        if (tipoCalidadSolicitada == "T")
                         {
                             this.ctlDescTipoCal.Text = "TEMPORAL";
                             // SelectedIndex 3 is set for every type, so the combo position does
@@ -619,20 +619,20 @@ namespace Torbeto.Sim.Interfaz.Inm
                             this.label3.Text = "AÑO";
                             this.ctlTiempoVisa.Text = "1";
                         }
-                        else if (text2 == "R")
+                        else if (tipoCalidadSolicitada == "R")
                         {
                             this.ctlDescTipoCal.Text = "RESIDENTE";
                             this.cmdTipoCalidad.SelectedIndex = 3;
                             this.label3.Text = "AÑO";
                             this.ctlTiempoVisa.Text = "1";
                         }
-                        else if (text2 == "I")
+                        else if (tipoCalidadSolicitada == "I")
                         {
                             this.ctlDescTipoCal.Text = "INMIGRANTE";
                             this.cmdTipoCalidad.SelectedIndex = 3;
                             this.label3.Text = "";
                         }
-                        else if (text2 == "N")
+                        else if (tipoCalidadSolicitada == "N")
                         {
                             this.ctlDescTipoCal.Text = "NO DEFINIDO";
                             this.cmdTipoCalidad.SelectedIndex = 3;

@@ -25,7 +25,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private DateTime m_fechaActual = Globales.ServicioRemoto.FechaActual().Date;
         List<DocumentoAdjunto> col_DocAdjunto = new List<DocumentoAdjunto>();
-        private string numB1 = "";
+        private string numTramite = "";
         private List<ApelacionTramite> m_ApelTramListaDIN4 = new List<ApelacionTramite>();
        
         /// <summary>
@@ -35,19 +35,19 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // Null is the signal that the form was opened without a procedure number, so the load
             // handler opens the search instead of loading one directly.
-            this.numB1 = null;
+            this.numTramite = null;
             this.InitializeComponent();            
         }
 
         /// <summary>
         /// Método: Constructor
         /// </summary>
-        /// <param name="num1"></param>
-        public FrmPermTempPermEHP(string num1)
+        /// <param name="numeroTramite"></param>
+        public FrmPermTempPermEHP(string numeroTramite)
         {
             // A non-null number makes the load handler rebuild the procedure control around this
             // number instead of asking the user to search.
-            this.numB1 = num1;
+            this.numTramite = numeroTramite;
             this.InitializeComponent();
         }
         
@@ -60,8 +60,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             userEtapas1.MostrarGarante = true;
             // This null check is the only thing that decides between the two ways the form starts,
-            // so both constructors must keep numB1 consistent with it.
-            if (this.numB1 == null)
+            // so both constructors must keep numTramite consistent with it.
+            if (this.numTramite == null)
             {
                 userTramite1.cmdBuscarTramite_Click(sender, new EventArgs()); 
             }
@@ -71,7 +71,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // and this procedure type. The new instance has none of the designer's event
                 // wiring, so every handler below has to be attached again.
                 this.tabPage1.Controls.Remove(this.userTramite1);
-                this.userTramite1 = new UserTramite(this.numB1, TipoTramiteIMN.PER_TEM_PER_EHP);
+                this.userTramite1 = new UserTramite(this.numTramite, TipoTramiteIMN.PER_TEM_PER_EHP);
                 // If any of these four subscriptions is dropped, the form stops reacting to stage
                 // approval, stage registration, clearing or loading from the replacement control.
                 userTramite1.EtapasAprobar += new UserTramite.CargaEtapasAprobar(userTramite1_EtapasAprobar);

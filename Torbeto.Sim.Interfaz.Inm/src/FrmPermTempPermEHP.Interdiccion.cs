@@ -24,7 +24,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             listaFami = Globales.ServicioRemoto.FamiliarListarPorPersona(this.tramiteInmPruebita.IdPersona);
             if (listaFami.Count != 0)
             {
-                Boolean sisi = false;
+                Boolean hijoEncontrado = false;
 
                 foreach (Familiar fami in listaFami)
                 {
@@ -33,7 +33,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // the list changes the outcome.
                     if (Convert.ToInt32(fami.IdParentesco) == Convert.ToInt32(Globales.ParametroMaestro["ID_PARENT_HIJO_MAYOR_18"]) && this.chkInterdicto.Checked == true)
                     {
-                        sisi = true;
+                        hijoEncontrado = true;
 
                         int edad_hijo;
                         edad_hijo = 0;
@@ -88,10 +88,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     // This branch is the mirror of the one above: a minor child is wanted only
                     // when the interdiction box is unchecked. A relative whose kinship fits
-                    // neither branch is skipped and leaves sisi false.
+                    // neither branch is skipped and leaves hijoEncontrado false.
                     if (Convert.ToInt32(fami.IdParentesco) == Convert.ToInt32(Globales.ParametroMaestro["ID_PARENT_HIJO_MENOR_18"]) && this.chkInterdicto.Checked == false)
                     {
-                        sisi = true;
+                        hijoEncontrado = true;
                         int edad_hijo;
                         edad_hijo = 0;
                         edad_hijo = Funciones.CalcularEdad(Convert.ToDateTime(fami.FechaNacimiento), m_fechaActual);
@@ -133,7 +133,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 // Reached only when no relative had the kinship matching the checkbox state,
                 // because both kinship branches return on every path.
-                if (sisi == false)
+                if (hijoEncontrado == false)
                 {
                     MessageBox.Show("El ciudadano extranjero no tiene un hijo peruano registrado en el sistema con las características requeridas para este trámite.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     result = false;
