@@ -28,7 +28,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // With no incoming number the embedded control opens its own search and shows the
             // deny, withdrawal, abandonment and not-presented options; otherwise the control is
             // rebuilt for that number.
-            if (numB1 == null)
+            if (numTramite == null)
             {
                 userTramite1.cmdBuscarTramite_Click(sender, new EventArgs());
                 userTramite1.MostrarDenegar = true;
@@ -42,7 +42,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 tabPage1.Controls.Remove(userTramite1);
                 // The control is rebuilt for this number, so its handlers have to be wired again
                 // here; without them a loaded trámite would never reach this form.
-                userTramite1 = new UserTramite(numB1, TipoTramiteIMN.CAMCONVISA);
+                userTramite1 = new UserTramite(numTramite, TipoTramiteIMN.CAMCONVISA);
                 userTramite1.EtapasAprobar += userTramite1_EtapasAprobar;
                 userTramite1.EtapasRegistrar += userTramite1_EtapasRegistrar;
                 userTramite1.LimpiarControles += userTramite1_LimpiarControles;

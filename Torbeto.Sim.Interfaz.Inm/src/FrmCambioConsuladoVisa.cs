@@ -34,16 +34,16 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// Procedure number handed in by the caller; the parameterless constructor sets it to null
         /// instead of the empty string.
         /// </summary>
-        private string numB1 = "";
+        private string numTramite = "";
         
         public  FrmCambioConsuladoVisa()
         {
-            numB1 = null;
+            numTramite = null;
             InitializeComponent();
         }
-        public FrmCambioConsuladoVisa(string num1)
+        public FrmCambioConsuladoVisa(string numeroTramite)
         {
-            numB1 = num1;
+            numTramite = numeroTramite;
             InitializeComponent();
         }
 
