@@ -116,7 +116,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool GraboInt;
         private bool GraboMin;
         private bool bFlag;
-        private string numB1;
+        private string numTramite;
         private Torbeto.Sim.Entidad.Visa m_VisaPer;
         private Torbeto.Sim.Entidad.CambioCalMig m_CambCalMigPer;
         private System.Collections.Generic.List<Torbeto.Sim.Entidad.TramiteInm> m_listatramitePrevio;

@@ -27,14 +27,14 @@ namespace Torbeto.Sim.Interfaz.Inm
         #region Constructor
         public FrmIRCE()
         {
-            numB1 = null;
+            numTramite = null;
             // Requerido por el Diseñador de Windows Forms
             InitializeComponent();
         }
 
-        public FrmIRCE(string num1)
+        public FrmIRCE(string numeroTramite)
         {
-            numB1 = num1;
+            numTramite = numeroTramite;
             InitializeComponent();
         }
         #endregion
@@ -50,7 +50,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Without a case number the search is opened; with one, the case control is rebuilt
             // for that number and its events rewired, because the designer instance was built
             // without it.
-            if (numB1 == null)
+            if (numTramite == null)
             {
                 UT.cmdBuscarTramite_Click(sender, new System.EventArgs());
             }
@@ -59,7 +59,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The old control is removed before adding the new one so the tab holds a single
                 // case control.
                 this.PageTramite.Controls.Remove(UT);
-                UT = new UserTramite(this.numB1, TipoTramiteIMN.INS_RCE);
+                UT = new UserTramite(this.numTramite, TipoTramiteIMN.INS_RCE);
                 UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(UT_EtapasAprobar);
                 UT.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(UT_EtapasRegistrar);
                 UT.LimpiarControles += new UserTramite.LimpiarControlesDelegate(UT_LimpiarControles);
