@@ -137,8 +137,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             //FECHA
             DateTime value = this.dtpFechaInicio.Value;
             // A positive result means the start date is later than the end date.
-            int num2 = DateTime.Compare(value.Date, this.dtpFechaFin.Value.Date);
-            if (num2 > 0)
+            int comparacionFechas = DateTime.Compare(value.Date, this.dtpFechaFin.Value.Date);
+            if (comparacionFechas > 0)
             {
                 MessageBox.Show("La fecha de final no puede ser menor a la fecha inicial", "Atención", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
