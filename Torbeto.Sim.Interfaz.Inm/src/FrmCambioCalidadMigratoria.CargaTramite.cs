@@ -15,7 +15,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The requirements dialog needs the permission check to pass and a loaded case.
             // Without a new status Tag, requirement group 1 is used.
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "CONSREQUISITOS", true, true) && tramiteInmPruebita != null)
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSREQUISITOS", true, true) && tramiteInmPruebita != null)
             {
                 if (ctlCodCalmigNueva.Tag != null)
                 {
@@ -35,7 +35,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
         private void cmdHojaRuta_Click(object sender, EventArgs e)
         {
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "CONSHOJARUTA", true, true) && tramiteInmPruebita != null)
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSHOJARUTA", true, true) && tramiteInmPruebita != null)
             {
                 // The case is read again before the route sheet opens so the dialog works on
                 // current data rather than the cached copy.

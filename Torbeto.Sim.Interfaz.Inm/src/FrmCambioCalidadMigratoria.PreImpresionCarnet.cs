@@ -350,7 +350,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // returned.
                 if (carnetExtranjeria != null && !(String.IsNullOrEmpty(carnetExtranjeria.NumPreImpreso)))                
                 {
-                    if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "ACTUALIZA_MOTIVO_NROPREIMPR_CE", false)
+                    if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "ACTUALIZA_MOTIVO_NROPREIMPR_CE", false)
                         == true)
                     {
                         btnActualizarNumPreImpreso.Enabled = true;
@@ -471,7 +471,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 rbtSubsanado.Enabled = true;
                 // Status 0 means observed and status 1 means corrected, as in rbtSubsanado_Click.
                 // The notification is sent only after the user confirms.
-                Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS", Globales.UsuarioActual.IdSesion, ((Operador)Globales.UsuarioActual).IdOperador);
+                Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
                 bFlag = false;
             }
             else if (result == System.Windows.Forms.DialogResult.No)
@@ -497,7 +497,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // The notification is sent before the controls change. If it throws, the radios
                 // keep their previous state.
-                Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS", Globales.UsuarioActual.IdSesion, ((Operador)Globales.UsuarioActual).IdOperador);
+                Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
                 rbtObservado.Checked = false;
                 rbtSubsanado.Checked = true;
                 rbtSubsanado.BackColor = Color.YellowGreen;

@@ -569,8 +569,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     AuditoriaEstadoAntecedentesInm objAEAI = new AuditoriaEstadoAntecedentesInm();
                     objAEAI.nIdVerificacionAntecedentes = nIdVerificacionAntecedentes_;
                     objAEAI.nIdEstadoVerificacion = nIdEstadoVerificacion;
-                    objAEAI.nIdoperador = ((Operador)Globales.UsuarioActual).IdOperador;
-                    objAEAI.nIdSesion = ((Operador)Globales.UsuarioActual).IdOperador;
+                    objAEAI.nIdoperador = Globales.UsuarioActual.IdOperador;
+                    objAEAI.nIdSesion = Globales.UsuarioActual.IdOperador;
                     objAEAI.sIpAuditoria = Globales.EstacionActual.NumeroIP;
                     objAEAI.sMacAuditoria = Globales.EstacionActual.SerieTarjeta;
 
@@ -673,9 +673,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             objVAI.sIdPaisNacionalidad = verificacionAntecedentesSeleccionado.sIdPaisNacionalidad;
             objVAI.sIdDocIdentidad = verificacionAntecedentesSeleccionado.sIdDocIdentidad;
             objVAI.sNumeroTramite = sNumTramite;
-            // This cast, and the ones in guardarVerificacion and the permission checks, throw
-            // InvalidCastException if UsuarioActual is not an Operador.
-            objVAI.nIdoperador = ((Operador)Globales.UsuarioActual).IdOperador;
+            objVAI.nIdoperador = Globales.UsuarioActual.IdOperador;
             objVAI.nIdSesion = Globales.UsuarioActual.IdSesion;
             objVAI.sDniUsuario = Globales.UsuarioActual.DNI;
             objVAI.sMacAuditoria = Globales.EstacionActual.SerieTarjeta;
@@ -709,7 +707,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // again.
                 if (ctlCodDependencia.Text != Globales.DependenciaMaestro[Globales.DependenciaConfigurada].Sigla)
                 {
-                    if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEPENDENCIAS_INM", false, true))
+                    if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEPENDENCIAS_INM", false, true))
                     {
                         MessageBox.Show("No está autorizado a Ver otras Dependencias", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         ctlCodDependencia.Tag = "";
@@ -774,16 +772,16 @@ namespace Torbeto.Sim.Interfaz.Inm
             // spaces.
             matchFilter.FindClasses.Add(new FindClass("IdDependencia", "27 "));
 
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
             {
                 matchFilter.FindClasses.Add(new FindClass("IdDependencia", "90 "));
             }
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
             {
                 matchFilter.FindClasses.Add(new FindClass("IdDependencia", "101"));
             }
 
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
             {
                 matchFilter.FindClasses.Add(new FindClass("IdDependencia", "102"));
             }

@@ -156,7 +156,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The route sheet opens only for operators who hold the "CONSHOJARUTA" permission; the
             // permission is checked before the request.
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "CONSHOJARUTA", true, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSHOJARUTA", true, true))
             {
                 if (this.tramiteInmPrueb == null)
                 {
@@ -388,7 +388,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // Requirements open only for operators who hold the "CONSREQUISITOS" permission. With
             // no request loaded the handler returns without a message.
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "CONSREQUISITOS", true, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSREQUISITOS", true, true))
             {
                 if (this.tramiteInmPrueb == null)
                     return;

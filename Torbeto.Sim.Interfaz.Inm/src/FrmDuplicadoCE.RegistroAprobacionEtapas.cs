@@ -77,7 +77,7 @@ internal partial class FrmDuplicadoCE : Form
 			list.Add(tramiteInmPrueb);
 			// Entering the printing stage sends this single request for print authorization. This
 			// happens each time the stage is entered with state "I".
-			Globales.ServicioRemoto.TramiteInmEnviar(list, Globales.DependenciaConfigurada, Globales.ServicioRemoto.ParametroLeerUnParam("ID_AREA_INMIGRACION"), Convert.ToInt32(((Operador)Globales.UsuarioActual).IdOperador), num, "AUTORIZACION IMPRESION DUPLICADO C.E.");
+			Globales.ServicioRemoto.TramiteInmEnviar(list, Globales.DependenciaConfigurada, Globales.ServicioRemoto.ParametroLeerUnParam("ID_AREA_INMIGRACION"), Convert.ToInt32(Globales.UsuarioActual.IdOperador), num, "AUTORIZACION IMPRESION DUPLICADO C.E.");
 			btnEntregaCE.Enabled = true;
 		}
 		if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && etapaActual.Estado == "I")

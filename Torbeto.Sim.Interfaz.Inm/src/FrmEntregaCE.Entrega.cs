@@ -394,7 +394,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 etapa1.NumeroTramite = m_tramiteInm.NumeroTramite;
                                 etapa1.IdEtapa = 17;
                                 etapa1.IdDependencia = Globales.UsuarioActual.IdDependencia;
-                                etapa1.IdUsrFinaliza = ((Operador)Globales.UsuarioActual).IdOperador;
+                                etapa1.IdUsrFinaliza = Globales.UsuarioActual.IdOperador;
                                 etapa1.FechaHoraFin = Globales.ServicioRemoto.FechaActual();
                                 etapa1.Estado = "F";
                                 etapa1.IdEtapaAnterior = m_tramiteInm.IdEtapaActual;
@@ -412,7 +412,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             etapa1.NumeroTramite = m_tramiteInm.NumeroTramite;
                             etapa1.IdEtapa = 17;
                             etapa1.IdDependencia = Globales.UsuarioActual.IdDependencia;
-                            etapa1.IdUsrFinaliza = ((Operador)Globales.UsuarioActual).IdOperador;
+                            etapa1.IdUsrFinaliza = Globales.UsuarioActual.IdOperador;
                             etapa1.FechaHoraFin = Globales.ServicioRemoto.FechaActual();
                             etapa1.Estado = "F";
                             etapa1.IdEtapaAnterior = m_tramiteInm.IdEtapaActual;

@@ -69,7 +69,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdGuardar_Click(object sender, System.EventArgs e)
         {                                   
-            if (!Funciones.VerificaPermisoUsuario(((Torbeto.Sim.Entidad.Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "REG_NCONT_PREIMPCE", true, true))
+            if (!Funciones.VerificaPermisoUsuario(Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador, "REG_NCONT_PREIMPCE", true, true))
                 return;
 
             if ((txtNumTra1.Text != "") && (ctlNroControlCE1.Text != "") && (ctlNSerieR.Text != ""))
@@ -380,7 +380,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void btnModificarMod_Click(object sender, System.EventArgs e)
         {
-            if (!Funciones.VerificaPermisoUsuario(((Torbeto.Sim.Entidad.Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "ANUL_RCONT_PREIMPCE", true, true))
+            if (!Funciones.VerificaPermisoUsuario(Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador, "ANUL_RCONT_PREIMPCE", true, true))
                 return;
 
             Torbeto.Sim.Entidad.LaminaCE item    = new Torbeto.Sim.Entidad.LaminaCE();

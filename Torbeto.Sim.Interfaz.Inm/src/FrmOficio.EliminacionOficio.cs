@@ -38,21 +38,21 @@ namespace Torbeto.Sim.Interfaz.Inm
 			{
 				if (m_tramiteInm.IdDependencia.Trim() == "90")	// MIRAFLORES
 				{
-					if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
+					if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
 					{
 						JZLima = 1;
 					}
 				}
 				if (m_tramiteInm.IdDependencia.Trim() == "101")
 				{
-					if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
+					if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
 					{
 						JZLima = 1;
 					}
 				}
 				if (m_tramiteInm.IdDependencia.Trim() == "102") // LIMA SUR
 				{
-					if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
+					if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
 					{
 						JZLima = 1;
 					}

@@ -23,18 +23,16 @@ namespace Torbeto.Sim.Interfaz.Inm
             // earlier click stays in force on later clicks.
             if (m_tramiteInm.IdDependencia.Trim() != "25" && dependenciaActual.IdDependencia.Trim() == "25" && m_tramiteInm.FechaHora < FcJZ) 
                 JZLima = 1;
-            // These overrides depend on the logged-in user's office, not the configured one. The
-            // cast to Operador assumes UsuarioActual is always an Operador, and any other type
-            // throws InvalidCastException.
+            // These overrides depend on the logged-in user's office, not the configured one.
             if (Globales.UsuarioActual.IdDependencia.Trim() == "25")
             {
                 // Each of the case offices "90", "101" and "102" has its own permission key.
                 // Holding one key does not unlock cases from the other two.
-                if (m_tramiteInm.IdDependencia.Trim() == "90" && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true)) 
+                if (m_tramiteInm.IdDependencia.Trim() == "90" && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true)) 
                 { JZLima = 1; }
-                if (m_tramiteInm.IdDependencia.Trim() == "101" && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
+                if (m_tramiteInm.IdDependencia.Trim() == "101" && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
                 { JZLima = 1; }
-                if (m_tramiteInm.IdDependencia.Trim() == "102" && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
+                if (m_tramiteInm.IdDependencia.Trim() == "102" && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
                 { JZLima = 1; }
             }
             // JZLima 0 means no override applied, so the case must belong to this office before it

@@ -39,15 +39,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // not the configured one.
                 if (Globales.UsuarioActual.IdDependencia.Trim() == "25")
                 {
-                    if (m_tramiteInm.IdDependencia.Trim() == "90" && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
+                    if (m_tramiteInm.IdDependencia.Trim() == "90" && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
                     {
                         JZLima = 1;
                     }
-                    if (m_tramiteInm.IdDependencia.Trim() == "101" && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
+                    if (m_tramiteInm.IdDependencia.Trim() == "101" && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
                     {
                         JZLima = 1;
                     }
-                    if (m_tramiteInm.IdDependencia.Trim() == "102" && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
+                    if (m_tramiteInm.IdDependencia.Trim() == "102" && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
                     {
                         JZLima = 1;
                     }

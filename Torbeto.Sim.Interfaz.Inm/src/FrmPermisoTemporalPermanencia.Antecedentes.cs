@@ -97,9 +97,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             verificacionAntecedentes.sIdPaisNacionalidad = m_persona.IdPaisNacionalidad;
             verificacionAntecedentes.sIdDocIdentidad = m_persona.IdDocIdentidad;
             verificacionAntecedentes.sNumeroTramite = sNumTramite;
-            // The current user must be an Operador, otherwise this cast throws before the service
-            // is called.
-            verificacionAntecedentes.nIdoperador = ((Operador)Comun.Globales.UsuarioActual).IdOperador;
+            verificacionAntecedentes.nIdoperador = Comun.Globales.UsuarioActual.IdOperador;
             verificacionAntecedentes.nIdSesion = Comun.Globales.UsuarioActual.IdSesion;
             verificacionAntecedentes.sDniUsuario = Comun.Globales.UsuarioActual.DNI;
             verificacionAntecedentes.sMacAuditoria = Comun.Globales.EstacionActual.SerieTarjeta;
@@ -601,7 +599,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The status code is 0 for held and 1 for corrected, and it is sent together with
                 // the matching text. The radio buttons are updated before this call, so if the
                 // call throws, the screen already shows the case as held.
-                Comun.Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS", Comun.Globales.UsuarioActual.IdSesion, ((Operador)Comun.Globales.UsuarioActual).IdOperador);
+                Comun.Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS", Comun.Globales.UsuarioActual.IdSesion, Comun.Globales.UsuarioActual.IdOperador);
                 bFlag = false;
             }
             else
@@ -622,7 +620,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {                
                 // The notification is sent before the screen is updated, so if the call throws,
                 // the radio buttons keep their previous state.
-                Comun.Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS", Comun.Globales.UsuarioActual.IdSesion, ((Operador)Comun.Globales.UsuarioActual).IdOperador);
+                Comun.Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS", Comun.Globales.UsuarioActual.IdSesion, Comun.Globales.UsuarioActual.IdOperador);
 
                 rbtObservado.Checked = false;
                 rbtSubsanado.Checked = true;

@@ -74,7 +74,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         if (m_etapaActual.IdEtapa == System.Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_UCI"]))
                         {
-                            if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROETACONFORM_UCI", true, true))
+                            if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETACONFORM_UCI", true, true))
                             {
                                 return;
                             }
@@ -193,7 +193,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // The permission check and the restriction check run before the confirmation dialog,
             // so a user who is refused is never asked to confirm.
-            if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APRO_TRAM_PERTRAB", true, true))
+            if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APRO_TRAM_PERTRAB", true, true))
                 return;
 
             validarExtranjeroRestriccion();
@@ -376,7 +376,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
             }
 
-            if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "IMPRIME_PERTRAB", true, true))
+            if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "IMPRIME_PERTRAB", true, true))
                 return;
 
 

@@ -219,7 +219,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             colDocAdjuntos = new List<DocumentoAdjunto>();
 
-                            int operador = ((Operador)Globales.UsuarioActual).IdOperador;
+                            int operador = Globales.UsuarioActual.IdOperador;
 
                             m_expediente = new Expediente(0, Globales.ParametroMaestro["ID_AREA_INMIGRACION"],//idArea, 
                                 Globales.ParametroMaestro["ID_AREA_INMIGRACION"],//idAreaOrigen, 

@@ -13,9 +13,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void solicitudesDeExpediciónDeCEToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The screen opens only when VerificaPermisoUsuario returns true for the
-            // "EDITAR_EXPEDICION_CE" permission. The cast requires the current user to be an
-            // Operador, or an InvalidCastException is thrown before the check runs.
-            if (Funciones.VerificaPermisoUsuario(((Torbeto.Sim.Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_EXPEDICION_CE", true, true))
+            // "EDITAR_EXPEDICION_CE" permission.
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_EXPEDICION_CE", true, true))
             {
                 // MultiDoc.MdiChildInstance is given the child type and this form as parent, and
                 // its result is cast to that same type. A mismatched type argument would fail at

@@ -398,7 +398,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool Permitido(object sender)
         {
-            return Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, (string)((ToolStripItem)sender).Tag, true, true);
+            return Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, (string)((ToolStripItem)sender).Tag, true, true);
         }
 
         /// <summary>

@@ -2227,7 +2227,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool ValidarTramite()
         {
             // Only the operator the trámite is assigned to may proceed. m_tramite must be loaded.
-            if (m_tramite.IdUsrActual != ((Operador)Globales.UsuarioActual).IdOperador)
+            if (m_tramite.IdUsrActual != Globales.UsuarioActual.IdOperador)
             {
                 MessageBox.Show("El trámite actual se encuentra asignado a otro Operador", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
@@ -3428,7 +3428,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void cmdGrabDP_Click(object sender, EventArgs e)
         {
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "APROBAR_ETAPA_REG_PRORRO", true, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROBAR_ETAPA_REG_PRORRO", true, true))
             {
 
                 if (tramiteInmPrueb != null)
@@ -3534,7 +3534,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdActDatExt_Click(object sender, EventArgs e)
         {
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "EDIEXT", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDIEXT", false, true))
             {
                 FrmExtranjero frm = new FrmExtranjero(Beneficiario, EstadosForm.Modificar);
                 // The consultation is audited before the editor opens; VerificaPermisoUsuario must

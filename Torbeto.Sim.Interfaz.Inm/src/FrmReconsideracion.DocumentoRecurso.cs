@@ -66,7 +66,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 Destinatario = txtPaternoIm.Text + ' ' + txtMaternoIm.Text + ' ' + txtNombreIm.Text,
 
                 Emisor = Globales.UsuarioActual.Nombre,
-                IdOperador = ((Operador)Globales.UsuarioActual).IdOperador,
+                IdOperador = Globales.UsuarioActual.IdOperador,
                 IdDependencia = Globales.DependenciaConfigurada,
                 EstadoActual = estado
 
@@ -88,7 +88,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 Dictionary<string, object> contenido_fr = Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite,
                                                                                                                 "X",
-                                                                                                                ((Operador)Globales.UsuarioActual).IdOperador,
+                                                                                                                Globales.UsuarioActual.IdOperador,
                                                                                                                 "Holi",
                                                                                                                 (Globales.ParametroMaestro["CDN_PLAZ_RECONS"]).ToString(),
                                                                                                                 documento_rec.IdDocOficial, id_tipo_reconsideracion.ToString(), true,
@@ -157,7 +157,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // the stage.
                 Dictionary<string, object> contenido_reconsideracion = Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite,
                                                                                                              "X",
-                                                                                                             ((Operador)Globales.UsuarioActual).IdOperador,
+                                                                                                             Globales.UsuarioActual.IdOperador,
                                                                                                              txtOpinion.Text,
                                                                                                              (Globales.ParametroMaestro["CDN_SUBS_RECONS"]).ToString(),
                                                                                                              documento_rec.IdDocOficial, id_tipo_reconsideracion.ToString(), false,
@@ -225,7 +225,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // itself are sent to the service, and the notice steps match the branches above.
                 Dictionary<string, object> var_cedula_fundada = Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite,
                                                                                                             "X",
-                                                                                                            ((Operador)Globales.UsuarioActual).IdOperador,
+                                                                                                            Globales.UsuarioActual.IdOperador,
                                                                                                             "Holi",
                                                                                                             "FUNDADO",
                                                                                                             documento_rec.IdDocOficial, id_tipo_reconsideracion.ToString(), true, estado.ToString());
@@ -275,7 +275,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Notice for an inadmissible outcome, sent with "IMPROCEDENTE" and the stage code.
                 Dictionary<string, object> var_cedula_improcedente = Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite,
                                                                                                         "X",
-                                                                                                        ((Operador)Globales.UsuarioActual).IdOperador,
+                                                                                                        Globales.UsuarioActual.IdOperador,
                                                                                                         "Holi",
                                                                                                         "IMPROCEDENTE",
                                                                                                         documento_rec.IdDocOficial, id_tipo_reconsideracion.ToString(), true, estado.ToString());
@@ -326,7 +326,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Notice for a dismissed outcome, sent with "DESESTIMADO" and the stage code.
                 Dictionary<string, object> var_cedula_fundada = Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite,
                                                                                                             "X",
-                                                                                                            ((Operador)Globales.UsuarioActual).IdOperador,
+                                                                                                            Globales.UsuarioActual.IdOperador,
                                                                                                             "Holi",
                                                                                                             "DESESTIMADO",
                                                                                                             documento_rec.IdDocOficial, id_tipo_reconsideracion.ToString(), true, estado.ToString());
@@ -378,7 +378,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Notice for an unfounded outcome, sent with "INFUNDADO" and the stage code.
                 Dictionary<string, object> var_cedula_infundado = Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite,
                                                                                                             "X",
-                                                                                                            ((Operador)Globales.UsuarioActual).IdOperador,
+                                                                                                            Globales.UsuarioActual.IdOperador,
                                                                                                             "Holi",
                                                                                                             "INFUNDADO",
                                                                                                             documento_rec.IdDocOficial, id_tipo_reconsideracion.ToString(), true, estado.ToString());

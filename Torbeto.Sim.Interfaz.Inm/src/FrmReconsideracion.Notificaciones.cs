@@ -25,7 +25,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The late-filing notice uses the CDN_PLAZ_RECONS parameter twice and passes true as
             // the flag. The correction notice passes false.
-            var obj_NotificacionCedula = Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite, "X", ((Operador)Globales.UsuarioActual).IdOperador, "Holi", Globales.ParametroMaestro["CDN_PLAZ_RECONS"].ToString(), iddocumento, id_tipo_reconsideracion.ToString(), true, Globales.ParametroMaestro["CDN_PLAZ_RECONS"].ToString());
+            var obj_NotificacionCedula = Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite, "X", Globales.UsuarioActual.IdOperador, "Holi", Globales.ParametroMaestro["CDN_PLAZ_RECONS"].ToString(), iddocumento, id_tipo_reconsideracion.ToString(), true, Globales.ParametroMaestro["CDN_PLAZ_RECONS"].ToString());
             ExpedienteT01Out exp = Globales.ServicioRemoto.ConsultarUsuarioSine(var_tramite.NumeroTramite, TipoTramiteNot.SIM_INM_MIGRACION);
             // The service signals success with code "00". Any other code, or a null reply, skips
             // sending.
@@ -90,7 +90,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         public bool mtd_notificar_subsanar(string iddocumento)
         {
-            var obj_NotificacionCedula = Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite, "X", ((Operador)Globales.UsuarioActual).IdOperador, txtOpinion.Text, Globales.ParametroMaestro["CDN_SUBS_RECONS"].ToString(), iddocumento, id_tipo_reconsideracion.ToString(), false, Globales.ParametroMaestro["CDN_SUBS_RECONS"].ToString());
+            var obj_NotificacionCedula = Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite, "X", Globales.UsuarioActual.IdOperador, txtOpinion.Text, Globales.ParametroMaestro["CDN_SUBS_RECONS"].ToString(), iddocumento, id_tipo_reconsideracion.ToString(), false, Globales.ParametroMaestro["CDN_SUBS_RECONS"].ToString());
             ExpedienteT01Out exp = Globales.ServicioRemoto.ConsultarUsuarioSine(var_tramite.NumeroTramite, TipoTramiteNot.SIM_INM_MIGRACION);
             if (exp != null && exp.resultado.codigo.Equals("00"))
             {
@@ -150,7 +150,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The last two arguments differ from the other notices: the ruling text state and the
             // raw state code are passed separately.
-            var obj_NotificacionCedula = Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite, "X", ((Operador)Globales.UsuarioActual).IdOperador, "Holi", estado, iddocumento, id_tipo_reconsideracion.ToString(), true, pEstado);
+            var obj_NotificacionCedula = Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite, "X", Globales.UsuarioActual.IdOperador, "Holi", estado, iddocumento, id_tipo_reconsideracion.ToString(), true, pEstado);
             ExpedienteT01Out exp = Globales.ServicioRemoto.ConsultarUsuarioSine(var_tramite.NumeroTramite, TipoTramiteNot.SIM_INM_MIGRACION);
             if (exp != null && exp.resultado.codigo.Equals("00"))
             {

@@ -292,7 +292,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void btnEliminar_Click(object sender, EventArgs e)
         {
 
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "RECONS_CCM_ELIM_DOC", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "RECONS_CCM_ELIM_DOC", false, true))
             {
                 if (dgvDocumentos.SelectedCells.Count == 1)
                 {
@@ -346,7 +346,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void btnReemplazar_Click(object sender, EventArgs e)
         {
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "RECONS_CCM_REGISTRAR", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "RECONS_CCM_REGISTRAR", false, true))
             {
                 if (this.txtNroTramiteAgregar.Text != "")
                 {
@@ -452,7 +452,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "RECONS_CCM_V_RESOLU", false, true))
+                if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "RECONS_CCM_V_RESOLU", false, true))
                 {
                     byte[] b = Imagen_Cedula_Resolucion;
                     string tempPath;
@@ -541,7 +541,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 estado_documento = "DESESTIMADO";
                             }
 
-                            Dictionary<string, object> lista_opcionales = Globales.ServicioRemoto.NotificacionCedulaReconsideracionResolBase(this.var_tramite.NumeroTramite, "X", dtpFechaRecepcion.Value, ((Operador)Globales.UsuarioActual).IdOperador, "", estado_documento, this.id_tipo_reconsideracion.ToString(), true, documento_rec.EstadoActual.ToString(), this.dtprecepciondesestimado.Value);
+                            Dictionary<string, object> lista_opcionales = Globales.ServicioRemoto.NotificacionCedulaReconsideracionResolBase(this.var_tramite.NumeroTramite, "X", dtpFechaRecepcion.Value, Globales.UsuarioActual.IdOperador, "", estado_documento, this.id_tipo_reconsideracion.ToString(), true, documento_rec.EstadoActual.ToString(), this.dtprecepciondesestimado.Value);
 
                             rptCedulaNotifRE rpt = new rptCedulaNotifRE();
                             string cuerpo = lista_opcionales["cuerpo"].ToString() + "\n\n" +
@@ -715,7 +715,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             documento_rec1.Destinatario = txtPaternoIm.Text + " " + txtMaternoIm.Text + " " + txtNombreIm.Text;
             documento_rec1.Emisor = Globales.UsuarioActual.Nombre;
-            documento_rec1.IdOperador = ((Operador)Globales.UsuarioActual).IdOperador;
+            documento_rec1.IdOperador = Globales.UsuarioActual.IdOperador;
             documento_rec1.IdDependencia = Globales.DependenciaConfigurada;
 
             documento_rec1.EstadoActual = estado;

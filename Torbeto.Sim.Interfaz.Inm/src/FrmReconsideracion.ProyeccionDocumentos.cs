@@ -163,7 +163,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void btn_Proyectar_Click(object sender, EventArgs e)
         {
-            bool result = Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "RECONS_CCM_G_RESOLU", false, true);
+            bool result = Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "RECONS_CCM_G_RESOLU", false, true);
             if (result == true)
             {
                 DialogResult dialogResult = MessageBox.Show("Ud. Proyectará la resolución.\r\n\r\n¿Desea realizar esta acción.?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -429,7 +429,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void Proyec_Click(object sender, EventArgs e)
         {
-            bool result = Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "RECONS_CCM_G_INFORME", false, true);
+            bool result = Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "RECONS_CCM_G_INFORME", false, true);
             if (result == true)
             {
                 // The report is re-read from disk, so Word must have released the file before this

@@ -95,7 +95,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // The flag false and the CDN_PLAZ_RECONS key select the out-of-term
                             // text. The correction branch passes true and CDN_SUBS_RECONS instead.
                             // The reasons argument stays empty because a late filing needs none.
-                            Dictionary<string, object> dct = Globales.ServicioRemoto.NotificacionCedulaReconsideracionBase(var_tramite.NumeroTramite, "X", dtpFechaRecepcion.Value, ((Operador)Globales.UsuarioActual).IdOperador, "", "", id_tipo_reconsideracion.ToString(), false,Globales.ParametroMaestro["CDN_PLAZ_RECONS"].ToString());
+                            Dictionary<string, object> dct = Globales.ServicioRemoto.NotificacionCedulaReconsideracionBase(var_tramite.NumeroTramite, "X", dtpFechaRecepcion.Value, Globales.UsuarioActual.IdOperador, "", "", id_tipo_reconsideracion.ToString(), false,Globales.ParametroMaestro["CDN_PLAZ_RECONS"].ToString());
                             rptCedulaNotifRE rptFichaCedula = new rptCedulaNotifRE();
                             // The message is the body, then the user, then the office, each
                             // separated by a blank line.
@@ -131,7 +131,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             //no admitido
 
-                            Dictionary<string, object> dct = Globales.ServicioRemoto.NotificacionCedulaReconsideracionBase(var_tramite.NumeroTramite, "X", dtpFechaRecepcion.Value, ((Operador)Globales.UsuarioActual).IdOperador, txtOpinion.Text, "", id_tipo_reconsideracion.ToString(), true, Globales.ParametroMaestro["CDN_SUBS_RECONS"].ToString());
+                            Dictionary<string, object> dct = Globales.ServicioRemoto.NotificacionCedulaReconsideracionBase(var_tramite.NumeroTramite, "X", dtpFechaRecepcion.Value, Globales.UsuarioActual.IdOperador, txtOpinion.Text, "", id_tipo_reconsideracion.ToString(), true, Globales.ParametroMaestro["CDN_SUBS_RECONS"].ToString());
                             // This mirrors the out-of-term notice, except that the typed reasons
                             // go into the body.
                             rptCedulaNotifRE rptFichaCedula = new rptCedulaNotifRE();
@@ -275,7 +275,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             //perfil requerido
 
-            Boolean acceso = Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "RECONS_CCM_REGISTRAR", false,true);
+            Boolean acceso = Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "RECONS_CCM_REGISTRAR", false,true);
             // Nothing is validated or saved without the RECONS_CCM_REGISTRAR permission.
             if(acceso)
             {

@@ -54,9 +54,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             varDocumentoRecurso.Destinatario = "" + txtPaternoIm.Text + " " + txtMaternoIm.Text + " " + txtNombreIm.Text;
 
             varDocumentoRecurso.Emisor = Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.Nombre;
-            // This cast assumes the current user is an Operador. Any other user type throws
-            // InvalidCastException.
-            varDocumentoRecurso.IdOperador = ((Torbeto.Sim.Entidad.Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador;
+            varDocumentoRecurso.IdOperador = Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador;
             varDocumentoRecurso.IdDependencia = Torbeto.Sim.Interfaz.Comun.Globales.DependenciaConfigurada;
             varDocumentoRecurso.EstadoActual = estado;
 
@@ -70,7 +68,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // The "sano" key returned by the service is used to read the year header. The
                 // header is fetched twice below, once for each field.
-                nsCollection::Dictionary<string, object> var_Not = global::Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite, "X", ((Torbeto.Sim.Entidad.Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "Holi", Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["CDN_PLAZ_RECONS"].ToString(), documento_rec.IdDocOficial, id_tipo_reconsideracion.ToString(), true, Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["CDN_PLAZ_RECONS"].ToString());
+                nsCollection::Dictionary<string, object> var_Not = global::Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite, "X", Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador, "Holi", Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["CDN_PLAZ_RECONS"].ToString(), documento_rec.IdDocOficial, id_tipo_reconsideracion.ToString(), true, Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["CDN_PLAZ_RECONS"].ToString());
                 global::Torbeto.Sim.Interfaz.Inm.Reportes.rptCedulaNotifRE cedulaNotifRE = new global::Torbeto.Sim.Interfaz.Inm.Reportes.rptCedulaNotifRE();
 
 
@@ -129,7 +127,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // This state passes the operator's opinion text and a false flag, unlike the other
                 // notification branches.
-                nsCollection::Dictionary<string, object> var_Not = global::Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite, "X", ((Torbeto.Sim.Entidad.Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, txtOpinion.Text, Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["CDN_SUBS_RECONS"].ToString(), documento_rec.IdDocOficial, id_tipo_reconsideracion.ToString(), false, Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["CDN_SUBS_RECONS"].ToString());
+                nsCollection::Dictionary<string, object> var_Not = global::Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite, "X", Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador, txtOpinion.Text, Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["CDN_SUBS_RECONS"].ToString(), documento_rec.IdDocOficial, id_tipo_reconsideracion.ToString(), false, Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["CDN_SUBS_RECONS"].ToString());
                 global::Torbeto.Sim.Interfaz.Inm.Reportes.rptCedulaNotifRE cedulaNotifRE = new global::Torbeto.Sim.Interfaz.Inm.Reportes.rptCedulaNotifRE();
 
 
@@ -185,7 +183,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // For the founded, improcedent, dismissed and unfounded branches, the resolution
                 // label is passed as text and estado itself is passed as the state argument.
-                nsCollection::Dictionary<string, object> var_Not = global::Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite, "X", ((Torbeto.Sim.Entidad.Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "Holi", "FUNDADO", documento_rec.IdDocOficial, id_tipo_reconsideracion.ToString(), true, estado.ToString());
+                nsCollection::Dictionary<string, object> var_Not = global::Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite, "X", Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador, "Holi", "FUNDADO", documento_rec.IdDocOficial, id_tipo_reconsideracion.ToString(), true, estado.ToString());
                 global::Torbeto.Sim.Interfaz.Inm.Reportes.rptCedulaNotifRE cedulaNotifRE = new global::Torbeto.Sim.Interfaz.Inm.Reportes.rptCedulaNotifRE();
 
                 string mensaje1 = var_Not["cuerpo"] + "\n\n" + var_Not["usuario"] + "\n\n" + var_Not["gerencia"];
@@ -229,7 +227,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             else if (estado == int.Parse(Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["CDN_IPRC_RECONS"]))
             {
-                nsCollection::Dictionary<string, object> var_Not = global::Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite, "X", ((Torbeto.Sim.Entidad.Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "Holi", "IMPROCEDENTE", documento_rec.IdDocOficial, id_tipo_reconsideracion.ToString(), true, estado.ToString());
+                nsCollection::Dictionary<string, object> var_Not = global::Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite, "X", Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador, "Holi", "IMPROCEDENTE", documento_rec.IdDocOficial, id_tipo_reconsideracion.ToString(), true, estado.ToString());
                 global::Torbeto.Sim.Interfaz.Inm.Reportes.rptCedulaNotifRE cedulaNotifRE = new global::Torbeto.Sim.Interfaz.Inm.Reportes.rptCedulaNotifRE();
 
 
@@ -273,7 +271,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             else if (estado == int.Parse(Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["CDN_DEST_RECONS"]))
             {
-                nsCollection::Dictionary<string, object> var_Not = global::Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite, "X", ((Torbeto.Sim.Entidad.Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "Holi", "DESESTIMADO", documento_rec.IdDocOficial, id_tipo_reconsideracion.ToString(), true, estado.ToString());
+                nsCollection::Dictionary<string, object> var_Not = global::Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite, "X", Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador, "Holi", "DESESTIMADO", documento_rec.IdDocOficial, id_tipo_reconsideracion.ToString(), true, estado.ToString());
                 global::Torbeto.Sim.Interfaz.Inm.Reportes.rptCedulaNotifRE cedulaNotifRE = new global::Torbeto.Sim.Interfaz.Inm.Reportes.rptCedulaNotifRE();
 
 
@@ -318,7 +316,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             else if (estado == int.Parse(Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["CDN_INFD_RECONS"]))
             {
-                nsCollection::Dictionary<string, object> var_Not = global::Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite, "X", ((Torbeto.Sim.Entidad.Operador)Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual).IdOperador, "Holi", "INFUNDADO", documento_rec.IdDocOficial, id_tipo_reconsideracion.ToString(), true, estado.ToString());
+                nsCollection::Dictionary<string, object> var_Not = global::Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite, "X", Torbeto.Sim.Interfaz.Comun.Globales.UsuarioActual.IdOperador, "Holi", "INFUNDADO", documento_rec.IdDocOficial, id_tipo_reconsideracion.ToString(), true, estado.ToString());
                 global::Torbeto.Sim.Interfaz.Inm.Reportes.rptCedulaNotifRE cedulaNotifRE = new global::Torbeto.Sim.Interfaz.Inm.Reportes.rptCedulaNotifRE();
 
 

@@ -20,7 +20,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador,
+                if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador,
     "RECONS_CCM_V_RESOLU", false, true))
                 {
                    byte[] copiaLocal =Imagen_Cedula_Resolucion;
@@ -141,7 +141,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                   var_tramite.NumeroTramite,
                                   "X",
                                   dtpFechaRecepcion.Value,
-                                  ((Operador)Globales.UsuarioActual).IdOperador,
+                                  Globales.UsuarioActual.IdOperador,
                                   "",
                                   EstadoDoc,
                                   id_tipo_reconsideracion.ToString(),
@@ -340,7 +340,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             docRec.FechaRepRef = dtpFechaRecepcion.Value;
             docRec.Destinatario = txtPaternoIm.Text + " " + txtMaternoIm.Text + " " + txtNombreIm.Text;
             docRec.Emisor = Globales.UsuarioActual.Nombre;
-            docRec.IdOperador = ((Operador)Globales.UsuarioActual).IdOperador;
+            docRec.IdOperador = Globales.UsuarioActual.IdOperador;
             docRec.IdDependencia = Globales.DependenciaConfigurada;
             docRec.EstadoActual = estado;
 

@@ -380,7 +380,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         public bool mtd_notificar_out_date(string iddocumento)
         {
             Dictionary<string, object> diccionario_modificar = Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite, "X",
-                ((Operador)Globales.UsuarioActual).IdOperador, "Holi", Globales.ParametroMaestro["CDN_PLAZ_RECONS"].ToString(),
+                Globales.UsuarioActual.IdOperador, "Holi", Globales.ParametroMaestro["CDN_PLAZ_RECONS"].ToString(),
                 iddocumento,
                 this.id_tipo_reconsideracion.ToString(), true, Globales.ParametroMaestro["CDN_PLAZ_RECONS"].ToString());
 
@@ -444,7 +444,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         public bool mtd_notificar_subsanar(string iddocumento)
         {
             Dictionary<string, object> diccionario_modificar = Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite, "X",
-                ((Operador)Globales.UsuarioActual).IdOperador, txtOpinion.Text, Globales.ParametroMaestro["CDN_SUBS_RECONS"].ToString(),
+                Globales.UsuarioActual.IdOperador, txtOpinion.Text, Globales.ParametroMaestro["CDN_SUBS_RECONS"].ToString(),
                 iddocumento,
                 this.id_tipo_reconsideracion.ToString(), false, Globales.ParametroMaestro["CDN_SUBS_RECONS"].ToString());
             //ENVIAR OBSERVACION AL SISTEMA WEB SINE PARA QUE PUEDA COMUNICAR AL CIUDADANO DE LA NOTIFICACION QUE SE EMITE
@@ -505,7 +505,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Unlike the other two notifiers, both the outcome state and pEstado come from the
             // caller rather than from master parameters.
             Dictionary<string, object> diccionario_modificar = Globales.ServicioRemoto.NotificacionCedulaReconsideracion(var_tramite.NumeroTramite, "X",
-                ((Operador)Globales.UsuarioActual).IdOperador, "Holi", estado,
+                Globales.UsuarioActual.IdOperador, "Holi", estado,
                 iddocumento,
                 this.id_tipo_reconsideracion.ToString(), true, pEstado);
 

@@ -150,7 +150,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             try
             {
 
-                int id_operador_director = ((Operador)Globales.UsuarioActual).IdOperador;
+                int id_operador_director = Globales.UsuarioActual.IdOperador;
                 // Viewing requires the RECONS_CCM_V_INFORME permission, which is separate from the
                 // one for approving.
                 bool permiso_visual = Funciones.VerificaPermisoUsuario(id_operador_director, "RECONS_CCM_V_INFORME", false, true);
@@ -275,7 +275,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void btn_NotificarResolucion_Click(object sender, EventArgs e)
         {
-            int id_operador_director = ((Operador)Globales.UsuarioActual).IdOperador;
+            int id_operador_director = Globales.UsuarioActual.IdOperador;
             // Approving, signing and notifying require the RECONS_CCM_A_RESOLU permission for the
             // current operator. Without it, only a message is shown.
             bool permiso_resolu = Funciones.VerificaPermisoUsuario(id_operador_director, "RECONS_CCM_A_RESOLU", false, true);

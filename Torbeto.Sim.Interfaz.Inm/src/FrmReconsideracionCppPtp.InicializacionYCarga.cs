@@ -687,7 +687,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // Here the reasons are passed empty and the flag is false, whereas the
                             // corrections call passes the reasons and true. The last argument
                             // selects the notice template parameter.
-                            Dictionary<string, object> result = Globales.ServicioRemoto.NotificacionCedulaReconsideracionBase(var_tramite.NumeroTramite, "X", this.dtpFechaRecepcion.Value, ((Operador)Globales.UsuarioActual).IdOperador, "", "", this.id_tipo_reconsideracion.ToString(), false, Globales.ParametroMaestro["CDN_PLAZ_RECONS"].ToString());
+                            Dictionary<string, object> result = Globales.ServicioRemoto.NotificacionCedulaReconsideracionBase(var_tramite.NumeroTramite, "X", this.dtpFechaRecepcion.Value, Globales.UsuarioActual.IdOperador, "", "", this.id_tipo_reconsideracion.ToString(), false, Globales.ParametroMaestro["CDN_PLAZ_RECONS"].ToString());
 
                             rptCedulaNotifRE rpt = new rptCedulaNotifRE();
                             string cuerpo_notificacion = result["cuerpo"].ToString() + "\n\n" + result["usuario"].ToString() + "\n\n" + result["gerencia"].ToString();
@@ -724,7 +724,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             if (txtOpinion.Text != "")
                             {
                                 Dictionary<string, object> result = Globales.ServicioRemoto.NotificacionCedulaReconsideracionBase(var_tramite.NumeroTramite, "X",
-                                    this.dtpFechaRecepcion.Value, ((Operador)Globales.UsuarioActual).IdOperador, this.txtOpinion.Text, "",
+                                    this.dtpFechaRecepcion.Value, Globales.UsuarioActual.IdOperador, this.txtOpinion.Text, "",
                                     this.id_tipo_reconsideracion.ToString(), true, 
                                     Globales.ParametroMaestro["CDN_SUBS_RECONS"].ToString());
 

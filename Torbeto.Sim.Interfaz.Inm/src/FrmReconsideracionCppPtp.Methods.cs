@@ -155,7 +155,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void btnGrabar_Click_1(object sender, EventArgs e)
         {
             bool _permiso_usuario;
-            Operador _operador = (Operador)Globales.UsuarioActual;
+            Operador _operador = Globales.UsuarioActual;
             _permiso_usuario = Funciones.VerificaPermisoUsuario(_operador.IdOperador, "RECONS_PTP_CPP_REGISTRAR", false, true);
             if (_permiso_usuario)
             {

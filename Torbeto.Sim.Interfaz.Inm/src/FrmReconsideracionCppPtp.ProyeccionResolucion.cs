@@ -155,7 +155,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The permission check runs before the confirmation prompt, so users without access
             // are never asked to confirm.
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "RECONS_CCM_G_RESOLU", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "RECONS_CCM_G_RESOLU", false, true))
             {
                 if (MessageBox.Show("Ud. Proyectará la resolución.\r\n\r\n¿Desea realizar esta acción.?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
@@ -621,7 +621,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void Proyec_Click(object sender, EventArgs e)
         {
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "RECONS_CCM_G_INFORME", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "RECONS_CCM_G_INFORME", false, true))
             {
                 if (MessageBox.Show("Ud. Proyectará el informe, cierre el documento de word antes de ejecutar esta acción. \r\n\r\n¿Desea realizar esta acción.?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {

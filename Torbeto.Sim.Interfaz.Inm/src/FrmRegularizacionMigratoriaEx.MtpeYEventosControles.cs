@@ -286,7 +286,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             this.ActualizarTramite();
 
-            if (tramiteInmPruebita != null && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "EDITAR_FC_MTPE", true, true) == true)
+            if (tramiteInmPruebita != null && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_FC_MTPE", true, true) == true)
             {
                 // Guid.Empty means the case has no linked person, so the contracts form opens
                 // without a person filter.

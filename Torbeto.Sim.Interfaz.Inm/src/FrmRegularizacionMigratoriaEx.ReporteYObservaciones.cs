@@ -417,9 +417,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     rbtObservado.Enabled = false;
                     rbtSubsanado.Enabled = true;
                     // The controls are updated before this call, so they already show the flagged
-                    // state when it runs. Status 0 marks the flagged notification. The current
-                    // user must be an Operador, or the cast throws InvalidCastException.
-                    Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS", Globales.UsuarioActual.IdSesion, ((Operador)Globales.UsuarioActual).IdOperador);
+                    // state when it runs. Status 0 marks the flagged notification.
+                    Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
                     bFlag = false;
                 }
                 else
@@ -442,7 +441,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // This notification is sent before the controls change, the reverse of the order
                 // used for the flagged option.
-                Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS", Globales.UsuarioActual.IdSesion, ((Operador)Globales.UsuarioActual).IdOperador);
+                Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
                 rbtObservado.Checked = false;
                 rbtSubsanado.Checked = true;
                 rbtSubsanado.BackColor = Color.YellowGreen;

@@ -63,7 +63,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             #region ADD 2013-06-20
 
-            x_ListaPermiso = Globales.ServicioRemoto.BuscarOperadorPorCodigo(((Operador)Globales.UsuarioActual).IdOperador);
+            x_ListaPermiso = Globales.ServicioRemoto.BuscarOperadorPorCodigo(Globales.UsuarioActual.IdOperador);
             /// <summary>
             /// VERIFICANDO SI EXISTE UN OFICIO DADO DE BAJO POR ADELANTADO
             /// DEBE SERIA A NIVEL LIMA PARA ABAJO..
@@ -92,19 +92,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     //------------------------------------------------------------------------
                     if (m_tramiteInm.IdDependencia.Trim() == "90" &&
-                        Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
+                        Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_MIR", false, true))
                     {
                         JZLima = 100;
                     }
                     //-------------------------------------
                     if (m_tramiteInm.IdDependencia.Trim() == "101" &&
-                        Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
+                        Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LO", false, true))
                     {
                         JZLima = 100;
                     }
                     //-------------------------------------
                     if (m_tramiteInm.IdDependencia.Trim() == "102" &&
-                        Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
+                        Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "OTRAS_DEP_TRAM_INM_LIM_LS", false, true))
                     {
                         JZLima = 100;
                     }

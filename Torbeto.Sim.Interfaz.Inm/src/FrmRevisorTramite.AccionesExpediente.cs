@@ -109,7 +109,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // The reviewer record is closed first and then the current stage is
                         // finalized. EtapaActual also copies the observation onto the stage it
                         // returns.
-                        Globales.ServicioRemoto.ExpedienteRevisorCuliminar(m_expediente.sNumeroTramite, ((Operador)Globales.UsuarioActual).IdOperador,Globales.DependenciaConfigurada, txtobsTramite.Text.Trim(), txtObserOtros.Text);
+                        Globales.ServicioRemoto.ExpedienteRevisorCuliminar(m_expediente.sNumeroTramite, Globales.UsuarioActual.IdOperador,Globales.DependenciaConfigurada, txtobsTramite.Text.Trim(), txtObserOtros.Text);
                         Globales.ServicioRemoto.EtapaTramiteInmFinalizar(EtapaActual(m_expediente.sNumeroTramite));
 
                         if (txtFiltro.Text.Length > 0)
@@ -130,13 +130,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                         chkTodoRequisito.Checked = false;
 
                         //EDITAR_CAMBIO_CALIDAD_MIG
-                        if (tramiteBD.IdTipoTramite == Convert.ToInt32(ETipoTrámitesSim.INM_CAMBIO_CALIDAD_MIGRATORIA) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "EDITAR_CAMBIO_CALIDAD_MIG") == true && tramiteBD.IdPersona != Guid.Empty)
+                        if (tramiteBD.IdTipoTramite == Convert.ToInt32(ETipoTrámitesSim.INM_CAMBIO_CALIDAD_MIGRATORIA) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_CAMBIO_CALIDAD_MIG") == true && tramiteBD.IdPersona != Guid.Empty)
                         {
                             FrmCambioCalidadMigratoria fp = new FrmCambioCalidadMigratoria(m_expediente.sNumeroTramite);
                             fp.ShowDialog();
                         }
                         //EDITAR_CAMBIO_CLASE_VISA
-                        if (tramiteBD.IdTipoTramite == Convert.ToInt32(ETipoTrámitesSim.INM_CAMBIO_CLASE_VISA) && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "EDITAR_CAMBIO_CLASE_VISA") == true && tramiteBD.IdPersona != Guid.Empty)
+                        if (tramiteBD.IdTipoTramite == Convert.ToInt32(ETipoTrámitesSim.INM_CAMBIO_CLASE_VISA) && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_CAMBIO_CLASE_VISA") == true && tramiteBD.IdPersona != Guid.Empty)
                         {
                             FrmCambioClaseVisa fp = new FrmCambioClaseVisa(m_expediente.sNumeroTramite);
                             fp.ShowDialog();                       
@@ -308,7 +308,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                m_ExpedientesRev = Globales.ServicioRemoto.ExpedienteListarParaRevisarPorUsuario(((Operador)Globales.UsuarioActual).IdOperador, Globales.DependenciaConfigurada, dpFecIncial.Value, dpFecFinal.Value);
+                m_ExpedientesRev = Globales.ServicioRemoto.ExpedienteListarParaRevisarPorUsuario(Globales.UsuarioActual.IdOperador, Globales.DependenciaConfigurada, dpFecIncial.Value, dpFecFinal.Value);
                 ListarTramitesParaVerificador();
                 txtFiltro.Text = "";
                 chkTodoRequisito.Checked = false;
@@ -720,7 +720,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             if (tramiteInm.IdTipoTramite == Convert.ToInt32(ETipoTrámitesSim.INM_CAMBIO_CALIDAD_MIGRATORIA))
             {
-                if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "EDITAR_CAMBIO_CALIDAD_MIG") == true && tramiteInm.IdPersona != Guid.Empty)
+                if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_CAMBIO_CALIDAD_MIG") == true && tramiteInm.IdPersona != Guid.Empty)
                 {
                     FrmCambioCalidadMigratoria fp = new FrmCambioCalidadMigratoria(m_expediente.sNumeroTramite);
                     fp.ShowDialog();
@@ -729,7 +729,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             else if (tramiteInm.IdTipoTramite == Convert.ToInt32(ETipoTrámitesSim.INM_CAMBIO_CLASE_VISA))
             {
-                if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "EDITAR_CAMBIO_CLASE_VISA") == true && tramiteInm.IdPersona != Guid.Empty)
+                if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_CAMBIO_CLASE_VISA") == true && tramiteInm.IdPersona != Guid.Empty)
                 {
                     FrmCambioClaseVisa fp = new FrmCambioClaseVisa(m_expediente.sNumeroTramite);
                     fp.ShowDialog();
@@ -738,7 +738,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             else
             {
                 //EDITAR_SOL_VISA
-                if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "EDITAR_SOL_VISA") == true)
+                if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_SOL_VISA") == true)
                 {
                     FrmVisaSolicitud fp = new FrmVisaSolicitud(m_expediente.sNumeroTramite);
                     this.Close();

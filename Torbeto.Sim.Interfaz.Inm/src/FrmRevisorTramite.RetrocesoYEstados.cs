@@ -14,7 +14,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "RETROCEDER_ETAPAREV_INM", true, true)) return;
+                if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "RETROCEDER_ETAPAREV_INM", true, true)) return;
                 // verificamos dependencia del expediente
                 if (!validadDependenciaTram()) return;
                 
@@ -222,7 +222,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // This uses the same permission key as stepping back. Unlike stepping back, the
                 // dependency of the expedient is not checked here.
-                if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "RETROCEDER_ETAPAREV_INM", true, true)) return;
+                if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "RETROCEDER_ETAPAREV_INM", true, true)) return;
                 List<EtapaTramiteInm> listaetapa = new List<EtapaTramiteInm>();
                 listaetapa = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(m_expediente.sNumeroTramite);
                 EtapaTramiteInm etapatramite = new EtapaTramiteInm();
@@ -531,7 +531,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             return;
                     }
                     // Mejora para localizar fácilmente en la grilla el trámite subsanado cuando sea inconformidad
-                    m_ExpedientesRev = Globales.ServicioRemoto.ExpedienteListarPorExpedienteRevisor(((Operador)Globales.UsuarioActual).IdOperador, ((Tramite)objTramite.ResultadoTramite).NumeroTramite); // seteamos el objeto como trámite seleccionado
+                    m_ExpedientesRev = Globales.ServicioRemoto.ExpedienteListarPorExpedienteRevisor(Globales.UsuarioActual.IdOperador, ((Tramite)objTramite.ResultadoTramite).NumeroTramite); // seteamos el objeto como trámite seleccionado
                     #region IMPLEMENTACIÓN DE LA MEJORA QUE ADEMÁS NECESITA EL SP "E_ExpedienteRevListarPorExpRevisor"
                     if (m_ExpedientesRev.Count > 0)
                     {

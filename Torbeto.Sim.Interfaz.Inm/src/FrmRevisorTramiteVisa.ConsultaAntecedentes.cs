@@ -82,9 +82,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // expediente.
                     verificacionAntecedentesInm.nIdEtapaTramite = this.etapaActual.IdEtapa;
                 }
-                // The cast throws InvalidCastException if the logged-in user is not an Operador,
-                // so this screen assumes an operator session.
-                verificacionAntecedentesInm.nIdoperador = ((Entidad.Operador)Globales.UsuarioActual).IdOperador;
+                verificacionAntecedentesInm.nIdoperador = Globales.UsuarioActual.IdOperador;
                 verificacionAntecedentesInm.nIdSesion = Globales.UsuarioActual.IdSesion;
                 verificacionAntecedentesInm.sDniUsuario = Globales.UsuarioActual.DNI;
                 // These audit fields identify the workstation (card serial, IP and machine name)

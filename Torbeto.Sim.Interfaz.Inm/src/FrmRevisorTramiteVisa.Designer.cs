@@ -364,7 +364,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 								this.m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramite.NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"]);
 							}
 						}
-						Globales.ServicioRemoto.ExpedienteRevisorCuliminar(this.m_expediente.sNumeroTramite, ((Operador)Globales.UsuarioActual).IdOperador, Globales.DependenciaConfigurada, this.txtobsTramite.Text.Trim(), this.txtObserOtros.Text);
+						Globales.ServicioRemoto.ExpedienteRevisorCuliminar(this.m_expediente.sNumeroTramite, Globales.UsuarioActual.IdOperador, Globales.DependenciaConfigurada, this.txtobsTramite.Text.Trim(), this.txtObserOtros.Text);
 						Globales.ServicioRemoto.EtapaTramiteInmFinalizar(this.EtapaActual(this.m_expediente.sNumeroTramite));
 						if (this.txtFiltro.Text.Length > 0)
 						{
@@ -380,11 +380,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 						this.dgwTramitesAsignados.CurrentCell = this.dgwTramitesAsignados.Rows[this.FilaSeleccioanda].Cells[1];
 						this.dgwTramitesAsignados.FirstDisplayedScrollingRowIndex = this.FilaSeleccioanda;
 						this.dgwTramitesAsignados.Refresh();
-						if (tramite.IdTipoTramite == 58 && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "EDITAR_CAMBIO_CALIDAD_MIG", false, true) && tramite.IdPersona != Guid.Empty)
+						if (tramite.IdTipoTramite == 58 && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_CAMBIO_CALIDAD_MIG", false, true) && tramite.IdPersona != Guid.Empty)
 						{
 							new FrmCambioCalidadMigratoria(this.m_expediente.sNumeroTramite).ShowDialog();
 						}
-						if (tramite.IdTipoTramite == 59 && Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "EDITAR_CAMBIO_CLASE_VISA", false, true) && tramite.IdPersona != Guid.Empty)
+						if (tramite.IdTipoTramite == 59 && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_CAMBIO_CLASE_VISA", false, true) && tramite.IdPersona != Guid.Empty)
 						{
 							new FrmCambioClaseVisa(this.m_expediente.sNumeroTramite).ShowDialog();
 						}
@@ -492,7 +492,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 		{
 			try
 			{
-				this.m_ExpedientesRev = Globales.ServicioRemoto.ExpedienteListarParaRevisarPorUsuario(((Operador)Globales.UsuarioActual).IdOperador, Globales.DependenciaConfigurada, this.dpFecIncial.Value, this.dpFecFinal.Value);
+				this.m_ExpedientesRev = Globales.ServicioRemoto.ExpedienteListarParaRevisarPorUsuario(Globales.UsuarioActual.IdOperador, Globales.DependenciaConfigurada, this.dpFecIncial.Value, this.dpFecFinal.Value);
 				this.ListarTramitesParaVerificador();
 				this.txtFiltro.Text = "";
 				if (this.dgwTramitesAsignados.Rows.Count > 0)

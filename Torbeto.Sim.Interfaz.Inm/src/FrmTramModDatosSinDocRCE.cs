@@ -91,7 +91,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // Requires the CONSREQUISITOS permission plus both a tramite and a beneficiary. The
             // requirement list is keyed by the beneficiary's IdCalidad.
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "CONSREQUISITOS", true, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSREQUISITOS", true, true))
             {
                 if (tramiteInmPruebita != null && Beneficiario != null)
                 {
@@ -112,7 +112,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdHojaRuta_Click(object sender, EventArgs e)
         {
-            if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "CONSHOJARUTA", true, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSHOJARUTA", true, true))
             {
                 if (tramiteInmPruebita != null)
                 {

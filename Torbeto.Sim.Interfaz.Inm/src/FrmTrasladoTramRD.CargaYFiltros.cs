@@ -22,12 +22,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
 
-            if (Funciones.VerificaPermisoUsuario(((Torbeto.Sim.Entidad.Operador)Globales.UsuarioActual).IdOperador, "TRASLADO_TRAM_RD_DIN", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "TRASLADO_TRAM_RD_DIN", false, true))
             {
                 VerDIN = true;
             }
 
-            if (Funciones.VerificaPermisoUsuario(((Torbeto.Sim.Entidad.Operador)Globales.UsuarioActual).IdOperador, "TRASLADO_TRAM_RD_DG", false, true))
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "TRASLADO_TRAM_RD_DG", false, true))
             {
                 VerDGSP = true;
             }
@@ -74,7 +74,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                bool Perm = Funciones.VerificaPermisoUsuario(((Torbeto.Sim.Entidad.Operador)Globales.UsuarioActual).IdOperador, "REG_TRASTRAM_RD_ANULAR", true, true);
+                bool Perm = Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REG_TRASTRAM_RD_ANULAR", true, true);
                 if (Perm == true)
                 {
                     // An empty grid means no search has run yet. The grid is also empty after a

@@ -92,7 +92,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // Sending stops when the permission check fails. The printing handlers check their
                 // own permission code.
-                if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "REG_TRASTRAM_RD_DIN", true, true)) return;
+                if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REG_TRASTRAM_RD_DIN", true, true)) return;
 
                 if (dGListadoTramRD.RowCount == 0)
                 {
@@ -334,7 +334,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void btnIMP1ENV2Diario_Click(object sender, EventArgs e)
         {
-            if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "IMP_TRASTRAM_RD_DIN", true, true)) return;
+            if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "IMP_TRASTRAM_RD_DIN", true, true)) return;
             if (check1DIN2.Checked)
             {
                 if ((dgvEnviadDia.RowCount) > 0)
@@ -386,7 +386,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void btnIMP1ENV2_Click(object sender, EventArgs e)
         {
-            if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "IMP_TRASTRAM_RD_DIN", true, true)) return;
+            if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "IMP_TRASTRAM_RD_DIN", true, true)) return;
             if (check1DIN2.Checked)
             {
                 if ((dgvListadoRegEnviad.RowCount) > 0)
@@ -438,7 +438,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "IMP_TRASTRAM_RD_DIN", true, true)) return;
+                if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "IMP_TRASTRAM_RD_DIN", true, true)) return;
                 if (check2DIN2.Checked)
                 {
                     if ((dgvReci2DIN2.RowCount) > 0)
@@ -508,7 +508,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "REG_TRASTRAM_RD_DIN", true, true)) return;
+                if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REG_TRASTRAM_RD_DIN", true, true)) return;
 
                 if (dgvReci2DIN2.RowCount == 0)
                 {

@@ -28,7 +28,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "REG_TRASTRAM_RD_DIN", true, true))
+                if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REG_TRASTRAM_RD_DIN", true, true))
                 {
                     return;
                 }
@@ -126,7 +126,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "REG_TRASTRAM_RD_DG", true, true))
+                if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REG_TRASTRAM_RD_DG", true, true))
                 {
                     return;
                 }
@@ -212,7 +212,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "REG_TRASTRAM_RD_DG", true, true))
+                if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REG_TRASTRAM_RD_DG", true, true))
                 {
                     return;
                 }
@@ -352,7 +352,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "IMP_TRASTRAM_RD_DG", true, true))
+                if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "IMP_TRASTRAM_RD_DG", true, true))
                 {
                     return;
                 }
@@ -546,42 +546,42 @@ namespace Torbeto.Sim.Interfaz.Inm
                     case "tpIN0":
                         break;
                     case "tpNED1":
-                        if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "TRASLADO_TRAM_RD_DIN", true, true))
+                        if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "TRASLADO_TRAM_RD_DIN", true, true))
                         {
                             tabTramRD.SelectedIndex = 0;
                             return;
                         }
                         break;
                     case "tpRD2":
-                        if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "TRASLADO_TRAM_RD_DIN", true, true))
+                        if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "TRASLADO_TRAM_RD_DIN", true, true))
                         {
                             tabTramRD.SelectedIndex = 0;
                             return;
                         }
                         break;
                     case "tpRD3":
-                        if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "TRASLADO_TRAM_RD_DIN", true, true))
+                        if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "TRASLADO_TRAM_RD_DIN", true, true))
                         {
                             tabTramRD.SelectedIndex = 0;
                             return;
                         }
                         break;                   
                     case "tpRDG4":
-                        if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "TRASLADO_TRAM_RD_DG", true, true))
+                        if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "TRASLADO_TRAM_RD_DG", true, true))
                         {
                             tabTramRD.SelectedIndex = 0;
                             return;
                         }
                         break;
                     case "tpNEDG5":
-                        if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "TRASLADO_TRAM_RD_DG", true, true))
+                        if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "TRASLADO_TRAM_RD_DG", true, true))
                         {
                             tabTramRD.SelectedIndex = 0;
                             return;
                         }
                         break;
                     case "tpRDG6":
-                        if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "TRASLADO_TRAM_RD_DG", true, true))
+                        if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "TRASLADO_TRAM_RD_DG", true, true))
                         {
                             tabTramRD.SelectedIndex = 0;
                             return;
@@ -607,7 +607,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             try
             {
 
-                if(!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "IMP_TRASTRAM_RD_DIN", true, true))
+                if(!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "IMP_TRASTRAM_RD_DIN", true, true))
                 {
                     return;
                 }
@@ -681,7 +681,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                if (!Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "REG_TRASTRAM_RD_DG", true, true))
+                if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REG_TRASTRAM_RD_DG", true, true))
                 {
                     return;
                 }

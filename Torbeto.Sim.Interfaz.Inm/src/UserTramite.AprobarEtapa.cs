@@ -89,9 +89,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     case TipoTramiteIMN.CERTVISA://43
                         {
                             #region InsertarAsociarBeneficiario (CAMBIO_DE_CATEGORIA_SUBCATEGORIA_PROF)
-                            // The stage id lookup, the Convert.ToInt32, the cast of
-                            // Globales.UsuarioActual to Operador and the permission check all sit
-                            // in the if condition, outside the try. An exception from any of them
+                            // The stage id lookup, the Convert.ToInt32 and the permission check all
+                            // sit in the if condition, outside the try. An exception from any of them
                             // leaves this handler without passing through
                             // SimException.LanzarError. The same holds for every guarded block
                             // below.

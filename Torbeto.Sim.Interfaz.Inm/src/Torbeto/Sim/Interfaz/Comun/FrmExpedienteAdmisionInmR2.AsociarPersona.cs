@@ -98,7 +98,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                     // Without the ASOCIAR_EXTRAN_TRAMITE_INM permission nothing happens and no
                     // message is shown.
-                    if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "ASOCIAR_EXTRAN_TRAMITE_INM", false, true))
+                    if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "ASOCIAR_EXTRAN_TRAMITE_INM", false, true))
                     {
                         #region Verifica Permisos
                         if (lblNumTram.Text.Length > 0)
@@ -450,7 +450,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 }
                 else
                 {
-                    if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "ASOCIAR_EXTRAN_TRAMITE_INM", false, true))
+                    if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "ASOCIAR_EXTRAN_TRAMITE_INM", false, true))
                     {
                         cboCCMTramites.Visible = false;
                         Inm.FrmExtranjeroBuscar _frm = new Inm.FrmExtranjeroBuscar(EstadosForm.Modificar);

@@ -16,7 +16,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             try
             {
                 // Without the removal permission the click does nothing further here.
-                if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "QUITAR_EXTRAN_TRAMITE_INM", false, true))
+                if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "QUITAR_EXTRAN_TRAMITE_INM", false, true))
                 {
                     if (this.lblNumTram.Text.Length > 0)
                     {
@@ -341,7 +341,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                         this.ctlDescTipoCal.Text = "TEMPORAL";
                         this.ctlDescTipoCal.Tag = "T";
                     }
-                    if (Funciones.VerificaPermisoUsuario(((Operador)Globales.UsuarioActual).IdOperador, "REG_TRAM_INM_VULNERABLES", false, true))
+                    if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REG_TRAM_INM_VULNERABLES", false, true))
                     {
                         this.m_ListExoPagTipoTramite = Globales.ServicioRemoto.ListExoPagTipoTramVulUsContr();
                         foreach (ExoPagTipoTramVulner vulner in this.m_ListExoPagTipoTramite)

@@ -48,7 +48,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                                         Convert.ToDateTime(ctlFecExp.Text),
                                                         lblCant.Text == "0" ? true : false,
                                                         "I",
-                                                        ((Torbeto.Sim.Entidad.Operador)Globales.UsuarioActual).IdOperador,
+                                                        Globales.UsuarioActual.IdOperador,
                                                         null, true, ctlObservaciones.Text.Trim());
 
                 m_expediente.FechaHoraReg = Convert.ToDateTime(ctlFecAdmision.Text);
@@ -70,7 +70,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                                         Convert.ToDateTime(ctlFecExp.Text),
                                                         lblCant.Text == "0" ? true : false,
                                                         "I",
-                                                        ((Torbeto.Sim.Entidad.Operador)Globales.UsuarioActual).IdOperador,
+                                                        Globales.UsuarioActual.IdOperador,
                                                         null, true, ctlObservaciones.Text.Trim());
 
                 m_expediente.FechaHoraReg = Convert.ToDateTime(ctlFecAdmision.Text);
@@ -482,7 +482,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                 pagoOrden.nIdSesion = Convert.ToInt32(Globales.UsuarioActual.IdSesion);
                                 pagoOrden.nTotal = 0;
                                 pagoOrden.sNumSerie = m_expediente.NumeroExpedienteCompuesto;
-                                pagoOrden.nIdOperador = ((Torbeto.Sim.Entidad.Operador)Globales.UsuarioActual).IdOperador;
+                                pagoOrden.nIdOperador = Globales.UsuarioActual.IdOperador;
                                 pagoOrden.uIdPersona = m_persona.IdPersona;
                                 pagoOrden.sIdDependencia = m_expediente.IdDependencia;
                             }
@@ -673,7 +673,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                                          int.Parse(vrow.Cells[3].Value.ToString()),
                                                          vrow.Cells[8].Value.ToString().Trim(),
                                                          vrow.Cells[10].Value.ToString().Trim(),
-                                            ((Torbeto.Sim.Entidad.Operador)Globales.UsuarioActual).IdOperador);
+                                            Globales.UsuarioActual.IdOperador);
                                 DocAdj.NumeroExpediente = m_expedienteAnt.NumeroExpediente;
                                 Globales.ServicioRemoto.DocumentoAdjuntoRegistrar(DocAdj);
                             }
@@ -688,7 +688,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                                      int.Parse(vrow.Cells[3].Value.ToString()),
                                                      vrow.Cells[8].Value.ToString(),
                                                      vrow.Cells[10].Value.ToString(),
-                            ((Torbeto.Sim.Entidad.Operador)Globales.UsuarioActual).IdOperador);
+                            Globales.UsuarioActual.IdOperador);
                                 DocAdj.IdDocAdjunto = int.Parse(vrow.Cells[0].Value.ToString());
                                 Globales.ServicioRemoto.DocumentoAdjuntoModificar(DocAdj, DocAdjAnt);
                             }

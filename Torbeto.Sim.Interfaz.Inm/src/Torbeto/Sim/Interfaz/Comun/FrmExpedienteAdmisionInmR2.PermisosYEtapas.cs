@@ -23,74 +23,74 @@ namespace Torbeto.Sim.Interfaz.Comun
                 switch (_tiptramite)
                 {
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.CAMBIO_CONSULADO:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_CAMBIO_CONSULADO", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_CAMBIO_CONSULADO", false))
                             return true;
                         else
                             return false;
 
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.MOD_DATOS_RCE:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_MODIFICACION_RCE", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_MODIFICACION_RCE", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.PERMISOS_DE_VIAJE:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_PERMISO_VIAJE", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_PERMISO_VIAJE", false))
                             return true;
                         else
                             return false;
 
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.CERTIFICADO_VISA:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_CERTIFICADO_VISA", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_CERTIFICADO_VISA", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.SOLICITUD_VISA:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_SOL_VISA", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_SOL_VISA", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.PRORROGA_RESIDENTES:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_PRORROGARESIDEN", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_PRORROGARESIDEN", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.CAMBIO_CALIDAD_MIG_VISA_E:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_CAMBIO_CALIDAD_MIG", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_CAMBIO_CALIDAD_MIG", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.CAMBIO_CLASE_VISA:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_CAMBIO_CLASE_VISA", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_CAMBIO_CLASE_VISA", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.INSCRIP_CE_IRCE:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_INSCRIPCION_IRCE", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_INSCRIPCION_IRCE", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.DUPLICADO_CE:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_DUPLICADO_CE", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_DUPLICADO_CE", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.EXONERACION_IMPUESTO_PTS_TAE:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_EXO_TAE", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_EXO_TAE", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.CANCELACION_POR_LICENCIA:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_CANCELACIONRESID", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_CANCELACIONRESID", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.TRASLADO_SELLOS:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_TRASLADO_SELLOS", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_TRASLADO_SELLOS", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.COPIA_CERT_SOL_CE:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "COP_CERT_CE", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "COP_CERT_CE", false))
                             return true;
                         else
                             return false;
@@ -102,81 +102,81 @@ namespace Torbeto.Sim.Interfaz.Comun
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.HIJO_DE_PERUANO_NACIMIENTO_EXTRANJERIA:
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.REEMBOLSO_DERECHOS_DE_TRAMITE:
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.COPIA_CERT_ADMISIBILIDAD:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "TRAMITES_NO_SISTEM", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "TRAMITES_NO_SISTEM", false))
                             return true;
                         else
                             return false;
 
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.PERMANENCIA_RES_CULT_CIEN_ART_DEP_IMPORTANCIA_NAC_INST_PERUANAS:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "PER_MAS_183_DIAS_SPR", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "PER_MAS_183_DIAS_SPR", false))
                             return true;
                         else
                             return false;
 
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.TEMP_PERMAN_VENEZUELA:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "PER_TEMP_PERMAN_VENEZ", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "PER_TEMP_PERMAN_VENEZ", false))
                             return true;
                         else
                             return false;
 
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.TEMP_PERMAN_EXT_HIJ_PER:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "PER_TEMP_PERMAN_EXT_HIJ_PER", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "PER_TEMP_PERMAN_EXT_HIJ_PER", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.DUPLICADO_MIGRATORIO:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_DUPLICADO_CPTP", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_DUPLICADO_CPTP", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.REGISTRO_PRORROGA_MRE:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "REGISTRO_PRORROGA_MRE", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "REGISTRO_PRORROGA_MRE", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.REGULARIZATIVA_INM:
                         // Both regularization variants are governed by the same permission.
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_REGULA_EXTR_INM", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_REGULA_EXTR_INM", false))
                             return true;
                         else
                             return false;
                     // This check uses the same permission as the previous case.
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.REGULARIZATIVA_INM_ECE:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_REGULA_EXTR_INM", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_REGULA_EXTR_INM", false))
                             return true;
                         else
                             return false;
 
                     // Both passport data-change types reuse the RCE data-change permission.
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.MOD_DE_DATOS_EN_PASAPORTE:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_MODIFICACION_RCE", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_MODIFICACION_RCE", false))
                             return true;
                         else
                             return false;
 
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.MODIF_DATOS_EN_PASAPORTE:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_MODIFICACION_RCE", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_MODIFICACION_RCE", false))
                             return true;
                         else
                             return false;
 
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.CANCELACIONRESID:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_CANCELACIONRESID", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_CANCELACIONRESID", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.RENOVACION_CE:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_RENOVACION_CE", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_RENOVACION_CE", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.DUPLICADO_CARNET_PTP:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_DUPLICADO_CCPP", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_DUPLICADO_CCPP", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.EXPEDICION_CE:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_EXPEDICION_CE", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_EXPEDICION_CE", false))
                             return true;
                         else
                             return false;
@@ -201,77 +201,77 @@ namespace Torbeto.Sim.Interfaz.Comun
                 switch (_tiptramite)
                 {
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.CAMBIO_CONSULADO:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_CAMBIO_CONSULADO", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_CAMBIO_CONSULADO", false))
                             return true;
                         else
                             return false;
 
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.MOD_DATOS_RCE:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_MODIFICACION_RCE", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_MODIFICACION_RCE", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.PERMISOS_DE_VIAJE:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_PERMISO_VIAJE", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_PERMISO_VIAJE", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.CERTIFICADO_VISA:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_CERTIFICADO_VISA", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_CERTIFICADO_VISA", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.SOLICITUD_VISA:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_SOL_VISA", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_SOL_VISA", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.PRORROGA_RESIDENTES:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_PRORROGARESIDEN", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_PRORROGARESIDEN", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.CAMBIO_CALIDAD_MIG_VISA_E:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_CAMBIO_CALIDAD_MIG", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_CAMBIO_CALIDAD_MIG", false))
                             return true;
                         else
                             return false;
 
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.CAMBIO_CLASE_VISA:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_CAMBIO_CLASE_VISA", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_CAMBIO_CLASE_VISA", false))
                             return true;
                         else
                             return false;
 
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.INSCRIP_CE_IRCE:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_INSCRIPCION_IRCE", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_INSCRIPCION_IRCE", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.DUPLICADO_CE:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_DUPLICADO_CE", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_DUPLICADO_CE", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.EXONERACION_IMPUESTO_PTS_TAE:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_EXO_TAE", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_EXO_TAE", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.CANCELACION_POR_LICENCIA:
                         // Cancellation by licence is gated by the same permission as residence
                         // cancellation.
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_CANCELACIONRESID", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_CANCELACIONRESID", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.TRASLADO_SELLOS:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_TRASLADO_SELLOS", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_TRASLADO_SELLOS", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.COPIA_CERT_SOL_CE:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "COP_CERT_CE", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "COP_CERT_CE", false))
                             return true;
                         else
                             return false;
@@ -281,7 +281,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.HIJO_DE_PERUANO_NACIMIENTO_EXTRANJERIA:
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.REEMBOLSO_DERECHOS_DE_TRAMITE:
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.COPIA_CERT_ADMISIBILIDAD:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "TRAMITES_NO_SISTEM", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "TRAMITES_NO_SISTEM", false))
                         {
                             // For manually handled types, the clerk is warned that the manual
                             // procedure must be done first. The method still returns true, so the
@@ -293,50 +293,50 @@ namespace Torbeto.Sim.Interfaz.Comun
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.PERMANENCIA_RES_CULT_CIEN_ART_DEP_IMPORTANCIA_NAC_INST_PERUANAS:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "PER_MAS_183_DIAS_SPR", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "PER_MAS_183_DIAS_SPR", false))
                             return true;
                         else
                             return false;
 
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.TEMP_PERMAN_VENEZUELA:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "PER_TEMP_PERMAN_VENEZ", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "PER_TEMP_PERMAN_VENEZ", false))
                             return true;
                         else
                             return false;
 
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.TEMP_PERMAN_EXT_HIJ_PER:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "PER_TEMP_PERMAN_EXT_HIJ_PER", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "PER_TEMP_PERMAN_EXT_HIJ_PER", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.DUPLICADO_MIGRATORIO:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_DUPLICADO_CPTP", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_DUPLICADO_CPTP", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.MOD_DE_DATOS_EN_PASAPORTE:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_MODIFICACION_RCE", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_MODIFICACION_RCE", false))
                             return true;
                         else
                             return false;
 
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.MODIF_DATOS_EN_PASAPORTE:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_MODIFICACION_RCE", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_MODIFICACION_RCE", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.RENOVACION_CE:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_RENOVACION_CE", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_RENOVACION_CE", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.DUPLICADO_CARNET_PTP:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_DUPLICADO_CCPP", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_DUPLICADO_CCPP", false))
                             return true;
                         else
                             return false;
                     case (int)Torbeto.Sim.Comun.Enumeracion.TipoTramite.EXPEDICION_CE:
-                        if (Funciones.VerificaPermisoUsuario(((Entidad.Operador)Globales.UsuarioActual).IdOperador, "EDITAR_EXPEDICION_CE", false))
+                        if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_EXPEDICION_CE", false))
                             return true;
                         else
                             return false;
