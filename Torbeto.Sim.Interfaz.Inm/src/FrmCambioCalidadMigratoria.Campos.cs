@@ -28,7 +28,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private int nIdCertificadoCita;
         private int nIdCitaVerificaINPE;
         private bool RegFamPer;
-        private TramiteInm tramiteInmPruebita;
+        private TramiteInm tramiteInmActual;
         private TramiteInm v_tramite;
         private TramiteInm v_TramPrevio;
 

@@ -15,16 +15,16 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The requirements dialog needs the permission check to pass and a loaded case.
             // Without a new status Tag, requirement group 1 is used.
-            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSREQUISITOS", true, true) && tramiteInmPruebita != null)
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSREQUISITOS", true, true) && tramiteInmActual != null)
             {
                 if (ctlCodCalmigNueva.Tag != null)
                 {
-                    FrmRequisito frm = new FrmRequisito(tramiteInmPruebita.NumeroTramite, (int)ctlCodCalmigNueva.Tag, false);
+                    FrmRequisito frm = new FrmRequisito(tramiteInmActual.NumeroTramite, (int)ctlCodCalmigNueva.Tag, false);
                     frm.ShowDialog();
                 }
                 else
                 {
-                    FrmRequisito frm = new FrmRequisito(tramiteInmPruebita.NumeroTramite, 1, false);
+                    FrmRequisito frm = new FrmRequisito(tramiteInmActual.NumeroTramite, 1, false);
                     frm.ShowDialog();
                 }
 
@@ -35,12 +35,12 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
         private void cmdHojaRuta_Click(object sender, EventArgs e)
         {
-            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSHOJARUTA", true, true) && tramiteInmPruebita != null)
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSHOJARUTA", true, true) && tramiteInmActual != null)
             {
                 // The case is read again before the route sheet opens so the dialog works on
                 // current data rather than the cached copy.
-                tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-                FrmHojaRuta frm = new FrmHojaRuta(tramiteInmPruebita);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                FrmHojaRuta frm = new FrmHojaRuta(tramiteInmActual);
                 frm.ShowDialog();
                 ActualizarTramite();
             }
@@ -51,23 +51,23 @@ namespace Torbeto.Sim.Interfaz.Inm
             switch (TabCCM.SelectedTab.Name)
             {
                 case "tabPage1":
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
                         ActualizarTramite();
-                        userTramite1.CargarEtapas(tramiteInmPruebita);
+                        userTramite1.CargarEtapas(tramiteInmActual);
                     }
                     grupoDocumentos.Visible = true;
                     grupoInicial.Visible = true;
 
                     break;
                 case "tabPage3":
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
                         if (m_CCM == null)
                         {
                             // This break skips hiding the document groups, so they stay visible on
                             // the payments tab when no status change record is loaded.
-                            userPagos1.CargarPagos(tramiteInmPruebita, this.cmdTipoCalidad.Text, false, 0);
+                            userPagos1.CargarPagos(tramiteInmActual, this.cmdTipoCalidad.Text, false, 0);
                             break;
                         }
                         else
@@ -76,13 +76,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 // Residence regularization loads its own payments, and then the
                                 // case and stages are reloaded because paying can move the stage.
-                                userPagos1.RRECargarPagos(tramiteInmPruebita, this.cmdTipoCalidad.Text, false, 0, true);
+                                userPagos1.RRECargarPagos(tramiteInmActual, this.cmdTipoCalidad.Text, false, 0, true);
                                 ActualizarTramite();
-                                userTramite1.CargarEtapas(tramiteInmPruebita);
+                                userTramite1.CargarEtapas(tramiteInmActual);
                             }
                             else
                             {
-                                userPagos1.CargarPagos(tramiteInmPruebita, this.cmdTipoCalidad.Text, false, 0);
+                                userPagos1.CargarPagos(tramiteInmActual, this.cmdTipoCalidad.Text, false, 0);
                             }
                         }
                         grupoDocumentos.Visible = false;
@@ -96,14 +96,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     break;
                 case "tabPage2":		// etapas 
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
                         ActualizarTramite();
-                        userEtapas1.CargarEtapas(tramiteInmPruebita);
+                        userEtapas1.CargarEtapas(tramiteInmActual);
                         grupoDocumentos.Visible = false;
                         grupoInicial.Visible = false;
 
-                        if (tramiteInmPruebita.EstadoActual != "P")
+                        if (tramiteInmActual.EstadoActual != "P")
                         {
                             // A case no longer pending is shown read-only across the case,
                             // beneficiary, stage and payment controls.
@@ -121,9 +121,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                     break;
 
                 case "tabPage4":
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
-                        oControlAlerta.CargarAlerta(tramiteInmPruebita, this.cmdTipoCalidad.Text, this.m_persona);
+                        oControlAlerta.CargarAlerta(tramiteInmActual, this.cmdTipoCalidad.Text, this.m_persona);
 
                         grupoDocumentos.Visible = false;
                         grupoInicial.Visible = false;
@@ -178,12 +178,12 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
 
             // Everything below reads this field, so it must be set before any loader runs.
-            tramiteInmPruebita = m_tramiteInm;
+            tramiteInmActual = m_tramiteInm;
 
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
-                userBeneficiario1.CargarDatosPersona(this.tramiteInmPruebita);
-                m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+                userBeneficiario1.CargarDatosPersona(this.tramiteInmActual);
+                m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
 
                 if (m_etapaActual != null)
                 {
@@ -193,7 +193,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     grupoCCM.Enabled = (m_etapaActual.IdEtapa == 13 && m_etapaActual.Estado == "I") ? true : false;
                     habilitaGrupoDocumento(m_etapaActual);
                     muestraEditarExtranjero();
-                    CCM = Globales.ServicioRemoto.CambioCalMigLeer(this.tramiteInmPruebita.NumeroTramite, false);
+                    CCM = Globales.ServicioRemoto.CambioCalMigLeer(this.tramiteInmActual.NumeroTramite, false);
                     // The pre-printed number is not enabled for requested statuses 290 to 293. It
                     // is also skipped when no status change record exists.
                     if (CCM != null && CCM.IdCalSolicitada != 290 && CCM.IdCalSolicitada != 291 && CCM.IdCalSolicitada != 292 && CCM.IdCalSolicitada != 293) HabilitaNroPreImpreso(m_etapaActual);
@@ -201,8 +201,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     BloquarDatosObservados_3_Obs();
                 }
-                CargarDatosAdicionales(this.tramiteInmPruebita.IdTipoTramite);
-                CargarDatosCalidad(this.tramiteInmPruebita);
+                CargarDatosAdicionales(this.tramiteInmActual.IdTipoTramite);
+                CargarDatosCalidad(this.tramiteInmActual);
 
                 CargarTramitePrevio();
                 CargarDocumentoOficios();
@@ -220,7 +220,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
                     int codExpeRev = 0;
-                    codExpeRev = Globales.ServicioRemoto.ExisteExpedienteRevisor(tramiteInmPruebita.NumeroTramite);
+                    codExpeRev = Globales.ServicioRemoto.ExisteExpedienteRevisor(tramiteInmActual.NumeroTramite);
 
                     // A result of 0 means no revisor file exists yet for the case, and 1 means one
                     // exists. In either case the branches act only when the current stage id is 12
@@ -357,7 +357,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // whatever those blocks enabled. States are P = pending, F = finished, R = rolled
                 // back, A = annulled, I = started. This block must stay after the stage blocks for
                 // the lock to hold.
-                if (this.tramiteInmPruebita.EstadoActual != "P")
+                if (this.tramiteInmActual.EstadoActual != "P")
                 {
                     this.ActivarControles(false);
                     this.userEtapas1.ControlEtapaModoLectura(true);
@@ -375,15 +375,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                     userEtapas1.ControlEtapaModoLectura(false);
                     // Both parameters are keyed by the trimmed office code. A date value that
                     // cannot be read makes Convert.ToDateTime throw.
-                    String Condicion = Globales.ServicioRemoto.ParametroLeerUnParam("DEP_ENVIA_DOC_BUZON_" + tramiteInmPruebita.IdDependencia.Trim());
-                    DateTime Fecha = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECH_ENVIA_DOC_BUZON_" + tramiteInmPruebita.IdDependencia.Trim()));
+                    String Condicion = Globales.ServicioRemoto.ParametroLeerUnParam("DEP_ENVIA_DOC_BUZON_" + tramiteInmActual.IdDependencia.Trim());
+                    DateTime Fecha = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECH_ENVIA_DOC_BUZON_" + tramiteInmActual.IdDependencia.Trim()));
 
                     ////DEHABILITA LA GRABACION DE DATOS SI ES QUE LA FECHA DE REGISTRO DE CCM ES MENOS A LA
                     ////FECHA INGRESADO EN EL PARAMETRO FECH_ENVIA_DOC_BUZON_  PARA LA DEPENDENCIA
                     //// CONDICION = 0 PARA REGISTRO DIRECTO
                     //// CONDICION = 1 PARA LA VALIDACION
 
-                    if (Condicion == "1" && tramiteInmPruebita.FechaHora >= Fecha.Date)
+                    if (Condicion == "1" && tramiteInmActual.FechaHora >= Fecha.Date)
                     {
                         if (m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_EVALUACION"])
                            && m_etapaActual.Estado == "I")
@@ -410,7 +410,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     this.ctlFechaNotif.Text = "";
                 }
 
-                if (this.tramiteInmPruebita.EstadoActual == "P" && m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ "ID_ETAPA_EVALUACION"]) && m_etapaActual.Estado == "I")
+                if (this.tramiteInmActual.EstadoActual == "P" && m_etapaActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro[ "ID_ETAPA_EVALUACION"]) && m_etapaActual.Estado == "I")
                 {
                     // Several office codes share one cut-off parameter. For example, "26" and "27"
                     // both read FECH_FIN_EVALUA_CCM_112 and "MCC" reads FECH_FIN_EVALUA_CCM_15.
@@ -507,24 +507,24 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // For these status codes, the family checkbox is enabled only for
                             // cases dated on or after FechaCambNL and disabled for earlier ones.
                             // The comparison is by date alone.
-                            DateTime FechaAplicaje = this.tramiteInmPruebita.FechaHora;
+                            DateTime FechaAplicaje = this.tramiteInmActual.FechaHora;
                             if (FechaAplicaje.Date >= FechaCambNL.Date)
                                 chkFamPeru.Enabled = true;
 
-                            DateTime FechaAplicajeShow = this.tramiteInmPruebita.FechaHora;
+                            DateTime FechaAplicajeShow = this.tramiteInmActual.FechaHora;
                             if (FechaAplicajeShow.Date< FechaCambNL.Date)
                                 chkFamPeru.Enabled = false;
                         }
                         else if (this.ctlCodCalmigNueva.Text == "AIM" || this.ctlCodCalmigNueva.Text == "AIA")
                         {
-                            DateTime FechaVencIndef = this.tramiteInmPruebita.FechaHora;
+                            DateTime FechaVencIndef = this.tramiteInmActual.FechaHora;
                             if (FechaVencIndef.Date >= FechaCambNL.Date)
                                 chkVencIndef.Enabled = true;
 
                             // This return ends the handler early, so the "SUS" rule, the focus
                             // step and the status-340 lock below do not run for older AIM/AIA
                             // cases.
-                            if (this.tramiteInmPruebita.FechaHora.Date < FechaCambNL.Date)
+                            if (this.tramiteInmActual.FechaHora.Date < FechaCambNL.Date)
                             {
                                 chkVencIndef.Enabled = false;
                                 MessageBox.Show("El trámite se realizó antes de la fecha de la nueva ley de reglamento, no se puede sacar con siglas 'AIM' o 'AIA'", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -545,7 +545,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // Focus goes to the first empty required field, in the order type, new
                         // status, report, resolution, Interpol. The Interpol field is skipped for
                         // offices "25", "90", "101" and "102".
-                        string Dep = tramiteInmPruebita.IdDependencia.Trim();
+                        string Dep = tramiteInmActual.IdDependencia.Trim();
                         if (this.ctlDescTipoCal.Text == "")
                         {
                             this.cmdTipoCalidad.Focus();
@@ -576,7 +576,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // empty Tag converts to 0, so an empty status never matches. If the current status
                 // is also 340, indefinite expiry is forced on.
                 if (Convert.ToInt32(ctlCodCalmigNueva.Tag) == 340 &&
-                    tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
+                    tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
                 {
                     this.chkCArg.Enabled = false;
                     this.chkAMSur.Enabled = false;
@@ -645,7 +645,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // With the case reference null, switching tabs shows the no-case warning instead of
             // loading data.
-            this.tramiteInmPruebita = null;
+            this.tramiteInmActual = null;
             this.grupoCCM.Enabled = false;
             this.m_persona = null;
             this.m_etapaActual = null;

@@ -46,7 +46,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 return;
             }
-            FrmRegPersResol f = new FrmRegPersResol(tramiteInmPruebita);
+            FrmRegPersResol f = new FrmRegPersResol(tramiteInmActual);
             f.ShowDialog();
         }
 
@@ -163,13 +163,13 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool ACTFINALTRAM()
         {
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
                 String Dep, DepTra;
                 DateTime fechTrast;
                 DocumentoOficial docOficial;
                 TramiteInm tramiteAct;
-                Dep = tramiteInmPruebita.IdDependencia.Trim();
+                Dep = tramiteInmActual.IdDependencia.Trim();
                 // Folds related office codes into the office that owns the deadline parameter. For
                 // example "26" and "27" read FECH_FIN_EVALUA_CCM_112, and "MCC" reads
                 // FECH_FIN_EVALUA_CCM_15. Codes not listed are used as they are.
@@ -217,16 +217,16 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // thing that stops the close.
                 fechTrast = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECH_FIN_EVALUA_CCM_" + Dep));
 
-                if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || tramiteInmPruebita.TipoTramite == "58")
+                if (tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || tramiteInmActual.TipoTramite == "58")
                 {
-                    if (tramiteInmPruebita.FechaHora >= fechTrast.Date && DepTra != null && m_etapaActual.IdEtapa == 46)
+                    if (tramiteInmActual.FechaHora >= fechTrast.Date && DepTra != null && m_etapaActual.IdEtapa == 46)
                     {
                         docOficial = new DocumentoOficial();
-                        docOficial = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, "CDN");
+                        docOficial = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, "CDN");
                         tramiteAct = new TramiteInm();
                         // The request is read again from the service so the "P" test uses the
                         // stored state, not the copy held by the form.
-                        tramiteAct = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+                        tramiteAct = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
                         if (docOficial != null && tramiteAct.EstadoActual != "P")
                         {
                             ActualizarTramite();
@@ -246,13 +246,13 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void mouseTram()
         {
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
                 String Dep, DepTra;
                 DateTime fechTrast;
                 DocumentoOficial docOficial;
                 TramiteInm tramiteAct;
-                Dep = tramiteInmPruebita.IdDependencia.Trim();
+                Dep = tramiteInmActual.IdDependencia.Trim();
                 switch (Dep)
                 {
                     case "112":
@@ -294,14 +294,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                 DepTra = Globales.ServicioRemoto.ParametroLeerUnParam("FECH_FIN_EVALUA_CCM_" + Dep);
                 fechTrast = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECH_FIN_EVALUA_CCM_" + Dep));
 
-                if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || tramiteInmPruebita.TipoTramite == "58")
+                if (tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || tramiteInmActual.TipoTramite == "58")
                 {
-                    if (tramiteInmPruebita.FechaHora >= fechTrast.Date && DepTra != null && m_etapaActual.IdEtapa == 46)
+                    if (tramiteInmActual.FechaHora >= fechTrast.Date && DepTra != null && m_etapaActual.IdEtapa == 46)
                     {
                         docOficial = new DocumentoOficial();
-                        docOficial = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, "CDN");
+                        docOficial = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, "CDN");
                         tramiteAct = new TramiteInm();
-                        tramiteAct = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+                        tramiteAct = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
                         if (docOficial != null && tramiteAct.EstadoActual != "P")
                         {
                             ActualizarTramite();
@@ -888,7 +888,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 else if (Globales.ServicioRemoto.CarnetExtranjeriaBuscarNroPreImpreso(txtNumPreImpreso.Text.Trim()) == 0)
                 {
-                    CarnetExtranjeria carnet = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmPruebita.NumeroTramite);
+                    CarnetExtranjeria carnet = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmActual.NumeroTramite);
 
                     int i = Globales.ServicioRemoto.CarnetExtranjeriaUpdateNroPreImpreso(carnet.IdCarnet,
                         txtNumPreImpreso.Text.Trim());

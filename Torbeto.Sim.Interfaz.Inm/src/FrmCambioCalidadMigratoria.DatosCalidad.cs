@@ -141,7 +141,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 						// length. When the current status is also 340, the indefinite expiry is
 						// checked. The Tag was set as an int just above, so the unboxing cast
 						// holds.
-						if (this.m_CCM.IdCalSolicitada == 340 && this.tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
+						if (this.m_CCM.IdCalSolicitada == 340 && this.tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
 						{
 							this.chkCArg.Enabled = false;
 							this.chkAMSur.Enabled = false;
@@ -227,13 +227,13 @@ namespace Torbeto.Sim.Interfaz.Inm
 					// The appeal button is only enabled when a listed appeal for this exact
 					// request is active and not annulled. The first entry matching the request
 					// number decides, even if later entries also match.
-					this.m_ApelTramListaDIN4 = Globales.ServicioRemoto.ListTramRegApeladosDINDG(this.tramiteInmPruebita.NumeroTramite);
+					this.m_ApelTramListaDIN4 = Globales.ServicioRemoto.ListTramRegApeladosDINDG(this.tramiteInmActual.NumeroTramite);
 					bool enabled = false;
 					if (this.m_ApelTramListaDIN4 != null && this.m_ApelTramListaDIN4.Count > 0)
 					{
 						foreach (ApelacionTramite current in this.m_ApelTramListaDIN4)
 						{
-							if (current.sNumeroTramite == this.tramiteInmPruebita.NumeroTramite)
+							if (current.sNumeroTramite == this.tramiteInmActual.NumeroTramite)
 							{
 								if (current.bApelacion && !current.bAnulado)
 								{
@@ -427,7 +427,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 								this.ctlDescTipoCal.Text = "RESIDENTE";
 								this.cmdTipoCalidad.SelectedIndex = 1;
 								this.label3.Text = "AÑOS";
-								if (expedienteRevisor.nIdCalidad == 340 && this.tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
+								if (expedienteRevisor.nIdCalidad == 340 && this.tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
 								{
 									this.ctlTiempoVisa.Text = "2";
 								}
@@ -502,17 +502,17 @@ namespace Torbeto.Sim.Interfaz.Inm
 			// None of these fields are filled unless the request type is 58. m_DocumentoResolucion
 			// is also only set here, and CargarDatosCalidad reads it, so this method has to run
 			// before it for the expiry date to appear.
-			string text = (this.tramiteInmPruebita.NroDocSalida != null) ? this.tramiteInmPruebita.NroDocSalida : "";
+			string text = (this.tramiteInmActual.NroDocSalida != null) ? this.tramiteInmActual.NroDocSalida : "";
 			this.ctlInterpol.Text = text;
-			string text2 = (this.tramiteInmPruebita.FechaDocSalida != null) ? this.tramiteInmPruebita.FechaDocSalida.ToString() : "";
+			string text2 = (this.tramiteInmActual.FechaDocSalida != null) ? this.tramiteInmActual.FechaDocSalida.ToString() : "";
 			this.ctlFechaInterpol.Text = text2;
-			if (this.tramiteInmPruebita.IdOrganizacion != null)
+			if (this.tramiteInmActual.IdOrganizacion != null)
 			{
-				this.ctlCodEntidad.Text = this.tramiteInmPruebita.IdOrganizacion.ToString();
-				this.m_organizacion = Globales.ServicioRemoto.OrganizacionLeer(this.tramiteInmPruebita.IdOrganizacion.Value);
+				this.ctlCodEntidad.Text = this.tramiteInmActual.IdOrganizacion.ToString();
+				this.m_organizacion = Globales.ServicioRemoto.OrganizacionLeer(this.tramiteInmActual.IdOrganizacion.Value);
 				this.ctlEntidad.Text = this.m_organizacion.Nombre;
 			}
-			this.colNotificacion = Globales.ServicioRemoto.NotificacionListarPorNroTramite(this.tramiteInmPruebita.NumeroTramite);
+			this.colNotificacion = Globales.ServicioRemoto.NotificacionListarPorNroTramite(this.tramiteInmActual.NumeroTramite);
 			if (this.colNotificacion.Count != 0)
 			{
 				// Takes the last notice in the list. The round trip of Count through a string and
@@ -521,14 +521,14 @@ namespace Torbeto.Sim.Interfaz.Inm
 				this.ctlNroNotif.Text = this.m_notificacion.NumeroNot.ToString();
 				this.ctlFechaNotif.Text = this.m_notificacion.FechaHoraEmision.ToShortDateString();
 			}
-			this.col_Informe = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORMEDINM"]);
+			this.col_Informe = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORMEDINM"]);
 			if (this.col_Informe == null)
 			{
-				this.col_Informe = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_DIN"]);
+				this.col_Informe = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_DIN"]);
 			}
 			if (this.col_Informe == null)
 			{
-				this.col_Informe = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_SM_SGIN"]);
+				this.col_Informe = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_SM_SGIN"]);
 			}
 			if (this.col_Informe != null)
 			{
@@ -539,22 +539,22 @@ namespace Torbeto.Sim.Interfaz.Inm
 			// found is kept. The final fallback is a notification document. When that one is
 			// picked ("CDN"), it overwrites the notice number and date shown above, not the
 			// resolution fields.
-			this.m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]);
+			this.m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]);
 			if (this.m_DocumentoResolucion == null)
 			{
-				this.m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"]);
+				this.m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"]);
 			}
 			if (this.m_DocumentoResolucion == null)
 			{
-				this.m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"]);
+				this.m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"]);
 			}
 			if (this.m_DocumentoResolucion == null)
 			{
-				this.m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOL_SUB_GERENC"]);
+				this.m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOL_SUB_GERENC"]);
 			}
 			if (this.m_DocumentoResolucion == null)
 			{
-				this.m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"]);
+				this.m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"]);
 			}
 			if (this.m_DocumentoResolucion != null)
 			{
@@ -583,9 +583,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 		{
 			// Reloads the request from the service before working out the stage and raising the
 			// load handler, so both see the saved state instead of the cached object.
-			this.tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
-			this.m_etapaActual = this.userEtapas1.EtapaActual(this.tramiteInmPruebita);
-			this.userTramite1_TramiteCargado(this.userTramite1, this.tramiteInmPruebita);
+			this.tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmActual.NumeroTramite, false);
+			this.m_etapaActual = this.userEtapas1.EtapaActual(this.tramiteInmActual);
+			this.userTramite1_TramiteCargado(this.userTramite1, this.tramiteInmActual);
 			this.userTramite1.ActualilizarEstadoTramite();
 		}
 		/// <summary>

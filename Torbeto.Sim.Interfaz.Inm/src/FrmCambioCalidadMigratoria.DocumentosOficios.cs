@@ -31,10 +31,10 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void CargarDocumentoOficios()
         {
       
-            InscripcionRce inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+            InscripcionRce inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
             // The procedure is re-read here so the organization check below works on the copy
             // stored on the service, not on the one held in memory.
-            tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
 
 
               //Asico INTERPOL
@@ -65,12 +65,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // The procedure's own organization takes precedence; the foreigner's organization
                 // is read only when the procedure has none.
-                if (tramiteInmPruebita.IdOrganizacion != null)
+                if (tramiteInmActual.IdOrganizacion != null)
                 {
-                    ctlCodEntidad.Text = tramiteInmPruebita.IdOrganizacion.ToString();
+                    ctlCodEntidad.Text = tramiteInmActual.IdOrganizacion.ToString();
                     // OrganizacionLeer must return an organization for this id; a null result
                     // throws when Nombre is read.
-                    ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(tramiteInmPruebita.IdOrganizacion)).Nombre;
+                    ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(tramiteInmActual.IdOrganizacion)).Nombre;
                 }
                 else if(extranjero != null)
                 {
@@ -82,11 +82,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // Copies the foreigner's organization onto the procedure on the remote
                         // service, so the next load takes the first branch and no longer falls
                         // back to the foreigner.
-                        Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(Convert.ToInt32(extranjero.IdOrganizacion), tramiteInmPruebita.NumeroTramite);
+                        Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(Convert.ToInt32(extranjero.IdOrganizacion), tramiteInmActual.NumeroTramite);
                     }
                 }
 
-            InscripcionRce inscripcions = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+            InscripcionRce inscripcions = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
         }
 

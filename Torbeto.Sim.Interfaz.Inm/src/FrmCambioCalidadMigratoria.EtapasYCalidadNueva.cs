@@ -11,10 +11,10 @@ namespace Torbeto.Sim.Interfaz.Inm
     {
         private void userEtapas1_EtapasAprobar(object sender, TramiteInm tramiteInm, EtapaTramiteInm etapaActual, int tipoTramite, ref bool Cancelar)
         {
-            // The stage is recomputed from tramiteInmPruebita, not from the etapaActual argument.
+            // The stage is recomputed from tramiteInmActual, not from the etapaActual argument.
             // The checks below use m_etapaActual, but validarEtapas and the pre-print check use
             // the argument.
-            m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+            m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
             BloquarDatosObservados_3_Obs();
 
             // A failed validarEtapas sets Cancelar and returns, so later checks do not run.
@@ -44,14 +44,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // running only if the one before found nothing: director, director (IN),
                 // management, then sub-management. The first one found is the one kept in
                 // m_DocumentoResolucion.
-                m_DocumentoResolucion = Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Comun.Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]);
+                m_DocumentoResolucion = Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Comun.Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]);
 
                 if (m_DocumentoResolucion == null)
-                    m_DocumentoResolucion = Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Comun.Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"]);
+                    m_DocumentoResolucion = Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Comun.Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"]);
                 if (m_DocumentoResolucion == null)
-                    m_DocumentoResolucion = Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Comun.Globales.ParametroMaestro["ID_DOC_RESOLGERENC"]);
+                    m_DocumentoResolucion = Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Comun.Globales.ParametroMaestro["ID_DOC_RESOLGERENC"]);
                 if (m_DocumentoResolucion == null)
-                    m_DocumentoResolucion = Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Comun.Globales.ParametroMaestro["ID_DOC_RESOL_SUB_GERENC"]);
+                    m_DocumentoResolucion = Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Comun.Globales.ParametroMaestro["ID_DOC_RESOL_SUB_GERENC"]);
 
 
                 if (m_DocumentoResolucion == null)
@@ -91,7 +91,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // FechaCambNL; older procedures with 2 years and no box ticked pass.
                         // Unlike the branch below, the regularisation box also counts as a valid
                         // choice here.
-                        if ((tramiteInmPruebita.FechaHora.Date >= FechaCambNL.Date) && (ctlTiempoVisa.Text == "2" && (chkCArg.Checked == false && chkAMSur.Checked == false
+                        if ((tramiteInmActual.FechaHora.Date >= FechaCambNL.Date) && (ctlTiempoVisa.Text == "2" && (chkCArg.Checked == false && chkAMSur.Checked == false
                             && chkRegResid.Checked == false && chkFamPeru.Checked == false)))
                         {
                             MessageBox.Show("Elija si es Convenio Argentina, MERCOSUR ó Familiar de Residente Peruano.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -120,13 +120,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Same fallback order as the INTERPOL stage. The sub-management rule below depends
                 // on which document was found first, so changing the order changes when that rule
                 // applies.
-                m_DocumentoResolucion = Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Comun.Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]);
+                m_DocumentoResolucion = Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Comun.Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]);
                 if (m_DocumentoResolucion == null)
-                    m_DocumentoResolucion = Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Comun.Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"]);
+                    m_DocumentoResolucion = Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Comun.Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"]);
                 if (m_DocumentoResolucion == null)
-                    m_DocumentoResolucion = Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Comun.Globales.ParametroMaestro["ID_DOC_RESOLGERENC"]);
+                    m_DocumentoResolucion = Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Comun.Globales.ParametroMaestro["ID_DOC_RESOLGERENC"]);
                 if (m_DocumentoResolucion == null)
-                    m_DocumentoResolucion = Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Comun.Globales.ParametroMaestro["ID_DOC_RESOL_SUB_GERENC"]);
+                    m_DocumentoResolucion = Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Comun.Globales.ParametroMaestro["ID_DOC_RESOL_SUB_GERENC"]);
 
 
                 if (m_DocumentoResolucion == null)
@@ -173,7 +173,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void userBeneficiario2_TramiteCargado(object sender, TramiteInm tramiteInm)
         {
-            v_tramite = tramiteInmPruebita;
+            v_tramite = tramiteInmActual;
         }
 
         private void userTramite1_EtapasAprobar(object sender, TramiteInm tramiteInm, ref bool Cancelar)
@@ -185,8 +185,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // The procedure is reloaded from the service so the stage checks use current
                     // data. It is read by the NumeroTramite of the cached procedure, not of the
                     // tramiteInm argument.
-                    tramiteInmPruebita = Comun.Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-                    m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+                    tramiteInmActual = Comun.Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                    m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
                     BloquarDatosObservados(m_etapaActual.IdEtapa);
                     // Requested status ids 290 to 293 skip the pre-printed number check. A true
                     // result from ValidarNumeroPreImpreso cancels approval.
@@ -217,7 +217,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // 50 pass a 150 template; a total of 140 cancels.
                         if (pagos == null)   //Si no tiene pago segun la plantilla, saca todos los pagos y calcula importe total
                         {
-                            List<Pagos> listPagos = Comun.Globales.ServicioRemoto.PagosBuscarPorTramite(tramiteInmPruebita.NumeroTramite);
+                            List<Pagos> listPagos = Comun.Globales.ServicioRemoto.PagosBuscarPorTramite(tramiteInmActual.NumeroTramite);
                             Decimal Total = 0;
 
                             if (listPagos.Count > 0)
@@ -255,7 +255,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     userEtapas1.CargarEtapas(tramiteInm);
                     userEtapas1.AprobarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
 
-                    m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+                    m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
                     BloquarDatosObservados_3_Obs();
                     // Stage 13 marks beneficiary association: at its start the person controls are
                     // locked, and at its end saving is disabled.
@@ -273,7 +273,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if (m_etapaActual.IdEtapa == Convert.ToInt32(Comun.Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CE"]) && m_etapaActual.Estado == "F")
                     {
                         CarnetExtranjeria carnetExtranjeria = new CarnetExtranjeria();
-                        carnetExtranjeria = Comun.Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmPruebita.NumeroTramite);
+                        carnetExtranjeria = Comun.Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmActual.NumeroTramite);
                         Comun.Globales.ServicioRemoto.CarnetExtranjeriaActualizarEntregado(carnetExtranjeria.IdCarnet);
                     }
                 }
@@ -296,7 +296,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 //Lineas agregadas para la hacer la validacion biometrica
                 if (m_etapaActual.IdEtapa == 16 && m_etapaActual.Estado == "F")
                 {
-                    if (!mtd_validacion_biometrica(tramiteInmPruebita.NumeroTramite))
+                    if (!mtd_validacion_biometrica(tramiteInmActual.NumeroTramite))
                     {
                         MessageBox.Show("Validacion biometrica Incorrecta", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
@@ -306,7 +306,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 userEtapas1.RegistrarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
 
-                m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+                m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
                 BloquarDatosObservados_3_Obs();
 
                 if (m_etapaActual.IdEtapa == 13 && m_etapaActual.Estado == "I")  //inicio de asoc beneficiario
@@ -347,7 +347,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     foto.Clear();
                     foto = null;
 
-                    FrmValidarHuellasEntregaCE form = new FrmValidarHuellasEntregaCE(m_persona.IdPersona.ToString(), plantilla, tramiteInmPruebita, 1, m_persona);
+                    FrmValidarHuellasEntregaCE form = new FrmValidarHuellasEntregaCE(m_persona.IdPersona.ToString(), plantilla, tramiteInmActual, 1, m_persona);
                     form.ShowDialog();
                     if (!form.match_huella)
                     {
@@ -486,7 +486,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (cmdTipoCalidad.Enabled)
             {
-                if (tramiteInmPruebita == null)
+                if (tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe ningún trámite seleccionado, \r\n No puede seleccionar un tipo de calidad", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     cmdTipoCalidad.SelectedText = "";
@@ -533,11 +533,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         // The family-of-resident box is offered only for procedures dated on or
                         // after FechaCambNL.
-                        if (tramiteInmPruebita.FechaHora.Date >= FechaCambNL.Date)
+                        if (tramiteInmActual.FechaHora.Date >= FechaCambNL.Date)
                         {
                             chkFamPeru.Visible = true;
                         }
-                        if (tramiteInmPruebita.FechaHora.Date < FechaCambNL.Date)
+                        if (tramiteInmActual.FechaHora.Date < FechaCambNL.Date)
                         {
                             chkFamPeru.Visible = false;
                         }
@@ -545,11 +545,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                         
                     }else if (ctlCodCalmigNueva.Text == "AIM" || ctlCodCalmigNueva.Text == "AIA")
                     {
-                        if (tramiteInmPruebita.FechaHora.Date >= FechaCambNL.Date)
+                        if (tramiteInmActual.FechaHora.Date >= FechaCambNL.Date)
                         {
                             chkVencIndef.Visible = true;
                         }
-                        if (tramiteInmPruebita.FechaHora.Date < FechaCambNL.Date)
+                        if (tramiteInmActual.FechaHora.Date < FechaCambNL.Date)
                         {
                             chkVencIndef.Visible = false;
                             // Before FechaCambNL, AIM and AIA are refused. The return also skips
@@ -604,7 +604,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (ctlCodCalmigNueva.Enabled)
             {
-                if (tramiteInmPruebita == null)
+                if (tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe ningún trámite seleccionado, \r\n No puede seleccionar un tipo de calidad", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     ctlCodCalmigNueva.Text = "";

@@ -47,9 +47,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 						extranjero = Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);
 
-						oInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+						oInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
-						m_CarnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmPruebita.NumeroTramite);
+						m_CarnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmActual.NumeroTramite);
 
 						if (m_CarnetExtranjeria != null)
 						{
@@ -622,7 +622,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 						// Only procedure type 62 for Venezuelan humanitarian-quality persons not
 						// already registered as humanitarian looks for a qualifying entry.
-						if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE)
+						if (tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE)
 						{
 							//Buscar si tiene Entrada
 							if (m_persona.IdPaisNacionalidad == "VEN")
@@ -678,7 +678,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 							}
 						}
 
-						InscripcionRce2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+						InscripcionRce2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
 						// A registration outside re-carding decides alone. Its office date is
 						// used, and a missing office date returns false without trying other

@@ -66,8 +66,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                         mSoliCambioCalMig.IdCalAnterior = Convert.ToInt32(m_persona.IdCalidad);
                         mSoliCambioCalMig.IdCalSolicitada = Convert.ToInt32(ctlCodCalmigNueva.Tag);
                         // The procedure number links the request to its record. Both paths copy it
-                        // from tramiteInmPruebita, so that object must be loaded before saving.
-                        mSoliCambioCalMig.NumeroTramite = tramiteInmPruebita.NumeroTramite.ToString();
+                        // from tramiteInmActual, so that object must be loaded before saving.
+                        mSoliCambioCalMig.NumeroTramite = tramiteInmActual.NumeroTramite.ToString();
                         // An approval date that does not parse is stored as null, and lbleval
                         // shows "Pendiente" so the operator can see the request is still awaiting
                         // approval.
@@ -186,7 +186,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             // Only dates are compared. A procedure opened on the FechaCambNL day
                             // itself takes the later-rule branch.
-                            if (tramiteInmPruebita.FechaHora.Date < FechaCambNL.Date)
+                            if (tramiteInmActual.FechaHora.Date < FechaCambNL.Date)
                             {
                                 chkFamPeru.Enabled = false;
                                 chkVencIndef.Enabled = false;
@@ -550,7 +550,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         CambioCalMig CalMigNuevo = new CambioCalMig();
                         CalMigNuevo.IdCalAnterior = Convert.ToInt32(m_persona.IdCalidad);
                         CalMigNuevo.IdCalSolicitada = Convert.ToInt32(ctlCodCalmigNueva.Tag);
-                        CalMigNuevo.NumeroTramite = tramiteInmPruebita.NumeroTramite.ToString();
+                        CalMigNuevo.NumeroTramite = tramiteInmActual.NumeroTramite.ToString();
                         CalMigNuevo.FechaCambioCalidad = FechaActualFD;
                         switch (cmdTipoCalidad.Text)
                         {
@@ -596,7 +596,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         if (cmdTipoCalidad.Text == "R")
                         {
-                            if (tramiteInmPruebita.FechaHora.Date < FechaCambNL.Date)
+                            if (tramiteInmActual.FechaHora.Date < FechaCambNL.Date)
                             {
                                 chkFamPeru.Enabled = false;
                                 // The update path disables this box, while this path hides it. The
@@ -863,7 +863,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     // The status data is reloaded after the save, so the fields read below,
                     // including ctlFecha, show the stored state rather than what was typed.
-                    CargarDatosCalidad(tramiteInmPruebita);
+                    CargarDatosCalidad(tramiteInmActual);
                     if (ctlFecha.Visible)
                     {
                         // "  /  /" is an empty masked date, so an unfilled date is caught here.
@@ -889,8 +889,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // status was chosen. An entity code that is not a number throws in int.Parse.
                 if (ctlCodEntidad.Text != "" && ctlEntidad.Text != "")
                 {
-                    Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(int.Parse(ctlCodEntidad.Text), tramiteInmPruebita.NumeroTramite);
-                    Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmPruebita.IdPersona, int.Parse(ctlCodEntidad.Text), "CAMBIO CAL. MIGRATORIA");
+                    Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(int.Parse(ctlCodEntidad.Text), tramiteInmActual.NumeroTramite);
+                    Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmActual.IdPersona, int.Parse(ctlCodEntidad.Text), "CAMBIO CAL. MIGRATORIA");
                 }
 
                 // Attachments are enabled only once the save steps above have finished without

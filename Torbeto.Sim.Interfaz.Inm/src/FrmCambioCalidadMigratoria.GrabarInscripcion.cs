@@ -45,7 +45,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // Whether a record already exists for this procedure number decides the
                     // action. If none exists, a new one is registered. If one exists, it is
                     // modified using its IdInscripcion.
-                    inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite);
+                    inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite);
                     // The four branches are chosen by two things: whether a record exists, and
                     // whether m_motivoTramite is empty. An empty motive means recarnetization,
                     // which has its own branches further down.
@@ -69,15 +69,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
 
                             //Se registra Carnet
-                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
-                                    tramiteInmPruebita.FechaHora, "C", null, UltimoCarnet() == "" ? null : UltimoCarnet(), false,
+                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
+                                    tramiteInmActual.FechaHora, "C", null, UltimoCarnet() == "" ? null : UltimoCarnet(), false,
                                     null, null, null, null, null, null, false, false);
 
                             // The record is read back after registering, so the stay update uses
                             // the expiry the service stored, not the value built here. In the
                             // humanitarian case the expiry passed in is null.
                             Globales.ServicioRemoto.InscripcionRceRegistrar(inscripcioReAsilRecon);
-                            inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite);
+                            inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite);
                             vencimeinto = inscripcioReAsilRecon.FechaVencRes;
                             // The person's permitted stay follows the card expiry. A null expiry
                             // is passed through as is.
@@ -119,7 +119,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             m_VisaPer.IdCalSolicitada == 311)
                                         {
                                             //Se registra Carnet
-                                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite,
+                                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite,
                                                     false, Convert.ToDateTime(FechaMovMigra()), "L",
                                                     Convert.ToDateTime(FechaMovMigra()).AddYears(2),
                                                     UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -128,7 +128,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         else
                                         {
                                             //Se registra Carnet
-                                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                                     Convert.ToDateTime(FechaMovMigra()), "L",
                                                     Convert.ToDateTime(FechaMovMigra()).AddYears(1),
                                                     UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -145,7 +145,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             m_VisaPer.IdCalSolicitada == 207)
                                         {
                                             //Se registra Carnet
-                                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite,
+                                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite,
                                                     false, Convert.ToDateTime(FechaMovMigra()), "L",
                                                     Convert.ToDateTime(FechaMovMigra()).AddYears(1),
                                                     UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -154,7 +154,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         else
                                         {
                                             //Se registra Carnet
-                                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                                     Convert.ToDateTime(FechaMovMigra()), "L",
                                                     Convert.ToDateTime(FechaMovMigra()).AddYears(1),
                                                     UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -163,7 +163,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     } //CASO AMAZONAS
                                     else {
                                         //Se registra Carnet
-                                        inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                        inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                                           Convert.ToDateTime(FechaMovMigra()), "L",
                                                           Convert.ToDateTime(FechaMovMigra()).AddYears(1),
                                                           UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -172,7 +172,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                                 else {
                                     //Se registra Carnet
-                                    inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                    inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                                             Convert.ToDateTime(FechaMovMigra()), "L",
                                                             Convert.ToDateTime(FechaMovMigra()).AddYears(1),
                                                             UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -183,7 +183,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 // The same register, read back and update-stay steps as the
                                 // humanitarian case.
                                 Globales.ServicioRemoto.InscripcionRceRegistrar(inscripcioReAsilRecon);
-                                inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite);
+                                inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite);
                                 vencimeinto = inscripcioReAsilRecon.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(this.m_persona.IdPersona, vencimeinto, "INSCRIPCION CARNET EXTRANJERIA");
                                 retorno = true;
@@ -214,7 +214,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             // This is the same duration rule as the other
                                             // nationality branch: two years for the listed
                                             // qualities under motive 41.
-                                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                                       Convert.ToDateTime(FechaMovMigra()), "L",
                                                        Convert.ToDateTime(FechaMovMigra()).AddYears(2),
                                                        UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -222,7 +222,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         }
                                         else
                                         {
-                                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                                         Convert.ToDateTime(FechaMovMigra()), "L",
                                                         Convert.ToDateTime(FechaMovMigra()).AddYears(1),
                                                         UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -236,7 +236,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             m_VisaPer.IdCalSolicitada == 206 ||
                                             m_VisaPer.IdCalSolicitada == 207)
                                         {
-                                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                                        Convert.ToDateTime(FechaMovMigra()), "L",
                                                        Convert.ToDateTime(FechaMovMigra()).AddYears(1),
                                                        UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -244,7 +244,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         }
                                         else
                                         {
-                                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                                        Convert.ToDateTime(FechaMovMigra()), "L",
                                                        Convert.ToDateTime(FechaMovMigra()).AddYears(1),
                                                        UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -252,7 +252,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         }
                                     } //CASO AMAZONAS
                                     else {
-                                        inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                        inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                                         Convert.ToDateTime(FechaMovMigra()), "L",
                                                         Convert.ToDateTime(FechaMovMigra()).AddYears(1),
                                                         UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -262,7 +262,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                                 else
                                 {
-                                    inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                    inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                                         Convert.ToDateTime(FechaMovMigra()), "L",
                                                         Convert.ToDateTime(FechaMovMigra()).AddYears(1),
                                                         UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -270,7 +270,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
   
                                 Globales.ServicioRemoto.InscripcionRceRegistrar(inscripcioReAsilRecon);
-                                inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite);
+                                inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite);
                                 vencimeinto = inscripcioReAsilRecon.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(this.m_persona.IdPersona, vencimeinto, "INSCRIPCION CARNET EXTRANJERIA");
                                 retorno = true;
@@ -297,7 +297,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     if (m_CambCalMigPer.IdCalSolicitada == 301)
                                     {
                                         //Se registra Carnet
-                                        inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                        inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                                Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                m_CambCalMigPer.FechaVencimiento,
                                                UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -306,15 +306,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     else if (m_CambCalMigPer.ConvAcueVencIndef && m_CambCalMigPer.IdCalSolicitada == 314)
                                     {
                                         //Se registra Carnet
-                                        inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
-                                               tramiteInmPruebita.FechaHora, "C", null,
+                                        inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
+                                               tramiteInmActual.FechaHora, "C", null,
                                                UltimoCarnet() == "" ? null : UltimoCarnet(), false,
                                               null, null, null, null, null, null, false, false);
                                     }
                                     else if (!m_CambCalMigPer.ConvAcueVencIndef && m_CambCalMigPer.IdCalSolicitada == 314)
                                     {
                                         //Se registra Carnet
-                                        inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                        inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                                Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                  Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(2),
                                                  UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -341,7 +341,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                                 m_CambCalMigPer.IdCalSolicitada == 311)
                                             {
                                                 //Se registra Carnet
-                                                inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                                inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                                        Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                        Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(2),
                                                        UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -350,7 +350,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             else
                                             {
                                                 //Se registra Carnet
-                                                inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                                inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                                        Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                        Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1),
                                                        UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -367,7 +367,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                            m_CambCalMigPer.IdCalSolicitada == 207)
                                             {
                                                 //Se registra Carnet
-                                                inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                                inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                                        Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                        Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1),
                                                        UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -376,7 +376,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             else
                                             {
                                                 //Se registra Carnet
-                                                inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                                inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                                        Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                        Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1),
                                                        UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -392,7 +392,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 else
                                 {
                                     //Se registra Carnet
-                                    inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                    inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                             Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                             Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1),
                                             UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -402,7 +402,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                 // The same register, read back and update-stay sequence as above.
                                 Globales.ServicioRemoto.InscripcionRceRegistrar(inscripcioReAsilRecon);
-                                inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite);
+                                inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite);
                                 vencimeinto = inscripcioReAsilRecon.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(this.m_persona.IdPersona, vencimeinto, "INSCRIPCION CARNET EXTRANJERIA");
                                 retorno = true;
@@ -419,7 +419,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     {
 
                                         //Se registra Carnet
-                                        inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                        inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                                 Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                 m_CambCalMigPer.FechaVencimiento,
                                                 UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -434,8 +434,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             (m_CambCalMigPer.IdCalSolicitada == 314 || m_CambCalMigPer.IdCalSolicitada == 315))
                                         {
                                             //Se registra Carnet
-                                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
-                                                   tramiteInmPruebita.FechaHora, "C", null,
+                                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
+                                                   tramiteInmActual.FechaHora, "C", null,
                                                    UltimoCarnet() == "" ? null : UltimoCarnet(), false,
                                                   null, null, null, null, null, null, false, false);
                                         }
@@ -443,7 +443,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             (m_CambCalMigPer.IdCalSolicitada == 314 || m_CambCalMigPer.IdCalSolicitada == 315))
                                         {
                                             //Se registra Carnet
-                                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                                    Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                      Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(2),
                                                      UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -465,7 +465,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                                 m_CambCalMigPer.IdCalSolicitada == 311)
                                             {
                                                 //Se registra Carnet
-                                                inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                                inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                                        Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                        Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(2),
                                                        UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -474,7 +474,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             else
                                             {
                                                 //Se registra Carnet
-                                                inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                                inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                                        Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                        Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1),
                                                        UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -487,7 +487,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                            m_CambCalMigPer.IdCalSolicitada == 206 ||
                                            m_CambCalMigPer.IdCalSolicitada == 207) {
                                                //Se registra Carnet
-                                               inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                               inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                                       Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                       Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1),
                                                       UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -495,7 +495,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             }
                                             else{
                                                 //Se registra Carnet
-                                                inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                                inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                                        Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                        Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1),
                                                        UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -510,7 +510,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 else
                                 {
                                     //Se registra Carnet
-                                    inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                    inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                             Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                             Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1),
                                             UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -519,7 +519,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
 
                                 Globales.ServicioRemoto.InscripcionRceRegistrar(inscripcioReAsilRecon);
-                                inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite);
+                                inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite);
                                 vencimeinto = inscripcioReAsilRecon.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(this.m_persona.IdPersona, vencimeinto, "INSCRIPCION CARNET EXTRANJERIA");
                                 retorno = true;
@@ -536,7 +536,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             if (extranjero.IdPaisNacionalidad != "ARN")
                             {
                                 //Se registra Carnet
-                                inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                         Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "V",
                                         Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1),
                                         UltimoCarnet() == "" ? null : UltimoCarnet(), false,
@@ -545,7 +545,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 // Refuge (V) always gets one year from the approval date, whatever
                                 // the nationality.
                                 Globales.ServicioRemoto.InscripcionRceRegistrar(inscripcioReAsilRecon);
-                                inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite);
+                                inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite);
                                 vencimeinto = inscripcioReAsilRecon.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(this.m_persona.IdPersona, vencimeinto, "INSCRIPCION CARNET EXTRANJERIA");
                                 retorno = true;
@@ -555,14 +555,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                             else
                             {
                                 //Se registra Carnet
-                                inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                                inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                         Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "V",
                                         Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1),
                                         UltimoCarnet() == "" ? null : UltimoCarnet(), false,
                                         null, null, null, null, null, null, false, false);
 
                                 Globales.ServicioRemoto.InscripcionRceRegistrar(inscripcioReAsilRecon);
-                                inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite);
+                                inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite);
                                 vencimeinto = inscripcioReAsilRecon.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(this.m_persona.IdPersona, vencimeinto, "INSCRIPCION CARNET EXTRANJERIA");
                                 retorno = true;
@@ -599,7 +599,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // The modify paths send a new object carrying only these fields plus
                             // the existing IdInscripcion. Fields not set here keep the
                             // InscripcionRce defaults.
-                            inscripcion.FechaInicio = tramiteInmPruebita.FechaHora;
+                            inscripcion.FechaInicio = tramiteInmActual.FechaHora;
                             inscripcion.TipoInicio = "C";
                             // Humanitarian cards are stored with no expiry.
                             inscripcion.FechaVencRes = null;
@@ -612,7 +612,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // After modifying, the record is read back so the stay update uses
                             // what the service stored.
                             Globales.ServicioRemoto.InscripcionRceModificar(inscripcion);
-                            inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite);
+                            inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite);
                             vencimeinto = inscripcion.FechaVencRes;
                             Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(this.m_persona.IdPersona, vencimeinto, "INSCRIPCION CARNET EXTRANJERIA");
                             // On modify paths only, the office data fields are then set to null.
@@ -686,7 +686,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 inscripcion.IdInscripcion = inscripcioReAsilRecon.IdInscripcion;
 
                                 Globales.ServicioRemoto.InscripcionRceModificar(inscripcion);
-                                inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite);
+                                inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite);
                                 vencimeinto = inscripcion.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(this.m_persona.IdPersona, vencimeinto, "INSCRIPCION CARNET EXTRANJERIA");
                                 Globales.ServicioRemoto.InscripcionRceActualizarOfiInt(inscripcion.IdInscripcion,null, null, null);
@@ -757,7 +757,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 inscripcion.IdInscripcion = inscripcioReAsilRecon.IdInscripcion;
 
                                 Globales.ServicioRemoto.InscripcionRceModificar(inscripcion);
-                                inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite);
+                                inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite);
                                 vencimeinto = inscripcion.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(this.m_persona.IdPersona, vencimeinto, "INSCRIPCION CARNET EXTRANJERIA");
                                 Globales.ServicioRemoto.InscripcionRceActualizarOfiInt(inscripcion.IdInscripcion,null,null, null);
@@ -848,7 +848,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 inscripcion.IdInscripcion = inscripcioReAsilRecon.IdInscripcion;
 
                                 Globales.ServicioRemoto.InscripcionRceModificar(inscripcion);
-                                inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite);
+                                inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite);
                                 vencimeinto = inscripcion.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(this.m_persona.IdPersona, vencimeinto, "INSCRIPCION CARNET EXTRANJERIA");
                                 Globales.ServicioRemoto.InscripcionRceActualizarOfiInt(inscripcion.IdInscripcion,null, null, null);
@@ -932,7 +932,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 inscripcion.IdInscripcion = inscripcioReAsilRecon.IdInscripcion;
 
                                 Globales.ServicioRemoto.InscripcionRceModificar(inscripcion);
-                                inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite);
+                                inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite);
                                 vencimeinto = inscripcion.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(this.m_persona.IdPersona, vencimeinto, "INSCRIPCION CARNET EXTRANJERIA");
                                 Globales.ServicioRemoto.InscripcionRceActualizarOfiInt(inscripcion.IdInscripcion,null, null, null);
@@ -964,7 +964,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 
                                 
                                 Globales.ServicioRemoto.InscripcionRceModificar(inscripcion);
-                                inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite);
+                                inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite);
                                 vencimeinto = inscripcion.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(this.m_persona.IdPersona, vencimeinto, "INSCRIPCION CARNET EXTRANJERIA");
                                 Globales.ServicioRemoto.InscripcionRceActualizarOfiInt(inscripcion.IdInscripcion,null, null, null);
@@ -987,7 +987,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 inscripcion.IdInscripcion = inscripcioReAsilRecon.IdInscripcion;
 
                                 Globales.ServicioRemoto.InscripcionRceModificar(inscripcion);
-                                inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite);
+                                inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite);
                                 vencimeinto = inscripcion.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(this.m_persona.IdPersona, vencimeinto, "INSCRIPCION CARNET EXTRANJERIA");
                                 Globales.ServicioRemoto.InscripcionRceActualizarOfiInt(inscripcion.IdInscripcion,null, null, null);
@@ -1011,7 +1011,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             // The record is read again before registering. It is null here unless
                             // it was created since the earlier read.
-                            inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite);
+                            inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite);
                              //CASO RECARNETIZACION
                             if (inscripcioReAsilRecon == null && extranjero != null)  {
                                 // This humanitarian list does not include the Sigla "HUM" lookup
@@ -1032,15 +1032,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                                    m_persona.IdCalidad == 313)
                                 {
                                      //Se registra Carnet
-                                    inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
-                                            tramiteInmPruebita.FechaHora, "R", null, UltimoCarnetRecarnetizacion() == "" ? null : UltimoCarnetRecarnetizacion(), false,
+                                    inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
+                                            tramiteInmActual.FechaHora, "R", null, UltimoCarnetRecarnetizacion() == "" ? null : UltimoCarnetRecarnetizacion(), false,
                                             null, null, null, null, null, null, false, false);
 
                                     // Humanitarian recarnetization uses type "R" with no expiry.
                                     // The previous card comes from UltimoCarnetRecarnetizacion
                                     // rather than UltimoCarnet.
                                     Globales.ServicioRemoto.InscripcionRceRegistrar(inscripcioReAsilRecon);
-                                    inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite);
+                                    inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite);
                                     vencimeinto = inscripcioReAsilRecon.FechaVencRes;
                                     Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(this.m_persona.IdPersona, vencimeinto, "INSCRIPCION CARNET EXTRANJERIA");
                                     retorno = true;
@@ -1049,12 +1049,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 } else
                                 {
                                     //Se registra Carnet
-                                    inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
-                                            tramiteInmPruebita.FechaHora, "R", Convert.ToDateTime(FecIniRCarnTiz()), UltimoCarnetRecarnetizacion() == "" ? null : UltimoCarnetRecarnetizacion(), false,
+                                    inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
+                                            tramiteInmActual.FechaHora, "R", Convert.ToDateTime(FecIniRCarnTiz()), UltimoCarnetRecarnetizacion() == "" ? null : UltimoCarnetRecarnetizacion(), false,
                                             null, null, null, null, null, null, false, false);
 
                                     Globales.ServicioRemoto.InscripcionRceRegistrar(inscripcioReAsilRecon);
-                                    inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite);
+                                    inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite);
                                     vencimeinto = inscripcioReAsilRecon.FechaVencRes;
                                     Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(this.m_persona.IdPersona, vencimeinto, "INSCRIPCION CARNET EXTRANJERIA");
                                     retorno = true;
@@ -1087,7 +1087,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 //Se registra Carnet
                                 InscripcionRce inscripcion = new InscripcionRce();
-                                inscripcion.FechaInicio = tramiteInmPruebita.FechaHora;
+                                inscripcion.FechaInicio = tramiteInmActual.FechaHora;
                                 inscripcion.TipoInicio = "R";
                                 // No expiry for humanitarian recarnetization on an existing
                                 // record.
@@ -1099,7 +1099,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 inscripcion.IdInscripcion = inscripcioReAsilRecon.IdInscripcion;
 
                                 Globales.ServicioRemoto.InscripcionRceModificar(inscripcion);
-                                inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite);
+                                inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite);
                                 vencimeinto = inscripcion.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(this.m_persona.IdPersona, vencimeinto, "INSCRIPCION CARNET EXTRANJERIA");
                                 Globales.ServicioRemoto.InscripcionRceActualizarOfiInt(inscripcion.IdInscripcion,null, null, null);
@@ -1111,7 +1111,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 //Se registra Carnet
                                 InscripcionRce inscripcion = new InscripcionRce();
-                                inscripcion.FechaInicio = tramiteInmPruebita.FechaHora;
+                                inscripcion.FechaInicio = tramiteInmActual.FechaHora;
                                 inscripcion.TipoInicio = "R";
                                 // The expiry is taken from FecIniRCarnTiz, while the start is the
                                 // current procedure's date.
@@ -1123,7 +1123,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 inscripcion.IdInscripcion = inscripcioReAsilRecon.IdInscripcion;
 
                                 Globales.ServicioRemoto.InscripcionRceModificar(inscripcion);
-                                inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite);
+                                inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite);
                                 vencimeinto = inscripcion.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(this.m_persona.IdPersona, vencimeinto, "INSCRIPCION CARNET EXTRANJERIA");
                                 Globales.ServicioRemoto.InscripcionRceActualizarOfiInt(inscripcion.IdInscripcion,null, null, null);
@@ -1151,13 +1151,13 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     // For refugees and asylees, the Extranjero record is loaded as well. The
                     // recarnetization branches below require it to be non-null.
-                    inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite);
+                    inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite);
                     extranInscripcioReAsilRecon = Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);
                     
                     // A new refugee card has type "T" and starts on the current procedure's date,
                     // unless the Venezuelan humanitarian rule below replaces the start.
                     if (inscripcioReAsilRecon == null && !ValidaReCarneTizacion()) {
-                        fechaIni = tramiteInmPruebita.FechaHora;
+                        fechaIni = tramiteInmActual.FechaHora;
 
                         // For a "VEN" national with a "HUM" quality who is not yet recorded as a
                         // humanitarian person, the start is taken from the date control.
@@ -1182,12 +1182,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         // m_fechaActual becomes the expiry. Outside the rule above, it keeps
                         // whatever value the field already held.
-                        inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
+                        inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
                                 fechaIni, "T", m_fechaActual, UltimoCarnet() == "" ? null : UltimoCarnet(), false,
                                 null, null, null, null, null, null, false, false);
 
                         Globales.ServicioRemoto.InscripcionRceRegistrar(inscripcioReAsilRecon);
-                        inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite);
+                        inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite);
                         vencimeinto = inscripcioReAsilRecon.FechaVencRes;
                         // The stay-update reason text here is spelt "CARNÉ", unlike the other
                         // calls.
@@ -1200,7 +1200,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // On update, m_fechaActual is used as the expiry without being recomputed,
                         // and the start is the current procedure's date.
                         inscripcion = new InscripcionRce();
-                        inscripcion.FechaInicio = tramiteInmPruebita.FechaHora;
+                        inscripcion.FechaInicio = tramiteInmActual.FechaHora;
                         inscripcion.TipoInicio = "T";
                         inscripcion.FechaVencRes = m_fechaActual;
                         inscripcion.NroCarnetAnterior = UltimoCarnet() == "" ? null : UltimoCarnet();
@@ -1210,7 +1210,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         inscripcion.IdInscripcion = inscripcioReAsilRecon.IdInscripcion;
 
                         Globales.ServicioRemoto.InscripcionRceModificar(inscripcion);
-                        inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite);
+                        inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite);
                         vencimeinto = inscripcion.FechaVencRes;
                         Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(this.m_persona.IdPersona, vencimeinto, "INSCRIPCION CARNET EXTRANJERIA");
                         Globales.ServicioRemoto.InscripcionRceActualizarOfiInt(inscripcion.IdInscripcion,null, null, null);
@@ -1222,17 +1222,17 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (ValidaReCarneTizacion() && inscripcioReAsilRecon == null) {
                         // The record is read once more before registering a recarnetization, so
                         // one created in the meantime is not registered twice.
-                        inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite);
+                        inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite);
 
                         //CASO RECARNETIZACION
                         if (inscripcioReAsilRecon == null && extranInscripcioReAsilRecon != null) {
                             //Se registra Carnet
-                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false,
-                                    tramiteInmPruebita.FechaHora, "R", Convert.ToDateTime(FecIniRCarnTiz()), UltimoCarnetRecarnetizacion() == "" ? null : UltimoCarnetRecarnetizacion(), false,
+                            inscripcioReAsilRecon = new InscripcionRce(tramiteInmActual.NumeroTramite, false,
+                                    tramiteInmActual.FechaHora, "R", Convert.ToDateTime(FecIniRCarnTiz()), UltimoCarnetRecarnetizacion() == "" ? null : UltimoCarnetRecarnetizacion(), false,
                                     null, null, null, null, null, null, false, false);
 
                             Globales.ServicioRemoto.InscripcionRceRegistrar(inscripcioReAsilRecon);
-                            inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite);
+                            inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite);
                             vencimeinto = inscripcioReAsilRecon.FechaVencRes;
                             Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(this.m_persona.IdPersona, vencimeinto, "INSCRIPCION CARNET EXTRANJERIA");
                             retorno = true;
@@ -1241,14 +1241,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                         } // CASO RECARNETIZACION
                     } else if (ValidaReCarneTizacion() && inscripcioReAsilRecon != null) {
                         // The record is re-read so the update uses its current IdInscripcion.
-                        inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite);
+                        inscripcioReAsilRecon = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite);
 
 
                         //CASO RECARNETIZACION
                         if (inscripcioReAsilRecon != null && extranInscripcioReAsilRecon != null) {
                             //Se registra Carnet
                             inscripcion = new InscripcionRce();
-                            inscripcion.FechaInicio = tramiteInmPruebita.FechaHora;
+                            inscripcion.FechaInicio = tramiteInmActual.FechaHora;
                             inscripcion.TipoInicio = "R";
                             inscripcion.FechaVencRes = Convert.ToDateTime(FecIniRCarnTiz());
                             inscripcion.NroCarnetAnterior = UltimoCarnetRecarnetizacion() == "" ? null : UltimoCarnetRecarnetizacion();
@@ -1258,7 +1258,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             inscripcion.IdInscripcion = inscripcioReAsilRecon.IdInscripcion;
 
                             Globales.ServicioRemoto.InscripcionRceModificar(inscripcion);
-                            inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite);
+                            inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite);
                             vencimeinto = inscripcion.FechaVencRes;
                             Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(this.m_persona.IdPersona, vencimeinto, "INSCRIPCION CARNET EXTRANJERIA");
                             Globales.ServicioRemoto.InscripcionRceActualizarOfiInt(inscripcion.IdInscripcion,null, null, null);

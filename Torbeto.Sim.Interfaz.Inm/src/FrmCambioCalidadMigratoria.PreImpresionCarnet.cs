@@ -73,7 +73,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             string carnetExtranjero = "";
 
-            Extranjero extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPruebita.IdPersona);
+            Extranjero extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmActual.IdPersona);
 
             // A current card of empty string counts as set here and is returned, because only null
             // falls through to the list.
@@ -83,7 +83,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return carnetExtranjero;
             }
 
-            List<CarnetExtranjeria> carnetExtranjerias = Globales.ServicioRemoto.CarnetExtranListarporPerso(tramiteInmPruebita.IdPersona);
+            List<CarnetExtranjeria> carnetExtranjerias = Globales.ServicioRemoto.CarnetExtranListarporPerso(tramiteInmActual.IdPersona);
 
             if (carnetExtranjerias.Count>0)
             {
@@ -107,7 +107,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             string carnetExtranjero = "";
 
-            List<CarnetExtranjeria> carnetExtranjerias = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramiteInmPruebita.IdPersona);
+            List<CarnetExtranjeria> carnetExtranjerias = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramiteInmActual.IdPersona);
 
             if (carnetExtranjerias.Count > 0)
             {
@@ -135,7 +135,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // with its default value.
                 InscripcionRce inscripcionN = new InscripcionRce();
                 InscripcionRce inscripcionE = new InscripcionRce();                
-                inscripcionN = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                inscripcionN = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                 inscripcionE.Anulado = inscripcionN.Anulado;
                 inscripcionE.FechaInicio = inscripcionN.FechaInicio;
@@ -178,54 +178,54 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // These fields are taken from the procedure loaded in the form, not from the
                 // stored inscription.
-                inscripcionE.Automatico = tramiteInmPruebita.Automatico;
-                inscripcionE.Cancelado = tramiteInmPruebita.Cancelado;
-                inscripcionE.Completo = tramiteInmPruebita.Completo;
-                inscripcionE.Culminado = tramiteInmPruebita.Culminado;
-                inscripcionE.Torbeto = tramiteInmPruebita.Torbeto;
-                inscripcionE.Errado = tramiteInmPruebita.Errado;
-                inscripcionE.EstadoActual = tramiteInmPruebita.EstadoActual;
-                inscripcionE.EtapaTramite = tramiteInmPruebita.EtapaTramite;
-                inscripcionE.FechaDocSalida = tramiteInmPruebita.FechaDocSalida;
-                inscripcionE.FechaFin = tramiteInmPruebita.FechaFin;
-                inscripcionE.FechaHora = tramiteInmPruebita.FechaHora;
-                inscripcionE.FechaHoraReg = tramiteInmPruebita.FechaHoraReg;
-                inscripcionE.Gratuito = tramiteInmPruebita.Gratuito;
-                inscripcionE.IdAreaActual = tramiteInmPruebita.IdAreaActual;
-                inscripcionE.IdDepActual = tramiteInmPruebita.IdDepActual;
-                inscripcionE.IdDependencia = tramiteInmPruebita.IdDependencia;
-                inscripcionE.IdDepOrigen = tramiteInmPruebita.IdDepOrigen;
-                inscripcionE.IdDocGarante = tramiteInmPruebita.IdDocGarante;
-                inscripcionE.IdDocRepresentante = tramiteInmPruebita.IdDocRepresentante;
-                inscripcionE.IdDocSalida = tramiteInmPruebita.IdDocSalida;
-                inscripcionE.IdEtapaActual = tramiteInmPruebita.IdEtapaActual;
-                inscripcionE.IdGarante = tramiteInmPruebita.IdGarante;
-                inscripcionE.IdMotivoCancelacion = tramiteInmPruebita.IdMotivoCancelacion;
-                inscripcionE.IdMotivoTramite = tramiteInmPruebita.IdMotivoTramite;
-                inscripcionE.IdMovMigratorio = tramiteInmPruebita.IdMovMigratorio;                                
+                inscripcionE.Automatico = tramiteInmActual.Automatico;
+                inscripcionE.Cancelado = tramiteInmActual.Cancelado;
+                inscripcionE.Completo = tramiteInmActual.Completo;
+                inscripcionE.Culminado = tramiteInmActual.Culminado;
+                inscripcionE.Torbeto = tramiteInmActual.Torbeto;
+                inscripcionE.Errado = tramiteInmActual.Errado;
+                inscripcionE.EstadoActual = tramiteInmActual.EstadoActual;
+                inscripcionE.EtapaTramite = tramiteInmActual.EtapaTramite;
+                inscripcionE.FechaDocSalida = tramiteInmActual.FechaDocSalida;
+                inscripcionE.FechaFin = tramiteInmActual.FechaFin;
+                inscripcionE.FechaHora = tramiteInmActual.FechaHora;
+                inscripcionE.FechaHoraReg = tramiteInmActual.FechaHoraReg;
+                inscripcionE.Gratuito = tramiteInmActual.Gratuito;
+                inscripcionE.IdAreaActual = tramiteInmActual.IdAreaActual;
+                inscripcionE.IdDepActual = tramiteInmActual.IdDepActual;
+                inscripcionE.IdDependencia = tramiteInmActual.IdDependencia;
+                inscripcionE.IdDepOrigen = tramiteInmActual.IdDepOrigen;
+                inscripcionE.IdDocGarante = tramiteInmActual.IdDocGarante;
+                inscripcionE.IdDocRepresentante = tramiteInmActual.IdDocRepresentante;
+                inscripcionE.IdDocSalida = tramiteInmActual.IdDocSalida;
+                inscripcionE.IdEtapaActual = tramiteInmActual.IdEtapaActual;
+                inscripcionE.IdGarante = tramiteInmActual.IdGarante;
+                inscripcionE.IdMotivoCancelacion = tramiteInmActual.IdMotivoCancelacion;
+                inscripcionE.IdMotivoTramite = tramiteInmActual.IdMotivoTramite;
+                inscripcionE.IdMovMigratorio = tramiteInmActual.IdMovMigratorio;                                
                                 
-                inscripcionE.IdOrganizacion = tramiteInmPruebita.IdOrganizacion;                
-                inscripcionE.IdPersona = tramiteInmPruebita.IdPersona;
-                inscripcionE.IdRepresentante = tramiteInmPruebita.IdRepresentante;
-                inscripcionE.IdTipoTramite = tramiteInmPruebita.IdTipoTramite;
-                inscripcionE.IdTramiteActual = tramiteInmPruebita.IdTramiteActual;
-                inscripcionE.IdUltimaEtapa = tramiteInmPruebita.IdUltimaEtapa;
-                inscripcionE.IdUltimoEvento = tramiteInmPruebita.IdUltimoEvento;
-                inscripcionE.IdUltTipoEvento = tramiteInmPruebita.IdUltTipoEvento;
-                inscripcionE.IdUsrActual = tramiteInmPruebita.IdUsrActual;
-                inscripcionE.IdUsrDigita = tramiteInmPruebita.IdUsrDigita;
-                inscripcionE.Imagenes = tramiteInmPruebita.Imagenes;
-                inscripcionE.ImportadoProv = tramiteInmPruebita.ImportadoProv;
+                inscripcionE.IdOrganizacion = tramiteInmActual.IdOrganizacion;                
+                inscripcionE.IdPersona = tramiteInmActual.IdPersona;
+                inscripcionE.IdRepresentante = tramiteInmActual.IdRepresentante;
+                inscripcionE.IdTipoTramite = tramiteInmActual.IdTipoTramite;
+                inscripcionE.IdTramiteActual = tramiteInmActual.IdTramiteActual;
+                inscripcionE.IdUltimaEtapa = tramiteInmActual.IdUltimaEtapa;
+                inscripcionE.IdUltimoEvento = tramiteInmActual.IdUltimoEvento;
+                inscripcionE.IdUltTipoEvento = tramiteInmActual.IdUltTipoEvento;
+                inscripcionE.IdUsrActual = tramiteInmActual.IdUsrActual;
+                inscripcionE.IdUsrDigita = tramiteInmActual.IdUsrDigita;
+                inscripcionE.Imagenes = tramiteInmActual.Imagenes;
+                inscripcionE.ImportadoProv = tramiteInmActual.ImportadoProv;
                 
-                inscripcionE.NroDocGarante = tramiteInmPruebita.NroDocGarante;
-                inscripcionE.NroDocRepresentante = tramiteInmPruebita.NroDocRepresentante;
-                inscripcionE.NroDocSalida = tramiteInmPruebita.NroDocSalida;
-                inscripcionE.NumeroTramite = tramiteInmPruebita.NumeroTramite;
+                inscripcionE.NroDocGarante = tramiteInmActual.NroDocGarante;
+                inscripcionE.NroDocRepresentante = tramiteInmActual.NroDocRepresentante;
+                inscripcionE.NroDocSalida = tramiteInmActual.NroDocSalida;
+                inscripcionE.NumeroTramite = tramiteInmActual.NumeroTramite;
 
-                inscripcionE.NumeroTramiteOrigen = tramiteInmPruebita.NumeroTramiteOrigen;
-                inscripcionE.Observaciones = tramiteInmPruebita.Observaciones;
-                inscripcionE.Pagos = tramiteInmPruebita.Pagos;                
-                inscripcionE.Retenido = tramiteInmPruebita.Retenido;
+                inscripcionE.NumeroTramiteOrigen = tramiteInmActual.NumeroTramiteOrigen;
+                inscripcionE.Observaciones = tramiteInmActual.Observaciones;
+                inscripcionE.Pagos = tramiteInmActual.Pagos;                
+                inscripcionE.Retenido = tramiteInmActual.Retenido;
                 
                 Globales.ServicioRemoto.TramiteInmPreImpresionCE(inscripcionE, Globales.DependenciaConfigurada);
                 
@@ -251,7 +251,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // When no inscription exists for the procedure, nothing is saved and the documents
                 // are not reloaded.
-                InscripcionRce inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                InscripcionRce inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                 if (inscripcion != null)
                 {
                     // The date text must parse, or Convert throws and the catch reports it before
@@ -268,7 +268,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         InscripcionRce inscripcionE;
                         // The inscription is read a second time, after the office update, so the
                         // dates below come from the record as stored after that update.
-                        inscripcionN = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                        inscripcionN = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                         // A new object is used, so FechaVencRes is the only date sent besides the
                         // fields copied here.
                         inscripcionE = new InscripcionRce();
@@ -408,9 +408,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdDatosCE_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
-                FrmDatosCE frm = new FrmDatosCE(tramiteInmPruebita);
+                FrmDatosCE frm = new FrmDatosCE(tramiteInmActual);
                 frm.ShowDialog();
             }
         }
@@ -419,7 +419,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (m_persona != null)
             {
-                FrmExtranjero frm = new FrmExtranjero(m_persona, EstadosForm.Modificar, tramiteInmPruebita);
+                FrmExtranjero frm = new FrmExtranjero(m_persona, EstadosForm.Modificar, tramiteInmActual);
                 AuditoriaConsultaData.registrarAuditoriaConsulta(m_persona.IdPersona, "", Text.Trim(), "PE", "");
                 frm.ShowDialog();
             }
@@ -431,7 +431,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void rbtObservado_Click(object sender, EventArgs e)
         {
-            Extranjero extranjeroObservado = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPruebita.IdPersona);
+            Extranjero extranjeroObservado = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmActual.IdPersona);
 
             if (extranjeroObservado == null)
             {
@@ -471,7 +471,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 rbtSubsanado.Enabled = true;
                 // Status 0 means observed and status 1 means corrected, as in rbtSubsanado_Click.
                 // The notification is sent only after the user confirms.
-                Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
+                Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmActual.IdTipoTramite, tramiteInmActual.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
                 bFlag = false;
             }
             else if (result == System.Windows.Forms.DialogResult.No)
@@ -497,7 +497,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // The notification is sent before the controls change. If it throws, the radios
                 // keep their previous state.
-                Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
+                Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmActual.IdTipoTramite, tramiteInmActual.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
                 rbtObservado.Checked = false;
                 rbtSubsanado.Checked = true;
                 rbtSubsanado.BackColor = Color.YellowGreen;

@@ -15,7 +15,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void cmdResolucion_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita == null)
+            if (tramiteInmActual == null)
             {
                 MessageBox.Show("No existe ningun tramite seleccionado, No puede realizar ninguna Resolución de Gerencia", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -47,20 +47,20 @@ namespace Torbeto.Sim.Interfaz.Inm
             // The first match wins: ID_DOC_RESOLDIREC, then ID_DOC_RESOLDIREC_IN, then
             // ID_DOC_RESOLGERENC, then ID_DOC_RESOL_SUB_GERENC. Changing the order changes which
             // document is edited when more than one exists.
-            m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]);
+            m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]);
             if (m_DocumentoResolucion == null)
             {
-                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"]);
+                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"]);
 
             }
             if (m_DocumentoResolucion == null)
             {
-                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"]);
+                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"]);
 
             }
             if (m_DocumentoResolucion == null)
             {
-                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOL_SUB_GERENC"]);
+                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOL_SUB_GERENC"]);
             }
             // Drafting a new resolution needs EDITAR_RD_CCM, while opening an existing one needs
             // IMPRIMIR_RD_CCM. A user without the permission that matches the lookup result gets
@@ -91,10 +91,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // A new director resolution is drafted in mode "0" with kind "D".
                             // After the dialog closes, the resolution is reloaded from the server
                             // so the fields show what was actually saved.
-                            FrmResolucionDir ResolucionDir = new FrmResolucionDir(tramiteInmPruebita, m_CCM, "N", "0", "D", "", false);
+                            FrmResolucionDir ResolucionDir = new FrmResolucionDir(tramiteInmActual, m_CCM, "N", "0", "D", "", false);
                             ResolucionDir.ShowDialog();
                             //Carga datos de Resolución Gerente
-                            this.CargarResolucion(tramiteInmPruebita.NumeroTramite);
+                            this.CargarResolucion(tramiteInmActual.NumeroTramite);
                             
                             // After the reload, an empty result means nothing was saved, so all
                             // resolution fields are cleared instead of keeping stale values.
@@ -173,10 +173,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 TipoRD = "4";
                             }
-                            FrmResolucionDir ResolucionDir = new FrmResolucionDir(tramiteInmPruebita, m_CCM, m_DocumentoResolucion, "N", TipoRD, "D", "", false);
+                            FrmResolucionDir ResolucionDir = new FrmResolucionDir(tramiteInmActual, m_CCM, m_DocumentoResolucion, "N", TipoRD, "D", "", false);
                             ResolucionDir.ShowDialog();
                             //Carga datos de Resolución Gerente
-                            this.CargarResolucion(tramiteInmPruebita.NumeroTramite);
+                            this.CargarResolucion(tramiteInmActual.NumeroTramite);
                             if (m_DocumentoResolucion == null)
                             {
                                 ctlRD.Text = "";
@@ -238,10 +238,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // Interpol and sub-director stages draft with mode "3" and kind "E".
                             // An existing resolution is always opened in mode "4", whether or not
                             // it has a number.
-                            FrmResolucionDir ResolucionDir = new FrmResolucionDir(tramiteInmPruebita, m_CCM, "N", "3", "E", "", false);
+                            FrmResolucionDir ResolucionDir = new FrmResolucionDir(tramiteInmActual, m_CCM, "N", "3", "E", "", false);
                             ResolucionDir.ShowDialog();
                             //Carga datos de Resolución Gerente
-                            this.CargarResolucion(tramiteInmPruebita.NumeroTramite);
+                            this.CargarResolucion(tramiteInmActual.NumeroTramite);
 
                             if (m_DocumentoResolucion == null)
                             {
@@ -298,10 +298,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         else
                         {
-                            FrmResolucionDir ResolucionDir = new FrmResolucionDir(tramiteInmPruebita, m_CCM, m_DocumentoResolucion, "N", "4", "E", "", false);
+                            FrmResolucionDir ResolucionDir = new FrmResolucionDir(tramiteInmActual, m_CCM, m_DocumentoResolucion, "N", "4", "E", "", false);
                             ResolucionDir.ShowDialog();
                             //Carga datos de Resolución Gerente
-                            this.CargarResolucion(tramiteInmPruebita.NumeroTramite);
+                            this.CargarResolucion(tramiteInmActual.NumeroTramite);
                             if (m_DocumentoResolucion == null)
                             {
                                 ctlRD.Text = "";
@@ -380,11 +380,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void ctlNotificar_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita == null)
+            if (tramiteInmActual == null)
             {
                 return;
             }
-            if (tramiteInmPruebita.NumeroTramite != null)
+            if (tramiteInmActual.NumeroTramite != null)
             {
                 // The request is updated before the permission check, so this runs even when the
                 // user then cannot open the notification.
@@ -402,7 +402,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // reports it.
                         if (ctlNroNotif.Text == "")
                         {
-                            FrmNotificacion frmNotif = new FrmNotificacion(tramiteInmPruebita, "N");
+                            FrmNotificacion frmNotif = new FrmNotificacion(tramiteInmActual, "N");
                             frmNotif.ShowDialog();
                             // The number and date fields are only updated when the dialog returns
                             // a notification, so cancelling leaves the previous values on screen.

@@ -341,7 +341,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
         /// <summary>
         /// Returns true only when the person has no previous 55/58/59 procedure and one of their
-        /// cards belongs to tramiteInmPruebita with a number shorter than 9 characters after
+        /// cards belongs to tramiteInmActual with a number shorter than 9 characters after
         /// trimming.
         /// </summary>
         private bool ValidaReCarneTizacion()
@@ -361,7 +361,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             foreach (CarnetExtranjeria c in v_carnet)
                             {
-                                if (c.NumeroTramite == tramiteInmPruebita.NumeroTramite)
+                                if (c.NumeroTramite == tramiteInmActual.NumeroTramite)
                                 {
                                     if (ContarCaracteres(c.NumeroCarnet) < 9)
                                     {

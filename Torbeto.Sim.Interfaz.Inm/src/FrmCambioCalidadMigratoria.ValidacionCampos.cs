@@ -17,7 +17,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // Without a selected process there is nothing to attach the status to, so the
                 // choice is undone.
-                if (tramiteInmPruebita == null)
+                if (tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe ningún trámite seleccionado, \r\n" + " No puede seleccionar un tipo de calidad", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     cmdTipoCalidad.Text = "";
@@ -84,7 +84,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Interpol.
             if (m_etapaActual != null)
             {
-                string dependencia = tramiteInmPruebita.IdDependencia.Trim();
+                string dependencia = tramiteInmActual.IdDependencia.Trim();
                 // Sub-offices are folded into their parent office so that a single date parameter
                 // is kept per parent, for example "26", "27" → "112" and "MCC" → "15". Codes not
                 // listed keep their own value.
@@ -131,7 +131,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // in the condition after the comparison, so it runs only once this conversion has
                 // already happened.
                 DateTime fechaFinEvalRenova = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECH_FIN_EVALUA_CCM_" + dependencia));
-                DateTime fechaTramiteInm = tramiteInmPruebita.FechaHora;
+                DateTime fechaTramiteInm = tramiteInmActual.FechaHora;
 
                 // Processes started on or after the cut-off date must be in the Evaluation stage.
                 // Older ones must be in the Interpol stage.
@@ -195,7 +195,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     // The date is sent without its time part. Server errors go to
                     // SimException.LanzarError instead of leaving the validation handler.
-                    Globales.ServicioRemoto.TramiteInmActualizarDocumentoSalida(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INTERPOL"],
+                    Globales.ServicioRemoto.TramiteInmActualizarDocumentoSalida(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INTERPOL"],
                                                         ctlInterpol.Text.Trim(), DateTime.Parse(ctlFechaInterpol.Text).Date);
                 }
                 catch (Exception H)
@@ -269,7 +269,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // Processes dated before FechaCambNL apply the residence limits to
                             // every status; later ones apply them only to statuses outside the
                             // list in the else branch.
-                            if (this.tramiteInmPruebita.FechaHora.Date < FechaCambNL.Date)
+                            if (this.tramiteInmActual.FechaHora.Date < FechaCambNL.Date)
                             {
                                 // Regulariza Residencia alone, with no agreement box checked,
                                 // allows up to 2 years, counted in years from m_fechaActual.

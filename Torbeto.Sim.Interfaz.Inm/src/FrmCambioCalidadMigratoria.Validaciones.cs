@@ -73,7 +73,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool ValidarRequisitos()
         {
-            if (Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmPruebita.NumeroTramite.ToString()).Count == 0)
+            if (Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmActual.NumeroTramite.ToString()).Count == 0)
             {                
                 cmdDocumentosAdjuntos_Click(cmdDocumentosAdjuntos, new EventArgs());
                 return false;
@@ -104,10 +104,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if (numDias < 0)
                         numDias = numDias * (-1);
 
-                       if (tramiteInmPruebita.IdDependencia.Trim() == "25" || tramiteInmPruebita.IdDependencia.Trim() == "90" || tramiteInmPruebita.IdDependencia.Trim() == "101" || tramiteInmPruebita.IdDependencia.Trim() == "102")
+                       if (tramiteInmActual.IdDependencia.Trim() == "25" || tramiteInmActual.IdDependencia.Trim() == "90" || tramiteInmActual.IdDependencia.Trim() == "101" || tramiteInmActual.IdDependencia.Trim() == "102")
                     {
                     }
-                       else if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
+                       else if (tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
                         {
                             if (numDias >= 6)
                             {
@@ -149,7 +149,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // Reloads the procedure from the server so the checks below see the saved Interpol and
             // document data, not stale form state.
-            tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
             switch (Etapa.IdEtapa)
             {
                 case 12:
@@ -164,7 +164,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 case 13:
                     // Interpol data is mandatory for beneficiaries older than 18. The age text
                     // must be numeric, or Convert.ToInt32 throws.
-                    if (tramiteInmPruebita.NroDocSalida == null && tramiteInmPruebita.FechaDocSalida == null && Convert.ToInt32(userBeneficiario1.ctlEdad.Text) > 18)
+                    if (tramiteInmActual.NroDocSalida == null && tramiteInmActual.FechaDocSalida == null && Convert.ToInt32(userBeneficiario1.ctlEdad.Text) > 18)
                     {
                         MessageBox.Show("Para aprobar la Etapa de INTERPOL , \r\n " +
                            "Debe registrar Nro y Fecha de INTERPOL", "Alerta: ", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -173,7 +173,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     // Also mandatory for anyone when the type is not "T" and the new status id is
                     // neither 88 nor 13. The Tag must hold a boxed int for this cast.
-                    if (tramiteInmPruebita.NroDocSalida == null && tramiteInmPruebita.FechaDocSalida == null && cmdTipoCalidad.Text != "T" && (int)ctlCodCalmigNueva.Tag != 88 && (int)ctlCodCalmigNueva.Tag != 13)
+                    if (tramiteInmActual.NroDocSalida == null && tramiteInmActual.FechaDocSalida == null && cmdTipoCalidad.Text != "T" && (int)ctlCodCalmigNueva.Tag != 88 && (int)ctlCodCalmigNueva.Tag != 13)
                     {
                         MessageBox.Show("Para aprobar la Etapa de INTERPOL, \r\n" +
                              "Debe registrar Nro y Fecha de INTERPOL", "Alerta: ", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -350,7 +350,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             bool valor = false;
             
-            DocumentoOficial doc_Resolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"].ToString());
+            DocumentoOficial doc_Resolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"].ToString());
             if (doc_Resolucion != null)
             {
                 if (doc_Resolucion.NumeroDoc == null)
@@ -375,7 +375,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             else
             {
-                doc_Resolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"].ToString());
+                doc_Resolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"].ToString());
                 if (doc_Resolucion != null)
                 {
                     if (doc_Resolucion.NumeroDoc == null)
@@ -401,7 +401,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 else
                 {
-                    doc_Resolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"].ToString());
+                    doc_Resolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"].ToString());
                     if (doc_Resolucion != null)
                     {
                         if (doc_Resolucion.NumeroDoc == null)
@@ -424,11 +424,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                          // is "1", the procedure was created on or after the office's configured
                          // date, and a document exists for DocOficialRGImprAbanLeer with 2, the
                          // resolution must have a supporting attachment.
-                         string DepZonaGpeAplica = Globales.ServicioRemoto.ParametroLeerUnParam("DEP_ENVIA_DOC_BUZON_" + tramiteInmPruebita.IdDependencia.Trim());
-                         DateTime FechaVigencia = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECH_ENVIA_DOC_BUZON_" + tramiteInmPruebita.IdDependencia.Trim()));
-                         var DocumentoIP = Globales.ServicioRemoto.DocOficialRGImprAbanLeer(tramiteInmPruebita.NumeroTramite,2);
+                         string DepZonaGpeAplica = Globales.ServicioRemoto.ParametroLeerUnParam("DEP_ENVIA_DOC_BUZON_" + tramiteInmActual.IdDependencia.Trim());
+                         DateTime FechaVigencia = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECH_ENVIA_DOC_BUZON_" + tramiteInmActual.IdDependencia.Trim()));
+                         var DocumentoIP = Globales.ServicioRemoto.DocOficialRGImprAbanLeer(tramiteInmActual.NumeroTramite,2);
 
-                         if (DepZonaGpeAplica == "1" && tramiteInmPruebita.FechaHora>=FechaVigencia.Date && DocumentoIP!=null && doc_Resolucion.RequisitoAdjunto ==null)
+                         if (DepZonaGpeAplica == "1" && tramiteInmActual.FechaHora>=FechaVigencia.Date && DocumentoIP!=null && doc_Resolucion.RequisitoAdjunto ==null)
                          {
 
                              MessageBox.Show("Debe ingresar sustento de la Resolución.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -442,7 +442,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     else
                     {
-                        doc_Resolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOL_SUB_GERENC"].ToString());
+                        doc_Resolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOL_SUB_GERENC"].ToString());
                         if (doc_Resolucion != null)
                         {
                             if (doc_Resolucion.NumeroDoc == null)
@@ -499,15 +499,15 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // Nothing happens when the procedure has no organisation. ACTFINALTRAM returning true
             // also stops the removal.
-            if (tramiteInmPruebita.IdOrganizacion != null)
+            if (tramiteInmActual.IdOrganizacion != null)
             {
                 if (ACTFINALTRAM()) return;
                 if (ctlCodEntidad.Text != "")
                 {
                     // Unlinks the organisation from the procedure and clears it on the foreigner's
                     // record, then empties the fields. The code field must be numeric.
-                    Globales.ServicioRemoto.TramiteInmDesasociarOrganizacion(Convert.ToInt32(ctlCodEntidad.Text), tramiteInmPruebita.NumeroTramite);                    
-                    Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmPruebita.IdPersona, null, "CAMBIO CAL. MIGRATORIA");
+                    Globales.ServicioRemoto.TramiteInmDesasociarOrganizacion(Convert.ToInt32(ctlCodEntidad.Text), tramiteInmActual.NumeroTramite);                    
+                    Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmActual.IdPersona, null, "CAMBIO CAL. MIGRATORIA");
                     ctlCodEntidad.Text = "";
                     ctlEntidad.Text = "";
                     MessageBox.Show("La Organización ha sido removida del trámite", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -562,7 +562,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (ctlCodCalmigActual.Text == "") return;
             if (ACTFINALTRAM()) return;
             // Appeals need a current status code and an unfinished procedure (ACTFINALTRAM false).
-            FrmApelacionTramite frmApelacion = new FrmApelacionTramite(tramiteInmPruebita.NumeroTramite, 1);
+            FrmApelacionTramite frmApelacion = new FrmApelacionTramite(tramiteInmActual.NumeroTramite, 1);
             frmApelacion.ShowDialog();
         }
 
@@ -623,25 +623,25 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void btnCovMT_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita == null) return;
+            if (tramiteInmActual == null) return;
             if (ACTFINALTRAM()) return;
             // Saves the procedure before opening the contract dialog, which needs the
             // EDITAR_FC_MTPE permission.
             ActualizarTramite();
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
                 if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_FC_MTPE", true, true))
                 {
                     // With no linked person (Guid.Empty), the contract dialog opens without a
                     // person.
-                    if (tramiteInmPruebita.IdPersona == Guid.Empty)
+                    if (tramiteInmActual.IdPersona == Guid.Empty)
                     {
                         FrmContratosMTPE frmContrato = new FrmContratosMTPE();
                         frmContrato.ShowDialog();
                     }
                     else
                     {
-                        FrmContratosMTPE frmContrato = new FrmContratosMTPE(tramiteInmPruebita.IdPersona);
+                        FrmContratosMTPE frmContrato = new FrmContratosMTPE(tramiteInmActual.IdPersona);
                         frmContrato.ShowDialog();
                     }
                 }
@@ -650,18 +650,18 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void btnObsRevision_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita == null) return;
+            if (tramiteInmActual == null) return;
             // Saves the procedure first. The reviewer record may be absent, and then the dialog
             // gets an empty note and operator 0.
             ActualizarTramite();
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
 
                 string sObservacionOtroRevisorLabel = "";
                 int nIdOperador = 0;
                 ExpedienteRevisor objExp = new ExpedienteRevisor();
 
-                objExp = Globales.ServicioRemoto.ExpedienteListarRevisorLeer(tramiteInmPruebita.NumeroTramite);
+                objExp = Globales.ServicioRemoto.ExpedienteListarRevisorLeer(tramiteInmActual.NumeroTramite);
                 if (objExp != null)
                 {
                     if (objExp.sObservacionOtro != null)
@@ -672,7 +672,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     sObservacionOtroRevisorLabel = "";
                 }
-                Inm.FrmObservacionAllInm frmObserv = new Inm.FrmObservacionAllInm("Revisores/Evaluadores: Observaciones." + "   " + tramiteInmPruebita.NumeroTramite, tramiteInmPruebita.IdTipoTramite, sObservacionOtroRevisorLabel, nIdOperador, "1");
+                Inm.FrmObservacionAllInm frmObserv = new Inm.FrmObservacionAllInm("Revisores/Evaluadores: Observaciones." + "   " + tramiteInmActual.NumeroTramite, tramiteInmActual.IdTipoTramite, sObservacionOtroRevisorLabel, nIdOperador, "1");
                 frmObserv.ShowDialog();
 
 

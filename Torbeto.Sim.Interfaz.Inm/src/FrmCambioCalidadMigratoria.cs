@@ -99,7 +99,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
          public void BloquarDatosObservados(int nIdEtapa)
          {
-             if (tramiteInmPruebita.EstadoActual == "P")//Tramite en Parte
+             if (tramiteInmActual.EstadoActual == "P")//Tramite en Parte
              {
                  // The cutoff string is parsed with the current culture, so which day and month it
                  // means depends on the machine's regional settings. Cases dated on or before it
@@ -108,8 +108,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                  // The case is re-read from the service before its date is compared, so the
                  // comparison uses the stored date rather than the copy held on the form. The
                  // state check above still uses the copy held before this refresh.
-                 tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(userTramite1.TramiteInm.NumeroTramite, false);
-                 if (Convert.ToDateTime(tramiteInmPruebita.FechaHora).Date <= fecha_corte.Date)
+                 tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(userTramite1.TramiteInm.NumeroTramite, false);
+                 if (Convert.ToDateTime(tramiteInmActual.FechaHora).Date <= fecha_corte.Date)
                  {
                      if ((nIdEtapa == (int)EtapasTramite.DINM_CAL_RVSR_REVISION_EXPEDIENTE)   // 4 EXAMINAR
                          || (nIdEtapa == (int)EtapasTramite.DINM_CAL_RVSR_REVISION_sSUBSANADO))    // 46 EXAMINAR SUBSANACION
@@ -142,12 +142,12 @@ namespace Torbeto.Sim.Interfaz.Inm
          /// </summary>
          public void BloquarDatosObservados_3_Obs()
          {
-             if (tramiteInmPruebita.EstadoActual == "P")//Tramite en Parte
+             if (tramiteInmActual.EstadoActual == "P")//Tramite en Parte
              {
                  DateTime fecha_corte = Convert.ToDateTime("09/07/2021");
-                 tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(userTramite1.TramiteInm.NumeroTramite, false);
-                 m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
-                 if (Convert.ToDateTime(tramiteInmPruebita.FechaHora).Date <= fecha_corte.Date)
+                 tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(userTramite1.TramiteInm.NumeroTramite, false);
+                 m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
+                 if (Convert.ToDateTime(tramiteInmActual.FechaHora).Date <= fecha_corte.Date)
                  {
                      if ((m_etapaActual.IdEtapa == (int)EtapasTramite.DINM_CAL_RVSR_REVISION_EXPEDIENTE)   // 4 EXAMINAR
                          || (m_etapaActual.IdEtapa == (int)EtapasTramite.DINM_CAL_RVSR_REVISION_sSUBSANADO))    // 46 EXAMINAR SUBSANACION
@@ -269,7 +269,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // the message boxes.
                 grupoCal.Text = col.IdGrupoCal;
 
-                if (tramiteInmPruebita == null)
+                if (tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe ningun trámite seleccionado, no puede asociar a una persona", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
@@ -297,7 +297,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         ctlEntidad.Text = frm.Resultado.Nombre;
                         // Only the in-memory case is given the organisation here. The form fields
                         // are filled in at the same time so the screen matches it.
-                        tramiteInmPruebita.IdOrganizacion = m_organizacion.IdOrganizacion;
+                        tramiteInmActual.IdOrganizacion = m_organizacion.IdOrganizacion;
                         ctlTiempoVisa.Focus();
                     }
                 }
@@ -334,19 +334,19 @@ namespace Torbeto.Sim.Interfaz.Inm
             try
             {
                 
-                if (tramiteInmPruebita == null)
+                if (tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe ningun tramite seleccionado, No puede realizar el Informe", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
 
                 //Etapa Subsanar
-                if (tramiteInmPruebita != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) &&
+                if (tramiteInmActual != null && m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) &&
                     m_etapaActual.Estado == "I")
                 {
                     // The cast of ctlCodCalmigNueva.Tag throws if no new status was chosen. The
                     // catch then reports it.
-                    FrmInforme f4 = new FrmInforme(tramiteInmPruebita.NumeroTramite, m_persona.IdCalidad, (int)ctlCodCalmigNueva.Tag, 1);
+                    FrmInforme f4 = new FrmInforme(tramiteInmActual.NumeroTramite, m_persona.IdCalidad, (int)ctlCodCalmigNueva.Tag, 1);
                     f4.ShowDialog();
                 }
                 else
@@ -366,7 +366,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // Attached documents are re-read just before the report, so ones added
                             // in another window are counted. Declining to add them does not block
                             // the report.
-                            col_DocAdjunto = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmPruebita.NumeroTramite);
+                            col_DocAdjunto = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmActual.NumeroTramite);
                             if (col_DocAdjunto == null || col_DocAdjunto.Count == 0)
                             {
                                 DialogResult rpta = MessageBox.Show("Desea ingresar Documentos Adjuntos?", "Confirmación:", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -376,12 +376,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     cmdDocumentosAdjuntos_Click(cmdDocumentosAdjuntos, new System.EventArgs());
                                 }
                             }
-                            FrmInforme f2 = new FrmInforme(tramiteInmPruebita.NumeroTramite, m_persona.IdCalidad, (int)ctlCodCalmigNueva.Tag);
+                            FrmInforme f2 = new FrmInforme(tramiteInmActual.NumeroTramite, m_persona.IdCalidad, (int)ctlCodCalmigNueva.Tag);
                             f2.ShowDialog();
                             // The report is reloaded after the dialog closes, so the number and
                             // date shown reflect what the dialog saved. If none was saved, both
                             // fields are cleared.
-                            CargarInforme(tramiteInmPruebita.NumeroTramite);
+                            CargarInforme(tramiteInmActual.NumeroTramite);
 
                             if (col_Informe == null)
                             {

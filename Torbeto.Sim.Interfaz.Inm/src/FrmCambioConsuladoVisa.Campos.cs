@@ -23,6 +23,6 @@ namespace Torbeto.Sim.Interfaz.Inm
         private TramiteInm m_tramiteInmVisa;
         private TramiteSige m_tramiteSige;
         private Visa m_visa;
-        private TramiteInm tramiteInmPruebita;
+        private TramiteInm tramiteInmActual;
     }
 }

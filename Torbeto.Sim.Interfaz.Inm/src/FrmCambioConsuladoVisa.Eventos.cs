@@ -102,14 +102,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                 ctlCodConsuladoNew.Focus();
                 return;
             }
-            if (tramiteInmPruebita == null)
+            if (tramiteInmActual == null)
             {
                 lblMensaje.Text = "No existe ningun Tramite seleccionado, No puede puede ver Oficio";
                 return;
             }
             if (m_visa == null)
             {
-                lblMensaje.Text = "El Tramite de cambio de consulado Nro: " + tramiteInmPruebita.NumeroTramite +
+                lblMensaje.Text = "El Tramite de cambio de consulado Nro: " + tramiteInmActual.NumeroTramite +
                                   " \r\n No Presenta Visa Asociado.";
                 return;
             }
@@ -118,7 +118,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (m_consulado == null)
             {
                 m_consulado = new CambioConsulado();
-                m_consulado.NumeroTramite = tramiteInmPruebita.NumeroTramite;
+                m_consulado.NumeroTramite = tramiteInmActual.NumeroTramite;
                 // The previous consulado always comes from the linked visa and not from the form,
                 // so it stays the one the visa was issued for.
                 m_consulado.IdConsAnterior = m_visa.IdConsulado;
@@ -129,7 +129,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             else
             {
                 CambioConsulado consulado = new CambioConsulado();
-                consulado.NumeroTramite = tramiteInmPruebita.NumeroTramite;
+                consulado.NumeroTramite = tramiteInmActual.NumeroTramite;
                 consulado.IdConsAnterior = m_visa.IdConsulado;
                 consulado.IdConsSolicitado = ctlCodConsuladoNew.Text;
                 Globales.ServicioRemoto.CambioConsuladoModificar(consulado);
@@ -143,7 +143,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (m_visa == null)
             {
                 MessageBox.Show(
-                    "El Tramite de cambio de consulado Nro: " + (tramiteInmPruebita != null ? tramiteInmPruebita.NumeroTramite : "") +
+                    "El Tramite de cambio de consulado Nro: " + (tramiteInmActual != null ? tramiteInmActual.NumeroTramite : "") +
                     " \r\n No Presenta Visa Asociado.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
@@ -160,9 +160,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             // may save, change or leave it untouched.
             if (m_DocumentoOficios == null)
             {
-                FrmOficio frmOficio = new FrmOficio(tramiteInmPruebita, m_consulado, m_visa);
+                FrmOficio frmOficio = new FrmOficio(tramiteInmActual, m_consulado, m_visa);
                 frmOficio.ShowDialog();
-                CargarOficio(tramiteInmPruebita.NumeroTramite);
+                CargarOficio(tramiteInmActual.NumeroTramite);
                 // After a reload with no letter found the number and date boxes are cleared, so
                 // they never show a letter that is not stored.
                 if (m_DocumentoOficios == null)
@@ -178,9 +178,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             else
             {
-                FrmOficio frmOficio = new FrmOficio(tramiteInmPruebita, m_consulado, m_visa, m_DocumentoOficios);
+                FrmOficio frmOficio = new FrmOficio(tramiteInmActual, m_consulado, m_visa, m_DocumentoOficios);
                 frmOficio.ShowDialog();
-                CargarOficio(tramiteInmPruebita.NumeroTramite);
+                CargarOficio(tramiteInmActual.NumeroTramite);
                 if (m_DocumentoOficios == null)
                 {
                     ctlInforme.Text = "";
@@ -199,7 +199,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void ctlNotificar_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita == null)
+            if (tramiteInmActual == null)
             {
                 MessageBox.Show("No existe ningun tramite seleccionado, no puede generar ninguna notificación",
                     "Aviso",
@@ -224,7 +224,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // notice opens with its own state.
                 if (ctlNotificacion.Text == "")
                 {
-                    var frmnotificacion = new FrmNotificacion(tramiteInmPruebita, "N");
+                    var frmnotificacion = new FrmNotificacion(tramiteInmActual, "N");
                     frmnotificacion.ShowDialog();
                     // A null notice after the dialog closes means nothing was issued, so the boxes
                     // keep their earlier text.
@@ -264,11 +264,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdDocumentosAdjuntos_Click(object sender, EventArgs e)
         {
-            if ((tramiteInmPruebita != null) && (tramiteInmPruebita != null) && (m_persona != null))
+            if ((tramiteInmActual != null) && (tramiteInmActual != null) && (m_persona != null))
             {
                 // Requirements are listed by the beneficiary's migratory quality, so a selected
                 // beneficiary is needed as well as a trámite.
-                var frm = new FrmRequisito(tramiteInmPruebita.NumeroTramite, m_persona.IdCalidad, false)
+                var frm = new FrmRequisito(tramiteInmActual.NumeroTramite, m_persona.IdCalidad, false)
                 {
                     StartPosition = FormStartPosition.CenterScreen
                 };
@@ -278,26 +278,26 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdHojaRuta_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
-                var frmHojaRuta = new FrmHojaRuta(tramiteInmPruebita);
+                var frmHojaRuta = new FrmHojaRuta(tramiteInmActual);
                 frmHojaRuta.ShowDialog();
             }
         }
 
         private void userTramite1_TramiteCargado(object sender, TramiteInm m_tramiteInm)
         {
-            tramiteInmPruebita = m_tramiteInm;
-            if (tramiteInmPruebita != null)
+            tramiteInmActual = m_tramiteInm;
+            if (tramiteInmActual != null)
             {
-                m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+                m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
             }
-            if (tramiteInmPruebita == null)
+            if (tramiteInmActual == null)
                 return;
 
             // Any state other than "P" puts the form, the stages and the trámite control into
             // read-only mode and hides the stage rollback option.
-            if (tramiteInmPruebita.EstadoActual != "P")
+            if (tramiteInmActual.EstadoActual != "P")
             {
                 ActivarControles(false);
                 userEtapas1.ControlEtapaModoLectura(true);
@@ -306,14 +306,14 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             else
             {
-                if (tramiteInmPruebita.EstadoActual == "P")
+                if (tramiteInmActual.EstadoActual == "P")
                 {
                     userEtapas1.RetroEMostrar(true);
                 }
             }
             // Extra data is loaded by the type of the loaded trámite, after the read-only state
             // has been set.
-            CargarDatosAdicionales(tramiteInmPruebita.IdTipoTramite);
+            CargarDatosAdicionales(tramiteInmActual.IdTipoTramite);
         }
 
         private void userTramite1_LimpiarControles(object sender, ref bool Cancelar)
@@ -328,9 +328,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             grupoDocumento.Enabled = true;
             grupoDatosVisa.Enabled = true;
             userTramite1.ActivarControlesporEstado(true);
-            // Dropping the current trámite makes every handler that checks tramiteInmPruebita
+            // Dropping the current trámite makes every handler that checks tramiteInmActual
             // treat the form as having nothing loaded.
-            tramiteInmPruebita = null;
+            tramiteInmActual = null;
             userEtapas1.RetroEMostrar(true);
             GridBeneficiario.DataSource = null;
             // Resets existe3 to true whenever the controls are cleared.
@@ -355,7 +355,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 CargarDatosAdicionales(m_tipoTramite);
                 userEtapas1.CargarEtapas(tramiteInm);
                 userEtapas1.AprobarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
-                m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+                m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
             }
         }
 
@@ -369,7 +369,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Same order as approval: reload the stages, register, then read the current stage
                 // again.
                 userEtapas1.RegistrarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
-                m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+                m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
             }
         }
 
@@ -381,20 +381,20 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 case "tabPage1": //datos del tramite
                 {
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
                         ActualizarTramite();
-                        userTramite1.CargarEtapas(tramiteInmPruebita);
+                        userTramite1.CargarEtapas(tramiteInmActual);
                     }
                     break;
                 }
                 case "tabPage2": //etapas
                 {
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
                         ActualizarTramite();
-                        userEtapas1.CargarEtapas(tramiteInmPruebita);
-                        if (tramiteInmPruebita.EstadoActual != "P")
+                        userEtapas1.CargarEtapas(tramiteInmActual);
+                        if (tramiteInmActual.EstadoActual != "P")
                         {
                             userTramite1.ActivarControlesporEstado(false);
                             userEtapas1.ControlEtapaModoLectura(true);
@@ -413,10 +413,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 case "tabPage3": //pagos
                 {
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
                         // Payments load in mode "G".
-                        userPagos1.CargarPagos(tramiteInmPruebita, "G", false, 0);
+                        userPagos1.CargarPagos(tramiteInmActual, "G", false, 0);
                     }
                     else
                     {
@@ -431,7 +431,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // has that exact space.
                 case "PageBeneficiario ":
                 {
-                    if (tramiteInmPruebita == null)
+                    if (tramiteInmActual == null)
                     {
                         TabCambioConsulado.SelectedIndex = 0;
                         MessageBox.Show("No hay un tramite seleccionado, no se pude mostrar Etapas del Trámite",
@@ -472,7 +472,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if (ExistenBeneficiarios)
                     {
                         // Obtengo los beneficiarios asociados al tramite
-                        CargarListaBeneficiarios(tramiteInmPruebita.NumeroTramite);
+                        CargarListaBeneficiarios(tramiteInmActual.NumeroTramite);
 
                         //Desasocio los Benficiarios que estan asociados al tramite
                         foreach (var tramite in m_listaBeneficiarios)
@@ -481,12 +481,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // beneficiaries are linked, so the persons are replaced rather than
                             // added to.
                             Globales.ServicioRemoto.TramiteInmDesasociarPersona(tramite.IdPersona,
-                                tramiteInmPruebita.NumeroTramite);
+                                tramiteInmActual.NumeroTramite);
                         }
-                        Globales.ServicioRemoto.TramiteInmAsociarPersona(m_listaBeneficiariosVisa, tramiteInmPruebita,
+                        Globales.ServicioRemoto.TramiteInmAsociarPersona(m_listaBeneficiariosVisa, tramiteInmActual,
                             Globales.DependenciaConfigurada, "Asociación");
                         // Records the visa trámite as the origin of this trámite.
-                        Globales.ServicioRemoto.TramiteActualizarTramiteOrigen(tramiteInmPruebita.NumeroTramite,
+                        Globales.ServicioRemoto.TramiteActualizarTramiteOrigen(tramiteInmActual.NumeroTramite,
                             m_tramiteInmVisa.NumeroTramite, "PONER REFERENCIA");
                         ActualizarTramite();
                         //Actualizamos el remitente en Sige >>
@@ -546,7 +546,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 try
                 {
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
                         // m_persona changes only while a trámite is loaded; otherwise the last
                         // person stays selected.
@@ -641,7 +641,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.ParametroLeerUnParam("SIGETRAMITE") == "1")
                 {
                     m_tramiteSige = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.TramiteBuscarPorTramiteSigexNumTramiteINM(
-                        tramiteInmPruebita.NumeroTramite, m_etapaActual.IdEtapa);
+                        tramiteInmActual.NumeroTramite, m_etapaActual.IdEtapa);
                     // With no route Id of 0 the service is not called.
                     if (m_tramiteSige.IdRutaSige == 0)
                     {
@@ -655,7 +655,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         String remitenteActualizado = m_persona.ApellidoPaterno + " " + m_persona.ApellidoMaterno + ", " +
                                                       m_persona.Nombre;
                         Torbeto.Sim.Interfaz.Comun.wssige.actualizarRemitente updateRemitente = new Torbeto.Sim.Interfaz.Comun.wssige.actualizarRemitente();
-                        updateRemitente.nroexpediente = tramiteInmPruebita.NumeroTramite;
+                        updateRemitente.nroexpediente = tramiteInmActual.NumeroTramite;
                         updateRemitente.remitente = remitenteActualizado;
                         Torbeto.Sim.Interfaz.Comun.wssige.actualizarRemitenteResponse updaRemi = surveyCollector.actualizarRemitente(updateRemitente);
                         Console.WriteLine(" filas afectadas : " + updaRemi);

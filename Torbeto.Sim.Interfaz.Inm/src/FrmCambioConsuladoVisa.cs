@@ -59,7 +59,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             bool flag = false;
             // Reread from the service rather than trusting the value cached by CargarTramite, so a
             // consulate saved after loading is seen here.
-            m_consulado = Globales.ServicioRemoto.CambioConsuladoLeer(tramiteInmPruebita.NumeroTramite, false);
+            m_consulado = Globales.ServicioRemoto.CambioConsuladoLeer(tramiteInmActual.NumeroTramite, false);
             if (m_consulado == null)
             {
                 MessageBox.Show("Es necesario Asignar Nuevo Consulado.  \r\nNo es Posible Aprobar Etapa ", "Error:", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -80,14 +80,14 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool ValidarOficioRREE()
         {
             bool flag = false;
-            m_DocumentoOficios = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_OFICIORREE"]);
+            m_DocumentoOficios = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_OFICIORREE"]);
             if (m_DocumentoOficios == null)
             {
-                m_DocumentoOficios = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_OFICIORREE_DIN"]);
+                m_DocumentoOficios = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_OFICIORREE_DIN"]);
             }
             if (m_DocumentoOficios == null)
             {
-                m_DocumentoOficios = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_OFICIORREE_SM_SGIN"]);
+                m_DocumentoOficios = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_OFICIORREE_SM_SGIN"]);
             }
             if (m_DocumentoOficios == null)
             {
@@ -267,19 +267,19 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             try
             {
-                tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(numero, false);
-                if (tramiteInmPruebita != null)
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(numero, false);
+                if (tramiteInmActual != null)
                 {
-                    m_Agregado = Globales.ServicioRemoto.AgregadoLeer(tramiteInmPruebita.IdRepresentante);
-                    m_Garante = Globales.ServicioRemoto.AgregadoLeer(tramiteInmPruebita.IdGarante);
-                    m_DocumentoOficios = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_OFICIORREE"]);
+                    m_Agregado = Globales.ServicioRemoto.AgregadoLeer(tramiteInmActual.IdRepresentante);
+                    m_Garante = Globales.ServicioRemoto.AgregadoLeer(tramiteInmActual.IdGarante);
+                    m_DocumentoOficios = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_OFICIORREE"]);
                     if (m_DocumentoOficios == null)
                     {
-                        m_DocumentoOficios = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_OFICIORREE_DIN"]);
+                        m_DocumentoOficios = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_OFICIORREE_DIN"]);
                     }
                     if (m_DocumentoOficios == null)
                     {
-                        m_DocumentoOficios = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_OFICIORREE_SM_SGIN"]);
+                        m_DocumentoOficios = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_OFICIORREE_SM_SGIN"]);
                     }
                     if (m_DocumentoOficios != null)
                     {
@@ -287,7 +287,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         ctlFechaInforme.Text = Convert.ToDateTime(m_DocumentoOficios.FechaEnvio).ToShortDateString();
                     }
 
-                    m_consulado = Globales.ServicioRemoto.CambioConsuladoLeer(tramiteInmPruebita.NumeroTramite, false);
+                    m_consulado = Globales.ServicioRemoto.CambioConsuladoLeer(tramiteInmActual.NumeroTramite, false);
                     if (m_consulado != null)
                     {
                         ctlCodConsuladoNew.Text = m_consulado.IdConsSolicitado;
@@ -358,7 +358,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             cmdBuscarTramiteAnt.Enabled = false;
                         }
                     }
-                    CargarListaBeneficiarios(tramiteInmPruebita.NumeroTramite);
+                    CargarListaBeneficiarios(tramiteInmActual.NumeroTramite);
                     return true;
                 }
                 MessageBox.Show("Expediente no encontrado", "Mensaje: ", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -432,7 +432,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
 
                     //Verificar que ah solicitado mas de un cambio de consulado
-                    if (tramiteInmPruebita.EstadoActual != "A" && lista.Count >= 1)
+                    if (tramiteInmActual.EstadoActual != "A" && lista.Count >= 1)
                     {
                         // Blocked only while this request is not yet in state A; a request already
                         // in state A may still be linked again.
@@ -573,24 +573,24 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
 
                 case 31:
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
-                        CargarTramite(tramiteInmPruebita.NumeroTramite);
+                        CargarTramite(tramiteInmActual.NumeroTramite);
                     }
-                    // This dereferences tramiteInmPruebita outside the null check above, so the
+                    // This dereferences tramiteInmActual outside the null check above, so the
                     // request must already be loaded.
-                    if (tramiteInmPruebita.NumeroTramiteOrigen != null)
+                    if (tramiteInmActual.NumeroTramiteOrigen != null)
                     {
                         existe3 = true;
                         esCorrecto = true;
-                        esCorrecto = CargarTramiteOrigen(tramiteInmPruebita.NumeroTramiteOrigen);
+                        esCorrecto = CargarTramiteOrigen(tramiteInmActual.NumeroTramiteOrigen);
                         if (esCorrecto == false)
                         {
                             existe3 = false;
                             return;
                         }
                     }
-                    colNotificacion = Globales.ServicioRemoto.NotificacionListarPorNroTramite(tramiteInmPruebita.NumeroTramite);
+                    colNotificacion = Globales.ServicioRemoto.NotificacionListarPorNroTramite(tramiteInmActual.NumeroTramite);
                     if (colNotificacion.Count != 0)
                     {
                         // Takes the last notice in the list order returned by the service; for a
@@ -611,9 +611,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void ActualizarTramite()
         {
-            tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-            m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
-            userTramite1_TramiteCargado(userTramite1, tramiteInmPruebita);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+            m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
+            userTramite1_TramiteCargado(userTramite1, tramiteInmActual);
             userTramite1.ActualilizarEstadoTramite();
         }
 

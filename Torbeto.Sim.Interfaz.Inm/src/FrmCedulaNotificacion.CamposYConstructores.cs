@@ -73,7 +73,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private string TipoCalidadNuev;
         private bool tramipasad;
         private bool tramipasadAprob;
-        private TramiteInm tramiteInmPrueb;
+        private TramiteInm tramiteInmActual;
         private int tt = (int)TipoTramiteIMN.CAMCLAVISA;
         private CarnetExtranjeria v_carnetExtranjeria;
 

@@ -31,7 +31,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // approved cases of types 55, 57 and 58 match one of the count/date patterns below;
             // any card on file always yields false.
             bool CambReglaPRR;
-            m_Persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+            m_Persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
             CarnetExtranjeria carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(m_Persona.IdPersona);
             v_carnetExtranjeria = carnetExtranjeria;
 

@@ -57,7 +57,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private string TipoCalidadNuev;
         private bool tramipasad;
         private bool tramipasadAprob;
-        private TramiteInm tramiteInmPrueb;
+        private TramiteInm tramiteInmActual;
         private CarnetExtranjeria v_carnetExtranjeria;
         private byte[] xArchivo;
 

@@ -21,7 +21,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool ConsultaFechaCambReglaPRR()
         {
-            m_Persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+            m_Persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
             v_carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(m_Persona.IdPersona);
             Boolean v_FechaCambReglaPRR = false;
 

@@ -15,7 +15,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private byte[] Imagen_Informe;
         private List<Tramite> ListTramiteParaAproVinculada;
         private System.Data.DataTable PersonaBeneficiaria;
-        private TramiteInm tramiteInmPruebita;
+        private TramiteInm tramiteInmActual;
         private TramiteInm tramiteInmObservado;
     }
 }

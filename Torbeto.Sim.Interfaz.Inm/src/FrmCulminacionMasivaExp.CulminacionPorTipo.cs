@@ -82,8 +82,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {                    
                     // Each case is read again from the server, so a case that changed since the
                     // query shows a warning and stops the loop.
-                    tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramite.NumeroTramite, false);
-                    if (tramiteInmPruebita != null)
+                    tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramite.NumeroTramite, false);
+                    if (tramiteInmActual != null)
                     {
                         #region Notificar
 
@@ -91,7 +91,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // cases are left unprocessed.
                         if (NotifiOpcion == "D" || NotifiOpcion == "S" || NotifiOpcion == "N" || NotifiOpcion == "B" || NotifiOpcion == "E")
                         {
-                            if (!NotificarSine(tramiteInmPruebita))
+                            if (!NotificarSine(tramiteInmActual))
                             {
                                 break;
                             }
@@ -103,9 +103,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // For the batch options, NotifiOpcion itself is the batch name sent to
                             // the server. Anything but "OK" skips the case uncounted and moves on
                             // to the next one, unlike the break above.
-                            Generar_Cedula_CPP(tramiteInmPruebita);
+                            Generar_Cedula_CPP(tramiteInmActual);
                             string sLote = NotifiOpcion;
-                            string sResult = Globales.ServicioRemoto.RegistroEnvioNotificacionExpedicionTipoTramite(tramiteInmPruebita.IdTipoTramite,tramiteInmPruebita.NumeroTramite, sLote);
+                            string sResult = Globales.ServicioRemoto.RegistroEnvioNotificacionExpedicionTipoTramite(tramiteInmActual.IdTipoTramite,tramiteInmActual.NumeroTramite, sLote);
                             if (sResult != "OK")
                             {                    
                                 continue;  
@@ -151,14 +151,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                 int iTotal = 0;
                 foreach (Tramite tramite in ListTramiteParaNotfica)
                 {
-                    tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramite.NumeroTramite, false);
-                    if (tramiteInmPruebita != null)
+                    tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramite.NumeroTramite, false);
+                    if (tramiteInmActual != null)
                     {
                         #region Notificar
 
                         if (NotifiOpcion == "D" || NotifiOpcion == "S" || NotifiOpcion == "N" || NotifiOpcion == "B" || NotifiOpcion == "E")
                         {
-                            if (!NotificarSine(tramiteInmPruebita))
+                            if (!NotificarSine(tramiteInmActual))
                             {
                                 break;
                             }
@@ -169,9 +169,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             // The notice is generated before the batch is registered, so the batch
                             // always follows a generated notice.
-                            Generar_Cedula_PTP(tramiteInmPruebita);
+                            Generar_Cedula_PTP(tramiteInmActual);
                             string sLote = NotifiOpcion;
-                            string sResult = Globales.ServicioRemoto.RegistroEnvioNotificacionExpedicionTipoTramite(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, sLote);
+                            string sResult = Globales.ServicioRemoto.RegistroEnvioNotificacionExpedicionTipoTramite(tramiteInmActual.IdTipoTramite, tramiteInmActual.NumeroTramite, sLote);
                             if (sResult != "OK")
                             {
                                 continue;  
@@ -453,11 +453,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 if (m_CCM2.IdCalSolicitada == 290 || m_CCM2.IdCalSolicitada == 291 || m_CCM2.IdCalSolicitada == 292 || m_CCM2.IdCalSolicitada == 293)
                 {
-                    tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(CCM.NumeroTramite, false);
+                    tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(CCM.NumeroTramite, false);
 
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
-                        Globales.ServicioRemoto.TramiteInmCulminarCCM(tramiteInmPruebita.NumeroTramite, "A");
+                        Globales.ServicioRemoto.TramiteInmCulminarCCM(tramiteInmActual.NumeroTramite, "A");
                         // An e-mail is sent only when mtd_notificar_out_date allows it for this
                         // notice. A failed e-mail ends the method after everything else is already
                         // saved.
@@ -476,13 +476,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }else
                 if (c.Tipo == "R")
                 {
-                    tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(CCM.NumeroTramite, false);
-                    if (tramiteInmPruebita != null)
+                    tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(CCM.NumeroTramite, false);
+                    if (tramiteInmActual != null)
                     {
                         // The notification batch is registered only for type "R" statuses outside
                         // 290–293. Its result is not checked.
                         string sLote = "CCM_58_AP_ET46";
-                        string Sresult = Globales.ServicioRemoto.RegistroEnvioNotificacionExpedicionTipoTramite(tramiteInmPruebita.IdTipoTramite,tramiteInmPruebita.NumeroTramite, sLote);
+                        string Sresult = Globales.ServicioRemoto.RegistroEnvioNotificacionExpedicionTipoTramite(tramiteInmActual.IdTipoTramite,tramiteInmActual.NumeroTramite, sLote);
 
                     }
                 }

@@ -23,38 +23,38 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool mtd_notificar_out_date(String iddocumento)
         {
             Dictionary<string, Object> objeto = new Dictionary<string, Object>();
-            if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
+            if (tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
             {
-                 objeto = Globales.ServicioRemoto.NotificacionCedulaCCMTemporal(tramiteInmPruebita.NumeroTramite);
+                 objeto = Globales.ServicioRemoto.NotificacionCedulaCCMTemporal(tramiteInmActual.NumeroTramite);
             }
-            else if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.REG_MIGRA_EX)
+            else if (tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.REG_MIGRA_EX)
             {
-                objeto = Globales.ServicioRemoto.NotificacionRegExt(NotifiOpcion, tramiteInmPruebita.NumeroTramite);
+                objeto = Globales.ServicioRemoto.NotificacionRegExt(NotifiOpcion, tramiteInmActual.NumeroTramite);
             }
-            else if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
+            else if (tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
             {
-                objeto = Globales.ServicioRemoto.NotificacionNuevoPTP(NotifiOpcion, tramiteInmPruebita.NumeroTramite);
+                objeto = Globales.ServicioRemoto.NotificacionNuevoPTP(NotifiOpcion, tramiteInmActual.NumeroTramite);
             }
 
             ExpedienteT01Out usuarioSine = new ExpedienteT01Out();
             string tituloSine = "";
 
-            if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
+            if (tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG)
             {
                 tituloSine = "NOTIFICACIÓN DE CAMBIO DE CALIDAD MIGRATORIA";
-                usuarioSine = Globales.ServicioRemoto.ConsultarUsuarioSine(tramiteInmPruebita.NumeroTramite,
+                usuarioSine = Globales.ServicioRemoto.ConsultarUsuarioSine(tramiteInmActual.NumeroTramite,
                 TipoTramiteNot.Notificacion);
             }
-            else if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.REG_MIGRA_EX)
+            else if (tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.REG_MIGRA_EX)
             {
                 tituloSine = "NOTIFICACIÓN DE REGULARIZACIÓN MIGRATORIA";
-                usuarioSine = Globales.ServicioRemoto.ConsultarUsuarioSine(tramiteInmPruebita.NumeroTramite,
+                usuarioSine = Globales.ServicioRemoto.ConsultarUsuarioSine(tramiteInmActual.NumeroTramite,
                             TipoTramiteNot.CartaCitacionCCM);
             }
-            else if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
+            else if (tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
             {
                 tituloSine = "NOTIFICACIÓN DE PERMISO TEMPORAL DE PERMANENCIA";
-                usuarioSine = Globales.ServicioRemoto.ConsultarUsuarioSine(tramiteInmPruebita.NumeroTramite,
+                usuarioSine = Globales.ServicioRemoto.ConsultarUsuarioSine(tramiteInmActual.NumeroTramite,
                             TipoTramiteNot.NotificacionVidatario);
             }
 
@@ -64,7 +64,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 var notificacionIn = new CrearNotificacionIn();
                 var notificacion = new Notificacion();
-                notificacion.numeroExpediente = tramiteInmPruebita.NumeroTramite;
+                notificacion.numeroExpediente = tramiteInmActual.NumeroTramite;
                 notificacion.strAsunto = string.Format(tituloSine);
                 // The notification text comes from the keys textohtml, cuerpo, cabecera, fecha,
                 // numdoc and sano. For types not handled above, objeto stays empty and these
@@ -95,7 +95,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 if (notificacionOut != null && notificacionOut.resultado.codigo.Equals("00"))
                 {
-                    Extranjero extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPruebita.IdPersona);
+                    Extranjero extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmActual.IdPersona);
 
                     // A failed e-mail only shows a warning. The notification is already stored, so
                     // the method still returns true.

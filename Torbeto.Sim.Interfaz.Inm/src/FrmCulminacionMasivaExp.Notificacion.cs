@@ -186,10 +186,10 @@ namespace Torbeto.Sim.Interfaz.Inm{
                 SineService.CrearNotificacionOut notificacionOut = Globales.ServicioRemoto.CrearNotificacionSine(notificacionIn, idTipoTramite == "58" ? SineEntity.TipoTramiteNot.CambioCalidadMigratoria : (idTipoTramite == "56" ? SineEntity.TipoTramiteNot.ProrrogaPermanencia : SineEntity.TipoTramiteNot.ProrrogaResidencia));
                 if (notificacionOut != null && notificacionOut.resultado.codigo.Equals("00"))
                 {
-                    // The e-mail address is read through the form field tramiteInmPruebita, not
+                    // The e-mail address is read through the form field tramiteInmActual, not
                     // through NumeroTramite. That field must already hold the procedure being
                     // notified.
-                    Extranjero extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPruebita.IdPersona);
+                    Extranjero extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmActual.IdPersona);
 
                     // A failed e-mail only warns. The mailbox notice already stands, and the
                     // method still returns true.
@@ -399,13 +399,13 @@ namespace Torbeto.Sim.Interfaz.Inm{
                 // contNot counts only those.
                 foreach (Tramite n in ListaTramiteNotificarMasiva)
                 {
-                    // The result is kept in tramiteInmPruebita because NotificarCedula reads the
+                    // The result is kept in tramiteInmActual because NotificarCedula reads the
                     // applicant from that field.
-                    tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(n.NumeroTramite,false);
+                    tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(n.NumeroTramite,false);
 
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
-                        if (!NotificarSine(tramiteInmPruebita))
+                        if (!NotificarSine(tramiteInmActual))
                         {
                             break;
                         }

@@ -56,7 +56,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // This reads the request again from the server instead of using the tramiteInm
             // argument. If the server reports state "A", the refreshed status is shown and the
             // stage and payment controls become read-only.
-            TramiteInm tramiteInm2 = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, false);
+            TramiteInm tramiteInm2 = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
             if (tramiteInm2.EstadoActual == "A")
             {
                 UT.ActualilizarEstadoTramite();
@@ -78,7 +78,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     cmdQuitarEntidad.Enabled = true;
                     // Requests from dependency "100" keep the reason and observation fields
                     // locked. Requests from any other dependency can edit them.
-                    if (tramiteInmPrueb.IdDependencia != "100")
+                    if (tramiteInmActual.IdDependencia != "100")
                     {
                         ctlIdMotivoTramite2.Enabled = true;
                         ctlIdMotivoTramite3.Enabled = true;
@@ -101,7 +101,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     ctlCodEntidad.Enabled = true;
                     cmdVerEntidad.Enabled = true;
                     cmdQuitarEntidad.Enabled = true;
-                    if (tramiteInmPrueb.IdDependencia != "100")
+                    if (tramiteInmActual.IdDependencia != "100")
                     {
                         ctlIdMotivoTramite2.Enabled = true;
                         ctlIdMotivoTramite3.Enabled = true;
@@ -139,7 +139,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     int devolPasado =
                         Convert.ToInt32(Globales.ParametroMaestro["ID_MOT_ENVIAR_VENT_CE"]);
                     List<TramiteInm> listaEnviar = new List<TramiteInm>();
-                    listaEnviar.Add(tramiteInmPrueb);
+                    listaEnviar.Add(tramiteInmActual);
                     Globales.ServicioRemoto.TramiteInmEnviar(listaEnviar,
                         Globales.DependenciaConfigurada,
                         Globales.ServicioRemoto.ParametroLeerUnParam(
@@ -176,7 +176,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     string añoact = añoActual.ToString();
                     // The card is loaded into m_carnetExt here so later steps can use it. The
                     // current year is read from the server clock, not the local machine.
-                    m_carnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmPrueb.IdPersona);
+                    m_carnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmActual.IdPersona);
 
                     if (!UP.PagosTotalIngresados())
                     {
@@ -195,7 +195,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (etapaActual.Estado == "F")
                 {
                     CarnetExtranjeria carex = new CarnetExtranjeria();
-                    carex = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmPrueb.IdPersona);
+                    carex = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmActual.IdPersona);
                     CarnetExtranjeria CarnetExt2 = new CarnetExtranjeria();
                     CarnetExt2 =
                         Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(carex.NumeroTramite);
@@ -213,11 +213,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void UE_TramiteInmDatos(object sender, TramiteInm tramiteInm)
         {
-            tramiteInmPrueb = tramiteInm;
+            tramiteInmActual = tramiteInm;
             UT.ActualilizarEstadoTramite();
-            UB.CargarDatosPersona(tramiteInmPrueb);
+            UB.CargarDatosPersona(tramiteInmActual);
             UB.ActivarControlesporEstado(false);
-            CargarDatosCarExt(tramiteInmPrueb.IdPersona);
+            CargarDatosCarExt(tramiteInmActual.IdPersona);
             UE.ControlEtapaModoLectura(true);
             UP.ControlPagoModoLectura(true);
             ModoLecturaGrupoModificacionDatos(true);
@@ -303,7 +303,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool ValidarImpresion()
         {
-            List<ImpresionRce> ie = Globales.ServicioRemoto.ImpresionRceListarNumTram("C", "I", tramiteInmPrueb.NumeroTramite);
+            List<ImpresionRce> ie = Globales.ServicioRemoto.ImpresionRceListarNumTram("C", "I", tramiteInmActual.NumeroTramite);
             if (ie.Count == 0)
             {
                 MessageBox.Show("No se puede finalizar la etapa. El C.E. aún no ha sido impreso.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -336,7 +336,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             int Edad;
             try
             {
-                m_carnetExt2 = Globales.ServicioRemoto.CarnetExtranjeriaLeerTramite(tramiteInmPrueb.IdPersona);
+                m_carnetExt2 = Globales.ServicioRemoto.CarnetExtranjeriaLeerTramite(tramiteInmActual.IdPersona);
                 m_tramite5 = Globales.ServicioRemoto.TramiteLeer(m_carnetExt2.NumeroTramite);
                 // A cancellation reason is written on the card's request only when none is set, so
                 // an existing reason is kept.
@@ -360,7 +360,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     MessageBox.Show("No Tiene Registro de Inscripción en RCE, Migrar Data", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return false;
                 }
-                m_tramite6 = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite,false);
+                m_tramite6 = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite,false);
                 // The images are checked on the request that owns the delivered card, read again
                 // with its images loaded. This is only a notice and does not stop the process.
                 m_tramite7 = RetornaTramiteCarnet(m_tramite6);
@@ -398,55 +398,55 @@ namespace Torbeto.Sim.Interfaz.Inm
                         rce.FechaCaducidad = m_fechaActual.AddYears(4);
                         break;
                 }
-                rce.Automatico = tramiteInmPrueb.Automatico;
-                rce.Cancelado = tramiteInmPrueb.Cancelado;
-                rce.Completo = tramiteInmPrueb.Completo;
-                rce.Culminado = tramiteInmPrueb.Culminado;
-                rce.Torbeto = tramiteInmPrueb.Torbeto;
-                rce.Errado = tramiteInmPrueb.Errado;
-                rce.EstadoActual = tramiteInmPrueb.EstadoActual;
-                rce.EtapaTramite = tramiteInmPrueb.EtapaTramite;
-                rce.FechaDocSalida = tramiteInmPrueb.FechaDocSalida;
-                rce.FechaFin = tramiteInmPrueb.FechaFin;
-                rce.FechaHora = tramiteInmPrueb.FechaHora;
-                rce.FechaHoraReg = tramiteInmPrueb.FechaHoraReg;
-                rce.Gratuito = tramiteInmPrueb.Gratuito;
-                rce.IdAreaActual = tramiteInmPrueb.IdAreaActual;
-                rce.IdDepActual = tramiteInmPrueb.IdDepActual;
-                rce.IdDependencia = tramiteInmPrueb.IdDependencia;
-                rce.IdDepOrigen = tramiteInmPrueb.IdDepOrigen;
-                rce.IdDocGarante = tramiteInmPrueb.IdDocGarante;
-                rce.IdDocRepresentante = tramiteInmPrueb.IdDocRepresentante;
-                rce.IdDocSalida = tramiteInmPrueb.IdDocSalida;
-                rce.IdEtapaActual = tramiteInmPrueb.IdEtapaActual;
-                rce.IdGarante = tramiteInmPrueb.IdGarante;
-                rce.IdMotivoCancelacion = tramiteInmPrueb.IdMotivoCancelacion;
-                rce.IdMotivoTramite = tramiteInmPrueb.IdMotivoTramite;
-                rce.IdMovMigratorio = tramiteInmPrueb.IdMovMigratorio;
-                rce.IdOrganizacion = tramiteInmPrueb.IdOrganizacion;
-                rce.IdPersona = tramiteInmPrueb.IdPersona;
-                rce.IdRepresentante = tramiteInmPrueb.IdRepresentante;
-                rce.IdTipoTramite = tramiteInmPrueb.IdTipoTramite;
-                rce.IdTramiteActual = tramiteInmPrueb.IdTramiteActual;
-                rce.IdUltimaEtapa = tramiteInmPrueb.IdUltimaEtapa;
-                rce.IdUltimoEvento = tramiteInmPrueb.IdUltimoEvento;
-                rce.IdUltTipoEvento = tramiteInmPrueb.IdUltTipoEvento;
-                rce.IdUsrActual = tramiteInmPrueb.IdUsrActual;
-                rce.IdUsrDigita = tramiteInmPrueb.IdUsrDigita;
-                rce.Imagenes = tramiteInmPrueb.Imagenes;
-                rce.ImportadoProv = tramiteInmPrueb.ImportadoProv;
-                rce.NroDocGarante = tramiteInmPrueb.NroDocGarante;
-                rce.NroDocRepresentante = tramiteInmPrueb.NroDocRepresentante;
-                rce.NroDocSalida = tramiteInmPrueb.NroDocSalida;
+                rce.Automatico = tramiteInmActual.Automatico;
+                rce.Cancelado = tramiteInmActual.Cancelado;
+                rce.Completo = tramiteInmActual.Completo;
+                rce.Culminado = tramiteInmActual.Culminado;
+                rce.Torbeto = tramiteInmActual.Torbeto;
+                rce.Errado = tramiteInmActual.Errado;
+                rce.EstadoActual = tramiteInmActual.EstadoActual;
+                rce.EtapaTramite = tramiteInmActual.EtapaTramite;
+                rce.FechaDocSalida = tramiteInmActual.FechaDocSalida;
+                rce.FechaFin = tramiteInmActual.FechaFin;
+                rce.FechaHora = tramiteInmActual.FechaHora;
+                rce.FechaHoraReg = tramiteInmActual.FechaHoraReg;
+                rce.Gratuito = tramiteInmActual.Gratuito;
+                rce.IdAreaActual = tramiteInmActual.IdAreaActual;
+                rce.IdDepActual = tramiteInmActual.IdDepActual;
+                rce.IdDependencia = tramiteInmActual.IdDependencia;
+                rce.IdDepOrigen = tramiteInmActual.IdDepOrigen;
+                rce.IdDocGarante = tramiteInmActual.IdDocGarante;
+                rce.IdDocRepresentante = tramiteInmActual.IdDocRepresentante;
+                rce.IdDocSalida = tramiteInmActual.IdDocSalida;
+                rce.IdEtapaActual = tramiteInmActual.IdEtapaActual;
+                rce.IdGarante = tramiteInmActual.IdGarante;
+                rce.IdMotivoCancelacion = tramiteInmActual.IdMotivoCancelacion;
+                rce.IdMotivoTramite = tramiteInmActual.IdMotivoTramite;
+                rce.IdMovMigratorio = tramiteInmActual.IdMovMigratorio;
+                rce.IdOrganizacion = tramiteInmActual.IdOrganizacion;
+                rce.IdPersona = tramiteInmActual.IdPersona;
+                rce.IdRepresentante = tramiteInmActual.IdRepresentante;
+                rce.IdTipoTramite = tramiteInmActual.IdTipoTramite;
+                rce.IdTramiteActual = tramiteInmActual.IdTramiteActual;
+                rce.IdUltimaEtapa = tramiteInmActual.IdUltimaEtapa;
+                rce.IdUltimoEvento = tramiteInmActual.IdUltimoEvento;
+                rce.IdUltTipoEvento = tramiteInmActual.IdUltTipoEvento;
+                rce.IdUsrActual = tramiteInmActual.IdUsrActual;
+                rce.IdUsrDigita = tramiteInmActual.IdUsrDigita;
+                rce.Imagenes = tramiteInmActual.Imagenes;
+                rce.ImportadoProv = tramiteInmActual.ImportadoProv;
+                rce.NroDocGarante = tramiteInmActual.NroDocGarante;
+                rce.NroDocRepresentante = tramiteInmActual.NroDocRepresentante;
+                rce.NroDocSalida = tramiteInmActual.NroDocSalida;
                 // NumeroTramite keeps the original card's request, while NumTramiteDup records
                 // this duplicate request. Swapping them would attach the new print to the wrong
                 // request.
                 rce.NumeroTramite = m_carnetExt2.NumeroTramite;
-                rce.NumeroTramiteOrigen = tramiteInmPrueb.NumeroTramiteOrigen;
-                rce.Observaciones = tramiteInmPrueb.Observaciones;
-                rce.Pagos = tramiteInmPrueb.Pagos;
-                rce.Retenido = tramiteInmPrueb.Retenido;
-                rce.NumTramiteDup = tramiteInmPrueb.NumeroTramite;
+                rce.NumeroTramiteOrigen = tramiteInmActual.NumeroTramiteOrigen;
+                rce.Observaciones = tramiteInmActual.Observaciones;
+                rce.Pagos = tramiteInmActual.Pagos;
+                rce.Retenido = tramiteInmActual.Retenido;
+                rce.NumTramiteDup = tramiteInmActual.NumeroTramite;
                 Globales.ServicioRemoto.TramiteInmPreImpresionCE(rce, Globales.DependenciaConfigurada);
                 return true;
             }
@@ -460,11 +460,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void ActualizarTramite()
         {
-            tramiteInmPrueb = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite,false);
-            m_etapaActual = UE.EtapaActual(tramiteInmPrueb);
-            UT_TramiteCargado(UT, tramiteInmPrueb);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite,false);
+            m_etapaActual = UE.EtapaActual(tramiteInmActual);
+            UT_TramiteCargado(UT, tramiteInmActual);
             UT.ActualilizarEstadoTramite();
-            UT.CargarEtapas(tramiteInmPrueb);
+            UT.CargarEtapas(tramiteInmActual);
 
         }
         #endregion
@@ -502,8 +502,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // The request is read again so the current stage is computed from server state
                 // before approving.
-                tramiteInmPrueb = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite,false);
-                m_etapaActual = UE.EtapaActual(tramiteInmPrueb);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite,false);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
                 UE.CargarEtapas(tramiteInm);
                 UE.AprobarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
                 BloquarDatosObservados(m_etapaActual.IdEtapa); 
@@ -514,13 +514,13 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (((tramiteInm != null)))
             {
-                tramiteInmPrueb = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite,false);
-                m_etapaActual = UE.EtapaActual(tramiteInmPrueb);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite,false);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
                 // Finishing stage 22 requires a matching fingerprint. On failure the stages are
                 // not registered and observed data stays as it was.
                 if (m_etapaActual.IdEtapa == 22 && m_etapaActual.Estado == "F")
                 {
-                    if (!mtd_validacion_biometrica(tramiteInmPrueb.NumeroTramite))
+                    if (!mtd_validacion_biometrica(tramiteInmActual.NumeroTramite))
                     {
                         MessageBox.Show("Validacion biometrica Incorrecta", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
@@ -544,7 +544,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             int pdependencia = Globales.ServicioRemoto.DependenciaHabilitaLecBio(Globales.EstacionActual.IdDependencia);
             if (pdependencia == 1)
             {
-                m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+                m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
                 Dictionary<string, byte[]> ImagenesPersona = Globales.ServicioRemoto.MCMImagenBuscarUltimasPorIdPersona(m_persona.IdPersona, m_persona.CodAnterior, m_persona.IdPaisNacionalidad);
                 if (ImagenesPersona.ContainsKey("F"))
                 {
@@ -554,7 +554,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     ImagenesPersona.Clear();
                     ImagenesPersona = null;
 
-                    FrmValidarHuellasEntregaCE frmh = new FrmValidarHuellasEntregaCE(m_persona.IdPersona.ToString(), nuevaimagen, tramiteInmPrueb, 1, m_persona);
+                    FrmValidarHuellasEntregaCE frmh = new FrmValidarHuellasEntregaCE(m_persona.IdPersona.ToString(), nuevaimagen, tramiteInmActual, 1, m_persona);
                     frmh.ShowDialog();
 
                     if (!frmh.match_huella)
@@ -583,13 +583,13 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void cmdQuitarEntidad_Click(object sender, EventArgs e)
         {
-            if (((tramiteInmPrueb.IdOrganizacion != null)))
+            if (((tramiteInmActual.IdOrganizacion != null)))
             {
                 if (ctlCodEntidad.Text != "")
                 {
                     Globales.ServicioRemoto.TramiteInmDesasociarOrganizacion(Convert.ToInt32(ctlCodEntidad.Text),
-                        tramiteInmPrueb.NumeroTramite);
-                    Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmPrueb.IdPersona, null,
+                        tramiteInmActual.NumeroTramite);
+                    Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmActual.IdPersona, null,
                         "DUPLICADO C.E.");
                     ctlCodEntidad.Text = "";
                     ctlEntidad.Text = "";
@@ -614,7 +614,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     int motivoBiometria =
                         Convert.ToInt32(Globales.ParametroMaestro["ID_MOT_ENVIAR_BIOMETRIA"]);
                     List<TramiteInm> listaEnviar = new List<TramiteInm>();
-                    listaEnviar.Add(tramiteInmPrueb);
+                    listaEnviar.Add(tramiteInmActual);
                     Globales.ServicioRemoto.TramiteInmEnviar(listaEnviar,
                         Globales.DependenciaConfigurada,
                         Globales.ServicioRemoto.ParametroLeerUnParam(

@@ -27,21 +27,21 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         void UT_TramiteCargado(object sender, TramiteInm m_tramiteInm)
         {
-            this.tramiteInmPrueb = m_tramiteInm;
-            this.Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+            this.tramiteInmActual = m_tramiteInm;
+            this.Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
             if (Beneficiario != null)
             {
                 this.tipoCalidad = Globales.CalidadMigratoriaMaestro[Beneficiario.IdCalidad].Tipo;
                 
             }
             
-            if (tramiteInmPrueb != null)
+            if (tramiteInmActual != null)
             {
-                UB.CargarDatosPersona(tramiteInmPrueb);
+                UB.CargarDatosPersona(tramiteInmActual);
 
                 // The stage blocks below and the biometric loop after this if only read
                 // m_etapaActual.IdEtapa when a current stage was found.
-                m_etapaActual = UE.EtapaActual(tramiteInmPrueb);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
                 if (m_etapaActual != null)
                 {
                     UB.CargarEtapa(m_etapaActual);
@@ -58,13 +58,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                 UB.ActivarControlesporEstado(true);
                 UT.ActivarControlesporEstado(true);
 
-                ctltram2.Text = tramiteInmPrueb.NumeroTramite;
-                CargarDatosCarExt(this.tramiteInmPrueb.IdPersona);
+                ctltram2.Text = tramiteInmActual.NumeroTramite;
+                CargarDatosCarExt(this.tramiteInmActual.IdPersona);
 
                 // Status "P" is the only status that keeps attachments, the routing sheet and
                 // stage feedback enabled. Any other status turns them off after the stage blocks
                 // have run.
-                if (this.tramiteInmPrueb.EstadoActual == "P")
+                if (this.tramiteInmActual.EstadoActual == "P")
                 {
                     UB.HabilitaAsocBen(false);
                     UE.ControlEtapaModoLectura(false);
@@ -158,7 +158,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     // Dependency "100" never gets the reason and observation controls, whatever
                     // the stage. The same branch is repeated in every editable stage block.
-                    if (this.tramiteInmPrueb.IdDependencia != "100")
+                    if (this.tramiteInmActual.IdDependencia != "100")
                     {
                         this.ctlIdMotivoTramite2.Enabled = true;
                         this.ctlIdMotivoTramite3.Enabled = true;
@@ -180,11 +180,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // When the request status is D, S, E, B or N, the stage is in progress but its
                     // editing is locked anyway. This check has to come after the enabling lines
                     // above so that it wins.
-                    if (this.tramiteInmPrueb.EstadoActual == "D" ||
-                        this.tramiteInmPrueb.EstadoActual == "S" ||
-                        this.tramiteInmPrueb.EstadoActual == "E" ||
-                        this.tramiteInmPrueb.EstadoActual == "B" ||
-                        this.tramiteInmPrueb.EstadoActual == "N")
+                    if (this.tramiteInmActual.EstadoActual == "D" ||
+                        this.tramiteInmActual.EstadoActual == "S" ||
+                        this.tramiteInmActual.EstadoActual == "E" ||
+                        this.tramiteInmActual.EstadoActual == "B" ||
+                        this.tramiteInmActual.EstadoActual == "N")
                     {
                         grupoRepresentante.Enabled = false;
                         grupoGenerales.Enabled = false;
@@ -214,7 +214,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     this.cmdVerEntidad.Enabled = false;
                     this.cmdQuitarEntidad.Enabled = false;
 
-                    if (this.tramiteInmPrueb.IdDependencia != "100")
+                    if (this.tramiteInmActual.IdDependencia != "100")
                     {
                         this.ctlIdMotivoTramite2.Enabled = false;
                         this.ctlIdMotivoTramite3.Enabled = false;
@@ -237,11 +237,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     cmdActDatExt.Enabled = false;
                     btnEntregaCE.Enabled = false;
 
-                    if (this.tramiteInmPrueb.EstadoActual == "D" ||
-                        this.tramiteInmPrueb.EstadoActual == "S" ||
-                        this.tramiteInmPrueb.EstadoActual == "E" ||
-                        this.tramiteInmPrueb.EstadoActual == "B" ||
-                        this.tramiteInmPrueb.EstadoActual == "N")
+                    if (this.tramiteInmActual.EstadoActual == "D" ||
+                        this.tramiteInmActual.EstadoActual == "S" ||
+                        this.tramiteInmActual.EstadoActual == "E" ||
+                        this.tramiteInmActual.EstadoActual == "B" ||
+                        this.tramiteInmActual.EstadoActual == "N")
                     {
                         grupoRepresentante.Enabled = false;
                         grupoGenerales.Enabled = false;
@@ -266,7 +266,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     this.cmdVerEntidad.Enabled = true;
                     this.cmdQuitarEntidad.Enabled = true;
 
-                    if (this.tramiteInmPrueb.IdDependencia != "100")
+                    if (this.tramiteInmActual.IdDependencia != "100")
                     {
                         this.ctlIdMotivoTramite2.Enabled = true;
                         this.ctlIdMotivoTramite3.Enabled = true;
@@ -289,11 +289,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     this.cmdTomaImag.Enabled = true;
                     btnEntregaCE.Enabled = false;
 
-                    if (this.tramiteInmPrueb.EstadoActual == "D" ||
-                        this.tramiteInmPrueb.EstadoActual == "S" ||
-                        this.tramiteInmPrueb.EstadoActual == "E" ||
-                        this.tramiteInmPrueb.EstadoActual == "B" ||
-                        this.tramiteInmPrueb.EstadoActual == "N")
+                    if (this.tramiteInmActual.EstadoActual == "D" ||
+                        this.tramiteInmActual.EstadoActual == "S" ||
+                        this.tramiteInmActual.EstadoActual == "E" ||
+                        this.tramiteInmActual.EstadoActual == "B" ||
+                        this.tramiteInmActual.EstadoActual == "N")
                     {
                         grupoRepresentante.Enabled = false;
                         grupoGenerales.Enabled = false;
@@ -321,7 +321,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     this.cmdVerEntidad.Enabled = false;
                     this.cmdQuitarEntidad.Enabled = false;
 
-                    if (this.tramiteInmPrueb.IdDependencia != "100")
+                    if (this.tramiteInmActual.IdDependencia != "100")
                     {
                         this.ctlIdMotivoTramite2.Enabled = false;
                         this.ctlIdMotivoTramite3.Enabled = false;
@@ -342,11 +342,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     cmdTomaImag.Enabled = false;
                     btnEntregaCE.Enabled = false;
 
-                    if (this.tramiteInmPrueb.EstadoActual == "D" ||
-                        this.tramiteInmPrueb.EstadoActual == "S" ||
-                        this.tramiteInmPrueb.EstadoActual == "E" ||
-                        this.tramiteInmPrueb.EstadoActual == "B" ||
-                        this.tramiteInmPrueb.EstadoActual == "N")
+                    if (this.tramiteInmActual.EstadoActual == "D" ||
+                        this.tramiteInmActual.EstadoActual == "S" ||
+                        this.tramiteInmActual.EstadoActual == "E" ||
+                        this.tramiteInmActual.EstadoActual == "B" ||
+                        this.tramiteInmActual.EstadoActual == "N")
                     {
                         grupoRepresentante.Enabled = false;
                         grupoGenerales.Enabled = false;
@@ -378,7 +378,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     this.cmdVerEntidad.Enabled = true;
                     this.cmdQuitarEntidad.Enabled = true;
 
-                    if (this.tramiteInmPrueb.IdDependencia != "100")
+                    if (this.tramiteInmActual.IdDependencia != "100")
                     {
                         this.ctlIdMotivoTramite2.Enabled = true;
                         this.ctlIdMotivoTramite3.Enabled = true;
@@ -415,7 +415,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     this.cmdVerEntidad.Enabled = false;
                     this.cmdQuitarEntidad.Enabled = false;
 
-                    if (this.tramiteInmPrueb.IdDependencia != "100")
+                    if (this.tramiteInmActual.IdDependencia != "100")
                     {
                         this.ctlIdMotivoTramite2.Enabled = true;
                         this.ctlIdMotivoTramite3.Enabled = true;
@@ -472,7 +472,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     this.cmdVerEntidad.Enabled = true;
                     this.cmdQuitarEntidad.Enabled = true;
 
-                    if (this.tramiteInmPrueb.IdDependencia != "100")
+                    if (this.tramiteInmActual.IdDependencia != "100")
                     {
                         this.ctlIdMotivoTramite2.Enabled = true;
                         this.ctlIdMotivoTramite3.Enabled = true;
@@ -525,7 +525,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // This lock runs after all the stage blocks, so for any status other than "P" it
                 // overrides what they enabled. That leaves the screen read-only whatever the
                 // stage.
-                if (this.tramiteInmPrueb.EstadoActual != "P")
+                if (this.tramiteInmActual.EstadoActual != "P")
                 {
                     this.UT.ActivarControlesporEstado(false);
                     this.UB.ActivarControlesporEstado(false);
@@ -543,10 +543,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             #region Etapa Biometria
 
-            // This part runs even when tramiteInmPrueb is null, and it would fail on NumeroTramite
+            // This part runs even when tramiteInmActual is null, and it would fail on NumeroTramite
             // in that case. It looks at every event of the request, so one matching event is
             // enough to apply the state.
-            m_listaEvento = Globales.ServicioRemoto.EventoTramiteListarPorTramite(tramiteInmPrueb.NumeroTramite);
+            m_listaEvento = Globales.ServicioRemoto.EventoTramiteListarPorTramite(tramiteInmActual.NumeroTramite);
 
             foreach (EventoTramite item in m_listaEvento)
             {
@@ -597,7 +597,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         void UB_TramiteCargado(object sender, TramiteInm tramiteInm)
         {
-            this.tramiteInmPrueb = tramiteInm;
+            this.tramiteInmActual = tramiteInm;
         }
         /// <summary>
         /// Changing the applicant clears the CE group and reloads the foreign resident's data for

@@ -26,8 +26,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             try
             {
                 // With no request loaded only the first tab can be shown, so every later branch
-                // may read tramiteInmPrueb without a further null check.
-                if (tramiteInmPrueb == null)
+                // may read tramiteInmActual without a further null check.
+                if (tramiteInmActual == null)
                 {
                     TabDuplicadoCE.SelectedIndex = 0;
                     return;
@@ -36,10 +36,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Tabs other than the first stay closed while the request's current area is "MPA";
                 // the selection is forced back to tab 0 and the operator is told the request has
                 // not been received yet.
-                if (tramiteInmPrueb.IdAreaActual.Trim() == "MPA")
+                if (tramiteInmActual.IdAreaActual.Trim() == "MPA")
                 {
                     TabDuplicadoCE.SelectedIndex = 0;
-                    System.Windows.Forms.MessageBox.Show("El Tramite: " + tramiteInmPrueb.NumeroTramite + " aun no a sido recibido \r\n por la Secretaria de Inmigración.", "Informa:", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                    System.Windows.Forms.MessageBox.Show("El Tramite: " + tramiteInmActual.NumeroTramite + " aun no a sido recibido \r\n por la Secretaria de Inmigración.", "Informa:", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                     return ;
                 }
                 
@@ -48,9 +48,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                 switch (TabDuplicadoCE.SelectedTab.Name)
                 {                     
                     case ("tabPage1"):                        
-                        if (tramiteInmPrueb != null)
+                        if (tramiteInmActual != null)
                             {
-                                UT.CargarEtapas(tramiteInmPrueb);
+                                UT.CargarEtapas(tramiteInmActual);
                                 ActualizarTramite();
                             }
                         else
@@ -60,9 +60,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                         break;
                     case ("tabPage2"):                        
-                        if (tramiteInmPrueb != null)
+                        if (tramiteInmActual != null)
                         {
-                            UE.CargarEtapas(tramiteInmPrueb);
+                            UE.CargarEtapas(tramiteInmActual);
                         }
                         else
                         {
@@ -72,7 +72,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // Once the request's state is anything other than "P", the request,
                         // beneficiary, stage and payment controls are switched to read-only so a
                         // closed request cannot be edited from the stages tab.
-                        if (tramiteInmPrueb.EstadoActual != "P")
+                        if (tramiteInmActual.EstadoActual != "P")
                             {
                                 UT.ActivarControlesporEstado(false);
                                 UB.ActivarControlesporEstado(false);
@@ -81,7 +81,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                         break;
                     case ("tabPage3"):
-                        if (tramiteInmPrueb != null)
+                        if (tramiteInmActual != null)
                             {
                                 // Payments are loaded only when a beneficiary is set; without one
                                 // the operator is sent back to the first tab.
@@ -94,8 +94,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 string tipoc;
                                 int v_anio = 0;
                                 v_anio = Comun.Globales.ServicioRemoto.FechaActual().Year;
-                                m_carnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmPrueb.IdPersona);
-                                m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+                                m_carnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmActual.IdPersona);
+                                m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
   		                        // The payment type is "R" when the person's migratory quality is
   		                        // of type "R" and "I" for every other quality. The indexer throws
   		                        // if IdCalidad is not a key of CalidadMigratoriaMaestro.
@@ -103,7 +103,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			                        tipoc = "R";
 		                        else
 			                        tipoc = "I";
-                                UP.CargarPagos(tramiteInmPrueb, tipoc, false,0);
+                                UP.CargarPagos(tramiteInmActual, tipoc, false,0);
                                 // When payments are already entered, the grid and all its payment
                                 // actions are locked so the recorded payments cannot be changed or
                                 // added to.
@@ -136,14 +136,14 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                if (this.tramiteInmPrueb == null)
+                if (this.tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe ningun tramite seleccionado, no puede Ingresar Motivo", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
                 // Convert.ToInt32 of a null SelectedValue gives 0, so with no reason chosen the
                 // service is called with reason 0.
-                Globales.ServicioRemoto.TramiteActualizarMotivo(this.tramiteInmPrueb.NumeroTramite,Convert.ToInt32(this.ctlIdMotivoTramite3.SelectedValue)); 
+                Globales.ServicioRemoto.TramiteActualizarMotivo(this.tramiteInmActual.NumeroTramite,Convert.ToInt32(this.ctlIdMotivoTramite3.SelectedValue)); 
                 MessageBox.Show("Registros Actualizados Correctamente", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             catch (Exception ex)
@@ -158,13 +158,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             // permission is checked before the request.
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSHOJARUTA", true, true))
             {
-                if (this.tramiteInmPrueb == null)
+                if (this.tramiteInmActual == null)
                 {
                     MessageBox.Show("Debe elegir un trámite válido.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
 
-                FrmHojaRuta x = new FrmHojaRuta(this.tramiteInmPrueb);
+                FrmHojaRuta x = new FrmHojaRuta(this.tramiteInmActual);
                 x.ShowDialog();
             }
         }
@@ -172,7 +172,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void cmdFichaRep_Click(object sender, System.EventArgs e)
         {
             // This method and cmdVerRep_Click read the representative from m_tramiteInm, while
-            // most other handlers use tramiteInmPrueb; the two fields are set separately.
+            // most other handlers use tramiteInmActual; the two fields are set separately.
             if (this.m_tramiteInm != null)
             {
                 if (this.m_tramiteInm.IdRepresentante != null)
@@ -254,7 +254,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void cmdEntidadAsociar_Click(object sender, System.EventArgs e)
         {
             string tipoEntidad = "T";
-            if (this.tramiteInmPrueb == null)
+            if (this.tramiteInmActual == null)
             {
                 MessageBox.Show("No existe ningun tramite seleccionado, no puede asociar Entidad", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -270,13 +270,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The request is linked first and the foreigner second, tagged "DUPLICADO C.E.".
                 // These calls are not inside a try block, so a failure in the second leaves the
                 // request linked and the exception propagates from the click handler.
-                Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(Entidad.Resultado.IdOrganizacion, tramiteInmPrueb.NumeroTramite);
-                Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmPrueb.IdPersona, Entidad.Resultado.IdOrganizacion,"DUPLICADO C.E.");
+                Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(Entidad.Resultado.IdOrganizacion, tramiteInmActual.NumeroTramite);
+                Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmActual.IdPersona, Entidad.Resultado.IdOrganizacion,"DUPLICADO C.E.");
                 // The request is read again from the server so the organization id shown in the
                 // fields comes from the stored record, not from the search result.
-                tramiteInmPrueb = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, false);
-                this.ctlCodEntidad.Text = tramiteInmPrueb.IdOrganizacion.ToString();
-                this.ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(tramiteInmPrueb.IdOrganizacion)).Nombre;
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                this.ctlCodEntidad.Text = tramiteInmActual.IdOrganizacion.ToString();
+                this.ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(tramiteInmActual.IdOrganizacion)).Nombre;
             }
             // The search dialog is disposed whether the operator accepted or cancelled it.
             Entidad.Dispose();
@@ -302,7 +302,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdVerEntidad_Click(object sender, System.EventArgs e)
         {
-            if (this.tramiteInmPrueb == null)
+            if (this.tramiteInmActual == null)
             {
                 MessageBox.Show("No existe ningun tramite seleccionado, No puede puede ver Organización", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -390,15 +390,15 @@ namespace Torbeto.Sim.Interfaz.Inm
             // no request loaded the handler returns without a message.
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSREQUISITOS", true, true))
             {
-                if (this.tramiteInmPrueb == null)
+                if (this.tramiteInmActual == null)
                     return;
 
                 // The person is read again so the requirements form gets the current migratory
                 // quality.
-                m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+                m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
                 if (m_persona != null)
                 {
-                    Comun.FrmRequisito frmRequisito = new Torbeto.Sim.Interfaz.Comun.FrmRequisito(this.tramiteInmPrueb.NumeroTramite, this.m_persona.IdCalidad, false);
+                    Comun.FrmRequisito frmRequisito = new Torbeto.Sim.Interfaz.Comun.FrmRequisito(this.tramiteInmActual.NumeroTramite, this.m_persona.IdCalidad, false);
                     frmRequisito.StartPosition = FormStartPosition.CenterScreen ;
                     frmRequisito.ShowDialog();
                 }
@@ -434,7 +434,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
 
         /// <summary>
-        /// Resets the whole form to the empty state. It clears tramiteInmPrueb, which makes the tab
+        /// Resets the whole form to the empty state. It clears tramiteInmActual, which makes the tab
         /// handler keep every tab but the first closed until a new request is loaded.
         /// </summary>
         private void UT_LimpiarControles(object sender, ref bool Cancelar)
@@ -449,7 +449,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             UB.InicializarVariablesBeneficiario();
             UE.InicializarVariablesEtapas();
             UP.InicializarVariablesPagos();
-            tramiteInmPrueb = null;
+            tramiteInmActual = null;
             limpiarControles2();
             UB.HabilitaAsocBen(false);
             groupBox1.Visible = false;

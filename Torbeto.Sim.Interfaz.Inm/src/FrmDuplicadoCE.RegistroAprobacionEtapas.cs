@@ -51,7 +51,7 @@ internal partial class FrmDuplicadoCE : Form
 		{
 			// Dependency "100" keeps the reason and observation fields locked at this stage. Every
 			// other dependency may edit them.
-			if (tramiteInmPrueb.IdDependencia != "100")
+			if (tramiteInmActual.IdDependencia != "100")
 			{
 				ctlIdMotivoTramite2.Enabled = true;
 				ctlIdMotivoTramite3.Enabled = true;
@@ -74,7 +74,7 @@ internal partial class FrmDuplicadoCE : Form
 		{
 			int num = Convert.ToInt32(Globales.ParametroMaestro["ID_MOT_ENVIAR_IMPRESION"]);
 			List<TramiteInm> list = new List<TramiteInm>();
-			list.Add(tramiteInmPrueb);
+			list.Add(tramiteInmActual);
 			// Entering the printing stage sends this single request for print authorization. This
 			// happens each time the stage is entered with state "I".
 			Globales.ServicioRemoto.TramiteInmEnviar(list, Globales.DependenciaConfigurada, Globales.ServicioRemoto.ParametroLeerUnParam("ID_AREA_INMIGRACION"), Convert.ToInt32(Globales.UsuarioActual.IdOperador), num, "AUTORIZACION IMPRESION DUPLICADO C.E.");
@@ -104,7 +104,7 @@ internal partial class FrmDuplicadoCE : Form
 		ctlCodEntidad.Enabled = true;
 		cmdVerEntidad.Enabled = true;
 		cmdQuitarEntidad.Enabled = true;
-		if (tramiteInmPrueb.IdDependencia != "100")
+		if (tramiteInmActual.IdDependencia != "100")
 		{
 			ctlIdMotivoTramite2.Enabled = true;
 			ctlIdMotivoTramite3.Enabled = true;
@@ -198,8 +198,8 @@ internal partial class FrmDuplicadoCE : Form
 				return;
 			}
 			Globales.ServicioRemoto.FechaActual().Year.ToString();
-			m_carnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmPrueb.IdPersona);
-			m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+			m_carnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmActual.IdPersona);
+			m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
 			string tipoCalidad;
 			// Migratory status type "R" loads payments as "R". Every other type loads them as "I".
 			if (Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Tipo == "R")
@@ -210,7 +210,7 @@ internal partial class FrmDuplicadoCE : Form
 			{
 				tipoCalidad = "I";
 			}
-			UP.CargarPagos(tramiteInmPrueb, tipoCalidad, false, 0);
+			UP.CargarPagos(tramiteInmActual, tipoCalidad, false, 0);
 			// Once payments are registered, the payment grid becomes read-only so they cannot be
 			// changed at this stage.
 			if (UP.PagosIngresados())
@@ -234,7 +234,7 @@ internal partial class FrmDuplicadoCE : Form
 					return;
 				}
 				cmdActDatExt.Enabled = true;
-				m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+				m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
 				// A missing passport does not set Cancelar. The message is shown, focus moves to
 				// the update button, and approval goes ahead.
 				if (m_persona.UltimoPasaporte == null || m_persona.UltimoPasaporte == "")
@@ -260,7 +260,7 @@ internal partial class FrmDuplicadoCE : Form
 				Cancelar = true;
 				return;
 			}
-			m_carnetExt2 = Globales.ServicioRemoto.CarnetExtranjeriaLeerTramite(tramiteInmPrueb.IdPersona);
+			m_carnetExt2 = Globales.ServicioRemoto.CarnetExtranjeriaLeerTramite(tramiteInmActual.IdPersona);
 			m_tramite5 = Globales.ServicioRemoto.TramiteLeer(m_carnetExt2.NumeroTramite);
 			// Marks the procedure of the current card with a cancellation reason, but only if it
 			// has none yet. This makes a repeated approval leave it unchanged.
@@ -285,7 +285,7 @@ internal partial class FrmDuplicadoCE : Form
 				Cancelar = true;
 				return;
 			}
-			m_tramite6 = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, especial: false);
+			m_tramite6 = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, especial: false);
 			m_tramite7 = RetornaTramiteCarnet(m_tramite6);
 			int num = 0;
 			// Counts image slots with no image. On reaching the third, an information message is
@@ -344,15 +344,15 @@ internal partial class FrmDuplicadoCE : Form
 			bool flag4 = true;
 			// Procedures whose number starts with "LM" skip the question and always take the
 			// delivery checks.
-			if (tramiteInmPrueb.NumeroTramite.Substring(0, 2) != "LM" && MessageBox.Show("Va ha entregar el carné de extranjeria al usuario?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+			if (tramiteInmActual.NumeroTramite.Substring(0, 2) != "LM" && MessageBox.Show("Va ha entregar el carné de extranjeria al usuario?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 			{
 				flag4 = false;
 			}
 			if (flag4)
 			{
-				List<Sim.Entidad.ImpresionRce> list3 = Globales.ServicioRemoto.ImpresionRceListarNumTram("C", "I", tramiteInmPrueb.NumeroTramite);
+				List<Sim.Entidad.ImpresionRce> list3 = Globales.ServicioRemoto.ImpresionRceListarNumTram("C", "I", tramiteInmActual.NumeroTramite);
 				List<Sim.Entidad.EntregaCarneExtranjeria> list4 = new List<Sim.Entidad.EntregaCarneExtranjeria>();
-				list4 = Globales.ServicioRemoto.EntregaCEListarxNT(tramiteInmPrueb.NumeroTramite);
+				list4 = Globales.ServicioRemoto.EntregaCEListarxNT(tramiteInmActual.NumeroTramite);
 				if (list4.Count > 0)
 				{
 					int num3 = 0;
@@ -398,8 +398,8 @@ internal partial class FrmDuplicadoCE : Form
 					Cancelar = true;
 					return;
 				}
-				m_tramiteInm = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, especial: false);
-				string numeroTramite = tramiteInmPrueb.NumeroTramite;
+				m_tramiteInm = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, especial: false);
+				string numeroTramite = tramiteInmActual.NumeroTramite;
 				CarnetExtranjeria carnetExtranjeria = new CarnetExtranjeria();
 				carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(numeroTramite);
 				// When no card is found, the method returns without setting Cancelar, so approval
@@ -429,11 +429,11 @@ internal partial class FrmDuplicadoCE : Form
 		}
 		// Reaches this point only for the DINM sub-directorate approval stage in state "I". It
 		// voids the earlier registration sheet print that belongs to the card's procedure.
-		TramiteInm tramiteInm2 = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, especial: false);
+		TramiteInm tramiteInm2 = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, especial: false);
 		TramiteInm tramiteInm3 = RetornaTramiteCarnet(tramiteInm2);
 		int num4 = 0;
-		List<Sim.Entidad.ImpresionRce> list5 = Globales.ServicioRemoto.ImpresionRceListarNumTram("F", "P", tramiteInmPrueb.NumeroTramite);
-		List<Sim.Entidad.ImpresionRce> list6 = Globales.ServicioRemoto.ImpresionRceListarNumTram("F", "I", tramiteInmPrueb.NumeroTramite);
+		List<Sim.Entidad.ImpresionRce> list5 = Globales.ServicioRemoto.ImpresionRceListarNumTram("F", "P", tramiteInmActual.NumeroTramite);
+		List<Sim.Entidad.ImpresionRce> list6 = Globales.ServicioRemoto.ImpresionRceListarNumTram("F", "I", tramiteInmActual.NumeroTramite);
 		// Source of print records, in order of priority: pending "P" prints of this procedure,
 		// then printed "I" ones, then all pending "F" prints.
 		if (list5.Count != 0)

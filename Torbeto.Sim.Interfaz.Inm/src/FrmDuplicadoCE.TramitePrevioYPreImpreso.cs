@@ -28,7 +28,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (MessageBox.Show("Desea Traspasar la Toma de Imágenes?", "Atención:", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 TramiteInm tramiteInmNuevo = null;
-                m_tramite3 = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPrueb.NumeroTramite, false);
+                m_tramite3 = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmActual.NumeroTramite, false);
                 m_tramite2 = RetornaTramiteCarnet(m_tramite3);
                 if (m_tramite2 == null)
                 {
@@ -84,7 +84,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if (m_tramite2.Imagenes[i].Imagen != null)
                         {
                             m_Preimagen.Estado = System.Data.DataRowState.Unchanged;
-                            m_Preimagen.IdPersona = this.tramiteInmPrueb.IdPersona;
+                            m_Preimagen.IdPersona = this.tramiteInmActual.IdPersona;
                             m_Preimagen.NumeroTramite = m_tramite2.NumeroTramite;
                             m_Preimagen.Ultimo = true;
                             m_Preimagen.NumeroCarnet = "";
@@ -151,7 +151,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void btnEntregaCE_Click(object sender, EventArgs e)
         {
-            List<ImpresionRce> lImpresiones = Globales.ServicioRemoto.ImpresionRceListarNumTramEntregado("C", "I", this.tramiteInmPrueb.NumeroTramite);
+            List<ImpresionRce> lImpresiones = Globales.ServicioRemoto.ImpresionRceListarNumTramEntregado("C", "I", this.tramiteInmActual.NumeroTramite);
             if (lImpresiones.Count == 0)
             {
                 MessageBox.Show("No ha sido Impreso el Carné de Extranjería", "Mensaje: ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -160,12 +160,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
             List<EntregaCarneExtranjeria> lEntrega = new List<EntregaCarneExtranjeria>();
-            lEntrega = Globales.ServicioRemoto.EntregaCEListarxNT(this.tramiteInmPrueb.NumeroTramite);
+            lEntrega = Globales.ServicioRemoto.EntregaCEListarxNT(this.tramiteInmActual.NumeroTramite);
             // Earlier delivery records for this procedure are annulled before the new one is
             // written.
             if (lEntrega.Count > 0)
             {
-                Globales.ServicioRemoto.EntregaCEAnularAnterior(this.tramiteInmPrueb.NumeroTramite);
+                Globales.ServicioRemoto.EntregaCEAnularAnterior(this.tramiteInmActual.NumeroTramite);
             }
             EntregaCarneExtranjeria m_entregaCE = new EntregaCarneExtranjeria();
             m_entregaCE.bEntregado = true;
@@ -400,7 +400,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
             }
             MotivoActualizacionCE m_motivoCE = new MotivoActualizacionCE();
-            CarnetExtranjeria carnetExtr = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(this.tramiteInmPrueb.NumeroTramite);
+            CarnetExtranjeria carnetExtr = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(this.tramiteInmActual.NumeroTramite);
             if (carnetExtr == null)
             {
                 MessageBox.Show("El trámite no tiene registro de Carné de Extranjería", "SIM-INM", MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -526,9 +526,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void CmdDocumentoAdjuntoAgencia_Click(object sender, EventArgs e)
         {
-            if (this.tramiteInmPrueb != null)
+            if (this.tramiteInmActual != null)
             {
-                FrmDocumentosAdjuntos frm = new FrmDocumentosAdjuntos(this.tramiteInmPrueb.NumeroTramite);
+                FrmDocumentosAdjuntos frm = new FrmDocumentosAdjuntos(this.tramiteInmActual.NumeroTramite);
                 frm.ShowDialog();
             }
         }
@@ -538,8 +538,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void rbtObservado_Click(object sender, EventArgs e)
         {
-            Guid Beneficiario = this.tramiteInmPrueb.IdPersona;
-            Extranjero extr = Globales.ServicioRemoto.ExtranjeroLeer(this.tramiteInmPrueb.IdPersona);
+            Guid Beneficiario = this.tramiteInmActual.IdPersona;
+            Extranjero extr = Globales.ServicioRemoto.ExtranjeroLeer(this.tramiteInmActual.IdPersona);
             if (extr == null)
             {
                 MessageBox.Show("Debe registrar los datos del ciudadano Extranjero", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -572,7 +572,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 this.rbtSubsanado.Enabled = true;
                 // The observed notice is sent with code 0, while the corrected notice uses code 1.
                 // After this, only "corrected" stays selectable.
-                Globales.ServicioRemoto.RegistroEnvioNotificacion(this.tramiteInmPrueb.IdTipoTramite, this.tramiteInmPrueb.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS", Globales.UsuarioActual.IdSesion, ((Torbeto.Sim.Entidad.Operador)(Globales.UsuarioActual)).IdOperador);
+                Globales.ServicioRemoto.RegistroEnvioNotificacion(this.tramiteInmActual.IdTipoTramite, this.tramiteInmActual.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS", Globales.UsuarioActual.IdSesion, ((Torbeto.Sim.Entidad.Operador)(Globales.UsuarioActual)).IdOperador);
                 bFlag = false;
                 return;
             }
@@ -598,7 +598,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             respuesta = MessageBox.Show(preg, cap, but, iCo);
             if (respuesta == DialogResult.Yes)
             {
-                Globales.ServicioRemoto.RegistroEnvioNotificacion(this.tramiteInmPrueb.IdTipoTramite, this.tramiteInmPrueb.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS", Globales.UsuarioActual.IdSesion, ((Torbeto.Sim.Entidad.Operador)(Globales.UsuarioActual)).IdOperador);
+                Globales.ServicioRemoto.RegistroEnvioNotificacion(this.tramiteInmActual.IdTipoTramite, this.tramiteInmActual.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS", Globales.UsuarioActual.IdSesion, ((Torbeto.Sim.Entidad.Operador)(Globales.UsuarioActual)).IdOperador);
                 this.rbtObservado.Checked = false;
                 this.rbtSubsanado.Checked = true;
                 this.rbtSubsanado.BackColor = System.Drawing.Color.YellowGreen;

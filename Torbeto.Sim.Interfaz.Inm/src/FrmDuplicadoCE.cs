@@ -52,7 +52,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         List<EventoTramite> m_listaEvento;
         List<PagoTasaAnual> col_pago;
         List<DocumentoAdjunto> colDocAdjuntos;
-        TramiteInm tramiteInmPrueb = null;
+        TramiteInm tramiteInmActual = null;
         TramiteInm v_tramite = null;
         List<ImagenExtranjero> colImgInm;
         TramiteInm m_tramiteDuplicado;
@@ -271,12 +271,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 v_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(IdPersona);
 
-                // This needs tramiteInmPrueb to be set before the card is loaded. The request's
+                // This needs tramiteInmActual to be set before the card is loaded. The request's
                 // own organization takes priority over the foreigner's.
-                if (tramiteInmPrueb.IdOrganizacion != null)
+                if (tramiteInmActual.IdOrganizacion != null)
                 {
-                    ctlCodEntidad.Text = tramiteInmPrueb.IdOrganizacion.ToString();
-                    ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(tramiteInmPrueb.IdOrganizacion)).Nombre;
+                    ctlCodEntidad.Text = tramiteInmActual.IdOrganizacion.ToString();
+                    ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(tramiteInmActual.IdOrganizacion)).Nombre;
                 }
                 else if (v_extranjero != null)
                 {
@@ -287,11 +287,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         // When the organization comes from the foreigner record, it is also saved
                         // onto the request on the server, so the next load takes the first branch.
-                        Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(Convert.ToInt32(v_extranjero.IdOrganizacion), tramiteInmPrueb.NumeroTramite);
+                        Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(Convert.ToInt32(v_extranjero.IdOrganizacion), tramiteInmActual.NumeroTramite);
                     }
                 }
 
-                m_motivotramite = Globales.ServicioRemoto.MotivoTramiteLeer(tramiteInmPrueb.IdMotivoTramite);
+                m_motivotramite = Globales.ServicioRemoto.MotivoTramiteLeer(tramiteInmActual.IdMotivoTramite);
                 if (m_motivotramite != null)
                 {
                     ctlIdMotivoTramite3.Text = m_motivotramite.Descripcion;
@@ -429,11 +429,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Only the date parts are compared, so a residence that expires on the same day
                 // the request was registered still counts as valid. Because of the >= above, the
                 // else-if below is reached only when the expiry date is strictly earlier.
-                if (dFechaVcto.Date >= tramiteInmPrueb.FechaHoraReg.Date)
+                if (dFechaVcto.Date >= tramiteInmActual.FechaHoraReg.Date)
                 {
                     return true;
                 }
-                else if (dFechaVcto.Date <= tramiteInmPrueb.FechaHoraReg.Date)
+                else if (dFechaVcto.Date <= tramiteInmActual.FechaHoraReg.Date)
                 {
                     MessageBox.Show("Se encuentra Vencida la Fecha de Residencia ", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
@@ -462,10 +462,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private bool ValidarRetornaTramiteCarnet()
         {
-            if (tramiteInmPrueb.IdTipoTramite == (int)TipoTramiteIMN.DUP_CE) // Duplicado ---
+            if (tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.DUP_CE) // Duplicado ---
             {
                 TramiteInm v_tramite = new TramiteInm();
-                var ListaCE = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramiteInmPrueb.IdPersona);
+                var ListaCE = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramiteInmActual.IdPersona);
                 if (ListaCE.Count > 0)
                 {
                     foreach (var v in ListaCE)
@@ -659,9 +659,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // Only pending requests ("P") can unlock the panel. The current stage is refreshed
             // from UE first.
-            if (tramiteInmPrueb.EstadoActual == "P")
+            if (tramiteInmActual.EstadoActual == "P")
             {
-                m_etapaActual = UE.EtapaActual(tramiteInmPrueb);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
 
                 if (m_etapaActual.IdEtapa == 12 || m_etapaActual.IdEtapa == 14 || m_etapaActual.IdEtapa == 15)
                 {
@@ -686,9 +686,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             colMotivoTramite3 = Globales.ServicioRemoto.MotivoTramiteBuscarPorTipo((int)TipoTramiteIMN.DUP_CE);
             motivoTramiteBindingSource.DataSource = colMotivoTramite3;
             
-            if (tramiteInmPrueb != null)
+            if (tramiteInmActual != null)
             {
-                m_motivotramite = Globales.ServicioRemoto.MotivoTramiteLeer(tramiteInmPrueb.IdMotivoTramite);
+                m_motivotramite = Globales.ServicioRemoto.MotivoTramiteLeer(tramiteInmActual.IdMotivoTramite);
                 if (m_motivotramite != null)
                 {
                     ctlIdMotivoTramite3.Text = m_motivotramite.Descripcion;

@@ -43,7 +43,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private List<CalidadMigratoria> m_ListaExonerados;
         private List<PagoTasaAnual> pagosListaETA;
 
-        private TramiteInm tramiteInmPruebita;
+        private TramiteInm tramiteInmActual;
         private string numB1 = "";
 
         #endregion
@@ -87,16 +87,16 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSREQUISITOS", true, true))
             {
-                if (tramiteInmPruebita != null && Beneficiario != null)
+                if (tramiteInmActual != null && Beneficiario != null)
                 {
                     // The "SW" prefix marks a web trámite, and those are refused on this screen.
                     // Substring(0, 2) needs NumeroTramite to have at least two characters.
-                    if ((tramiteInmPruebita.IdTipoTramite == 65) && (tramiteInmPruebita.NumeroTramite.Substring(0, 2) == "SW"))
+                    if ((tramiteInmActual.IdTipoTramite == 65) && (tramiteInmActual.NumeroTramite.Substring(0, 2) == "SW"))
                     {
-                        System.Windows.Forms.MessageBox.Show("El N° " + tramiteInmPruebita.NumeroTramite + " es un trámite realizado vía WEB", "Atención", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
+                        System.Windows.Forms.MessageBox.Show("El N° " + tramiteInmActual.NumeroTramite + " es un trámite realizado vía WEB", "Atención", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
                         return;
                     }
-                    FrmRequisito FR = new FrmRequisito(tramiteInmPruebita.NumeroTramite, Beneficiario.IdCalidad, false);
+                    FrmRequisito FR = new FrmRequisito(tramiteInmActual.NumeroTramite, Beneficiario.IdCalidad, false);
                     FR.ShowDialog();
                 }
             }
@@ -106,14 +106,14 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSHOJARUTA", true, true))
             {
-                if (tramiteInmPruebita != null)
+                if (tramiteInmActual != null)
                 {
-                    if ((tramiteInmPruebita.IdTipoTramite == 65) && (tramiteInmPruebita.NumeroTramite.Substring(0, 2) == "SW"))
+                    if ((tramiteInmActual.IdTipoTramite == 65) && (tramiteInmActual.NumeroTramite.Substring(0, 2) == "SW"))
                     {
-                        System.Windows.Forms.MessageBox.Show("el N° " + tramiteInmPruebita.NumeroTramite + "  es un trámite realizado vía WEB", "Atención", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
+                        System.Windows.Forms.MessageBox.Show("el N° " + tramiteInmActual.NumeroTramite + "  es un trámite realizado vía WEB", "Atención", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
                         return;
                     }
-                    FrmHojaRuta FHR = new FrmHojaRuta(tramiteInmPruebita);
+                    FrmHojaRuta FHR = new FrmHojaRuta(tramiteInmActual);
                     FHR.ShowDialog();
                 }
             }
@@ -130,7 +130,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 case "PageRegistro":
                     {
-                        if (tramiteInmPruebita != null)
+                        if (tramiteInmActual != null)
                         {
                             ActualizarTramite();
                         }
@@ -138,17 +138,17 @@ namespace Torbeto.Sim.Interfaz.Inm
                     break;
                 case "PageEtapa":
                     {
-                        if (tramiteInmPruebita == null)
+                        if (tramiteInmActual == null)
                         {
                             tabExoTAE.SelectedIndex = 0;
                             System.Windows.Forms.MessageBox.Show("No hay un trámite seleccionado, no se puede mostrar las Etapas", "Mensaje", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                         }
-                        if (tramiteInmPruebita != null)
+                        if (tramiteInmActual != null)
                         {
-                            UE.CargarEtapas(tramiteInmPruebita);
-                            UP.CargarPagos(tramiteInmPruebita, "", false, 0);
+                            UE.CargarEtapas(tramiteInmActual);
+                            UP.CargarPagos(tramiteInmActual, "", false, 0);
                         }
-                        if (tramiteInmPruebita != null && tramiteInmPruebita.EstadoActual != "P")
+                        if (tramiteInmActual != null && tramiteInmActual.EstadoActual != "P")
                         {
                             UT.ActivarControlesporEstado(false);
                             UB.ActivarControlesporEstado(false);
@@ -159,14 +159,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                     break;
                 case "PagePago":
                     {
-                        if (tramiteInmPruebita == null)
+                        if (tramiteInmActual == null)
                         {
                             tabExoTAE.SelectedIndex = 0;
                             System.Windows.Forms.MessageBox.Show("No hay un trámite seleccionado, no se puede mostrar los Pagos", "Mensaje", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                         }
-                        if (tramiteInmPruebita != null)
+                        if (tramiteInmActual != null)
                         {
-                            UP.CargarPagos(tramiteInmPruebita, "", false, 0);
+                            UP.CargarPagos(tramiteInmActual, "", false, 0);
                         }
                     }
                     break;
@@ -305,16 +305,16 @@ namespace Torbeto.Sim.Interfaz.Inm
             return NumCarnet;
         }
         /// <summary>
-        /// Needs tramiteInmPruebita already set, since its number is used to reload it from the
+        /// Needs tramiteInmActual already set, since its number is used to reload it from the
         /// server before the stage and screen are refreshed.
         /// </summary>
         private void ActualizarTramite()
         {
-            tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-            m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
-            this.UT_TramiteCargado(UT, tramiteInmPruebita);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+            m_etapaActual = UE.EtapaActual(tramiteInmActual);
+            this.UT_TramiteCargado(UT, tramiteInmActual);
             UT.ActualilizarEstadoTramite();
-            UT.CargarEtapas(tramiteInmPruebita);
+            UT.CargarEtapas(tramiteInmActual);
         }
         #endregion
         #region Impresion
@@ -332,7 +332,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             foreach (PagoTasaAnual p in pagosListaETA)
             {
-                if (p.NumeroTramite == tramiteInmPruebita.NumeroTramite)
+                if (p.NumeroTramite == tramiteInmActual.NumeroTramite)
                 {
                     PagoAno = p.AnoPago;
                     break;
@@ -342,7 +342,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             report.SetParameterValue("Nacionalidad", Globales.PaisMaestro[Beneficiario.IdPaisNacionalidad].Nacionalidad);
             report.SetParameterValue("NroDocumento", v_carnetExtranjeria.NumeroCarnet);
             report.SetParameterValue("AnioPTA", PagoAno);
-            report.SetParameterValue("NumeroExpediente", tramiteInmPruebita.NumeroTramite + " - EXONERACIÓN DE PAGO DE TASA ANUAL DE EXTRANJERÍA");
+            report.SetParameterValue("NumeroExpediente", tramiteInmActual.NumeroTramite + " - EXONERACIÓN DE PAGO DE TASA ANUAL DE EXTRANJERÍA");
             report.SetParameterValue("FechaPublicacion", fechaActu.ToShortDateString());
             report.SetParameterValue("UsuarioElaboracion", Globales.UsuarioActual.Nombre);
             report.SetParameterValue("TipoTramite", "la exoneración de pago de TASA ANUAL DE EXTRANJERÍA correspondiente al año " + PagoAno + ",");
@@ -402,7 +402,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         return true;
                     }
                 }
-                int Edad = Funciones.CalcularEdad(Beneficiario.FechaNacimiento.Date, tramiteInmPruebita.FechaHora);
+                int Edad = Funciones.CalcularEdad(Beneficiario.FechaNacimiento.Date, tramiteInmActual.FechaHora);
                 if (Edad < 18)
                 {
                     return true;
@@ -431,7 +431,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (Beneficiario != null)
             {
                 // Age here is taken at FechaHoraReg. ValidarPersonaCM takes it at FechaHora.
-                int Edad = Funciones.CalcularEdad(Beneficiario.FechaNacimiento.Date, tramiteInmPruebita.FechaHoraReg);
+                int Edad = Funciones.CalcularEdad(Beneficiario.FechaNacimiento.Date, tramiteInmActual.FechaHoraReg);
                 // Tag is still null if the combo's Validating never fired. Focus is sent to the
                 // combo with no message.
                 if (cmbMotivoExo.Tag == null)
@@ -699,7 +699,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // prefill.
             if (hologramaExiste)
             {
-                PagoTasaAnual v_pagoAniu = Globales.ServicioRemoto.PagoTasaAnualLeer(tramiteInmPruebita.NumeroTramite);
+                PagoTasaAnual v_pagoAniu = Globales.ServicioRemoto.PagoTasaAnualLeer(tramiteInmActual.NumeroTramite);
                 if (v_pagoAniu == null)
                 {
                     System.Windows.Forms.MessageBox.Show("El Número de Holograma ya fue registrado. Ingrese otro número", "Atención", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
@@ -781,7 +781,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     CarnetExtranjeria CarnetExtFilEnt = Globales.ServicioRemoto.CarnetExtranjeriaLeer(NumCarnet);
                 }
-                listapagos = Globales.ServicioRemoto.PagosBuscarPorTramite(tramiteInmPruebita.NumeroTramite);
+                listapagos = Globales.ServicioRemoto.PagosBuscarPorTramite(tramiteInmActual.NumeroTramite);
                 Pagos v_pagoReg = new Pagos();
                 //Buscando calculo de monto segun Plantilla de pago
                 foreach (PagoTramitePlantilla item in listaplantilla)
@@ -798,8 +798,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
                 {
-                    Pagos v_pago1 = Globales.ServicioRemoto.PagosLeer(tramiteInmPruebita.NumeroTramite, "5523");
-                    v_exo.NumeroTramite = tramiteInmPruebita.NumeroTramite;
+                    Pagos v_pago1 = Globales.ServicioRemoto.PagosLeer(tramiteInmActual.NumeroTramite, "5523");
+                    v_exo.NumeroTramite = tramiteInmActual.NumeroTramite;
                     v_exo.IdTipoPago = "5523";
                     // Tag holds the IdMotivo set by cmbMotivoExo_Validating. If validation never
                     // ran, Tag is null, and the selected Motivo is used instead.
@@ -868,7 +868,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     v_ce = Globales.ServicioRemoto.CarnetExtranjeriaLeer(NumCarnet);
                 }
 
-                listapagos = Globales.ServicioRemoto.PagosBuscarPorTramite(tramiteInmPruebita.NumeroTramite);
+                listapagos = Globales.ServicioRemoto.PagosBuscarPorTramite(tramiteInmActual.NumeroTramite);
                 Pagos v_pagoReg = new Pagos();
                 //Buscando calculo de monto segun Plantilla de pago
                 foreach (PagoTramitePlantilla item in listaplantilla)
@@ -884,9 +884,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     }
                 }
-                v_exo = Globales.ServicioRemoto.ExoneracionLeerPorTramiteTipoPago(tramiteInmPruebita.NumeroTramite, "5523");
+                v_exo = Globales.ServicioRemoto.ExoneracionLeerPorTramiteTipoPago(tramiteInmActual.NumeroTramite, "5523");
                 {
-                    PagoTasaAnual v_pagoAniu = Globales.ServicioRemoto.PagoTasaAnualLeer(tramiteInmPruebita.NumeroTramite);
+                    PagoTasaAnual v_pagoAniu = Globales.ServicioRemoto.PagoTasaAnualLeer(tramiteInmActual.NumeroTramite);
                     {
                         {
                             // If the trámite already has an annual payment, only the trámite
@@ -956,7 +956,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     v_ce = Globales.ServicioRemoto.CarnetExtranjeriaLeer(NumCarnet);
                 }
 
-                listapagos = Globales.ServicioRemoto.PagosBuscarPorTramite(tramiteInmPruebita.NumeroTramite);
+                listapagos = Globales.ServicioRemoto.PagosBuscarPorTramite(tramiteInmActual.NumeroTramite);
                 // The plantilla is matched against the trámite's payments. The inner break only
                 // leaves the inner loop, so the last plantilla entry with a matching payment wins.
                 // For example, plantilla [A, B] with payments [B, A] ends with B's type, importe
@@ -977,9 +977,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
                 {
-                    Pagos v_pago1 = Globales.ServicioRemoto.PagosLeer(tramiteInmPruebita.NumeroTramite, v_pagoReg.IdTipoPago);
-                    v_exo = Globales.ServicioRemoto.ExoneracionLeerPorTramiteTipoPago(tramiteInmPruebita.NumeroTramite, v_pagoReg.IdTipoPago);
-                    v_exo1.NumeroTramite = tramiteInmPruebita.NumeroTramite;
+                    Pagos v_pago1 = Globales.ServicioRemoto.PagosLeer(tramiteInmActual.NumeroTramite, v_pagoReg.IdTipoPago);
+                    v_exo = Globales.ServicioRemoto.ExoneracionLeerPorTramiteTipoPago(tramiteInmActual.NumeroTramite, v_pagoReg.IdTipoPago);
+                    v_exo1.NumeroTramite = tramiteInmActual.NumeroTramite;
                     v_exo1.IdTipoPago = v_pagoReg.IdTipoPago;
                     if (cmbMotivoExo.Tag != null)
                     {
@@ -1009,7 +1009,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         System.Windows.Forms.MessageBox.Show("Los datos del trámite de exoneración fueron modificados. El trámite aún no finaliza ", "Información", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                     }
                     {
-                        PagoTasaAnual v_pagoAniu = Globales.ServicioRemoto.PagoTasaAnualLeer(tramiteInmPruebita.NumeroTramite);
+                        PagoTasaAnual v_pagoAniu = Globales.ServicioRemoto.PagoTasaAnualLeer(tramiteInmActual.NumeroTramite);
                         {
                             {
                                 if (v_pagoAniu != null)
@@ -1059,15 +1059,15 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                List<Exoneracion> v_colExonera = Globales.ServicioRemoto.ExoneracionListarPorTramite(tramiteInmPruebita.NumeroTramite);
-                PagoTasaAnual v_pagosAniu = Globales.ServicioRemoto.PagoTasaAnualLeer(tramiteInmPruebita.NumeroTramite);
+                List<Exoneracion> v_colExonera = Globales.ServicioRemoto.ExoneracionListarPorTramite(tramiteInmActual.NumeroTramite);
+                PagoTasaAnual v_pagosAniu = Globales.ServicioRemoto.PagoTasaAnualLeer(tramiteInmActual.NumeroTramite);
                
                 if (v_colExonera != null)
                 {
                     // Datos de Exoneracion
                     foreach (Exoneracion v_exo in v_colExonera)
                     {
-                        if (tramiteInmPruebita.NumeroTramite == v_exo.NumeroTramite)
+                        if (tramiteInmActual.NumeroTramite == v_exo.NumeroTramite)
                         {
                             cmbMotivoExo.SelectedValue = v_exo.IdMotivoExoneracion;
                             break;
@@ -1149,7 +1149,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return esConyugePeruano;
             }
 
-            colFamiliar = Globales.ServicioRemoto.FamiliarListarPorPersona(tramiteInmPruebita.IdPersona);
+            colFamiliar = Globales.ServicioRemoto.FamiliarListarPorPersona(tramiteInmActual.IdPersona);
             if (colFamiliar.Count != 0)
             {
                 foreach (Familiar f in colFamiliar)
@@ -1208,7 +1208,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         /// <summary>
         /// Clears every control, returns the user controls to editable, then drops all loaded
-        /// state. Handlers that check tramiteInmPruebita or Beneficiario for null then see no
+        /// state. Handlers that check tramiteInmActual or Beneficiario for null then see no
         /// trámite. The hologram keeps its "-" + year prefill, and the constancia box stays
         /// disabled until the archive stage.
         /// </summary>
@@ -1233,7 +1233,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             UB.HabilitaAsocBen(false);
             UE.InicializarVariablesEtapas();
             UP.InicializarVariablesPagos();
-            tramiteInmPruebita = null;
+            tramiteInmActual = null;
             Beneficiario = null;
             pagosListaETA = null;
             v_carnetExtranjeria = null;
@@ -1251,15 +1251,15 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void UT_TramiteCargado(object sender, TramiteInm m_tramiteInm)
         {
-            tramiteInmPruebita = m_tramiteInm;
-            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmPruebita.IdPersona);
-            if (tramiteInmPruebita != null)
+            tramiteInmActual = m_tramiteInm;
+            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
+            if (tramiteInmActual != null)
             {
-                UB.CargarDatosPersona(tramiteInmPruebita);
-                m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
+                UB.CargarDatosPersona(tramiteInmActual);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
                 UB.CargarEtapa(m_etapaActual);
 
-                CargarDatosCarExt(tramiteInmPruebita.IdPersona);
+                CargarDatosCarExt(tramiteInmActual.IdPersona);
                 //Datos adicionales
                 CargarDatosMotivoExo();
 
@@ -1300,7 +1300,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                
                 // Any state other than "P" makes the whole screen read-only. The same state test
                 // is used when the stages tab is selected.
-                if (tramiteInmPruebita.EstadoActual != "P")
+                if (tramiteInmActual.EstadoActual != "P")
                 {
                     UT.ActivarControlesporEstado(false);
                     UB.ActivarControlesporEstado(false);
@@ -1313,11 +1313,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     grupoDatosGenerales.Enabled = false;
                     UE.RetroEMostrar(false);
 
-                    if (tramiteInmPruebita.EstadoActual == "A")
+                    if (tramiteInmActual.EstadoActual == "A")
                     {
                         // Once the trámite is "A", a PagoTasaAnual is expected for it. Its
                         // ConstanciaPTA flag decides whether printing is offered.
-                        PagoTasaAnual v_pagoAniu11 = Globales.ServicioRemoto.PagoTasaAnualLeer(tramiteInmPruebita.NumeroTramite);
+                        PagoTasaAnual v_pagoAniu11 = Globales.ServicioRemoto.PagoTasaAnualLeer(tramiteInmActual.NumeroTramite);
                         if (v_pagoAniu11.ConstanciaPTA == true)
                         {
                             System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show("¿ Desea imprimir la constancia de Tasa Anual de Extranjería ?", "Mensaje", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
@@ -1331,13 +1331,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     }
                 }
-                if (tramiteInmPruebita.EstadoActual == "P")
+                if (tramiteInmActual.EstadoActual == "P")
                 {
                     UE.ControlEtapaModoLectura(false); UP.ControlPagoModoLectura(false); UE.RetroEMostrar(true);
                     grupoDatosGenerales.Enabled = true;
                     // Web trámites ("SW" prefix) stay pending but keep the year and stages
                     // read-only.
-                    if ((tramiteInmPruebita.IdTipoTramite == 65) && (tramiteInmPruebita.NumeroTramite.Substring(0, 2) == "SW"))
+                    if ((tramiteInmActual.IdTipoTramite == 65) && (tramiteInmActual.NumeroTramite.Substring(0, 2) == "SW"))
                     {
                         ctlAnoExo.ReadOnly = true;
                         UE.ControlEtapaModoLectura(true);
@@ -1352,20 +1352,20 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
         }
         /// <summary>
-        /// The web check and the reload use tramiteInmPruebita, while the passed tramiteInm goes to
+        /// The web check and the reload use tramiteInmActual, while the passed tramiteInm goes to
         /// UE. The reload makes sure the current stage is computed from server state.
         /// </summary>
         private void UT_EtapasAprobar(object sender, TramiteInm tramiteInm, ref bool Cancelar)
         {
             if (tramiteInm != null)
             {
-                if ((tramiteInmPruebita.IdTipoTramite == 65) && (tramiteInmPruebita.NumeroTramite.Substring(0, 2) == "SW"))
+                if ((tramiteInmActual.IdTipoTramite == 65) && (tramiteInmActual.NumeroTramite.Substring(0, 2) == "SW"))
                 {
-                    System.Windows.Forms.MessageBox.Show("NO se puede Aprobar etapas del trámite " + tramiteInmPruebita.NumeroTramite + " porque es un trámite realizado vía WEB", "Atención", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
+                    System.Windows.Forms.MessageBox.Show("NO se puede Aprobar etapas del trámite " + tramiteInmActual.NumeroTramite + " porque es un trámite realizado vía WEB", "Atención", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
                     return;
                 }
-                tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-                m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
                 UE.CargarEtapas(tramiteInm);
                 UE.AprobarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
 
@@ -1376,13 +1376,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (tramiteInm != null)
             {
 
-                if ((tramiteInmPruebita.IdTipoTramite == 65) && (tramiteInmPruebita.NumeroTramite.Substring(0, 2) == "SW"))
+                if ((tramiteInmActual.IdTipoTramite == 65) && (tramiteInmActual.NumeroTramite.Substring(0, 2) == "SW"))
                 {
-                    System.Windows.Forms.MessageBox.Show("NO se puede Registrar etapas del trámite " + tramiteInmPruebita.NumeroTramite + " porque es un trámite realizado vía WEB", "Atención", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
+                    System.Windows.Forms.MessageBox.Show("NO se puede Registrar etapas del trámite " + tramiteInmActual.NumeroTramite + " porque es un trámite realizado vía WEB", "Atención", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
                     return;
                 }
-                tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-                m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
                 UE.CargarEtapas(tramiteInm);
                 UE.RegistrarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
             }
@@ -1393,7 +1393,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void UB_TramiteCargado(object sender, TramiteInm tramiteInm)
         {
-            tramiteInmPruebita = tramiteInm;
+            tramiteInmActual = tramiteInm;
         }
         /// <summary>
         /// A new beneficiary clears and reloads the carnet group. If UB.ValidarPersona fails,
@@ -1423,9 +1423,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             this.m_tipoTramite = tipoTramite;
 
-            if ((tramiteInmPruebita.IdTipoTramite == 65) && (tramiteInmPruebita.NumeroTramite.Substring(0, 2) == "SW"))
+            if ((tramiteInmActual.IdTipoTramite == 65) && (tramiteInmActual.NumeroTramite.Substring(0, 2) == "SW"))
             {
-                System.Windows.Forms.MessageBox.Show("NO se puede Aprobar etapas del trámite " + tramiteInmPruebita.NumeroTramite + " porque es un trámite realizado vía WEB", "Atención", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
+                System.Windows.Forms.MessageBox.Show("NO se puede Aprobar etapas del trámite " + tramiteInmActual.NumeroTramite + " porque es un trámite realizado vía WEB", "Atención", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
                 Cancelar = true;
                 return;
             }
@@ -1469,9 +1469,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             // GrabarPagoTA use this value to look up the payment plantilla.
             this.m_tipoTramite = tipoTramite;
 
-            if ((tramiteInmPruebita.IdTipoTramite == 65) && (tramiteInmPruebita.NumeroTramite.Substring(0, 2) == "SW"))
+            if ((tramiteInmActual.IdTipoTramite == 65) && (tramiteInmActual.NumeroTramite.Substring(0, 2) == "SW"))
             {
-                System.Windows.Forms.MessageBox.Show("NO se puede Aprobar etapas del trámite " + tramiteInmPruebita.NumeroTramite + " porque es un trámite realizado vía WEB", "Atención", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
+                System.Windows.Forms.MessageBox.Show("NO se puede Aprobar etapas del trámite " + tramiteInmActual.NumeroTramite + " porque es un trámite realizado vía WEB", "Atención", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
                 Cancelar = true;
                 return;
             }
@@ -1548,9 +1548,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
 
             this.m_tipoTramite = tipoTramite;
-            if ((tramiteInmPruebita.IdTipoTramite == 65) && (tramiteInmPruebita.NumeroTramite.Substring(0, 2) == "SW"))
+            if ((tramiteInmActual.IdTipoTramite == 65) && (tramiteInmActual.NumeroTramite.Substring(0, 2) == "SW"))
             {
-                System.Windows.Forms.MessageBox.Show("NO se puede Aprobar etapas del trámite " + tramiteInmPruebita.NumeroTramite + " porque es un trámite realizado vía WEB", "Atención", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
+                System.Windows.Forms.MessageBox.Show("NO se puede Aprobar etapas del trámite " + tramiteInmActual.NumeroTramite + " porque es un trámite realizado vía WEB", "Atención", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
                 Cancelar = true;
                 return;
             }
@@ -1597,9 +1597,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void UE_EtapasAprobo(object sender, TramiteInm tramiteInm, EtapaTramiteInm etapaActual, int tipoTramite, ref bool Cancelar)
         {
             this.m_tipoTramite = tipoTramite;
-            if ((tramiteInmPruebita.IdTipoTramite == 65) && (tramiteInmPruebita.NumeroTramite.Substring(0, 2) == "SW"))
+            if ((tramiteInmActual.IdTipoTramite == 65) && (tramiteInmActual.NumeroTramite.Substring(0, 2) == "SW"))
             {
-                System.Windows.Forms.MessageBox.Show("NO se puede Aprobar etapas del trámite " + tramiteInmPruebita.NumeroTramite + " porque es un trámite realizado vía WEB", "Atención", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
+                System.Windows.Forms.MessageBox.Show("NO se puede Aprobar etapas del trámite " + tramiteInmActual.NumeroTramite + " porque es un trámite realizado vía WEB", "Atención", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
                 Cancelar = true;
                 return;
             }
@@ -1626,7 +1626,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 Cancelar = false;
             }
 
-            TramiteInm p_TramiteInm = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+            TramiteInm p_TramiteInm = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
 
             if (p_TramiteInm.EstadoActual == "A")
             {
@@ -1644,11 +1644,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void UE_TramiteInmDatos(object sender, TramiteInm tramiteInm)
         {
-            this.tramiteInmPruebita = tramiteInm;
+            this.tramiteInmActual = tramiteInm;
             UT.ActualilizarEstadoTramite();
-            UB.CargarDatosPersona(tramiteInmPruebita);
+            UB.CargarDatosPersona(tramiteInmActual);
             UB.ActivarControlesporEstado(false);
-            CargarDatosCarExt(tramiteInmPruebita.IdPersona);
+            CargarDatosCarExt(tramiteInmActual.IdPersona);
             UE.ControlEtapaModoLectura(true);
             UP.ControlPagoModoLectura(true);
         }

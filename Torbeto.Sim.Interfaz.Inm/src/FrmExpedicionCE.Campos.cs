@@ -29,7 +29,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private string numB1;
         private bool RegFamPer;
         private Agregado rep;
-        private TramiteInm tramiteInmPruebita;
+        private TramiteInm tramiteInmActual;
         private TramiteInm v_TramPrevio;
     }
 }

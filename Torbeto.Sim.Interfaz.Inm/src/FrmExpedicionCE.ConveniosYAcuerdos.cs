@@ -15,67 +15,67 @@ namespace Torbeto.Sim.Interfaz.Inm
 			bool result = false;
 			// The procedure is reloaded from the remote service before checking, so an
 			// organisation registered since the screen loaded is seen.
-			tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, especial: false);
+			tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, especial: false);
 			// The indexer throws when IdCalidad has no entry in the master table; the catch in the
 			// callers does not cover this method.
 			switch (Globales.CalidadMigratoriaMaestro[Beneficiario.IdCalidad].Sigla)
 			{
 			case "IIA":
-				if (!tramiteInmPruebita.IdOrganizacion.HasValue)
+				if (!tramiteInmActual.IdOrganizacion.HasValue)
 				{
 					MessageBox.Show("Es necesario registrar una entidad", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					result = false;
 					break;
 				}
-				if (tramiteInmPruebita.IdOrganizacion.HasValue)
+				if (tramiteInmActual.IdOrganizacion.HasValue)
 				{
 					result = true;
 				}
 				break;
 			case "WRA":
-				if (!tramiteInmPruebita.IdOrganizacion.HasValue)
+				if (!tramiteInmActual.IdOrganizacion.HasValue)
 				{
 					MessageBox.Show("Es necesario registrar una entidad", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					result = false;
 					break;
 				}
-				if (tramiteInmPruebita.IdOrganizacion.HasValue)
+				if (tramiteInmActual.IdOrganizacion.HasValue)
 				{
 					result = true;
 				}
 				break;
 			case "ESA":
-				if (!tramiteInmPruebita.IdOrganizacion.HasValue)
+				if (!tramiteInmActual.IdOrganizacion.HasValue)
 				{
 					MessageBox.Show("Es necesario registrar una entidad", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					result = false;
 					break;
 				}
-				if (tramiteInmPruebita.IdOrganizacion.HasValue)
+				if (tramiteInmActual.IdOrganizacion.HasValue)
 				{
 					result = true;
 				}
 				break;
 			case "RCA":
-				if (!tramiteInmPruebita.IdOrganizacion.HasValue)
+				if (!tramiteInmActual.IdOrganizacion.HasValue)
 				{
 					MessageBox.Show("Es necesario registrar una entidad", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					result = false;
 					break;
 				}
-				if (tramiteInmPruebita.IdOrganizacion.HasValue)
+				if (tramiteInmActual.IdOrganizacion.HasValue)
 				{
 					result = true;
 				}
 				break;
 			case "RNA":
-				if (!tramiteInmPruebita.IdOrganizacion.HasValue)
+				if (!tramiteInmActual.IdOrganizacion.HasValue)
 				{
 					MessageBox.Show("Es necesario registrar una entidad", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					result = false;
 					break;
 				}
-				if (tramiteInmPruebita.IdOrganizacion.HasValue)
+				if (tramiteInmActual.IdOrganizacion.HasValue)
 				{
 					result = true;
 				}
@@ -96,7 +96,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 		{
 			try
 			{
-				if (tramiteInmPruebita != null)
+				if (tramiteInmActual != null)
 				{
 					// The dependent-family check runs before any write; when it fails, nothing is
 					// saved and the checkbox is left as the user set it.
@@ -110,7 +110,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 						// sent back whole, so every field not copied here goes back at its default
 						// value.
 						InscripcionRce inscripcionRce = new InscripcionRce();
-						InscripcionRce inscripcionRce2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, especial: false);
+						InscripcionRce inscripcionRce2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, especial: false);
 						if (inscripcionRce2 != null)
 						{
 							inscripcionRce.IdInscripcion = inscripcionRce2.IdInscripcion;
@@ -131,7 +131,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 					else if (!chkAutTrabajar.Checked)
 					{
 						InscripcionRce inscripcionRce3 = new InscripcionRce();
-						InscripcionRce inscripcionRce4 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, especial: false);
+						InscripcionRce inscripcionRce4 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, especial: false);
 						if (inscripcionRce4 != null)
 						{
 							inscripcionRce3.IdInscripcion = inscripcionRce4.IdInscripcion;
@@ -172,7 +172,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 		{
 			try
 			{
-				if (tramiteInmPruebita != null)
+				if (tramiteInmActual != null)
 				{
 					if (!ValidaConvenioArg())
 					{
@@ -185,7 +185,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 						// sent as null.
 						InscripcionRce inscripcionRce = new InscripcionRce();
 						InscripcionRce inscripcionRce2 = new InscripcionRce();
-						InscripcionRce inscripcionRce3 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, especial: false);
+						InscripcionRce inscripcionRce3 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, especial: false);
 						if (inscripcionRce3 != null)
 						{
 							inscripcionRce.IdInscripcion = inscripcionRce3.IdInscripcion;
@@ -225,7 +225,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 							Globales.ServicioRemoto.InscripcionRceModificar(inscripcionRce);
 							// This read-back assumes the record still exists after the update; a
 							// null result would raise an error that the catch reports.
-							inscripcionRce2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, especial: false);
+							inscripcionRce2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, especial: false);
 							DateTime? fechaVencRes = inscripcionRce2.FechaVencRes;
 							// The foreigner's stay expiry follows the card's residence expiry;
 							// when that is null, the null is passed on as well.
@@ -236,7 +236,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 					{
 						InscripcionRce inscripcionRce4 = new InscripcionRce();
 						InscripcionRce inscripcionRce5 = new InscripcionRce();
-						InscripcionRce inscripcionRce6 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, especial: false);
+						InscripcionRce inscripcionRce6 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, especial: false);
 						if (inscripcionRce6 != null)
 						{
 							inscripcionRce4.IdInscripcion = inscripcionRce6.IdInscripcion;
@@ -267,7 +267,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 								inscripcionRce4.FechaVencRes = Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1);
 							}
 							Globales.ServicioRemoto.InscripcionRceModificar(inscripcionRce4);
-							inscripcionRce5 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, especial: false);
+							inscripcionRce5 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, especial: false);
 							DateTime? fechaVencRes = inscripcionRce5.FechaVencRes;
 							Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, fechaVencRes, "INSCRIPCION CARNET EXTRANJERIA");
 						}
@@ -293,7 +293,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 		{
 			try
 			{
-				if (tramiteInmPruebita != null)
+				if (tramiteInmActual != null)
 				{
 					if (!ValidaAcuerdoMSur())
 					{
@@ -303,7 +303,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 					{
 						InscripcionRce inscripcionRce = new InscripcionRce();
 						InscripcionRce inscripcionRce2 = new InscripcionRce();
-						InscripcionRce inscripcionRce3 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, especial: false);
+						InscripcionRce inscripcionRce3 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, especial: false);
 						if (inscripcionRce3 != null)
 						{
 							inscripcionRce.IdInscripcion = inscripcionRce3.IdInscripcion;
@@ -332,7 +332,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 								inscripcionRce.FechaVencRes = Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(2);
 							}
 							Globales.ServicioRemoto.InscripcionRceModificar(inscripcionRce);
-							inscripcionRce2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, especial: false);
+							inscripcionRce2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, especial: false);
 							DateTime? fechaVencRes = inscripcionRce2.FechaVencRes;
 							Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, fechaVencRes, "INSCRIPCION CARNET EXTRANJERIA");
 						}
@@ -341,7 +341,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 					{
 						InscripcionRce inscripcionRce4 = new InscripcionRce();
 						InscripcionRce inscripcionRce5 = new InscripcionRce();
-						InscripcionRce inscripcionRce6 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, especial: false);
+						InscripcionRce inscripcionRce6 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, especial: false);
 						if (inscripcionRce6 != null)
 						{
 							inscripcionRce4.IdInscripcion = inscripcionRce6.IdInscripcion;
@@ -370,7 +370,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 								inscripcionRce4.FechaVencRes = Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1);
 							}
 							Globales.ServicioRemoto.InscripcionRceModificar(inscripcionRce4);
-							inscripcionRce5 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, especial: false);
+							inscripcionRce5 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, especial: false);
 							DateTime? fechaVencRes = inscripcionRce5.FechaVencRes;
 							Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, fechaVencRes, "INSCRIPCION CARNET EXTRANJERIA");
 						}
@@ -396,7 +396,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 		{
 			try
 			{
-				if (tramiteInmPruebita != null)
+				if (tramiteInmActual != null)
 				{
 					if (!ValidaRegularizaResidencia())
 					{
@@ -406,7 +406,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 					{
 						InscripcionRce inscripcionRce = new InscripcionRce();
 						InscripcionRce inscripcionRce2 = new InscripcionRce();
-						InscripcionRce inscripcionRce3 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, especial: false);
+						InscripcionRce inscripcionRce3 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, especial: false);
 						if (inscripcionRce3 != null)
 						{
 							inscripcionRce.IdInscripcion = inscripcionRce3.IdInscripcion;
@@ -433,7 +433,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 								inscripcionRce.FechaVencRes = Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(2);
 							}
 							Globales.ServicioRemoto.InscripcionRceModificar(inscripcionRce);
-							inscripcionRce2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, especial: false);
+							inscripcionRce2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, especial: false);
 							DateTime? fechaVencRes = inscripcionRce2.FechaVencRes;
 							Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, fechaVencRes, "INSCRIPCION CARNET EXTRANJERIA");
 						}
@@ -442,7 +442,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 					{
 						InscripcionRce inscripcionRce4 = new InscripcionRce();
 						InscripcionRce inscripcionRce5 = new InscripcionRce();
-						InscripcionRce inscripcionRce6 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, especial: false);
+						InscripcionRce inscripcionRce6 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, especial: false);
 						if (inscripcionRce6 != null)
 						{
 							inscripcionRce4.IdInscripcion = inscripcionRce6.IdInscripcion;
@@ -467,7 +467,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 								inscripcionRce4.FechaVencRes = Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1);
 							}
 							Globales.ServicioRemoto.InscripcionRceModificar(inscripcionRce4);
-							inscripcionRce5 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, especial: false);
+							inscripcionRce5 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, especial: false);
 							DateTime? fechaVencRes = inscripcionRce5.FechaVencRes;
 							Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, fechaVencRes, "INSCRIPCION CARNET EXTRANJERIA");
 						}

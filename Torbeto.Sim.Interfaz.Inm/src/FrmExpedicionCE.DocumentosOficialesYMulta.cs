@@ -266,7 +266,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                InscripcionRce ir2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                InscripcionRce ir2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                 if (ir2 != null)
                 {
                     Globales.ServicioRemoto.InscripcionRceActualizarOfiInt(ir2.IdInscripcion, Convert.ToDateTime(this.ctlFechaInterpol.Text).Date, this.ctlInterpol.Text, Globales.ParametroMaestro["ID_DOC_INTERPOL"]);
@@ -287,7 +287,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                InscripcionRce ir1 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                InscripcionRce ir1 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                 if (ir1 != null)
                 {
                     Globales.ServicioRemoto.InscripcionRceActualizarOfiMinInt(ir1.IdInscripcion, Convert.ToDateTime(this.ctlFechaOficMinInter.Text).Date, this.ctlMinInter.Text, Globales.ParametroMaestro["ID_DOC_OFICIOMININTER"]);
@@ -299,7 +299,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         // The record is read again so that FechaOficio reflects the document just
                         // stored. The expiry dates are computed from it.
-                        InscripcionRce ir3 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                        InscripcionRce ir3 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                         // A fresh object carries only the copied fields plus the new expiry date
                         // into InscripcionRceModificar.
                         InscripcionRce ir4 = new InscripcionRce();
@@ -374,7 +374,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             colPreImpresion = Globales.ServicioRemoto.ImpresionRceListar("C", "P");
             foreach (ImpresionRce ir in colPreImpresion)
             {
-                if (tramiteInmPruebita.NumeroTramite == ir.NumeroTramite)
+                if (tramiteInmActual.NumeroTramite == ir.NumeroTramite)
                 {
                     bPreImpreso = true;
                     break;
@@ -400,7 +400,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool ValidarImpresion()
         {
-            CarnetExtranjeria ce = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmPruebita.NumeroTramite);
+            CarnetExtranjeria ce = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmActual.NumeroTramite);
             if (ce != null)
             {
                 if (ce.Impreso == true)
@@ -471,7 +471,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             DateTime _FechaControl;
             DateTime fechaInicialMulta;
-            DateTime FechaInicio = tramiteInmPruebita.FechaHoraReg;
+            DateTime FechaInicio = tramiteInmActual.FechaHoraReg;
             if (Beneficiario != null)
             {
                     if (!ValidaRefugiadoAsilado() && v_TramPrevio != null)
@@ -617,7 +617,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             colCEPer = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(Beneficiario.IdPersona);
                             if (colCEPer.Count == 0)
                             {
-                                Globales.ServicioRemoto.ConstanciaMovMigraLeer(tramiteInmPruebita.NumeroTramite);
+                                Globales.ServicioRemoto.ConstanciaMovMigraLeer(tramiteInmActual.NumeroTramite);
                             }
                         }
                     }
@@ -644,12 +644,12 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The procedure is reloaded from the service first, so the stage and the user controls
             // show the stored state.
-            tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-            m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+            m_etapaActual = UE.EtapaActual(tramiteInmActual);
 
-            UT_TramiteCargado(this.UT, tramiteInmPruebita);
+            UT_TramiteCargado(this.UT, tramiteInmActual);
             UT.ActualilizarEstadoTramite();
-            UT.CargarEtapas(tramiteInmPruebita);
+            UT.CargarEtapas(tramiteInmActual);
             UB.HabilitaAsocBen(false);
         }
 
@@ -755,8 +755,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         this.ctlCodEntidad.Text = org.IdOrganizacion.ToString();
                         this.ctlEntidad.Text = org.Nombre;
-                        Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(org.IdOrganizacion, tramiteInmPruebita.NumeroTramite);
-                        tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+                        Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(org.IdOrganizacion, tramiteInmActual.NumeroTramite);
+                        tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
 
                     }
                 }

@@ -25,7 +25,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // Fines must be computed before the payments are loaded, because CargarPagos
                 // receives m_multa and m_diasMulta.
-                UP.CargarPagos(tramiteInmPruebita, tipoCalidad, m_multa, m_diasMulta);
+                UP.CargarPagos(tramiteInmActual, tipoCalidad, m_multa, m_diasMulta);
 
                 // The branches depend on ValidaRefugiadoAsilado and ValidaReCarneTizacion, which
                 // are called again in every condition. When the first is true and the second
@@ -93,7 +93,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     List<TramiteInm> TramiteRenoEnviar = new List<TramiteInm>();
                     // TramiteInmEnviar takes a list, so the single current case is wrapped in a
                     // one-item list.
-                    TramiteRenoEnviar.Add(tramiteInmPruebita);
+                    TramiteRenoEnviar.Add(tramiteInmActual);
                     Globales.ServicioRemoto.TramiteInmEnviar(TramiteRenoEnviar, Globales.DependenciaConfigurada,
                              Globales.ServicioRemoto.ParametroLeerUnParam("ID_AREA_INMIGRACION"), Globales.UsuarioActual.IdOperador, m, "CARNET IMPRESO");
 
@@ -115,20 +115,20 @@ namespace Torbeto.Sim.Interfaz.Inm
             // For procedure type 118, a fee receipt of type "1019" is required unless the
             // beneficiary's status is one of the listed IDs or has the "HUM" abbreviation. The
             // abbreviation check reads the status from the remote service on each approval.
-            if (tramiteInmPruebita.IdTipoTramite == 118 && Beneficiario.IdCalidad != 189 &&
+            if (tramiteInmActual.IdTipoTramite == 118 && Beneficiario.IdCalidad != 189 &&
                                    Beneficiario.IdCalidad != 215 && Beneficiario.IdCalidad != 275 &&
                                    Beneficiario.IdCalidad != 276 && Beneficiario.IdCalidad != 277 &&
                                    Beneficiario.IdCalidad != 278 && Beneficiario.IdCalidad != 294 &&
                                    Beneficiario.IdCalidad != 295 && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla != "HUM")
             {
                 Pagos tDocPago = new Pagos();
-                tDocPago = Globales.ServicioRemoto.PagosLeer(tramiteInmPruebita.NumeroTramite, "1019");
+                tDocPago = Globales.ServicioRemoto.PagosLeer(tramiteInmActual.NumeroTramite, "1019");
                 // When no receipt is found, the approval is cancelled and beneficiary association
                 // is disabled.
                 if (tDocPago == null)
                 {
                     UB.HabilitaAsocBen(false);
-                    MessageBox.Show("No se puede Imprimir el Carné ni la Ficha en el trámite " + tramiteInmPruebita.NumeroTramite + ", porque no tiene registrado el Recibo por derecho de trámite, las excepciones según TUPA son los (Asilados, Refugiados y Familiar de Oficial).", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("No se puede Imprimir el Carné ni la Ficha en el trámite " + tramiteInmActual.NumeroTramite + ", porque no tiene registrado el Recibo por derecho de trámite, las excepciones según TUPA son los (Asilados, Refugiados y Familiar de Oficial).", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Cancelar = true;
                 }
             }
@@ -137,7 +137,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // For type 118, Venezuelan nationals with a "HUM" status skip the payment-total check.
             // Every other case must have all payments entered.
-            if(tramiteInmPruebita.IdTipoTramite == 118)
+            if(tramiteInmActual.IdTipoTramite == 118)
             {
                 if((Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM"))
                 {
@@ -164,15 +164,15 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
 
         /// <summary>
-        /// Loads a retrieved case in read-only mode. tramiteInmPruebita must be assigned first,
+        /// Loads a retrieved case in read-only mode. tramiteInmActual must be assigned first,
         /// because the user controls below read the current case.
         /// </summary>
         private void UE_TramiteInmDatos(object sender, TramiteInm tramiteInm)
         {
-            tramiteInmPruebita = tramiteInm;
+            tramiteInmActual = tramiteInm;
             UT.ActualilizarEstadoTramite();
             UT.ActivarControlesporEstado(false);
-            UB.CargarDatosPersona(tramiteInmPruebita);
+            UB.CargarDatosPersona(tramiteInmActual);
             UB.ActivarControlesporEstado(false);
             UE.ControlEtapaModoLectura(true);
             UP.ControlPagoModoLectura(true);
@@ -186,7 +186,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // Clears the form back to a new-case state. The status type resets to "G" and
             // PersonaValida resets to true.
-            this.tramiteInmPruebita = null;
+            this.tramiteInmActual = null;
             this.Beneficiario = null;
             this.rep = null;
             this.PersonaValida = true;

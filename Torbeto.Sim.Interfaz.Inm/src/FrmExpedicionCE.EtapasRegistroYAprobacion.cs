@@ -42,7 +42,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
 				if (MessageBox.Show("Desea Actualizar los datos del Beneficiario", "Mensaje:", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
 					return;
 
-				FrmExtranjero oFrmPer = new FrmExtranjero(Beneficiario, EstadosForm.Modificar, tramiteInmPruebita);
+				FrmExtranjero oFrmPer = new FrmExtranjero(Beneficiario, EstadosForm.Modificar, tramiteInmActual);
 				oFrmPer.ShowDialog();
 				ValidarOrganizacion();
 			}
@@ -54,7 +54,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
 
 				int idMotEnvir = Convert.ToInt32(Globales.ParametroMaestro["ID_MOT_ENVIAR_BIOMETRIA"]);
 				List<TramiteInm> tramitesEnvio = new List<TramiteInm>();
-				tramitesEnvio.Add(tramiteInmPruebita);
+				tramitesEnvio.Add(tramiteInmActual);
 
 				// A single-item list is built because TramiteInmEnviar takes a batch.
 				Globales.ServicioRemoto.TramiteInmEnviar(tramitesEnvio, Globales.DependenciaConfigurada, Globales.ServicioRemoto.ParametroLeerUnParam("ID_AREA_INMIGRACION"), Globales.UsuarioActual.IdOperador, idMotEnvir, "BIOMETRIA INSCRIPCION C.E.");
@@ -72,7 +72,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
 				OcultarModFecIni(false);
 				int idMotEnvir = Convert.ToInt32(Globales.ParametroMaestro["ID_MOT_ENVIAR_IMPRESION"]);
 				List<TramiteInm> tramitesEnvio = new List<TramiteInm>();
-				tramitesEnvio.Add(tramiteInmPruebita);
+				tramitesEnvio.Add(tramiteInmActual);
 
 				Globales.ServicioRemoto.TramiteInmEnviar(tramitesEnvio, Globales.DependenciaConfigurada, Globales.ServicioRemoto.ParametroLeerUnParam("ID_AREA_INMIGRACION"), Globales.UsuarioActual.IdOperador, idMotEnvir, "AUTORIZACION IMPRESION INSCRIPCION C.E.");
 			}
@@ -84,20 +84,20 @@ namespace Torbeto.Sim.Interfaz.Inm {
 				cmdDatosCE.Enabled = true;
 				ctlActualizarDatos.Enabled = false;
 				CarnetExtranjeria ceTemp = new CarnetExtranjeria();
-				ceTemp = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmPruebita.NumeroTramite);
+				ceTemp = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmActual.NumeroTramite);
 				Globales.ServicioRemoto.CarnetExtranjeriaActualizarEntregado(ceTemp.IdCarnet);
 			}
 
 			if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ENTREGA_CE"]) && etapaActual.Estado == "I") {
 				// Convert.ToDateTime parses this literal with the current culture, so the cutoff
 				// depends on the machine's date format.
-				if (tramiteInmPruebita.FechaHora < Convert.ToDateTime("25/04/2018")) {
+				if (tramiteInmActual.FechaHora < Convert.ToDateTime("25/04/2018")) {
 					tabIRCE.SelectedTab = PagePagos;
 				}
 				// Trámites registered on or after the cutoff open the payments tab only outside
 				// dependencias "25" and "100". Earlier trámites always open it, as the previous
 				// condition does.
-				if (tramiteInmPruebita.FechaHora >= Convert.ToDateTime("25/04/2018") && tramiteInmPruebita.IdDependencia.Trim() != "25" && tramiteInmPruebita.IdDependencia.Trim() != "100") {
+				if (tramiteInmActual.FechaHora >= Convert.ToDateTime("25/04/2018") && tramiteInmActual.IdDependencia.Trim() != "25" && tramiteInmActual.IdDependencia.Trim() != "100") {
 					tabIRCE.SelectedTab = PagePagos;
 				}
 			}
@@ -108,13 +108,13 @@ namespace Torbeto.Sim.Interfaz.Inm {
 			// Trámite type 118 must show a receipt under code "1019" unless the beneficiary's
 			// IdCalidad is one of the listed values or its migratory quality has the sigla "HUM".
 			// If the receipt is missing, association is locked and the stage is cancelled.
-			if (tramiteInmPruebita.IdTipoTramite == 118 && Beneficiario != null && Beneficiario.IdCalidad != 189 && Beneficiario.IdCalidad != 215 && Beneficiario.IdCalidad != 275 && Beneficiario.IdCalidad != 276 && Beneficiario.IdCalidad != 277 && Beneficiario.IdCalidad != 278 && Beneficiario.IdCalidad != 294 && Beneficiario.IdCalidad != 295
+			if (tramiteInmActual.IdTipoTramite == 118 && Beneficiario != null && Beneficiario.IdCalidad != 189 && Beneficiario.IdCalidad != 215 && Beneficiario.IdCalidad != 275 && Beneficiario.IdCalidad != 276 && Beneficiario.IdCalidad != 277 && Beneficiario.IdCalidad != 278 && Beneficiario.IdCalidad != 294 && Beneficiario.IdCalidad != 295
 				&& Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla != "HUM") {
 				Pagos pagotipdoc = new Pagos();
-				pagotipdoc = Globales.ServicioRemoto.PagosLeer(tramiteInmPruebita.NumeroTramite, "1019");
+				pagotipdoc = Globales.ServicioRemoto.PagosLeer(tramiteInmActual.NumeroTramite, "1019");
 				if (pagotipdoc == null) {
 					UB.HabilitaAsocBen(false);
-					MessageBox.Show("No se puede Imprimir el Carné ni la Ficha en el trámite " + tramiteInmPruebita.NumeroTramite + ", porque no tiene registrado el Recibo por derecho de trámite, las excepciones según TUPA son los (Asilados, Refugiados y Familiar de Oficial).", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show("No se puede Imprimir el Carné ni la Ficha en el trámite " + tramiteInmActual.NumeroTramite + ", porque no tiene registrado el Recibo por derecho de trámite, las excepciones según TUPA son los (Asilados, Refugiados y Familiar de Oficial).", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					Cancelar = true;
 				}
 			}
@@ -267,7 +267,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
 				}
 				// Venezuelan humanitarian beneficiaries on type 118 need a saved visa. The start
 				// date is locked for them.
-				if (tramiteInmPruebita.IdTipoTramite == 118 && Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM") {
+				if (tramiteInmActual.IdTipoTramite == 118 && Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM") {
 					ctlFechaInicial.Enabled = false;
 					if (!ValidarVisa(tipohumanitarioexistente)) {
 						Cancelar = true;
@@ -375,9 +375,9 @@ namespace Torbeto.Sim.Interfaz.Inm {
 				}
 				// The stages are reloaded from the server, so an open biometrics stage is detected
 				// even if the local copy is stale.
-				UE.CargarEtapas(tramiteInmPruebita);
+				UE.CargarEtapas(tramiteInmActual);
 				List<EtapaTramiteInm> etapastram = new List<EtapaTramiteInm>();
-				etapastram = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(tramiteInmPruebita.NumeroTramite);
+				etapastram = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(tramiteInmActual.NumeroTramite);
 
 				foreach (EtapaTramiteInm eti in etapastram) {
 					if (eti.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_BIOMETRIA"]) && eti.Estado == "I") {
@@ -418,13 +418,13 @@ namespace Torbeto.Sim.Interfaz.Inm {
 
 			// This is the same "1019" receipt rule used on registration, applied again at
 			// approval.
-			if (tramiteInmPruebita.IdTipoTramite == 118 && Beneficiario.IdCalidad != 189 && Beneficiario.IdCalidad != 215 && Beneficiario.IdCalidad != 275 && Beneficiario.IdCalidad != 276 && Beneficiario.IdCalidad != 277 && Beneficiario.IdCalidad != 278 && Beneficiario.IdCalidad != 294 && Beneficiario.IdCalidad != 295
+			if (tramiteInmActual.IdTipoTramite == 118 && Beneficiario.IdCalidad != 189 && Beneficiario.IdCalidad != 215 && Beneficiario.IdCalidad != 275 && Beneficiario.IdCalidad != 276 && Beneficiario.IdCalidad != 277 && Beneficiario.IdCalidad != 278 && Beneficiario.IdCalidad != 294 && Beneficiario.IdCalidad != 295
 				&& Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla != "HUM") {
 				Pagos pagotipdoc = new Pagos();
-				pagotipdoc = Globales.ServicioRemoto.PagosLeer(tramiteInmPruebita.NumeroTramite, "1019");
+				pagotipdoc = Globales.ServicioRemoto.PagosLeer(tramiteInmActual.NumeroTramite, "1019");
 				if (pagotipdoc == null) {
 					UB.HabilitaAsocBen(false);
-					MessageBox.Show("No se puede Imprimir el Carné ni la Ficha en el trámite " + tramiteInmPruebita.NumeroTramite + ", porque no tiene registrado el Recibo por derecho de trámite, las excepciones según TUPA son los (Asilados, Refugiados y Familiar de Oficial).", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show("No se puede Imprimir el Carné ni la Ficha en el trámite " + tramiteInmActual.NumeroTramite + ", porque no tiene registrado el Recibo por derecho de trámite, las excepciones según TUPA son los (Asilados, Refugiados y Familiar de Oficial).", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					Cancelar = true;
 				}
 			}
@@ -435,14 +435,14 @@ namespace Torbeto.Sim.Interfaz.Inm {
 		/// "LM", and its result is not used.
 		/// </summary>
 		private bool IRCEProv() {
-			if (tramiteInmPruebita != null) {
+			if (tramiteInmActual != null) {
 				Dependencia dep = Globales.ServicioRemoto.DependenciaLeer(Globales.DependenciaConfigurada);
 				if (dep.IdDependencia.Trim() == "25")
 					return true;
 				else {
 					// Substring(0, 2) needs a trámite number of at least two characters.
-					if (tramiteInmPruebita.NumeroTramite.Substring(0, 2) != "LM") {
-						Funciones.CalcularEdad(Beneficiario.FechaNacimiento.Date, tramiteInmPruebita.FechaHora);
+					if (tramiteInmActual.NumeroTramite.Substring(0, 2) != "LM") {
+						Funciones.CalcularEdad(Beneficiario.FechaNacimiento.Date, tramiteInmActual.FechaHora);
 						return true;
 					}else
 						return true;	

@@ -220,8 +220,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void UT_TramiteCargado(object sender, TramiteInm m_tramiteInm)
         {
 
-            this.tramiteInmPruebita = m_tramiteInm;
-            this.Beneficiario = Globales.ServicioRemoto.PersonaLeer(this.tramiteInmPruebita.IdPersona);
+            this.tramiteInmActual = m_tramiteInm;
+            this.Beneficiario = Globales.ServicioRemoto.PersonaLeer(this.tramiteInmActual.IdPersona);
             // The status type is looked up in the cached master by the beneficiary's status id; it
             // is passed to the payment control when the delivery stage loads.
             if (this.Beneficiario != null){ tipoCalidad = Globales.CalidadMigratoriaMaestro[this.Beneficiario.IdCalidad].Tipo; }
@@ -255,12 +255,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // recorded fee exemption (m_exoderpagtram5 not null) skips it entirely.
                     // A pending case without receipt "1019" stops loading here, so the stage
                     // handling below never runs. Other cases continue to the read-only setup.
-                    if ((this.tramiteInmPruebita.IdTipoTramite == 118) && this.Beneficiario != null && (this.Beneficiario.IdCalidad != 189 && this.Beneficiario.IdCalidad != 215 && this.Beneficiario.IdCalidad != 275 && this.Beneficiario.IdCalidad != 276 && this.Beneficiario.IdCalidad != 277 && this.Beneficiario.IdCalidad != 278 && this.Beneficiario.IdCalidad != 294 && this.Beneficiario.IdCalidad != 295 && Globales.ServicioRemoto.CalidadMigratoriaLeer(this.Beneficiario.IdCalidad).Sigla != "HUM")) {
+                    if ((this.tramiteInmActual.IdTipoTramite == 118) && this.Beneficiario != null && (this.Beneficiario.IdCalidad != 189 && this.Beneficiario.IdCalidad != 215 && this.Beneficiario.IdCalidad != 275 && this.Beneficiario.IdCalidad != 276 && this.Beneficiario.IdCalidad != 277 && this.Beneficiario.IdCalidad != 278 && this.Beneficiario.IdCalidad != 294 && this.Beneficiario.IdCalidad != 295 && Globales.ServicioRemoto.CalidadMigratoriaLeer(this.Beneficiario.IdCalidad).Sigla != "HUM")) {
                         Pagos vpagos = new Pagos();
-                        vpagos = Globales.ServicioRemoto.PagosLeer(this.tramiteInmPruebita.NumeroTramite, "1019");
+                        vpagos = Globales.ServicioRemoto.PagosLeer(this.tramiteInmActual.NumeroTramite, "1019");
                         if (vpagos == null) {
                             UB.HabilitaAsocBen(false);
-                            MessageBox.Show("No se puede Imprimir el Carné ni la Ficha en el trámite " + this.tramiteInmPruebita.NumeroTramite + ", porque no tiene registrado el Recibo por derecho de trámite, las excepciones según TUPA son los (Asilados, Refugiados y Familiar de Oficial).", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                            MessageBox.Show("No se puede Imprimir el Carné ni la Ficha en el trámite " + this.tramiteInmActual.NumeroTramite + ", porque no tiene registrado el Recibo por derecho de trámite, las excepciones según TUPA son los (Asilados, Refugiados y Familiar de Oficial).", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                             if (m_tramiteInm.EstadoActual == "P") return;
                         }
                     }
@@ -310,7 +310,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 if (MessageBox.Show("Desea Actualizar los datos del Beneficiario", "Mensaje:", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
                                     return;
 
-                                FrmExtranjero frmExtranjero = new FrmExtranjero(Beneficiario, EstadosForm.Modificar, this.tramiteInmPruebita);
+                                FrmExtranjero frmExtranjero = new FrmExtranjero(Beneficiario, EstadosForm.Modificar, this.tramiteInmActual);
                                 frmExtranjero.ShowDialog();
                             }
                         }
@@ -460,12 +460,12 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (tramiteInm != null)
             {
-                tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
-                m_etapaActual = UE.EtapaActual(this.tramiteInmPruebita);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmActual.NumeroTramite, false);
+                m_etapaActual = UE.EtapaActual(this.tramiteInmActual);
 
                 //Valida que el indice coincida y pase el registro de huellas
                 if (m_etapaActual != null && m_etapaActual.IdEtapa == 16 && m_etapaActual.Estado == "F") {
-                    if (!mtd_validacion_biometrica(this.tramiteInmPruebita.NumeroTramite)) {
+                    if (!mtd_validacion_biometrica(this.tramiteInmActual.NumeroTramite)) {
                         System.Windows.Forms.MessageBox.Show("Validacion biometrica Incorrecta","Mensaje",System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
                         return;
                     }
@@ -493,10 +493,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (dephabilitabio == 1)
             {
 
-                Persona bene = Globales.ServicioRemoto.PersonaLeer(this.tramiteInmPruebita.IdPersona);
+                Persona bene = Globales.ServicioRemoto.PersonaLeer(this.tramiteInmActual.IdPersona);
                 Dictionary<string, byte[]> capturas;
 
-                capturas = Globales.ServicioRemoto.MCMImagenBuscarUltimasPorIdPersona(this.tramiteInmPruebita.IdPersona, bene.CodAnterior, bene.IdPaisNacionalidad, new string[] { });
+                capturas = Globales.ServicioRemoto.MCMImagenBuscarUltimasPorIdPersona(this.tramiteInmActual.IdPersona, bene.CodAnterior, bene.IdPaisNacionalidad, new string[] { });
 
                 if (capturas.ContainsKey("F")) {
                     Byte[] capturaTemp;
@@ -508,7 +508,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     capturas.Clear();
                     capturas = null;
 
-                    FrmValidarHuellasEntregaCE frmvalhueentcar = new FrmValidarHuellasEntregaCE(bene.IdPersona.ToString(), capturaTemp, this.tramiteInmPruebita,1,bene);
+                    FrmValidarHuellasEntregaCE frmvalhueentcar = new FrmValidarHuellasEntregaCE(bene.IdPersona.ToString(), capturaTemp, this.tramiteInmActual,1,bene);
                     frmvalhueentcar.ShowDialog();
 
                     if (frmvalhueentcar.match_huella == false){ return false; }
@@ -529,8 +529,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // failure leaves the stage unapproved with Cancelar set.
                 try
                 {
-                    this.tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
-                    m_etapaActual = UE.EtapaActual(this.tramiteInmPruebita);
+                    this.tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmActual.NumeroTramite, false);
+                    m_etapaActual = UE.EtapaActual(this.tramiteInmActual);
 
                     try
                     {
@@ -586,7 +586,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void UB_TramiteCargado(object sender, TramiteInm tramiteInm)
         {
 
-            Beneficiario = Globales.ServicioRemoto.PersonaLeer(this.tramiteInmPruebita.IdPersona);
+            Beneficiario = Globales.ServicioRemoto.PersonaLeer(this.tramiteInmActual.IdPersona);
             UB.CargarDatosBeneficiario();
 
             if (!UB.ValidarPersona())
@@ -604,7 +604,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             Beneficiario = persona;
             // The case is reread so later checks use the stored state after a beneficiary change.
-            tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmActual.NumeroTramite, false);
             tipoCalidad = Globales.CalidadMigratoriaMaestro[this.Beneficiario.IdCalidad].Tipo;
             Funciones.LimpiarControles(grupoMotivo, true, true, true);
             CargarTramitePrevio();
@@ -653,12 +653,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Same fee rule as on load, here as a gate: the stage registration is cancelled
                 // when no receipt "1019" exists. Keep the list of exempt status ids in step with
                 // the copy in UT_TramiteCargado.
-                if ((this.tramiteInmPruebita.IdTipoTramite == 118) && (this.Beneficiario.IdCalidad != 189 && this.Beneficiario.IdCalidad != 215 && this.Beneficiario.IdCalidad != 275 && this.Beneficiario.IdCalidad != 276 && this.Beneficiario.IdCalidad != 277 && this.Beneficiario.IdCalidad != 278 && this.Beneficiario.IdCalidad != 294 && this.Beneficiario.IdCalidad != 295 && Globales.ServicioRemoto.CalidadMigratoriaLeer(this.Beneficiario.IdCalidad).Sigla != "HUM")) {
+                if ((this.tramiteInmActual.IdTipoTramite == 118) && (this.Beneficiario.IdCalidad != 189 && this.Beneficiario.IdCalidad != 215 && this.Beneficiario.IdCalidad != 275 && this.Beneficiario.IdCalidad != 276 && this.Beneficiario.IdCalidad != 277 && this.Beneficiario.IdCalidad != 278 && this.Beneficiario.IdCalidad != 294 && this.Beneficiario.IdCalidad != 295 && Globales.ServicioRemoto.CalidadMigratoriaLeer(this.Beneficiario.IdCalidad).Sigla != "HUM")) {
                     Pagos vpagos = new Pagos();
-                    vpagos = Globales.ServicioRemoto.PagosLeer(this.tramiteInmPruebita.NumeroTramite, "1019");
+                    vpagos = Globales.ServicioRemoto.PagosLeer(this.tramiteInmActual.NumeroTramite, "1019");
                     if (vpagos == null) {
                         UB.HabilitaAsocBen(false);
-                        MessageBox.Show("No se puede Imprimir el Carné ni la Ficha en el trámite " + this.tramiteInmPruebita.NumeroTramite + ", porque no tiene registrado el Recibo por derecho de trámite, las excepciones según TUPA son los (Asilados, Refugiados y Familiar de Oficial).", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                        MessageBox.Show("No se puede Imprimir el Carné ni la Ficha en el trámite " + this.tramiteInmActual.NumeroTramite + ", porque no tiene registrado el Recibo por derecho de trámite, las excepciones según TUPA son los (Asilados, Refugiados y Familiar de Oficial).", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                         Cancelar = true;
                     }
                 }

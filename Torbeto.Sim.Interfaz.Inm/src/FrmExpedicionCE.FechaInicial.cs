@@ -33,10 +33,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // Both the registration and the card are looked up by the current
                         // procedure number. Approval dates come from v_TramPrevio, the previous
                         // procedure, instead.
-                        InscripcionRce ce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                        InscripcionRce ce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                         // A card on record takes precedence. Only when there is none does the code
                         // fall back to the registration record and then to border movements.
-                        CarnetExtranjeria ce3 = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmPruebita.NumeroTramite);
+                        CarnetExtranjeria ce3 = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmActual.NumeroTramite);
                         if (ce3 != null)
                         {
                             // Only for people outside "ARN" who are on neither the treaty flag nor
@@ -592,7 +592,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // This applies only to procedure type 118, nationality "VEN", calidad sigla
                     // "HUM", and a person not yet found by VerificaExistenciaPersonaHumanitaria.
                     // The calidad is read remotely on each call.
-                    if (((tramiteInmPruebita.IdTipoTramite == 118) && (Beneficiario.IdPaisNacionalidad == "VEN")) && (Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM" && !VerificaExistenciaPersonaHumanitaria(Beneficiario.IdPersona)))
+                    if (((tramiteInmActual.IdTipoTramite == 118) && (Beneficiario.IdPaisNacionalidad == "VEN")) && (Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM" && !VerificaExistenciaPersonaHumanitaria(Beneficiario.IdPersona)))
                     {
                         // Movements are searched from the parameter date up to now. The field is
                         // locked so staff cannot type another start date.
@@ -635,7 +635,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     // This is reached for the other refugee cases, and also when the humanitarian
                     // window has movements but none of type "E".
-                    InscripcionRce ce4 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                    InscripcionRce ce4 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                     // A registration only dates the start when this is not a re-issue. Its
                     // official letter date (FechaOficio) is used.
                     if ((ce4 != null) && !ValidaReCarneTizacion())

@@ -33,7 +33,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // inscription exists yet for this procedure number, so the branches below
                     // build a new one with the full constructor. A non-null result means only its
                     // fields are overwritten, keyed by IdInscripcion.
-                    ObjInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                    ObjInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                     // An empty m_motivoTramite is not handled here. It falls to the re-carding
                     // branches further down. If extranjero is null, none of the branches match and
                     // the method returns Valor (false).
@@ -53,12 +53,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // residence expiry is stored as null and the start is the procedure's
                             // own date, not a movement or approval date. This check runs before
                             // the motive is looked at, so it overrides L, C and V.
-                            ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, tramiteInmPruebita.FechaHora, "C", null, UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                            ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, tramiteInmActual.FechaHora, "C", null, UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                             // After registering, the record is read back instead of reusing the
                             // local object. The stay expiry pushed to the foreigner is therefore
                             // whatever the service stored, including any value it derives.
                             Globales.ServicioRemoto.InscripcionRceRegistrar(ObjInscripcionRce);
-                            ObjInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                            ObjInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                             FecVenc = ObjInscripcionRce.FechaVencRes;
                             // A null FecVenc is passed on as is. For these cases the
@@ -94,7 +94,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         // is called and converted separately each time. If it
                                         // returns text that cannot be parsed, the conversion
                                         // throws, the catch handles it, and nothing is registered.
-                                        ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L", Convert.ToDateTime(FechaMovMigra()).AddYears(2), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                        ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L", Convert.ToDateTime(FechaMovMigra()).AddYears(2), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                     }
                                     else if (m_VisaPer.IdMotivoVisa == 34
                                         && (m_VisaPer.IdCalSolicitada == 204 || m_VisaPer.IdCalSolicitada == 205 || m_VisaPer.IdCalSolicitada == 206 || m_VisaPer.IdCalSolicitada == 207))
@@ -102,20 +102,20 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         // Motive 34 gives one year, the same as the fallback. It
                                         // is listed separately so that it can diverge from the
                                         // default without touching the motive-41 rule.
-                                        ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L", Convert.ToDateTime(FechaMovMigra()).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                        ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L", Convert.ToDateTime(FechaMovMigra()).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                     }
                                     else
                                     {
-                                        ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L", Convert.ToDateTime(FechaMovMigra()).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                        ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L", Convert.ToDateTime(FechaMovMigra()).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                     }
                                 }
                                 else
                                 {
-                                    ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L", Convert.ToDateTime(FechaMovMigra()).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                    ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L", Convert.ToDateTime(FechaMovMigra()).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                 }
 
                                 Globales.ServicioRemoto.InscripcionRceRegistrar(ObjInscripcionRce);
-                                ObjInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                ObjInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                                 FecVenc = ObjInscripcionRce.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FecVenc, "INSCRIPCION CARNET EXTRANJERIA");
@@ -132,25 +132,25 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         || m_VisaPer.IdCalSolicitada == 304 || m_VisaPer.IdCalSolicitada == 305 || m_VisaPer.IdCalSolicitada == 306 || m_VisaPer.IdCalSolicitada == 307
                                         || m_VisaPer.IdCalSolicitada == 308 || m_VisaPer.IdCalSolicitada == 309 || m_VisaPer.IdCalSolicitada == 310 || m_VisaPer.IdCalSolicitada == 311))
                                     {
-                                        ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L", Convert.ToDateTime(FechaMovMigra()).AddYears(2), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                        ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L", Convert.ToDateTime(FechaMovMigra()).AddYears(2), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                     }
                                     else if (m_VisaPer.IdMotivoVisa == 34
                                         && (m_VisaPer.IdCalSolicitada == 204 || m_VisaPer.IdCalSolicitada == 205 || m_VisaPer.IdCalSolicitada == 206 || m_VisaPer.IdCalSolicitada == 207))
                                     {
-                                        ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L", Convert.ToDateTime(FechaMovMigra()).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                        ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L", Convert.ToDateTime(FechaMovMigra()).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                     }
                                     else
                                     {
-                                        ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L", Convert.ToDateTime(FechaMovMigra()).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                        ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L", Convert.ToDateTime(FechaMovMigra()).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                     }
                                 }
                                 else
                                 {
-                                    ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L", Convert.ToDateTime(FechaMovMigra()).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                    ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L", Convert.ToDateTime(FechaMovMigra()).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                 }
 
                                 Globales.ServicioRemoto.InscripcionRceRegistrar(ObjInscripcionRce);
-                                ObjInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                ObjInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                                 FecVenc = ObjInscripcionRce.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FecVenc, "INSCRIPCION CARNET EXTRANJERIA");
@@ -176,7 +176,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             // from the previous procedure through
                                             // FechaAproRD(v_TramPrevio), not the current procedure
                                             // date.
-                                            ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", m_CambCalMigPer.FechaVencimiento, UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                            ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", m_CambCalMigPer.FechaVencimiento, UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                         }
                                         else if (m_CambCalMigPer.ConvAcueVencIndef && m_CambCalMigPer.IdCalSolicitada == 314)
                                         {
@@ -185,11 +185,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             // procedure date. Without the flag, 314 gets two years
                                             // from the approval date. For example, an approval on
                                             // 10/01/2019 gives 10/01/2021.
-                                            ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, tramiteInmPruebita.FechaHora, "C", null, UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                            ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, tramiteInmActual.FechaHora, "C", null, UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                         }
                                         else if (!m_CambCalMigPer.ConvAcueVencIndef && m_CambCalMigPer.IdCalSolicitada == 314)
                                         {
-                                            ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(2), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                            ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(2), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                         }
                                         else
                                         {
@@ -202,26 +202,26 @@ namespace Torbeto.Sim.Interfaz.Inm
                                                 || m_CambCalMigPer.IdCalSolicitada == 304 || m_CambCalMigPer.IdCalSolicitada == 305 || m_CambCalMigPer.IdCalSolicitada == 306 || m_CambCalMigPer.IdCalSolicitada == 307
                                                 || m_CambCalMigPer.IdCalSolicitada == 308 || m_CambCalMigPer.IdCalSolicitada == 309 || m_CambCalMigPer.IdCalSolicitada == 310 || m_CambCalMigPer.IdCalSolicitada == 311))
                                             {
-                                                ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(2), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                                ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(2), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                             }
                                             else if (!m_CambCalMigPer.FamResPeru
                                                 && (m_CambCalMigPer.IdCalSolicitada == 204 || m_CambCalMigPer.IdCalSolicitada == 205 || m_CambCalMigPer.IdCalSolicitada == 206 || m_CambCalMigPer.IdCalSolicitada == 207))
                                             {
-                                                ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                                ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                             }
                                             else
                                             {
-                                                ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                                ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                             }
                                         }
                                     }
                                     else
                                     {
-                                        ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                        ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                     }
 
                                     Globales.ServicioRemoto.InscripcionRceRegistrar(ObjInscripcionRce);
-                                    ObjInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                    ObjInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                                     FecVenc = ObjInscripcionRce.FechaVencRes;
                                     Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FecVenc, "INSCRIPCION CARNET EXTRANJERIA");
@@ -239,7 +239,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     {
                                         if (m_CambCalMigPer.IdCalSolicitada == 301)
                                         {
-                                            ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", m_CambCalMigPer.FechaVencimiento, UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                            ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", m_CambCalMigPer.FechaVencimiento, UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                         }
                                         else
                                         {
@@ -251,7 +251,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                                 // even though the flag is set.
                                                 if (m_CambCalMigPer.IdCalSolicitada == 314 || m_CambCalMigPer.IdCalSolicitada == 315)
                                                 {
-                                                    ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, tramiteInmPruebita.FechaHora, "C", null, UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                                    ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, tramiteInmActual.FechaHora, "C", null, UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                                 }
                                                 else
                                                 {
@@ -260,16 +260,16 @@ namespace Torbeto.Sim.Interfaz.Inm
                                                         || m_CambCalMigPer.IdCalSolicitada == 304 || m_CambCalMigPer.IdCalSolicitada == 305 || m_CambCalMigPer.IdCalSolicitada == 306 || m_CambCalMigPer.IdCalSolicitada == 307
                                                         || m_CambCalMigPer.IdCalSolicitada == 308 || m_CambCalMigPer.IdCalSolicitada == 309 || m_CambCalMigPer.IdCalSolicitada == 310 || m_CambCalMigPer.IdCalSolicitada == 311))
                                                     {
-                                                        ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(2), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false); 
+                                                        ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(2), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false); 
                                                     }
                                                     else if (!m_CambCalMigPer.FamResPeru
                                                         && (m_CambCalMigPer.IdCalSolicitada == 204 || m_CambCalMigPer.IdCalSolicitada == 205 || m_CambCalMigPer.IdCalSolicitada == 206 || m_CambCalMigPer.IdCalSolicitada == 207))
                                                     {
-                                                        ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                                        ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                                     }
                                                     else
                                                     {
-                                                        ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                                        ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                                     }
                                                 }
                                             }
@@ -279,7 +279,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                                 // fixed two years from the approval date.
                                                 if (m_CambCalMigPer.IdCalSolicitada == 314 || m_CambCalMigPer.IdCalSolicitada == 315)
                                                 {
-                                                    ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(2), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                                    ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(2), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                                 }
                                                 else
                                                 {
@@ -288,16 +288,16 @@ namespace Torbeto.Sim.Interfaz.Inm
                                                         || m_CambCalMigPer.IdCalSolicitada == 304 || m_CambCalMigPer.IdCalSolicitada == 305 || m_CambCalMigPer.IdCalSolicitada == 306 || m_CambCalMigPer.IdCalSolicitada == 307
                                                         || m_CambCalMigPer.IdCalSolicitada == 308 || m_CambCalMigPer.IdCalSolicitada == 309 || m_CambCalMigPer.IdCalSolicitada == 310 || m_CambCalMigPer.IdCalSolicitada == 311))
                                                     {
-                                                        ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(2), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                                        ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(2), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                                     }
                                                     else if (!m_CambCalMigPer.FamResPeru
                                                         && (m_CambCalMigPer.IdCalSolicitada == 204 || m_CambCalMigPer.IdCalSolicitada == 205 || m_CambCalMigPer.IdCalSolicitada == 206 || m_CambCalMigPer.IdCalSolicitada == 207))
                                                     {
-                                                        ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                                        ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                                     }
                                                     else
                                                     {
-                                                        ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                                        ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                                     }
                                                 }
                                             }
@@ -305,11 +305,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     }
                                     else
                                     {
-                                        ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                        ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                     }
 
                                     Globales.ServicioRemoto.InscripcionRceRegistrar(ObjInscripcionRce);
-                                    ObjInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                    ObjInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                                     FecVenc = ObjInscripcionRce.FechaVencRes;
                                     Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FecVenc, "INSCRIPCION CARNET EXTRANJERIA");
@@ -327,9 +327,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         // A V motive always gets one year from the approval date.
                                         // The nationality check makes no difference to the values
                                         // built here.
-                                        ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "V", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                        ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "V", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                         Globales.ServicioRemoto.InscripcionRceRegistrar(ObjInscripcionRce);
-                                        ObjInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                        ObjInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                                         FecVenc = ObjInscripcionRce.FechaVencRes;
                                         Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FecVenc, "INSCRIPCION CARNET EXTRANJERIA");
@@ -339,9 +339,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     }
                                     else
                                     {
-                                        ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "V", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                                        ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "V", Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                                         Globales.ServicioRemoto.InscripcionRceRegistrar(ObjInscripcionRce);
-                                        ObjInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                        ObjInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                                         FecVenc = ObjInscripcionRce.FechaVencRes;
                                         Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FecVenc, "INSCRIPCION CARNET EXTRANJERIA");
@@ -377,7 +377,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // InscripcionRceModificar.
                             Objeto = new InscripcionRce();
 
-                            Objeto.FechaInicio = tramiteInmPruebita.FechaHora;
+                            Objeto.FechaInicio = tramiteInmActual.FechaHora;
                             Objeto.TipoInicio = "C";
                             Objeto.FechaVencRes = null;
                             Objeto.NroCarnetAnterior = UltimoCarnet() == "" ? null : UltimoCarnet();
@@ -390,7 +390,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             Globales.ServicioRemoto.InscripcionRceModificar(Objeto);
 
-                            Objeto = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                            Objeto = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                             FecVenc = Objeto.FechaVencRes;
                             Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FecVenc, "INSCRIPCION CARNET EXTRANJERIA");
@@ -448,7 +448,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                 Globales.ServicioRemoto.InscripcionRceModificar(Objeto);
 
-                                Objeto = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                Objeto = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                                 FecVenc = Objeto.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FecVenc, "INSCRIPCION CARNET EXTRANJERIA");
@@ -498,7 +498,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                 Globales.ServicioRemoto.InscripcionRceModificar(Objeto);
 
-                                Objeto = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                Objeto = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                                 FecVenc = Objeto.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FecVenc, "INSCRIPCION CARNET EXTRANJERIA");
@@ -571,7 +571,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                     Globales.ServicioRemoto.InscripcionRceModificar(Objeto);
 
-                                    Objeto = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                    Objeto = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                                     FecVenc = Objeto.FechaVencRes;
                                     Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FecVenc, "INSCRIPCION CARNET EXTRANJERIA");
@@ -663,7 +663,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                     Globales.ServicioRemoto.InscripcionRceModificar(Objeto);
 
-                                    Objeto = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                    Objeto = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                                     FecVenc = Objeto.FechaVencRes;
                                     Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FecVenc, "INSCRIPCION CARNET EXTRANJERIA");
@@ -697,7 +697,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                         Globales.ServicioRemoto.InscripcionRceModificar(Objeto);
 
-                                        Objeto = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                        Objeto = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                                         FecVenc = Objeto.FechaVencRes;
                                         Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FecVenc, "INSCRIPCION CARNET EXTRANJERIA");
@@ -723,7 +723,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                         Globales.ServicioRemoto.InscripcionRceModificar(Objeto);
 
-                                        Objeto = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                        Objeto = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                                         FecVenc = Objeto.FechaVencRes;
                                         Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FecVenc, "INSCRIPCION CARNET EXTRANJERIA");
@@ -751,7 +751,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             // The record is read again inside the check instead of trusting the
                             // earlier read. Registration only happens if it is still null.
-                            ObjInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                            ObjInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                             if (ObjInscripcionRce == null && extranjero != null)
                             {
                                 // The HUM check from the other branches is not applied here. Only
@@ -767,9 +767,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     // Re-carding uses type R and takes the previous card from
                                     // UltimoCarnetRecarnetizacion() instead of UltimoCarnet(). An
                                     // empty string from it is stored as null.
-                                    ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, tramiteInmPruebita.FechaHora, "R", null, UltimoCarnetRecarnetizacion() == "" ? null : UltimoCarnetRecarnetizacion(), false, null, null, null, null, null, null, false, false);
+                                    ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, tramiteInmActual.FechaHora, "R", null, UltimoCarnetRecarnetizacion() == "" ? null : UltimoCarnetRecarnetizacion(), false, null, null, null, null, null, null, false, false);
                                     Globales.ServicioRemoto.InscripcionRceRegistrar(ObjInscripcionRce);
-                                    ObjInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                    ObjInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                                     FecVenc = ObjInscripcionRce.FechaVencRes;
 
                                     Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FecVenc, "INSCRIPCION CARNET EXTRANJERIA");
@@ -781,9 +781,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 {
                                     // Here FecIniRCarnTiz() is passed in the expiry position, not
                                     // the start position. The start is the procedure date.
-                                    ObjInscripcionRce = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, tramiteInmPruebita.FechaHora, "R", Convert.ToDateTime(FecIniRCarnTiz()), UltimoCarnetRecarnetizacion() == "" ? null : UltimoCarnetRecarnetizacion(), false, null, null, null, null, null, null, false, false);
+                                    ObjInscripcionRce = new InscripcionRce(tramiteInmActual.NumeroTramite, false, tramiteInmActual.FechaHora, "R", Convert.ToDateTime(FecIniRCarnTiz()), UltimoCarnetRecarnetizacion() == "" ? null : UltimoCarnetRecarnetizacion(), false, null, null, null, null, null, null, false, false);
                                     Globales.ServicioRemoto.InscripcionRceRegistrar(ObjInscripcionRce);
-                                    ObjInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                    ObjInscripcionRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                                     FecVenc = ObjInscripcionRce.FechaVencRes;
 
                                     Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FecVenc, "INSCRIPCION CARNET EXTRANJERIA");
@@ -806,7 +806,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             Objeto = new InscripcionRce();
 
-                            Objeto.FechaInicio = tramiteInmPruebita.FechaHora;
+                            Objeto.FechaInicio = tramiteInmActual.FechaHora;
                             Objeto.TipoInicio = "R";
                             Objeto.FechaVencRes = null;
                             Objeto.NroCarnetAnterior = UltimoCarnetRecarnetizacion() == "" ? null : UltimoCarnetRecarnetizacion();
@@ -817,7 +817,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             Globales.ServicioRemoto.InscripcionRceModificar(Objeto);
 
-                            Objeto = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                            Objeto = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                             FecVenc = Objeto.FechaVencRes;
                             Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FecVenc, "INSCRIPCION CARNET EXTRANJERIA");
@@ -832,7 +832,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             Objeto = new InscripcionRce();
 
-                            Objeto.FechaInicio = tramiteInmPruebita.FechaHora;
+                            Objeto.FechaInicio = tramiteInmActual.FechaHora;
                             Objeto.TipoInicio = "R";
                             // FecIniRCarnTiz() is written to FechaVencRes, matching the create
                             // branch above. If its text cannot be parsed, the conversion throws.
@@ -845,7 +845,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             Globales.ServicioRemoto.InscripcionRceModificar(Objeto);
 
-                            Objeto = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                            Objeto = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                             FecVenc = Objeto.FechaVencRes;
                             Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FecVenc, "INSCRIPCION CARNET EXTRANJERIA");
@@ -875,7 +875,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         ponerCaducidad = false;
 
-                        ObjInscripcionRce2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                        ObjInscripcionRce2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                         ObjExtranjero = Globales.ServicioRemoto.ExtranjeroLeer(Beneficiario.IdPersona);
 
                         
@@ -883,7 +883,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // so the branch chosen assumes it returns the same value on each call.
                         if (ObjInscripcionRce2 == null && !ValidaReCarneTizacion())
                         {
-                            DateTime fechaIniTram = tramiteInmPruebita.FechaHora;
+                            DateTime fechaIniTram = tramiteInmActual.FechaHora;
                             // Only for nationality VEN with HUM quality, and only when
                             // VerificaExistenciaPersonaHumanitaria is false, is the start taken
                             // from the screen. The expiry is then recomputed as that start plus
@@ -918,9 +918,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             // For every other case, the start is the procedure date and the expiry
                             // is whatever m_fechaActual already holds.
-                            ObjInscripcionRce2 = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, fechaIniTram, "T", m_fechaActual, UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
+                            ObjInscripcionRce2 = new InscripcionRce(tramiteInmActual.NumeroTramite, false, fechaIniTram, "T", m_fechaActual, UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null, null, null, null, null, false, false);
                             Globales.ServicioRemoto.InscripcionRceRegistrar(ObjInscripcionRce2);
-                            ObjInscripcionRce2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                            ObjInscripcionRce2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                             FechaVenc = ObjInscripcionRce2.FechaVencRes;
                             // The description text here differs from the other calls by the
@@ -938,7 +938,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // On modification, the start is always reset to the procedure date,
                             // even for the VEN humanitarian case that used the screen date on
                             // creation.
-                            Objeto2.FechaInicio = tramiteInmPruebita.FechaHora;
+                            Objeto2.FechaInicio = tramiteInmActual.FechaHora;
                             Objeto2.TipoInicio = "T";
                             Objeto2.FechaVencRes = m_fechaActual;
                             Objeto2.NroCarnetAnterior = UltimoCarnet() == "" ? null : UltimoCarnet();
@@ -949,7 +949,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             Globales.ServicioRemoto.InscripcionRceModificar(Objeto2);
 
-                            Objeto2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                            Objeto2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                             FechaVenc = Objeto2.FechaVencRes;
                             Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FechaVenc, "INSCRIPCION CARNET EXTRANJERIA");
@@ -962,14 +962,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         else if (ValidaReCarneTizacion() && ObjInscripcionRce2 == null) //POR ANOTACION
                         {
-                            ObjInscripcionRce2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                            ObjInscripcionRce2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                             // If the foreigner record is missing, nothing is written and execution
                             // falls to the final return, so the method returns false.
                             if (ObjInscripcionRce2 == null && ObjExtranjero != null)
                             {
-                                ObjInscripcionRce2 = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, tramiteInmPruebita.FechaHora, "R", Convert.ToDateTime(FecIniRCarnTiz()), UltimoCarnetRecarnetizacion() == "" ? null : UltimoCarnetRecarnetizacion(), false, null, null, null, null, null, null, false, false);
+                                ObjInscripcionRce2 = new InscripcionRce(tramiteInmActual.NumeroTramite, false, tramiteInmActual.FechaHora, "R", Convert.ToDateTime(FecIniRCarnTiz()), UltimoCarnetRecarnetizacion() == "" ? null : UltimoCarnetRecarnetizacion(), false, null, null, null, null, null, null, false, false);
                                 Globales.ServicioRemoto.InscripcionRceRegistrar(ObjInscripcionRce2);
-                                ObjInscripcionRce2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                ObjInscripcionRce2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                                 FechaVenc = ObjInscripcionRce2.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FechaVenc, "INSCRIPCION CARNET EXTRANJERIA");
@@ -980,12 +980,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         else if (ValidaReCarneTizacion() && ObjInscripcionRce2 != null) //POR ANOTACION
                         {
-                            ObjInscripcionRce2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                            ObjInscripcionRce2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                             if (ObjInscripcionRce2 != null && ObjExtranjero != null)
                             {
                                 Objeto2 = new InscripcionRce();
 
-                                Objeto2.FechaInicio = tramiteInmPruebita.FechaHora;
+                                Objeto2.FechaInicio = tramiteInmActual.FechaHora;
                                 Objeto2.TipoInicio = "R";
                                 // As in the other re-carding branches, FecIniRCarnTiz() fills the
                                 // expiry field.
@@ -998,7 +998,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                 Globales.ServicioRemoto.InscripcionRceModificar(Objeto2);
 
-                                Objeto2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                Objeto2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                                 FechaVenc = Objeto2.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FechaVenc, "INSCRIPCION CARNET EXTRANJERIA");

@@ -29,7 +29,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // The remote call runs before the buttons change, so if it throws, the UI keeps
                 // its previous state.
-                Comun.Globales.ServicioRemoto.RegistroEnvioNotificacion(idTipoTramite: tramiteInmPruebita.IdTipoTramite, idNumeroTramite: tramiteInmPruebita.NumeroTramite, iEstadoVerificacionBiometrico: 1, sEtapaObservacion: "BIOMETRÍAS SUBSANADAS", sIdSesion: Comun.Globales.UsuarioActual.IdSesion, idOperador: Comun.Globales.UsuarioActual.IdOperador);
+                Comun.Globales.ServicioRemoto.RegistroEnvioNotificacion(idTipoTramite: tramiteInmActual.IdTipoTramite, idNumeroTramite: tramiteInmActual.NumeroTramite, iEstadoVerificacionBiometrico: 1, sEtapaObservacion: "BIOMETRÍAS SUBSANADAS", sIdSesion: Comun.Globales.UsuarioActual.IdSesion, idOperador: Comun.Globales.UsuarioActual.IdOperador);
                 rbtObservado.Checked = false; rbtSubsanado.Checked = true;
                 rbtSubsanado.BackColor = System.Drawing.Color.YellowGreen;
                 rbtSubsanado.ForeColor = System.Drawing.Color.Black;
@@ -53,8 +53,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void rbtObservado_Click(object sender, EventArgs e)
         {
-            Guid iIdPersona = this.tramiteInmPruebita.IdPersona;
-            Extranjero extranjero = Comun.Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPruebita.IdPersona);
+            Guid iIdPersona = this.tramiteInmActual.IdPersona;
+            Extranjero extranjero = Comun.Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmActual.IdPersona);
             if (extranjero == null)
             {
                 MessageBox.Show("Debe registrar los datos del ciudadano Extranjero", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -92,7 +92,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 rbtSubsanado.Enabled = true;
                 // Here the buttons are updated before the notification call, the reverse of the
                 // Subsanado handler, so a failed call leaves the buttons already marked observed.
-                Comun.Globales.ServicioRemoto.RegistroEnvioNotificacion(idTipoTramite: tramiteInmPruebita.IdTipoTramite, idNumeroTramite: tramiteInmPruebita.NumeroTramite, iEstadoVerificacionBiometrico: 0, sEtapaObservacion: "OBSERVADO POR DATOS BIOMÉTRICOS", sIdSesion: Comun.Globales.UsuarioActual.IdSesion, idOperador: Comun.Globales.UsuarioActual.IdOperador);
+                Comun.Globales.ServicioRemoto.RegistroEnvioNotificacion(idTipoTramite: tramiteInmActual.IdTipoTramite, idNumeroTramite: tramiteInmActual.NumeroTramite, iEstadoVerificacionBiometrico: 0, sEtapaObservacion: "OBSERVADO POR DATOS BIOMÉTRICOS", sIdSesion: Comun.Globales.UsuarioActual.IdSesion, idOperador: Comun.Globales.UsuarioActual.IdOperador);
                 bFlag = false;
             }
             else
@@ -131,7 +131,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             if (oListMovMigra[0].Tipo == "S")
                             {
-                                if (tramiteInmPruebita.IdEtapaActual == 4 || tramiteInmPruebita.IdEtapaActual == 17)
+                                if (tramiteInmActual.IdEtapaActual == 4 || tramiteInmActual.IdEtapaActual == 17)
                                 {
                                     // The value is not used.
                                     DateTime dtFechaControl = oListMovMigra[0].FechaControl;

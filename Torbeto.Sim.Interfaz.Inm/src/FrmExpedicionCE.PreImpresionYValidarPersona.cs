@@ -24,10 +24,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 var tramiteInmAnterior = new InscripcionRce();
                 // The registration is read again from the remote service, so the kept fields
                 // reflect what is stored now rather than what the form loaded earlier.
-                tramiteInmAnterior = Comun.Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite, false);
+                tramiteInmAnterior = Comun.Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite, false);
 
                 // These fields are taken from the stored registration and not from
-                // tramiteInmPruebita, so the void flag, start data, residence expiry and previous
+                // tramiteInmActual, so the void flag, start data, residence expiry and previous
                 // card number stay as they were saved.
                 tramiteInmNuevo.Anulado = tramiteInmAnterior.Anulado;
 
@@ -68,62 +68,62 @@ namespace Torbeto.Sim.Interfaz.Inm
                   }
 
 
-                // From here on, every workflow field is copied one by one from tramiteInmPruebita.
+                // From here on, every workflow field is copied one by one from tramiteInmActual.
                 // A new property on InscripcionRce is not carried over unless a line is added
                 // here.
-                tramiteInmNuevo.Automatico = tramiteInmPruebita.Automatico;
+                tramiteInmNuevo.Automatico = tramiteInmActual.Automatico;
 
-                tramiteInmNuevo.Cancelado = tramiteInmPruebita.Cancelado;
+                tramiteInmNuevo.Cancelado = tramiteInmActual.Cancelado;
 
-                tramiteInmNuevo.Completo = this.tramiteInmPruebita.Completo;
-                tramiteInmNuevo.Culminado = tramiteInmPruebita.Culminado;
-                tramiteInmNuevo.Torbeto = tramiteInmPruebita.Torbeto;
-                tramiteInmNuevo.Errado = tramiteInmPruebita.Errado;
+                tramiteInmNuevo.Completo = this.tramiteInmActual.Completo;
+                tramiteInmNuevo.Culminado = tramiteInmActual.Culminado;
+                tramiteInmNuevo.Torbeto = tramiteInmActual.Torbeto;
+                tramiteInmNuevo.Errado = tramiteInmActual.Errado;
 
-                tramiteInmNuevo.EstadoActual = this.tramiteInmPruebita.EstadoActual;
-                tramiteInmNuevo.EtapaTramite = tramiteInmPruebita.EtapaTramite;
+                tramiteInmNuevo.EstadoActual = this.tramiteInmActual.EstadoActual;
+                tramiteInmNuevo.EtapaTramite = tramiteInmActual.EtapaTramite;
 
-                tramiteInmNuevo.FechaDocSalida = this.tramiteInmPruebita.FechaDocSalida;
-                tramiteInmNuevo.FechaFin = this.tramiteInmPruebita.FechaFin;
-                tramiteInmNuevo.FechaHora = tramiteInmPruebita.FechaHora;
-                tramiteInmNuevo.FechaHoraReg = tramiteInmPruebita.FechaHoraReg;
-                tramiteInmNuevo.Gratuito = tramiteInmPruebita.Gratuito;
+                tramiteInmNuevo.FechaDocSalida = this.tramiteInmActual.FechaDocSalida;
+                tramiteInmNuevo.FechaFin = this.tramiteInmActual.FechaFin;
+                tramiteInmNuevo.FechaHora = tramiteInmActual.FechaHora;
+                tramiteInmNuevo.FechaHoraReg = tramiteInmActual.FechaHoraReg;
+                tramiteInmNuevo.Gratuito = tramiteInmActual.Gratuito;
 
-                tramiteInmNuevo.IdAreaActual = this.tramiteInmPruebita.IdAreaActual;
-                tramiteInmNuevo.IdDepActual = this.tramiteInmPruebita.IdDepActual;
-                tramiteInmNuevo.IdDependencia = tramiteInmPruebita.IdDependencia;
-                tramiteInmNuevo.IdDepOrigen = this.tramiteInmPruebita.IdDepOrigen;
-                tramiteInmNuevo.IdDocGarante = this.tramiteInmPruebita.IdDocGarante;
-                tramiteInmNuevo.IdDocRepresentante = this.tramiteInmPruebita.IdDocRepresentante;
-                tramiteInmNuevo.IdDocSalida = this.tramiteInmPruebita.IdDocSalida;
-                tramiteInmNuevo.IdEtapaActual = this.tramiteInmPruebita.IdEtapaActual;
-                tramiteInmNuevo.IdGarante = this.tramiteInmPruebita.IdGarante;
-                tramiteInmNuevo.IdMotivoCancelacion = tramiteInmPruebita.IdMotivoCancelacion;
-                tramiteInmNuevo.IdMotivoTramite = tramiteInmPruebita.IdMotivoTramite;
-                tramiteInmNuevo.IdMovMigratorio = this.tramiteInmPruebita.IdMovMigratorio;
-                tramiteInmNuevo.IdOrganizacion = this.tramiteInmPruebita.IdOrganizacion;
-                tramiteInmNuevo.IdPersona = tramiteInmPruebita.IdPersona;
-                tramiteInmNuevo.IdRepresentante = this.tramiteInmPruebita.IdRepresentante;
-                tramiteInmNuevo.IdTipoTramite = tramiteInmPruebita.IdTipoTramite;
-                tramiteInmNuevo.IdTramiteActual = tramiteInmPruebita.IdTramiteActual;
-                tramiteInmNuevo.IdUltimaEtapa = this.tramiteInmPruebita.IdUltimaEtapa;
-                tramiteInmNuevo.IdUltimoEvento = this.tramiteInmPruebita.IdUltimoEvento;
-                tramiteInmNuevo.IdUltTipoEvento = this.tramiteInmPruebita.IdUltTipoEvento;
-                tramiteInmNuevo.IdUsrActual = this.tramiteInmPruebita.IdUsrActual;
-                tramiteInmNuevo.IdUsrDigita = this.tramiteInmPruebita.IdUsrDigita;
-                tramiteInmNuevo.Imagenes = this.tramiteInmPruebita.Imagenes;
-                tramiteInmNuevo.ImportadoProv = tramiteInmPruebita.ImportadoProv;
+                tramiteInmNuevo.IdAreaActual = this.tramiteInmActual.IdAreaActual;
+                tramiteInmNuevo.IdDepActual = this.tramiteInmActual.IdDepActual;
+                tramiteInmNuevo.IdDependencia = tramiteInmActual.IdDependencia;
+                tramiteInmNuevo.IdDepOrigen = this.tramiteInmActual.IdDepOrigen;
+                tramiteInmNuevo.IdDocGarante = this.tramiteInmActual.IdDocGarante;
+                tramiteInmNuevo.IdDocRepresentante = this.tramiteInmActual.IdDocRepresentante;
+                tramiteInmNuevo.IdDocSalida = this.tramiteInmActual.IdDocSalida;
+                tramiteInmNuevo.IdEtapaActual = this.tramiteInmActual.IdEtapaActual;
+                tramiteInmNuevo.IdGarante = this.tramiteInmActual.IdGarante;
+                tramiteInmNuevo.IdMotivoCancelacion = tramiteInmActual.IdMotivoCancelacion;
+                tramiteInmNuevo.IdMotivoTramite = tramiteInmActual.IdMotivoTramite;
+                tramiteInmNuevo.IdMovMigratorio = this.tramiteInmActual.IdMovMigratorio;
+                tramiteInmNuevo.IdOrganizacion = this.tramiteInmActual.IdOrganizacion;
+                tramiteInmNuevo.IdPersona = tramiteInmActual.IdPersona;
+                tramiteInmNuevo.IdRepresentante = this.tramiteInmActual.IdRepresentante;
+                tramiteInmNuevo.IdTipoTramite = tramiteInmActual.IdTipoTramite;
+                tramiteInmNuevo.IdTramiteActual = tramiteInmActual.IdTramiteActual;
+                tramiteInmNuevo.IdUltimaEtapa = this.tramiteInmActual.IdUltimaEtapa;
+                tramiteInmNuevo.IdUltimoEvento = this.tramiteInmActual.IdUltimoEvento;
+                tramiteInmNuevo.IdUltTipoEvento = this.tramiteInmActual.IdUltTipoEvento;
+                tramiteInmNuevo.IdUsrActual = this.tramiteInmActual.IdUsrActual;
+                tramiteInmNuevo.IdUsrDigita = this.tramiteInmActual.IdUsrDigita;
+                tramiteInmNuevo.Imagenes = this.tramiteInmActual.Imagenes;
+                tramiteInmNuevo.ImportadoProv = tramiteInmActual.ImportadoProv;
 
-                tramiteInmNuevo.NroDocGarante = this.tramiteInmPruebita.NroDocGarante;
-                tramiteInmNuevo.NroDocRepresentante = this.tramiteInmPruebita.NroDocRepresentante;
-                tramiteInmNuevo.NroDocSalida = this.tramiteInmPruebita.NroDocSalida;
-                tramiteInmNuevo.NumeroTramite = tramiteInmPruebita.NumeroTramite;
-                tramiteInmNuevo.NumeroTramiteOrigen = tramiteInmPruebita.NumeroTramiteOrigen;
+                tramiteInmNuevo.NroDocGarante = this.tramiteInmActual.NroDocGarante;
+                tramiteInmNuevo.NroDocRepresentante = this.tramiteInmActual.NroDocRepresentante;
+                tramiteInmNuevo.NroDocSalida = this.tramiteInmActual.NroDocSalida;
+                tramiteInmNuevo.NumeroTramite = tramiteInmActual.NumeroTramite;
+                tramiteInmNuevo.NumeroTramiteOrigen = tramiteInmActual.NumeroTramiteOrigen;
 
-                tramiteInmNuevo.Observaciones = tramiteInmPruebita.Observaciones;
+                tramiteInmNuevo.Observaciones = tramiteInmActual.Observaciones;
 
-                tramiteInmNuevo.Pagos = tramiteInmPruebita.Pagos;
-                tramiteInmNuevo.Retenido = tramiteInmPruebita.Retenido;
+                tramiteInmNuevo.Pagos = tramiteInmActual.Pagos;
+                tramiteInmNuevo.Retenido = tramiteInmActual.Retenido;
                 // The dependency sent is the one configured for this workstation, not
                 // IdDependencia from the process.
                 Comun.Globales.ServicioRemoto.TramiteInmPreImpresionCE(tramiteInmNuevo, Comun.Globales.DependenciaConfigurada);
@@ -347,7 +347,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     // user is offered the FrmConstanciaMovMig dialog.
                                     if (Beneficiario.IdPaisNacionalidad == "ARN")
                                     {
-                                        var cMovMig = Comun.Globales.ServicioRemoto.ConstanciaMovMigraLeer(tramiteInmPruebita.NumeroTramite);
+                                        var cMovMig = Comun.Globales.ServicioRemoto.ConstanciaMovMigraLeer(tramiteInmActual.NumeroTramite);
                                         if (object.ReferenceEquals(cMovMig, null))
                                         {
                                             var respuesta = MessageBox.Show("La Persona no registra movimientos Migratorios." + "\n" + "¿Desea registrar los datos de la constancia del Archivo de la Nación ?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -355,7 +355,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             // member name, so this matches the Yes button.
                                             if (Convert.ToString(respuesta) == "Yes")
                                             {
-                                                var f = new FrmConstanciaMovMig(tramiteInmPruebita, rd);
+                                                var f = new FrmConstanciaMovMig(tramiteInmActual, rd);
                                                 f.ShowDialog();
                                                 // Returns true once the dialog closes, whatever was
                                                 // entered in it.

@@ -22,7 +22,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             InscripcionRce objRce = new InscripcionRce();
             InscripcionRce datos = new InscripcionRce();
 
-            objRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+            objRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
             if (objRce.FechaVencRes == null)
             {
                 try
@@ -39,7 +39,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     // Reads the inscription again to confirm the update was stored, rather than
                     // trusting the call alone.
-                    datos = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                    datos = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                     // A still-empty expiry after the update blocks the caller just as a failure
                     // would.
@@ -235,7 +235,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             string nuevoNroCarnet = "";
 
-            Extranjero lExtranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPruebita.IdPersona);
+            Extranjero lExtranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmActual.IdPersona);
 
             // An empty, non-null CarnetActual is still returned and stops the list from being
             // read.
@@ -246,7 +246,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
 
             CarnetExtranjeria lCarnetExt = null;
-            List<CarnetExtranjeria> lCarnetExtLista = Globales.ServicioRemoto.CarnetExtranListarporPerso(tramiteInmPruebita.IdPersona);
+            List<CarnetExtranjeria> lCarnetExtLista = Globales.ServicioRemoto.CarnetExtranListarporPerso(tramiteInmActual.IdPersona);
 
             if (lCarnetExtLista.Count > 0)
             {
@@ -271,7 +271,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             string nuevoNroCarnet = "";
 
             CarnetExtranjeria lCarnetExt = null;
-            List<CarnetExtranjeria> lCarnetExtLista = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramiteInmPruebita.IdPersona);
+            List<CarnetExtranjeria> lCarnetExtLista = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramiteInmActual.IdPersona);
 
             if (lCarnetExtLista.Count > 0)
             {
@@ -291,7 +291,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void CargarbtnConvenio()
         {
-            ConstanciaMovMigra vConstanciamovmig = Globales.ServicioRemoto.ConstanciaMovMigraLeer(tramiteInmPruebita.NumeroTramite);
+            ConstanciaMovMigra vConstanciamovmig = Globales.ServicioRemoto.ConstanciaMovMigraLeer(tramiteInmActual.NumeroTramite);
 
             if (vConstanciamovmig != null)
             {
@@ -306,11 +306,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             int idcarnet = 0;
             List<CarnetExtranjeria> lCarnet = new List<CarnetExtranjeria>();
-            lCarnet = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramiteInmPruebita.IdPersona);
+            lCarnet = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramiteInmActual.IdPersona);
 
             foreach (CarnetExtranjeria carne in lCarnet)
             {
-                if (carne.NumeroTramite == tramiteInmPruebita.NumeroTramite && carne.Entregado == true)
+                if (carne.NumeroTramite == tramiteInmActual.NumeroTramite && carne.Entregado == true)
                 {
                     if (carne.IdInscripcion == 0)
                     {
@@ -349,7 +349,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     lTram = new List<TramiteInm>();
                     lTram = Globales.ServicioRemoto.TramiteInmListarPorPerson(Beneficiario.IdPersona);
                     Prorroga objProrroga = new Prorroga();
-                    DateTime xDate = tramiteInmPruebita.FechaHora;
+                    DateTime xDate = tramiteInmActual.FechaHora;
                     // Only the date part is compared, so an extension that ends on the same day as
                     // the trámite still counts.
                     DateTime lFecha = xDate.Date;
@@ -671,7 +671,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // to this trámite's card.
                         if (Globales.ServicioRemoto.CarnetExtranjeriaBuscarNroPreImpreso(txtNumPreImpreso.Text.Trim()) == 0)
                         {
-                            CarnetExtranjeria lCarnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmPruebita.NumeroTramite);
+                            CarnetExtranjeria lCarnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmActual.NumeroTramite);
 
                             int resultado = Globales.ServicioRemoto.CarnetExtranjeriaUpdateNroPreImpreso(lCarnetExt.IdCarnet, txtNumPreImpreso.Text.Trim());
                             // A failed update is only reported: cancelar stays false, so the stage
@@ -710,7 +710,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 oInscripcion.sTipo = "02";
                 oInscripcion.bActivo = true;
-                oInscripcion.sNumeroTramite = tramiteInmPruebita.NumeroTramite;
+                oInscripcion.sNumeroTramite = tramiteInmActual.NumeroTramite;
                 oInscripcionTipo = Globales.ServicioRemoto.ListaFichaInscripcion(oInscripcion);
 
                 switch (oInscripcionTipo.Count)

@@ -23,10 +23,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // Reloads the procedure by its own number so the representative id is current
                 // before it is read.
-                tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
-                if (tramiteInmPruebita.IdRepresentante != null)
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmActual.NumeroTramite, false);
+                if (tramiteInmActual.IdRepresentante != null)
                 {
-                    rep = Globales.ServicioRemoto.AgregadoLeer(this.tramiteInmPruebita.IdRepresentante);
+                    rep = Globales.ServicioRemoto.AgregadoLeer(this.tramiteInmActual.IdRepresentante);
                 }
             }
             catch (Exception e)
@@ -366,9 +366,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void CargarDocumentoOficios()
         {
-            InscripcionRce beneficioMigInt = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite, false);
+            InscripcionRce beneficioMigInt = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite, false);
             // Reloaded here because IdPersona and IdOrganizacion are read further down.
-            this.tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
+            this.tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmActual.NumeroTramite, false);
             if (beneficioMigInt != null)
             {
                 if (beneficioMigInt.IdDocInterpol != null)
@@ -388,8 +388,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 else
                 {
-                    PersonaHumanitariaMRE per = Globales.ServicioRemoto.LeerPersonaMRE(this.tramiteInmPruebita.IdPersona);
-                    PersonaRefMRE per2 = Globales.ServicioRemoto.LeerPersonaRefMRE(this.tramiteInmPruebita.IdPersona);
+                    PersonaHumanitariaMRE per = Globales.ServicioRemoto.LeerPersonaMRE(this.tramiteInmActual.IdPersona);
+                    PersonaRefMRE per2 = Globales.ServicioRemoto.LeerPersonaRefMRE(this.tramiteInmActual.IdPersona);
                     if (per != null)
                     {
                         if (per.sNumeroOficio != null)
@@ -418,7 +418,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // With no registration record, only the humanitarian source is consulted, and the
                 // save button is left as it is.
-                PersonaHumanitariaMRE per = Globales.ServicioRemoto.LeerPersonaMRE(this.tramiteInmPruebita.IdPersona);
+                PersonaHumanitariaMRE per = Globales.ServicioRemoto.LeerPersonaMRE(this.tramiteInmActual.IdPersona);
                 if (per != null)
                 {
                     if (per.sNumeroOficio != null)
@@ -430,10 +430,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
 
             // The procedure's own organization takes precedence over the person's.
-            if (this.tramiteInmPruebita.IdOrganizacion != null)
+            if (this.tramiteInmActual.IdOrganizacion != null)
             {
-                this.ctlCodEntidad.Text = this.tramiteInmPruebita.IdOrganizacion.ToString();
-                this.ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(this.tramiteInmPruebita.IdOrganizacion)).Nombre;
+                this.ctlCodEntidad.Text = this.tramiteInmActual.IdOrganizacion.ToString();
+                this.ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(this.tramiteInmActual.IdOrganizacion)).Nombre;
             }
             else if (this.extranjero != null)
             {
@@ -443,12 +443,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                     this.ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(this.extranjero.IdOrganizacion)).Nombre;
                     // Loading the screen also writes the person's organization onto the procedure.
                     // Later loads then take the branch above.
-                    Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(Convert.ToInt32(this.extranjero.IdOrganizacion), this.tramiteInmPruebita.NumeroTramite);
+                    Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(Convert.ToInt32(this.extranjero.IdOrganizacion), this.tramiteInmActual.NumeroTramite);
                 }
             }
             // Read again after the organization may have been linked, so the check boxes reflect
             // the stored record.
-            InscripcionRce informe = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite,false);
+            InscripcionRce informe = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite,false);
             if (informe != null)
             {
                 this.chkConvenioArg.Checked = informe.ConvenioArg;
@@ -520,7 +520,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     // Venezuelan nationals on a procedure of type 118 whose current quality is HUM
                     // pass even when the earlier procedure is not approved.
-                    if (this.tramiteInmPruebita.IdTipoTramite == 118 &&
+                    if (this.tramiteInmActual.IdTipoTramite == 118 &&
                         this.Beneficiario.IdPaisNacionalidad == "VEN" &&
                         Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM")
                         return true;

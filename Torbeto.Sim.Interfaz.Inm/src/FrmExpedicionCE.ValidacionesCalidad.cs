@@ -30,7 +30,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // Without a loaded procedure nothing is looked up, and the operator sees a message
                 // instead.
-                if (tramiteInmPruebita != null)
+                if (tramiteInmActual != null)
                 {
                     // Beneficiaries whose current status is in this fixed set are resolved from
                     // visa and status-change procedures only. Every other status also takes
@@ -643,7 +643,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool ValidaEtpCA()
         {
             bool estado = false;
-            List<Entidad.EtapaTramiteInm> _listaEtapa = Interfaz.Comun.Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(tramiteInmPruebita.NumeroTramite);
+            List<Entidad.EtapaTramiteInm> _listaEtapa = Interfaz.Comun.Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(tramiteInmActual.NumeroTramite);
             foreach (Entidad.EtapaTramiteInm etp in _listaEtapa)
             {
                 if (etp.IdEtapa == Convert.ToInt32(Interfaz.Comun.Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]))
@@ -679,7 +679,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             foreach (Entidad.CarnetExtranjeria carnetE in carnets)
                             {
-                                if (carnetE.NumeroTramite == tramiteInmPruebita.NumeroTramite)
+                                if (carnetE.NumeroTramite == tramiteInmActual.NumeroTramite)
                                 {
                                     // A card number that is null makes ContarCaracteres throw. The
                                     // exception is then caught below and the method returns false.
@@ -766,7 +766,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 DateTime anio1 = m_fechaActual.AddYears(-1);
                 string anoAnterior = (anio1.Year).ToString().Trim();
                 string anoActual = ((m_fechaActual).Year).ToString().Trim();
-                Entidad.CarnetExtranjeria carnet = Interfaz.Comun.Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmPruebita.NumeroTramite);
+                Entidad.CarnetExtranjeria carnet = Interfaz.Comun.Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmActual.NumeroTramite);
                 // When a card exists, the payment list is fetched again on every pass of this
                 // loop, although it does not depend on tram.
                 foreach (Entidad.TramiteInm tram in tramites)

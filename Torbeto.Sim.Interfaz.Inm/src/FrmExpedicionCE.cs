@@ -231,9 +231,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         public void BloquarDatosObservados_3_Obs()
         {
-            if (tramiteInmPruebita.EstadoActual == "P")
+            if (tramiteInmActual.EstadoActual == "P")
             {
-                m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
 
                 switch (m_etapaActual.IdEtapa)
                 {
@@ -260,7 +260,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {            
             // The RCE inscription must already exist; without it the Interpol data has nowhere to
             // attach, so the save stops before asking for confirmation.
-            InscripcionRce Inscripcion =  Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+            InscripcionRce Inscripcion =  Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
             if (Inscripcion == null)
             {
                 MessageBox.Show("No se pudo grabar la Inscripción, no se registro al sistema los datos del tramite previo correctamente", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -298,12 +298,12 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void ctlGrabarMinInter_Click(object sender, EventArgs e)
         {
-            InscripcionRce Inscripcion =  Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+            InscripcionRce Inscripcion =  Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
             string documento;
             documento = "del Ministerio del Interior";
             // The wording shown in the prompts changes to "del Oficio" for VEN nationals with HUM
             // status on this tramite type.
-            if (Convert.ToInt32(tramiteInmPruebita.IdTipoTramite) == Convert.ToInt32(TipoTramiteIMN.EXPEDICION_CE))
+            if (Convert.ToInt32(tramiteInmActual.IdTipoTramite) == Convert.ToInt32(TipoTramiteIMN.EXPEDICION_CE))
             {
                 if (Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM")
                 {
@@ -323,18 +323,18 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // The duplicate check is skipped when the person already has a refugee record,
                     // and also for humanitarian persons whose IdCalidad is 318, so those cases may
                     // reuse an existing number.
-                    if (VerificaExistenciaPersonaHumanitaria(tramiteInmPruebita.IdPersona) == true)
+                    if (VerificaExistenciaPersonaHumanitaria(tramiteInmActual.IdPersona) == true)
                     {
 
                         if (Beneficiario.IdCalidad != 318)
                         {
-                            if (!VerificaExistenciaPersonaRef(tramiteInmPruebita.IdPersona))
+                            if (!VerificaExistenciaPersonaRef(tramiteInmActual.IdPersona))
                                 oficioMinIntExiste = Globales.ServicioRemoto.OficioMinIntExiste(Globales.ParametroMaestro["ID_DOC_OFICIOMININTER"], ctlMinInter.Text.Trim());
                         }                        
                     }
                     else
                     {
-                        if (!VerificaExistenciaPersonaRef(tramiteInmPruebita.IdPersona))
+                        if (!VerificaExistenciaPersonaRef(tramiteInmActual.IdPersona))
                             oficioMinIntExiste = Globales.ServicioRemoto.OficioMinIntExiste(Globales.ParametroMaestro["ID_DOC_OFICIOMININTER"], ctlMinInter.Text.Trim());
                     }
                     if (oficioMinIntExiste == true)
@@ -407,9 +407,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSHOJARUTA", true, true))
             {
-                if (tramiteInmPruebita != null)
+                if (tramiteInmActual != null)
                 {
-                    FrmHojaRuta fHojaRuta = new FrmHojaRuta(tramiteInmPruebita);
+                    FrmHojaRuta fHojaRuta = new FrmHojaRuta(tramiteInmActual);
                     fHojaRuta.ShowDialog();
                 }
             }
@@ -419,9 +419,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSREQUISITOS", true, true))
             {
-                if (tramiteInmPruebita != null)
+                if (tramiteInmActual != null)
                 {
-                    FrmRequisito fReq = new FrmRequisito(tramiteInmPruebita.NumeroTramite, Beneficiario.IdCalidad, false);
+                    FrmRequisito fReq = new FrmRequisito(tramiteInmActual.NumeroTramite, Beneficiario.IdCalidad, false);
                     fReq.ShowDialog();
                 }
             }
@@ -429,18 +429,18 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void CmdDocumentoAdjuntoAgencia_Click(System.Object sender, System.EventArgs e)
         {
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
-                FrmDocumentosAdjuntos Docs = new FrmDocumentosAdjuntos(tramiteInmPruebita.NumeroTramite);
+                FrmDocumentosAdjuntos Docs = new FrmDocumentosAdjuntos(tramiteInmActual.NumeroTramite);
                 Docs.ShowDialog();
             }
         }
         
         private void cmdDatosCE_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
-                FrmDatosCE tDatosCE = new FrmDatosCE(tramiteInmPruebita);
+                FrmDatosCE tDatosCE = new FrmDatosCE(tramiteInmActual);
                 tDatosCE.ShowDialog();
             }
         }
@@ -458,7 +458,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             string tipoOrg = "T";
 
-            if (tramiteInmPruebita == null)
+            if (tramiteInmActual == null)
             {
                 MessageBox.Show("No existe ningun tramite seleccionado, no puede asociar Entidad", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -473,12 +473,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     return;
                 }
-                Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(fEnti.Resultado.IdOrganizacion, tramiteInmPruebita.NumeroTramite);
-                Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmPruebita.IdPersona, fEnti.Resultado.IdOrganizacion, "INSCRIPCION RCE");
+                Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(fEnti.Resultado.IdOrganizacion, tramiteInmActual.NumeroTramite);
+                Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmActual.IdPersona, fEnti.Resultado.IdOrganizacion, "INSCRIPCION RCE");
 
-                tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-                ctlCodEntidad.Text = tramiteInmPruebita.IdOrganizacion.ToString();
-                ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(tramiteInmPruebita.IdOrganizacion)).Nombre;
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                ctlCodEntidad.Text = tramiteInmActual.IdOrganizacion.ToString();
+                ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(tramiteInmActual.IdOrganizacion)).Nombre;
             }
             // The dialog is disposed whether or not the user confirmed, but not on the early
             // return after the Yes/No question.
@@ -487,7 +487,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdVerEntidad_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita == null)
+            if (tramiteInmActual == null)
             {
                 MessageBox.Show("No existe ningun tramite seleccionado, No puede ver Organización", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -509,14 +509,14 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdQuitarEntidad_Click(object sender, EventArgs e)
         {
-            // This reads tramiteInmPruebita without a null check, unlike the associate and view
+            // This reads tramiteInmActual without a null check, unlike the associate and view
             // buttons.
-            if (tramiteInmPruebita.IdOrganizacion != null && ctlCodEntidad.Text != "")
+            if (tramiteInmActual.IdOrganizacion != null && ctlCodEntidad.Text != "")
             {
-                Globales.ServicioRemoto.TramiteInmDesasociarOrganizacion(Convert.ToInt32(ctlCodEntidad.Text), tramiteInmPruebita.NumeroTramite);
-                Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmPruebita.IdPersona, null, "INSCRIPCION RCE");
+                Globales.ServicioRemoto.TramiteInmDesasociarOrganizacion(Convert.ToInt32(ctlCodEntidad.Text), tramiteInmActual.NumeroTramite);
+                Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmActual.IdPersona, null, "INSCRIPCION RCE");
 
-                tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
                 ctlCodEntidad.Text = "";
                 ctlEntidad.Text = "";
 
@@ -551,7 +551,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 InscripcionRce Inscripcion = new InscripcionRce();
                 InscripcionRce Inscripcion2 = new InscripcionRce();
 
-                InscripcionRce inscripcion =  Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false); ;
+                InscripcionRce inscripcion =  Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false); ;
 
                 if (inscripcion != null)
                 {
@@ -605,12 +605,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                     Globales.ServicioRemoto.InscripcionRceModificar(Inscripcion);
                     // The stored expiry is read back after the update and that value, not the
                     // locally computed one, is pushed to the person's stay expiry and the card.
-                    Inscripcion2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                    Inscripcion2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                     FechaID = Inscripcion2.FechaVencRes;
 
                     Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FechaID, "INSCRIPCION CARNET EXTRANJERIA");
                     
-                    CarnetExtranjeria car = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmPruebita.NumeroTramite);
+                    CarnetExtranjeria car = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmActual.NumeroTramite);
                     if (car != null)
                     {
                         // The card's expiry is only overwritten when it already had one; FechaID
@@ -629,18 +629,18 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void btnConvenio_Click(System.Object sender, System.EventArgs e)
         {
-            m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
+            m_etapaActual = UE.EtapaActual(tramiteInmActual);
 
             // The agreement form is editable only when the current stage is the
             // beneficiary-association stage and its state is "I"; otherwise it opens read-only.
             if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && m_etapaActual.Estado == "I")
             {
-                FrmConstanciaMovMig fAcuerd = new FrmConstanciaMovMig(tramiteInmPruebita, EstadosForm.Modificar, rd);
+                FrmConstanciaMovMig fAcuerd = new FrmConstanciaMovMig(tramiteInmActual, EstadosForm.Modificar, rd);
                 fAcuerd.ShowDialog();
             }
             else
             {
-                FrmConstanciaMovMig fAcuerd = new FrmConstanciaMovMig(tramiteInmPruebita, EstadosForm.Explorar, rd);
+                FrmConstanciaMovMig fAcuerd = new FrmConstanciaMovMig(tramiteInmActual, EstadosForm.Explorar, rd);
                 fAcuerd.ShowDialog();
             }
         }
@@ -666,15 +666,15 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (tabIRCE.SelectedTab.Name == "PageTramite")
             {
-                if (tramiteInmPruebita != null)
+                if (tramiteInmActual != null)
                 {
-                    tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+                    tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
                     ActualizarTramite();
                 }
             }
             else if (tabIRCE.SelectedTab.Name == "PageEtapa")
             {
-                if (tramiteInmPruebita == null)
+                if (tramiteInmActual == null)
                 {
                     // Returning to the first tab without a tramite keeps the stage and payment
                     // views from loading with no data.
@@ -684,16 +684,16 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
                 // cuando cargamos la etapa actual
-                if (tramiteInmPruebita != null)
+                if (tramiteInmActual != null)
                 {
 
-                    UE.CargarEtapas(tramiteInmPruebita);
+                    UE.CargarEtapas(tramiteInmActual);
 
                     DiasMulta();
                     // Payments load on this page only when the computed fine days are at most 365.
                     if (m_diasMulta <= 365)
                     {
-                        UP.CargarPagos(tramiteInmPruebita, tipoCalidad, m_multa, m_diasMulta);
+                        UP.CargarPagos(tramiteInmActual, tipoCalidad, m_multa, m_diasMulta);
                         if (UP.PagosIngresados())
                         {
                             UP.SoloLecturaGrilla = true;
@@ -704,7 +704,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
                 // si no esta en proceso todo modo lectura
-                if (tramiteInmPruebita.EstadoActual != "P")
+                if (tramiteInmActual.EstadoActual != "P")
                 {
                     UT.ActivarControlesporEstado(false);
                     UB.ActivarControlesporEstado(false);
@@ -716,7 +716,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             else if (tabIRCE.SelectedTab.Name == "PagePagos")
             {
-                if (tramiteInmPruebita == null)
+                if (tramiteInmActual == null)
                 {
                     tabIRCE.SelectedIndex = 0;
                     MessageBox.Show("No hay un tramite seleccionado, no se pude mostrar los pagos", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -724,7 +724,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 else
                 {
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
                         if (Beneficiario == null)
                         {
@@ -739,11 +739,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                             UP.MostrarGrabar = true;
                             UP.MostrarExonerar = true;
                         }
-                        EtapaTramiteInm etapaActual = UE.EtapaActual(tramiteInmPruebita);
+                        EtapaTramiteInm etapaActual = UE.EtapaActual(tramiteInmActual);
 
                         m_etapaActual = etapaActual;
                         DiasMulta();
-                        UP.CargarPagos(tramiteInmPruebita, tipoCalidad, m_multa, m_diasMulta);
+                        UP.CargarPagos(tramiteInmActual, tipoCalidad, m_multa, m_diasMulta);
 
                         // Once payments are entered the grid is locked and the method returns, so
                         // the read-only check for non-"P" tramites below is skipped in that case.
@@ -773,7 +773,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                         }
 
-                        if (tramiteInmPruebita.EstadoActual != "P")
+                        if (tramiteInmActual.EstadoActual != "P")
                         {
                             UT.ActivarControlesporEstado(false);
                             UB.ActivarControlesporEstado(false);
@@ -793,7 +793,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (Beneficiario != null)
             {
-                FrmExtranjero fextranj = new FrmExtranjero(Beneficiario, EstadosForm.Modificar, tramiteInmPruebita);
+                FrmExtranjero fextranj = new FrmExtranjero(Beneficiario, EstadosForm.Modificar, tramiteInmActual);
                 AuditoriaConsultaData.registrarAuditoriaConsulta(Beneficiario.IdPersona, "", this.Text.Trim(), "PE", "");
                 fextranj.ShowDialog();   
             }

@@ -90,7 +90,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private EtapaTramiteInm m_etapaActual;
         private List<Persona> m_listaBeneficiarios;
         private List<Prorroga> m_listaProrrogas;
-        private TramiteInm tramiteInmPrueb;
+        private TramiteInm tramiteInmActual;
         private CambioCalMig m_CCM;
         private DocumentoOficial m_DocumentoResolucion = null;
         private TimeSpan Dias2;
@@ -886,29 +886,29 @@ namespace Torbeto.Sim.Interfaz.Inm
             switch (this.tabProrroga.SelectedTab.Name)
             {
                 case "tabPage1":
-                    if (this.tramiteInmPrueb == null)
+                    if (this.tramiteInmActual == null)
                     {
                         tabProrroga.SelectedIndex = 0;
                         return;
                     }
-                    this.UE.CargarEtapas(this.tramiteInmPrueb);
-                    this.UT.CargarEtapas(this.tramiteInmPrueb);
+                    this.UE.CargarEtapas(this.tramiteInmActual);
+                    this.UT.CargarEtapas(this.tramiteInmActual);
                     this.ActualizarTramite();
                     return;
                      
                 case "tabPage2":
-                    if (tramiteInmPrueb == null)
+                    if (tramiteInmActual == null)
                     {
                         tabProrroga.SelectedIndex = 0;
                         MessageBox.Show("No hay un tramite seleccionado, no se pueden mostrar las Etapas", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
                     this.ActualizarTramite();
-                    UT.CargarEtapas(tramiteInmPrueb);
-                    UE.CargarEtapas(tramiteInmPrueb);
+                    UT.CargarEtapas(tramiteInmActual);
+                    UE.CargarEtapas(tramiteInmActual);
                     DiasMulta();
                     // Cases not in state P are shown read-only.
-                    if (tramiteInmPrueb.EstadoActual != "P")
+                    if (tramiteInmActual.EstadoActual != "P")
                     {
                         UT.ActivarControlesporEstado(false);
                         UB.ActivarControlesporEstado(false);
@@ -917,7 +917,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     break;
                 case "tabPage3":
-                    if (tramiteInmPrueb == null)
+                    if (tramiteInmActual == null)
                     {
                         tabProrroga.SelectedIndex = 0;
                         MessageBox.Show("No hay un tramite seleccionado, no se pueden mostrar los pagos", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -942,7 +942,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         UP.MostrarOrdenCobranza = false;
                     }
                     DiasMulta();
-                    UP.CargarPagos(this.tramiteInmPrueb, tipoCalidad, m_multa, m_diasMulta);
+                    UP.CargarPagos(this.tramiteInmActual, tipoCalidad, m_multa, m_diasMulta);
                     // Once payments are entered, saving, searching and exonerating are disabled,
                     // though the grid stays editable.
                     if (UP.PagosIngresados() == true)
@@ -1096,7 +1096,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // A stored prórroga's expiry takes precedence over the card's own residence expiry.
             // BloquaControlesHumanitario and UE_EtapasAprobar later parse this label back as a
             // date.
-            m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(this.tramiteInmPrueb.NumeroTramite, true);
+            m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(this.tramiteInmActual.NumeroTramite, true);
             if ((m_prorroga != null))
             {
                 lblCeFvencRes2.Text = System.Convert.ToString(m_prorroga.FechaVencimiento.ToShortDateString());
@@ -1107,7 +1107,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 lblCeFvencRes2.Text = (Convert.ToDateTime(v_carnet.FechaVencRes).ToShortDateString());
             }
 
-            m_persona = Globales.ServicioRemoto.PersonaLeer(this.tramiteInmPrueb.IdPersona);
+            m_persona = Globales.ServicioRemoto.PersonaLeer(this.tramiteInmActual.IdPersona);
             m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(IdPersona, 1);
             MovMigra v_MovMigra;
             string v_IdMigMigratorio;
@@ -1187,10 +1187,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             // A garante or representante without nationality only raises a message; loading
             // continues.
-            if (tramiteInmPrueb.IdGarante != null)
+            if (tramiteInmActual.IdGarante != null)
             {
                 Agregado v_ga;
-                v_ga = Globales.ServicioRemoto.AgregadoLeer(tramiteInmPrueb.IdGarante);
+                v_ga = Globales.ServicioRemoto.AgregadoLeer(tramiteInmActual.IdGarante);
                 if (v_ga != null)
                 {
                     if (v_ga.IdNacionalidad == null)
@@ -1200,10 +1200,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
             }
 
-            if (tramiteInmPrueb.IdRepresentante != null)
+            if (tramiteInmActual.IdRepresentante != null)
             {
                 Agregado v_re;
-                v_re = Globales.ServicioRemoto.AgregadoLeer(tramiteInmPrueb.IdRepresentante);
+                v_re = Globales.ServicioRemoto.AgregadoLeer(tramiteInmActual.IdRepresentante);
                 if (v_re != null)
                 {
                     if (v_re.IdNacionalidad == null)
@@ -1216,7 +1216,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             Extranjero exEntidad = Globales.ServicioRemoto.ExtranjeroLeer(IdPersona);
 
             List<MovMigra> ListaMov = new List<MovMigra>();
-            ListaMov = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(this.tramiteInmPrueb.IdPersona, 1);
+            ListaMov = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(this.tramiteInmActual.IdPersona, 1);
 
 
             // This reads the card of Beneficiario rather than IdPersona, so Beneficiario must be
@@ -1237,7 +1237,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // after a message.
                     if (v_carnetExtranjeria.FechaVencRes != null)
                     {
-                        if (this.tramiteInmPrueb.FechaHora >= FechaCambNL.Date)
+                        if (this.tramiteInmActual.FechaHora >= FechaCambNL.Date)
                         {
 
                             // Cases registered on or after FechaCambNL whose quality is not in
@@ -1326,22 +1326,22 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // The resolution document is looked up by type in the order RDI, RIN, RGE, and the
             // first one found is kept. cmdResolucion_Click repeats the same order.
-            m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmPrueb.NumeroTramite, "RDI");
+            m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmActual.NumeroTramite, "RDI");
             if ((m_DocumentoResolucion == null))
             {
-                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmPrueb.NumeroTramite, "RIN");
+                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmActual.NumeroTramite, "RIN");
             }
             if ((m_DocumentoResolucion == null))
             {
-                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmPrueb.NumeroTramite, "RGE");
+                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmActual.NumeroTramite, "RGE");
             }
-            m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(this.tramiteInmPrueb.IdPersona, 1);
+            m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(this.tramiteInmActual.IdPersona, 1);
             if (((m_movmigraLista != null)) && (m_movmigraLista.Count > 0))
             {
-                CargarProrrogas(this.tramiteInmPrueb.IdPersona, m_movmigraLista[0].IdMovMigratorio);
+                CargarProrrogas(this.tramiteInmActual.IdPersona, m_movmigraLista[0].IdMovMigratorio);
             }
 
-            Globales.ServicioRemoto.TramiteLeer(this.tramiteInmPrueb.NumeroTramite);
+            Globales.ServicioRemoto.TramiteLeer(this.tramiteInmActual.NumeroTramite);
         }
 
         /// <summary>
@@ -1351,7 +1351,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             bool v_existePAgoTAE = false;
             DateTime v_fecha = Globales.ServicioRemoto.FechaActual();
-            Extranjero v_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(this.tramiteInmPrueb.IdPersona);
+            Extranjero v_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(this.tramiteInmActual.IdPersona);
 
 
             if ((v_extranjero != null))
@@ -1387,13 +1387,13 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             bool v_existePAgoTAE = false;
             DateTime v_fecha = Globales.ServicioRemoto.FechaActual();
-            Extranjero v_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(this.tramiteInmPrueb.IdPersona);
+            Extranjero v_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(this.tramiteInmActual.IdPersona);
 
 
             if ((v_extranjero != null))
             {
                 int v_idInscrip = System.Convert.ToInt32(v_extranjero.UltimaInscripcion);
-                List<CarnetExtranjeria> v_carnetListaCE = Globales.ServicioRemoto.CarnetExtranListarporPerso(tramiteInmPrueb.IdPersona);
+                List<CarnetExtranjeria> v_carnetListaCE = Globales.ServicioRemoto.CarnetExtranListarporPerso(tramiteInmActual.IdPersona);
                 if (v_idInscrip != 0)
                 {
                     pagosTAE = Globales.ServicioRemoto.PagoTasaAnualListarPorIdInscripcion(v_idInscrip);
@@ -1525,7 +1525,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             else
             {
 
-                this.colDocAdjuntos = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmPrueb.NumeroTramite);
+                this.colDocAdjuntos = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmActual.NumeroTramite);
                 if (Beneficiario == null)
                 {
                     MessageBox.Show("El Trámite no tiene persona asociada, por favor asociar una persona", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1541,7 +1541,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool ValidarDocAdj()
         {
-            this.colDocAdjuntos = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmPrueb.NumeroTramite);
+            this.colDocAdjuntos = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmActual.NumeroTramite);
             if (this.colDocAdjuntos.Count <= 2)
             {
                 MessageBox.Show("INVALIDO NO se puede Aprobar, Antes debe Grabar en DOCUMENTOS ADJUNTOS", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1558,7 +1558,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool ValidarProrroga()
         {
 
-            m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(this.tramiteInmPrueb.NumeroTramite, false);
+            m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(this.tramiteInmActual.NumeroTramite, false);
             if ((m_prorroga == null))
             {
                 MessageBox.Show("Falta Grabar PRORROGA de la RESIDENCIA", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1772,23 +1772,23 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void cmdDocumentosAdjuntos_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPrueb != null)
+            if (tramiteInmActual != null)
             {
-                if (tramiteInmPrueb.Completo == false)
+                if (tramiteInmActual.Completo == false)
                 {
-                    this.m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+                    this.m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
                     if (m_persona != null)
                     {
-                        FrmRequisito v_frmRequisito = new FrmRequisito(tramiteInmPrueb.NumeroTramite, Beneficiario.IdCalidad, false);
+                        FrmRequisito v_frmRequisito = new FrmRequisito(tramiteInmActual.NumeroTramite, Beneficiario.IdCalidad, false);
                         v_frmRequisito.ShowDialog();
                     }
                 }
                 else
                 {
-                    m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+                    m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
                     if ((m_persona != null))
                     {
-                        FrmRequisito v_frmRequisito = new FrmRequisito(tramiteInmPrueb.NumeroTramite, Beneficiario.IdCalidad, false);
+                        FrmRequisito v_frmRequisito = new FrmRequisito(tramiteInmActual.NumeroTramite, Beneficiario.IdCalidad, false);
                         v_frmRequisito.ShowDialog();
                     }
                 }
@@ -1797,13 +1797,13 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdHojaRuta_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPrueb == null)
+            if (tramiteInmActual == null)
             {
                 MessageBox.Show("Debe elegir un trámite válido.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
-            FrmHojaRuta v_hrProc = new FrmHojaRuta(tramiteInmPrueb);
+            FrmHojaRuta v_hrProc = new FrmHojaRuta(tramiteInmActual);
             v_hrProc.ShowDialog();
         }
 
@@ -1916,7 +1916,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool validaAnioProrroga()
         {
             bool solicitudValida = false;
-            List<Prorroga> v_listProrroga = Globales.ServicioRemoto.ProrrogaListarRegPorPersona(tramiteInmPrueb.IdPersona);
+            List<Prorroga> v_listProrroga = Globales.ServicioRemoto.ProrrogaListarRegPorPersona(tramiteInmActual.IdPersona);
             if (v_listProrroga.Count == 0)
             {
                 solicitudValida = true;
@@ -1962,7 +1962,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UB.InicializarVariablesBeneficiario();
             this.UE.InicializarVariablesEtapas();
             this.UP.InicializarVariablesPagos();
-            this.tramiteInmPrueb = null;
+            this.tramiteInmActual = null;
             limpiarControles2();
             m_multa = false;
             m_diasMulta = 0;
@@ -1984,15 +1984,15 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
 
         /// <summary>
-        /// Requires tramiteInmPrueb to be set. It re-reads the case and replays UT_TramiteCargado,
+        /// Requires tramiteInmActual to be set. It re-reads the case and replays UT_TramiteCargado,
         /// so all of that method's prompts run again, including the offer to edit the person.
         /// </summary>
         private void ActualizarTramite()
         {
-            tramiteInmPrueb = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, false);
-            m_etapaActual = UE.EtapaActual(tramiteInmPrueb);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+            m_etapaActual = UE.EtapaActual(tramiteInmActual);
 
-            this.UT_TramiteCargado(this.UT, tramiteInmPrueb);
+            this.UT_TramiteCargado(this.UT, tramiteInmActual);
             UT.ActualilizarEstadoTramite();
         }
 
@@ -2004,8 +2004,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (tramiteInm != null)
             {
-                tramiteInmPrueb = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, false);
-                m_etapaActual = UE.EtapaActual(tramiteInmPrueb);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
 
                 this.UE.CargarEtapas(tramiteInm);
 
@@ -2059,8 +2059,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (tramiteInm != null)
             {
-                tramiteInmPrueb = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, false);
-                m_etapaActual = UE.EtapaActual(tramiteInmPrueb);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
 
                 UE.CargarEtapas(tramiteInm);
                 this.UE.RegistrarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
@@ -2075,30 +2075,30 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void UT_TramiteCargado(object sender, TramiteInm m_tramiteInm)
         {
 
-            tramiteInmPrueb = m_tramiteInm;
-            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+            tramiteInmActual = m_tramiteInm;
+            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
             // tipoCalidad keeps its previous value when the person cannot be read.
             if (Beneficiario != null)
             {
                 this.tipoCalidad = Globales.CalidadMigratoriaMaestro[Beneficiario.IdCalidad].Tipo;
             }
-            if (tramiteInmPrueb != null)
+            if (tramiteInmActual != null)
             {
                 // The prórroga group starts disabled, and the stage checks below re-enable it.
                 grupoProrroga.Enabled = false;
-                this.UB.CargarDatosPersona(tramiteInmPrueb);
-                m_etapaActual = UE.EtapaActual(tramiteInmPrueb);
+                this.UB.CargarDatosPersona(tramiteInmActual);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
                 UB.CargarEtapa(m_etapaActual);
                 this.UE.ControlEtapaModoLectura(false);
                 this.UB.ActivarControlesporEstado(true);
                 this.UT.ActivarControlesporEstado(true);
-                this.CargarDatosCarExt(tramiteInmPrueb.IdPersona);
+                this.CargarDatosCarExt(tramiteInmActual.IdPersona);
                 if ((m_etapaActual.IdEtapa != Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"])) && (m_etapaActual.Estado == "I"))
                 {
                     UB.HabilitaAsocBen(false);
                 }
 
-                if (tramiteInmPrueb.EstadoActual != "P")
+                if (tramiteInmActual.EstadoActual != "P")
                 {
                     //permitir desplazarse por las pestañas pero no permitir modificar
                     UT.ActivarControlesporEstado(false);
@@ -2107,7 +2107,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     UP.ControlPagoModoLectura(true);
                     ModoLecturaGrupoModificacionDatos(true);
                 }
-                if (tramiteInmPrueb.EstadoActual == "P")
+                if (tramiteInmActual.EstadoActual == "P")
                 {
                     UB.HabilitaAsocBen(false);
 
@@ -2117,7 +2117,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 // These states lock the form and return before the stage checks, so
                 // BloquaControlesHumanitario is not applied to them.
-                if (tramiteInmPrueb.EstadoActual == "D" || tramiteInmPrueb.EstadoActual == "S" || tramiteInmPrueb.EstadoActual == "E" || tramiteInmPrueb.EstadoActual == "B" || tramiteInmPrueb.EstadoActual == "N")
+                if (tramiteInmActual.EstadoActual == "D" || tramiteInmActual.EstadoActual == "S" || tramiteInmActual.EstadoActual == "E" || tramiteInmActual.EstadoActual == "B" || tramiteInmActual.EstadoActual == "N")
                 {
                     UB.HabilitaAsocBen(false);
                     UE.ControlEtapaModoLectura(true);
@@ -2130,7 +2130,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 // In state A the stored prórroga is read back into the fields, and the form stays
                 // read-only.
-                if (tramiteInmPrueb.EstadoActual == "A")
+                if (tramiteInmActual.EstadoActual == "A")
                 {
                     UB.HabilitaAsocBen(false);
                     UE.ControlEtapaModoLectura(true);
@@ -2138,8 +2138,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     this.cmdDocumentosAdjuntos.Enabled = false;
                     this.cmdHojaRuta.Enabled = false;
                     UE.RetroEMostrar(false);
-                    m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmPrueb.NumeroTramite, true);
-                    ListaProrroga(tramiteInmPrueb.NumeroTramite);
+                    m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmActual.NumeroTramite, true);
+                    ListaProrroga(tramiteInmActual.NumeroTramite);
                 }
                 //ANTES DE CARGAR DATOS DE  LAS ETAPAS
                 
@@ -2166,7 +2166,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     UB.HabilitaAsocBen(false);
                     grupoCE.Enabled = true;
-                    grupoProrroga.Enabled = tramiteInmPrueb.EstadoActual == "P" ? true : false;
+                    grupoProrroga.Enabled = tramiteInmActual.EstadoActual == "P" ? true : false;
                     if (Beneficiario != null)
                     {
                         if (MessageBox.Show("Desea Actualizar los datos del Beneficiario", "Mensaje:", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
@@ -2195,7 +2195,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
                 // This runs last, so the field states end up depending only on the case state.
-                BloquaControlesHumanitario(tramiteInmPrueb.EstadoActual);
+                BloquaControlesHumanitario(tramiteInmActual.EstadoActual);
 
             }
 
@@ -2267,7 +2267,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             Boolean bRegistro = true;
             string ubigeo = "";
 
-            m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPrueb.IdPersona);
+            m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmActual.IdPersona);
             if (m_extranjero != null)
             {
                 // A blank ubigeo and "000000" are both treated as no ubigeo registered.
@@ -2355,7 +2355,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void UB_TramiteCargado(object sender, TramiteInm tramiteInm)
         {
-            tramiteInmPrueb = tramiteInm;
+            tramiteInmActual = tramiteInm;
         }
 
         /// <summary>
@@ -2475,23 +2475,23 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 // Links the case to the person's latest movement before the prórrogas of that
                 // movement are reloaded.
-                List<MovMigra> lisMov = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmPrueb.IdPersona, 1);
+                List<MovMigra> lisMov = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmActual.IdPersona, 1);
                 if ((lisMov != null) && (lisMov.Count > 0))
                 {
                     string v_IdMovMigratorio = lisMov[0].IdMovMigratorio;
-                    Globales.ServicioRemoto.TramiteInmModificaridMovMigr(v_IdMovMigratorio, tramiteInmPrueb.NumeroTramite);
+                    Globales.ServicioRemoto.TramiteInmModificaridMovMigr(v_IdMovMigratorio, tramiteInmActual.NumeroTramite);
                 }
-                m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmPrueb.IdPersona, 1);
+                m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmActual.IdPersona, 1);
                 if (((m_movmigraLista != null)) && (m_movmigraLista.Count > 0))
                 {
-                    CargarProrrogas(tramiteInmPrueb.IdPersona, m_movmigraLista[0].IdMovMigratorio);
+                    CargarProrrogas(tramiteInmActual.IdPersona, m_movmigraLista[0].IdMovMigratorio);
                 }
 
                 //Validando si la persona tiene Multa por Vencimiento de Residencia
                 if (Convert.ToDateTime(lblCeFvencRes2.Text) < m_fechaActual)
                 {
                     DiasMulta();
-                    UP.CargarPagos(tramiteInmPrueb, tipoCalidad, m_multa, m_diasMulta);
+                    UP.CargarPagos(tramiteInmActual, tipoCalidad, m_multa, m_diasMulta);
                     // When payments are already entered, the approval proceeds and the first tab
                     // is shown.
                     if (UP.PagosIngresados())
@@ -2523,7 +2523,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 DiasMulta();
                 validaAnioProrroga();
                 
-                UP.CargarPagos(tramiteInmPrueb, tipoCalidad, m_multa, m_diasMulta);
+                UP.CargarPagos(tramiteInmActual, tipoCalidad, m_multa, m_diasMulta);
                 if (UP.PagosTotalIngresados() == false)
                 {
                     Cancelar = true;
@@ -2533,7 +2533,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 // ProrrogaLeer is called here with true and in ValidarProrroga with false; both
                 // calls must find a record.
-                m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmPrueb.NumeroTramite, true);                
+                m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmActual.NumeroTramite, true);                
                 if ((m_prorroga == null))
                 {
                     MessageBox.Show("Grabe la Prórroga", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -2551,14 +2551,14 @@ namespace Torbeto.Sim.Interfaz.Inm
             if ((etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_PAGO_FECHA_RD"])) && (etapaActual.Estado == "F"))
             {
                 DiasMulta();
-                UP.CargarPagos(tramiteInmPrueb, tipoCalidad, m_multa, m_diasMulta);
+                UP.CargarPagos(tramiteInmActual, tipoCalidad, m_multa, m_diasMulta);
                 if (UP.PagosTotalIngresados() == false)
                 {
                     Cancelar = true;
                     this.tabProrroga.SelectedIndex = 2;
                     return;
                 }
-                CarnetExtranjeria CarnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmPrueb.IdPersona);
+                CarnetExtranjeria CarnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmActual.IdPersona);
                 DateTime FechaLimite = Convert.ToDateTime(CarnetExtranjeria.FechaVencRes);
                 int DiasRestantes = Convert.ToInt32(Dias2.TotalDays);
                 DateTime FechaMaximaPro = FechaLimite.AddYears(1);
@@ -2592,7 +2592,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 cmdSustento.Enabled = false;
             }
 
-            TramiteInm TramiteInmBU = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, false);
+            TramiteInm TramiteInmBU = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
             if (TramiteInmBU.EstadoActual == "A")
             {
                 UT.ActualilizarEstadoTramite();
@@ -2606,11 +2606,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void UE_TramiteInmDatos(object sender, TramiteInm tramiteInm)
         {
-            tramiteInmPrueb = tramiteInm;
+            tramiteInmActual = tramiteInm;
             UT.ActualilizarEstadoTramite();
-            UB.CargarDatosPersona(tramiteInmPrueb);
+            UB.CargarDatosPersona(tramiteInmActual);
             UB.ActivarControlesporEstado(false);
-            this.CargarDatosCarExt(tramiteInmPrueb.IdPersona);
+            this.CargarDatosCarExt(tramiteInmActual.IdPersona);
             this.UE.ControlEtapaModoLectura(true);
             UP.ControlPagoModoLectura(true);
             ModoLecturaGrupoModificacionDatos(true);
@@ -2634,7 +2634,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void cmdResolucion_Click(object sender, EventArgs e)
         {
-            if ((tramiteInmPrueb == null))
+            if ((tramiteInmActual == null))
             {
                 System.Windows.Forms.MessageBox.Show("No existe ningun tramite seleccionado, no puede generar ningun informe", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -2642,38 +2642,38 @@ namespace Torbeto.Sim.Interfaz.Inm
             FrmResolucionDir v_frmResDir;
             if ((m_DocumentoResolucion == null))
             {
-                v_frmResDir = new FrmResolucionDir(tramiteInmPrueb, m_CCM, "R");
+                v_frmResDir = new FrmResolucionDir(tramiteInmActual, m_CCM, "R");
                 v_frmResDir.StartPosition = FormStartPosition.CenterScreen;
                 if (v_frmResDir.ShowDialog() == DialogResult.OK)
                 {
                     m_DocumentoResolucion = v_frmResDir.ResultadoDoc;
                 }
 
-                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmPrueb.NumeroTramite, "RDI");
+                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmActual.NumeroTramite, "RDI");
                 if ((m_DocumentoResolucion == null))
                 {
-                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmPrueb.NumeroTramite, "RIN");
+                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmActual.NumeroTramite, "RIN");
                 }
                 if ((m_DocumentoResolucion == null))
                 {
-                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmPrueb.NumeroTramite, "RGE");
+                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmActual.NumeroTramite, "RGE");
                 }
 
                 return;
             }
-            v_frmResDir = new FrmResolucionDir(tramiteInmPrueb, m_CCM, m_DocumentoResolucion, "R");
+            v_frmResDir = new FrmResolucionDir(tramiteInmActual, m_CCM, m_DocumentoResolucion, "R");
             v_frmResDir.StartPosition = FormStartPosition.CenterScreen;
             if (v_frmResDir.ShowDialog() == DialogResult.OK)
             {
                 m_DocumentoResolucion = v_frmResDir.ResultadoDoc;
-                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmPrueb.NumeroTramite, "RDI");
+                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmActual.NumeroTramite, "RDI");
                 if ((m_DocumentoResolucion == null))
                 {
-                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmPrueb.NumeroTramite, "RIN");
+                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmActual.NumeroTramite, "RIN");
                 }
                 if ((m_DocumentoResolucion == null))
                 {
-                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmPrueb.NumeroTramite, "RGE");
+                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.tramiteInmActual.NumeroTramite, "RGE");
                 }
             }
         }
@@ -2687,13 +2687,13 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROBAR_ETAPA_REG_PRORRO", true, true))
             {
-                if (tramiteInmPrueb != null)
+                if (tramiteInmActual != null)
                 {
                     if (validaAnioProrroga() == false)
                     {
                         return;
                     }
-                    CarnetExtranjeria v_CarnetExtSel = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmPrueb.IdPersona);
+                    CarnetExtranjeria v_CarnetExtSel = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmActual.IdPersona);
                     DateTime FechaLimite = Convert.ToDateTime(v_CarnetExtSel.FechaVencRes);
                     int DiasRestantes = Convert.ToInt32(Dias2.TotalDays);
                     DateTime FechaMaximaPro = FechaLimite.AddYears(1);
@@ -2707,7 +2707,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         return;
                     }
 
-                    m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmPrueb.NumeroTramite, true);
+                    m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmActual.NumeroTramite, true);
                     Prorroga v_prorroga = new Prorroga();
                     if (m_prorroga == null)
                     {
@@ -2716,9 +2716,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // record.
                         v_prorroga.IdDocumento = "CEE";
                         v_prorroga.NumeroDoc = lblNroCE.Text.Trim();
-                        v_prorroga.NumeroTramite = tramiteInmPrueb.NumeroTramite;
+                        v_prorroga.NumeroTramite = tramiteInmActual.NumeroTramite;
                         v_prorroga.Tipo = "R";
-                        m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmPrueb.IdPersona, 1);
+                        m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmActual.IdPersona, 1);
                         v_prorroga.Dias = DiasRestantes;
                         v_prorroga.NumeroTam = "";
                         v_prorroga.Estado = true;
@@ -2732,7 +2732,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         v_prorroga.IdDocumento = "CEE";
                         v_prorroga.NumeroDoc = lblNroCE.Text.Trim();
-                        v_prorroga.NumeroTramite = tramiteInmPrueb.NumeroTramite;
+                        v_prorroga.NumeroTramite = tramiteInmActual.NumeroTramite;
                         v_prorroga.Tipo = "R";
                         v_prorroga.Dias = DiasRestantes;
                         v_prorroga.NumeroTam = "";
@@ -2772,7 +2772,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         /// <summary>
         /// Sets m_multa, m_diasMulta and diasExcedidos from how long the residence had been
-        /// expired. Days are counted from the card's FechaVencRes to tramiteInmPrueb.FechaHoraReg,
+        /// expired. Days are counted from the card's FechaVencRes to tramiteInmActual.FechaHoraReg,
         /// while whether it is expired at all is judged against m_fechaActual. With no beneficiary,
         /// no card, or a residence not yet expired, the three fields keep the values they already
         /// had.
@@ -2784,10 +2784,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             DateTime v_FechaVenc;
             // The count ends at the case's registration time, not today, so the fine does not grow
             // while the case waits in the queue.
-            DateTime v_hoy = tramiteInmPrueb.FechaHoraReg;
+            DateTime v_hoy = tramiteInmActual.FechaHoraReg;
             if (Beneficiario != null)
             {
-                m_carnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmPrueb.IdPersona);
+                m_carnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmActual.IdPersona);
                 if ((m_carnetExt != null))
                 {
 
@@ -3160,7 +3160,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             try
             {
                 string sTipo = "T"; // turismo, aqui sera el tipo de entidad que se requiera
-                if ((tramiteInmPrueb == null))
+                if ((tramiteInmActual == null))
                 {
                     MessageBox.Show("No existe ningun tramite seleccionado, no puede asociar Entidad", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -3170,14 +3170,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (v_FrmEntidad.ShowDialog() == DialogResult.OK)
                 {
                     // An organisation id of 0 means nothing was chosen. After associating, the
-                    // case is re-read so tramiteInmPrueb carries the new link.
+                    // case is re-read so tramiteInmActual carries the new link.
                     if (v_FrmEntidad.Resultado.IdOrganizacion != 0)
                     {
                         DialogResult rs = MessageBox.Show("Desea Asociar Organización .... ?", "Atención:", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                         if (rs == DialogResult.No)
                             return;
-                        Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(v_FrmEntidad.Resultado.IdOrganizacion, tramiteInmPrueb.NumeroTramite);
-                        tramiteInmPrueb = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, false);
+                        Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(v_FrmEntidad.Resultado.IdOrganizacion, tramiteInmActual.NumeroTramite);
+                        tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
 
                     }
                 }
@@ -3191,7 +3191,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdver_Click(object sender, EventArgs e)
         {
-            if ((tramiteInmPrueb == null))
+            if ((tramiteInmActual == null))
             {
                 MessageBox.Show("No existe ningun tramite seleccionado, No puede ver Organización", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -3205,13 +3205,13 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void cmdSustento_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPrueb!= null)
+            if (tramiteInmActual!= null)
             {
-                if (tramiteInmPrueb.EstadoActual == "A")
+                if (tramiteInmActual.EstadoActual == "A")
                 {
                     if (oListaProrroga.vDocumento != null)
                     {
-                        string myfile = tramiteInmPrueb.NumeroTramite + ".pdf";
+                        string myfile = tramiteInmActual.NumeroTramite + ".pdf";
                         string Patg = System.IO.Path.GetTempPath();
                         myfile = Path.Combine(Patg, myfile);
 

@@ -203,7 +203,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 #region "VALIDACION ASIGNACIÓN DE VISA RECURRENTE"
 
-                if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE 
+                if (tramiteInmActual.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE 
                     && Beneficiario.IdPaisNacionalidad == "VEN" 
                     && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM"
                     )
@@ -367,9 +367,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                     return;
                 }
 
-                UE.CargarEtapas(tramiteInmPruebita);
+                UE.CargarEtapas(tramiteInmActual);
                 var ListEtapas = new List<Torbeto.Sim.Entidad.EtapaTramiteInm>();
-                ListEtapas = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(tramiteInmPruebita.NumeroTramite);
+                ListEtapas = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(tramiteInmActual.NumeroTramite);
                 foreach (var item in ListEtapas)
                 {
                     if (item.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_BIOMETRIA"]) && item.Estado == "I")
@@ -414,7 +414,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
             }
 
-            if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE
+            if (tramiteInmActual.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE
                 && Beneficiario.IdCalidad != 189
                 && Beneficiario.IdCalidad != 215
                 && Beneficiario.IdCalidad != 275
@@ -428,12 +428,12 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 var Pagos = new Pagos();
 
-                Pagos = Globales.ServicioRemoto.PagosLeer(tramiteInmPruebita.NumeroTramite, "1872");
+                Pagos = Globales.ServicioRemoto.PagosLeer(tramiteInmActual.NumeroTramite, "1872");
 
                 if (Pagos == null)
                 {
                     UB.HabilitaAsocBen(false);
-                    MessageBox.Show("No se puede Imprimir el Carné ni la Ficha en el trámite " + tramiteInmPruebita.NumeroTramite + ", porque no tiene registrado el Recibo por derecho de trámite, las excepciones según TUPA son los (Asilados, Refugiados y Familiar de Oficial)."
+                    MessageBox.Show("No se puede Imprimir el Carné ni la Ficha en el trámite " + tramiteInmActual.NumeroTramite + ", porque no tiene registrado el Recibo por derecho de trámite, las excepciones según TUPA son los (Asilados, Refugiados y Familiar de Oficial)."
 ,
                          "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Cancelar = true;
@@ -443,7 +443,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private Boolean IRCEProv()
         {
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
                 var dep = new Dependencia();
                 dep = Globales.ServicioRemoto.DependenciaLeer(Globales.DependenciaConfigurada);
@@ -453,9 +453,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                     return true;
                 }
 
-                if (tramiteInmPruebita.NumeroTramite.Substring(0, 2) != "LM")
+                if (tramiteInmActual.NumeroTramite.Substring(0, 2) != "LM")
                 {
-                    Int32 edad = Funciones.CalcularEdad(Beneficiario.FechaNacimiento.Date, tramiteInmPruebita.FechaHora);
+                    Int32 edad = Funciones.CalcularEdad(Beneficiario.FechaNacimiento.Date, tramiteInmActual.FechaHora);
                     return edad < 18 ? true : true;
                 }
                 else
@@ -476,7 +476,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 UB.HabilitaAsocBen(false);
                 DiasMulta();
-                UP.CargarPagos(tramiteInmPruebita, tipoCalidad, m_multa, m_diasMulta);
+                UP.CargarPagos(tramiteInmActual, tipoCalidad, m_multa, m_diasMulta);
                 if (ValidaRefugiadoAsilado() == false)
                 {
                     if (ValidaReCarneTizacion() == false)
@@ -545,7 +545,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     Int32 idmotivo = Convert.ToInt32(Globales.ParametroMaestro["ID_MOT_ENVIAR_VENT_CE"]);
                     var ListadoTramitesAEnviar = new List<Torbeto.Sim.Entidad.TramiteInm>();
-                    ListadoTramitesAEnviar.Add(tramiteInmPruebita);
+                    ListadoTramitesAEnviar.Add(tramiteInmActual);
                     Globales.ServicioRemoto.TramiteInmEnviar(ListadoTramitesAEnviar, Globales.DependenciaConfigurada, Globales.ServicioRemoto.ParametroLeerUnParam("ID_AREA_INMIGRACION"), Globales.UsuarioActual.IdOperador, idmotivo, "CARNET IMPRESO");
                 }
             }
@@ -559,7 +559,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (etapaActual.Estado == "F")
                 {
                     var objCarnetExtranjeria = new Torbeto.Sim.Entidad.CarnetExtranjeria();
-                    objCarnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmPruebita.NumeroTramite);
+                    objCarnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmActual.NumeroTramite);
                     Globales.ServicioRemoto.CarnetExtranjeriaActualizarEntregado(objCarnetExtranjeria.IdCarnet);
                 }
             }
@@ -569,7 +569,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
             }
 
-            if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE
+            if (tramiteInmActual.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE
                 && Beneficiario.IdCalidad != 189
                 && Beneficiario.IdCalidad != 215
                 && Beneficiario.IdCalidad != 275
@@ -583,12 +583,12 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 var Pagos = new Pagos();
 
-                Pagos = Globales.ServicioRemoto.PagosLeer(tramiteInmPruebita.NumeroTramite, "1872");
+                Pagos = Globales.ServicioRemoto.PagosLeer(tramiteInmActual.NumeroTramite, "1872");
 
                 if (Pagos == null)
                 {
                     UB.HabilitaAsocBen(false);
-                    MessageBox.Show("No se puede Imprimir el Carné ni la Ficha en el trámite " + tramiteInmPruebita.NumeroTramite + ", porque no tiene registrado el Recibo por derecho de trámite, las excepciones según TUPA son los (Asilados, Refugiados y Familiar de Oficial)."
+                    MessageBox.Show("No se puede Imprimir el Carné ni la Ficha en el trámite " + tramiteInmActual.NumeroTramite + ", porque no tiene registrado el Recibo por derecho de trámite, las excepciones según TUPA son los (Asilados, Refugiados y Familiar de Oficial)."
 ,
                          "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Cancelar = true;
@@ -598,7 +598,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void UE_ValidarPagos(object sender, Torbeto.Sim.Entidad.TramiteInm tramiteInm, ref Boolean Cancelar)
         {
-            if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE
+            if (tramiteInmActual.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE
                 && Beneficiario.IdPaisNacionalidad == "VEN"
                 && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM"
                 )
@@ -623,10 +623,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void UE_TramiteInmDatos(object sender, Torbeto.Sim.Entidad.TramiteInm tramiteInm)
         {
-            tramiteInmPruebita = tramiteInm;
+            tramiteInmActual = tramiteInm;
             UT.ActualilizarEstadoTramite();
             UT.ActivarControlesporEstado(false);
-            UB.CargarDatosPersona(tramiteInmPruebita);
+            UB.CargarDatosPersona(tramiteInmActual);
             UB.ActivarControlesporEstado(false);
             UE.ControlEtapaModoLectura(true);
             UP.ControlPagoModoLectura(true);
@@ -640,7 +640,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void LimpiarControles()
         {
-            tramiteInmPruebita = null;
+            tramiteInmActual = null;
             Beneficiario = null;
             rep = null;
             PersonaValida = true;

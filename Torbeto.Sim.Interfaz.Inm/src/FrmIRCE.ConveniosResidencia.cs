@@ -27,7 +27,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             try
             {
-                if (tramiteInmPruebita == null)
+                if (tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe un Trámite ingresado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     // The checkbox is reset so the form does not show an agreement that was never
@@ -49,7 +49,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         inscripRce = new InscripcionRce();
                         modInscripRCE = new InscripcionRce();
-                        leerInscripRCE2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                        leerInscripRCE2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                         // When no card record exists for the procedure, nothing is written and the
                         // stay deadline is not touched.
@@ -102,7 +102,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             // The record is read back after saving, and the stay deadline takes
                             // the expiry the service stored rather than the local value.
-                            modInscripRCE = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                            modInscripRCE = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                             FecVenRes = modInscripRCE.FechaVencRes;
                             // The person's stay deadline is only updated after the card record has
                             // been modified, so both carry the same expiry.
@@ -116,7 +116,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         modInscripRCE2 = new InscripcionRce();
 
-                        leerInscripRCE = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                        leerInscripRCE = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                         if (leerInscripRCE != null)
                         {
@@ -157,7 +157,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // agreement does not affect the MERCOSUR or residence flags.
                             Globales.ServicioRemoto.InscripcionRceModificar(inscripRce2);
 
-                            modInscripRCE2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                            modInscripRCE2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                             FecVenRes = modInscripRCE2.FechaVencRes;
                             Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FecVenRes, ("INSCRIPCION CARNET EXTRANJERIA"));
 
@@ -188,7 +188,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             DateTime? FecVenRes;
             try
             {
-                if (tramiteInmPruebita == null)
+                if (tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe un Trámite ingresado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     // The checkbox is reset when there is no procedure, so the screen matches the
@@ -206,7 +206,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         inscripRce = new InscripcionRce();
                         modInscripRCE = new InscripcionRce();
-                        leerInscripRCE2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                        leerInscripRCE2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                         if (leerInscripRCE2 != null)
                         {
@@ -249,7 +249,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // The record is saved first and then read back. The stay deadline must
                             // come from the persisted expiry.
                             Globales.ServicioRemoto.InscripcionRceModificar(inscripRce);
-                            modInscripRCE = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                            modInscripRCE = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                             FecVenRes = modInscripRCE.FechaVencRes;
                             Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FecVenRes, ("INSCRIPCION CARNET EXTRANJERIA"));
 
@@ -261,7 +261,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         modInscripRCE2 = new InscripcionRce();
 
-                        leerInscripRCE = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                        leerInscripRCE = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                         if (leerInscripRCE != null)
                         {
@@ -299,7 +299,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             Globales.ServicioRemoto.InscripcionRceModificar(inscripRce2);
 
-                            modInscripRCE2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                            modInscripRCE2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                             FecVenRes = modInscripRCE2.FechaVencRes;
                             Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FecVenRes, ("INSCRIPCION CARNET EXTRANJERIA"));
                         }
@@ -327,7 +327,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             try
             {
-                if (tramiteInmPruebita == null)
+                if (tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe un Trámite ingresado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     chkRegResid.Checked = false;
@@ -343,7 +343,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         inscripRce = new InscripcionRce();
                         modInscripRCE = new InscripcionRce();
-                        leerInscripRCE2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                        leerInscripRCE2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                         if (leerInscripRCE2 != null)
                         {
@@ -383,7 +383,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             Globales.ServicioRemoto.InscripcionRceModificar(inscripRce);
 
-                            modInscripRCE = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                            modInscripRCE = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                             FecVenRes = modInscripRCE.FechaVencRes;
                             // The stay deadline is always set from the value read back after the
                             // save.
@@ -397,7 +397,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         modInscripRCE2 = new InscripcionRce();
 
-                        leerInscripRCE = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                        leerInscripRCE = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                         if (leerInscripRCE != null)
                         {
@@ -435,7 +435,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             Globales.ServicioRemoto.InscripcionRceModificar(inscripRce2);
 
-                            modInscripRCE2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                            modInscripRCE2 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                             FecVenRes = modInscripRCE2.FechaVencRes;
                             Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, FecVenRes, ("INSCRIPCION CARNET EXTRANJERIA"));
                         }
@@ -453,7 +453,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                if (tramiteInmPruebita == null)
+                if (tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe un Trámite ingresado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     // Without a procedure, RegFamPer keeps whatever value it already had.

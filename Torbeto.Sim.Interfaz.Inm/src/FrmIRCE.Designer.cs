@@ -110,7 +110,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private string m_motivoTramite;
         private bool m_multa;
         private int m_diasMulta;
-        private Torbeto.Sim.Entidad.TramiteInm tramiteInmPruebita;
+        private Torbeto.Sim.Entidad.TramiteInm tramiteInmActual;
         private Torbeto.Sim.Entidad.Persona Beneficiario;
         private int diasExcedidos;
         private bool GraboInt;

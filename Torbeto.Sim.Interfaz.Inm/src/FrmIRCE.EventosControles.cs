@@ -131,19 +131,19 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void UT_TramiteCargado(object sender, TramiteInm m_tramiteInm)
         {
-            tramiteInmPruebita = m_tramiteInm;
-            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmPruebita.IdPersona);
+            tramiteInmActual = m_tramiteInm;
+            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
 
             // Without a beneficiary, tipoCalidad keeps its previous value.
             if (Beneficiario != null)
                 tipoCalidad = (Globales.CalidadMigratoriaMaestro[Beneficiario.IdCalidad].Tipo);
 
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
-                UB.CargarDatosPersona(tramiteInmPruebita);
+                UB.CargarDatosPersona(tramiteInmActual);
                 // The stage setup below runs only when a current stage exists. A case with no
                 // current stage still loads its documents and representative.
-                m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
 
                 if (m_etapaActual != null)
                 {
@@ -161,10 +161,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The field is reset before each read, so an exemption from a previously loaded
                 // case never carries over to this one.
                 this.m_exoderpagtram5 = null;
-                this.m_exoderpagtram5 = Globales.ServicioRemoto.LeerExoDerPagTram(tramiteInmPruebita.NumeroTramite);
+                this.m_exoderpagtram5 = Globales.ServicioRemoto.LeerExoDerPagTram(tramiteInmActual.NumeroTramite);
 
                 /* VALIDA QUE TENGA EL RECIBO PARA LA IMPRESION DEL CARNÉ Y DE LA FICHA */
-                if (this.m_exoderpagtram5 == null && tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && Beneficiario != null &&
+                if (this.m_exoderpagtram5 == null && tramiteInmActual.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && Beneficiario != null &&
                     Beneficiario.IdCalidad != 189 && Beneficiario.IdCalidad != 215 && Beneficiario.IdCalidad != 275 && Beneficiario.IdCalidad != 276
                     && Beneficiario.IdCalidad != 277 && Beneficiario.IdCalidad != 278 && Beneficiario.IdCalidad != 294 && Beneficiario.IdCalidad != 295
                     && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla != "HUM")
@@ -172,16 +172,16 @@ namespace Torbeto.Sim.Interfaz.Inm
                     Pagos m_pagosExo = new Pagos();
                     // A null result means no receipt of this fee code is registered for the case.
                     // A pending case then stops loading here, so none of the stage-based setup below runs.
-                    m_pagosExo = Globales.ServicioRemoto.PagosLeer(tramiteInmPruebita.NumeroTramite, "1872");
+                    m_pagosExo = Globales.ServicioRemoto.PagosLeer(tramiteInmActual.NumeroTramite, "1872");
 
                     if (m_pagosExo == null)
                     {
                         UB.HabilitaAsocBen(false);
-                        MessageBox.Show("No se puede Imprimir el Carné ni la Ficha en el trámite " + tramiteInmPruebita.NumeroTramite + ", porque no tiene registrado el Recibo por derecho de trámite, las excepciones " +
+                        MessageBox.Show("No se puede Imprimir el Carné ni la Ficha en el trámite " + tramiteInmActual.NumeroTramite + ", porque no tiene registrado el Recibo por derecho de trámite, las excepciones " +
                                     "según TUPA son los (Asilados, Refugiados y Familiar de Oficial).", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         // For a pending case, returning leaves the form as it was before this point,
                         // with beneficiary association disabled. Other cases continue to the read-only setup.
-                        if (tramiteInmPruebita.EstadoActual == "P") return;
+                        if (tramiteInmActual.EstadoActual == "P") return;
                     }
                 }
 
@@ -196,7 +196,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // The Interpol stage exposes the checkboxes and the start-date change only
                     // while the case is pending ("P"). The document fields stay editable only
                     // while the stage is "I", and become read-only once it is "F".
-                    if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_INTERPOL"]) && tramiteInmPruebita.EstadoActual == "P")
+                    if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_INTERPOL"]) && tramiteInmActual.EstadoActual == "P")
                     {
                         OcultarChek(false);
                         OcultarModFecIni(false);
@@ -222,7 +222,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 // The update prompt appears only for pending cases. Answering No
                                 // returns at once and skips all the remaining stage and read-only
                                 // setup below.
-                                if (tramiteInmPruebita.EstadoActual == "P")
+                                if (tramiteInmActual.EstadoActual == "P")
                                 {
                                     DialogResult x;
 
@@ -231,7 +231,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                     if (x == DialogResult.No) { return; }
 
-                                    FrmExtranjero m = new FrmExtranjero(Beneficiario, Ca.EstadosForm.Modificar, tramiteInmPruebita);
+                                    FrmExtranjero m = new FrmExtranjero(Beneficiario, Ca.EstadosForm.Modificar, tramiteInmActual);
                                     m.ShowDialog();
                                 }
 
@@ -315,13 +315,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         OcultarModFecIni(true);
                         this.DiasMulta();
-                        UP.CargarPagos(tramiteInmPruebita, tipoCalidad, this.m_multa, this.m_diasMulta);
+                        UP.CargarPagos(tramiteInmActual, tipoCalidad, this.m_multa, this.m_diasMulta);
                     }
                 }
 
                 // Any case that is not pending is read-only. This runs after the stage setup, so
                 // it overrides whatever those blocks enabled.
-                if (tramiteInmPruebita.EstadoActual != "P")
+                if (tramiteInmActual.EstadoActual != "P")
                 {
                     UT.ActivarControlesporEstado(false);
                     UB.ActivarControlesporEstado(false);
@@ -340,7 +340,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     UE.RetroEMostrar(false);
                     ctlActualizarDatos.Enabled = false;
                     ctlModFecIni.Enabled = false;
-                    if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && Beneficiario != null && Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM")
+                    if (tramiteInmActual.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && Beneficiario != null && Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM")
                     {
                         ctlFechaInicial.Enabled = false;
                     }
@@ -351,7 +351,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // Editing is restored only for pending cases whose person passed validation.
                 // PersonaValida is set false in UB_TramiteCargado.
-                if (tramiteInmPruebita.EstadoActual == "P" && this.PersonaValida == true)
+                if (tramiteInmActual.EstadoActual == "P" && this.PersonaValida == true)
                 {
                     UE.ControlEtapaModoLectura(false);
                     UP.ControlPagoModoLectura(false);
@@ -369,8 +369,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // The case is re-read from the service before each stage action, so the current
                 // stage reflects the server and not a stale copy held by the form.
-                tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-                m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
 
                 UE.CargarEtapas(tramiteInm);
                 UE.RegistrarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
@@ -386,8 +386,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 try
                 {
-                    tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-                    m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
+                    tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                    m_etapaActual = UE.EtapaActual(tramiteInmActual);
 
                     // --------------------------------------------------------
                     // VERIFICAR QUE EL IRCE TENGA NRO PREIMPRESO EN SU ENVIO
@@ -421,7 +421,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void UB_TramiteCargado(object sender, TramiteInm tramiteInm)
         {
-            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmPruebita.IdPersona);
+            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
 
             UB.CargarDatosBeneficiario();
 
@@ -446,7 +446,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void UB_UsuarioCambiado(object sender, Persona persona, Extranjero extranjero, ref bool Cancelar)
         {
             Beneficiario = persona;
-            tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
             tipoCalidad = (Globales.CalidadMigratoriaMaestro[Beneficiario.IdCalidad].Tipo);
             Funciones.LimpiarControles(grupoMotivo, true, true, true);
             CargarTramitePrevio();
@@ -495,18 +495,18 @@ namespace Torbeto.Sim.Interfaz.Inm
                     return;
 
                 /* VALIDA QUE TENGA EL RECIBO PARA LA IMPRESION DEL CARNÉ Y DE LA FICHA */
-                if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE &&
+                if (tramiteInmActual.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE &&
                     Beneficiario.IdCalidad != 189 && Beneficiario.IdCalidad != 215 && Beneficiario.IdCalidad != 275 && Beneficiario.IdCalidad != 276
                     && Beneficiario.IdCalidad != 277 && Beneficiario.IdCalidad != 278 && Beneficiario.IdCalidad != 294 && Beneficiario.IdCalidad != 295
                     && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla != "HUM")
                 {
                     Pagos m_pagosExo = new Pagos();
-                    m_pagosExo = Globales.ServicioRemoto.PagosLeer(tramiteInmPruebita.NumeroTramite, "1872");
+                    m_pagosExo = Globales.ServicioRemoto.PagosLeer(tramiteInmActual.NumeroTramite, "1872");
 
                     if (m_pagosExo == null)
                     {
                         UB.HabilitaAsocBen(false);
-                        MessageBox.Show("No se puede Imprimir el Carné ni la Ficha en el trámite " + tramiteInmPruebita.NumeroTramite + ", porque no tiene registrado el Recibo por derecho de trámite, las excepciones " +
+                        MessageBox.Show("No se puede Imprimir el Carné ni la Ficha en el trámite " + tramiteInmActual.NumeroTramite + ", porque no tiene registrado el Recibo por derecho de trámite, las excepciones " +
                                     "según TUPA son los (Asilados, Refugiados y Familiar de Oficial).", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         Cancelar = true;
                         return;
@@ -558,7 +558,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     if (x == DialogResult.No) { return; }
 
-                    FrmExtranjero m = new FrmExtranjero(Beneficiario, Ca.EstadosForm.Modificar, tramiteInmPruebita);
+                    FrmExtranjero m = new FrmExtranjero(Beneficiario, Ca.EstadosForm.Modificar, tramiteInmActual);
 
                     m.ShowDialog();
 
@@ -572,7 +572,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 int m_motivo = Convert.ToInt32(Globales.ParametroMaestro["ID_MOT_ENVIAR_BIOMETRIA"]);
 
-                List<TramiteInm> tramites = new List<TramiteInm> { tramiteInmPruebita };
+                List<TramiteInm> tramites = new List<TramiteInm> { tramiteInmActual };
 
                 // The send is made with a list of one, since the service accepts batches.
                 Globales.ServicioRemoto.TramiteInmEnviar(tramites, Globales.DependenciaConfigurada,
@@ -599,7 +599,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 int m_motivo = Convert.ToInt32(Globales.ParametroMaestro["ID_MOT_ENVIAR_IMPRESION"]);
 
-                List<TramiteInm> tramites = new List<TramiteInm> { tramiteInmPruebita };
+                List<TramiteInm> tramites = new List<TramiteInm> { tramiteInmActual };
 
                 Globales.ServicioRemoto.TramiteInmEnviar(tramites, Globales.DependenciaConfigurada,
                                                          Globales.ServicioRemoto.ParametroLeerUnParam("ID_AREA_INMIGRACION"),
@@ -622,13 +622,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Cases opened before the cutoff always jump to the payments tab. Later cases jump
                 // there only when their dependency is neither "25" nor "100". Convert.ToDateTime
                 // parses the literal using the current culture.
-                if (tramiteInmPruebita.FechaHora < Convert.ToDateTime("25/04/2018"))
+                if (tramiteInmActual.FechaHora < Convert.ToDateTime("25/04/2018"))
                 {
                     tabIRCE.SelectedTab = PagePagos;
                 }
                 // This branch covers cases on or after the cutoff. IdDependencia is trimmed
                 // because a padded "25 " must still match and keep the form off the payments tab.
-                if (tramiteInmPruebita.FechaHora >= Convert.ToDateTime("25/04/2018") && (tramiteInmPruebita.IdDependencia.Trim() != "25" && tramiteInmPruebita.IdDependencia.Trim() != "100"))
+                if (tramiteInmActual.FechaHora >= Convert.ToDateTime("25/04/2018") && (tramiteInmActual.IdDependencia.Trim() != "25" && tramiteInmActual.IdDependencia.Trim() != "100"))
                 { tabIRCE.SelectedTab = PagePagos; }
             }
 
@@ -639,18 +639,18 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
 
             /* VALIDA QUE TENGA EL RECIBO PARA LA IMPRESION DEL CARNÉ Y DE LA FICHA */
-            if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && Beneficiario != null &&
+            if (tramiteInmActual.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && Beneficiario != null &&
                     Beneficiario.IdCalidad != 189 && Beneficiario.IdCalidad != 215 && Beneficiario.IdCalidad != 275 && Beneficiario.IdCalidad != 276
                     && Beneficiario.IdCalidad != 277 && Beneficiario.IdCalidad != 278 && Beneficiario.IdCalidad != 294 && Beneficiario.IdCalidad != 295
                     && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla != "HUM")
             {
                 Pagos m_pagosExo = new Pagos();
-                m_pagosExo = Globales.ServicioRemoto.PagosLeer(tramiteInmPruebita.NumeroTramite, "1872");
+                m_pagosExo = Globales.ServicioRemoto.PagosLeer(tramiteInmActual.NumeroTramite, "1872");
 
                 if (m_pagosExo == null)
                 {
                     UB.HabilitaAsocBen(false);
-                    MessageBox.Show("No se puede Imprimir el Carné ni la Ficha en el trámite " + tramiteInmPruebita.NumeroTramite + ", porque no tiene registrado el Recibo por derecho de trámite, las excepciones " +
+                    MessageBox.Show("No se puede Imprimir el Carné ni la Ficha en el trámite " + tramiteInmActual.NumeroTramite + ", porque no tiene registrado el Recibo por derecho de trámite, las excepciones " +
                                 "según TUPA son los (Asilados, Refugiados y Familiar de Oficial).", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     Cancelar = true;
                 }

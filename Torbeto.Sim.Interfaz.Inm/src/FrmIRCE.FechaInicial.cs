@@ -37,8 +37,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // Both records are looked up by the current procedure number. A card
                         // record takes priority over the RCE record: each block returns as soon as
                         // its record exists.
-                        InscripcionRce irceServi = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite, false);
-                        CarnetExtranjeria irceCarnet = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(this.tramiteInmPruebita.NumeroTramite);
+                        InscripcionRce irceServi = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite, false);
+                        CarnetExtranjeria irceCarnet = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(this.tramiteInmActual.NumeroTramite);
 
                         // The card branch always returns true once it is entered, even when none
                         // of the inner rules assigned a date.
@@ -605,7 +605,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // start date must be the first entry since FECHA_INI_VALIDA_ENT_VEN,
                         // unless the person is already registered as humanitarian. The sigla
                         // lookup fetches the status remotely on every call.
-                        if (this.tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && this.Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(this.Beneficiario.IdCalidad).Sigla == "HUM" && !VerificaExistenciaPersonaHumanitaria(Beneficiario.IdPersona))
+                        if (this.tramiteInmActual.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && this.Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(this.Beneficiario.IdCalidad).Sigla == "HUM" && !VerificaExistenciaPersonaHumanitaria(Beneficiario.IdPersona))
                         {
                             listMovMigra = Globales.ServicioRemoto.MovMigraListarEntreFechaPersona(fecha_inival, DateTime.Now, this.Beneficiario.IdPersona);
                             // The field is locked so that staff cannot edit the computed entry
@@ -647,7 +647,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                         }
 
-                        InscripcionRce irceServi = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmPruebita.NumeroTramite, false);
+                        InscripcionRce irceServi = Globales.ServicioRemoto.InscripcionRceLeer(this.tramiteInmActual.NumeroTramite, false);
                         // Outside a re-issue, the official-letter date (FechaOficio) of the RCE
                         // record takes precedence. If it is null, the method falls through to the
                         // re-issue check and may end with false.

@@ -21,7 +21,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (ValidaRefugiadoAsilado() == false)
                 {
                     //VALIDAMOS SI EXISTE UNA INSCRIPCION CON EL TRAMITE SELECCIONADO
-                    InscripcionRce inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                    InscripcionRce inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                     if (inscr == null && extranjero != null && m_motivoTramite != "")
                     {
@@ -39,7 +39,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // Sigla is "HUM", starts on the procedure's own date with type "C" and
                             // a null expiry. The status is checked before the procedure type, so
                             // these residents never reach the "L", "C" or "V" rules below.
-                            inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, tramiteInmPruebita.FechaHora, "C",
+                            inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, tramiteInmActual.FechaHora, "C",
                                 null, UltimoCarnet() == "" ? null : UltimoCarnet(), false, null, null,
                                 null, null, null, null, false, false);
 
@@ -49,7 +49,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             Globales.ServicioRemoto.InscripcionRceRegistrar(inscr);
 
                             //ENVIAMOS EL VENCIMIENTO DE LA INSCRIPCION
-                            inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                            inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                             // The expiry is read back from the stored record rather than from the
                             // object just built. Whatever the service stored is what goes to the
                             // resident's authorised-stay expiry, and a null expiry is passed on as
@@ -85,7 +85,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             // same value for the expiry to be exactly two years
                                             // after the start. For example, a start of 10/05/2018
                                             // gives an expiry of 10/05/2020.
-                                            inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L",
+                                            inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L",
                                                                        Convert.ToDateTime(FechaMovMigra()).AddYears(2), UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                                        false, null, null, null, null, null, null, false, false);
                                             // The jump skips the one-year default below, which
@@ -101,7 +101,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     {
                                         if (m_VisaPer.IdCalSolicitada == 204 || m_VisaPer.IdCalSolicitada == 205 || m_VisaPer.IdCalSolicitada == 206 || m_VisaPer.IdCalSolicitada == 207)
                                         {
-                                            inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L",
+                                            inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L",
                                                                        Convert.ToDateTime(FechaMovMigra()).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                                        false, null, null, null, null, null, null, false, false);
                                             goto Uno;
@@ -110,13 +110,13 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                     //ENPRINCIPIO ES PARA:
                                     //TEM-Temporal 
-                                    inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L",
+                                    inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L",
                                                                Convert.ToDateTime(FechaMovMigra()).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                                false, null, null, null, null, null, null, false, false);
                                 }
                                 else
                                 {
-                                    inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L",
+                                    inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L",
                                                                Convert.ToDateTime(FechaMovMigra()).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                                false, null, null, null, null, null, null, false, false);
                                 }
@@ -127,7 +127,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 Globales.ServicioRemoto.InscripcionRceRegistrar(inscr);
 
                                 //ENVIAMOS EL VENCIMIENTO DE LA INSCRIPCION
-                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                                 DateTime? inscrFVenc = inscr.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, inscrFVenc, "INSCRIPCION CARNET EXTRANJERIA");
 
@@ -148,7 +148,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             m_VisaPer.IdCalSolicitada == 306 || m_VisaPer.IdCalSolicitada == 307 || m_VisaPer.IdCalSolicitada == 308 ||
                                             m_VisaPer.IdCalSolicitada == 309 || m_VisaPer.IdCalSolicitada == 310 || m_VisaPer.IdCalSolicitada == 311)
                                         {
-                                            inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L",
+                                            inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L",
                                                                        Convert.ToDateTime(FechaMovMigra()).AddYears(2), UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                                        false, null, null, null, null, null, null, false, false);
                                             goto Ven1;
@@ -159,7 +159,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     {
                                         if (m_VisaPer.IdCalSolicitada == 204 || m_VisaPer.IdCalSolicitada == 205 || m_VisaPer.IdCalSolicitada == 206 || m_VisaPer.IdCalSolicitada == 207)
                                         {
-                                            inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L",
+                                            inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L",
                                                                        Convert.ToDateTime(FechaMovMigra()).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                                        false, null, null, null, null, null, null, false, false);
                                             goto Ven1;
@@ -168,13 +168,13 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                     //ENPRINCIPIO ES PARA:
                                     //TEM-Temporal
-                                    inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L",
+                                    inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L",
                                                                Convert.ToDateTime(FechaMovMigra()).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                                false, null, null, null, null, null, null, false, false);
                                 }
                                 else
                                 {
-                                    inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L",
+                                    inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaMovMigra()), "L",
                                                                Convert.ToDateTime(FechaMovMigra()).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                                false, null, null, null, null, null, null, false, false);
                                 }
@@ -183,7 +183,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 Globales.ServicioRemoto.InscripcionRceRegistrar(inscr);
 
                                 ////ENVIAMOS EL VENCIMIENTO DE LA INSCRIPCION
-                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                                 DateTime? inscrFVenc = inscr.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, inscrFVenc, "INSCRIPCION CARNET EXTRANJERIA");
 
@@ -205,7 +205,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         // Status 301 takes its expiry unchanged from the
                                         // status-change request, so a null FechaVencimiento is
                                         // stored as null.
-                                        inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
+                                        inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                                    m_CambCalMigPer.FechaVencimiento, UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                                    false, null, null, null, null, null, null, false, false);
 
@@ -217,7 +217,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         // With an open-ended agreement, the start is the current
                                         // procedure's date rather than the approval date, and the
                                         // expiry is null.
-                                        inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, tramiteInmPruebita.FechaHora, "C",
+                                        inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, tramiteInmActual.FechaHora, "C",
                                                                    null, UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                                    false, null, null, null, null, null, null, false, false);
 
@@ -231,7 +231,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         // A time-limited agreement gets two years from the
                                         // approval date. For example, an approval of 01/02/2019
                                         // gives 01/02/2021.
-                                        inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
+                                        inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                                    Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(2), UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                                    false, null, null, null, null, null, null, false, false);
                                     }//fin
@@ -248,7 +248,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                                 m_CambCalMigPer.IdCalSolicitada == 306 || m_CambCalMigPer.IdCalSolicitada == 307 || m_CambCalMigPer.IdCalSolicitada == 308 ||
                                                 m_CambCalMigPer.IdCalSolicitada == 309 || m_CambCalMigPer.IdCalSolicitada == 310 || m_CambCalMigPer.IdCalSolicitada == 311)
                                             {
-                                                inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
+                                                inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                                    Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(2), UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                                    false, null, null, null, null, null, null, false, false);
                                                 goto Dos;
@@ -259,7 +259,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             if (m_CambCalMigPer.IdCalSolicitada == 204 || m_CambCalMigPer.IdCalSolicitada == 205 || m_CambCalMigPer.IdCalSolicitada == 206 ||
                                                 m_CambCalMigPer.IdCalSolicitada == 207)
                                             {
-                                                inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
+                                                inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                                            Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                                            false, null, null, null, null, null, null, false, false);
                                                 goto Dos;
@@ -268,7 +268,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                         //ENPRINCIPIO ES PARA:
                                         //TEM-Temporal
-                                        inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
+                                        inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                                    Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                                    false, null, null, null, null, null, null, false, false);
 
@@ -280,7 +280,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 {
                                     // Procedures before the cutoff ignore the status, agreement
                                     // and family rules and always get one year from approval.
-                                    inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
+                                    inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                                Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                                false, null, null, null, null, null, null, false, false);
                                 }
@@ -288,7 +288,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 Globales.ServicioRemoto.InscripcionRceRegistrar(inscr);
 
                                 //ENVIAMOS EL VENCIMIENTO DE LA INSCRIPCION
-                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                                 DateTime? inscrFVenc = inscr.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, inscrFVenc, "INSCRIPCION CARNET EXTRANJERIA");
 
@@ -306,7 +306,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     //POR RESIDENCIA DEFINITIVA 
                                     if (m_CambCalMigPer.IdCalSolicitada == 301)
                                     {
-                                        inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
+                                        inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                                    m_CambCalMigPer.FechaVencimiento, UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                                    false, null, null, null, null, null, null, false, false);
 
@@ -322,7 +322,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             // rules.
                                             if (m_CambCalMigPer.IdCalSolicitada == 314 || m_CambCalMigPer.IdCalSolicitada == 315)
                                             {
-                                                inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, tramiteInmPruebita.FechaHora, "C",
+                                                inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, tramiteInmActual.FechaHora, "C",
                                                                            null, UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                                            false, null, null, null, null, null, null, false, false);
 
@@ -338,7 +338,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         {
                                             if (m_CambCalMigPer.IdCalSolicitada == 314 || m_CambCalMigPer.IdCalSolicitada == 315)
                                             {
-                                                inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
+                                                inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                                            Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(2), UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                                            false, null, null, null, null, null, null, false, false);
 
@@ -354,7 +354,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                                 m_CambCalMigPer.IdCalSolicitada == 306 || m_CambCalMigPer.IdCalSolicitada == 307 || m_CambCalMigPer.IdCalSolicitada == 308 ||
                                                 m_CambCalMigPer.IdCalSolicitada == 309 || m_CambCalMigPer.IdCalSolicitada == 310 || m_CambCalMigPer.IdCalSolicitada == 311)
                                             {
-                                                inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
+                                                inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                                            Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(2), UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                                            false, null, null, null, null, null, null, false, false);
 
@@ -367,7 +367,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             if (m_CambCalMigPer.IdCalSolicitada == 204 || m_CambCalMigPer.IdCalSolicitada == 205 || m_CambCalMigPer.IdCalSolicitada == 206 ||
                                                 m_CambCalMigPer.IdCalSolicitada == 207)
                                             {
-                                                inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
+                                                inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                                            Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                                            false, null, null, null, null, null, null, false, false);
 
@@ -379,14 +379,14 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                         //ENPRINCIPIO ES PARA:
                                         //TEM-Temporal
-                                        inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
+                                        inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                                    Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                                    false, null, null, null, null, null, null, false, false);
                                     }
                                 }
                                 else
                                 {
-                                    inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
+                                    inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "C",
                                                                Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                                false, null, null, null, null, null, null, false, false);
                                 }
@@ -396,7 +396,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 Globales.ServicioRemoto.InscripcionRceRegistrar(inscr);
 
                                 ////ENVIAMOS EL VENCIMIENTO DE LA INSCRIPCION
-                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                                 DateTime? inscrFVenc = inscr.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, inscrFVenc, "INSCRIPCION CARNET EXTRANJERIA");
 
@@ -410,13 +410,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             if (extranjero.IdPaisNacionalidad != "ARN")
                             {
-                                inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "V",
+                                inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "V",
                                                            Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                            false, null, null, null, null, null, null, false, false);
                                 Globales.ServicioRemoto.InscripcionRceRegistrar(inscr);
 
                                 //ENVIAMOS EL VENCIMIENTO DE LA INSCRIPCION
-                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                                 DateTime? inscrFVenc = inscr.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, inscrFVenc, "INSCRIPCION CARNET EXTRANJERIA");
 
@@ -426,13 +426,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                             //ES VENEZOLANO
                             else
                             {
-                                inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "V",
+                                inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, Convert.ToDateTime(FechaAproRD(v_TramPrevio)), "V",
                                                            Convert.ToDateTime(FechaAproRD(v_TramPrevio)).AddYears(1), UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                            false, null, null, null, null, null, null, false, false);
                                 Globales.ServicioRemoto.InscripcionRceRegistrar(inscr);
 
                                 ////ENVIAMOS EL VENCIMIENTO DE LA INSCRIPCION
-                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                                 DateTime? inscrFVenc = inscr.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, inscrFVenc, "INSCRIPCION CARNET EXTRANJERIA");
 
@@ -463,7 +463,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // The update mirrors the creation rule for these statuses: a start on
                             // the procedure date, type "C" and a null expiry.
                             InscripcionRce inscrUp = new InscripcionRce();
-                            inscrUp.FechaInicio = tramiteInmPruebita.FechaHora;
+                            inscrUp.FechaInicio = tramiteInmActual.FechaHora;
                             inscrUp.TipoInicio = "C";
                             inscrUp.FechaVencRes = null;
                             inscrUp.NroCarnetAnterior = UltimoCarnet() == "" ? null : UltimoCarnet();
@@ -478,7 +478,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             Globales.ServicioRemoto.InscripcionRceModificar(inscrUp);
 
                             //ENVIAMOS EL VENCIMIENTO DE LA INSCRIPCION
-                            inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                            inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                             DateTime? inscrFVenc = inscr.FechaVencRes;
                             Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, inscrFVenc, "INSCRIPCION CARNET EXTRANJERIA");
 
@@ -550,7 +550,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 Globales.ServicioRemoto.InscripcionRceModificar(inscrUp);
 
                                 //ENVIAMOS EL VENCIMIENTO DE LA INSCRIPCION
-                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                                 DateTime? inscrFVenc = inscr.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, inscrFVenc, "INSCRIPCION CARNET EXTRANJERIA");
 
@@ -612,7 +612,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 Globales.ServicioRemoto.InscripcionRceModificar(inscrUp);
 
                                 //ENVIAMOS EL VENCIMIENTO DE LA INSCRIPCION
-                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                                 DateTime? inscrFVenc = inscr.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, inscrFVenc, "INSCRIPCION CARNET EXTRANJERIA");
 
@@ -710,7 +710,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 Globales.ServicioRemoto.InscripcionRceModificar(inscrUp);
 
                                 //ENVIAMOS EL VENCIMIENTO DE LA INSCRIPCION
-                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                                 DateTime? inscrFVenc = inscr.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, inscrFVenc, "INSCRIPCION CARNET EXTRANJERIA");
 
@@ -807,7 +807,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 Globales.ServicioRemoto.InscripcionRceModificar(inscrUp);
 
                                 ////ENVIAMOS EL VENCIMIENTO DE LA INSCRIPCION
-                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                                 DateTime? inscrFVenc = inscr.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, inscrFVenc, "INSCRIPCION CARNET EXTRANJERIA");
 
@@ -840,7 +840,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 Globales.ServicioRemoto.InscripcionRceModificar(inscrUp);
 
                                 //ENVIAMOS EL VENCIMIENTO DE LA INSCRIPCION
-                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                                 DateTime? inscrFVenc = inscr.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, inscrFVenc, "INSCRIPCION CARNET EXTRANJERIA");
 
@@ -868,7 +868,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 Globales.ServicioRemoto.InscripcionRceModificar(inscrUp);
 
                                 //ENVIAMOS EL VENCIMIENTO DE LA INSCRIPCION
-                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                                 DateTime? inscrFVenc = inscr.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, inscrFVenc, "INSCRIPCION CARNET EXTRANJERIA");
 
@@ -901,7 +901,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
 
                             //VALIDAMOS SI EXISTE UNA INSCRIPCION CON EL TRAMITE SELECCIONADO
-                            inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                            inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                             if (inscr == null && extranjero != null)
                             {
@@ -917,13 +917,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     // A re-issue for the listed statuses has no expiry. The
                                     // previous card number comes from UltimoCarnetRecarnetizacion,
                                     // not UltimoCarnet.
-                                    inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, tramiteInmPruebita.FechaHora, "R",
+                                    inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, tramiteInmActual.FechaHora, "R",
                                                              null, UltimoCarnetRecarnetizacion() == "" ? null : UltimoCarnetRecarnetizacion(),
                                                              false, null, null, null, null, null, null, false, false);
                                     Globales.ServicioRemoto.InscripcionRceRegistrar(inscr);
 
                                     //ENVIAMOS EL VENCIMIENTO DE LA INSCRIPCION
-                                    inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                    inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                                     DateTime? inscrFVenc = inscr.FechaVencRes;
                                     Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, inscrFVenc, "INSCRIPCION CARNET EXTRANJERIA");
 
@@ -934,13 +934,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 // Every other status gets the FecIniRCarnTiz value as its expiry.
                                 // Convert.ToDateTime throws on text it cannot parse, and that
                                 // exception is caught and reported by the catch.
-                                inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, tramiteInmPruebita.FechaHora, "R",
+                                inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, tramiteInmActual.FechaHora, "R",
                                                            new DateTime?(Convert.ToDateTime(FecIniRCarnTiz())), UltimoCarnetRecarnetizacion() == "" ? null : UltimoCarnetRecarnetizacion(),
                                                            false, null, null, null, null, null, null, false, false);
                                 Globales.ServicioRemoto.InscripcionRceRegistrar(inscr);
 
                                 //ENVIAMOS EL VENCIMIENTO DE LA INSCRIPCION
-                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                                inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                                 DateTime? inscrFVenc2 = inscr.FechaVencRes;
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, inscrFVenc2, "INSCRIPCION CARNET EXTRANJERIA");
 
@@ -964,7 +964,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             Beneficiario.IdCalidad == 313)
                         {
                             InscripcionRce inscrUp = new InscripcionRce();
-                            inscrUp.FechaInicio = tramiteInmPruebita.FechaHora;
+                            inscrUp.FechaInicio = tramiteInmActual.FechaHora;
                             inscrUp.TipoInicio = "R";
                             // A null expiry is sent on, so the resident's authorised-stay expiry
                             // becomes null.
@@ -978,7 +978,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             Globales.ServicioRemoto.InscripcionRceModificar(inscrUp);
 
                             //ENVIAMOS EL VENCIMIENTO DE LA INSCRIPCION
-                            inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                            inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                             DateTime? inscrFVenc = inscr.FechaVencRes;
                             Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, inscrFVenc, "INSCRIPCION CARNET EXTRANJERIA");
 
@@ -993,7 +993,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
 
                         InscripcionRce inscrUp2 = new InscripcionRce();
-                        inscrUp2.FechaInicio = tramiteInmPruebita.FechaHora;
+                        inscrUp2.FechaInicio = tramiteInmActual.FechaHora;
                         inscrUp2.TipoInicio = "R";
                         // The expiry is the FecIniRCarnTiz value, matching the re-issue creation
                         // branch above.
@@ -1007,7 +1007,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         Globales.ServicioRemoto.InscripcionRceModificar(inscrUp2);
 
                         //ENVIAMOS EL VENCIMIENTO DE LA INSCRIPCION
-                        inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                        inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                         DateTime? inscrFVenc2 = inscr.FechaVencRes;
                         Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, inscrFVenc2, "INSCRIPCION CARNET EXTRANJERIA");
 
@@ -1031,7 +1031,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (ValidaRefugiadoAsilado() == true)//Es un refugiado o asilado
                 {
                     //VALIDAMOS SI EXISTE UNA INSCRIPCION CON EL TRAMITE SELECCIONADO
-                    InscripcionRce inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                    InscripcionRce inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                     // The resident is loaded only for the null checks in the re-issue branches
                     // below.
                     Extranjero extr = Globales.ServicioRemoto.ExtranjeroLeer(Beneficiario.IdPersona);
@@ -1040,7 +1040,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         // By default the start is the procedure date and the expiry is
                         // m_fechaActual as it already stands.
-                        DateTime fechaInscrip = tramiteInmPruebita.FechaHora;
+                        DateTime fechaInscrip = tramiteInmActual.FechaHora;
 
                         //Si es venezolano y tiene calidad humanitaria se actualiza la fecha inicial.
                         if (Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM" && VerificaExistenciaPersonaHumanitaria(Beneficiario.IdPersona) == false)
@@ -1068,13 +1068,13 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         // Type "T" is used for a first registration of a refugee or asylee that is
                         // not a re-issue.
-                        inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, fechaInscrip, "T",
+                        inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, fechaInscrip, "T",
                                                         m_fechaActual, UltimoCarnet() == "" ? null : UltimoCarnet(),
                                                         false, null, null, null, null, null, null, false, false);
                         Globales.ServicioRemoto.InscripcionRceRegistrar(inscr);
 
                         //ENVIAMOS EL VENCIMIENTO DE LA INSCRIPCION
-                        inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                        inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                         DateTime? inscrFVenc = inscr.FechaVencRes;
                         // This reason text contains an accented "CARNÉ", unlike the text used by
                         // every other branch.
@@ -1087,7 +1087,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if (inscr != null && ValidaReCarneTizacion() == false)
                     {
                         InscripcionRce inscrUp = new InscripcionRce();
-                        inscrUp.FechaInicio = tramiteInmPruebita.FechaHora;
+                        inscrUp.FechaInicio = tramiteInmActual.FechaHora;
                         inscrUp.TipoInicio = "T";
                         // The update uses m_fechaActual without the humanitarian date
                         // recalculation done on creation.
@@ -1101,7 +1101,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         Globales.ServicioRemoto.InscripcionRceModificar(inscrUp);
 
                         //ENVIAMOS EL VENCIMIENTO DE LA INSCRIPCION
-                        inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                        inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                         DateTime? inscrFVenc = inscr.FechaVencRes;
                         Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, inscrFVenc, "INSCRIPCION CARNET EXTRANJERIA");
 
@@ -1118,19 +1118,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (ValidaReCarneTizacion() == true && inscr == null)
                     {
                         //VALIDAMOS SI EXISTE UNA INSCRIPCION CON EL TRAMITE SELECCIONADO
-                        inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                        inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                         // Creation also requires that the resident record exists. Otherwise
                         // nothing is written and the method falls to return grabar with false.
                         if (inscr == null && extr != null)
                         {
-                            inscr = new InscripcionRce(tramiteInmPruebita.NumeroTramite, false, tramiteInmPruebita.FechaHora, "R",
+                            inscr = new InscripcionRce(tramiteInmActual.NumeroTramite, false, tramiteInmActual.FechaHora, "R",
                                                        new DateTime?(Convert.ToDateTime(FecIniRCarnTiz())), UltimoCarnetRecarnetizacion() == "" ? null : UltimoCarnetRecarnetizacion(),
                                                        false, null, null, null, null, null, null, false, false);
                             Globales.ServicioRemoto.InscripcionRceRegistrar(inscr);
 
                             //ENVIAMOS EL VENCIMIENTO DE LA INSCRIPCION
-                            inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                            inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                             DateTime? inscrFVenc = inscr.FechaVencRes;
                             Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, inscrFVenc, "INSCRIPCION CARNET EXTRANJERIA");
 
@@ -1144,11 +1144,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if (ValidaReCarneTizacion() && inscr != null)
                     {
                         // The registration is read again just before it is updated.
-                        inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                        inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                         if (inscr != null && extr != null)
                         {
                             InscripcionRce inscrUp2 = new InscripcionRce();
-                            inscrUp2.FechaInicio = tramiteInmPruebita.FechaHora;
+                            inscrUp2.FechaInicio = tramiteInmActual.FechaHora;
                             inscrUp2.TipoInicio = "R";
                             inscrUp2.FechaVencRes = new DateTime?(Convert.ToDateTime(FecIniRCarnTiz()));
                             inscrUp2.NroCarnetAnterior = UltimoCarnetRecarnetizacion() == "" ? null : UltimoCarnetRecarnetizacion();
@@ -1160,7 +1160,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             Globales.ServicioRemoto.InscripcionRceModificar(inscrUp2);
 
                             //ENVIAMOS EL VENCIMIENTO DE LA INSCRIPCION
-                            inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                            inscr = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                             DateTime? inscrFVenc = inscr.FechaVencRes;
                             Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, inscrFVenc, "INSCRIPCION CARNET EXTRANJERIA");
 

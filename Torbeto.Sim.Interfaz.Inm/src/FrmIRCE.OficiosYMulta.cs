@@ -135,7 +135,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                InscripcionRce datos = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                InscripcionRce datos = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                 if ((datos != null))
                 {
                     Globales.ServicioRemoto.InscripcionRceActualizarOfiInt(datos.IdInscripcion,
@@ -160,7 +160,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                InscripcionRce datos = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                InscripcionRce datos = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                 if ((datos != null))
                 {
                     Globales.ServicioRemoto.InscripcionRceActualizarOfiMinInt(datos.IdInscripcion,
@@ -174,7 +174,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         // Read again after the update so that FechaOficio reflects the letter date
                         // just saved. The expiry dates below are built from it.
-                        InscripcionRce Insc = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                        InscripcionRce Insc = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                         //Calcula la Fecha del Vencimiento de La Resolucion
                         InscripcionRce Insc2 = new InscripcionRce();
                         Insc2.IdInscripcion = Insc.IdInscripcion;
@@ -252,7 +252,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             Lista = Globales.ServicioRemoto.ImpresionRceListar("C", "P");
             foreach (ImpresionRce datimp in Lista)
             {
-                if (tramiteInmPruebita.NumeroTramite == datimp.NumeroTramite)
+                if (tramiteInmActual.NumeroTramite == datimp.NumeroTramite)
                 {
                     bEstado = true;
                     break;
@@ -279,7 +279,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool ValidarImpresion()
         {
-            CarnetExtranjeria bCarnet = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmPruebita.NumeroTramite);
+            CarnetExtranjeria bCarnet = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmActual.NumeroTramite);
             if ((bCarnet != null))
             {
                 if (bCarnet.Impreso)
@@ -351,7 +351,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             System.DateTime fechaEntrada;
             System.DateTime fechaAux;
-            System.DateTime FechaHoraReg = tramiteInmPruebita.FechaHoraReg;
+            System.DateTime FechaHoraReg = tramiteInmActual.FechaHoraReg;
 
             if ((Beneficiario != null) && (ValidaRefugiadoAsilado() == false))
             {
@@ -529,7 +529,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         CarnetEx = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(Beneficiario.IdPersona);
                         if ((CarnetEx.Count == 0))
                         {
-                            ConstanciaMovMigra fechaPase = Globales.ServicioRemoto.ConstanciaMovMigraLeer(tramiteInmPruebita.NumeroTramite);
+                            ConstanciaMovMigra fechaPase = Globales.ServicioRemoto.ConstanciaMovMigraLeer(tramiteInmActual.NumeroTramite);
                         }
                     }
                 }
@@ -567,12 +567,12 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void ActualizarTramite()
         {
-            tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(
-                tramiteInmPruebita.NumeroTramite, false);
-            m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
-            UT_TramiteCargado(UT, tramiteInmPruebita);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(
+                tramiteInmActual.NumeroTramite, false);
+            m_etapaActual = UE.EtapaActual(tramiteInmActual);
+            UT_TramiteCargado(UT, tramiteInmActual);
             UT.ActualilizarEstadoTramite();
-            UT.CargarEtapas(tramiteInmPruebita);
+            UT.CargarEtapas(tramiteInmActual);
             UB.HabilitaAsocBen(false);
         }
 
@@ -655,9 +655,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         ctlCodEntidad.Text = datos.IdOrganizacion.ToString();
                         ctlEntidad.Text = datos.Nombre;
                         Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(datos.IdOrganizacion,
-                            tramiteInmPruebita.NumeroTramite);
-                        tramiteInmPruebita =
-                            Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+                            tramiteInmActual.NumeroTramite);
+                        tramiteInmActual =
+                            Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
                     }
                 }
             }
@@ -672,11 +672,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
 
             bool bResultado = false;
-            tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
             switch (Globales.CalidadMigratoriaMaestro[Beneficiario.IdCalidad].Sigla)
                 {
                     case "IIA":
-                        if ((tramiteInmPruebita.IdOrganizacion != null))
+                        if ((tramiteInmActual.IdOrganizacion != null))
                         {
                             bResultado = true;
                         }
@@ -687,7 +687,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         break;
                     case "WRA":
-                        if ((tramiteInmPruebita.IdOrganizacion != null))
+                        if ((tramiteInmActual.IdOrganizacion != null))
                         {
                             bResultado = true;
                         }
@@ -698,7 +698,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         break;
                     case "ESA":
-                        if ((tramiteInmPruebita.IdOrganizacion != null))
+                        if ((tramiteInmActual.IdOrganizacion != null))
                         {
                             bResultado = true;
                         }
@@ -709,7 +709,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         break;
                     case "RCA":
-                        if ((tramiteInmPruebita.IdOrganizacion != null))
+                        if ((tramiteInmActual.IdOrganizacion != null))
                         {
                             bResultado = true;
                         }
@@ -720,7 +720,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         break;
                     case "RNA":
-                        if ((tramiteInmPruebita.IdOrganizacion != null))
+                        if ((tramiteInmActual.IdOrganizacion != null))
                         {
                             bResultado = true;
                         }
@@ -746,7 +746,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                if ((tramiteInmPruebita != null))
+                if ((tramiteInmActual != null))
                 {
                     if (ValidaFamDepNoAutTrabajar() == false)
                     {
@@ -758,7 +758,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // survive the update, and these include AcuerdoMSur and
                         // RegistroResidencia.
                         InscripcionRce Insc = new InscripcionRce();
-                        InscripcionRce InscCC = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite,false);
+                        InscripcionRce InscCC = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite,false);
                         if ((InscCC != null))
                         {
                             Insc.IdInscripcion = InscCC.IdInscripcion;
@@ -777,7 +777,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else if (!chkAutTrabajar.Checked)
                     {
                         InscripcionRce Insc = new InscripcionRce();
-                        InscripcionRce InscCC = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite,false);
+                        InscripcionRce InscCC = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite,false);
                         if ((InscCC != null))
                         {
 

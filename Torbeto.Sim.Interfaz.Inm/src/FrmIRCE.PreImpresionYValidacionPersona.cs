@@ -25,7 +25,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 InscripcionRce tramBase = new InscripcionRce();
                 //llenar el tram base con informacion del tramite de inscripcion 
-                tramBase = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                tramBase = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                 InscripcionRce tram = new InscripcionRce();
                 //Datos MigratorioRCE
                 tram.Anulado          = tramBase.Anulado;
@@ -63,51 +63,51 @@ namespace Torbeto.Sim.Interfaz.Inm
                     tram.FechaCaducidad = m_fechaActual.AddYears(4);
                 }
                 //Datos comunes a varios Tipos de Tramite o Calidades
-                tram.Automatico       = tramiteInmPruebita.Automatico;
-                tram.Cancelado        = tramiteInmPruebita.Cancelado;
-                tram.Completo         = tramiteInmPruebita.Completo;
-                tram.Culminado        = tramiteInmPruebita.Culminado;
-                tram.Torbeto          = tramiteInmPruebita.Torbeto;
-                tram.Errado           = tramiteInmPruebita.Errado;
-                tram.EstadoActual     = tramiteInmPruebita.EstadoActual;
-                tram.EtapaTramite     = tramiteInmPruebita.EtapaTramite;
-                tram.FechaDocSalida   = tramiteInmPruebita.FechaDocSalida;
-                tram.FechaFin         = tramiteInmPruebita.FechaFin;
-                tram.FechaHora        = tramiteInmPruebita.FechaHora;
-                tram.FechaHoraReg     = tramiteInmPruebita.FechaHoraReg;
-                tram.Gratuito         = tramiteInmPruebita.Gratuito;
-                tram.IdAreaActual     = tramiteInmPruebita.IdAreaActual;
-                tram.IdDepActual      = tramiteInmPruebita.IdDepActual;
-                tram.IdDependencia    = tramiteInmPruebita.IdDependencia;
-                tram.IdDepOrigen      = tramiteInmPruebita.IdDepOrigen;
-                tram.IdDocGarante     = tramiteInmPruebita.IdDocGarante;
-                tram.IdDocRepresentante = tramiteInmPruebita.IdDocRepresentante;
-                tram.IdDocSalida      = tramiteInmPruebita.IdDocSalida;
-                tram.IdEtapaActual    = tramiteInmPruebita.IdEtapaActual;
-                tram.IdGarante        = tramiteInmPruebita.IdGarante;
-                tram.IdMotivoCancelacion = tramiteInmPruebita.IdMotivoCancelacion;
-                tram.IdMotivoTramite  = tramiteInmPruebita.IdMotivoTramite;
-                tram.IdMovMigratorio  = tramiteInmPruebita.IdMovMigratorio;
-                tram.IdOrganizacion   = tramiteInmPruebita.IdOrganizacion;
-                tram.IdPersona        = tramiteInmPruebita.IdPersona;
-                tram.IdRepresentante  = tramiteInmPruebita.IdRepresentante;
-                tram.IdTipoTramite    = tramiteInmPruebita.IdTipoTramite;
-                tram.IdTramiteActual  = tramiteInmPruebita.IdTramiteActual;
-                tram.IdUltimaEtapa    = tramiteInmPruebita.IdUltimaEtapa;
-                tram.IdUltimoEvento   = tramiteInmPruebita.IdUltimoEvento;
-                tram.IdUltTipoEvento  = tramiteInmPruebita.IdUltTipoEvento;
-                tram.IdUsrActual      = tramiteInmPruebita.IdUsrActual;
-                tram.IdUsrDigita      = tramiteInmPruebita.IdUsrDigita;
-                tram.Imagenes         = tramiteInmPruebita.Imagenes;
-                tram.ImportadoProv    = tramiteInmPruebita.ImportadoProv;
-                tram.NroDocGarante    = tramiteInmPruebita.NroDocGarante;
-                tram.NroDocRepresentante = tramiteInmPruebita.NroDocRepresentante;
-                tram.NroDocSalida     = tramiteInmPruebita.NroDocSalida;
-                tram.NumeroTramite    = tramiteInmPruebita.NumeroTramite;
-                tram.NumeroTramiteOrigen = tramiteInmPruebita.NumeroTramiteOrigen;
-                tram.Observaciones    = tramiteInmPruebita.Observaciones;
-                tram.Pagos            = tramiteInmPruebita.Pagos;
-                tram.Retenido         = tramiteInmPruebita.Retenido;
+                tram.Automatico       = tramiteInmActual.Automatico;
+                tram.Cancelado        = tramiteInmActual.Cancelado;
+                tram.Completo         = tramiteInmActual.Completo;
+                tram.Culminado        = tramiteInmActual.Culminado;
+                tram.Torbeto          = tramiteInmActual.Torbeto;
+                tram.Errado           = tramiteInmActual.Errado;
+                tram.EstadoActual     = tramiteInmActual.EstadoActual;
+                tram.EtapaTramite     = tramiteInmActual.EtapaTramite;
+                tram.FechaDocSalida   = tramiteInmActual.FechaDocSalida;
+                tram.FechaFin         = tramiteInmActual.FechaFin;
+                tram.FechaHora        = tramiteInmActual.FechaHora;
+                tram.FechaHoraReg     = tramiteInmActual.FechaHoraReg;
+                tram.Gratuito         = tramiteInmActual.Gratuito;
+                tram.IdAreaActual     = tramiteInmActual.IdAreaActual;
+                tram.IdDepActual      = tramiteInmActual.IdDepActual;
+                tram.IdDependencia    = tramiteInmActual.IdDependencia;
+                tram.IdDepOrigen      = tramiteInmActual.IdDepOrigen;
+                tram.IdDocGarante     = tramiteInmActual.IdDocGarante;
+                tram.IdDocRepresentante = tramiteInmActual.IdDocRepresentante;
+                tram.IdDocSalida      = tramiteInmActual.IdDocSalida;
+                tram.IdEtapaActual    = tramiteInmActual.IdEtapaActual;
+                tram.IdGarante        = tramiteInmActual.IdGarante;
+                tram.IdMotivoCancelacion = tramiteInmActual.IdMotivoCancelacion;
+                tram.IdMotivoTramite  = tramiteInmActual.IdMotivoTramite;
+                tram.IdMovMigratorio  = tramiteInmActual.IdMovMigratorio;
+                tram.IdOrganizacion   = tramiteInmActual.IdOrganizacion;
+                tram.IdPersona        = tramiteInmActual.IdPersona;
+                tram.IdRepresentante  = tramiteInmActual.IdRepresentante;
+                tram.IdTipoTramite    = tramiteInmActual.IdTipoTramite;
+                tram.IdTramiteActual  = tramiteInmActual.IdTramiteActual;
+                tram.IdUltimaEtapa    = tramiteInmActual.IdUltimaEtapa;
+                tram.IdUltimoEvento   = tramiteInmActual.IdUltimoEvento;
+                tram.IdUltTipoEvento  = tramiteInmActual.IdUltTipoEvento;
+                tram.IdUsrActual      = tramiteInmActual.IdUsrActual;
+                tram.IdUsrDigita      = tramiteInmActual.IdUsrDigita;
+                tram.Imagenes         = tramiteInmActual.Imagenes;
+                tram.ImportadoProv    = tramiteInmActual.ImportadoProv;
+                tram.NroDocGarante    = tramiteInmActual.NroDocGarante;
+                tram.NroDocRepresentante = tramiteInmActual.NroDocRepresentante;
+                tram.NroDocSalida     = tramiteInmActual.NroDocSalida;
+                tram.NumeroTramite    = tramiteInmActual.NumeroTramite;
+                tram.NumeroTramiteOrigen = tramiteInmActual.NumeroTramiteOrigen;
+                tram.Observaciones    = tramiteInmActual.Observaciones;
+                tram.Pagos            = tramiteInmActual.Pagos;
+                tram.Retenido         = tramiteInmActual.Retenido;
                 //Grabar PreImpresion a TramiteInm
                 Globales.ServicioRemoto.TramiteInmPreImpresionCE(tram, Globales.DependenciaConfigurada);
                 return true;
@@ -179,7 +179,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 // stored for this procedure.
                                 if (Beneficiario.IdPaisNacionalidad == "ARN")
                                 {
-                                    ConstanciaMovMigra cmig = Globales.ServicioRemoto.ConstanciaMovMigraLeer(tramiteInmPruebita.NumeroTramite);
+                                    ConstanciaMovMigra cmig = Globales.ServicioRemoto.ConstanciaMovMigraLeer(tramiteInmActual.NumeroTramite);
                                     if (cmig == null)
                                     {
 
@@ -190,7 +190,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         // "Yes" matches DialogResult.Yes.
                                         if (Convert.ToString(result) == "Yes")
                                         {
-                                            FrmConstanciaMovMig frmConsMig = new FrmConstanciaMovMig(tramiteInmPruebita, rd);
+                                            FrmConstanciaMovMig frmConsMig = new FrmConstanciaMovMig(tramiteInmActual, rd);
                                             frmConsMig.ShowDialog();
                                         }
 
@@ -330,7 +330,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     // decides the result at once.
                                     if (Beneficiario.IdPaisNacionalidad == "ARN")
                                     {
-                                        ConstanciaMovMigra cmig = Globales.ServicioRemoto.ConstanciaMovMigraLeer(tramiteInmPruebita.NumeroTramite);
+                                        ConstanciaMovMigra cmig = Globales.ServicioRemoto.ConstanciaMovMigraLeer(tramiteInmActual.NumeroTramite);
                                         if (cmig == null)
                                         {
 
@@ -338,7 +338,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                                     MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                                             if (Convert.ToString(result) == "Yes")
                                             {
-                                                FrmConstanciaMovMig frmConsMig = new FrmConstanciaMovMig(tramiteInmPruebita, rd);
+                                                FrmConstanciaMovMig frmConsMig = new FrmConstanciaMovMig(tramiteInmActual, rd);
                                                 frmConsMig.ShowDialog();
                                                 // Accepting the dialog returns true whatever was
                                                 // entered in it.

@@ -269,9 +269,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         int registrosCarne = Globales.ServicioRemoto.CarnetExtranjeriaBuscarNroPreImpreso(txtNumPreImpreso.Text.Trim());
                         if (registrosCarne == 0)
                         {
-                            // The card here is read through tramiteInmPruebita, not through
+                            // The card here is read through tramiteInmActual, not through
                             // etapaActual.
-                            CarnetExtranjeria carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmPruebita.NumeroTramite);
+                            CarnetExtranjeria carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmActual.NumeroTramite);
                             int result = Globales.ServicioRemoto.CarnetExtranjeriaUpdateNroPreImpreso(carnetExtranjeria.IdCarnet, txtNumPreImpreso.Text.Trim());
                             // A failed save only shows a message. isError stays false, so the
                             // caller goes on.
@@ -309,7 +309,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Only active records of type "02" for this procedure are listed.
                 oInscripcion.sTipo = "02";
                 oInscripcion.bActivo = true;
-                oInscripcion.sNumeroTramite = tramiteInmPruebita.NumeroTramite;
+                oInscripcion.sNumeroTramite = tramiteInmActual.NumeroTramite;
 
                 lInscripciones = Globales.ServicioRemoto.ListaFichaInscripcion(oInscripcion);
                 // With none there is a warning. With exactly one it is shown straight away. With
@@ -449,7 +449,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             InscripcionRce oInsc = new InscripcionRce();
             
-            oInsc = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+            oInsc = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
             // An existing expiry date is kept as it is. Only a missing one is derived.
             if (oInsc.FechaVencRes == null)
             {
@@ -466,7 +466,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     // The record is read again so that the result reflects what the service
                     // actually stored, not the value that was sent.
-                    oInsc = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                    oInsc = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
 
                     if (oInsc.FechaVencRes == null)
                     {
@@ -502,8 +502,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // The notification is registered before the radio buttons change. Code 1 marks the
                 // corrected state.
-                Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite
-                       , tramiteInmPruebita.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS"
+                Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmActual.IdTipoTramite
+                       , tramiteInmActual.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS"
                        , Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
 
                 rbtObservado.Checked = false;
@@ -533,7 +533,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // An observation needs a registered foreign citizen with an email address. Otherwise
             // nothing is registered and both options are cleared.
-            Extranjero extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPruebita.IdPersona);
+            Extranjero extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmActual.IdPersona);
             if (extranjero == null)
             {
                 MessageBox.Show("Debe registrar los datos del ciudadano Extranjero",
@@ -573,8 +573,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     // Code 0 marks the observation. Unlike the corrected path, this is registered
                     // after the controls are updated.
-                    Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite
-                        , tramiteInmPruebita.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS"
+                    Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmActual.IdTipoTramite
+                        , tramiteInmActual.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS"
                         , Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
 
                 bFlag = false;

@@ -20,10 +20,10 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-                if (tramiteInmPruebita.IdRepresentante != null)
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                if (tramiteInmActual.IdRepresentante != null)
                 {
-                    rep = Globales.ServicioRemoto.AgregadoLeer(tramiteInmPruebita.IdRepresentante);
+                    rep = Globales.ServicioRemoto.AgregadoLeer(tramiteInmActual.IdRepresentante);
                 }
             }
             catch (Exception e)
@@ -407,10 +407,10 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void CargarDocumentoOficios()
         {
             // This method has no try/catch, so any service failure here reaches the caller.
-            InscripcionRce inscripcionPrevio = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+            InscripcionRce inscripcionPrevio = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
             // The procedure is reloaded so that IdPersona and IdOrganizacion below are current,
             // not values cached on the form.
-            tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
             if (inscripcionPrevio != null)
             {
                 if (inscripcionPrevio.IdDocInterpol != null)
@@ -432,7 +432,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     // With no oficio on the inscription, the MRE record supplies a suggested
                     // number and date. Saving stays enabled only when that record exists.
-                    PersonaHumanitariaMRE oBeneficiarioMRE = Globales.ServicioRemoto.LeerPersonaMRE(tramiteInmPruebita.IdPersona);
+                    PersonaHumanitariaMRE oBeneficiarioMRE = Globales.ServicioRemoto.LeerPersonaMRE(tramiteInmActual.IdPersona);
                     if (oBeneficiarioMRE != null)
                     {
                         if (oBeneficiarioMRE.sNumeroOficio != null)
@@ -456,7 +456,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // With no inscription at all, the MRE data is only shown. The save button's
                 // enabled state is not changed on this path.
-                PersonaHumanitariaMRE oBeneficiarioMRE = Globales.ServicioRemoto.LeerPersonaMRE(tramiteInmPruebita.IdPersona);
+                PersonaHumanitariaMRE oBeneficiarioMRE = Globales.ServicioRemoto.LeerPersonaMRE(tramiteInmActual.IdPersona);
                 if (oBeneficiarioMRE != null)
                 {
                     if (oBeneficiarioMRE.sNumeroOficio != null)
@@ -471,12 +471,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
             }
 
-            if (tramiteInmPruebita.IdOrganizacion != null)
+            if (tramiteInmActual.IdOrganizacion != null)
             {
-                ctlCodEntidad.Text = tramiteInmPruebita.IdOrganizacion.ToString();
+                ctlCodEntidad.Text = tramiteInmActual.IdOrganizacion.ToString();
                 // OrganizacionLeer's result is dereferenced directly, so an unknown organisation
                 // id raises an exception here.
-                ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(tramiteInmPruebita.IdOrganizacion)).Nombre;
+                ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(tramiteInmActual.IdOrganizacion)).Nombre;
             }
             else
             {
@@ -490,13 +490,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // Loading the screen also writes to the server: the applicant's
                         // organisation is attached to the current procedure when the procedure has
                         // none of its own.
-                        Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(Convert.ToInt32(extranjero.IdOrganizacion), tramiteInmPruebita.NumeroTramite);
+                        Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(Convert.ToInt32(extranjero.IdOrganizacion), tramiteInmActual.NumeroTramite);
                     }
                 }
             }
             // The inscription is read again so the checkboxes reflect the stored record, not the
             // copy read at the start of the method.
-            InscripcionRce inscripcionRCE = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+            InscripcionRce inscripcionRCE = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
             if (inscripcionRCE != null)
             {
                 chkConvenioArg.Checked = inscripcionRCE.ConvenioArg;
@@ -564,7 +564,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // sigla HUM are accepted here, before the state check. Their prior procedure does
                 // not need to be approved, but it still has to be non-null and pass the Residente
                 // type checks above.
-                if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM")
+                if (tramiteInmActual.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.INS_RCE && Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM")
                 {
                     return true;
                 }

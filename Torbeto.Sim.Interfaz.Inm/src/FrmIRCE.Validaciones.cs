@@ -344,7 +344,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // Scans the whole stage history of the procedure, not the current stage, so a
             // procedure that once reached printing or delivery stays true even after it moves on.
-            List<EtapaTramiteInm> objListaEtp = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(tramiteInmPruebita.NumeroTramite);
+            List<EtapaTramiteInm> objListaEtp = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(tramiteInmActual.NumeroTramite);
             foreach (EtapaTramiteInm etp in objListaEtp)
             {
                 if (etp.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]))
@@ -382,7 +382,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             foreach (CarnetExtranjeria carre in carnetListaRecarne)
                             {
-                                if (carre.NumeroTramite == tramiteInmPruebita.NumeroTramite)
+                                if (carre.NumeroTramite == tramiteInmActual.NumeroTramite)
                                 {
                                     // The 9-character cut is the only thing separating the card
                                     // numbers treated as reissue cases; a null NumeroCarnet throws
@@ -480,7 +480,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The card is read once for this procedure, so the card branch gives the same
                 // result on every loop pass; the loop over procedures only matters when there is
                 // no card.
-                CarnetExtranjeria objcarnet = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmPruebita.NumeroTramite);
+                CarnetExtranjeria objcarnet = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmActual.NumeroTramite);
 
 
                 foreach (TramiteInm obi in objinm)
@@ -735,14 +735,14 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
 
             string carnetUltimo = "";
-            Extranjero fichaExt = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPruebita.IdPersona);
+            Extranjero fichaExt = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmActual.IdPersona);
             // Only null is checked; an empty CarnetActual is still returned as is.
             if (fichaExt.CarnetActual != null)
             {
                 carnetUltimo = fichaExt.CarnetActual;
                 return carnetUltimo;
             }
-            List<CarnetExtranjeria> listCarnet = Globales.ServicioRemoto.CarnetExtranListarporPerso(tramiteInmPruebita.IdPersona);
+            List<CarnetExtranjeria> listCarnet = Globales.ServicioRemoto.CarnetExtranListarporPerso(tramiteInmActual.IdPersona);
             if (listCarnet.Count > 0)
             {
                 foreach (CarnetExtranjeria objCar in listCarnet)
@@ -761,7 +761,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             string carnetUltimoRecar = "";
 
-            List<CarnetExtranjeria> listCarnetrecar = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramiteInmPruebita.IdPersona);
+            List<CarnetExtranjeria> listCarnetrecar = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramiteInmActual.IdPersona);
             if (listCarnetrecar.Count > 0)
             {
                 foreach (CarnetExtranjeria objCar in listCarnetrecar)
@@ -779,7 +779,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void CargarbtnConvenio()
         {
-            ConstanciaMovMigra resConvenio = Globales.ServicioRemoto.ConstanciaMovMigraLeer(tramiteInmPruebita.NumeroTramite);
+            ConstanciaMovMigra resConvenio = Globales.ServicioRemoto.ConstanciaMovMigraLeer(tramiteInmActual.NumeroTramite);
             if (resConvenio != null)
             {
                 btnConvenio.Visible = true;
@@ -793,10 +793,10 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void AnularCarnetReCarnetiz()
         {
             int idCarAnular = 0;
-            List<CarnetExtranjeria> carnetLista = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramiteInmPruebita.IdPersona);
+            List<CarnetExtranjeria> carnetLista = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramiteInmActual.IdPersona);
             foreach (CarnetExtranjeria carre in carnetLista)
             {
-                if (carre.NumeroTramite == tramiteInmPruebita.NumeroTramite)
+                if (carre.NumeroTramite == tramiteInmActual.NumeroTramite)
                 {
                     if (carre.Entregado == true)
                     {
@@ -840,7 +840,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     Prorroga objProrrogaTim = new Prorroga();
 
-                    DateTime fechaActualTIM = tramiteInmPruebita.FechaHora.Date;
+                    DateTime fechaActualTIM = tramiteInmActual.FechaHora.Date;
                     foreach (TramiteInm ob in listPrientInm)
                     {
 

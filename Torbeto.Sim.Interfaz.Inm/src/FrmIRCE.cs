@@ -179,9 +179,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         public void BloquarDatosObservados_3_Obs()
         {
             //VERIFICAR SI ES UNA OBSERVACION CON INTERVENCION DEL MIGRANTE
-            if (tramiteInmPruebita.EstadoActual == "P")
+            if (tramiteInmActual.EstadoActual == "P")
             {
-                m_etapaActual = this.UE.EtapaActual(tramiteInmPruebita);
+                m_etapaActual = this.UE.EtapaActual(tramiteInmActual);
                 //VERIFICAR SI ES UNA OBSERVACIÓN CON INTERVENCIÓN DEL MIGRANTE O FUNCIONARIO
                 if (m_etapaActual.IdEtapa == 4 || m_etapaActual.IdEtapa == 15)
                 {
@@ -201,7 +201,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The prior registration must exist before Interpol data is stored; nothing is written
             // when the read returns null.
-            InscripcionRce insRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+            InscripcionRce insRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
             if (insRce == null)
             {
                 MessageBox.Show("No se pudo grabar la Inscripción, no se registro al sistema los datos del tramite previo correctamente", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -236,10 +236,10 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
         private void ctlGrabarMinInter_Click(object sender, System.EventArgs e)
         {
-            InscripcionRce insRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+            InscripcionRce insRce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
             string strAdd = "del Ministerio del Interior";
 
-            if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE && Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM") //PARA PERSONAS HUMANITARIAS SE SOLICITA EL NRO DE OFICIO
+            if (tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE && Beneficiario.IdPaisNacionalidad == "VEN" && Globales.ServicioRemoto.CalidadMigratoriaLeer(Beneficiario.IdCalidad).Sigla == "HUM") //PARA PERSONAS HUMANITARIAS SE SOLICITA EL NRO DE OFICIO
             {
                 strAdd = "del Oficio";
             }
@@ -259,7 +259,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     bool bExiste = false;
                     // The existence check runs unless the person is humanitarian and holds quality
                     // 318, so those cases may reuse a document number.
-                    if (!VerificaExistenciaPersonaHumanitaria(tramiteInmPruebita.IdPersona) || Beneficiario.IdCalidad != 318)
+                    if (!VerificaExistenciaPersonaHumanitaria(tramiteInmActual.IdPersona) || Beneficiario.IdCalidad != 318)
                     {
                         bExiste = Globales.ServicioRemoto.OficioMinIntExiste(Globales.ParametroMaestro["ID_DOC_OFICIOMININTER"], this.ctlMinInter.Text.Trim());
                     }
@@ -327,26 +327,26 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
         private void cmdHojaRuta_Click(object sender, System.EventArgs e)
         {
-            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSHOJARUTA") && tramiteInmPruebita != null)
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSHOJARUTA") && tramiteInmActual != null)
             {
-                FrmHojaRuta frm = new FrmHojaRuta(tramiteInmPruebita);
+                FrmHojaRuta frm = new FrmHojaRuta(tramiteInmActual);
                 frm.ShowDialog();
             }
         }                
         private void cmdDocAdjuntos_Click(object sender, System.EventArgs e)
         {
-            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSREQUISITOS") && tramiteInmPruebita != null)
+            if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSREQUISITOS") && tramiteInmActual != null)
             {
-                FrmRequisito frm = new FrmRequisito(tramiteInmPruebita.NumeroTramite, Beneficiario.IdCalidad, false);
+                FrmRequisito frm = new FrmRequisito(tramiteInmActual.NumeroTramite, Beneficiario.IdCalidad, false);
                 frm.ShowDialog();
             }
         }
 
         private void cmdDatosCE_Click(object sender, System.EventArgs e)
         {
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
-                FrmDatosCE frm = new FrmDatosCE(tramiteInmPruebita);
+                FrmDatosCE frm = new FrmDatosCE(tramiteInmActual);
                 frm.ShowDialog();
             }
         }
@@ -354,7 +354,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void cmdEntidadAsociar_Click(object sender, System.EventArgs e)
         {
             String tipo = "T";
-            if (tramiteInmPruebita == null)
+            if (tramiteInmActual == null)
             {
                 MessageBox.Show("No existe ningun tramite seleccionado, no puede asociar Entidad", "Mensaje",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -374,21 +374,21 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 // The organisation is linked both to the case and to the foreigner record; both
                 // calls happen before the re-read.
-                Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(frm.Resultado.IdOrganizacion, tramiteInmPruebita.NumeroTramite);
-                Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmPruebita.IdPersona, frm.Resultado.IdOrganizacion, "INSCRIPCION RCE");
+                Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(frm.Resultado.IdOrganizacion, tramiteInmActual.NumeroTramite);
+                Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmActual.IdPersona, frm.Resultado.IdOrganizacion, "INSCRIPCION RCE");
 
                 // The case is re-read after linking so the displayed organisation code and name
                 // come from the stored case.
-                tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-                this.ctlCodEntidad.Text = tramiteInmPruebita.IdOrganizacion.ToString();
-                this.ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(tramiteInmPruebita.IdOrganizacion)).Nombre;
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                this.ctlCodEntidad.Text = tramiteInmActual.IdOrganizacion.ToString();
+                this.ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(tramiteInmActual.IdOrganizacion)).Nombre;
 
             }
             frm.Dispose();
         }
         private void cmdVerEntidad_Click(object sender, System.EventArgs e)
         {
-            if (tramiteInmPruebita == null)
+            if (tramiteInmActual == null)
             {
                 MessageBox.Show("No existe ningun tramite seleccionado, No puede ver Organización", "Mensaje",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -416,13 +416,13 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // Needs both a linked organisation on the case and a code on screen; otherwise the
             // click does nothing and gives no message.
-            if (tramiteInmPruebita.IdOrganizacion != null && ctlCodEntidad.Text != "")
+            if (tramiteInmActual.IdOrganizacion != null && ctlCodEntidad.Text != "")
             {
-                Globales.ServicioRemoto.TramiteInmDesasociarOrganizacion(Convert.ToInt32(ctlCodEntidad.Text), tramiteInmPruebita.NumeroTramite);
-                Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmPruebita.IdPersona,
+                Globales.ServicioRemoto.TramiteInmDesasociarOrganizacion(Convert.ToInt32(ctlCodEntidad.Text), tramiteInmActual.NumeroTramite);
+                Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmActual.IdPersona,
                     null, "INSCRIPCION RCE");
 
-                tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
                 this.ctlCodEntidad.Text = "";
                 this.ctlEntidad.Text = "";
 
@@ -451,7 +451,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             DateTime? fechaVencRCE;
             InscripcionRce insRce = new InscripcionRce();
             InscripcionRce insRceTemp = new InscripcionRce();
-            InscripcionRce insRceRestante = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+            InscripcionRce insRceRestante = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
             if (insRceRestante != null)
             {
                 if (!Funciones.IsDateTime(this.ctlFechaInicial.Text))
@@ -511,10 +511,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The saved record is re-read so the expiry pushed to the foreigner and the card
                 // is the one the service actually stored, not the locally computed value.
                 Globales.ServicioRemoto.InscripcionRceModificar(insRce);
-                insRceTemp = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                insRceTemp = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                 fechaVencRCE = insRceTemp.FechaVencRes;
                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, fechaVencRCE, "INSCRIPCION CARNET EXTRANJERIA");
-                CarnetExtranjeria carnet = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmPruebita.NumeroTramite);
+                CarnetExtranjeria carnet = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmActual.NumeroTramite);
                 // The card date is updated only when the card already carries an expiry; a null
                 // fechaVencRCE passed through Convert.ToDateTime becomes DateTime.MinValue.
                 if (carnet != null) { if (carnet.FechaVencRes != null) { Globales.ServicioRemoto.CarnetExtranjActualFechaVencimiento(carnet.IdCarnet, Convert.ToDateTime(fechaVencRCE)); } }
@@ -525,16 +525,16 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
         private void btnConvenio_Click(object sender, System.EventArgs e)
         {
-            m_etapaActual = this.UE.EtapaActual(tramiteInmPruebita);
+            m_etapaActual = this.UE.EtapaActual(tramiteInmActual);
 
             // Only while the beneficiary-association stage is in progress (I) does the movement
             // certificate open for entry; otherwise it opens read-only.
             if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && m_etapaActual.Estado == "I") {
-                FrmConstanciaMovMig frm = new FrmConstanciaMovMig(tramiteInmPruebita, EstadosForm.Agregar, rd);
+                FrmConstanciaMovMig frm = new FrmConstanciaMovMig(tramiteInmActual, EstadosForm.Agregar, rd);
                 frm.ShowDialog();
             }
             else {
-                FrmConstanciaMovMig frm = new FrmConstanciaMovMig(tramiteInmPruebita, EstadosForm.Explorar, rd);
+                FrmConstanciaMovMig frm = new FrmConstanciaMovMig(tramiteInmActual, EstadosForm.Explorar, rd);
                 frm.ShowDialog();
             }
         }
@@ -553,13 +553,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             switch (tabIRCE.SelectedTab.Name)
             {
                 case "PageTramite":
-                    if (tramiteInmPruebita != null) {
-                        tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+                    if (tramiteInmActual != null) {
+                        tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
                         ActualizarTramite();
                     }
                     break;
                 case "PageEtapa":
-                    if (tramiteInmPruebita == null)
+                    if (tramiteInmActual == null)
                     {
                         // Switching back to the first tab keeps the stage and payment tabs
                         // unusable until a case is loaded.
@@ -569,16 +569,16 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     else
                     {
-                        if (tramiteInmPruebita != null)
+                        if (tramiteInmActual != null)
                         {
-                            this.UE.CargarEtapas(tramiteInmPruebita);
+                            this.UE.CargarEtapas(tramiteInmActual);
                             DiasMulta();
 
                             // Payments load on the stage tab only when the fine covers 365 days or
                             // less; longer fines leave the payment control as it was.
                             if (m_diasMulta <= 365)
                             {
-                                this.UP.CargarPagos(tramiteInmPruebita, tipoCalidad, m_multa, m_diasMulta);
+                                this.UP.CargarPagos(tramiteInmActual, tipoCalidad, m_multa, m_diasMulta);
 
                                 // Once payments are entered the grid is locked, so saving and
                                 // exemption are disabled.
@@ -592,7 +592,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             // Any case not pending (P) puts every tab and the document fields into
                             // read-only mode.
-                            if (tramiteInmPruebita.EstadoActual != "P")
+                            if (tramiteInmActual.EstadoActual != "P")
                             {
                                 this.UT.ActivarControlesporEstado(false);
                                 this.UB.ActivarControlesporEstado(false);
@@ -605,7 +605,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     break;
                 case "PagePagos":
-                    if (tramiteInmPruebita == null)
+                    if (tramiteInmActual == null)
                     {
                         tabIRCE.SelectedIndex = 0;
                         MessageBox.Show("No hay un tramite seleccionado, no se pude mostrar los pagos",
@@ -613,7 +613,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     else
                     {
-                        if (tramiteInmPruebita != null)
+                        if (tramiteInmActual != null)
                         {
                             // Without a beneficiary, saving, exemption and collection orders are
                             // hidden, but fine editing stays available.
@@ -630,10 +630,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 UP.MostrarExonerar = true;
                             }
 
-                            etapaInm = UE.EtapaActual(tramiteInmPruebita);
+                            etapaInm = UE.EtapaActual(tramiteInmActual);
                             m_etapaActual = etapaInm;
                             DiasMulta();
-                            this.UP.CargarPagos(tramiteInmPruebita, tipoCalidad, m_multa, m_diasMulta);
+                            this.UP.CargarPagos(tramiteInmActual, tipoCalidad, m_multa, m_diasMulta);
 
                             if (UP.PagosIngresados())
                             {
@@ -666,7 +666,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                             }
 
-                            if (tramiteInmPruebita.EstadoActual != "P")
+                            if (tramiteInmActual.EstadoActual != "P")
                             {
                                 this.UT.ActivarControlesporEstado(false);
                                 this.UB.ActivarControlesporEstado(false);
@@ -684,7 +684,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (Beneficiario != null)
             {
-                FrmExtranjero frm = new FrmExtranjero(Beneficiario, EstadosForm.Agregar, tramiteInmPruebita);
+                FrmExtranjero frm = new FrmExtranjero(Beneficiario, EstadosForm.Agregar, tramiteInmActual);
                 // The consultation is audited before the edit window opens.
                 AuditoriaConsultaData.registrarAuditoriaConsulta(Beneficiario.IdPersona, "" , this.Text.Trim(), "PE", "");
                 frm.ShowDialog();

@@ -403,14 +403,14 @@ namespace Torbeto.Sim.Interfaz.Inm {
         /// RCE registration; other errors are passed to SimException.LanzarError and also return
         /// false.
         /// </summary>
-        private Boolean GrabarPreImpresionCE(TramiteInm tramiteInmPruebita)
+        private Boolean GrabarPreImpresionCE(TramiteInm tramiteInmActual)
         {
             DateTime fechaActual = Globales.ServicioRemoto.FechaActual();
 
             try
             {
                 // The card is looked up by the person's IdPersona, despite the method name.
-                CarnetExtranjeria carnet = Globales.ServicioRemoto.CarnetExtranjeriaLeerTramite(tramiteInmPruebita.IdPersona);
+                CarnetExtranjeria carnet = Globales.ServicioRemoto.CarnetExtranjeriaLeerTramite(tramiteInmActual.IdPersona);
 
                 if (carnet == null)
                 {
@@ -445,7 +445,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
                     return false;
                 }
 
-                TramiteInm tramiteAnterior = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+                TramiteInm tramiteAnterior = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
                 TramiteInm TramiteRetornoCarnet = RetornaTramiteCarnet(tramiteAnterior);
                 RetornaTramiteCarnet(tramiteAnterior);
                 // Reloads the trámite returned by RetornaTramiteCarnet, with the flag set to true.
@@ -463,7 +463,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
 
 
                 Persona pPersona;
-                pPersona = Globales.ServicioRemoto.PersonaLeer(tramiteInmPruebita.IdPersona);
+                pPersona = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
                 Int32 iCalidadMigra = pPersona.IdCalidad;
 
                 // Only calidad 313 depends on age: 5 years for 18 and over, 3 years under 18.
@@ -494,55 +494,55 @@ namespace Torbeto.Sim.Interfaz.Inm {
                     InscripEmisionCarnet.FechaCaducidad = fechaActual.AddYears(4);
                 }
 
-                InscripEmisionCarnet.Automatico = tramiteInmPruebita.Automatico;
-                InscripEmisionCarnet.Cancelado = tramiteInmPruebita.Cancelado;
-                InscripEmisionCarnet.Completo = tramiteInmPruebita.Completo;
-                InscripEmisionCarnet.Culminado = tramiteInmPruebita.Culminado;
-                InscripEmisionCarnet.Torbeto = tramiteInmPruebita.Torbeto;
-                InscripEmisionCarnet.Errado = tramiteInmPruebita.Errado;
-                InscripEmisionCarnet.EstadoActual = tramiteInmPruebita.EstadoActual;
-                InscripEmisionCarnet.EtapaTramite = tramiteInmPruebita.EtapaTramite;
-                InscripEmisionCarnet.FechaDocSalida = tramiteInmPruebita.FechaDocSalida;
-                InscripEmisionCarnet.FechaFin = tramiteInmPruebita.FechaFin;
-                InscripEmisionCarnet.FechaHora = tramiteInmPruebita.FechaHora;
-                InscripEmisionCarnet.FechaHoraReg = tramiteInmPruebita.FechaHoraReg;
-                InscripEmisionCarnet.Gratuito = tramiteInmPruebita.Gratuito;
-                InscripEmisionCarnet.IdAreaActual = tramiteInmPruebita.IdAreaActual;
-                InscripEmisionCarnet.IdDepActual = tramiteInmPruebita.IdDepActual;
-                InscripEmisionCarnet.IdDependencia = tramiteInmPruebita.IdDependencia;
-                InscripEmisionCarnet.IdDepOrigen = tramiteInmPruebita.IdDepOrigen;
-                InscripEmisionCarnet.IdDocGarante = tramiteInmPruebita.IdDocGarante;
-                InscripEmisionCarnet.IdDocRepresentante = tramiteInmPruebita.IdDocRepresentante;
-                InscripEmisionCarnet.IdDocSalida = tramiteInmPruebita.IdDocSalida;
-                InscripEmisionCarnet.IdEtapaActual = tramiteInmPruebita.IdEtapaActual;
-                InscripEmisionCarnet.IdGarante = tramiteInmPruebita.IdGarante;
-                InscripEmisionCarnet.IdMotivoCancelacion = tramiteInmPruebita.IdMotivoCancelacion;
-                InscripEmisionCarnet.IdMotivoTramite = tramiteInmPruebita.IdMotivoTramite;
-                InscripEmisionCarnet.IdMovMigratorio = tramiteInmPruebita.IdMovMigratorio;
-                InscripEmisionCarnet.IdOrganizacion = tramiteInmPruebita.IdOrganizacion;
-                InscripEmisionCarnet.IdPersona = tramiteInmPruebita.IdPersona;
-                InscripEmisionCarnet.IdRepresentante = tramiteInmPruebita.IdRepresentante;
-                InscripEmisionCarnet.IdTipoTramite = tramiteInmPruebita.IdTipoTramite;
-                InscripEmisionCarnet.IdTramiteActual = tramiteInmPruebita.IdTramiteActual;
-                InscripEmisionCarnet.IdUltimaEtapa = tramiteInmPruebita.IdUltimaEtapa;
-                InscripEmisionCarnet.IdUltimoEvento = tramiteInmPruebita.IdUltimoEvento;
-                InscripEmisionCarnet.IdUltTipoEvento = tramiteInmPruebita.IdUltTipoEvento;
-                InscripEmisionCarnet.IdUsrActual = tramiteInmPruebita.IdUsrActual;
-                InscripEmisionCarnet.IdUsrDigita = tramiteInmPruebita.IdUsrDigita;
-                InscripEmisionCarnet.Imagenes = tramiteInmPruebita.Imagenes;
-                InscripEmisionCarnet.ImportadoProv = tramiteInmPruebita.ImportadoProv;
-                InscripEmisionCarnet.NroDocGarante = tramiteInmPruebita.NroDocGarante;
-                InscripEmisionCarnet.NroDocRepresentante = tramiteInmPruebita.NroDocRepresentante;
-                InscripEmisionCarnet.NroDocSalida = tramiteInmPruebita.NroDocSalida;
+                InscripEmisionCarnet.Automatico = tramiteInmActual.Automatico;
+                InscripEmisionCarnet.Cancelado = tramiteInmActual.Cancelado;
+                InscripEmisionCarnet.Completo = tramiteInmActual.Completo;
+                InscripEmisionCarnet.Culminado = tramiteInmActual.Culminado;
+                InscripEmisionCarnet.Torbeto = tramiteInmActual.Torbeto;
+                InscripEmisionCarnet.Errado = tramiteInmActual.Errado;
+                InscripEmisionCarnet.EstadoActual = tramiteInmActual.EstadoActual;
+                InscripEmisionCarnet.EtapaTramite = tramiteInmActual.EtapaTramite;
+                InscripEmisionCarnet.FechaDocSalida = tramiteInmActual.FechaDocSalida;
+                InscripEmisionCarnet.FechaFin = tramiteInmActual.FechaFin;
+                InscripEmisionCarnet.FechaHora = tramiteInmActual.FechaHora;
+                InscripEmisionCarnet.FechaHoraReg = tramiteInmActual.FechaHoraReg;
+                InscripEmisionCarnet.Gratuito = tramiteInmActual.Gratuito;
+                InscripEmisionCarnet.IdAreaActual = tramiteInmActual.IdAreaActual;
+                InscripEmisionCarnet.IdDepActual = tramiteInmActual.IdDepActual;
+                InscripEmisionCarnet.IdDependencia = tramiteInmActual.IdDependencia;
+                InscripEmisionCarnet.IdDepOrigen = tramiteInmActual.IdDepOrigen;
+                InscripEmisionCarnet.IdDocGarante = tramiteInmActual.IdDocGarante;
+                InscripEmisionCarnet.IdDocRepresentante = tramiteInmActual.IdDocRepresentante;
+                InscripEmisionCarnet.IdDocSalida = tramiteInmActual.IdDocSalida;
+                InscripEmisionCarnet.IdEtapaActual = tramiteInmActual.IdEtapaActual;
+                InscripEmisionCarnet.IdGarante = tramiteInmActual.IdGarante;
+                InscripEmisionCarnet.IdMotivoCancelacion = tramiteInmActual.IdMotivoCancelacion;
+                InscripEmisionCarnet.IdMotivoTramite = tramiteInmActual.IdMotivoTramite;
+                InscripEmisionCarnet.IdMovMigratorio = tramiteInmActual.IdMovMigratorio;
+                InscripEmisionCarnet.IdOrganizacion = tramiteInmActual.IdOrganizacion;
+                InscripEmisionCarnet.IdPersona = tramiteInmActual.IdPersona;
+                InscripEmisionCarnet.IdRepresentante = tramiteInmActual.IdRepresentante;
+                InscripEmisionCarnet.IdTipoTramite = tramiteInmActual.IdTipoTramite;
+                InscripEmisionCarnet.IdTramiteActual = tramiteInmActual.IdTramiteActual;
+                InscripEmisionCarnet.IdUltimaEtapa = tramiteInmActual.IdUltimaEtapa;
+                InscripEmisionCarnet.IdUltimoEvento = tramiteInmActual.IdUltimoEvento;
+                InscripEmisionCarnet.IdUltTipoEvento = tramiteInmActual.IdUltTipoEvento;
+                InscripEmisionCarnet.IdUsrActual = tramiteInmActual.IdUsrActual;
+                InscripEmisionCarnet.IdUsrDigita = tramiteInmActual.IdUsrDigita;
+                InscripEmisionCarnet.Imagenes = tramiteInmActual.Imagenes;
+                InscripEmisionCarnet.ImportadoProv = tramiteInmActual.ImportadoProv;
+                InscripEmisionCarnet.NroDocGarante = tramiteInmActual.NroDocGarante;
+                InscripEmisionCarnet.NroDocRepresentante = tramiteInmActual.NroDocRepresentante;
+                InscripEmisionCarnet.NroDocSalida = tramiteInmActual.NroDocSalida;
                 // The record keeps the card's trámite number, while NumTramiteDup holds the new
                 // trámite that causes the reissue.
                 InscripEmisionCarnet.NumeroTramite = carnet.NumeroTramite;
-                InscripEmisionCarnet.NumeroTramiteOrigen = tramiteInmPruebita.NumeroTramiteOrigen;
-                InscripEmisionCarnet.Observaciones = tramiteInmPruebita.Observaciones;
-                InscripEmisionCarnet.Pagos = tramiteInmPruebita.Pagos;
-                InscripEmisionCarnet.Retenido = tramiteInmPruebita.Retenido;
+                InscripEmisionCarnet.NumeroTramiteOrigen = tramiteInmActual.NumeroTramiteOrigen;
+                InscripEmisionCarnet.Observaciones = tramiteInmActual.Observaciones;
+                InscripEmisionCarnet.Pagos = tramiteInmActual.Pagos;
+                InscripEmisionCarnet.Retenido = tramiteInmActual.Retenido;
 
-                InscripEmisionCarnet.NumTramiteDup = tramiteInmPruebita.NumeroTramite;
+                InscripEmisionCarnet.NumTramiteDup = tramiteInmActual.NumeroTramite;
 
                 // Registered under the dependency configured on this workstation, not the
                 // trámite's own IdDependencia.

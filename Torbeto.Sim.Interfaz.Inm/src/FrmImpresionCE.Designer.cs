@@ -145,7 +145,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private System.Guid idPersonaValidarPersona;
         private string docDetalleValidar;
-        private Torbeto.Sim.Entidad.TramiteInm tramiteInmPruebita;
+        private Torbeto.Sim.Entidad.TramiteInm tramiteInmActual;
         private Torbeto.Sim.Entidad.TramiteInm m_tramite;
         private Torbeto.Sim.Entidad.TramiteInm m_tramiteDuplicado;
         private Torbeto.Sim.Entidad.Persona m_persona;

@@ -41,12 +41,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The case is re-read from the service by its number rather than taken from
                 // m_tramite, so the record is built from the current server state. The lookup must
                 // come first because the person and the registration are both keyed on it.
-                tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(m_tramite.NumeroTramite, false);
-                Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmPruebita.IdPersona);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(m_tramite.NumeroTramite, false);
+                Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
 
                 // Only these six registration fields carry over from the existing record;
                 // everything else comes from the case read above or from the expiry rule below.
-                rce1 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmPruebita.NumeroTramite, false);
+                rce1 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                 rce.Anulado = rce1.Anulado;
                 rce.FechaInicio = rce1.FechaInicio;
                 rce.FechaVencRes = rce1.FechaVencRes;
@@ -91,53 +91,53 @@ namespace Torbeto.Sim.Interfaz.Inm
                 
                 // The case fields are copied one by one onto the registration object. A field
                 // added to the case is not sent unless a line is added here.
-                rce.Automatico = tramiteInmPruebita.Automatico;
-                rce.Cancelado = tramiteInmPruebita.Cancelado;
-                rce.Completo = tramiteInmPruebita.Completo;
-                rce.Culminado = tramiteInmPruebita.Culminado;
-                rce.Torbeto = tramiteInmPruebita.Torbeto;
-                rce.Errado = tramiteInmPruebita.Errado;
-                rce.EstadoActual = tramiteInmPruebita.EstadoActual;
-                rce.EtapaTramite = tramiteInmPruebita.EtapaTramite;
-                rce.FechaDocSalida = tramiteInmPruebita.FechaDocSalida;
-                rce.FechaFin = tramiteInmPruebita.FechaFin;
-                rce.FechaHora = tramiteInmPruebita.FechaHora;
-                rce.FechaHoraReg = tramiteInmPruebita.FechaHoraReg;
-                rce.Gratuito = tramiteInmPruebita.Gratuito;
-                rce.IdAreaActual = tramiteInmPruebita.IdAreaActual;
-                rce.IdDepActual = tramiteInmPruebita.IdDepActual;
-                rce.IdDependencia = tramiteInmPruebita.IdDependencia;
-                rce.IdDepOrigen = tramiteInmPruebita.IdDepOrigen;
-                rce.IdDocGarante = tramiteInmPruebita.IdDocGarante;
-                rce.IdDocRepresentante = tramiteInmPruebita.IdDocRepresentante;
-                rce.IdDocSalida = tramiteInmPruebita.IdDocSalida;
-                rce.IdEtapaActual = tramiteInmPruebita.IdEtapaActual;
-                rce.IdGarante = tramiteInmPruebita.IdGarante;
-                rce.IdMotivoCancelacion = tramiteInmPruebita.IdMotivoCancelacion;
-                rce.IdMotivoTramite = tramiteInmPruebita.IdMotivoTramite;
-                rce.IdMovMigratorio = tramiteInmPruebita.IdMovMigratorio;
-                rce.IdOrganizacion = tramiteInmPruebita.IdOrganizacion;
-                rce.IdPersona = tramiteInmPruebita.IdPersona;
-                rce.IdRepresentante = tramiteInmPruebita.IdRepresentante;
-                rce.IdTipoTramite = tramiteInmPruebita.IdTipoTramite;
-                rce.IdTramiteActual = tramiteInmPruebita.IdTramiteActual;
-                rce.IdUltimaEtapa = tramiteInmPruebita.IdUltimaEtapa;
-                rce.IdUltimoEvento = tramiteInmPruebita.IdUltimoEvento;
-                rce.IdUltTipoEvento = tramiteInmPruebita.IdUltTipoEvento;
-                rce.IdUsrActual = tramiteInmPruebita.IdUsrActual;
-                rce.IdUsrDigita = tramiteInmPruebita.IdUsrDigita;
-                // Imagenes and Pagos are assigned by reference, so rce and tramiteInmPruebita
+                rce.Automatico = tramiteInmActual.Automatico;
+                rce.Cancelado = tramiteInmActual.Cancelado;
+                rce.Completo = tramiteInmActual.Completo;
+                rce.Culminado = tramiteInmActual.Culminado;
+                rce.Torbeto = tramiteInmActual.Torbeto;
+                rce.Errado = tramiteInmActual.Errado;
+                rce.EstadoActual = tramiteInmActual.EstadoActual;
+                rce.EtapaTramite = tramiteInmActual.EtapaTramite;
+                rce.FechaDocSalida = tramiteInmActual.FechaDocSalida;
+                rce.FechaFin = tramiteInmActual.FechaFin;
+                rce.FechaHora = tramiteInmActual.FechaHora;
+                rce.FechaHoraReg = tramiteInmActual.FechaHoraReg;
+                rce.Gratuito = tramiteInmActual.Gratuito;
+                rce.IdAreaActual = tramiteInmActual.IdAreaActual;
+                rce.IdDepActual = tramiteInmActual.IdDepActual;
+                rce.IdDependencia = tramiteInmActual.IdDependencia;
+                rce.IdDepOrigen = tramiteInmActual.IdDepOrigen;
+                rce.IdDocGarante = tramiteInmActual.IdDocGarante;
+                rce.IdDocRepresentante = tramiteInmActual.IdDocRepresentante;
+                rce.IdDocSalida = tramiteInmActual.IdDocSalida;
+                rce.IdEtapaActual = tramiteInmActual.IdEtapaActual;
+                rce.IdGarante = tramiteInmActual.IdGarante;
+                rce.IdMotivoCancelacion = tramiteInmActual.IdMotivoCancelacion;
+                rce.IdMotivoTramite = tramiteInmActual.IdMotivoTramite;
+                rce.IdMovMigratorio = tramiteInmActual.IdMovMigratorio;
+                rce.IdOrganizacion = tramiteInmActual.IdOrganizacion;
+                rce.IdPersona = tramiteInmActual.IdPersona;
+                rce.IdRepresentante = tramiteInmActual.IdRepresentante;
+                rce.IdTipoTramite = tramiteInmActual.IdTipoTramite;
+                rce.IdTramiteActual = tramiteInmActual.IdTramiteActual;
+                rce.IdUltimaEtapa = tramiteInmActual.IdUltimaEtapa;
+                rce.IdUltimoEvento = tramiteInmActual.IdUltimoEvento;
+                rce.IdUltTipoEvento = tramiteInmActual.IdUltTipoEvento;
+                rce.IdUsrActual = tramiteInmActual.IdUsrActual;
+                rce.IdUsrDigita = tramiteInmActual.IdUsrDigita;
+                // Imagenes and Pagos are assigned by reference, so rce and tramiteInmActual
                 // point at the same collections.
-                rce.Imagenes = tramiteInmPruebita.Imagenes;
-                rce.ImportadoProv = tramiteInmPruebita.ImportadoProv;
-                rce.NroDocGarante = tramiteInmPruebita.NroDocGarante;
-                rce.NroDocRepresentante = tramiteInmPruebita.NroDocRepresentante;
-                rce.NroDocSalida = tramiteInmPruebita.NroDocSalida;
-                rce.NumeroTramite = tramiteInmPruebita.NumeroTramite;
-                rce.NumeroTramiteOrigen = tramiteInmPruebita.NumeroTramiteOrigen;
-                rce.Observaciones = tramiteInmPruebita.Observaciones;
-                rce.Pagos = tramiteInmPruebita.Pagos;
-                rce.Retenido = tramiteInmPruebita.Retenido;
+                rce.Imagenes = tramiteInmActual.Imagenes;
+                rce.ImportadoProv = tramiteInmActual.ImportadoProv;
+                rce.NroDocGarante = tramiteInmActual.NroDocGarante;
+                rce.NroDocRepresentante = tramiteInmActual.NroDocRepresentante;
+                rce.NroDocSalida = tramiteInmActual.NroDocSalida;
+                rce.NumeroTramite = tramiteInmActual.NumeroTramite;
+                rce.NumeroTramiteOrigen = tramiteInmActual.NumeroTramiteOrigen;
+                rce.Observaciones = tramiteInmActual.Observaciones;
+                rce.Pagos = tramiteInmActual.Pagos;
+                rce.Retenido = tramiteInmActual.Retenido;
 
 
                 // The office sent with the record is the one configured on this workstation, not

@@ -15,7 +15,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // it, programmatic changes still update the labels below.
             if (this.cmdTipoCalidad.Enabled)
             {
-                if (this.tramiteInmPruebita == null)
+                if (this.tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe ningún trámite seleccionado, \r\n No puede seleccionar un tipo de calidad", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.cmdTipoCalidad.SelectedText = "";
@@ -91,7 +91,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (this.ctlCodCalmigNueva.Enabled)
             {
-                if (this.tramiteInmPruebita == null)
+                if (this.tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe ningún trámite seleccionado, \r\n No puede seleccionar un tipo de calidad", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.ctlCodCalmigNueva.Text = "";
@@ -124,7 +124,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (this.cmdTipoCalidad.Enabled)
             {
-                if (this.tramiteInmPruebita == null)
+                if (this.tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe ningún trámite seleccionado, \r\n No puede seleccionar un tipo de calidad", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.cmdTipoCalidad.Text = "";
@@ -202,7 +202,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 // The document number is trimmed and only the date part of the
                                 // date is sent.
-                                Globales.ServicioRemoto.TramiteInmActualizarDocumentoSalida(this.tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INTERPOL"], this.ctlInterpol.Text.Trim(), DateTime.Parse(this.ctlFechaInterpol.Text).Date);
+                                Globales.ServicioRemoto.TramiteInmActualizarDocumentoSalida(this.tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INTERPOL"], this.ctlInterpol.Text.Trim(), DateTime.Parse(this.ctlFechaInterpol.Text).Date);
                             }
                             catch (Exception exception1)
                             {
@@ -510,14 +510,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     // The appeal label and the appeal button are enabled only when this case is
                     // listed as appealed and not annulled. Every other outcome clears them.
-                    this.m_ApelTramListaDIN4 = Globales.ServicioRemoto.ListTramRegApeladosDINDG(this.tramiteInmPruebita.NumeroTramite);
+                    this.m_ApelTramListaDIN4 = Globales.ServicioRemoto.ListTramRegApeladosDINDG(this.tramiteInmActual.NumeroTramite);
                     apelado = 0;
                     if ((this.m_ApelTramListaDIN4 != null) && (this.m_ApelTramListaDIN4.Count > 0))
                     {
                         foreach (ApelacionTramite apelacion in this.m_ApelTramListaDIN4)
                         {
                             // Only the first entry matching this case number decides the result.
-                            if (apelacion.sNumeroTramite == this.tramiteInmPruebita.NumeroTramite)
+                            if (apelacion.sNumeroTramite == this.tramiteInmActual.NumeroTramite)
                             {
                                 if (apelacion.bApelacion && !apelacion.bAnulado)
                                 {

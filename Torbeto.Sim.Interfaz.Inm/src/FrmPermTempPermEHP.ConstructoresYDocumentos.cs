@@ -105,7 +105,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 
                 // The sponsoring entity is stored on the loaded procedure, so nothing can be
                 // chosen until a procedure exists.
-                if (tramiteInmPruebita == null)
+                if (tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe ningun trámite seleccionado, no puede asociar a una persona", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;  
@@ -130,7 +130,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         ctlEntidad.Text = FEB.Resultado.Nombre;   
                         // Storing the entity's id on the procedure, not only in the text boxes, is
                         // what links the entity to the procedure.
-                        tramiteInmPruebita.IdOrganizacion = m_organizacion.IdOrganizacion;                     
+                        tramiteInmActual.IdOrganizacion = m_organizacion.IdOrganizacion;                     
                         ctlTiempoVisa.Focus();
                     }
             }
@@ -167,13 +167,13 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                if (tramiteInmPruebita == null)
+                if (tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe ningun tramite seleccionado, No puede realizar el Informe", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
 
-                if (tramiteInmPruebita != null)
+                if (tramiteInmActual != null)
                 {
                     // In the sub-directorate conformity stage with state "I", the report opens
                     // with an extra argument of 1 and the method returns. Permissions, attachments
@@ -182,7 +182,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         if (m_etapaActual.Estado == "I")
                         {
-                            FrmInforme f = new FrmInforme(tramiteInmPruebita.NumeroTramite, m_persona.IdCalidad, (int)ctlCodCalmigNueva.Tag, 1);
+                            FrmInforme f = new FrmInforme(tramiteInmActual.NumeroTramite, m_persona.IdCalidad, (int)ctlCodCalmigNueva.Tag, 1);
                             f.ShowDialog();
                             return;
                         }
@@ -208,7 +208,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     return;
                                 }
                                 //antes solo llenaba la variable, ahora valida si existen documentos adjuntos y abre el el formulario de documentos adj
-                                col_DocAdjunto = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmPruebita.NumeroTramite);
+                                col_DocAdjunto = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmActual.NumeroTramite);
                                 // Attachments are optional. Whatever the user answers, the flow
                                 // continues and the report opens.
                                 if (col_DocAdjunto == null || col_DocAdjunto.Count == 0)
@@ -220,12 +220,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     }
                                 }
 
-                                FrmInforme f = new FrmInforme(tramiteInmPruebita.NumeroTramite, m_persona.IdCalidad, (int)ctlCodCalmigNueva.Tag);
+                                FrmInforme f = new FrmInforme(tramiteInmActual.NumeroTramite, m_persona.IdCalidad, (int)ctlCodCalmigNueva.Tag);
                                 f.ShowDialog();
                                 // The report is read again after the dialog closes, because the
                                 // dialog may have created or changed it. If none exists, both
                                 // fields are cleared.
-                                CargarInforme(tramiteInmPruebita.NumeroTramite);
+                                CargarInforme(tramiteInmActual.NumeroTramite);
                                 if (col_Informe == null)
                                 {
                                     this.ctlInforme.Text = "";
@@ -255,7 +255,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// <param name="e">Eventos</param>
         private void cmdResolucion_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita == null)
+            if (tramiteInmActual == null)
             {
                 MessageBox.Show("No existe ningun tramite seleccionado, No puede realizar ninguna Resolución de Gerencia", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -284,14 +284,14 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Resolution types are tried in a fixed order, and the first one found wins. For
             // example, if both a director's and a management resolution exist, the director's is
             // used.
-            m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]);
+            m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]);
             if (m_DocumentoResolucion == null)
             {
-                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"]);
+                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"]);
             }
             if (m_DocumentoResolucion == null)
             {
-                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"]);
+                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"]);
             }
 
             // Resolución de la Direccion
@@ -302,7 +302,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     MessageBox.Show("Se debe registrar primero los datos de la Resolución de Gerencia, para su visualización", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     return;
                 }
-                FrmResolucionDir f = new FrmResolucionDir(tramiteInmPruebita, m_CCM,  m_DocumentoResolucion, "N", "1", "V");
+                FrmResolucionDir f = new FrmResolucionDir(tramiteInmActual, m_CCM,  m_DocumentoResolucion, "N", "1", "V");
                 f.ShowDialog();
                 return;
             }
@@ -330,11 +330,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             if (m_DocumentoResolucion == null)
                             {
-                                FrmResolucionDir f = new FrmResolucionDir(tramiteInmPruebita, m_CCM, "N", "0", "D");
+                                FrmResolucionDir f = new FrmResolucionDir(tramiteInmActual, m_CCM, "N", "0", "D");
                                 f.ShowDialog();
                                 // After the dialog closes, the resolution is read again, and the
                                 // number, dates and expiry are shown from what was saved.
-                                CargarResolucion(tramiteInmPruebita.NumeroTramite);
+                                CargarResolucion(tramiteInmActual.NumeroTramite);
                                 if (m_DocumentoResolucion == null)
                                 {
                                     this.ctlRD.Text = "";
@@ -375,9 +375,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 if (m_DocumentoResolucion.NumeroDoc == "")
                                 { numeroB = "2"; }
                                 else { numeroB = "4"; }
-                                FrmResolucionDir f = new FrmResolucionDir(tramiteInmPruebita, m_CCM, m_DocumentoResolucion, "N", numeroB, "D");
+                                FrmResolucionDir f = new FrmResolucionDir(tramiteInmActual, m_CCM, m_DocumentoResolucion, "N", numeroB, "D");
                                 f.ShowDialog();
-                                CargarResolucion(tramiteInmPruebita.NumeroTramite);
+                                CargarResolucion(tramiteInmActual.NumeroTramite);
                                 if (m_DocumentoResolucion == null)
                                 {
                                     this.ctlRD.Text = "";
@@ -415,9 +415,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             if (m_DocumentoResolucion == null)
                             {
-                                FrmResolucionDir f = new FrmResolucionDir(tramiteInmPruebita, m_CCM, "N", "3", "E");
+                                FrmResolucionDir f = new FrmResolucionDir(tramiteInmActual, m_CCM, "N", "3", "E");
                                 f.ShowDialog();
-                                CargarResolucion(tramiteInmPruebita.NumeroTramite);
+                                CargarResolucion(tramiteInmActual.NumeroTramite);
                                 if (m_DocumentoResolucion == null)
                                 {
                                     this.ctlRD.Text = "";
@@ -448,9 +448,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             else
                             {
-                                FrmResolucionDir f = new FrmResolucionDir(tramiteInmPruebita, m_CCM, m_DocumentoResolucion, "N", "4", "E");
+                                FrmResolucionDir f = new FrmResolucionDir(tramiteInmActual, m_CCM, m_DocumentoResolucion, "N", "4", "E");
                                 f.ShowDialog();
-                                CargarResolucion(tramiteInmPruebita.NumeroTramite);
+                                CargarResolucion(tramiteInmActual.NumeroTramite);
                                 if (m_DocumentoResolucion == null)
                                 {
                                     this.ctlRD.Text = "";
@@ -506,13 +506,13 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void ctlNotificar_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita == null)
+            if (tramiteInmActual == null)
             {
                 return;
             }
             // A loaded procedure without a number is ignored, because the notification is tied to
             // that number.
-            if (tramiteInmPruebita.NumeroTramite != null)
+            if (tramiteInmActual.NumeroTramite != null)
             {
                 // The procedure is updated before the permission check, so it runs even when the
                 // user is then refused.
@@ -530,7 +530,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // field has text.
                         if (ctlNroNotif.Text == "")
                         {
-                            FrmNotificacion frm = new FrmNotificacion(tramiteInmPruebita, "N");
+                            FrmNotificacion frm = new FrmNotificacion(tramiteInmActual, "N");
                             frm.ShowDialog();
                             // The fields only change when the dialog returns a notification. If it
                             // is cancelled, the previous values stay.

@@ -23,11 +23,11 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Loading a case rebuilds the whole form from its current stage; a null case leaves
             // every control as it was, so the clear handler must run first to avoid showing stale
             // fields.
-            tramiteInmPruebita = m_tramiteInm;
-            if (tramiteInmPruebita != null)
+            tramiteInmActual = m_tramiteInm;
+            if (tramiteInmActual != null)
             {
-                userBeneficiario1.CargarDatosPersona(tramiteInmPruebita);
-                m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+                userBeneficiario1.CargarDatosPersona(tramiteInmActual);
+                m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
 
                 if (m_etapaActual != null)
                 {
@@ -41,10 +41,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
                 // Cargar Datos Adicionales al Tramite
-                CargarDatosAdicionales(tramiteInmPruebita.IdTipoTramite);
+                CargarDatosAdicionales(tramiteInmActual.IdTipoTramite);
 
                 // Cargar Datos CalidaMigratoria y Documento Mpresentado
-                CargarDatosCalidad(tramiteInmPruebita);
+                CargarDatosCalidad(tramiteInmActual);
 
                 // Only assigned and read inside the beneficiary-association block; 0 and 1 select
                 // different control sets below, and any other return value leaves both untouched.
@@ -62,7 +62,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         userTramite1.Focus();
 
                         flagEvaluaConEntidad = 0;
-                        flagEvaluaConEntidad = Globales.ServicioRemoto.ExisteExpedienteRevisor(tramiteInmPruebita.NumeroTramite);
+                        flagEvaluaConEntidad = Globales.ServicioRemoto.ExisteExpedienteRevisor(tramiteInmActual.NumeroTramite);
 
                         // This only applies when the beneficiary-association stage id from the
                         // parameter table is also 12, because the enclosing condition already
@@ -305,7 +305,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 // Any case status other than "P" puts the whole form in read-only mode. This runs
                 // last, so it overrides every enable made by the stage blocks above.
-                if (tramiteInmPruebita.EstadoActual != "P")
+                if (tramiteInmActual.EstadoActual != "P")
                 {
                     ActivarControles(false);
                     userEtapas1.ControlEtapaModoLectura(true);
@@ -384,7 +384,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             userBeneficiario1.InicializarVariablesBeneficiario();
 
 			// limpiamos variables publicas
-			tramiteInmPruebita = null	;
+			tramiteInmActual = null	;
 			grupoCCM.Enabled = false;
 			m_persona = null;
 			m_etapaActual =	null;
@@ -429,7 +429,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // no child relation is found, the method returns false without showing a message.
             Boolean resultado = false;
             List<Familiar> familiares = new List<Familiar>();
-            familiares = Globales.ServicioRemoto.FamiliarListarPorPersona(tramiteInmPruebita.IdPersona);
+            familiares = Globales.ServicioRemoto.FamiliarListarPorPersona(tramiteInmActual.IdPersona);
             
 
             if (familiares.Count != 0)
@@ -488,7 +488,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void userEtapas1_EtapasAprobar(object sender, TramiteInm tramiteInm, EtapaTramiteInm etapaActual, Int32 tipoTramite, ref Boolean Cancelar)
         {
             //actualiza la etapa volver a capturarla
-            m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+            m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
             // The parameter etapaActual is validated here, but the field m_etapaActual, just
             // reloaded, is what the stage checks below use.
             if (!validarEtapas(etapaActual))
@@ -523,7 +523,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // Reaching the review stage requires a saved category-change record for the case;
                 // null means the request was never saved.
-                m_CCM = Globales.ServicioRemoto.CambioCalMigLeer(tramiteInmPruebita.NumeroTramite, false);
+                m_CCM = Globales.ServicioRemoto.CambioCalMigLeer(tramiteInmActual.NumeroTramite, false);
                 if (m_CCM == null)
                 {
                     MessageBox.Show("Primero Grabar el registro de solicitud", "Mensaje",
@@ -591,7 +591,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void userBeneficiario2_TramiteCargado(object sender, TramiteInm tramiteInm)
         {
-            v_tramite = tramiteInmPruebita;
+            v_tramite = tramiteInmActual;
         }
 
 		private void userTramite1_EtapasAprobar(object sender, TramiteInm tramiteInm, ref Boolean Cancelar)
@@ -605,7 +605,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				userEtapas1.AprobarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
 
 				//actualiza la etapa volver a capturarla
-				m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+				m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
 
                 if (m_etapaActual.IdEtapa == 2 && m_etapaActual.Estado == "I")
 				{
@@ -660,7 +660,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 userEtapas1.RegistrarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
 
 				//actualiza la etapa volver a capturarla
-				m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+				m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
 
                 if (m_etapaActual.IdEtapa == 2 && m_etapaActual.Estado == "I")
 				{

@@ -53,7 +53,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         CambioCalMig cc = new CambioCalMig();
                         cc.IdCalAnterior = Convert.ToInt32(m_persona.IdCalidad);
                         cc.IdCalSolicitada = Convert.ToInt32(ctlCodCalmigNueva.Tag);
-                        cc.NumeroTramite = tramiteInmPruebita.NumeroTramite.ToString();
+                        cc.NumeroTramite = tramiteInmActual.NumeroTramite.ToString();
 
                         DateTime auxApro;
                         if (DateTime.TryParse(ctlFechaApro.Text, out auxApro))
@@ -281,7 +281,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         CambioCalMig cc = new CambioCalMig();
                         cc.IdCalAnterior = Convert.ToInt32(m_persona.IdCalidad);
                         cc.IdCalSolicitada = Convert.ToInt32(ctlCodCalmigNueva.Tag);
-                        cc.NumeroTramite = tramiteInmPruebita.NumeroTramite.ToString();
+                        cc.NumeroTramite = tramiteInmActual.NumeroTramite.ToString();
                         cc.FechaCambioCalidad = FechaSistema;
 
                         switch (cmdTipoCalidad.Text)
@@ -465,7 +465,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                    
                     // Status data is reloaded after saving so the screen shows what the service
                     // stored before the stay expiry is updated.
-                    CargarDatosCalidad(tramiteInmPruebita);
+                    CargarDatosCalidad(tramiteInmActual);
 
                     if (ctlFecha.Visible)
                     {
@@ -492,8 +492,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // the procedure and the foreigner. Int32.Parse throws if the code is not numeric.
                 if (ctlCodEntidad.Text != "" && ctlEntidad.Text != "")
                 {
-                    Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(Int32.Parse(ctlCodEntidad.Text), tramiteInmPruebita.NumeroTramite);
-                    Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmPruebita.IdPersona, Int32.Parse(ctlCodEntidad.Text), "CAMBIO CAL. MIGRATORIA");
+                    Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(Int32.Parse(ctlCodEntidad.Text), tramiteInmActual.NumeroTramite);
+                    Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmActual.IdPersona, Int32.Parse(ctlCodEntidad.Text), "CAMBIO CAL. MIGRATORIA");
                 }
 
                 // The attached-documents button becomes available only after a save attempt gets
@@ -533,19 +533,19 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSREQUISITOS", true, true))
             {
-                if (tramiteInmPruebita != null)
+                if (tramiteInmActual != null)
                 {
                     if (ctlCodCalmigNueva.Tag != null)
                     {
                         // The direct cast assumes the Tag was stored as an int, since an unboxing
                         // cast fails for any other boxed type.
-                        FrmRequisito frm = new FrmRequisito(tramiteInmPruebita.NumeroTramite, (int)ctlCodCalmigNueva.Tag, false);
+                        FrmRequisito frm = new FrmRequisito(tramiteInmActual.NumeroTramite, (int)ctlCodCalmigNueva.Tag, false);
                         
                         frm.ShowDialog();
                     }
                     else
                     {
-                        FrmRequisito frm = new FrmRequisito(tramiteInmPruebita.NumeroTramite, 1, false);
+                        FrmRequisito frm = new FrmRequisito(tramiteInmActual.NumeroTramite, 1, false);
                         
                         frm.ShowDialog();
                     }
@@ -566,10 +566,10 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSHOJARUTA", true, true))
             {
-                if (tramiteInmPruebita != null)
+                if (tramiteInmActual != null)
                 {
-                    tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-                    FrmHojaRuta frm = new FrmHojaRuta(tramiteInmPruebita);
+                    tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                    FrmHojaRuta frm = new FrmHojaRuta(tramiteInmActual);
                     frm.ShowDialog();
 
                 }
@@ -586,21 +586,21 @@ namespace Torbeto.Sim.Interfaz.Inm
             switch (TabCCM.SelectedTab.Name)
             {
                 case "tabPage1":                    
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
                         this.ActualizarTramite();
-                        userTramite1.CargarEtapas(tramiteInmPruebita);                        
+                        userTramite1.CargarEtapas(tramiteInmActual);                        
                     }                 
                     break;
                 case "tabPage2":
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
                         this.ActualizarTramite();
-                        userEtapas1.CargarEtapas(tramiteInmPruebita);
+                        userEtapas1.CargarEtapas(tramiteInmActual);
 
                         // Any procedure state other than P puts the procedure, beneficiary, stage
                         // and payment controls into read-only mode.
-                        if (tramiteInmPruebita.EstadoActual != "P")
+                        if (tramiteInmActual.EstadoActual != "P")
                         {
                             userTramite1.ActivarControlesporEstado(false);
                             userBeneficiario1.ActivarControlesporEstado(false);
@@ -618,11 +618,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     break;
                 case "tabPage3":
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
                         if (m_CCM == null)
                         {
-                            userPagos1.CargarPagos(tramiteInmPruebita, cmdTipoCalidad.Text, false, 0);
+                            userPagos1.CargarPagos(tramiteInmActual, cmdTipoCalidad.Text, false, 0);
                         }
                         else
                         {
@@ -631,13 +631,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // afterwards because that load may change them.
                             if (m_CCM.RegularResidencia == true)
                             {
-                                userPagos1.RRECargarPagos(tramiteInmPruebita, cmdTipoCalidad.Text, false, 0, true);
+                                userPagos1.RRECargarPagos(tramiteInmActual, cmdTipoCalidad.Text, false, 0, true);
                                 this.ActualizarTramite();
-                                userTramite1.CargarEtapas(tramiteInmPruebita);
+                                userTramite1.CargarEtapas(tramiteInmActual);
                             }
                             else
                             {
-                                userPagos1.CargarPagos(tramiteInmPruebita, cmdTipoCalidad.Text, false, 0);
+                                userPagos1.CargarPagos(tramiteInmActual, cmdTipoCalidad.Text, false, 0);
                             }
                            
                         }

@@ -20,20 +20,20 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void btnObsRevision_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita == null)
+            if (tramiteInmActual == null)
             {
                 return;
             }
             ActualizarTramite();
 
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
                 String sObservacion = "";
                 int iHijo = 0;
                 ExpedienteRevisor eRevisorNew = new ExpedienteRevisor();
                 // A null result means no reviewer record exists. The dialog then opens with an
                 // empty remark and operator id 0.
-                eRevisorNew = Globales.ServicioRemoto.ExpedienteListarRevisorLeer(tramiteInmPruebita.NumeroTramite);
+                eRevisorNew = Globales.ServicioRemoto.ExpedienteListarRevisorLeer(tramiteInmActual.NumeroTramite);
                 if (eRevisorNew == null)
                 {
                     sObservacion = "";
@@ -50,7 +50,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 }
 
-                FrmObservacionAllInm frmObs = new FrmObservacionAllInm("Revisores/Evaluadores: Observaciones.   " + tramiteInmPruebita.NumeroTramite, tramiteInmPruebita.IdTipoTramite, sObservacion, iHijo, "1");
+                FrmObservacionAllInm frmObs = new FrmObservacionAllInm("Revisores/Evaluadores: Observaciones.   " + tramiteInmActual.NumeroTramite, tramiteInmActual.IdTipoTramite, sObservacion, iHijo, "1");
                 frmObs.ShowDialog();
             }
         }
@@ -120,26 +120,26 @@ namespace Torbeto.Sim.Interfaz.Inm
                 MessageBox.Show("Primero presione el botón 'Grabar'.!!!", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            FrmRegPersResol f = new FrmRegPersResol(tramiteInmPruebita);
+            FrmRegPersResol f = new FrmRegPersResol(tramiteInmActual);
             f.ShowDialog();
 
         }
 
         private void btnImprForm_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita == null)
+            if (tramiteInmActual == null)
                 return;
 
             Button button = (Button)sender;
             Entidad.Tramite eTramite = new Tramite();
-            eTramite = Globales.ServicioRemoto.TramiteLeer(tramiteInmPruebita.NumeroTramite.Trim());
+            eTramite = Globales.ServicioRemoto.TramiteLeer(tramiteInmActual.NumeroTramite.Trim());
 
-            v_listaPersona2 = Globales.ServicioRemoto.PersonaListarPorNroTramiteVisaMultiple(tramiteInmPruebita.NumeroTramite.Trim());
+            v_listaPersona2 = Globales.ServicioRemoto.PersonaListarPorNroTramiteVisaMultiple(tramiteInmActual.NumeroTramite.Trim());
             
 
             // This check runs after the remote reads above, so those calls are made with the empty
             // number before the warning is shown.
-            if (tramiteInmPruebita.NumeroTramite == "")
+            if (tramiteInmActual.NumeroTramite == "")
             {
                 MessageBox.Show("Trámite no identificado, debe buscar trámite o generar.",
                 "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning); return;

@@ -21,7 +21,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             List<Familiar> listaFami = new List<Familiar>();
 
-            listaFami = Globales.ServicioRemoto.FamiliarListarPorPersona(this.tramiteInmPruebita.IdPersona);
+            listaFami = Globales.ServicioRemoto.FamiliarListarPorPersona(this.tramiteInmActual.IdPersona);
             if (listaFami.Count != 0)
             {
                 Boolean hijoEncontrado = false;
@@ -152,7 +152,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The application must already exist as a change-of-status record. Otherwise nothing
             // is written and focus moves to the main save button.
-            m_CCM = Globales.ServicioRemoto.CambioCalMigLeer(this.tramiteInmPruebita.NumeroTramite, false);
+            m_CCM = Globales.ServicioRemoto.CambioCalMigLeer(this.tramiteInmActual.NumeroTramite, false);
             if (this.m_CCM == null)
             {
                 MessageBox.Show("Primero Grabar el registro de solicitud", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -179,7 +179,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
 
             PermTempPermaResol objPTP = new PermTempPermaResol();
-            objPTP = Globales.ServicioRemoto.LeerPermTempPerma(this.tramiteInmPruebita.NumeroTramite);
+            objPTP = Globales.ServicioRemoto.LeerPermTempPerma(this.tramiteInmActual.NumeroTramite);
 
             // With no existing record a new one is created. A zero result from the service shows
             // no message.
@@ -189,7 +189,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 permTempPerma.bActivo = true;
                 permTempPerma.bInterdicto = this.chkInterdicto.Checked;
                 permTempPerma.nIdRepresentLeg = null;
-                permTempPerma.sNumeroTramite = this.tramiteInmPruebita.NumeroTramite;
+                permTempPerma.sNumeroTramite = this.tramiteInmActual.NumeroTramite;
                 permTempPerma.sVincFamiliar = null;
 
                 int respGraba;
@@ -209,7 +209,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 permTempPerma.bActivo = true;
                 permTempPerma.bInterdicto = this.chkInterdicto.Checked;
                 permTempPerma.nIdRepresentLeg = null;
-                permTempPerma.sNumeroTramite = this.tramiteInmPruebita.NumeroTramite;
+                permTempPerma.sNumeroTramite = this.tramiteInmActual.NumeroTramite;
                 permTempPerma.sVincFamiliar = null;
                 // The new values, the existing record and its id are all passed. The success
                 // message is shown regardless of the outcome, since the call returns no result

@@ -23,19 +23,19 @@ namespace Torbeto.Sim.Interfaz.Inm
             switch (TipoTra)
             {
                 case (int)TipoTramiteIMN.PER_TEM_PER_EHP:
-                    ctlInterpol.Text = tramiteInmPruebita.NroDocSalida == null ? "" : tramiteInmPruebita.NroDocSalida;
-                    ctlFechaInterpol.Text = tramiteInmPruebita.FechaDocSalida == null ? "" : tramiteInmPruebita.FechaDocSalida.ToString();
+                    ctlInterpol.Text = tramiteInmActual.NroDocSalida == null ? "" : tramiteInmActual.NroDocSalida;
+                    ctlFechaInterpol.Text = tramiteInmActual.FechaDocSalida == null ? "" : tramiteInmActual.FechaDocSalida.ToString();
                     // The organization is read from the service only when the request has one;
                     // otherwise the entity fields keep whatever they held before.
-                    if (tramiteInmPruebita.IdOrganizacion != null)
+                    if (tramiteInmActual.IdOrganizacion != null)
                     {
-                        ctlCodEntidad.Text = tramiteInmPruebita.IdOrganizacion.ToString();
-                        m_organizacion = Globales.ServicioRemoto.OrganizacionLeer((int)tramiteInmPruebita.IdOrganizacion);
+                        ctlCodEntidad.Text = tramiteInmActual.IdOrganizacion.ToString();
+                        m_organizacion = Globales.ServicioRemoto.OrganizacionLeer((int)tramiteInmActual.IdOrganizacion);
                         ctlEntidad.Text = m_organizacion.Nombre;
 
                     }
 
-                    colNotificacion = Globales.ServicioRemoto.NotificacionListarPorNroTramite(tramiteInmPruebita.NumeroTramite);
+                    colNotificacion = Globales.ServicioRemoto.NotificacionListarPorNroTramite(tramiteInmActual.NumeroTramite);
                     if (colNotificacion.Count != 0)
                     {
                         // The notification list is taken in service order, and the last entry is
@@ -47,17 +47,17 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     //DOCUMENTO DE INFORME                    
 
-                    col_Informe = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORMEDINM"]);
+                    col_Informe = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORMEDINM"]);
                     // The report is looked up by type in this fixed order: ID_DOC_INFORMEDINM,
                     // then ID_DOC_INFORME_DIN, then ID_DOC_INFORME_SM_SGIN. The first type found
                     // wins, so changing the order changes which report is shown.
                     if (col_Informe == null)
                     {
-                        col_Informe = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_DIN"]);
+                        col_Informe = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_DIN"]);
                     }
                     if (col_Informe == null)
                     {
-                        col_Informe = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_SM_SGIN"]);
+                        col_Informe = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_SM_SGIN"]);
                     }                   
 
                     if (col_Informe != null)
@@ -69,18 +69,18 @@ namespace Torbeto.Sim.Interfaz.Inm
                     //DOCUMENTO RESOLUCION
 
 
-                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]);
+                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]);
 
                     // The resolution is looked up by type in this order: ID_DOC_RESOLDIREC, then
                     // ID_DOC_RESOLDIREC_IN, then ID_DOC_RESOLGERENC. ValidarRegistroRD uses the
                     // same order, so the two must be kept in step.
                     if (m_DocumentoResolucion == null)
                     {
-                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"]);
+                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"]);
                     }
                     if (m_DocumentoResolucion == null)
                     {
-                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"]);
+                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"]);
                     }
                     if (m_DocumentoResolucion != null)
                     {
@@ -96,7 +96,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     oPerma_Resol = new PermTempPermaResol();
                     // This call replaces the empty instance created on the line above, so only a
                     // non-null result sets the interdict checkbox.
-                    oPerma_Resol = Globales.ServicioRemoto.LeerPermTempPerma(tramiteInmPruebita.NumeroTramite);
+                    oPerma_Resol = Globales.ServicioRemoto.LeerPermTempPerma(tramiteInmActual.NumeroTramite);
                     if (oPerma_Resol != null)
                     {
                         chkInterdicto.Checked = oPerma_Resol.bInterdicto;
@@ -111,11 +111,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The request is read again from the service before the stage is worked out, so the
             // current stage reflects changes saved elsewhere.
-            tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-            m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+            m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
             // The handler is called directly so the form reloads its fields from the refreshed
             // request, just as it does on a normal load.
-            userTramite1_TramiteCargado(userTramite1, tramiteInmPruebita);
+            userTramite1_TramiteCargado(userTramite1, tramiteInmActual);
             userTramite1.ActualilizarEstadoTramite();
         }
 
@@ -254,7 +254,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private bool ValidarRequisitos()
         {
-            List<DocumentoAdjunto> oCol = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmPruebita.NumeroTramite.ToString());
+            List<DocumentoAdjunto> oCol = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmActual.NumeroTramite.ToString());
             // When no attachments are found, the attachments screen is opened so the user can add
             // them, and the check still returns false.
             if (oCol.Count == 0)
@@ -288,7 +288,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // registration date to the Interpol date, so a certificate dated before
                         // registration gives a negative number; for example, registration 15/06
                         // and certificate 10/02 gives -4.
-                        dblDias = DateAndTime.DateDiff(DateInterval.Month, tramiteInmPruebita.FechaHoraReg, Convert.ToDateTime(ctlFechaInterpol.Text));
+                        dblDias = DateAndTime.DateDiff(DateInterval.Month, tramiteInmActual.FechaHoraReg, Convert.ToDateTime(ctlFechaInterpol.Text));
 
                         // Only a certificate more than three month boundaries before registration
                         // is looked at further; later dates and dates up to three boundaries
@@ -300,7 +300,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // registration day is later than the certificate day. With
                             // registration on 15/06, a certificate dated 20/02 passes and one
                             // dated 10/02 is rejected.
-                            int _int1 = tramiteInmPruebita.FechaHoraReg.Day;
+                            int _int1 = tramiteInmActual.FechaHoraReg.Day;
                             int _int2 = Convert.ToDateTime(ctlFechaInterpol.Text).Day;
 
                             if (dblDias < -4 || _int1 > _int2)
@@ -338,7 +338,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // The request is read again first, so stage rules see the saved state and not stale
             // form data.
-            tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
             switch (Etapa.IdEtapa)
             {
                 case 12:
@@ -556,7 +556,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // The same three resolution types as in CargarDatosAdicionales are tried in the same
             // order. Only the first one found is validated; later types are not tried when it is
             // incomplete.
-            DocumentoOficial documentoOficial = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"].ToString());
+            DocumentoOficial documentoOficial = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"].ToString());
 
             if (documentoOficial != null)
             {
@@ -598,7 +598,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             else
             {
-                documentoOficial = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"].ToString());
+                documentoOficial = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"].ToString());
 
                 if (documentoOficial != null)
                 {
@@ -636,7 +636,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 else
                 {
-                    documentoOficial = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"].ToString());
+                    documentoOficial = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"].ToString());
 
                     if (documentoOficial != null)
                     {
@@ -708,10 +708,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Both the request's organization and the code field must be set. The request is
             // unlinked first, and then the person's organization is cleared with the reason
             // "CAMBIO CAL. MIGRATORIA".
-            if (tramiteInmPruebita.IdOrganizacion != null && ctlCodEntidad.Text != "")
+            if (tramiteInmActual.IdOrganizacion != null && ctlCodEntidad.Text != "")
             {
-                Globales.ServicioRemoto.TramiteInmDesasociarOrganizacion(Convert.ToInt32(ctlCodEntidad.Text), tramiteInmPruebita.NumeroTramite);
-                Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmPruebita.IdPersona, null, "CAMBIO CAL. MIGRATORIA");
+                Globales.ServicioRemoto.TramiteInmDesasociarOrganizacion(Convert.ToInt32(ctlCodEntidad.Text), tramiteInmActual.NumeroTramite);
+                Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmActual.IdPersona, null, "CAMBIO CAL. MIGRATORIA");
                 ctlCodEntidad.Text = "";
                 ctlEntidad.Text = "";
                 MessageBox.Show("La Organización ha sido removida del trámite", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -769,7 +769,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
             }
 
-            FrmApelacionTramite frm = new FrmApelacionTramite(tramiteInmPruebita.NumeroTramite, 1);
+            FrmApelacionTramite frm = new FrmApelacionTramite(tramiteInmActual.NumeroTramite, 1);
             frm.ShowDialog();
         }
 
@@ -824,10 +824,10 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The request is refreshed before the permission check, so the contracts screen gets
             // the current person.
-            if (tramiteInmPruebita == null) return;
+            if (tramiteInmActual == null) return;
             ActualizarTramite();
 
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
                 // The contracts screen opens only for operators who hold the EDITAR_FC_MTPE
                 // permission.
@@ -837,14 +837,14 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     // An empty person id opens the contracts screen without a person. Otherwise
                     // the screen opens for the request's person.
-                    if (tramiteInmPruebita.IdPersona == Guid.Empty)
+                    if (tramiteInmActual.IdPersona == Guid.Empty)
                     {
                         frm = new FrmContratosMTPE();
                         frm.ShowDialog();
                     }
                     else
                     {
-                        frm = new FrmContratosMTPE(tramiteInmPruebita.IdPersona);
+                        frm = new FrmContratosMTPE(tramiteInmActual.IdPersona);
                         frm.ShowDialog();
                     }
                 }

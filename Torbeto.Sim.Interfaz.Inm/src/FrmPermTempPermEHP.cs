@@ -34,7 +34,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private Notificacion m_notificacion = new Notificacion();
         DocumentoOficial col_Informe = new DocumentoOficial();
         private EtapaTramiteInm m_etapaActual = new EtapaTramiteInm();
-        private TramiteInm tramiteInmPruebita = new TramiteInm();
+        private TramiteInm tramiteInmActual = new TramiteInm();
         /// <summary>
         /// Public, unlike the other controls, so code outside this form can read or set the expiry
         /// date field.

@@ -40,7 +40,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // disabled combo skip them.
             if (cmdTipoCalidad.Enabled)
             {
-                if (tramiteInmPruebita == null)
+                if (tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe ningún trámite seleccionado, \r\n No puede seleccionar un tipo de calidad", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     cmdTipoCalidad.SelectedText = "";
@@ -110,7 +110,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 		{
             if (ctlCodCalmigNueva.Enabled)
             {
-                if (tramiteInmPruebita == null)
+                if (tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe ningún trámite seleccionado, \r\n No puede seleccionar un tipo de calidad", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     ctlCodCalmigNueva.Text = "";
@@ -138,7 +138,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 		{
             if (cmdTipoCalidad.Enabled)
             {
-                if (tramiteInmPruebita == null)
+                if (tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe ningún trámite seleccionado, \r\n No puede seleccionar un tipo de calidad", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     cmdTipoCalidad.Text = "";
@@ -184,7 +184,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (MessageBox.Show("¿Desea Registrar el lugar de entrega?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                Globales.ServicioRemoto.AgregarLugarEntregaPTP(tramiteInmPruebita.NumeroTramite.ToString(), int.Parse(cmbLugarEntrega.SelectedValue.ToString()));
+                Globales.ServicioRemoto.AgregarLugarEntregaPTP(tramiteInmActual.NumeroTramite.ToString(), int.Parse(cmbLugarEntrega.SelectedValue.ToString()));
                 return true;
             }
             else
@@ -246,10 +246,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                     tiempo = tiempo * -1;
                 // Cases from dependencias 25, 90, 101 and 102 skip the age limit but still reach
                 // the save prompt.
-                if (tramiteInmPruebita.IdDependencia.Trim() == "25" || tramiteInmPruebita.IdDependencia.Trim() == "90" || tramiteInmPruebita.IdDependencia.Trim() == "101" || tramiteInmPruebita.IdDependencia.Trim() == "102")
+                if (tramiteInmActual.IdDependencia.Trim() == "25" || tramiteInmActual.IdDependencia.Trim() == "90" || tramiteInmActual.IdDependencia.Trim() == "101" || tramiteInmActual.IdDependencia.Trim() == "102")
                 {
                 }
-                else if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
+                else if (tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
                 {
                     // More than six calendar months is always rejected. Exactly six is rejected
                     // only when today's day of the month is past the document's day. For
@@ -280,7 +280,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         // Saves the number and date as the Interpol output document of the case,
                         // then reloads the case so the screen matches what was stored.
-                        Globales.ServicioRemoto.TramiteInmActualizarDocumentoSalida(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INTERPOL"], ctlInterpol.Text.Trim(), DateTime.Parse(ctlFechaInterpol.Text).Date);
+                        Globales.ServicioRemoto.TramiteInmActualizarDocumentoSalida(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INTERPOL"], ctlInterpol.Text.Trim(), DateTime.Parse(ctlFechaInterpol.Text).Date);
                         ActualizarTramite();
                     }
                     catch (Exception ex)

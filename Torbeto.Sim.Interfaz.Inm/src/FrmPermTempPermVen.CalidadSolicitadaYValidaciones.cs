@@ -136,19 +136,19 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 case (int)TipoTramiteIMN.PER_TEM_PER_VEN:
 
-                    ctlInterpol.Text = tramiteInmPruebita.NroDocSalida == null ? "" : tramiteInmPruebita.NroDocSalida;
-                    ctlFechaInterpol.Text = tramiteInmPruebita.FechaDocSalida == null ? "" : tramiteInmPruebita.FechaDocSalida.ToString();
+                    ctlInterpol.Text = tramiteInmActual.NroDocSalida == null ? "" : tramiteInmActual.NroDocSalida;
+                    ctlFechaInterpol.Text = tramiteInmActual.FechaDocSalida == null ? "" : tramiteInmActual.FechaDocSalida.ToString();
 
                     // The entity lookup runs only when an organization id is present, which avoids
                     // casting a null id to int.
-                    if (tramiteInmPruebita.IdOrganizacion != null)
+                    if (tramiteInmActual.IdOrganizacion != null)
                     {
-                        ctlCodEntidad.Text = tramiteInmPruebita.IdOrganizacion.ToString();
-                        m_organizacion = Globales.ServicioRemoto.OrganizacionLeer((int)tramiteInmPruebita.IdOrganizacion);
+                        ctlCodEntidad.Text = tramiteInmActual.IdOrganizacion.ToString();
+                        m_organizacion = Globales.ServicioRemoto.OrganizacionLeer((int)tramiteInmActual.IdOrganizacion);
                         ctlEntidad.Text = m_organizacion.Nombre;
                     }
 
-                    colNotificacion = Globales.ServicioRemoto.NotificacionListarPorNroTramite(tramiteInmPruebita.NumeroTramite);
+                    colNotificacion = Globales.ServicioRemoto.NotificacionListarPorNroTramite(tramiteInmActual.NumeroTramite);
                     int intFila;
                     // With several notices, the last one in the returned list is shown; an empty
                     // list leaves the notice fields as they were.
@@ -165,14 +165,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // The report is looked up by three document types in a fixed order, and the
                     // first one found wins. The field is overwritten on each call, so a stale
                     // report from an earlier procedure does not remain.
-                    col_Informe = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORMEDINM"]);
+                    col_Informe = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORMEDINM"]);
                     if (col_Informe == null)
                     {
-                        col_Informe = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_DIN"]);
+                        col_Informe = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_DIN"]);
                     }
                     if (col_Informe == null)
                     {
-                        col_Informe = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_SM_SGIN"]);
+                        col_Informe = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_SM_SGIN"]);
                     }
                     if (col_Informe != null)
                     {
@@ -182,28 +182,28 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
                     //Resolución
-                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]); //Resolución directoral
+                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]); //Resolución directoral
                     // Resolution types are tried in this order until one is found. Reordering them
                     // changes which document is shown when a procedure has more than one.
                     if (m_DocumentoResolucion == null)
                     {
-                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"]); //Resolución directoral Informados
+                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"]); //Resolución directoral Informados
                     }
                     if (m_DocumentoResolucion == null)
                     {
-                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"]); //Resolución Directoral de Gerencia
+                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"]); //Resolución Directoral de Gerencia
                     }
                     if (m_DocumentoResolucion == null)
                     {
-                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC_PTP"]);
+                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC_PTP"]);
                     }
                     if (m_DocumentoResolucion == null)
                     {
-                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"]);
+                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"]);
                     }
                     if (m_DocumentoResolucion == null)
                     {
-                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP_GEN"]);
+                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP_GEN"]);
                     }
                     if (m_DocumentoResolucion != null)
                     {
@@ -233,7 +233,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // The new instance on the line above is discarded; a null result from the
                     // service leaves the interdict, family-link and legal-representative fields
                     // untouched.
-                    aDatosAdic = Globales.ServicioRemoto.LeerPermTempPerma(tramiteInmPruebita.NumeroTramite);
+                    aDatosAdic = Globales.ServicioRemoto.LeerPermTempPerma(tramiteInmActual.NumeroTramite);
                     if (aDatosAdic != null)
                     {
                         // The cast assumes bInterdicto holds a value whenever the record exists; a
@@ -266,9 +266,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void ActualizarTramite()
         {
-            this.tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
-            this.m_etapaActual = this.userEtapas1.EtapaActual(this.tramiteInmPruebita);
-            this.userTramite1_TramiteCargado(this.userTramite1, this.tramiteInmPruebita);
+            this.tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmActual.NumeroTramite, false);
+            this.m_etapaActual = this.userEtapas1.EtapaActual(this.tramiteInmActual);
+            this.userTramite1_TramiteCargado(this.userTramite1, this.tramiteInmActual);
             this.userTramite1.ActualilizarEstadoTramite();
         }
 
@@ -388,7 +388,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool ValidarRequisitos()
         {
             List<DocumentoAdjunto> docAdj;
-            docAdj = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmPruebita.NumeroTramite.ToString());
+            docAdj = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmActual.NumeroTramite.ToString());
             // Having no attached documents opens the attachment window and then fails, so the user
             // can add them before trying again.
             if (docAdj.Count == 0)
@@ -425,7 +425,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         // For these dependencies, and for other procedure types, the month-count
                         // branches are empty, so only a missing number or an invalid date fails.
-                        if (tramiteInmPruebita.IdDependencia.Trim() == "25" || tramiteInmPruebita.IdDependencia.Trim() == "90" || tramiteInmPruebita.IdDependencia.Trim() == "101" || tramiteInmPruebita.IdDependencia.Trim() == "102")
+                        if (tramiteInmActual.IdDependencia.Trim() == "25" || tramiteInmActual.IdDependencia.Trim() == "90" || tramiteInmActual.IdDependencia.Trim() == "101" || tramiteInmActual.IdDependencia.Trim() == "102")
                         {
                             if (intDiasTranscurridos >= 3)
                             {
@@ -433,7 +433,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         else
                         {
-                            if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
+                            if (tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.CAM_CALMIG || tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
                             {
                                 // For types 58 and 92 a check more than 6 calendar months old
                                 // fails. At exactly 6 months it fails only when today's day of the
@@ -483,7 +483,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool validarEtapas(EtapaTramiteInm Etapa)
         {
             bool flag;
-            this.tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
+            this.tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmActual.NumeroTramite, false);
             int idEtapa = Etapa.IdEtapa;
             if (idEtapa > 23)
             {
@@ -598,9 +598,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                     case 23:
                         // The first two service calls discard their results; the age is computed
                         // from the procedure's registration date, not from today.
-                        Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, true);
-                        Globales.ServicioRemoto.TramiteLeer(this.tramiteInmPruebita.NumeroTramite);
-                        int edad = Funciones.CalcularEdad(m_persona.FechaNacimiento, Globales.ServicioRemoto.TramiteLeer(this.tramiteInmPruebita.NumeroTramite).FechaHora.Date);
+                        Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmActual.NumeroTramite, true);
+                        Globales.ServicioRemoto.TramiteLeer(this.tramiteInmActual.NumeroTramite);
+                        int edad = Funciones.CalcularEdad(m_persona.FechaNacimiento, Globales.ServicioRemoto.TramiteLeer(this.tramiteInmActual.NumeroTramite).FechaHora.Date);
                         // Minors need only the resolution. Adults must also have a police-check
                         // number and date.
                         if (edad < 18)
@@ -638,7 +638,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     if (this.cmdFicha.Enabled)
                                     {
                                         List<FichaInterpol> listaFI;
-                                        listaFI = Globales.ServicioRemoto.FichaInterpolPorTramite(tramiteInmPruebita.NumeroTramite, 92, tramiteInmPruebita.IdPersona);
+                                        listaFI = Globales.ServicioRemoto.FichaInterpolPorTramite(tramiteInmActual.NumeroTramite, 92, tramiteInmActual.IdPersona);
                                         if (listaFI != null)
                                         {
                                             if (listaFI.Count > 0)

@@ -130,7 +130,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 CalidadMigratoria calNueva = Globales.ServicioRemoto.CalidadMigratoriaLeerSigla(ctlCodCalmigNueva.Text);
                 grupoCal.Text = calNueva.IdGrupoCal;
-                if (this.tramiteInmPruebita == null)
+                if (this.tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe ningún trámite seleccionado, no puede asociar a una persona", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -148,7 +148,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     m_organizacion = f.Resultado;
                     ctlCodEntidad.Text = f.Resultado.IdOrganizacion.ToString();
                     ctlEntidad.Text = f.Resultado.Nombre;
-                    tramiteInmPruebita.IdOrganizacion = m_organizacion.IdOrganizacion;
+                    tramiteInmActual.IdOrganizacion = m_organizacion.IdOrganizacion;
                     this.ctlTiempoVisa.Focus();
                 }
             }

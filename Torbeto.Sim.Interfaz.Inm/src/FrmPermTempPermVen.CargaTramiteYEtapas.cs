@@ -18,12 +18,12 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void userTramite1_TramiteCargado(object sender, TramiteInm m_tramiteInm)
         {
-            tramiteInmPruebita = m_tramiteInm;
-            if (tramiteInmPruebita != null)
+            tramiteInmActual = m_tramiteInm;
+            if (tramiteInmActual != null)
             {
-                userBeneficiario1.CargarDatosPersona(tramiteInmPruebita);
+                userBeneficiario1.CargarDatosPersona(tramiteInmActual);
                 // Every stage check below also guards against a missing current stage.
-                m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+                m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
                 if (m_etapaActual != null)
                 {
                     userBeneficiario1.CargarEtapa(m_etapaActual);
@@ -37,9 +37,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 // Loads the additional data and the migratory status before the stage rules run,
                 // because the status-code checks below read ctlCodCalmigNueva.Text.
-                CargarDatosAdicionales(tramiteInmPruebita.IdTipoTramite);
+                CargarDatosAdicionales(tramiteInmActual.IdTipoTramite);
 
-                CargarDatosCalidad(tramiteInmPruebita);
+                CargarDatosCalidad(tramiteInmActual);
 
                 // Beneficiary-association stage IDs come from the master parameter table rather
                 // than constants. Convert.ToInt32 throws if the entry is not numeric.
@@ -50,7 +50,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     int ExisteValPdf = 0;
                     // Only the results 0 and 1 are acted on. Any other value skips both branches,
                     // and only the unconditional settings after them apply.
-                    ExisteValPdf = Globales.ServicioRemoto.ExisteExpedienteRevisor(tramiteInmPruebita.NumeroTramite);
+                    ExisteValPdf = Globales.ServicioRemoto.ExisteExpedienteRevisor(tramiteInmActual.NumeroTramite);
                     if (ExisteValPdf == 0)
                     {
                         // This applies only when the configured association stage is also stage
@@ -286,7 +286,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 // Only a case in status "P" stays editable. Any other status forces read-only
                 // mode, and because this runs last it overrides every stage setting above.
-                if (tramiteInmPruebita.EstadoActual != "P")
+                if (tramiteInmActual.EstadoActual != "P")
                 {
                     ActivarControles(false);
                     userEtapas1.ControlEtapaModoLectura(true);
@@ -321,7 +321,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             ctlFechaInterpol.Enabled = estado;
             if (estado == true)
             {
-                var m_ListaInterpol = Globales.ServicioRemoto.FichaInterpolPorTramite(tramiteInmPruebita.NumeroTramite, 92, tramiteInmPruebita.IdPersona);
+                var m_ListaInterpol = Globales.ServicioRemoto.FichaInterpolPorTramite(tramiteInmActual.NumeroTramite, 92, tramiteInmActual.IdPersona);
                 if (m_ListaInterpol != null)
                 {
                     if (m_ListaInterpol.Count > 0)
@@ -364,7 +364,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             cmbLugarEntrega.Enabled = estado;
             LugarEntregaDependencia LugEntregaDepTramite = new LugarEntregaDependencia();
-            LugEntregaDepTramite = Globales.ServicioRemoto.ObtenerLugarEntrega(tramiteInmPruebita.NumeroTramite);
+            LugEntregaDepTramite = Globales.ServicioRemoto.ObtenerLugarEntrega(tramiteInmActual.NumeroTramite);
             cargar_lugar_entrega(estado);
             // Set after cargar_lugar_entrega so the stored delivery place is applied to the
             // freshly loaded list. The result is dereferenced without a null check.
@@ -419,7 +419,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             userBeneficiario1.ActivarControlesporEstado(false);
             userBeneficiario1.HabilitaAsocBen(false);
             userBeneficiario1.InicializarVariablesBeneficiario();
-            tramiteInmPruebita = null;
+            tramiteInmActual = null;
             grupoCCM.Enabled = false;
             m_persona = null;
             m_etapaActual = null;
@@ -454,7 +454,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // Re-reads the current stage from the case instead of trusting the etapaActual
             // argument; the checks below use this value.
-            m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+            m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
 
             if (!validarEtapas(etapaActual))
             {
@@ -481,7 +481,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // Approval at review requires the status-change request to be saved already; a
                 // missing record cancels it.
-                m_CCM = Globales.ServicioRemoto.CambioCalMigLeer(tramiteInmPruebita.NumeroTramite, false);
+                m_CCM = Globales.ServicioRemoto.CambioCalMigLeer(tramiteInmActual.NumeroTramite, false);
                 if (m_CCM == null)
                 {
                     MessageBox.Show("Primero Grabar el registro de solicitud", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -526,7 +526,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void userBeneficiario2_TramiteCargado(object sender, Torbeto.Sim.Entidad.TramiteInm tramiteInm)
         {
-            v_tramite = tramiteInmPruebita;
+            v_tramite = tramiteInmActual;
         }
 
         /// <summary>
@@ -540,7 +540,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 CargarDatosAdicionales(m_tipoTramite);
                 userEtapas1.CargarEtapas(tramiteInm);
                 userEtapas1.AprobarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
-                m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+                m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
                 // Stage 2 in progress locks the beneficiary controls; stage 2 finished disables
                 // saving.
                 if (m_etapaActual.IdEtapa == 2 && m_etapaActual.Estado == "I")
@@ -597,7 +597,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
                 userEtapas1.RegistrarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
-                m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+                m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
                 if (m_etapaActual.IdEtapa == 2 && m_etapaActual.Estado == "I")
                 {
                     // ActivarControles(true) opens everything first. The following lines then

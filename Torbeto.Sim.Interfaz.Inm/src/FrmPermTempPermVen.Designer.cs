@@ -11,7 +11,7 @@ namespace Torbeto.Sim.Interfaz.Inm
     {
         private void cmdResolucion_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita == null)
+            if (tramiteInmActual == null)
             {
                 MessageBox.Show("No existe ningun tramite seleccionado, No puede realizar ninguna Resolución de Gerencia", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -32,7 +32,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 MessageBox.Show("La calidades migratorias con el acuerdo MERCOSUR es sólo de Trabajador, Inmigrante y Familiar de Residente", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            TramiteInm tramiteInmPru = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, true);
+            TramiteInm tramiteInmPru = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, true);
             int edad = Funciones.CalcularEdad(m_persona.FechaNacimiento, Globales.ServicioRemoto.FechaActual());
             if (edad >= 18)
             {
@@ -59,27 +59,27 @@ namespace Torbeto.Sim.Interfaz.Inm
                     return;
                 }
             }
-            m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]);
+            m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]);
             if (m_DocumentoResolucion == null)
             {
-                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"]);
+                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"]);
             }
             if (m_DocumentoResolucion == null)
             {
-                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"]);
+                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"]);
             }
             if (m_DocumentoResolucion == null)
             {
-                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC_PTP"]);
+                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC_PTP"]);
             }
             if (m_DocumentoResolucion == null)
             {
-                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"]);
+                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"]);
             }
 
             if (m_DocumentoResolucion == null)
             {
-                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP_GEN"]);
+                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP_GEN"]);
             }
 
             if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && m_etapaActual.Estado == "I")
@@ -89,7 +89,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     MessageBox.Show("Se debe registrar primero los datos de la Resolución de Gerencia, para su visualización", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     return;
                 }
-                FrmResolucionDir f2 = new FrmResolucionDir(tramiteInmPruebita, m_CCM, m_DocumentoResolucion, "N", "1", "V", "APROBADO", false);
+                FrmResolucionDir f2 = new FrmResolucionDir(tramiteInmActual, m_CCM, m_DocumentoResolucion, "N", "1", "V", "APROBADO", false);
                 f2.ShowDialog();
                 return;
             }
@@ -118,12 +118,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date >= fechaMinRES.Date)
                             {
-                                if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= fechaMaxRES.Date && tramiteInmPruebita.IdDependencia.Trim() == Convert.ToString(25) && tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
+                                if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= fechaMaxRES.Date && tramiteInmActual.IdDependencia.Trim() == Convert.ToString(25) && tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
                                 {
                                   
                                     if (operadorPPT!=null)
                                     {
-                                        FrmResolucionDir f1 = new FrmResolucionDir(tramiteInmPruebita, m_CCM, "N", "0", "D", "APROBADO", false);
+                                        FrmResolucionDir f1 = new FrmResolucionDir(tramiteInmActual, m_CCM, "N", "0", "D", "APROBADO", false);
                                         f1.ShowDialog();
                                     }
                                     else
@@ -134,16 +134,16 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                                 else
                                 {
-                                    FrmResolucionDir f1 = new FrmResolucionDir(tramiteInmPruebita, m_CCM, "N", "0", "D", "APROBADO", false);
+                                    FrmResolucionDir f1 = new FrmResolucionDir(tramiteInmActual, m_CCM, "N", "0", "D", "APROBADO", false);
                                     f1.ShowDialog();
                                 }
                             }
                             else
                             {
-                                FrmResolucionDir f1 = new FrmResolucionDir(tramiteInmPruebita, m_CCM, "N", "0", "D", "APROBADO", false);
+                                FrmResolucionDir f1 = new FrmResolucionDir(tramiteInmActual, m_CCM, "N", "0", "D", "APROBADO", false);
                                 f1.ShowDialog();
                             }
-                            CargarResolucion(tramiteInmPruebita.NumeroTramite);
+                            CargarResolucion(tramiteInmActual.NumeroTramite);
                             if (m_DocumentoResolucion == null)
                             {
                                 this.ctlRD.Text = "";
@@ -198,12 +198,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date >= fechaMinRES.Date)
                             {
-                                if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= fechaMaxRES.Date && tramiteInmPruebita.IdDependencia.Trim() == Convert.ToString(25) && tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
+                                if (Convert.ToDateTime(Globales.ServicioRemoto.FechaActual()).Date <= fechaMaxRES.Date && tramiteInmActual.IdDependencia.Trim() == Convert.ToString(25) && tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
                                 {
-                                    int idtraite= tramiteInmPruebita.IdTipoTramite;
+                                    int idtraite= tramiteInmActual.IdTipoTramite;
                                     if (operadorPPT!=null && idtraite == 92)
                                     {
-                                        FrmResolucionDir f1 = new FrmResolucionDir(tramiteInmPruebita, m_CCM, m_DocumentoResolucion, "N", d_3Estado, "D", "APROBADO", false,"");
+                                        FrmResolucionDir f1 = new FrmResolucionDir(tramiteInmActual, m_CCM, m_DocumentoResolucion, "N", d_3Estado, "D", "APROBADO", false,"");
                                         f1.ShowDialog();
                                     }
                                     else
@@ -214,16 +214,16 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                                 else
                                 {
-                                    FrmResolucionDir f1 = new FrmResolucionDir(tramiteInmPruebita, m_CCM, m_DocumentoResolucion, "N", d_3Estado, "D", "APROBADO", false,"");
+                                    FrmResolucionDir f1 = new FrmResolucionDir(tramiteInmActual, m_CCM, m_DocumentoResolucion, "N", d_3Estado, "D", "APROBADO", false,"");
                                     f1.ShowDialog();
                                 }
                             }
                             else
                             {
-                                FrmResolucionDir f1 = new FrmResolucionDir(tramiteInmPruebita, m_CCM, m_DocumentoResolucion, "N", d_3Estado, "D", "APROBADO", false,"");
+                                FrmResolucionDir f1 = new FrmResolucionDir(tramiteInmActual, m_CCM, m_DocumentoResolucion, "N", d_3Estado, "D", "APROBADO", false,"");
                                 f1.ShowDialog();
                             }
-                            CargarResolucion(tramiteInmPruebita.NumeroTramite);
+                            CargarResolucion(tramiteInmActual.NumeroTramite);
                             if (m_DocumentoResolucion == null)
                             {
                                 this.ctlRD.Text = "";
@@ -270,9 +270,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         if (m_DocumentoResolucion == null)
                         {
-                            FrmResolucionDir f1 = new FrmResolucionDir(tramiteInmPruebita, m_CCM,"N","3", "E");
+                            FrmResolucionDir f1 = new FrmResolucionDir(tramiteInmActual, m_CCM,"N","3", "E");
                             f1.ShowDialog();
-                            CargarResolucion(tramiteInmPruebita.NumeroTramite);
+                            CargarResolucion(tramiteInmActual.NumeroTramite);
                             if (m_DocumentoResolucion == null)
                             {
                                 this.ctlRD.Text = "";
@@ -316,9 +316,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         else
                         {
-                            FrmResolucionDir f1 = new FrmResolucionDir(tramiteInmPruebita, m_CCM, m_DocumentoResolucion,"N", "4","E");
+                            FrmResolucionDir f1 = new FrmResolucionDir(tramiteInmActual, m_CCM, m_DocumentoResolucion,"N", "4","E");
                             f1.ShowDialog();
-                            CargarResolucion(tramiteInmPruebita.NumeroTramite);
+                            CargarResolucion(tramiteInmActual.NumeroTramite);
                             if (m_DocumentoResolucion == null)
                             {
                                 this.ctlRD.Text = "";
@@ -376,11 +376,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
         private void ctlNotificar_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita == null)
+            if (tramiteInmActual == null)
             {
                 return;
             }
-            if (tramiteInmPruebita.NumeroTramite != null)
+            if (tramiteInmActual.NumeroTramite != null)
             {
                 this.ActualizarTramite();
                 if ((m_notificacion == null && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_NOTIFICACION", true, true)) || (m_notificacion != null && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "IMPRIMIR_NOTIFICACION", true, true)))
@@ -389,7 +389,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         if (ctlNroNotif.Text == "")
                         {
-                            FrmNotificacion f = new FrmNotificacion(tramiteInmPruebita, "N");
+                            FrmNotificacion f = new FrmNotificacion(tramiteInmActual, "N");
                             f.ShowDialog();
                             if (f.notificacion != null)
                             {

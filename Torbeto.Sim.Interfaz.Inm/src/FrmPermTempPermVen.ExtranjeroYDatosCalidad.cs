@@ -595,7 +595,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
 
                     //Consultar apelaciones
-                    m_ApelTramListaDIN4 = Globales.ServicioRemoto.ListTramRegApeladosDINDG(tramiteInmPruebita.NumeroTramite);
+                    m_ApelTramListaDIN4 = Globales.ServicioRemoto.ListTramRegApeladosDINDG(tramiteInmActual.NumeroTramite);
 
                     // Only the first entry whose number matches this procedure decides the result.
                     // An appeal that is cancelled, or an entry not marked as appealed, clears the
@@ -605,7 +605,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         foreach (ApelacionTramite aDIN in m_ApelTramListaDIN4)
                         {
-                            if (aDIN.sNumeroTramite == tramiteInmPruebita.NumeroTramite)
+                            if (aDIN.sNumeroTramite == tramiteInmActual.NumeroTramite)
                             {
                                 if (aDIN.bApelacion && !aDIN.bAnulado)
                                 {

@@ -18,13 +18,13 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
                 System.Windows.Forms.Button vb = (System.Windows.Forms.Button)sender;
                 Tramite tramTemp = new Tramite();
-                tramTemp = Globales.ServicioRemoto.TramiteLeer(tramiteInmPruebita.NumeroTramite.Trim());
+                tramTemp = Globales.ServicioRemoto.TramiteLeer(tramiteInmActual.NumeroTramite.Trim());
                 // This is the default list of persons on the case; the "directo" path prints from
                 // it as loaded. Only the first entry is used for the form.
-                v_listaPersona2 = Globales.ServicioRemoto.PersonaListarPorNroTramiteVisaMultiple(tramiteInmPruebita.NumeroTramite.Trim());
-                if (tramiteInmPruebita == null) return;
+                v_listaPersona2 = Globales.ServicioRemoto.PersonaListarPorNroTramiteVisaMultiple(tramiteInmActual.NumeroTramite.Trim());
+                if (tramiteInmActual == null) return;
                 var listDocumentosAdjuntos = new List<DocumentoAdjunto>();
-                if (tramiteInmPruebita.NumeroTramite == "")
+                if (tramiteInmActual.NumeroTramite == "")
                 {
                     MessageBox.Show("Trámite no identificado, debe buscar trámite o generar.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
@@ -75,7 +75,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
 
                         LugarEntregaDependencia lugarE = new LugarEntregaDependencia();
-                        lugarE = Globales.ServicioRemoto.ObtenerLugarEntrega(tramiteInmPruebita.NumeroTramite);
+                        lugarE = Globales.ServicioRemoto.ObtenerLugarEntrega(tramiteInmActual.NumeroTramite);
 
                         // A missing delivery place (id 0) and an empty delivery name both stop
                         // printing with the same message.
@@ -183,12 +183,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     }
                                     else
                                     {
-                                        v_rpt.SetParameterValue("NombOficInter", ((tramiteInmPruebita.NroDocSalida == null) || (tramiteInmPruebita.NroDocSalida == "")) ? " " : "Oficio Interpol Nro.: ");
+                                        v_rpt.SetParameterValue("NombOficInter", ((tramiteInmActual.NroDocSalida == null) || (tramiteInmActual.NroDocSalida == "")) ? " " : "Oficio Interpol Nro.: ");
                                         // The Interpol date keeps the first 10 characters of the
                                         // culture-formatted DateTime, the date part in a
                                         // "dd/MM/yyyy" style format. A null date leaves only the "
                                         // - " separator.
-                                        v_rpt.SetParameterValue("OficInterpol", (((tramiteInmPruebita.NroDocSalida == null) || (tramiteInmPruebita.NroDocSalida == "")) ? " " : " " + tramiteInmPruebita.NroDocSalida) + " - " + ((tramiteInmPruebita.FechaDocSalida == null) ? "" : System.Convert.ToString((DateTime)tramiteInmPruebita.FechaDocSalida).Substring(0, 10)));
+                                        v_rpt.SetParameterValue("OficInterpol", (((tramiteInmActual.NroDocSalida == null) || (tramiteInmActual.NroDocSalida == "")) ? " " : " " + tramiteInmActual.NroDocSalida) + " - " + ((tramiteInmActual.FechaDocSalida == null) ? "" : System.Convert.ToString((DateTime)tramiteInmActual.FechaDocSalida).Substring(0, 10)));
                                     }
 
                                     string nvSexo = "";
@@ -563,8 +563,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     }
                                     else
                                     {
-                                        v_rpt.SetParameterValue("NombOficInter", ((tramiteInmPruebita.NroDocSalida == null) || (tramiteInmPruebita.NroDocSalida == "")) ? " " : "Oficio Interpol Nro.: ");
-                                        v_rpt.SetParameterValue("OficInterpol", (((tramiteInmPruebita.NroDocSalida == null) || (tramiteInmPruebita.NroDocSalida == "")) ? " " : " " + tramiteInmPruebita.NroDocSalida) + " - " + ((tramiteInmPruebita.FechaDocSalida == null) ? "" : System.Convert.ToString((DateTime)tramiteInmPruebita.FechaDocSalida).Substring(0, 10)));
+                                        v_rpt.SetParameterValue("NombOficInter", ((tramiteInmActual.NroDocSalida == null) || (tramiteInmActual.NroDocSalida == "")) ? " " : "Oficio Interpol Nro.: ");
+                                        v_rpt.SetParameterValue("OficInterpol", (((tramiteInmActual.NroDocSalida == null) || (tramiteInmActual.NroDocSalida == "")) ? " " : " " + tramiteInmActual.NroDocSalida) + " - " + ((tramiteInmActual.FechaDocSalida == null) ? "" : System.Convert.ToString((DateTime)tramiteInmActual.FechaDocSalida).Substring(0, 10)));
                                     }
 
                                     string nvSexo = "";
@@ -935,8 +935,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     }
                                     else
                                     {
-                                        v_rpt.SetParameterValue("NombOficInter", ((tramiteInmPruebita.NroDocSalida == null) || (tramiteInmPruebita.NroDocSalida == "")) ? " " : "Oficio Interpol Nro.: ");
-                                        v_rpt.SetParameterValue("OficInterpol", (((tramiteInmPruebita.NroDocSalida == null) || (tramiteInmPruebita.NroDocSalida == "")) ? " " : " " + tramiteInmPruebita.NroDocSalida) + " - " + ((tramiteInmPruebita.FechaDocSalida == null) ? "" : System.Convert.ToString((DateTime)tramiteInmPruebita.FechaDocSalida).Substring(0, 10)));
+                                        v_rpt.SetParameterValue("NombOficInter", ((tramiteInmActual.NroDocSalida == null) || (tramiteInmActual.NroDocSalida == "")) ? " " : "Oficio Interpol Nro.: ");
+                                        v_rpt.SetParameterValue("OficInterpol", (((tramiteInmActual.NroDocSalida == null) || (tramiteInmActual.NroDocSalida == "")) ? " " : " " + tramiteInmActual.NroDocSalida) + " - " + ((tramiteInmActual.FechaDocSalida == null) ? "" : System.Convert.ToString((DateTime)tramiteInmActual.FechaDocSalida).Substring(0, 10)));
                                     }
 
                                     string nvSexo = "";

@@ -103,7 +103,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The request record must already be saved, or there is nothing to attach the
             // resolution to.
-            this.m_CCM = Globales.ServicioRemoto.CambioCalMigLeer(this.tramiteInmPruebita.NumeroTramite, false);
+            this.m_CCM = Globales.ServicioRemoto.CambioCalMigLeer(this.tramiteInmActual.NumeroTramite, false);
             if (this.m_CCM == null)
             {
                 MessageBox.Show("Primero Grabar el registro de solicitud", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -112,7 +112,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             else
             {
                 PermTempPermaResol resol = new PermTempPermaResol();
-                resol = Globales.ServicioRemoto.LeerPermTempPerma(this.tramiteInmPruebita.NumeroTramite);
+                resol = Globales.ServicioRemoto.LeerPermTempPerma(this.tramiteInmActual.NumeroTramite);
                 PermTempPermaResol objPermTempPermaResol = new PermTempPermaResol();
                 // No resolution exists yet for this request number, so a new one is registered.
                 if (resol == null)
@@ -130,7 +130,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         objPermTempPermaResol.nIdRepresentLeg = new Guid?((Guid) this.txtRepLegId.Tag);
                     }
-                    objPermTempPermaResol.sNumeroTramite = this.tramiteInmPruebita.NumeroTramite;
+                    objPermTempPermaResol.sNumeroTramite = this.tramiteInmActual.NumeroTramite;
                     objPermTempPermaResol.sVincFamiliar = this.txtVinculoFam.Text;
                     int num = 0;
                     num = Globales.ServicioRemoto.PermTempPermaResolRegistrar(objPermTempPermaResol);
@@ -152,7 +152,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         objPermTempPermaResol.nIdRepresentLeg = new Guid?((Guid) this.txtRepLegId.Tag);
                     }
-                    objPermTempPermaResol.sNumeroTramite = this.tramiteInmPruebita.NumeroTramite;
+                    objPermTempPermaResol.sNumeroTramite = this.tramiteInmActual.NumeroTramite;
                     objPermTempPermaResol.sVincFamiliar = this.txtVinculoFam.Text;
                     // The update gets both the new values and the stored record, plus the stored
                     // record's id.
@@ -168,7 +168,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void btnRepLegal2_Click(object sender, EventArgs e)
         {
-            if (this.tramiteInmPruebita != null && this.tramiteInmPruebita.NumeroTramite != null)
+            if (this.tramiteInmActual != null && this.tramiteInmActual.NumeroTramite != null)
             {
                 FrmAgregadoBuscar buscar = new FrmAgregadoBuscar("I");
                 buscar.ShowDialog();
@@ -235,7 +235,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void cmdFicha_Click(object sender, EventArgs e)
         {
-            if (this.tramiteInmPruebita == null)
+            if (this.tramiteInmActual == null)
             {
                 MessageBox.Show("No existe ningun tramite seleccionado, No puede realizar ninguna Resolución de Gerencia", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
@@ -243,7 +243,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 string str = "";
                 DateTime time = new DateTime();
-                FrmFichaInterpol interpol = new FrmFichaInterpol(this.tramiteInmPruebita);
+                FrmFichaInterpol interpol = new FrmFichaInterpol(this.tramiteInmActual);
                 if (interpol.ShowDialog() == DialogResult.OK)
                 {
                     str = interpol.sNumeroTramite;
@@ -263,7 +263,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     try
                     {
-                        Globales.ServicioRemoto.TramiteInmActualizarDocumentoSalida(this.tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INTERPOL"], str, time);
+                        Globales.ServicioRemoto.TramiteInmActualizarDocumentoSalida(this.tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INTERPOL"], str, time);
                         this.ctlInterpol.Text = str;
                         this.ctlFechaInterpol.Text = time.ToString();
                         this.ActualizarTramite();
@@ -295,11 +295,11 @@ namespace Torbeto.Sim.Interfaz.Inm
             List<LugarEntregaDependencia> list = new List<LugarEntregaDependencia>();
             if (isEditable)
             {
-                list = Globales.ServicioRemoto.LugarEntregaPorDependencia(this.tramiteInmPruebita.IdDependencia.Trim());
+                list = Globales.ServicioRemoto.LugarEntregaPorDependencia(this.tramiteInmActual.IdDependencia.Trim());
             }
             else
             {
-                LugarEntregaDependencia dependencia = Globales.ServicioRemoto.ObtenerLugarEntrega(this.tramiteInmPruebita.NumeroTramite);
+                LugarEntregaDependencia dependencia = Globales.ServicioRemoto.ObtenerLugarEntrega(this.tramiteInmActual.NumeroTramite);
                 if (dependencia.IdDependencia != null)
                 {
                     list = Globales.ServicioRemoto.LugarEntregaPorDependenciaTodos(dependencia.IdDependencia.Trim());
@@ -314,7 +314,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         public void obtener_lugar_entrega()
         {
             List<LugarEntregaDependencia> list = new List<LugarEntregaDependencia>();
-            list = Globales.ServicioRemoto.LugarEntregaPorDependencia(this.tramiteInmPruebita.IdDependencia.Trim());
+            list = Globales.ServicioRemoto.LugarEntregaPorDependencia(this.tramiteInmActual.IdDependencia.Trim());
             this.cmbLugarEntrega.DataSource = list;
             this.cmbLugarEntrega.ValueMember = "IdLugarEntregaDep";
             this.cmbLugarEntrega.DisplayMember = "nombreLugarEntrega";

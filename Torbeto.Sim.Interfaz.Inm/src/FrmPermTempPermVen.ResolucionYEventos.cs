@@ -87,7 +87,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // When a directoral resolution exists but is incomplete, the method stops with a
             // message and never falls back to the other resolution types.
-            DocumentoOficial col_RegistroRD = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"].ToString());
+            DocumentoOficial col_RegistroRD = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"].ToString());
 
             if (col_RegistroRD != null)
             {
@@ -121,7 +121,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             else
             {
-                col_RegistroRD = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"].ToString());
+                col_RegistroRD = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"].ToString());
 
                 if (col_RegistroRD != null)
                 {
@@ -155,23 +155,23 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     // The management and PTP resolution types are checked in the same order
                     // CargarResolucion uses, so both methods settle on the same document.
-                    DocumentoOficial col_RegistroRD1 = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"].ToString());
+                    DocumentoOficial col_RegistroRD1 = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"].ToString());
 
                     if (col_RegistroRD1 == null)
                     {
-                        col_RegistroRD1 = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC_PTP"].ToString());
+                        col_RegistroRD1 = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC_PTP"].ToString());
                     }
 
                     if (col_RegistroRD1 == null)
                     {
                         //Validación de Resoluciones de PTP - Génerico
-                        col_RegistroRD1 = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"].ToString());
+                        col_RegistroRD1 = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"].ToString());
                     }
 
                     if (col_RegistroRD1 == null)
                     {
                         //Validación de Resoluciones de PTP - Génerico
-                        col_RegistroRD1 = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP_GEN"].ToString());
+                        col_RegistroRD1 = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP_GEN"].ToString());
                     }
 
                     // When none of the resolution types is recorded, no message is shown and the
@@ -240,17 +240,17 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // Nothing is detached unless the case has an organization and a code is shown, because
             // the code is parsed as an int for the service call.
-            if (tramiteInmPruebita.IdOrganizacion != null)
+            if (tramiteInmActual.IdOrganizacion != null)
             {
                 if (ctlCodEntidad.Text != "")
                 {
                     // The employer is detached from the case first and then cleared from the
                     // foreigner's record, so both stay in step; the screen fields are cleared only
                     // after both calls return.
-                    Globales.ServicioRemoto.TramiteInmDesasociarOrganizacion(Convert.ToInt32(ctlCodEntidad.Text), tramiteInmPruebita.NumeroTramite);
+                    Globales.ServicioRemoto.TramiteInmDesasociarOrganizacion(Convert.ToInt32(ctlCodEntidad.Text), tramiteInmActual.NumeroTramite);
 
                     //Actualizando la Entidad empleadora del extranjero
-                    Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmPruebita.IdPersona, null, "CAMBIO CAL. MIGRATORIA");
+                    Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmActual.IdPersona, null, "CAMBIO CAL. MIGRATORIA");
 
                     this.ctlCodEntidad.Text = "";
                     this.ctlEntidad.Text = "";
@@ -300,7 +300,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (this.ctlCodCalmigActual.Text == "") return;
 
-            FrmApelacionTramite frmApelacion = new FrmApelacionTramite(tramiteInmPruebita.NumeroTramite, 1); //1 = cambio de calidad migratoria
+            FrmApelacionTramite frmApelacion = new FrmApelacionTramite(tramiteInmActual.NumeroTramite, 1); //1 = cambio de calidad migratoria
             frmApelacion.ShowDialog();
         }
 
@@ -353,27 +353,27 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void btnCovMT_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita == null) return;
+            if (tramiteInmActual == null) return;
 
             // The case is refreshed before it is used, and checked again afterwards because the
             // refresh can leave it null.
             ActualizarTramite();
 
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
                 //Validar si el usuario tiene el permiso FC MTPE
                 if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_FC_MTPE", true, true))
                 {
                     // Without a person on the case, the contracts dialog opens with no person
                     // preselected.
-                    if (tramiteInmPruebita.IdPersona == Guid.Empty)
+                    if (tramiteInmActual.IdPersona == Guid.Empty)
                     {
                         FrmContratosMTPE frmContratosMT = new FrmContratosMTPE();
                         frmContratosMT.ShowDialog();
                     }
                     else
                     {
-                        FrmContratosMTPE frmContratosMT = new FrmContratosMTPE(tramiteInmPruebita.IdPersona);
+                        FrmContratosMTPE frmContratosMT = new FrmContratosMTPE(tramiteInmActual.IdPersona);
                         frmContratosMT.ShowDialog();
                     }
                 }
@@ -382,18 +382,18 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void btnObsRevision_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita == null) return;
+            if (tramiteInmActual == null) return;
 
             ActualizarTramite();
 
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
                 string strObservaciones = "";
                 int nIdOperadorDesig = 0;
 
                 //Observaciones Generales
                 ExpedienteRevisor Datos = new ExpedienteRevisor();
-                Datos = Globales.ServicioRemoto.ExpedienteListarRevisorLeer(tramiteInmPruebita.NumeroTramite);
+                Datos = Globales.ServicioRemoto.ExpedienteListarRevisorLeer(tramiteInmActual.NumeroTramite);
                 if (Datos == null)
                 {
                     strObservaciones = "";
@@ -409,7 +409,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     nIdOperadorDesig = Convert.ToInt32(Datos.nIdOperadorDesig);
                 }
 
-                FrmObservacionAllInm Formulario = new FrmObservacionAllInm("Revisores/Evaluadores: Observaciones.   " + tramiteInmPruebita.NumeroTramite, tramiteInmPruebita.IdTipoTramite, strObservaciones, nIdOperadorDesig, "1");
+                FrmObservacionAllInm Formulario = new FrmObservacionAllInm("Revisores/Evaluadores: Observaciones.   " + tramiteInmActual.NumeroTramite, tramiteInmActual.IdTipoTramite, strObservaciones, nIdOperadorDesig, "1");
                 Formulario.ShowDialog();
             }
         }
@@ -505,7 +505,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
             }
 
-            FrmRegPersResol Formulario = new FrmRegPersResol(tramiteInmPruebita);
+            FrmRegPersResol Formulario = new FrmRegPersResol(tramiteInmActual);
             Formulario.ShowDialog();
         }
     }

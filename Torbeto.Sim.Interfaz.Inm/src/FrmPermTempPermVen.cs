@@ -11,7 +11,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         Torbeto.Sim.Entidad.Persona m_persona = null;
         Torbeto.Sim.Entidad.CambioCalMig m_CCM = null;
         Torbeto.Sim.Entidad.EtapaTramiteInm m_etapaActual = null;
-        Torbeto.Sim.Entidad.TramiteInm tramiteInmPruebita = null;
+        Torbeto.Sim.Entidad.TramiteInm tramiteInmActual = null;
         private Button cmdDocumentosAdjuntos;
         private TabControl TabCCM;
         private TabPage tabPage1;
@@ -81,7 +81,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         Torbeto.Sim.Entidad.CambioCalMig cambioCalidadModifica = new Torbeto.Sim.Entidad.CambioCalMig();
                         cambioCalidadModifica.IdCalAnterior = Convert.ToInt32(m_persona.IdCalidad);
                         cambioCalidadModifica.IdCalSolicitada = Convert.ToInt32(ctlCodCalmigNueva.Tag);
-                        cambioCalidadModifica.NumeroTramite = tramiteInmPruebita.NumeroTramite.ToString();
+                        cambioCalidadModifica.NumeroTramite = tramiteInmActual.NumeroTramite.ToString();
 
                         // An unparsable approval date stores null and shows "Pendiente", so a
                         // change can be saved before approval.
@@ -278,7 +278,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         CambioCalMig ccm = new CambioCalMig();
                         ccm.IdCalAnterior = Convert.ToInt32(m_persona.IdCalidad);
                         ccm.IdCalSolicitada = Convert.ToInt32(ctlCodCalmigNueva.Tag);
-                        ccm.NumeroTramite = tramiteInmPruebita.NumeroTramite.ToString();
+                        ccm.NumeroTramite = tramiteInmActual.NumeroTramite.ToString();
                         ccm.FechaCambioCalidad = fecha;
                         switch (cmdTipoCalidad.Text)
                         {
@@ -441,7 +441,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     // Quality data is reloaded from the saved change before the stay expiry is
                     // checked, so the form reflects what was just stored.
-                    CargarDatosCalidad(tramiteInmPruebita);
+                    CargarDatosCalidad(tramiteInmActual);
                     if (ctlFecha.Visible)
                     {
                         // "  /  /" is the empty date mask. The stay expiry is only updated when a
@@ -463,8 +463,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // code and name are filled. A non-numeric code throws and ends in the catch below.
                 if (ctlCodEntidad.Text != "" && ctlEntidad.Text != "")
                 {
-                    Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(int.Parse(ctlCodEntidad.Text), tramiteInmPruebita.NumeroTramite);
-                    Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmPruebita.IdPersona, int.Parse(ctlCodEntidad.Text), "CAMBIO CAL. MIGRATORIA");
+                    Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(int.Parse(ctlCodEntidad.Text), tramiteInmActual.NumeroTramite);
+                    Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmActual.IdPersona, int.Parse(ctlCodEntidad.Text), "CAMBIO CAL. MIGRATORIA");
                 }
 
                 // Attached documents are enabled only after a save has gone through without an
@@ -504,18 +504,18 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSREQUISITOS", true, true))
             {
-                if (tramiteInmPruebita != null)
+                if (tramiteInmActual != null)
                 {
                     if (ctlCodCalmigNueva.Tag != null)
                     {
                         // The requested quality id from the Tag selects the requirement list.
                         // Without a Tag, quality id 1 is used.
-                        FrmRequisito frmRequisito = new FrmRequisito(tramiteInmPruebita.NumeroTramite, (int)ctlCodCalmigNueva.Tag, false);
+                        FrmRequisito frmRequisito = new FrmRequisito(tramiteInmActual.NumeroTramite, (int)ctlCodCalmigNueva.Tag, false);
                         frmRequisito.ShowDialog();
                     }
                     else
                     {
-                        FrmRequisito frmRequisito = new FrmRequisito(tramiteInmPruebita.NumeroTramite, 1, false);
+                        FrmRequisito frmRequisito = new FrmRequisito(tramiteInmActual.NumeroTramite, 1, false);
                         frmRequisito.ShowDialog();
                     }
                     ActualizarTramite();
@@ -532,10 +532,10 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSHOJARUTA", true, true))
             {
-                if (tramiteInmPruebita != null)
+                if (tramiteInmActual != null)
                 {
-                    tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-                    FrmHojaRuta frmHojaRuta = new FrmHojaRuta(tramiteInmPruebita);
+                    tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                    FrmHojaRuta frmHojaRuta = new FrmHojaRuta(tramiteInmActual);
                     frmHojaRuta.ShowDialog();
                 }
             }
@@ -550,20 +550,20 @@ namespace Torbeto.Sim.Interfaz.Inm
             switch (TabCCM.SelectedTab.Name)
             {
                 case "tabPage1":
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
                         ActualizarTramite();
-                        userTramite1.CargarEtapas(tramiteInmPruebita);
+                        userTramite1.CargarEtapas(tramiteInmActual);
                     }
                     break;
                 case "tabPage2":
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
                         ActualizarTramite();
-                        userEtapas1.CargarEtapas(tramiteInmPruebita);
+                        userEtapas1.CargarEtapas(tramiteInmActual);
                         // Any state other than "P" puts procedure, beneficiary, stages and
                         // payments into read-only mode.
-                        if (tramiteInmPruebita.EstadoActual != "P")
+                        if (tramiteInmActual.EstadoActual != "P")
                         {
                             userTramite1.ActivarControlesporEstado(false);
                             userBeneficiario1.ActivarControlesporEstado(false);
@@ -580,11 +580,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     break;
                 case "tabPage3":
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
                         if (m_CCM == null)
                         {
-                            userPagos1.CargarPagos(tramiteInmPruebita, cmdTipoCalidad.Text, false, 0);
+                            userPagos1.CargarPagos(tramiteInmActual, cmdTipoCalidad.Text, false, 0);
                         }
                         else
                         {
@@ -592,14 +592,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // loader and then reloads the procedure stages.
                             if (m_CCM.RegularResidencia)
                             {
-                                userPagos1.RRECargarPagos(tramiteInmPruebita, cmdTipoCalidad.Text, false, 0, true);
+                                userPagos1.RRECargarPagos(tramiteInmActual, cmdTipoCalidad.Text, false, 0, true);
 
                                 ActualizarTramite();
-                                userTramite1.CargarEtapas(tramiteInmPruebita);
+                                userTramite1.CargarEtapas(tramiteInmActual);
                             }
                             else
                             { 
-                                userPagos1.CargarPagos(tramiteInmPruebita, cmdTipoCalidad.Text, false, 0);
+                                userPagos1.CargarPagos(tramiteInmActual, cmdTipoCalidad.Text, false, 0);
                             }        
                         }
                     }

@@ -51,7 +51,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// Every stage approval and registration passes this trámite type.
         /// </summary>
         private int m_tipoTramite = (int)TipoTramiteIMN.PRO_PERM;
-        private TramiteInm tramiteInmPrueb;
+        private TramiteInm tramiteInmActual;
 
         private CambioCalMig m_CCM;
         private DocumentoOficial m_DocumentoResolucion;
@@ -159,20 +159,20 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 case "tabPage1": //Datos Generales
 
-                    if (tramiteInmPrueb == null)
+                    if (tramiteInmActual == null)
                     {
                         tabProrroga.SelectedIndex = 0;
                         return;
                     }
-                    UE.CargarEtapas(tramiteInmPrueb);
-                    UT.CargarEtapas(tramiteInmPrueb);
+                    UE.CargarEtapas(tramiteInmActual);
+                    UT.CargarEtapas(tramiteInmActual);
                     ActualizarTramite();
 
                     break;
 
                 case "tabPage2": //Etapas
 
-                    if (tramiteInmPrueb == null)
+                    if (tramiteInmActual == null)
                     {
                         tabProrroga.SelectedIndex = 0;
                         MessageBox.Show("No hay un tramite seleccionado, no se pueden mostrar las Etapas", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -180,12 +180,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
 
                     ActualizarTramite();
-                    UT.CargarEtapas(tramiteInmPrueb);
-                    UE.CargarEtapas(tramiteInmPrueb);
+                    UT.CargarEtapas(tramiteInmActual);
+                    UE.CargarEtapas(tramiteInmActual);
                     DiasMulta();
                     // Any state other than pending puts the stage and payment controls in
                     // read-only mode.
-                    if (tramiteInmPrueb.EstadoActual != "P")
+                    if (tramiteInmActual.EstadoActual != "P")
                     {
                         UT.ActivarControlesporEstado(false);
                         UB.ActivarControlesporEstado(false);
@@ -197,7 +197,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 case "tabPage3": //Pagos
 
-                    if (tramiteInmPrueb == null)
+                    if (tramiteInmActual == null)
                     {
                         tabProrroga.SelectedIndex = 0;
                         MessageBox.Show("No hay un tramite seleccionado, no se pueden mostrar los pagos", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -222,7 +222,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
 
                     DiasMulta();
-                    UP.CargarPagos(tramiteInmPrueb, tipoCalidad, m_multa, m_diasMulta);
+                    UP.CargarPagos(tramiteInmActual, tipoCalidad, m_multa, m_diasMulta);
                     // Once payments are entered, the grid's buttons are disabled.
                     if (UP.PagosIngresados()) // si hay pagos ingresados que ya no se puedan hacer cambios
                     {
@@ -352,13 +352,13 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             DateTime fechaActual = Globales.ServicioRemoto.FechaActual();
 
-            m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmPrueb.NumeroTramite, true);
+            m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmActual.NumeroTramite, true);
             if (m_prorroga != null)
             {
                 lblCeFvencRes2.Text = Convert.ToString(m_prorroga.FechaVencimiento.ToShortDateString());
             }
             lblnumpro.Text = "1";
-            m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+            m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
         }
         /// <summary>
         /// Warns when no TAE payment is found for the current year. Nothing is returned, so callers
@@ -370,7 +370,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             
             DateTime fechaActual = Globales.ServicioRemoto.FechaActual();
 
-            Extranjero ext = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPrueb.IdPersona);
+            Extranjero ext = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmActual.IdPersona);
             if (ext != null)
             {
                 int id_ue = Convert.ToInt32(ext.UltimaInscripcion);
@@ -406,12 +406,12 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             bool pagotae = false;
             DateTime fechaActual = Globales.ServicioRemoto.FechaActual();
-            Extranjero a1 = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPrueb.IdPersona);
+            Extranjero a1 = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmActual.IdPersona);
             if (a1 != null)
             {
                 int id_ue = Convert.ToInt32(a1.UltimaInscripcion);
 
-                List<CarnetExtranjeria> CE00 = Globales.ServicioRemoto.CarnetExtranListarporPerso(tramiteInmPrueb.IdPersona);
+                List<CarnetExtranjeria> CE00 = Globales.ServicioRemoto.CarnetExtranListarporPerso(tramiteInmActual.IdPersona);
 
                 // An UltimaInscripcion of 0 means payments are looked up by the first carnet's
                 // number instead of by inscription.
@@ -508,7 +508,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool ValidarPersonaCE()
         {
-            if (tramiteInmPrueb.IdTipoTramite == (int)TipoTramiteIMN.PRO_PERM)
+            if (tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.PRO_PERM)
             {
                 return true;
             }
@@ -546,7 +546,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             else
             {
-                colDocAdjuntos = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmPrueb.NumeroTramite);
+                colDocAdjuntos = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmActual.NumeroTramite);
                 if (Beneficiario == null)
                 {
                     MessageBox.Show("El Trámite no tiene persona asociada, por favor asociar una persona", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -559,7 +559,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool ValidarDocAdj()
         {
-            colDocAdjuntos = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmPrueb.NumeroTramite);
+            colDocAdjuntos = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmActual.NumeroTramite);
 
             if (colDocAdjuntos.Count <= 2)
             {
@@ -576,10 +576,10 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool ValidarProrroga()
         {
             DateTime FechaNLProrroga = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECHA_NUEVO_FLUJO_PRR"));
-            m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmPrueb.NumeroTramite, false);
+            m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmActual.NumeroTramite, false);
             if (m_prorroga == null)
             {
-                if (tramiteInmPrueb.FechaHora.Date < FechaNLProrroga.Date)
+                if (tramiteInmActual.FechaHora.Date < FechaNLProrroga.Date)
                 {
                     MessageBox.Show("Falta Grabar PRORROGA de la RESIDENCIA", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     cmdGrabDP.Focus();
@@ -787,24 +787,24 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void cmdDocumentosAdjuntos_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPrueb != null)
+            if (tramiteInmActual != null)
             {
-                if (!tramiteInmPrueb.Completo)
+                if (!tramiteInmActual.Completo)
                 {
-                    m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+                    m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
                     if (m_persona != null)
                     {
                         FrmRequisito FR;
-                        FR = new FrmRequisito(tramiteInmPrueb.NumeroTramite, Beneficiario.IdCalidad, false);
+                        FR = new FrmRequisito(tramiteInmActual.NumeroTramite, Beneficiario.IdCalidad, false);
                         FR.ShowDialog();
                     }
                 }
                 else
                 {
-                    m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+                    m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
                     if (m_persona != null)
                     {
-                        FrmRequisito formRequisitos = new FrmRequisito(tramiteInmPrueb.NumeroTramite, Beneficiario.IdCalidad, false);
+                        FrmRequisito formRequisitos = new FrmRequisito(tramiteInmActual.NumeroTramite, Beneficiario.IdCalidad, false);
                         formRequisitos.ShowDialog();
                     }
                 }
@@ -812,12 +812,12 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
         private void cmdHojaRuta_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPrueb == null)
+            if (tramiteInmActual == null)
             {
                 MessageBox.Show("Debe elegir un trámite válido.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            FrmHojaRuta hojaRuta = new FrmHojaRuta(tramiteInmPrueb);
+            FrmHojaRuta hojaRuta = new FrmHojaRuta(tramiteInmActual);
             hojaRuta.ShowDialog();
 
         }
@@ -944,14 +944,14 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool validaAnioProrroga()
         {
             bool resultado = false;
-            List<Prorroga> p = Globales.ServicioRemoto.ProrrogaListarRegPorPersona(tramiteInmPrueb.IdPersona);
+            List<Prorroga> p = Globales.ServicioRemoto.ProrrogaListarRegPorPersona(tramiteInmActual.IdPersona);
             if (p.Count > 0)
             {
                 foreach (Prorroga p1 in p)
                 {
                     // Convert.ToDateTime throws when ctlFechaProrroga does not hold a full date.
                     if (p1.FechaVencimiento == Convert.ToDateTime(ctlFechaProrroga.Text) &&
-                        p1.NumeroTramite != tramiteInmPrueb.NumeroTramite)
+                        p1.NumeroTramite != tramiteInmActual.NumeroTramite)
                     {
                         resultado = false;
                         MessageBox.Show("La persona ya registra la fecha de prórroga " + p1.FechaVencimiento.ToShortDateString() + " en el trámite " + p1.NumeroTramite + ".VERIFICAR ESTADO DEL TRÁMITE.\n"
@@ -1017,7 +1017,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             UB.InicializarVariablesBeneficiario();
             UE.InicializarVariablesEtapas();
             UP.InicializarVariablesPagos();
-            tramiteInmPrueb = null;
+            tramiteInmActual = null;
 
             limpiarControles2();
             m_multa = false;
@@ -1052,13 +1052,13 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
         /// <summary>
         /// Reads the trámite again from the service and re-runs UT_TramiteCargado, so all enabled
-        /// and read-only flags follow the stored state. tramiteInmPrueb must not be null.
+        /// and read-only flags follow the stored state. tramiteInmActual must not be null.
         /// </summary>
         private void ActualizarTramite()
         {
-            tramiteInmPrueb = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, false);
-            m_etapaActual = UE.EtapaActual(tramiteInmPrueb);
-            UT_TramiteCargado(UT, tramiteInmPrueb);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+            m_etapaActual = UE.EtapaActual(tramiteInmActual);
+            UT_TramiteCargado(UT, tramiteInmActual);
             UT.ActualilizarEstadoTramite();
         }
         /// <summary>
@@ -1081,8 +1081,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // The trámite and current stage are read again just before approving, so the
                 // approval acts on the stored stage and not on the one loaded earlier.
-                tramiteInmPrueb = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, false);
-                m_etapaActual = UE.EtapaActual(tramiteInmPrueb);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
                 UE.CargarEtapas(tramiteInm);
                 UE.AprobarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
             }
@@ -1091,8 +1091,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (tramiteInm != null)
             {
-                tramiteInmPrueb = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, false);
-                m_etapaActual = UE.EtapaActual(tramiteInmPrueb);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
                 UE.CargarEtapas(tramiteInm);
                 UE.RegistrarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
             }
@@ -1103,28 +1103,28 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void UT_TramiteCargado(object sender, TramiteInm m_tramiteInm)
         {
-            tramiteInmPrueb = m_tramiteInm;
-            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+            tramiteInmActual = m_tramiteInm;
+            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
             if (Beneficiario != null)
             {
                 tipoCalidad = Globales.CalidadMigratoriaMaestro[Beneficiario.IdCalidad].Tipo;
             }
-            if (tramiteInmPrueb != null)
+            if (tramiteInmActual != null)
             {
-                UB.CargarDatosPersona(tramiteInmPrueb);
-                m_etapaActual = UE.EtapaActual(tramiteInmPrueb);
+                UB.CargarDatosPersona(tramiteInmActual);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
                 UB.CargarEtapa(m_etapaActual);
                 UE.ControlEtapaModoLectura(false);
                 UB.ActivarControlesporEstado(true);
                 UT.ActivarControlesporEstado(true);
-                CargarDatosCarExt(tramiteInmPrueb.IdPersona);
+                CargarDatosCarExt(tramiteInmActual.IdPersona);
                 if (m_etapaActual.IdEtapa != Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && m_etapaActual.Estado == "I")
                 {
                     UB.HabilitaAsocBen(false);
                 }
 
                 // Validar Modo Lectura
-                if (tramiteInmPrueb.EstadoActual != "P")//Pendiente
+                if (tramiteInmActual.EstadoActual != "P")//Pendiente
                 {
                     UT.ActivarControlesporEstado(false);
                     UB.ActivarControlesporEstado(false);
@@ -1133,7 +1133,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     ModoLecturaGrupoModificacionDatos(true);
                 }
 
-                if (tramiteInmPrueb.EstadoActual == "P")//Pendiente
+                if (tramiteInmActual.EstadoActual == "P")//Pendiente
                 {
                     UB.HabilitaAsocBen(false);
                     UE.ControlEtapaModoLectura(false);
@@ -1143,7 +1143,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // States D, S, E, B and N lock the screen and return before any stage rule can
                 // enable a control again.
-                if (tramiteInmPrueb.EstadoActual == "D" || tramiteInmPrueb.EstadoActual == "S" || tramiteInmPrueb.EstadoActual == "E" || tramiteInmPrueb.EstadoActual == "B" || tramiteInmPrueb.EstadoActual == "N")
+                if (tramiteInmActual.EstadoActual == "D" || tramiteInmActual.EstadoActual == "S" || tramiteInmActual.EstadoActual == "E" || tramiteInmActual.EstadoActual == "B" || tramiteInmActual.EstadoActual == "N")
                 {
                     UB.HabilitaAsocBen(false);
                     UE.ControlEtapaModoLectura(true);
@@ -1160,7 +1160,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // An approved trámite shows the saved prórroga date. Without a saved prórroga it
                 // shows the carnet's residence expiry, which is read here into m_carnetExt.
-                if (tramiteInmPrueb.EstadoActual == "A")
+                if (tramiteInmActual.EstadoActual == "A")
                 {
                     UB.HabilitaAsocBen(false);
                     UE.ControlEtapaModoLectura(true);
@@ -1170,7 +1170,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     cmdHojaRuta.Enabled = false;
                     cmdGrabDP.Enabled = false;
                     UE.RetroEMostrar(false);
-                    m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmPrueb.NumeroTramite, true);
+                    m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmActual.NumeroTramite, true);
                     if (m_prorroga != null)
                     {
                         ctlFechaProrroga.Text = Convert.ToString(m_prorroga.FechaVencimiento);
@@ -1178,7 +1178,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     else
                     {
-                        m_carnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmPrueb.IdPersona);
+                        m_carnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmActual.IdPersona);
                         if (m_carnetExt != null)
                         {
                             ctlFechaProrroga.Text = Convert.ToString(m_carnetExt.FechaVencRes.Value);
@@ -1261,7 +1261,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // is no longer saved on this screen.
                     DateTime FechaNLProrroga = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECHA_NUEVO_FLUJO_PRR"));
                     bool pararflujo = true;
-                    if (tramiteInmPrueb.FechaHora.Date >= FechaNLProrroga.Date) { pararflujo = false; }
+                    if (tramiteInmActual.FechaHora.Date >= FechaNLProrroga.Date) { pararflujo = false; }
 
                     grupoProrroga.Enabled = pararflujo;
                     cmdGrabDP.Enabled = pararflujo;
@@ -1292,10 +1292,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // The sponsoring organization is shown whenever the trámite has one, whatever its
                 // state, except for the states that returned earlier.
-                if (tramiteInmPrueb.IdOrganizacion != null)
+                if (tramiteInmActual.IdOrganizacion != null)
                 {
-                    ctlCodEntidad.Text = tramiteInmPrueb.IdOrganizacion.ToString();
-                    ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(tramiteInmPrueb.IdOrganizacion)).Nombre;
+                    ctlCodEntidad.Text = tramiteInmActual.IdOrganizacion.ToString();
+                    ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(tramiteInmActual.IdOrganizacion)).Nombre;
                 }
 
 
@@ -1318,7 +1318,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             bool correcto = true;
             string nomb, nombre = "";
 
-            m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPrueb.IdPersona);
+            m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmActual.IdPersona);
             // An empty ubigeo or "000000" means no residence is registered. m_ubigeoList is then
             // not reloaded, and the checks below rely on it being null.
             if (m_extranjero != null && (m_extranjero.IdUbigeoDomicilio != null && m_extranjero.IdUbigeoDomicilio.Trim() != "" && m_extranjero.IdUbigeoDomicilio != "000000"))
@@ -1422,10 +1422,10 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void UB_TramiteCargado(object sender, TramiteInm tramiteInm)
         {
-            tramiteInmPrueb = tramiteInm;
-            if (tramiteInmPrueb != null)
+            tramiteInmActual = tramiteInm;
+            if (tramiteInmActual != null)
             {
-                Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+                Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
             }
 
         }
@@ -1574,17 +1574,17 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // When the beneficiary stage is approved, the trámite is linked to the person's
                 // latest migratory movement. The prórrogas on that movement are then counted into
                 // lblnumpro.
-                List<MovMigra> movMi = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmPrueb.IdPersona, 1);
+                List<MovMigra> movMi = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmActual.IdPersona, 1);
                 if ((movMi != null) && movMi.Count > 0)
                 {
                     m_idTramite = movMi[0].IdMovMigratorio;
-                    Globales.ServicioRemoto.TramiteInmModificaridMovMigr(m_idTramite, tramiteInmPrueb.NumeroTramite);
+                    Globales.ServicioRemoto.TramiteInmModificaridMovMigr(m_idTramite, tramiteInmActual.NumeroTramite);
                 }
 
-                m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmPrueb.IdPersona, 1);
+                m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmActual.IdPersona, 1);
                 if ((m_movmigraLista != null) && m_movmigraLista.Count > 0)
                 {
-                    int cantidad = CargarProrrogas(tramiteInmPrueb.IdPersona, m_movmigraLista[0].IdMovMigratorio);
+                    int cantidad = CargarProrrogas(tramiteInmActual.IdPersona, m_movmigraLista[0].IdMovMigratorio);
                     lblnumpro.Text = Convert.ToString(cantidad);
                 }
 
@@ -1594,7 +1594,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     DiasMulta();
 
-                    UP.CargarPagos(tramiteInmPrueb, tipoCalidad, m_multa, m_diasMulta);
+                    UP.CargarPagos(tramiteInmActual, tipoCalidad, m_multa, m_diasMulta);
                     // Payments already entered let the approval go through and send the user back
                     // to the first tab.
                     if (UP.PagosIngresados()) // si hay pagos ingresados que ya no se puedan hacer cambios
@@ -1649,7 +1649,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // control receives the current m_multa and m_diasMulta.
                 DiasMulta();
                 validaAnioProrroga();
-                UP.CargarPagos(tramiteInmPrueb, tipoCalidad, m_multa, m_diasMulta);
+                UP.CargarPagos(tramiteInmActual, tipoCalidad, m_multa, m_diasMulta);
                 // This stage cannot be approved until every payment is entered. The Pagos tab is
                 // then brought forward.
                 if (!UP.PagosTotalIngresados())
@@ -1659,13 +1659,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                     return;
                 }
 
-                m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmPrueb.NumeroTramite, true);
+                m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmActual.NumeroTramite, true);
                 DateTime FechaNLProrroga = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECHA_NUEVO_FLUJO_PRR"));
                 // A saved prórroga is needed only for trámites received before
                 // FECHA_NUEVO_FLUJO_PRR. Later trámites pass without one.
                 if (m_prorroga == null)
                 {
-                    if (tramiteInmPrueb.FechaHora.Date < FechaNLProrroga.Date)
+                    if (tramiteInmActual.FechaHora.Date < FechaNLProrroga.Date)
                     {
                         MessageBox.Show("Grabe la Prórroga", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         tabProrroga.SelectedIndex = 0;
@@ -1722,7 +1722,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 cmdHojaRuta.Enabled = false;
             }
 
-            TramiteInm tramiteInVef = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, false);
+            TramiteInm tramiteInVef = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
             if (tramiteInVef.EstadoActual == "A")
             {
                 UT.ActualilizarEstadoTramite();
@@ -1736,11 +1736,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void UE_TramiteInmDatos(object sender, TramiteInm tramiteInm)
         {
-            tramiteInmPrueb = tramiteInm;
+            tramiteInmActual = tramiteInm;
             UT.ActualilizarEstadoTramite();
-            UB.CargarDatosPersona(tramiteInmPrueb);
+            UB.CargarDatosPersona(tramiteInmActual);
             UB.ActivarControlesporEstado(false);
-            CargarDatosCarExt(tramiteInmPrueb.IdPersona);
+            CargarDatosCarExt(tramiteInmActual.IdPersona);
             UE.ControlEtapaModoLectura(true);
             UP.ControlPagoModoLectura(true);
             ModoLecturaGrupoModificacionDatos(true);
@@ -1766,7 +1766,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void cmdResolucion_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPrueb == null)
+            if (tramiteInmActual == null)
             {
                 MessageBox.Show("No existe ningun tramite seleccionado, no puede generar ningun informe", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -1774,7 +1774,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 if (m_DocumentoResolucion == null)
                 {
-                    FrmResolucionDir FRD = new FrmResolucionDir(tramiteInmPrueb, m_CCM, "R");
+                    FrmResolucionDir FRD = new FrmResolucionDir(tramiteInmActual, m_CCM, "R");
                     FRD.StartPosition = FormStartPosition.CenterScreen;
                     if (FRD.ShowDialog() == DialogResult.OK)
                     {
@@ -1787,14 +1787,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     // The stored document replaces what the dialog returned. Types are tried in
                     // order RDI, RIN, RGE, and the first one found is shown.
-                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPrueb.NumeroTramite, "RDI");
+                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, "RDI");
                     if (m_DocumentoResolucion == null)
                     {
-                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPrueb.NumeroTramite, "RIN");
+                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, "RIN");
                     }
                     if (m_DocumentoResolucion == null)
                     {
-                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPrueb.NumeroTramite, "RGE");
+                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, "RGE");
                     }
                     if (m_DocumentoResolucion != null)
                     {
@@ -1805,7 +1805,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 else
                 {
-                    FrmResolucionDir FRD = new FrmResolucionDir(tramiteInmPrueb, m_CCM, m_DocumentoResolucion, "R");
+                    FrmResolucionDir FRD = new FrmResolucionDir(tramiteInmActual, m_CCM, m_DocumentoResolucion, "R");
                     FRD.StartPosition = FormStartPosition.CenterScreen;
                     if (FRD.ShowDialog() == DialogResult.OK)
                     {
@@ -1817,14 +1817,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         // In edit mode the stored document is looked up only when the dialog
                         // returns OK.
-                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPrueb.NumeroTramite, "RDI");
+                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, "RDI");
                         if (m_DocumentoResolucion == null)
                         {
-                            m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPrueb.NumeroTramite, "RIN");
+                            m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, "RIN");
                         }
                         if (m_DocumentoResolucion == null)
                         {
-                            m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPrueb.NumeroTramite, "RGE");
+                            m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, "RGE");
                         }
                         if (m_DocumentoResolucion != null)
                         {
@@ -1845,10 +1845,10 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROBAR_ETAPA_REG_PRORRO", true, true))
             {
-                if (tramiteInmPrueb != null)
+                if (tramiteInmActual != null)
                 {
                     if (!validaAnioProrroga()) { return; }
-                    CarnetExtranjeria CE1 = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmPrueb.IdPersona);
+                    CarnetExtranjeria CE1 = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmActual.IdPersona);
                     DateTime Fcadc;
                     DateTime fvencres;
                     // Fcadc is the carnet's current residence expiry. fvencres is the date typed
@@ -1888,7 +1888,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     // The saved record is read again here so the same button either creates the
                     // prórroga or modifies the one already stored for this trámite.
-                    m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmPrueb.NumeroTramite, true);
+                    m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmActual.NumeroTramite, true);
 
                     Prorroga prorroga = new Prorroga();
 
@@ -1898,16 +1898,16 @@ namespace Torbeto.Sim.Interfaz.Inm
                         prorroga.FechaVencimiento = fvencres;
                         prorroga.IdDocumento = "CEE";
                         prorroga.NumeroDoc = lblNroCE.Text.Trim();
-                        prorroga.NumeroTramite = tramiteInmPrueb.NumeroTramite;
+                        prorroga.NumeroTramite = tramiteInmActual.NumeroTramite;
                         prorroga.Tipo = "R";
 
                         // The prórroga number is one more than the prórrogas already on the latest
                         // movement. Example: two prior prórrogas give 3. With no movement,
                         // lblnumpro keeps its current text, which CargarDatosCarExt sets to "1".
-                        m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmPrueb.IdPersona, 1);
+                        m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmActual.IdPersona, 1);
                         if ((m_movmigraLista != null) && m_movmigraLista.Count > 0)
                         {
-                            int cantidad = CargarProrrogas(tramiteInmPrueb.IdPersona, m_movmigraLista[0].IdMovMigratorio);
+                            int cantidad = CargarProrrogas(tramiteInmActual.IdPersona, m_movmigraLista[0].IdMovMigratorio);
                             cantidad = cantidad + 1;
                             lblnumpro.Text = Convert.ToString(cantidad);
                         }
@@ -1934,7 +1934,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         prorroga.FechaVencimiento = fvencres;
                         prorroga.IdDocumento = "CEE";
                         prorroga.NumeroDoc = lblNroCE.Text.Trim();
-                        prorroga.NumeroTramite = tramiteInmPrueb.NumeroTramite;
+                        prorroga.NumeroTramite = tramiteInmActual.NumeroTramite;
                         prorroga.Tipo = "R";
                         // On modification the number is taken from lblnumpro as it stands, without
                         // adding one.
@@ -1999,11 +1999,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void DiasMulta()
         {
             DateTime fechaVencimiento;
-            DateTime fechaIngreso = tramiteInmPrueb.FechaHoraReg;          
+            DateTime fechaIngreso = tramiteInmActual.FechaHoraReg;          
 
             if (Beneficiario != null)
             {
-                m_carnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmPrueb.IdPersona);
+                m_carnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmActual.IdPersona);
                 if (m_carnetExt != null)
                 {
                     List<MovMigra> mmg = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(Beneficiario.IdPersona, 1);
@@ -2401,7 +2401,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             try
             {
                 string id_entid = "T";
-                if (tramiteInmPrueb == null)
+                if (tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe ningun tramite seleccionado, no puede asociar Entidad", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
@@ -2419,10 +2419,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                             case DialogResult.No:
                                 return;
                         }
-                        Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(FEB.Resultado.IdOrganizacion, tramiteInmPrueb.NumeroTramite);
-                        tramiteInmPrueb = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, false);
-                        ctlCodEntidad.Text = tramiteInmPrueb.IdOrganizacion.ToString();
-                        ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(tramiteInmPrueb.IdOrganizacion)).Nombre;
+                        Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(FEB.Resultado.IdOrganizacion, tramiteInmActual.NumeroTramite);
+                        tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                        ctlCodEntidad.Text = tramiteInmActual.IdOrganizacion.ToString();
+                        ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(tramiteInmActual.IdOrganizacion)).Nombre;
                     }
                 }
                 FEB.Dispose();
@@ -2439,7 +2439,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void cmdver_Click(object sender, EventArgs e)
         {
             Organizacion org;
-            if (tramiteInmPrueb == null)
+            if (tramiteInmActual == null)
             {
                 MessageBox.Show("No existe ningun tramite seleccionado, No puede ver Organización", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -2462,11 +2462,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void cmdquitar_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPrueb != null && tramiteInmPrueb.IdOrganizacion != null)
+            if (tramiteInmActual != null && tramiteInmActual.IdOrganizacion != null)
             {
                 if (ctlCodEntidad.Text != "")
                 {
-                    Globales.ServicioRemoto.TramiteInmDesasociarOrganizacion(Convert.ToInt32(ctlCodEntidad.Text), tramiteInmPrueb.NumeroTramite);
+                    Globales.ServicioRemoto.TramiteInmDesasociarOrganizacion(Convert.ToInt32(ctlCodEntidad.Text), tramiteInmActual.NumeroTramite);
                     ctlCodEntidad.Text = "";
                     ctlEntidad.Text = "";
                     MessageBox.Show("La Organización ha sido removida del trámite", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -2495,7 +2495,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             if (DenegTram == 0)
             {
-                Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+                Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
                 m_personatramiteDenegados = Globales.ServicioRemoto.TramiteInmListarPorPersona(Beneficiario.IdPersona);
                 if (m_personatramiteDenegados != null && m_personatramiteDenegados.Count > 0)
                 {
@@ -2524,7 +2524,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 if (Beneficiario == null)
                 {
-                    Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+                    Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
                 }
                 validarNombresViajero(Beneficiario.ApellidoPaterno, Beneficiario.ApellidoMaterno,
                     Beneficiario.Nombre, Beneficiario.FechaNacimiento);
@@ -2540,7 +2540,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 if (Beneficiario == null)
                 {
-                    Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+                    Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
                 }
                 validarExtranjeroRestriccionAlerta(Beneficiario);
                 DenegExtr = DenegExtr + 1;

@@ -473,7 +473,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // If the service returns null, the field stays null and the next click queries
                 // again.
-                verificacionAntecedentesResult = Comun.Globales.ServicioRemoto.getConsultaVerificacionPorTramiteDetallado(tramiteInmPruebita.NumeroTramite, "4");
+                verificacionAntecedentesResult = Comun.Globales.ServicioRemoto.getConsultaVerificacionPorTramiteDetallado(tramiteInmActual.NumeroTramite, "4");
             }
 
 
@@ -484,12 +484,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // For case type 126 the check is queried again on every click and the cache is
                 // overwritten, so this report always reflects the latest server state. Other types
                 // reuse the cached result.
-                if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
+                if (tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
                 {
                     #region Reporte Antecedentes
                     // This local shadows the field of the same name. The next line is what
                     // actually refreshes the cache.
-                    VerificacionAntecedentesInm verificacionAntecedentesResult = Comun.Globales.ServicioRemoto.getConsultaVerificacionPorTramiteDetallado(tramiteInmPruebita.NumeroTramite,"4");
+                    VerificacionAntecedentesInm verificacionAntecedentesResult = Comun.Globales.ServicioRemoto.getConsultaVerificacionPorTramiteDetallado(tramiteInmActual.NumeroTramite,"4");
                     this.verificacionAntecedentesResult = verificacionAntecedentesResult;
                     mostrarReporteAntecedentesInm(verificacionAntecedentesResult);
                     #endregion
@@ -507,7 +507,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void btnRevDoc_Click(object sender, EventArgs e)
         {
-            FrmVisualizadorRequisitoExpediente frmShowRequisito = new FrmVisualizadorRequisitoExpediente(tramiteInmPruebita.NumeroTramite);
+            FrmVisualizadorRequisitoExpediente frmShowRequisito = new FrmVisualizadorRequisitoExpediente(tramiteInmActual.NumeroTramite);
             frmShowRequisito.ShowDialog();
             
             ValidarRevDoc();
@@ -520,7 +520,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void ValidarRevDoc()
         {
-            if (Comun.Globales.ServicioRemoto.TramiteValidarEstatusSubsanacion(tramiteInmPruebita.NumeroTramite))
+            if (Comun.Globales.ServicioRemoto.TramiteValidarEstatusSubsanacion(tramiteInmActual.NumeroTramite))
             {
                 // Start on a running timer has no effect, so calling this check repeatedly does
                 // not speed up the blinking.
@@ -561,7 +561,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void rbtObservado_Click(object sender, EventArgs e)
         {
-            var extranjero = Comun.Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPruebita.IdPersona);
+            var extranjero = Comun.Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmActual.IdPersona);
 
             if (extranjero == null)
             {
@@ -599,7 +599,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The status code is 0 for held and 1 for corrected, and it is sent together with
                 // the matching text. The radio buttons are updated before this call, so if the
                 // call throws, the screen already shows the case as held.
-                Comun.Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS", Comun.Globales.UsuarioActual.IdSesion, Comun.Globales.UsuarioActual.IdOperador);
+                Comun.Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmActual.IdTipoTramite, tramiteInmActual.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS", Comun.Globales.UsuarioActual.IdSesion, Comun.Globales.UsuarioActual.IdOperador);
                 bFlag = false;
             }
             else
@@ -620,7 +620,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {                
                 // The notification is sent before the screen is updated, so if the call throws,
                 // the radio buttons keep their previous state.
-                Comun.Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS", Comun.Globales.UsuarioActual.IdSesion, Comun.Globales.UsuarioActual.IdOperador);
+                Comun.Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmActual.IdTipoTramite, tramiteInmActual.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS", Comun.Globales.UsuarioActual.IdSesion, Comun.Globales.UsuarioActual.IdOperador);
 
                 rbtObservado.Checked = false;
                 rbtSubsanado.Checked = true;

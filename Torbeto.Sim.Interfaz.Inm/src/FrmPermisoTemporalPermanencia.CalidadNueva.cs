@@ -20,7 +20,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (this.cmdTipoCalidad.Enabled)
             {
-                if (this.tramiteInmPruebita == null)
+                if (this.tramiteInmActual == null)
                 {
                     System.Windows.Forms.MessageBox.Show("No existe ningún trámite seleccionado, \r\n No puede seleccionar un tipo de calidad", "Mensaje", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                     this.cmdTipoCalidad.SelectedText = "";
@@ -87,7 +87,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (this.ctlCodCalmigNueva.Enabled)
             {
-                if (this.tramiteInmPruebita == null)
+                if (this.tramiteInmActual == null)
                 {
                     System.Windows.Forms.MessageBox.Show("No existe ningún trámite seleccionado, \r\n No puede seleccionar un tipo de calidad", "Mensaje", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                     this.ctlCodCalmigNueva.Text = "";
@@ -118,7 +118,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (this.cmdTipoCalidad.Enabled)
             {
-                if (this.tramiteInmPruebita == null)
+                if (this.tramiteInmActual == null)
                 {
                     System.Windows.Forms.MessageBox.Show("No existe ningún trámite seleccionado, \r\n No puede seleccionar un tipo de calidad", "Mensaje", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                     this.cmdTipoCalidad.Text = "";
@@ -161,7 +161,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // The case number is sent as text and the place id as an int, taken from the
                 // combo's SelectedValue.
-                Globales.ServicioRemoto.AgregarLugarEntregaPTP(tramiteInmPruebita.NumeroTramite.ToString(), Convert.ToInt32(this.cmbLugarEntrega.SelectedValue.ToString()));
+                Globales.ServicioRemoto.AgregarLugarEntregaPTP(tramiteInmActual.NumeroTramite.ToString(), Convert.ToInt32(this.cmbLugarEntrega.SelectedValue.ToString()));
                 return true;
             }
             else

@@ -87,7 +87,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private Persona m_persona;
         private string m_tipoCalidad;
         private Agregado representante;
-        private TramiteInm tramiteInmPruebita;
+        private TramiteInm tramiteInmActual;
         private TramiteInm v_tramite;
         private VerificacionAntecedentesInm verificacionAntecedentesResult;
     }

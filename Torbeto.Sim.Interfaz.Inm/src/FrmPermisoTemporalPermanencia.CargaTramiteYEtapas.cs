@@ -37,21 +37,21 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 case "tabPage1":
                     // Datos del Tramite y Datos Personales.
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
                         ActualizarTramite();
-                        userTramite1.CargarEtapas(tramiteInmPruebita);
+                        userTramite1.CargarEtapas(tramiteInmActual);
                     }
                     break;
                 case "tabPage2":
                     // Etapas del Trámite
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
                         ActualizarTramite();
-                        userEtapas1.CargarEtapas(tramiteInmPruebita);
+                        userEtapas1.CargarEtapas(tramiteInmActual);
 
                         // Cases that are no longer pending are shown read-only on the stages tab.
-                        if (tramiteInmPruebita.EstadoActual != "P")
+                        if (tramiteInmActual.EstadoActual != "P")
                         {
                             userTramite1.ActivarControlesporEstado(false);
                             userBeneficiario1.ActivarControlesporEstado(false);
@@ -69,11 +69,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     break;
                 case "tabPage3":
                     // Pagos del Trámite
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
                         if (m_CCM == null)
                         {
-                            userPagos1.CargarPagos(tramiteInmPruebita, cmdTipoCalidad.Text, false, 0);
+                            userPagos1.CargarPagos(tramiteInmActual, cmdTipoCalidad.Text, false, 0);
                         }
                         else
                         {
@@ -81,13 +81,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // payments, because this payment load can change the case.
                             if (m_CCM.RegularResidencia)
                             {
-                                userPagos1.RRECargarPagos(tramiteInmPruebita, cmdTipoCalidad.Text, false, 0, true);
+                                userPagos1.RRECargarPagos(tramiteInmActual, cmdTipoCalidad.Text, false, 0, true);
                                 ActualizarTramite();
-                                userTramite1.CargarEtapas(tramiteInmPruebita);
+                                userTramite1.CargarEtapas(tramiteInmActual);
                             }
                             else
                             {
-                                userPagos1.CargarPagos(tramiteInmPruebita, cmdTipoCalidad.Text, false, 0);
+                                userPagos1.CargarPagos(tramiteInmActual, cmdTipoCalidad.Text, false, 0);
                             }
                         }
                     }
@@ -114,17 +114,17 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The label is cleared before the null check, so it is also blank when no case is
             // loaded.
-            tramiteInmPruebita = m_tramiteInm;
+            tramiteInmActual = m_tramiteInm;
             lblAmpliacionPlazoCPP.Text = "";
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
-                List<AlertaTramite> listaAlertas = Globales.ServicioRemoto.ListarAlertasTramite(tramiteInmPruebita.NumeroTramite);
+                List<AlertaTramite> listaAlertas = Globales.ServicioRemoto.ListarAlertasTramite(tramiteInmActual.NumeroTramite);
                 dgvAlertas.AutoGenerateColumns = false;
                 dgvAlertas.DataSource = listaAlertas;
 
-                userBeneficiario1.CargarDatosPersona(tramiteInmPruebita);
+                userBeneficiario1.CargarDatosPersona(tramiteInmActual);
 
-                m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+                m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
 
                 if (m_etapaActual != null)
                 {
@@ -138,8 +138,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     BloquarDatosObservados_3_Obs();
                 }
 
-                CargarDatosAdicionales(tramiteInmPruebita.IdTipoTramite);
-                CargarDatosCalidad(tramiteInmPruebita);
+                CargarDatosAdicionales(tramiteInmActual.IdTipoTramite);
+                CargarDatosCalidad(tramiteInmActual);
 
                 ValidarRevDoc();
                 
@@ -162,7 +162,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         #region Activar 
                         userTramite1.Focus();
                         int resultado = 0;
-                        resultado = Globales.ServicioRemoto.ExisteExpedienteRevisor(tramiteInmPruebita.NumeroTramite);
+                        resultado = Globales.ServicioRemoto.ExisteExpedienteRevisor(tramiteInmActual.NumeroTramite);
 
                         // The result of ExisteExpedienteRevisor only matters here when the current
                         // stage is also 12 and still "I". A value of 0 opens the status fields,
@@ -286,7 +286,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 #region Controles
                 // Any case state other than "P" puts the screen in read-only mode.
-                if (tramiteInmPruebita.EstadoActual != "P")
+                if (tramiteInmActual.EstadoActual != "P")
                 {
                     ActivarControles(false);
                     userEtapas1.ControlEtapaModoLectura(true);
@@ -316,7 +316,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // pending ("P").
                     if (m_etapaActual.IdEtapa == 6 || m_etapaActual.IdEtapa == 63 || m_etapaActual.IdEtapa == 75)
                     {
-                        if (tramiteInmPruebita.EstadoActual == "P")
+                        if (tramiteInmActual.EstadoActual == "P")
                         {
                             userTramite1.ActivarBtnDesistir(true);
                         }
@@ -326,10 +326,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 lblAmpliacionPlazoCPP.Text = "";
                 // The plazo extension text is shown only for cases in state "P" or "A", and only
                 // from the first row returned.
-                if (tramiteInmPruebita.EstadoActual == "P" || tramiteInmPruebita.EstadoActual == "A")
+                if (tramiteInmActual.EstadoActual == "P" || tramiteInmActual.EstadoActual == "A")
                 {
                     List<CarnetPTP> listCarnetPTP = new List<CarnetPTP>();
-                    listCarnetPTP = Globales.ServicioRemoto.CarnetPTP_AmpliacionPlazoCPP(tramiteInmPruebita.NumeroTramite);
+                    listCarnetPTP = Globales.ServicioRemoto.CarnetPTP_AmpliacionPlazoCPP(tramiteInmActual.NumeroTramite);
                     if (listCarnetPTP.Count != 0)
                     {
                         lblAmpliacionPlazoCPP.Text = listCarnetPTP[0].sTexto;
@@ -339,7 +339,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 // For case type 126, Sw_alerta records that the alerts group was already enabled
                 // before it is forced on here.
-                if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
+                if (tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
                 {
                     if (gbxAlertas.Enabled == true)
                     {
@@ -378,7 +378,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (estado)
             {
-                List<FichaInterpol> lista = Globales.ServicioRemoto.FichaInterpolPorTramite(tramiteInmPruebita.NumeroTramite, 92, tramiteInmPruebita.IdPersona);
+                List<FichaInterpol> lista = Globales.ServicioRemoto.FichaInterpolPorTramite(tramiteInmActual.NumeroTramite, 92, tramiteInmActual.IdPersona);
 
                 if (lista != null)
                 {
@@ -412,10 +412,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             LugarEntregaDependencia lugarEntr = new LugarEntregaDependencia();
 
             //obtengo la data del lugar de entrega
-            lugarEntr = Globales.ServicioRemoto.ObtenerLugarEntrega(tramiteInmPruebita.NumeroTramite);
+            lugarEntr = Globales.ServicioRemoto.ObtenerLugarEntrega(tramiteInmActual.NumeroTramite);
 
             //Consultar si ps en el MAC pidió un lugar de entrega diferente al de la dependecnia de entrega
-            string dependenciaMAC = Globales.ServicioRemoto.LugarEntregaPorDependenciaMAC(tramiteInmPruebita.NumeroTramite);
+            string dependenciaMAC = Globales.ServicioRemoto.LugarEntregaPorDependenciaMAC(tramiteInmActual.NumeroTramite);
 
             // The list is loaded before a value is selected, so that SelectedValue can match an
             // existing item.
@@ -453,7 +453,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             #region Inicializar
             // All case state is dropped so nothing from the previous case carries over.
-            tramiteInmPruebita = null;
+            tramiteInmActual = null;
             grupoCCM.Enabled = false;
             m_persona = null;
             m_etapaActual = null;
@@ -504,7 +504,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The current stage is re-read from the user control rather than taken from the
             // etapaActual argument; the rule checks below use the re-read value.
-            m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+            m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
 
             // Cancelar stays true once set here, even though the method keeps running through the
             // INTERPOL check below.
@@ -543,7 +543,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void userBeneficiario2_TramiteCargado(object sender, TramiteInm tramiteInm)
         {
             // The argument is ignored; the case currently loaded on the form is copied.
-            v_tramite = tramiteInmPruebita;
+            v_tramite = tramiteInmActual;
         }
         #endregion
 
@@ -558,7 +558,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // new stage.
                 userEtapas1.AprobarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
 
-                m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+                m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
 
                 if (m_etapaActual.IdEtapa == 2 && m_etapaActual.Estado == "I")
                 {
@@ -611,7 +611,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // The stage is refreshed after RegistrarEtapas so the control states below match
                 // the new stage.
-                m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+                m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
                 if (m_etapaActual.IdEtapa == 2 && m_etapaActual.Estado == "I")
                 {
                     ActivarControles(true);

@@ -184,10 +184,10 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // Only cases whose EstadoActual is "P" can be edited. For any other state the group
             // stays disabled and the stage is not reread.
-            if (this.tramiteInmPruebita.EstadoActual == "P")
+            if (this.tramiteInmActual.EstadoActual == "P")
             {
 
-                m_etapaActual = userEtapas1.EtapaActual(this.tramiteInmPruebita);
+                m_etapaActual = userEtapas1.EtapaActual(this.tramiteInmActual);
 
                 if (m_etapaActual.IdEtapa == 04 || m_etapaActual.IdEtapa == 75)
                 {
@@ -218,7 +218,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // below reports the error.
                 CalidadMigratoria calNueva = Globales.ServicioRemoto.CalidadMigratoriaLeerSigla(v_cadena);
                 grupoCal.Text = calNueva.IdGrupoCal;
-                if (this.tramiteInmPruebita == null)
+                if (this.tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe ningún trámite seleccionado, no puede asociar a una persona", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -245,7 +245,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         ctlEntidad.Text = f.Resultado.Nombre;
                         // This only changes the case in memory. The link is written to the server
                         // when the save handler calls TramiteInmAsociarOrganizacion.
-                        tramiteInmPruebita.IdOrganizacion = m_organizacion.IdOrganizacion;
+                        tramiteInmActual.IdOrganizacion = m_organizacion.IdOrganizacion;
                         this.ctlTiempoVisa.Focus();
                     }
                 }
@@ -331,7 +331,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         CambioCalMig CCM = new CambioCalMig();
                         CCM.IdCalAnterior = System.Convert.ToInt32(m_persona.IdCalidad);
                         CCM.IdCalSolicitada = System.Convert.ToInt32(ctlCodCalmigNueva.Tag);
-                        CCM.NumeroTramite = this.tramiteInmPruebita.NumeroTramite.ToString();
+                        CCM.NumeroTramite = this.tramiteInmActual.NumeroTramite.ToString();
 
                         // TryParse only acts as a guard. The date is then parsed again with
                         // Convert, using the same current culture, so both parses agree.
@@ -581,7 +581,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         CambioCalMig CCM = new CambioCalMig();
                         CCM.IdCalAnterior = System.Convert.ToInt32(m_persona.IdCalidad);
                         CCM.IdCalSolicitada = System.Convert.ToInt32(ctlCodCalmigNueva.Tag);
-                        CCM.NumeroTramite = this.tramiteInmPruebita.NumeroTramite.ToString();
+                        CCM.NumeroTramite = this.tramiteInmActual.NumeroTramite.ToString();
                         // Only new records get the change date. Modifications keep the date stored
                         // on the server.
                         CCM.FechaCambioCalidad = fechaRegistro;
@@ -795,7 +795,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     // The status data is reloaded from the case after the save, so the fields
                     // below show what the server now holds.
-                    CargarDatosCalidad(tramiteInmPruebita);
+                    CargarDatosCalidad(tramiteInmActual);
                     if (ctlFecha.Visible)
                     {
                         // "  /  /" is the look of the empty date mask. At this point the status is
@@ -820,8 +820,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // updated one after the other, not as a single step.
                 if (this.ctlCodEntidad.Text != "" && this.ctlEntidad.Text != "")
                 {
-                    Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(int.Parse(this.ctlCodEntidad.Text), this.tramiteInmPruebita.NumeroTramite);
-                    Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(this.tramiteInmPruebita.IdPersona, System.Convert.ToInt32(ctlCodEntidad.Text), "CAMBIO CAL. MIGRATORIA");
+                    Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(int.Parse(this.ctlCodEntidad.Text), this.tramiteInmActual.NumeroTramite);
+                    Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(this.tramiteInmActual.IdPersona, System.Convert.ToInt32(ctlCodEntidad.Text), "CAMBIO CAL. MIGRATORIA");
                 }
                 #endregion
 
@@ -843,13 +843,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             // The route sheet opens only for operators who hold the CONSHOJARUTA permission.
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSHOJARUTA", true, true))
             {
-                if (tramiteInmPruebita != null)
+                if (tramiteInmActual != null)
                 {
                     // The case is read again so the route sheet shows current stages. This
                     // replaces the form's copy of the case, including any organisation set in
                     // memory but not yet saved.
-                    this.tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
-                    FrmHojaRuta f = new FrmHojaRuta(this.tramiteInmPruebita);
+                    this.tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmActual.NumeroTramite, false);
+                    FrmHojaRuta f = new FrmHojaRuta(this.tramiteInmActual);
                     f.ShowDialog();
                 }
             }

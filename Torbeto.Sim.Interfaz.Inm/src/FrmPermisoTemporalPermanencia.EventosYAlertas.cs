@@ -42,28 +42,28 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // With no case loaded there is nothing to refresh, so ActualizarTramite is not
             // reached.
-            if (tramiteInmPruebita == null)
+            if (tramiteInmActual == null)
                 return;
 
             // Reloads the case from the service first, so the null check and IdPersona below see
             // current data.
             ActualizarTramite();
 
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
                 // The contracts form opens only for users who hold the EDITAR_FC_MTPE permission.
                 if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_FC_MTPE", true, true))
                 {
                     // A case with no linked person (Guid.Empty) opens the contracts form without a
                     // person. Otherwise the form is scoped to that person.
-                    if (tramiteInmPruebita.IdPersona == Guid.Empty)
+                    if (tramiteInmActual.IdPersona == Guid.Empty)
                     {
                         FrmContratosMTPE frm = new FrmContratosMTPE();
                         frm.ShowDialog();
                     }
                     else
                     {
-                        FrmContratosMTPE frm = new FrmContratosMTPE(tramiteInmPruebita.IdPersona);
+                        FrmContratosMTPE frm = new FrmContratosMTPE(tramiteInmActual.IdPersona);
                         frm.ShowDialog();
                     }
                 }
@@ -72,12 +72,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void btnObsRevision_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita == null)
+            if (tramiteInmActual == null)
                 return;
 
             ActualizarTramite();
 
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
                 string observaciones = "";
                 int idoperador = 0;
@@ -85,7 +85,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 ExpedienteRevisor expRevisorTemp = new ExpedienteRevisor();
                 // Reviewer data for the case may not exist. A null result leaves empty
                 // observations and operator 0.
-                expRevisorTemp = Globales.ServicioRemoto.ExpedienteListarRevisorLeer(tramiteInmPruebita.NumeroTramite);
+                expRevisorTemp = Globales.ServicioRemoto.ExpedienteListarRevisorLeer(tramiteInmActual.NumeroTramite);
 
                 if (expRevisorTemp == null)
                 {
@@ -103,8 +103,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
                 // The trailing "1" is passed through unchanged to the observations form.
-                FrmObservacionAllInm frm = new FrmObservacionAllInm("Revisores/Evaluadores: Observaciones.   " + tramiteInmPruebita.NumeroTramite,
-                    tramiteInmPruebita.IdTipoTramite, observaciones, idoperador, "1");
+                FrmObservacionAllInm frm = new FrmObservacionAllInm("Revisores/Evaluadores: Observaciones.   " + tramiteInmActual.NumeroTramite,
+                    tramiteInmActual.IdTipoTramite, observaciones, idoperador, "1");
                 frm.ShowDialog();
             }
         }
@@ -182,7 +182,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
             }
 
-            FrmRegPersResol frm = new FrmRegPersResol(tramiteInmPruebita);
+            FrmRegPersResol frm = new FrmRegPersResol(tramiteInmActual);
             frm.ShowDialog();
         }
 
@@ -283,7 +283,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void btnRepLegal2_Click(object sender, EventArgs e)
         {
             // Without a loaded case object or case number, the 'no case selected' message is shown.
-            if (tramiteInmPruebita != null && tramiteInmPruebita.NumeroTramite != null)
+            if (tramiteInmActual != null && tramiteInmActual.NumeroTramite != null)
             {
                 FrmAgregadoBuscar buscar = new FrmAgregadoBuscar("I");
                 buscar.ShowDialog();
@@ -315,7 +315,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdFicha_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita == null)
+            if (tramiteInmActual == null)
             {
                 MessageBox.Show("No existe ningun tramite seleccionado, No puede realizar ninguna Resolución de Gerencia", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -333,7 +333,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 DateTime fecha = new DateTime();
                 bool aceptado = false;
 
-                FrmFichaInterpol frmFichaInterpol = new FrmFichaInterpol(tramiteInmPruebita);
+                FrmFichaInterpol frmFichaInterpol = new FrmFichaInterpol(tramiteInmActual);
                 // The number, date and state are taken only when the dialog returns OK.
                 if (frmFichaInterpol.ShowDialog() == DialogResult.OK)
                 {
@@ -354,7 +354,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // Records the Interpol document on the case as an output document, then
                         // reloads the case so the form shows it. Service errors go through
                         // SimException rather than escaping the click handler.
-                        Globales.ServicioRemoto.TramiteInmActualizarDocumentoSalida(tramiteInmPruebita.NumeroTramite,
+                        Globales.ServicioRemoto.TramiteInmActualizarDocumentoSalida(tramiteInmActual.NumeroTramite,
                             Globales.ParametroMaestro["ID_DOC_INTERPOL"], numeroTramite, fecha);
                         ActualizarTramite();
                     }
@@ -376,11 +376,11 @@ namespace Torbeto.Sim.Interfaz.Inm
             List<LugarEntregaDependencia> lugarEntregaDependencia = new List<LugarEntregaDependencia>();
             if (isEditable == true)
             {
-                lugarEntregaDependencia = Globales.ServicioRemoto.LugarEntregaPorDependencia(tramiteInmPruebita.IdDependencia.Trim());
+                lugarEntregaDependencia = Globales.ServicioRemoto.LugarEntregaPorDependencia(tramiteInmActual.IdDependencia.Trim());
             }
             else
             {
-                LugarEntregaDependencia oTemp = Globales.ServicioRemoto.ObtenerLugarEntrega(tramiteInmPruebita.NumeroTramite);
+                LugarEntregaDependencia oTemp = Globales.ServicioRemoto.ObtenerLugarEntrega(tramiteInmActual.NumeroTramite);
                 if (oTemp.IdDependencia != null)
                 {
                     lugarEntregaDependencia = Globales.ServicioRemoto.LugarEntregaPorDependenciaTodos(oTemp.IdDependencia.Trim());
@@ -404,7 +404,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // and the case is not from dependency "25") or (VALIDAR_ENTREGA_DEFAULT is "0" and the
             // case is from "25"). When it holds, the given MAC dependency's site overrides the
             // default chosen above.
-            if (!string.IsNullOrEmpty(Dependencia_Mac) && tramiteInmPruebita.IdDependencia.Trim() != "25" || valor == "0" && tramiteInmPruebita.IdDependencia.Trim() == "25")
+            if (!string.IsNullOrEmpty(Dependencia_Mac) && tramiteInmActual.IdDependencia.Trim() != "25" || valor == "0" && tramiteInmActual.IdDependencia.Trim() == "25")
             {
                 // The second branch can be entered with Dependency_Mac null, so it is checked
                 // again before trimming.
@@ -425,7 +425,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         public void obtener_lugar_entrega()
         {
             List<LugarEntregaDependencia> lugarEntregaDependencia = new List<LugarEntregaDependencia>();
-            lugarEntregaDependencia = Globales.ServicioRemoto.LugarEntregaPorDependencia(tramiteInmPruebita.IdDependencia.Trim());
+            lugarEntregaDependencia = Globales.ServicioRemoto.LugarEntregaPorDependencia(tramiteInmActual.IdDependencia.Trim());
 
             LugarEntregaDependencia selecteditem = new LugarEntregaDependencia();
             cmbLugarEntrega.DataSource = lugarEntregaDependencia;
@@ -482,7 +482,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     // For case type 126, alerts can be resolved only when Sw_alerta is 1. Other
                     // case types can always resolve them.
-                    if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
+                    if (tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
                     {
                         if (Sw_alerta == 1)
                         {
@@ -494,7 +494,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             if (frm.xTipo == 1)
                             {
                                 dgvAlertas.DataSource = null;
-                                List<AlertaTramite> ListEnt = Globales.ServicioRemoto.ListarAlertasTramite(tramiteInmPruebita.NumeroTramite);
+                                List<AlertaTramite> ListEnt = Globales.ServicioRemoto.ListarAlertasTramite(tramiteInmActual.NumeroTramite);
                                 dgvAlertas.AutoGenerateColumns = false;
                                 dgvAlertas.DataSource = ListEnt;
                             }
@@ -515,7 +515,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                             dgvAlertas.DataSource = null;
 
-                            List<AlertaTramite> ListEnt = Globales.ServicioRemoto.ListarAlertasTramite(tramiteInmPruebita.NumeroTramite);
+                            List<AlertaTramite> ListEnt = Globales.ServicioRemoto.ListarAlertasTramite(tramiteInmActual.NumeroTramite);
                             dgvAlertas.AutoGenerateColumns = false;
                             dgvAlertas.DataSource = ListEnt;
                         }
@@ -556,7 +556,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
 
             // Verificación de antecedentes
-            verificacionAntecedentesResult = consultarAntecedentesInm(tramiteInmPruebita.NumeroTramite);
+            verificacionAntecedentesResult = consultarAntecedentesInm(tramiteInmActual.NumeroTramite);
             // An id of 0 or less means the background check did not run. State 1 means results
             // that need manual review.
             if (verificacionAntecedentesResult.nIdVerificacionAntecedentes > 0)
@@ -589,7 +589,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 foreach (var item in alertas)
                 {
                     alerta = new AlertaTramite();
-                    alerta.sNumeroTramite = tramiteInmPruebita.NumeroTramite;
+                    alerta.sNumeroTramite = tramiteInmActual.NumeroTramite;
                     alerta.nIdAlerta = item.nIdAlerta;
                     alerta.sCodigoMensajeAlerta = item.sCodigoMensajeAlerta;
                     alerta.sMensajeAlerta = item.sMensajeAlerta;
@@ -604,7 +604,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // Verificación de Antecedentes: Alerta - Judiciales
             alerta = new AlertaTramite();
-            alerta.sNumeroTramite = tramiteInmPruebita.NumeroTramite;
+            alerta.sNumeroTramite = tramiteInmActual.NumeroTramite;
             alerta.nIdAlerta = 101;
 
             // Each check maps its state to a code. State 0 gives "00", any other state except 1
@@ -632,7 +632,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // Verificación de Antecedentes: Alerta - Penales
             alerta = new AlertaTramite();
-            alerta.sNumeroTramite = tramiteInmPruebita.NumeroTramite;
+            alerta.sNumeroTramite = tramiteInmActual.NumeroTramite;
             alerta.nIdAlerta = 102;
 
             if (verificacionAntecedentesResult != null
@@ -656,7 +656,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // Verificación de Antecedentes: Alerta - Policiales
             alerta = new AlertaTramite();
-            alerta.sNumeroTramite = tramiteInmPruebita.NumeroTramite;
+            alerta.sNumeroTramite = tramiteInmActual.NumeroTramite;
             alerta.nIdAlerta = 103;
 
             if (verificacionAntecedentesResult != null
@@ -688,7 +688,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (estado > 0)
                 {
                     MessageBox.Show("Se Registro Correctamente las Alertas", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    List<AlertaTramite> listaRegistrada = Globales.ServicioRemoto.ListarAlertasTramite(tramiteInmPruebita.NumeroTramite);
+                    List<AlertaTramite> listaRegistrada = Globales.ServicioRemoto.ListarAlertasTramite(tramiteInmActual.NumeroTramite);
                     dgvAlertas.AutoGenerateColumns = false;
                     dgvAlertas.DataSource = listaRegistrada;
                 }
@@ -725,7 +725,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             string SerializeLoginOutput = JsonConvert.SerializeObject(request);
 
-            Persona extranjeroTemporal = Globales.ServicioRemoto.PersonaLeer(tramiteInmPruebita.IdPersona);
+            Persona extranjeroTemporal = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
             Extranjero extranjero = Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);
 
             rqRequest requestPer;

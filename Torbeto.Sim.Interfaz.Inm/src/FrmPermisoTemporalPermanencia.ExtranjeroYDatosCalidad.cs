@@ -579,9 +579,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                         }
                     }
-                    // The appeal list is fetched for tramiteInmPruebita's number, not for the
+                    // The appeal list is fetched for tramiteInmActual's number, not for the
                     // parameter's number.
-                    m_ApelTramListaDIN4 = Globales.ServicioRemoto.ListTramRegApeladosDINDG(tramiteInmPruebita.NumeroTramite);
+                    m_ApelTramListaDIN4 = Globales.ServicioRemoto.ListTramRegApeladosDINDG(tramiteInmActual.NumeroTramite);
                     bool m_valida_apela=false;
                     if (m_ApelTramListaDIN4!=null && m_ApelTramListaDIN4.Count>0)
                     {
@@ -590,7 +590,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // or no match clears the label.
                         foreach (var item in m_ApelTramListaDIN4)
                         {
-                            if (item.sNumeroTramite==tramiteInmPruebita.NumeroTramite)
+                            if (item.sNumeroTramite==tramiteInmActual.NumeroTramite)
                             {
                                 if (item.bApelacion==true && item.bAnulado==false)
                                 {

@@ -123,9 +123,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void ActualizarTramite()
         {
-            tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-            m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
-    	    userTramite1_TramiteCargado(userTramite1,tramiteInmPruebita);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+            m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
+    	    userTramite1_TramiteCargado(userTramite1,tramiteInmActual);
     	    userTramite1.ActualilizarEstadoTramite();
         }
 
@@ -248,7 +248,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private bool ValidarRequisitos()
         {
-	    	List<DocumentoAdjunto> tmpList =Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmPruebita.NumeroTramite.ToString());
+	    	List<DocumentoAdjunto> tmpList =Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmActual.NumeroTramite.ToString());
     		if (tmpList.Count == 0 )
     		{
     			return false;
@@ -263,7 +263,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 		/// </summary>
 		private bool validarEtapas(EtapaTramiteInm Etapa)
         {
-            tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
 
             switch (Etapa.IdEtapa)
 			{
@@ -308,7 +308,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             MessageBox.Show ("El Beneficiario debe tomar sus datos biométricos", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
 							// The biometrics form is opened for capture, but this call still
 							// returns false, so the stage must be approved again afterwards.
-							Form objForm = new FrmBiometriaPTP(false, tramiteInmPruebita.NumeroTramite);
+							Form objForm = new FrmBiometriaPTP(false, tramiteInmActual.NumeroTramite);
 							objForm.ShowDialog();
 							return false;
 					}
@@ -318,9 +318,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 					{
 						// When alerts fail the alerts group is enabled for review; Sw_alerta is
 						// set only for procedure type 126 and is reset to 0 when alerts pass.
-						if (validarAlertas (tramiteInmPruebita.NumeroTramite) == false)
+						if (validarAlertas (tramiteInmActual.NumeroTramite) == false)
 						{
-							if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
+							if (tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
 							{
 								Sw_alerta = 1;
 							}
@@ -329,17 +329,17 @@ namespace Torbeto.Sim.Interfaz.Inm
 						}
 						else
 						{
-							if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
+							if (tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PTP)
 							{
 								Sw_alerta = 0;
 							}
 						}
 
-						var objExp = Globales.ServicioRemoto.ExpedienteListarRevisorLeer(tramiteInmPruebita.NumeroTramite);
+						var objExp = Globales.ServicioRemoto.ExpedienteListarRevisorLeer(tramiteInmActual.NumeroTramite);
 
                         // Corrected requirements must be validated before the reviewer file state
                         // and the notice document are checked.
-                        if (Globales.ServicioRemoto.TramiteValidarEstatusSubsanacion(tramiteInmPruebita.NumeroTramite))
+                        if (Globales.ServicioRemoto.TramiteValidarEstatusSubsanacion(tramiteInmActual.NumeroTramite))
                         {
 						    MessageBox.Show ("Para aprobar la Etapa de Conformidad Jefatural,\rPrimero validar los requistos subsanados del trámite", "Alerta: ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return false;
@@ -352,11 +352,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 						}
 						// With no notice document the resolution form is opened so it can be
 						// registered, and the stage stays unapproved.
-						DocumentoOficial objDoc = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"]);
+						DocumentoOficial objDoc = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"]);
                         if (objDoc == null)
                         {
 							MessageBox.Show ("Para aprobar la etapa, debe registrar la Conformidad Jefatural", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
-							FrmResolucionDir objFrm_PTP = new FrmResolucionDir(tramiteInmPruebita, m_CCM, "N", "0", "D", "APROBADO", false);
+							FrmResolucionDir objFrm_PTP = new FrmResolucionDir(tramiteInmActual, m_CCM, "N", "0", "D", "APROBADO", false);
                             objFrm_PTP.ShowDialog();
 							return false;
 						}
@@ -365,14 +365,14 @@ namespace Torbeto.Sim.Interfaz.Inm
 						// that already has its own notice document.
 						bool oResultado= false;
 						//Apelacion
-      					oResultado = Globales.ServicioRemoto.DocumentoOficialExistePorTipoTramite_Apelacion(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]);
+      					oResultado = Globales.ServicioRemoto.DocumentoOficialExistePorTipoTramite_Apelacion(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]);
 		    			if (oResultado == true)
 						{
-      						objDoc= Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipoDoc_Apelacion_PTP_CPP(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"]);
+      						objDoc= Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipoDoc_Apelacion_PTP_CPP(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"]);
 					    	if (objDoc == null)
 							{
 								var objPre = new TramiteInmPre();
-								objPre.NumeroTramite  = tramiteInmPruebita.NumeroTramite;
+								objPre.NumeroTramite  = tramiteInmActual.NumeroTramite;
 								objPre.RequisitoAdjunto  = "";
 								objPre.EstadoPre = "A";
 								Globales.ServicioRemoto.RegistrarPreEvaluacion(objPre);
@@ -382,7 +382,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 						{
 
 							var objPre = new TramiteInmPre();
-							objPre.NumeroTramite  = tramiteInmPruebita.NumeroTramite;
+							objPre.NumeroTramite  = tramiteInmActual.NumeroTramite;
 							objPre.RequisitoAdjunto  = "";
 							objPre.EstadoPre = "A";
 							Globales.ServicioRemoto.RegistrarPreEvaluacion(objPre);
@@ -529,7 +529,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool ValidarRegistroRD()
         { 
             bool resultado=false;
-            var objDoc = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"].ToString());
+            var objDoc = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"].ToString());
 			if (objDoc != null)
 			{
 				if (objDoc.NumeroDoc == null)
@@ -554,7 +554,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			}
             else
 			{
-				objDoc = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"].ToString());
+				objDoc = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"].ToString());
 			    if (objDoc != null)
 				{
 					if (objDoc.NumeroDoc == null)
@@ -579,18 +579,18 @@ namespace Torbeto.Sim.Interfaz.Inm
 				}
                 else
 				{
-					objDoc = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo (tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"].ToString());
+					objDoc = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo (tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC"].ToString());
 					if (objDoc == null)
 					{
-						objDoc = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo (tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC_PTP"].ToString());
+						objDoc = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo (tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLGERENC_PTP"].ToString());
 					}
 		    		if (objDoc == null)
 					{
-						objDoc = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"].ToString());
+						objDoc = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"].ToString());
 					}
 					if (objDoc == null)
 					{
-						objDoc = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP_GEN"].ToString());
+						objDoc = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP_GEN"].ToString());
 					}
                     if (objDoc != null)
 					{
@@ -648,10 +648,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Only runs when the procedure has an organization and a code is shown; the code box
             // must hold an integer. The organization is unlinked from the procedure and cleared on
             // the person before the boxes are emptied.
-            if (tramiteInmPruebita.IdOrganizacion.HasValue && ctlCodEntidad.Text != "")
+            if (tramiteInmActual.IdOrganizacion.HasValue && ctlCodEntidad.Text != "")
             {
-                Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.TramiteInmDesasociarOrganizacion(Convert.ToInt32(ctlCodEntidad.Text), tramiteInmPruebita.NumeroTramite);
-                Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmPruebita.IdPersona, null, "CAMBIO CAL. MIGRATORIA");
+                Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.TramiteInmDesasociarOrganizacion(Convert.ToInt32(ctlCodEntidad.Text), tramiteInmActual.NumeroTramite);
+                Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmActual.IdPersona, null, "CAMBIO CAL. MIGRATORIA");
                 ctlCodEntidad.Text = "";
                 ctlEntidad.Text = "";
                 MessageBox.Show("La Organización ha sido removida del trámite", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -678,7 +678,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
             }
 
-            Form frmApelacion = new FrmApelacionTramite(tramiteInmPruebita.NumeroTramite, 1);
+            Form frmApelacion = new FrmApelacionTramite(tramiteInmActual.NumeroTramite, 1);
             frmApelacion.ShowDialog();
         }
 

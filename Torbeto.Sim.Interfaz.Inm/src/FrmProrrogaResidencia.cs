@@ -51,7 +51,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private BindingSource pagosBindingSource;
         private BindingSource etapaBindingSource;
         private BindingSource exoneracionBindingSource;
-        private TramiteInm tramiteInmPrueb;
+        private TramiteInm tramiteInmActual;
         private CambioCalMig m_CCM;
         private DocumentoOficial m_DocumentoResolucion;
         private BindingSource EtapasBindingSource;
@@ -1076,17 +1076,17 @@ namespace Torbeto.Sim.Interfaz.Inm
             switch (tabProrroga.SelectedTab.Name)
             {
                 case "tabPage1":
-                    if (tramiteInmPrueb == null)
+                    if (tramiteInmActual == null)
                     {
                         tabProrroga.SelectedIndex = 0;
                         return;
                     }
-                    UE.CargarEtapas(tramiteInmPrueb);
-                    UT.CargarEtapas(tramiteInmPrueb);
+                    UE.CargarEtapas(tramiteInmActual);
+                    UT.CargarEtapas(tramiteInmActual);
                     ActualizarTramite();
                     break;
                 case "tabPage2":
-                    if (tramiteInmPrueb == null)
+                    if (tramiteInmActual == null)
                     {
                         tabProrroga.SelectedIndex = 0;
                         MessageBox.Show("No hay un tramite seleccionado, no se pueden mostrar las Etapas", "Atención:",
@@ -1094,11 +1094,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                         return;
                     }
                     ActualizarTramite();
-                    UT.CargarEtapas(tramiteInmPrueb);
-                    UE.CargarEtapas(tramiteInmPrueb);
+                    UT.CargarEtapas(tramiteInmActual);
+                    UE.CargarEtapas(tramiteInmActual);
                     // Fines are recalculated here so the Etapas tab works with current values.
                     DiasMulta();
-                    if (tramiteInmPrueb.EstadoActual != "P")
+                    if (tramiteInmActual.EstadoActual != "P")
                     {
                         UT.ActivarControlesporEstado(false);
                         UB.ActivarControlesporEstado(false);
@@ -1107,7 +1107,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     break;
                 case "tabPage3":
-                    if (tramiteInmPrueb == null)
+                    if (tramiteInmActual == null)
                     {
                         tabProrroga.SelectedIndex = 0;
                         MessageBox.Show("No hay un tramite seleccionado, no se pueden mostrar los pagos", "Atención:",
@@ -1133,7 +1133,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     // DiasMulta must run before CargarPagos, which takes m_multa and m_diasMulta.
                     DiasMulta();
-                    UP.CargarPagos(tramiteInmPrueb, tipoCalidad, m_multa, m_diasMulta);
+                    UP.CargarPagos(tramiteInmActual, tipoCalidad, m_multa, m_diasMulta);
                     // Once payments are entered, the grid stays editable but every action is
                     // disabled.
                     if (UP.PagosIngresados())
@@ -1254,14 +1254,14 @@ namespace Torbeto.Sim.Interfaz.Inm
             string numB;
             var FechaActual = Globales.ServicioRemoto.FechaActual();
             v_carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeer(IdPersona);
-            this.m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
-            this.m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmPrueb.NumeroTramite, true);
+            this.m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
+            this.m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmActual.NumeroTramite, true);
             // There are three cases: no CE and no stored prórroga; no CE but a stored prórroga;
             // and a CE on record. Only the last case fills the CE labels, the passport, the
             // resolution and the garante and representante warnings.
             if (v_carnetExtranjeria == null && m_prorroga == null)
             {
-                if (tramiteInmPrueb.IdTipoTramite == (int)TipoTramiteIMN.PRO_RES)
+                if (tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.PRO_RES)
                 {
                     v_visa = null;
                     v_ccm = null;
@@ -1365,11 +1365,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // lblnumpro shows the stored prórroga's number if there is one. Otherwise it shows
                 // how many prórrogas the person has under the latest migratory movement, which is
                 // 0 when there is no movement.
-                m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmPrueb.IdPersona, 1);
+                m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmActual.IdPersona, 1);
                 int nroProrrogas = 0;
                 if (m_movmigraLista != null && m_movmigraLista.Count > 0)
                 {
-                    nroProrrogas = CargarProrrogas(tramiteInmPrueb.IdPersona, m_movmigraLista[0].IdMovMigratorio);
+                    nroProrrogas = CargarProrrogas(tramiteInmActual.IdPersona, m_movmigraLista[0].IdMovMigratorio);
                 }
 
                 if (m_prorroga != null)
@@ -1400,7 +1400,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // This is read again because, in the CE case, the stored prórroga's expiry is what
                 // appears as the residence expiry. Without a stored prórroga, the CE's own
                 // FechaVencRes is shown.
-                m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmPrueb.NumeroTramite,true);
+                m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmActual.NumeroTramite,true);
                 if (m_prorroga != null)
                 {
                     lblCeFvencRes2.Text = Convert.ToString(m_prorroga.FechaVencimiento.ToShortDateString());
@@ -1491,10 +1491,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 #endregion
                 #region "Datos del tramite"
                 // se valida si para el garante existe nacionalidad
-                if (tramiteInmPrueb.IdGarante != null)
+                if (tramiteInmActual.IdGarante != null)
                 {
                     Agregado v_garante = null;
-                    v_garante = Globales.ServicioRemoto.AgregadoLeer(tramiteInmPrueb.IdGarante.Value);
+                    v_garante = Globales.ServicioRemoto.AgregadoLeer(tramiteInmActual.IdGarante.Value);
                     if (v_garante != null && v_garante.IdNacionalidad == null)
                     {
                         System.Windows.Forms.MessageBox.Show("El garante no registra nacionalidad. Corregir.", "Atención:",
@@ -1502,10 +1502,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
                 // se valida si para el representante existe nacionalidad
-                if (tramiteInmPrueb.IdRepresentante != null)
+                if (tramiteInmActual.IdRepresentante != null)
                 {
                     Agregado v_representante = null;
-                    v_representante = Globales.ServicioRemoto.AgregadoLeer(tramiteInmPrueb.IdRepresentante.Value);
+                    v_representante = Globales.ServicioRemoto.AgregadoLeer(tramiteInmActual.IdRepresentante.Value);
                     if (v_representante != null && v_representante.IdNacionalidad == null)
                     {
                         System.Windows.Forms.MessageBox.Show("El representante no registra nacionalidad. Corregir.", "Atención:",
@@ -1515,7 +1515,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 #endregion
 
                 Extranjero v_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(IdPersona);
-                Globales.ServicioRemoto.MovMigraListarPorPersonaTop(this.tramiteInmPrueb.IdPersona, 1);
+                Globales.ServicioRemoto.MovMigraListarPorPersonaTop(this.tramiteInmActual.IdPersona, 1);
 
                 // m_carnetExt is read for Beneficiario rather than the IdPersona argument, so
                 // Beneficiario must already be set when the CE branch runs. UT_TramiteCargado and
@@ -1543,7 +1543,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 // Trámites registered before FechaCambNL always get one year. From
                                 // FechaCambNL on, only the quality ids listed below can get two
                                 // years, and any other quality gets one.
-                                if (tramiteInmPrueb.FechaHora >= FechaCambNL.Date)
+                                if (tramiteInmActual.FechaHora >= FechaCambNL.Date)
                                 {
                                     if (m_persona.IdCalidad == 204 || m_persona.IdCalidad == 205 || m_persona.IdCalidad == 206 || m_persona.IdCalidad == 207 ||
                                         m_persona.IdCalidad == 304 || m_persona.IdCalidad == 305 || m_persona.IdCalidad == 306 || m_persona.IdCalidad == 307 ||
@@ -1648,14 +1648,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 // Resolution documents are looked up in the order RDI, RIN, RGE, and the first one
                 // found is shown.
-                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPrueb.NumeroTramite, "RDI");
+                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, "RDI");
                 if (m_DocumentoResolucion == null)
                 {
-                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPrueb.NumeroTramite, "RIN");
+                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, "RIN");
                 }
                 if (m_DocumentoResolucion == null)
                 {
-                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPrueb.NumeroTramite, "RGE");
+                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, "RGE");
                 }
                 if (m_DocumentoResolucion != null)
                 {
@@ -1665,10 +1665,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // The count is taken again for the CE case. lblnumpro keeps its earlier text when
                 // the person has no movement.
-                m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmPrueb.IdPersona, 1);
+                m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmActual.IdPersona, 1);
                 if (m_movmigraLista != null && m_movmigraLista.Count > 0)
                 {
-                    int nroProrrogas = CargarProrrogas(tramiteInmPrueb.IdPersona, m_movmigraLista[0].IdMovMigratorio);
+                    int nroProrrogas = CargarProrrogas(tramiteInmActual.IdPersona, m_movmigraLista[0].IdMovMigratorio);
                     if (m_prorroga != null)
                     {
                         lblnumpro.Text = Convert.ToString(m_prorroga.Numero);
@@ -1679,7 +1679,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
                 Tramite tramitenes = new Tramite();
-                var tramitenes1 = Globales.ServicioRemoto.TramiteLeer(tramiteInmPrueb.NumeroTramite);
+                var tramitenes1 = Globales.ServicioRemoto.TramiteLeer(tramiteInmActual.NumeroTramite);
             }
         }
 
@@ -1693,7 +1693,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             bool found = false;
             DateTime FechaActual = Globales.ServicioRemoto.FechaActual();
 
-            Extranjero m_Extre = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPrueb.IdPersona);
+            Extranjero m_Extre = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmActual.IdPersona);
 
             if (m_Extre != null)
             {
@@ -1731,12 +1731,12 @@ namespace Torbeto.Sim.Interfaz.Inm
             bool found = false;
             DateTime FechaActual = Globales.ServicioRemoto.FechaActual();
 
-            Extranjero m_Extre = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPrueb.IdPersona);
+            Extranjero m_Extre = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmActual.IdPersona);
 
             if (m_Extre != null)
             {
                 int NInscrip = Convert.ToInt32(m_Extre.UltimaInscripcion);
-                List<CarnetExtranjeria> m_carnet = Globales.ServicioRemoto.CarnetExtranListarporPerso(tramiteInmPrueb.IdPersona);
+                List<CarnetExtranjeria> m_carnet = Globales.ServicioRemoto.CarnetExtranListarporPerso(tramiteInmActual.IdPersona);
 
                 // An inscription number of 0 switches the lookup to the first CE's number.
                 if (NInscrip != 0)
@@ -1903,7 +1903,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return true;
             }
 
-            colDocAdjuntos = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(this.tramiteInmPrueb.NumeroTramite);
+            colDocAdjuntos = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(this.tramiteInmActual.NumeroTramite);
 
             if (Beneficiario == null)
             {
@@ -1921,7 +1921,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// <returns>Devuelve true si el trámite tiene al menos 3 documentos adjuntos asociados</returns>
         private bool ValidarDocAdj()
         {
-            colDocAdjuntos = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(this.tramiteInmPrueb.NumeroTramite);
+            colDocAdjuntos = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(this.tramiteInmActual.NumeroTramite);
             // At least three attachments are required. Two or fewer block approval and move focus
             // to the attachments button.
             if (colDocAdjuntos.Count <= 2)
@@ -1944,11 +1944,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The parameter is read from the server on each call and compared by date only.
             DateTime fechaNuevoFlujo = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECHA_NUEVO_FLUJO_PRR"));
-            m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmPrueb.NumeroTramite, false);
+            m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmActual.NumeroTramite, false);
             if (m_prorroga == null)
             {
                 // si el trámite ingresó con el nuevo flujo, no se valida el registro de prórroga
-                if (tramiteInmPrueb.FechaHora.Date < fechaNuevoFlujo.Date)
+                if (tramiteInmActual.FechaHora.Date < fechaNuevoFlujo.Date)
                 {
                     MessageBox.Show("Falta Grabar PRORROGA de la RESIDENCIA", "Atención:",
                                         MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -2156,23 +2156,23 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // Both branches open the same requirements form. The person must load, and
             // Beneficiario must be set.
-            if (tramiteInmPrueb != null)
+            if (tramiteInmActual != null)
             {
-                if (!tramiteInmPrueb.Completo)
+                if (!tramiteInmActual.Completo)
                 {
-                    m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+                    m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
                     if (m_persona != null)
                     {
-                        FrmRequisito frm = new FrmRequisito(tramiteInmPrueb.NumeroTramite, Beneficiario.IdCalidad, false);
+                        FrmRequisito frm = new FrmRequisito(tramiteInmActual.NumeroTramite, Beneficiario.IdCalidad, false);
                         frm.ShowDialog();
                     }
                 }
                 else
                 {
-                    m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+                    m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
                     if (m_persona != null)
                     {
-                        FrmRequisito frm1 = new FrmRequisito(tramiteInmPrueb.NumeroTramite, Beneficiario.IdCalidad, false);
+                        FrmRequisito frm1 = new FrmRequisito(tramiteInmActual.NumeroTramite, Beneficiario.IdCalidad, false);
                         frm1.ShowDialog();
                     }
                 }
@@ -2181,13 +2181,13 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdHojaRuta_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPrueb == null)
+            if (tramiteInmActual == null)
             {
                 MessageBox.Show("Debe elegir un trámite válido.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
 
-            FrmHojaRuta frm = new FrmHojaRuta(tramiteInmPrueb);
+            FrmHojaRuta frm = new FrmHojaRuta(tramiteInmActual);
             frm.ShowDialog();
         }
 
@@ -2316,13 +2316,13 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool validaAnioProrroga()
         {
             bool habilitado = false;
-            List<Prorroga> prorrogas = Globales.ServicioRemoto.ProrrogaListarRegPorPersona(tramiteInmPrueb.IdPersona);
+            List<Prorroga> prorrogas = Globales.ServicioRemoto.ProrrogaListarRegPorPersona(tramiteInmActual.IdPersona);
             if (prorrogas.Count > 0)
             {
 
                 foreach (Prorroga prorroga in prorrogas)
                 {
-                    if (prorroga.FechaVencimiento == Convert.ToDateTime(ctlFechaProrroga.Text) && prorroga.NumeroTramite != tramiteInmPrueb.NumeroTramite)
+                    if (prorroga.FechaVencimiento == Convert.ToDateTime(ctlFechaProrroga.Text) && prorroga.NumeroTramite != tramiteInmActual.NumeroTramite)
                     {
                         habilitado = false;
                         MessageBox.Show("La persona ya registra la fecha de prórroga " + prorroga.FechaVencimiento.ToShortDateString() + " en el trámite " + prorroga.NumeroTramite + ".VERIFICAR ESTADO DEL TRÁMITE.\nNo se registro la prórroga.", "Atención;", MessageBoxButtons.OK,
@@ -2363,7 +2363,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             UB.InicializarVariablesBeneficiario();
             UE.InicializarVariablesEtapas();
             UP.InicializarVariablesPagos();
-            tramiteInmPrueb = null;
+            tramiteInmActual = null;
             limpiarControles2();
             m_multa = false;
             m_diasMulta = 0;
@@ -2400,10 +2400,10 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void ActualizarTramite()
         {
             // Reads the trámite again and replays UT_TramiteCargado, which reloads the beneficiary
-            // and CE data from the server. tramiteInmPrueb must not be null.
-            tramiteInmPrueb = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, false);
-            m_etapaActual = UE.EtapaActual(tramiteInmPrueb);
-            UT_TramiteCargado(UT, tramiteInmPrueb);
+            // and CE data from the server. tramiteInmActual must not be null.
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+            m_etapaActual = UE.EtapaActual(tramiteInmActual);
+            UT_TramiteCargado(UT, tramiteInmActual);
             UT.ActualilizarEstadoTramite();
         }
 
@@ -2412,9 +2412,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (tramiteInm != null)
             {
                 // se actualiza el objeto tramiteInm en caso de asociación manual de la organización u otro cambio en el trámite
-                tramiteInmPrueb = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, false);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
                 // m_etapaActual is recomputed from the fresh copy before UE approves.
-                m_etapaActual = UE.EtapaActual(tramiteInmPrueb);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
                 UE.CargarEtapas(tramiteInm);
                 UE.AprobarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
             }
@@ -2425,9 +2425,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (tramiteInm != null)
             {
                 // se actualiza el objeto tramiteInm en caso de asociación manual de la organización u otro cambio en el trámite
-                tramiteInmPrueb = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, false);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
                 // m_etapaActual is recomputed from the fresh copy before UE registers.
-                m_etapaActual = UE.EtapaActual(tramiteInmPrueb);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
                 UE.CargarEtapas(tramiteInm);
                 UE.RegistrarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
             }
@@ -2440,17 +2440,17 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void UT_TramiteCargado(object sender, TramiteInm m_tramiteInm)
         {
-            tramiteInmPrueb = m_tramiteInm;
+            tramiteInmActual = m_tramiteInm;
             // tipoCalidad follows the beneficiary's quality type; it is the value UP.CargarPagos
             // receives.
-            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
             if (Beneficiario != null)
                 tipoCalidad = Globales.CalidadMigratoriaMaestro[Beneficiario.IdCalidad].Tipo;
 
-            if (tramiteInmPrueb != null)
+            if (tramiteInmActual != null)
             {
-                UB.CargarDatosPersona(tramiteInmPrueb);
-                m_etapaActual = UE.EtapaActual(tramiteInmPrueb);
+                UB.CargarDatosPersona(tramiteInmActual);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
                 UB.CargarEtapa(m_etapaActual);
 
                 UE.ControlEtapaModoLectura(false);
@@ -2459,7 +2459,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 UT.ActivarControlesporEstado(true);
                 // CargarDatosCarExt must run before the state blocks, because the block for state
                 // A reads m_carnetExt.
-                CargarDatosCarExt(tramiteInmPrueb.IdPersona);
+                CargarDatosCarExt(tramiteInmActual.IdPersona);
 
                 #region Validar Etapas
                 if (m_etapaActual.IdEtapa != Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && m_etapaActual.Estado == "I")
@@ -2467,7 +2467,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     UB.HabilitaAsocBen(false);
                 }
 
-                if (tramiteInmPrueb.EstadoActual != "P")
+                if (tramiteInmActual.EstadoActual != "P")
                 {
                     UT.ActivarControlesporEstado(false);
                     UB.ActivarControlesporEstado(false);
@@ -2476,7 +2476,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     ModoLecturaGrupoModificacionDatos(true);
                 }
 
-                if (tramiteInmPrueb.EstadoActual == "P")
+                if (tramiteInmActual.EstadoActual == "P")
                 {
                     UB.HabilitaAsocBen(false);
                     UE.ControlEtapaModoLectura(false);
@@ -2486,11 +2486,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // These states lock everything and return, so the stage blocks and the
                 // organization fields below are skipped.
-                if (tramiteInmPrueb.EstadoActual == "D" ||
-                    tramiteInmPrueb.EstadoActual == "S" ||
-                    tramiteInmPrueb.EstadoActual == "E" ||
-                    tramiteInmPrueb.EstadoActual == "B" ||
-                    tramiteInmPrueb.EstadoActual == "N")
+                if (tramiteInmActual.EstadoActual == "D" ||
+                    tramiteInmActual.EstadoActual == "S" ||
+                    tramiteInmActual.EstadoActual == "E" ||
+                    tramiteInmActual.EstadoActual == "B" ||
+                    tramiteInmActual.EstadoActual == "N")
                 {
                     UB.HabilitaAsocBen(false);
                     UE.ControlEtapaModoLectura(true);
@@ -2508,7 +2508,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // An approved trámite shows the stored prórroga date, falling back to the CE's
                 // FechaVencRes.
-                if (tramiteInmPrueb.EstadoActual == "A")
+                if (tramiteInmActual.EstadoActual == "A")
                 {
                     UB.HabilitaAsocBen(false);
                     UE.ControlEtapaModoLectura(true);
@@ -2518,12 +2518,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                     cmdHojaRuta.Enabled = false;
                     cmdGrabDP.Enabled = false;
                     UE.RetroEMostrar(false);
-                    m_carnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmPrueb.IdPersona);
+                    m_carnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmActual.IdPersona);
                     if (m_carnetExt != null)
                     {
                         ctlFechaProrroga.Text = m_carnetExt.FechaVencRes.Value.ToString();
                     }
-                    m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmPrueb.NumeroTramite, true);
+                    m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmActual.NumeroTramite, true);
                     if (m_prorroga != null)
                         ctlFechaProrroga.Text = Convert.ToString(m_prorroga.FechaVencimiento);
                     else if (m_carnetExt != null)
@@ -2597,7 +2597,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     cmdResolucion.Enabled = true;
                     var fechaNuevoFlujo = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECHA_NUEVO_FLUJO_PRR"));
                     var habilitado = true;
-                    if (tramiteInmPrueb.FechaHora.Date >= fechaNuevoFlujo.Date)
+                    if (tramiteInmActual.FechaHora.Date >= fechaNuevoFlujo.Date)
                         habilitado = false;
                     grupoProrroga.Enabled = habilitado;
                     cmdGrabDP.Enabled = habilitado;
@@ -2625,10 +2625,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // The organization fields are filled only when the trámite has one, so stale text
                 // from a previous trámite relies on UT_LimpiarControles having cleared it.
-                if (tramiteInmPrueb.IdOrganizacion != null)
+                if (tramiteInmActual.IdOrganizacion != null)
                 {
-                    ctlCodEntidad.Text = tramiteInmPrueb.IdOrganizacion.ToString();
-                    ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(tramiteInmPrueb.IdOrganizacion)).Nombre;
+                    ctlCodEntidad.Text = tramiteInmActual.IdOrganizacion.ToString();
+                    ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(tramiteInmActual.IdOrganizacion)).Nombre;
                 }
                 #endregion
             }
@@ -2644,7 +2644,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             string ubigJefVizoPerson = "";
             string ubigUsaurio;
             bool datoencont = false;
-            m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPrueb.IdPersona);
+            m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmActual.IdPersona);
 
             if (m_extranjero != null)
             {
@@ -2725,7 +2725,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void UB_TramiteCargado(object sender, TramiteInm tramiteInm)
         {
-            tramiteInmPrueb = tramiteInm;
+            tramiteInmActual = tramiteInm;
         }
 
         private void UB_UsuarioCambiado(object sender, Persona persona, Extranjero extranjero, ref bool Cancelar)
@@ -3120,17 +3120,17 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // The trámite is tied to the person's latest migratory movement before the
                     // prórrogas are counted, so the count and the trámite refer to the same
                     // movement.
-                    var movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmPrueb.IdPersona, 1);
+                    var movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmActual.IdPersona, 1);
                     string IdMov;
                     if (movmigraLista != null && movmigraLista.Count > 0)
                     {
                         IdMov = movmigraLista[0].IdMovMigratorio;
-                        Globales.ServicioRemoto.TramiteInmModificaridMovMigr(IdMov, tramiteInmPrueb.NumeroTramite);
+                        Globales.ServicioRemoto.TramiteInmModificaridMovMigr(IdMov, tramiteInmActual.NumeroTramite);
                     }
-                    m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmPrueb.IdPersona, 1);
+                    m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmActual.IdPersona, 1);
                     if (m_movmigraLista != null && m_movmigraLista.Count > 0)
                     {
-                        int nroProrrogas = CargarProrrogas(tramiteInmPrueb.IdPersona, m_movmigraLista[0].IdMovMigratorio);
+                        int nroProrrogas = CargarProrrogas(tramiteInmActual.IdPersona, m_movmigraLista[0].IdMovMigratorio);
                         lblnumpro.Text = Convert.ToString(nroProrrogas);
                     }
                     // lblCeFvencRes2 holds a date only when the person has a CE, since
@@ -3141,7 +3141,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if (lblCeFvencRes2.Text.Trim() != "" && Convert.ToDateTime(lblCeFvencRes2.Text) < m_fechaActual)
                     {
                         DiasMulta();
-                        UP.CargarPagos(tramiteInmPrueb, tipoCalidad, m_multa, m_diasMulta);
+                        UP.CargarPagos(tramiteInmActual, tipoCalidad, m_multa, m_diasMulta);
                         // Payments already entered let the approval go on and switch back to the
                         // first tab.
                         if (UP.PagosIngresados())
@@ -3203,7 +3203,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // current values of m_multa and m_diasMulta.
                     DiasMulta();
                     validaAnioProrroga();
-                    UP.CargarPagos(tramiteInmPrueb, tipoCalidad, m_multa, m_diasMulta);
+                    UP.CargarPagos(tramiteInmActual, tipoCalidad, m_multa, m_diasMulta);
                     // All payments must be entered; otherwise approval is cancelled and the Pagos
                     // tab opens.
                     if (!UP.PagosTotalIngresados())
@@ -3212,13 +3212,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                         tabProrroga.SelectedIndex = 2;
                         return;
                     }
-                    m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmPrueb.NumeroTramite, true);
+                    m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmActual.NumeroTramite, true);
                     DateTime fechaNuevoFlujo = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECHA_NUEVO_FLUJO_PRR"));
                     // Only trámites registered before FECHA_NUEVO_FLUJO_PRR need a stored prórroga
                     // at this point. cmdGrabDP ends up disabled on every path through this block.
                     if (m_prorroga == null)
                     {
-                        if (tramiteInmPrueb.FechaHora.Date < fechaNuevoFlujo.Date)
+                        if (tramiteInmActual.FechaHora.Date < fechaNuevoFlujo.Date)
                         {
                             MessageBox.Show("Grabe la Prórroga", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             tabProrroga.SelectedIndex = 0;
@@ -3246,7 +3246,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     // In the finished state, the payments are checked again before approving.
                     DiasMulta();
-                    UP.CargarPagos(tramiteInmPrueb, tipoCalidad, m_multa, m_diasMulta);
+                    UP.CargarPagos(tramiteInmActual, tipoCalidad, m_multa, m_diasMulta);
                     if (!UP.PagosTotalIngresados())
                     {
                         Cancelar = true;
@@ -3254,7 +3254,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         return;
                     }
                     //obtiene el carne de extranjeria
-                    CarnetExtranjeria m_carne1 = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmPrueb.IdPersona);
+                    CarnetExtranjeria m_carne1 = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmActual.IdPersona);
                     DateTime dateCarne1 = Convert.ToDateTime(m_carne1.FechaVencRes);
                     DateTime venProrroga = Convert.ToDateTime(ctlFechaProrroga.Text);
                     Dias2 = venProrroga.Subtract(dateCarne1);
@@ -3309,7 +3309,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // The trámite is read again after approval. If the approval left it in state A, the
             // stage and payment controls become read-only.
-            TramiteInm tramiteInmA = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, false);
+            TramiteInm tramiteInmA = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
             if (tramiteInmA.EstadoActual == "A")
             {
                 UT.ActualilizarEstadoTramite();
@@ -3324,11 +3324,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void UE_TramiteInmDatos(object sender, TramiteInm tramiteInm)
         {
-            tramiteInmPrueb = tramiteInm;
+            tramiteInmActual = tramiteInm;
             UT.ActualilizarEstadoTramite();
-            UB.CargarDatosPersona(tramiteInmPrueb);
+            UB.CargarDatosPersona(tramiteInmActual);
             UB.ActivarControlesporEstado(false);
-            CargarDatosCarExt(tramiteInmPrueb.IdPersona);
+            CargarDatosCarExt(tramiteInmActual.IdPersona);
             UE.ControlEtapaModoLectura(true);
             UP.ControlPagoModoLectura(true);
             ModoLecturaGrupoModificacionDatos(true);
@@ -3350,7 +3350,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void cmdResolucion_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPrueb == null)
+            if (tramiteInmActual == null)
             {
                 MessageBox.Show("No existe ningun tramite seleccionado, no puede generar ningun informe", "Mensaje",
                                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -3359,7 +3359,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             FrmResolucionDir frm;
             if (m_DocumentoResolucion == null)
             {
-                frm = new FrmResolucionDir(tramiteInmPrueb, m_CCM, "R");
+                frm = new FrmResolucionDir(tramiteInmActual, m_CCM, "R");
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
@@ -3370,14 +3370,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                         ctlFechaNumResDir.Text = Convert.ToDateTime(frm.ResultadoDoc.FechaEnvio).Date.ToShortDateString();
                     }
                 }
-                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPrueb.NumeroTramite, "RDI");
+                m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, "RDI");
                 if (m_DocumentoResolucion == null)
                 {
-                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPrueb.NumeroTramite, "RIN");
+                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, "RIN");
                 }
                 if (m_DocumentoResolucion == null)
                 {
-                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPrueb.NumeroTramite, "RGE");
+                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, "RGE");
                 }
                 if (m_DocumentoResolucion != null)
                 {
@@ -3390,7 +3390,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // For an existing document, the server is read again only when the dialog returns
                 // OK.
-                frm = new FrmResolucionDir(tramiteInmPrueb, m_CCM, m_DocumentoResolucion, "R");
+                frm = new FrmResolucionDir(tramiteInmActual, m_CCM, m_DocumentoResolucion, "R");
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
@@ -3400,14 +3400,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         ctlFechaNumResDir.Text = Convert.ToDateTime(frm.ResultadoDoc.FechaEnvio).Date.ToShortDateString();
                     }
-                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPrueb.NumeroTramite, "RDI");
+                    m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, "RDI");
                     if (m_DocumentoResolucion == null)
                     {
-                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPrueb.NumeroTramite, "RIN");
+                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, "RIN");
                     }
                     if (m_DocumentoResolucion == null)
                     {
-                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPrueb.NumeroTramite, "RGE");
+                        m_DocumentoResolucion = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, "RGE");
                     }
                     if (m_DocumentoResolucion != null)
                     {
@@ -3431,7 +3431,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROBAR_ETAPA_REG_PRORRO", true, true))
             {
 
-                if (tramiteInmPrueb != null)
+                if (tramiteInmActual != null)
                 {
                     // A date already stored under another of the person's trámites blocks the
                     // save.
@@ -3440,7 +3440,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         return;
                     }
 
-                    CarnetExtranjeria m_carne1 = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmPrueb.IdPersona);
+                    CarnetExtranjeria m_carne1 = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmActual.IdPersona);
                     DateTime dateCarne1 = Convert.ToDateTime(m_carne1.FechaVencRes);
                     DateTime venProrroga = Convert.ToDateTime(ctlFechaProrroga.Text);
                     // Dias is the number of days between the CE's FechaVencRes and the new date.
@@ -3470,23 +3470,23 @@ namespace Torbeto.Sim.Interfaz.Inm
                             return;
                         }
                     }
-                    m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmPrueb.NumeroTramite, true);
+                    m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmActual.NumeroTramite, true);
                     Prorroga m_Prorroga = new Prorroga();
                     if (m_prorroga == null)
                     {
                         m_Prorroga.FechaVencimiento = venProrroga;
                         m_Prorroga.IdDocumento = "CEE";
                         m_Prorroga.NumeroDoc = lblNroCE.Text.Trim();
-                        m_Prorroga.NumeroTramite = tramiteInmPrueb.NumeroTramite;
+                        m_Prorroga.NumeroTramite = tramiteInmActual.NumeroTramite;
                         m_Prorroga.Tipo = "R";
                         // A new prórroga is numbered one more than the prórrogas counted under the
                         // latest movement. With no movement, lblnumpro keeps its shown value, and
                         // an empty label gives 1.
-                        m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmPrueb.IdPersona, 1);
+                        m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmActual.IdPersona, 1);
                         {
                             if (m_movmigraLista != null && m_movmigraLista.Count > 0)
                             {
-                                int nroProrrogas = CargarProrrogas(tramiteInmPrueb.IdPersona, m_movmigraLista[0].IdMovMigratorio);
+                                int nroProrrogas = CargarProrrogas(tramiteInmActual.IdPersona, m_movmigraLista[0].IdMovMigratorio);
                                 nroProrrogas++;
                                 lblnumpro.Text = Convert.ToString(nroProrrogas);
                             }
@@ -3512,7 +3512,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         m_Prorroga.FechaVencimiento = venProrroga;
                         m_Prorroga.IdDocumento = "CEE";
                         m_Prorroga.NumeroDoc = lblNroCE.Text.Trim();
-                        m_Prorroga.NumeroTramite = tramiteInmPrueb.NumeroTramite;
+                        m_Prorroga.NumeroTramite = tramiteInmActual.NumeroTramite;
                         m_Prorroga.Tipo = "R";
                         if (lblnumpro.Text != "")
                             m_Prorroga.Numero = Convert.ToInt32(lblnumpro.Text);
@@ -3567,7 +3567,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             DateTime fechaVendRes;
             DateTime fechaActual;
-            DateTime fechaRegistro = tramiteInmPrueb.FechaHoraReg;
+            DateTime fechaRegistro = tramiteInmActual.FechaHoraReg;
             int multa1;
             int dias = 0;
             int trimestre;
@@ -3575,7 +3575,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             if (Beneficiario != null)
             {
-                m_carnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmPrueb.IdPersona);
+                m_carnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmActual.IdPersona);
                 if (m_carnetExt != null)
                 {
                     List<MovMigra> movmigra = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(Beneficiario.IdPersona, 1);
@@ -3892,7 +3892,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 string tipoEntidad = "T";
 
-                if (tramiteInmPrueb == null)
+                if (tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe ningun tramite seleccionado, no puede asociar Entidad", "Mensaje", MessageBoxButtons.OK,
                                     MessageBoxIcon.Exclamation);
@@ -3913,12 +3913,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                             return;
                         }
                         // asociación de la organización en el trámite
-                        Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(frmEntd.Resultado.IdOrganizacion, tramiteInmPrueb.NumeroTramite);
+                        Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(frmEntd.Resultado.IdOrganizacion, tramiteInmActual.NumeroTramite);
                         // se actualiza el objeto tramiteInm en caso de asociación manual de la organización u otro cambio en el trámite
-                        tramiteInmPrueb = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, false);
+                        tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
 
-                        ctlCodEntidad.Text = tramiteInmPrueb.IdOrganizacion.ToString();
-                        ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(tramiteInmPrueb.IdOrganizacion)).Nombre;
+                        ctlCodEntidad.Text = tramiteInmActual.IdOrganizacion.ToString();
+                        ctlEntidad.Text = Globales.ServicioRemoto.OrganizacionLeer(Convert.ToInt32(tramiteInmActual.IdOrganizacion)).Nombre;
                     }
                 }
                 frmEntd.Dispose();
@@ -3931,7 +3931,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdver_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPrueb == null)
+            if (tramiteInmActual == null)
             {
                 MessageBox.Show("No existe ningun tramite seleccionado, No puede ver Organización", "Mensaje", MessageBoxButtons.OK,
                                 MessageBoxIcon.Exclamation);
@@ -3959,9 +3959,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // Removes the organization whose code is shown in ctlCodEntidad, and only when the
             // trámite has one.
-            if (tramiteInmPrueb != null && tramiteInmPrueb.IdOrganizacion != null && ctlCodEntidad.Text != "")
+            if (tramiteInmActual != null && tramiteInmActual.IdOrganizacion != null && ctlCodEntidad.Text != "")
             {
-                Globales.ServicioRemoto.TramiteInmDesasociarOrganizacion(Convert.ToInt32(ctlCodEntidad.Text), tramiteInmPrueb.NumeroTramite);
+                Globales.ServicioRemoto.TramiteInmDesasociarOrganizacion(Convert.ToInt32(ctlCodEntidad.Text), tramiteInmActual.NumeroTramite);
 
                 ctlCodEntidad.Text = "";
                 ctlEntidad.Text = "";

@@ -51,7 +51,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Monitoreo Automatico de los Datos de Extranjero
             string sMensaje = "";
             // The result is kept in the form field so the report can be printed from it later.
-            verificacionAntecedentesResult = consultarAntecedentesInm(tramiteInmPruebita.NumeroTramite);
+            verificacionAntecedentesResult = consultarAntecedentesInm(tramiteInmActual.NumeroTramite);
 
             // An id of zero or less is treated as a failed verification; nothing is recorded and
             // the alert grid is left unchanged.
@@ -90,7 +90,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if (proceso.nIdAlerta == 3 || proceso.nIdAlerta == 8)
                     {
                         oEntalerta = new AlertaTramite();
-                        oEntalerta.sNumeroTramite = tramiteInmPruebita.NumeroTramite;
+                        oEntalerta.sNumeroTramite = tramiteInmActual.NumeroTramite;
                         oEntalerta.nIdAlerta = proceso.nIdAlerta;
                         oEntalerta.sCodigoMensajeAlerta = proceso.sCodigoMensajeAlerta;
                         oEntalerta.sMensajeAlerta = proceso.sMensajeAlerta;
@@ -106,7 +106,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // The three rows below, 101, 102 and 103, are always added, even when a check was not
             // run, so ListEnt is never empty and the registration call always happens.
             oEntalerta = new AlertaTramite();
-            oEntalerta.sNumeroTramite = tramiteInmPruebita.NumeroTramite;
+            oEntalerta.sNumeroTramite = tramiteInmActual.NumeroTramite;
             oEntalerta.nIdAlerta = 101;//InpeaJudiciales
             // State 1, or a missing audit, gives code "03" with "NO CONSULTADO". Otherwise state 0
             // gives "00" and any other state gives "01".
@@ -127,7 +127,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             ListEnt.Add(oEntalerta);
 
             oEntalerta = new AlertaTramite();
-            oEntalerta.sNumeroTramite = tramiteInmPruebita.NumeroTramite;
+            oEntalerta.sNumeroTramite = tramiteInmActual.NumeroTramite;
             oEntalerta.nIdAlerta = 102;//PJAntecedentesPenales
             // Same mapping as the judicial row: state 0 gives "00", state 1 or a missing audit
             // gives "03", and anything else gives "01".
@@ -148,7 +148,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             ListEnt.Add(oEntalerta);
 
             oEntalerta = new AlertaTramite();
-            oEntalerta.sNumeroTramite = tramiteInmPruebita.NumeroTramite;
+            oEntalerta.sNumeroTramite = tramiteInmActual.NumeroTramite;
             oEntalerta.nIdAlerta = 103;//PnpAntPolicial
             // Same mapping as the judicial row: state 0 gives "00", state 1 or a missing audit
             // gives "03", and anything else gives "01".
@@ -183,7 +183,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     List<AlertaTramite> oLst = default(List<AlertaTramite>);
                     // The grid is reloaded from the service instead of from ListEnt, so it shows
                     // every stored alert for the case.
-                    oLst = Globales.ServicioRemoto.ListarAlertasTramite(tramiteInmPruebita.NumeroTramite);
+                    oLst = Globales.ServicioRemoto.ListarAlertasTramite(tramiteInmActual.NumeroTramite);
                     // Columns are not generated because the grid uses the columns defined in the
                     // designer.
                     dgvAlertas.AutoGenerateColumns = false;
@@ -221,7 +221,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             string SerializeLoginOutput = JsonConvert.SerializeObject(loginInput);
 
             // Obtenemos la persona
-            Persona oPersona = Globales.ServicioRemoto.PersonaLeer(tramiteInmPruebita.IdPersona);
+            Persona oPersona = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
             // The foreigner record is looked up with m_persona's id, while the person record uses
             // the case's IdPersona. The two may differ if m_persona is not the applicant.
             Extranjero oExtranjero = Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);

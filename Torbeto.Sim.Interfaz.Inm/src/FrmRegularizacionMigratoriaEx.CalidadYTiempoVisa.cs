@@ -24,7 +24,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // A quality cannot be chosen before a trámite is selected, so the typed code is
                 // wiped.
-                if (tramiteInmPruebita == null)
+                if (tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe ningún trámite seleccionado, \r\n No puede seleccionar un tipo de calidad", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     ctlCodCalmigNueva.Text = "";
@@ -58,7 +58,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (cmdTipoCalidad.Enabled)
             {
-                if (tramiteInmPruebita == null)
+                if (tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe ningún trámite seleccionado, \r\n No puede seleccionar un tipo de calidad", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     
@@ -102,9 +102,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             DialogResult htm_llevar = MessageBox.Show("¿Desea Registrar el lugar de entrega?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (htm_llevar == DialogResult.Yes)
             {
-                // The delivery place is stored against the trámite number, so tramiteInmPruebita
+                // The delivery place is stored against the trámite number, so tramiteInmActual
                 // must be set before this call.
-                Globales.ServicioRemoto.AgregarLugarEntregaPTP(tramiteInmPruebita.NumeroTramite.ToString(), Convert.ToInt32(cmbLugarEntrega.SelectedValue.ToString()));
+                Globales.ServicioRemoto.AgregarLugarEntregaPTP(tramiteInmActual.NumeroTramite.ToString(), Convert.ToInt32(cmbLugarEntrega.SelectedValue.ToString()));
                 return true;
             }
             return false;

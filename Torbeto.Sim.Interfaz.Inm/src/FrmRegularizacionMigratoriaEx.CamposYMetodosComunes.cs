@@ -35,7 +35,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private Persona m_persona;
         private string m_tipoCalidad;
         private Agregado representante;
-        private TramiteInm tramiteInmPruebita;
+        private TramiteInm tramiteInmActual;
         private TramiteInm v_tramite;
         private VerificacionAntecedentesInm verificacionAntecedentesResult;
         // Set by the constructor (FrmRegularizacionMigratoriaEx.Ctor.cs); null opens the search.
@@ -179,10 +179,10 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // Only cases whose EstadoActual is "P" can be edited. For any other state the group
             // stays disabled and the stage is not reread.
-            if (this.tramiteInmPruebita.EstadoActual == "P")
+            if (this.tramiteInmActual.EstadoActual == "P")
             {
 
-                m_etapaActual = userEtapas1.EtapaActual(this.tramiteInmPruebita);
+                m_etapaActual = userEtapas1.EtapaActual(this.tramiteInmActual);
 
                 if (m_etapaActual.IdEtapa == 04 || m_etapaActual.IdEtapa == 75)
                 {
@@ -213,7 +213,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // below reports the error.
                 CalidadMigratoria calNueva = Globales.ServicioRemoto.CalidadMigratoriaLeerSigla(v_cadena);
                 grupoCal.Text = calNueva.IdGrupoCal;
-                if (this.tramiteInmPruebita == null)
+                if (this.tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe ningún trámite seleccionado, no puede asociar a una persona", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -240,7 +240,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         ctlEntidad.Text = f.Resultado.Nombre;
                         // This only changes the case in memory. The link is written to the server
                         // when the save handler calls TramiteInmAsociarOrganizacion.
-                        tramiteInmPruebita.IdOrganizacion = m_organizacion.IdOrganizacion;
+                        tramiteInmActual.IdOrganizacion = m_organizacion.IdOrganizacion;
                         this.ctlTiempoVisa.Focus();
                     }
                 }

@@ -161,10 +161,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
 
 
-                    // Appeal state is looked up with the case number of tramiteInmPruebita, not
+                    // Appeal state is looked up with the case number of tramiteInmActual, not
                     // the m_tramiteInm argument, so both must refer to the same case for the label
                     // to be right.
-                    m_ApelTramListaDIN4 = Globales.ServicioRemoto.ListTramRegApeladosDINDG(tramiteInmPruebita.NumeroTramite);
+                    m_ApelTramListaDIN4 = Globales.ServicioRemoto.ListTramRegApeladosDINDG(tramiteInmActual.NumeroTramite);
                     bool bap = false;
 
                     
@@ -175,7 +175,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             // The first entry matching this case decides the outcome, and the loop
                             // stops there; later entries for the same case are never checked.
-                            if (apelTram.sNumeroTramite == tramiteInmPruebita.NumeroTramite)
+                            if (apelTram.sNumeroTramite == tramiteInmActual.NumeroTramite)
                             {
                                 if (apelTram.bApelacion == true && apelTram.bAnulado != true)
                                 {
@@ -342,9 +342,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // The case is read again from the service so that the current stage and status shown
             // match the server after a change.
-            tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-            m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
-            userTramite1_TramiteCargado(userTramite1, tramiteInmPruebita);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+            m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
+            userTramite1_TramiteCargado(userTramite1, tramiteInmActual);
             userTramite1.ActualilizarEstadoTramite();
         }
 
@@ -471,7 +471,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private bool ValidarRequisitos()
         {
-            List<DocumentoAdjunto> m_Lista = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmPruebita.NumeroTramite.ToString());
+            List<DocumentoAdjunto> m_Lista = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmActual.NumeroTramite.ToString());
             if (m_Lista.Count != 0)
             {
                 return true;
@@ -483,7 +483,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The case is reloaded before each stage check so that the alert, fee and document
             // queries below use current server data.
-            tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
             switch (Etapa.IdEtapa)
             {
                 case 12: //CMG : ASOCIACIÓN DE EXTRANJERO
@@ -533,7 +533,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if (Etapa.Estado == "I")
                     {
                         MessageBox.Show("El Beneficiario debe tomar sus datos biométricos", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Stop);
-                        FrmBiometriaPTP f = new FrmBiometriaPTP(false, tramiteInmPruebita.NumeroTramite);
+                        FrmBiometriaPTP f = new FrmBiometriaPTP(false, tramiteInmActual.NumeroTramite);
                         f.ShowDialog();
                         // The biometric dialog opens, but the stage still returns false, so
                         // approval needs a second attempt after capture.
@@ -546,9 +546,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         // When alerts are unresolved, type 113 sets Sw_alerta to 1 and the alerts
                         // group is enabled so they can be resolved; passing resets it to 0.
-                        if(!validarAlertas(tramiteInmPruebita.NumeroTramite))
+                        if(!validarAlertas(tramiteInmActual.NumeroTramite))
                         {
-                            if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX)
+                            if (tramiteInmActual.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX)
                             {
                                 Sw_alerta = 1;
                             }
@@ -557,16 +557,16 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         else
                         {
-                            if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX)
+                            if (tramiteInmActual.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX)
                             {
                                 Sw_alerta = 0;
                             }
                         }
-                        ExpedienteRevisor ExpRevi = Globales.ServicioRemoto.ExpedienteListarRevisorLeer(tramiteInmPruebita.NumeroTramite);
+                        ExpedienteRevisor ExpRevi = Globales.ServicioRemoto.ExpedienteListarRevisorLeer(tramiteInmActual.NumeroTramite);
 
                         // Pending corrections are checked before the reviewer state, so that
                         // message wins when both apply.
-                        if(Globales.ServicioRemoto.TramiteValidarEstatusSubsanacion(tramiteInmPruebita.NumeroTramite))
+                        if(Globales.ServicioRemoto.TramiteValidarEstatusSubsanacion(tramiteInmActual.NumeroTramite))
                         {
                             MessageBox.Show("Para aprobar la Etapa de Conformidad Jefatural,"+"\r"+"Primero validar los requistos subsanados del trámite", "Alerta: ", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                             return false;
@@ -585,12 +585,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                         {
                                 DocumentoOficial m_documentoTemporalDev;
 
-                                m_documentoTemporalDev = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite,
+                                m_documentoTemporalDev = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite,
                                                            Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"]);
                                 if(m_documentoTemporalDev == null)
                                 {
                                     MessageBox.Show("Para aprobar la etapa, debe registrar la Conformidad Jefatural", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Stop);
-                                    FrmResolucionDir f = new FrmResolucionDir(tramiteInmPruebita, m_CCM, "N", "0", "D", "APROBADO", false);
+                                    FrmResolucionDir f = new FrmResolucionDir(tramiteInmActual, m_CCM, "N", "0", "D", "APROBADO", false);
                                     f.ShowDialog();
                                     return false;
                                 }
@@ -599,18 +599,18 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                 //Buscar la Resolucion de Apelacion mediante el TIPO DE DOCUMENTO:
                                 bool bTDocExisteApel = false;
-                                bTDocExisteApel = Globales.ServicioRemoto.DocumentoOficialExistePorTipoTramite_Apelacion(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"] );
+                                bTDocExisteApel = Globales.ServicioRemoto.DocumentoOficialExistePorTipoTramite_Apelacion(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"] );
                                 // When an appeal resolution exists, a pre-evaluation is registered
                                 // only if the appeal notice is missing; without an appeal one is
                                 // always registered.
                                 if (bTDocExisteApel)
                                 {
                                     //buscando CEDULA
-                                    m_documentoTemporalDev = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipoDoc_Apelacion_PTP_CPP(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"]);
+                                    m_documentoTemporalDev = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipoDoc_Apelacion_PTP_CPP(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"]);
                                     if (m_documentoTemporalDev == null)
                                     {
                                         TramiteInmPre m_tipoPreEvaluacionSM = new TramiteInmPre();
-                                        m_tipoPreEvaluacionSM.NumeroTramite = tramiteInmPruebita.NumeroTramite;
+                                        m_tipoPreEvaluacionSM.NumeroTramite = tramiteInmActual.NumeroTramite;
                                         m_tipoPreEvaluacionSM.RequisitoAdjunto = "";
                                         m_tipoPreEvaluacionSM.EstadoPre = "A";
                                         Globales.ServicioRemoto.RegistrarPreEvaluacion(m_tipoPreEvaluacionSM);
@@ -619,7 +619,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 else
                                 {
                                     TramiteInmPre m_tipoPreEvaluacionSM = new TramiteInmPre();
-                                    m_tipoPreEvaluacionSM.NumeroTramite = tramiteInmPruebita.NumeroTramite;
+                                    m_tipoPreEvaluacionSM.NumeroTramite = tramiteInmActual.NumeroTramite;
                                     m_tipoPreEvaluacionSM.RequisitoAdjunto = "";
                                     m_tipoPreEvaluacionSM.EstadoPre = "A";
                                     Globales.ServicioRemoto.RegistrarPreEvaluacion(m_tipoPreEvaluacionSM);

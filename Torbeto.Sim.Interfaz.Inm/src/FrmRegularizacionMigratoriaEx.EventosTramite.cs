@@ -26,18 +26,18 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         void userTramite1_TramiteCargado(object sender, TramiteInm m_tramiteInm)
         {
-            tramiteInmPruebita = m_tramiteInm;
+            tramiteInmActual = m_tramiteInm;
             // Cleared up front so a value from the previously loaded procedure never stays on
             // screen when the new one has no extension record.
             lblAmpliacionPlazoCPP.Text = "";
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
-                List<AlertaTramite> listAlertas = Globales.ServicioRemoto.ListarAlertasTramite(tramiteInmPruebita.NumeroTramite);
+                List<AlertaTramite> listAlertas = Globales.ServicioRemoto.ListarAlertasTramite(tramiteInmActual.NumeroTramite);
                 dgvAlertas.AutoGenerateColumns = false;
                 dgvAlertas.DataSource = listAlertas;
 
-                userBeneficiario1.CargarDatosPersona(tramiteInmPruebita);
-                m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+                userBeneficiario1.CargarDatosPersona(tramiteInmActual);
+                m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
                 if (m_etapaActual != null)
                 {
                     userBeneficiario1.CargarEtapa(m_etapaActual);
@@ -47,8 +47,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     Tramites_Observados_Subsanados_Datos_Biometricos();
                     BloquarDatosObservados_3_Obs();
                 }
-                CargarDatosAdicionales(tramiteInmPruebita.IdTipoTramite);
-                CargarDatosCalidad(tramiteInmPruebita);
+                CargarDatosAdicionales(tramiteInmActual.IdTipoTramite);
+                CargarDatosCalidad(tramiteInmActual);
                 ValidarRevDoc();
                 // Automatic alert verification runs only when the procedure has no alerts yet and
                 // the beneficiary is an adult. The age text must parse as an integer, or
@@ -63,7 +63,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     userTramite1.Focus();
                     int v_ExpRevisor = 0;
-                    v_ExpRevisor = Globales.ServicioRemoto.ExisteExpedienteRevisor(tramiteInmPruebita.NumeroTramite);
+                    v_ExpRevisor = Globales.ServicioRemoto.ExisteExpedienteRevisor(tramiteInmActual.NumeroTramite);
 
                     // An enabled state set in the two conditional blocks below only lasts where
                     // the unconditional assignments after them don't touch the same control.
@@ -156,7 +156,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 // Any procedure state other than "P" puts the form, the stage control and the
                 // procedure control into read-only mode, whatever the stage blocks above enabled.
-                if (tramiteInmPruebita.EstadoActual != "P")
+                if (tramiteInmActual.EstadoActual != "P")
                 {
                     ActivarControles(false);
                     userEtapas1.ControlEtapaModoLectura(true);
@@ -181,7 +181,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // procedure is still pending.
                 if (m_etapaActual != null && (m_etapaActual.IdEtapa == 6 || m_etapaActual.IdEtapa == 63 || m_etapaActual.IdEtapa == 75))
                 {
-                    if (tramiteInmPruebita.EstadoActual == "P")
+                    if (tramiteInmActual.EstadoActual == "P")
                     {
                         userTramite1.ActivarBtnDesistir(true);
                     }
@@ -190,10 +190,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 lblAmpliacionPlazoCPP.Text = "";
                 // The extension text is looked up only for pending ("P") or "A" procedures. Only
                 // the first returned record's text is shown.
-                if (tramiteInmPruebita.EstadoActual == "P" || tramiteInmPruebita.EstadoActual == "A")
+                if (tramiteInmActual.EstadoActual == "P" || tramiteInmActual.EstadoActual == "A")
                 {
                     List<CarnetPTP> col_CarnetPTP = new List<CarnetPTP>();
-                    col_CarnetPTP = Globales.ServicioRemoto.CarnetPTP_AmpliacionPlazoCPP(tramiteInmPruebita.NumeroTramite);
+                    col_CarnetPTP = Globales.ServicioRemoto.CarnetPTP_AmpliacionPlazoCPP(tramiteInmActual.NumeroTramite);
 
                     if (col_CarnetPTP.Count != 0)
                     {
@@ -207,7 +207,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // For procedure type 113 the alerts box is always enabled. Sw_alerta records
                 // whether the stage logic above had already enabled it before this override.
-                if (tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.REG_MIGRA_EX)
+                if (tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.REG_MIGRA_EX)
                 {
                     if (gbxAlertas.Enabled)
                     {
@@ -247,7 +247,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (estado == true)
             {
                 List<FichaInterpol> col_FichaInterpol = new List<FichaInterpol>();
-                col_FichaInterpol = Globales.ServicioRemoto.FichaInterpolPorTramite(tramiteInmPruebita.NumeroTramite, 92, tramiteInmPruebita.IdPersona);
+                col_FichaInterpol = Globales.ServicioRemoto.FichaInterpolPorTramite(tramiteInmActual.NumeroTramite, 92, tramiteInmActual.IdPersona);
                 if (col_FichaInterpol != null)
                 {
                     if (col_FichaInterpol.Count > 0)
@@ -277,9 +277,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             cmbLugarEntrega.Enabled = estado;
             LugarEntregaDependencia m_lugarEntrega = new LugarEntregaDependencia();
-            m_lugarEntrega = Globales.ServicioRemoto.ObtenerLugarEntrega(tramiteInmPruebita.NumeroTramite);
+            m_lugarEntrega = Globales.ServicioRemoto.ObtenerLugarEntrega(tramiteInmActual.NumeroTramite);
 
-            string MAC = Globales.ServicioRemoto.LugarEntregaPorDependenciaMAC(tramiteInmPruebita.NumeroTramite);
+            string MAC = Globales.ServicioRemoto.LugarEntregaPorDependenciaMAC(tramiteInmActual.NumeroTramite);
 
             cargar_lugar_entrega(estado, MAC);
             // The stored delivery location is preselected only when the procedure has no
@@ -308,7 +308,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             userBeneficiario1.ActivarControlesporEstado(false);
             userBeneficiario1.HabilitaAsocBen(false);
             userBeneficiario1.InicializarVariablesBeneficiario();
-            tramiteInmPruebita = null;
+            tramiteInmActual = null;
             grupoCCM.Enabled = false;
 
             m_persona = null;
@@ -351,7 +351,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         void userEtapas1_EtapasAprobar(object sender, TramiteInm tramiteInm, EtapaTramiteInm etapaActual, int tipoTramite, ref bool Cancelar)
         {
-            m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+            m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
             if (!validarEtapas(etapaActual))
             {
                 Cancelar = true;
@@ -386,7 +386,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         void userBeneficiario2_TramiteCargado(object sender, TramiteInm tramiteInm)
         {
-            v_tramite = tramiteInmPruebita;
+            v_tramite = tramiteInmActual;
         }
 
         /// <summary>
@@ -401,7 +401,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 userEtapas1.CargarEtapas(tramiteInm);
                 userEtapas1.AprobarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
 
-                m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+                m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
                 if (m_etapaActual.IdEtapa == 2 && m_etapaActual.Estado == "I")
                 {
                     userBeneficiario1.ActivarControlesporEstado(false);
@@ -453,7 +453,7 @@ namespace Torbeto.Sim.Interfaz.Inm
      
                 // Read again after registration so the checks below see the stage the procedure
                 // moved into.
-                m_etapaActual = userEtapas1.EtapaActual(tramiteInmPruebita);
+                m_etapaActual = userEtapas1.EtapaActual(tramiteInmActual);
                 if (m_etapaActual.IdEtapa == 2 && m_etapaActual.Estado == "I")
                 {
                     ActivarControles(true);
@@ -668,7 +668,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (cmdTipoCalidad.Enabled == true)
             {
-                if (tramiteInmPruebita == null)
+                if (tramiteInmActual == null)
                 {
                     MessageBox.Show("No existe ningún trámite seleccionado, \r\n No puede seleccionar un tipo de calidad", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     cmdTipoCalidad.SelectedText = "";

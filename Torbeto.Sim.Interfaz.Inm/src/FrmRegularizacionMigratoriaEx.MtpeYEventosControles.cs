@@ -25,7 +25,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // The directorial resolution under ID_DOC_RESOLDIREC is tried first. If it exists but
             // is incomplete, the method fails here and the other document types are never
             // consulted.
-            DocumentoOficial ResolucionDirectoral = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["ID_DOC_RESOLDIREC"].ToString());
+            DocumentoOficial ResolucionDirectoral = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["ID_DOC_RESOLDIREC"].ToString());
 
             if (ResolucionDirectoral != null)
             {
@@ -53,7 +53,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // Second source: the directorial resolution stored under ID_DOC_RESOLDIREC_IN. It
                 // is read only when the first lookup returned null.
-                ResolucionDirectoral = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"].ToString());
+                ResolucionDirectoral = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["ID_DOC_RESOLDIREC_IN"].ToString());
 
                 if (ResolucionDirectoral != null)
                 {
@@ -82,21 +82,21 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // Third source: the management resolutions. The four keys are tried in order
                     // (RESOLGERENC, RESOLGERENC_PTP, RESOLTEMPO_PTP, RESOLTEMPO_PTP_GEN), and the
                     // first non-null result is kept.
-                    ResolucionDirectoral = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["ID_DOC_RESOLGERENC"].ToString());
+                    ResolucionDirectoral = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["ID_DOC_RESOLGERENC"].ToString());
 
                     if (ResolucionDirectoral == null)
                     {
-                        ResolucionDirectoral = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["ID_DOC_RESOLGERENC_PTP"].ToString());
+                        ResolucionDirectoral = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["ID_DOC_RESOLGERENC_PTP"].ToString());
                     }
 
                     if (ResolucionDirectoral == null)
                     {
-                        ResolucionDirectoral = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"].ToString());
+                        ResolucionDirectoral = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP"].ToString());
                     }
 
                     if (ResolucionDirectoral == null)
                     {
-                        ResolucionDirectoral = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmPruebita.NumeroTramite, Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP_GEN"].ToString());
+                        ResolucionDirectoral = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tramiteInmActual.NumeroTramite, Torbeto.Sim.Interfaz.Comun.Globales.ParametroMaestro["ID_DOC_RESOLTEMPO_PTP_GEN"].ToString());
                     }
 
                     // If none of the six lookups finds a document, no message is shown and the
@@ -158,12 +158,12 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void cmdQuitarEntidad_Click(object sender, EventArgs e)
         {
-            if ((tramiteInmPruebita.IdOrganizacion != null) && (ctlCodEntidad.Text != ""))
+            if ((tramiteInmActual.IdOrganizacion != null) && (ctlCodEntidad.Text != ""))
             {
                 // Convert.ToInt32 throws a FormatException if ctlCodEntidad holds non-numeric
                 // text. In that case neither remote call has run yet.
-                Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.TramiteInmDesasociarOrganizacion(Convert.ToInt32(ctlCodEntidad.Text), tramiteInmPruebita.NumeroTramite);
-                Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmPruebita.IdPersona, null, "CAMBIO CAL. MIGRATORIA");
+                Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.TramiteInmDesasociarOrganizacion(Convert.ToInt32(ctlCodEntidad.Text), tramiteInmActual.NumeroTramite);
+                Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmActual.IdPersona, null, "CAMBIO CAL. MIGRATORIA");
                 ctlCodEntidad.Text = "";
                 ctlEntidad.Text = "";
                 MessageBox.Show("La Organización ha sido removida del trámite", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -222,7 +222,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // box is empty.
             if (ctlCodCalmigActual.Text == "") return;
 
-            FrmApelacionTramite _frmApelacion = new FrmApelacionTramite(tramiteInmPruebita.NumeroTramite, 1);
+            FrmApelacionTramite _frmApelacion = new FrmApelacionTramite(tramiteInmActual.NumeroTramite, 1);
             _frmApelacion.ShowDialog();
         }
 
@@ -279,25 +279,25 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // ActualizarTramite runs before the permission check. The case data is therefore
             // refreshed even when the user lacks EDITAR_FC_MTPE.
-            if (tramiteInmPruebita == null)
+            if (tramiteInmActual == null)
             {
                 return;
             }
 
             this.ActualizarTramite();
 
-            if (tramiteInmPruebita != null && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_FC_MTPE", true, true) == true)
+            if (tramiteInmActual != null && Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "EDITAR_FC_MTPE", true, true) == true)
             {
                 // Guid.Empty means the case has no linked person, so the contracts form opens
                 // without a person filter.
-                if (tramiteInmPruebita.IdPersona == System.Guid.Empty)
+                if (tramiteInmActual.IdPersona == System.Guid.Empty)
                 {
                     FrmContratosMTPE frm = new FrmContratosMTPE();
                     frm.ShowDialog();
                 }
                 else
                 {
-                    FrmContratosMTPE frm = new FrmContratosMTPE(tramiteInmPruebita.IdPersona);
+                    FrmContratosMTPE frm = new FrmContratosMTPE(tramiteInmActual.IdPersona);
                     frm.ShowDialog();
                 }
             }
@@ -306,21 +306,21 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void btnObsRevision_Click(object sender, System.EventArgs e)
         {
-            if (tramiteInmPruebita == null)
+            if (tramiteInmActual == null)
             {
                 return;
             }
 
             this.ActualizarTramite();
 
-            if ((tramiteInmPruebita != null))
+            if ((tramiteInmActual != null))
             {
                 string sObservacionMotivo = "";
                 int nIdOperadorDesig = 0;
                 ExpedienteRevisor obExpedienteRevisor = new ExpedienteRevisor();
                 // A missing reviewer record leaves the observation text empty and the designated
                 // operator at 0. A null sObservacionOtro likewise keeps the text empty.
-                obExpedienteRevisor = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.ExpedienteListarRevisorLeer(tramiteInmPruebita.NumeroTramite);
+                obExpedienteRevisor = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.ExpedienteListarRevisorLeer(tramiteInmActual.NumeroTramite);
 
                 if (obExpedienteRevisor == null)
                 {
@@ -337,7 +337,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     nIdOperadorDesig = Convert.ToInt32(obExpedienteRevisor.nIdOperadorDesig);
                 }
 
-                FrmObservacionAllInm _frmObservacion = new FrmObservacionAllInm("Revisores/Evaluadores: Observaciones.   " + tramiteInmPruebita.NumeroTramite, tramiteInmPruebita.IdTipoTramite, (String)sObservacionMotivo, nIdOperadorDesig, "1");
+                FrmObservacionAllInm _frmObservacion = new FrmObservacionAllInm("Revisores/Evaluadores: Observaciones.   " + tramiteInmActual.NumeroTramite, tramiteInmActual.IdTipoTramite, (String)sObservacionMotivo, nIdOperadorDesig, "1");
                 _frmObservacion.ShowDialog();
             }
 
@@ -417,7 +417,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 MessageBox.Show("Primero presione el botón 'Grabar'.!!!", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            FrmRegPersResol _frmRegPersRes = new FrmRegPersResol(tramiteInmPruebita);
+            FrmRegPersResol _frmRegPersRes = new FrmRegPersResol(tramiteInmActual);
             _frmRegPersRes.ShowDialog();
         }
 
@@ -503,9 +503,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void btnRepLegal2_Click(object sender, EventArgs e)
         {
-            // Accessing NumeroTramite throws if tramiteInmPruebita itself is null. Only a null
+            // Accessing NumeroTramite throws if tramiteInmActual itself is null. Only a null
             // case number reaches the else message.
-            if (tramiteInmPruebita.NumeroTramite != null)
+            if (tramiteInmActual.NumeroTramite != null)
             {
                 FrmAgregadoBuscar _frmBuscar = new FrmAgregadoBuscar("I");
                 _frmBuscar.ShowDialog();
@@ -537,7 +537,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdFicha_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita == null)
+            if (tramiteInmActual == null)
             {
                 MessageBox.Show("No existe ningun tramite seleccionado, No puede realizar ninguna Resolución de Gerencia", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -549,7 +549,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 string nroFichaInter = "";
                 DateTime fechaInter = new DateTime();
-                Interfaz.Inm.FrmFichaInterpol frm = new Torbeto.Sim.Interfaz.Inm.FrmFichaInterpol(tramiteInmPruebita);
+                Interfaz.Inm.FrmFichaInterpol frm = new Torbeto.Sim.Interfaz.Inm.FrmFichaInterpol(tramiteInmActual);
                 DialogResult resultadoFicha = frm.ShowDialog();
                 if (resultadoFicha == DialogResult.OK)
                 {
@@ -567,7 +567,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     try
                     {
-                        Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.TramiteInmActualizarDocumentoSalida(tramiteInmPruebita.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INTERPOL"], nroFichaInter, fechaInter);
+                        Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.TramiteInmActualizarDocumentoSalida(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INTERPOL"], nroFichaInter, fechaInter);
                         this.ActualizarTramite();
                     }
                     catch (Exception ex)
@@ -588,12 +588,12 @@ namespace Torbeto.Sim.Interfaz.Inm
             List<LugarEntregaDependencia> _lstLugarEntrega = new List<LugarEntregaDependencia>();
             if (isEditable)
             {
-                _lstLugarEntrega = Globales.ServicioRemoto.LugarEntregaPorDependencia(tramiteInmPruebita.IdDependencia.Trim());
+                _lstLugarEntrega = Globales.ServicioRemoto.LugarEntregaPorDependencia(tramiteInmActual.IdDependencia.Trim());
             }
             else
             {
                 LugarEntregaDependencia _lugarEntrega = new LugarEntregaDependencia();
-                _lugarEntrega = Globales.ServicioRemoto.ObtenerLugarEntrega(tramiteInmPruebita.NumeroTramite);
+                _lugarEntrega = Globales.ServicioRemoto.ObtenerLugarEntrega(tramiteInmActual.NumeroTramite);
 
                 if (_lugarEntrega.IdDependencia != null)
                 {
@@ -618,7 +618,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // The place passed in Dependencia_Mac overrides the default except for dependency
             // "25". For "25" it applies only when VALIDAR_ENTREGA_DEFAULT is "0".
-            if ((!string.IsNullOrEmpty(Dependencia_Mac) && tramiteInmPruebita.IdDependencia.Trim() != "25") || (validaLugarEntrega == "0" && tramiteInmPruebita.IdDependencia.Trim() == "25"))
+            if ((!string.IsNullOrEmpty(Dependencia_Mac) && tramiteInmActual.IdDependencia.Trim() != "25") || (validaLugarEntrega == "0" && tramiteInmActual.IdDependencia.Trim() == "25"))
             {
                 if (!string.IsNullOrEmpty(Dependencia_Mac))
                 {
@@ -637,7 +637,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         public void obtener_lugar_entrega()
         {
             List<LugarEntregaDependencia> _lstLugarEntrega = new List<LugarEntregaDependencia>();
-            _lstLugarEntrega = Globales.ServicioRemoto.LugarEntregaPorDependencia(tramiteInmPruebita.IdDependencia.Trim());
+            _lstLugarEntrega = Globales.ServicioRemoto.LugarEntregaPorDependencia(tramiteInmActual.IdDependencia.Trim());
             LugarEntregaDependencia _lugarEntrega = new LugarEntregaDependencia();
             cmbLugarEntrega.DataSource = _lstLugarEntrega;
             cmbLugarEntrega.ValueMember = "IdLugarEntregaDep";
@@ -704,7 +704,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         // For case type 113, remediation also requires Sw_alerta == 1. Other types
                         // open the remediation form directly.
-                        if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX)
+                        if (tramiteInmActual.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX)
                         {
                             if (Sw_alerta == 1)
                             {
@@ -717,7 +717,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 if (_frmSubSanarAlerta.xTipo == 1)
                                 {
                                     dgvAlertas.DataSource = null;
-                                    List<AlertaTramite> laes = Globales.ServicioRemoto.ListarAlertasTramite(tramiteInmPruebita.NumeroTramite);
+                                    List<AlertaTramite> laes = Globales.ServicioRemoto.ListarAlertasTramite(tramiteInmActual.NumeroTramite);
                                     dgvAlertas.AutoGenerateColumns = default;
                                     dgvAlertas.DataSource = laes;
                                 }
@@ -737,7 +737,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             if (_frmSubSanarAlerta.xTipo == 1)
                             {
                                 dgvAlertas.DataSource = null;
-                                List<AlertaTramite> laes = Globales.ServicioRemoto.ListarAlertasTramite(tramiteInmPruebita.NumeroTramite);
+                                List<AlertaTramite> laes = Globales.ServicioRemoto.ListarAlertasTramite(tramiteInmActual.NumeroTramite);
                                 dgvAlertas.AutoGenerateColumns = default;
                                 dgvAlertas.DataSource = laes;
                             }

@@ -308,7 +308,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The service is queried only while nothing is cached.
             if (verificacionAntecedentesResult == null)
-                verificacionAntecedentesResult = Globales.ServicioRemoto.getConsultaVerificacionPorTramiteDetallado(tramiteInmPruebita.NumeroTramite, "4");
+                verificacionAntecedentesResult = Globales.ServicioRemoto.getConsultaVerificacionPorTramiteDetallado(tramiteInmActual.NumeroTramite, "4");
             // The empty alerts grid is checked after the fetch, so the fetch above runs even when
             // the click ends here.
             if (verificacionAntecedentesResult == null || dgvAlertas.Rows.Count <= 0)
@@ -317,9 +317,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             // replaces the cached value, so the report reflects the current state. This also
             // happens right after the fetch above when the cache was empty. All other types print
             // the cached result.
-            if (tramiteInmPruebita.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX)
+            if (tramiteInmActual.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.REG_MIGRA_EX)
             {
-                VerificacionAntecedentesInm antecedentesInm = Globales.ServicioRemoto.getConsultaVerificacionPorTramiteDetallado(tramiteInmPruebita.NumeroTramite, "4");
+                VerificacionAntecedentesInm antecedentesInm = Globales.ServicioRemoto.getConsultaVerificacionPorTramiteDetallado(tramiteInmActual.NumeroTramite, "4");
                 verificacionAntecedentesResult = antecedentesInm;
                 mostrarReporteAntecedentesInm(verificacionAntecedentesResult);
             }
@@ -334,7 +334,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void btnRevDoc_Click(object sender, EventArgs e)
         {
-            FrmVisualizadorRequisitoExpediente requisitoExpediente = new FrmVisualizadorRequisitoExpediente(tramiteInmPruebita.NumeroTramite);
+            FrmVisualizadorRequisitoExpediente requisitoExpediente = new FrmVisualizadorRequisitoExpediente(tramiteInmActual.NumeroTramite);
             requisitoExpediente.ShowDialog();
             ValidarRevDoc();
         }
@@ -345,7 +345,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void ValidarRevDoc()
         {
-            if (Globales.ServicioRemoto.TramiteValidarEstatusSubsanacion(tramiteInmPruebita.NumeroTramite))
+            if (Globales.ServicioRemoto.TramiteValidarEstatusSubsanacion(tramiteInmActual.NumeroTramite))
             {
                 timer1.Start();
             }
@@ -386,7 +386,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void rbtObservado_Click(object sender, EventArgs e)
         {
-            Torbeto.Sim.Entidad.Extranjero extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPruebita.IdPersona);
+            Torbeto.Sim.Entidad.Extranjero extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmActual.IdPersona);
             if (extranjero == null)
             {
                 MessageBox.Show("Debe registrar los datos del ciudadano Extranjero", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -418,7 +418,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     rbtSubsanado.Enabled = true;
                     // The controls are updated before this call, so they already show the flagged
                     // state when it runs. Status 0 marks the flagged notification.
-                    Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
+                    Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmActual.IdTipoTramite, tramiteInmActual.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
                     bFlag = false;
                 }
                 else
@@ -441,7 +441,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // This notification is sent before the controls change, the reverse of the order
                 // used for the flagged option.
-                Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
+                Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmActual.IdTipoTramite, tramiteInmActual.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
                 rbtObservado.Checked = false;
                 rbtSubsanado.Checked = true;
                 rbtSubsanado.BackColor = Color.YellowGreen;

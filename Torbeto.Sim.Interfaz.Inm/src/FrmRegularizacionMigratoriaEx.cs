@@ -60,7 +60,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // control's Tag, not its displayed text.
                         m_cambioCalidad.IdCalAnterior = Convert.ToInt32(m_persona.IdCalidad);
                         m_cambioCalidad.IdCalSolicitada = Convert.ToInt32(ctlCodCalmigNueva.Tag);
-                        m_cambioCalidad.NumeroTramite = tramiteInmPruebita.NumeroTramite.ToString();
+                        m_cambioCalidad.NumeroTramite = tramiteInmActual.NumeroTramite.ToString();
 
                         // The approval date is optional; an unparsable or empty box stores null
                         // instead of failing.
@@ -258,7 +258,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         CambioCalMig m_cambioCalidad = new CambioCalMig();
                         m_cambioCalidad.IdCalAnterior = Convert.ToInt32(m_persona.IdCalidad);
                         m_cambioCalidad.IdCalSolicitada = Convert.ToInt32(ctlCodCalmigNueva.Tag);
-                        m_cambioCalidad.NumeroTramite = tramiteInmPruebita.NumeroTramite.ToString();
+                        m_cambioCalidad.NumeroTramite = tramiteInmActual.NumeroTramite.ToString();
                         // FechaCambioCalidad is set only when the record is new; updates keep the
                         // stored value.
                         m_cambioCalidad.FechaCambioCalidad =  hoy;
@@ -410,7 +410,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     // Reloads the status data from the saved case before the stay expiry is
                     // updated.
-                    CargarDatosCalidad(tramiteInmPruebita);
+                    CargarDatosCalidad(tramiteInmActual);
 
                     if (ctlFecha.Visible)
                     {
@@ -436,8 +436,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {                 
                     // Links the organization to the case first, then records it on the foreigner
                     // with the reason text.
-                    Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(int.Parse(ctlCodEntidad.Text), tramiteInmPruebita.NumeroTramite);
-                    Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmPruebita.IdPersona, int.Parse(ctlCodEntidad.Text), "CAMBIO CAL. MIGRATORIA");
+                    Globales.ServicioRemoto.TramiteInmAsociarOrganizacion(int.Parse(ctlCodEntidad.Text), tramiteInmActual.NumeroTramite);
+                    Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmActual.IdPersona, int.Parse(ctlCodEntidad.Text), "CAMBIO CAL. MIGRATORIA");
                 }
                 if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_INTERPOL"])
                     && m_etapaActual.Estado == "I")
@@ -480,12 +480,12 @@ namespace Torbeto.Sim.Interfaz.Inm
             // The routing sheet opens only for operators with the CONSHOJARUTA permission.
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSHOJARUTA", true, true))
             {
-                if (tramiteInmPruebita != null)
+                if (tramiteInmActual != null)
                 {
                     // Re-reads the case so the sheet shows current stages rather than the cached
                     // copy. The field is replaced by the fresh read.
-                    tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-                    FrmHojaRuta frm = new FrmHojaRuta(tramiteInmPruebita);
+                    tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                    FrmHojaRuta frm = new FrmHojaRuta(tramiteInmActual);
                     frm.ShowDialog();
                 }
             }
@@ -499,20 +499,20 @@ namespace Torbeto.Sim.Interfaz.Inm
             switch (TabCCM.SelectedTab.Name)
             {
                 case "tabPage1":
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
                         ActualizarTramite();
-                        userTramite1.CargarEtapas(tramiteInmPruebita);
+                        userTramite1.CargarEtapas(tramiteInmActual);
                     }
                     break;
                 case "tabPage2":
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
                         ActualizarTramite();
-                        userEtapas1.CargarEtapas(tramiteInmPruebita);
+                        userEtapas1.CargarEtapas(tramiteInmActual);
                         // Any case state other than "P" puts the case, beneficiary, stages and
                         // payments controls into read-only mode.
-                        if (tramiteInmPruebita.EstadoActual != "P")
+                        if (tramiteInmActual.EstadoActual != "P")
                         {
                             userTramite1.ActivarControlesporEstado(false);
                             userBeneficiario1.ActivarControlesporEstado(false);
@@ -529,20 +529,20 @@ namespace Torbeto.Sim.Interfaz.Inm
                     break;
                 case "tabPage3":
 
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
                         // Cases saved under REGULARIZA RESIDENCIA load payments through the RRE
                         // variant. Stages are reloaded afterwards because that load can change
                         // them.
                         if (m_CCM != null && m_CCM.RegularResidencia)
                         {
-                            userPagos1.RRECargarPagos(tramiteInmPruebita, cmdTipoCalidad.Text, false, 0, true);
+                            userPagos1.RRECargarPagos(tramiteInmActual, cmdTipoCalidad.Text, false, 0, true);
                             ActualizarTramite();
-                            userTramite1.CargarEtapas(tramiteInmPruebita);
+                            userTramite1.CargarEtapas(tramiteInmActual);
                         }
                         else
                         {
-                            userPagos1.CargarPagos(tramiteInmPruebita, cmdTipoCalidad.Text, false, 0);
+                            userPagos1.CargarPagos(tramiteInmActual, cmdTipoCalidad.Text, false, 0);
                         }
                     } 
                     else

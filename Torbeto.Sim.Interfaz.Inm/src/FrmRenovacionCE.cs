@@ -31,7 +31,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private ModificacionRce DatoEliminar = new ModificacionRce();
         private string numB1 = "";
 
-        private TramiteInm tramiteInmPruebita;
+        private TramiteInm tramiteInmActual;
         private CarnetExtranjeria v_carnetExtranjeria;
         private Persona Beneficiario;
         private EtapaTramiteInm m_etapaActual;
@@ -1289,9 +1289,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         public void BloquarDatosObservados_3_Obs()
         {
-            if (tramiteInmPruebita.EstadoActual == "P")
+            if (tramiteInmActual.EstadoActual == "P")
             {
-                m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
                 if (m_etapaActual.IdEtapa == 12 || m_etapaActual.IdEtapa == 28 || m_etapaActual.IdEtapa == 15) //VAL_ETA3-2  VAL_ETA8-4
                 {
                     groupBox1.Enabled = true;
@@ -1312,10 +1312,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador,
               "CONSREQUISITOS", true, true))
             {
-                if (tramiteInmPruebita != null && Beneficiario != null)
+                if (tramiteInmActual != null && Beneficiario != null)
                 {
                     FrmRequisito frmResultado =
-                      new FrmRequisito(tramiteInmPruebita.NumeroTramite,
+                      new FrmRequisito(tramiteInmActual.NumeroTramite,
                       Beneficiario.IdCalidad, false);
 
                     frmResultado.ShowDialog();
@@ -1325,9 +1325,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void CmdDocumentoAdjuntoAgencia_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
-                FrmDocumentosAdjuntos frmResultado = new FrmDocumentosAdjuntos(tramiteInmPruebita.NumeroTramite);
+                FrmDocumentosAdjuntos frmResultado = new FrmDocumentosAdjuntos(tramiteInmActual.NumeroTramite);
                 frmResultado.ShowDialog();
             }
         }
@@ -1337,9 +1337,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador,
               "CONSHOJARUTA", true, true))
             {
-                if (tramiteInmPruebita != null)
+                if (tramiteInmActual != null)
                 {
-                    FrmHojaRuta frmResultado = new FrmHojaRuta(tramiteInmPruebita);
+                    FrmHojaRuta frmResultado = new FrmHojaRuta(tramiteInmActual);
                     frmResultado.ShowDialog();
                 }
             }
@@ -1350,7 +1350,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void cmdDenegar_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
                 if (MessageBox.Show("Desea Denegar Tramite de Renovacion de Carnet de Extranjeria ... ?",
                 "Mensaje:", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
@@ -1360,8 +1360,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 try
                 {
-                    Globales.ServicioRemoto.TramiteInmCulminarRenovacionCE(tramiteInmPruebita.NumeroTramite, "D");
-                    MessageBox.Show("El Tramite Nº " + tramiteInmPruebita.NumeroTramite + "a sido Denegado",
+                    Globales.ServicioRemoto.TramiteInmCulminarRenovacionCE(tramiteInmActual.NumeroTramite, "D");
+                    MessageBox.Show("El Tramite Nº " + tramiteInmActual.NumeroTramite + "a sido Denegado",
                     "Informa", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 catch (Exception ex)
@@ -1376,7 +1376,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void cmdDesestimar_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
                 if (MessageBox.Show("Desea Desistir el Trámite de Duplicado de Carné de Extranjería ... ?",
                   "Mensaje:", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
@@ -1386,8 +1386,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 try
                 {
-                    Globales.ServicioRemoto.TramiteInmCulminarRenovacionCE(tramiteInmPruebita.NumeroTramite, "E");
-                    MessageBox.Show("El Trámite Nº " + tramiteInmPruebita.NumeroTramite + "a sido Desistido",
+                    Globales.ServicioRemoto.TramiteInmCulminarRenovacionCE(tramiteInmActual.NumeroTramite, "E");
+                    MessageBox.Show("El Trámite Nº " + tramiteInmActual.NumeroTramite + "a sido Desistido",
                       "Informa", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 catch (Exception ex)
@@ -1714,7 +1714,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             switch (tabModRCE.SelectedTab.Name)
             {
                 case "PageRegistro":
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
                         // Coming back to the registration tab reloads the case from the server and
                         // repeats the full load in UT_TramiteCargado.
@@ -1722,23 +1722,23 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     break;
                 case "PageEtapa":
-                    if (tramiteInmPruebita == null)
+                    if (tramiteInmActual == null)
                     {
                         tabModRCE.SelectedIndex = 0;
                         MessageBox.Show("No hay un trámite seleccionado, no se puede mostrar las Etapas",
                           "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         break;
                     }
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
-                        UE.CargarEtapas(tramiteInmPruebita);
+                        UE.CargarEtapas(tramiteInmActual);
                         // Payments are loaded together with the stages because UE_ValidarPagos
                         // asks UP whether all payments are in.
-                        UP.CargarPagos(tramiteInmPruebita, "", false, 0);
+                        UP.CargarPagos(tramiteInmActual, "", false, 0);
                     }
                     // Si el trámite está CULMINADO O CANCELADO, no se puede modificar ninguna etapa,
                     // no se pueden grabar pagos y la ordenes de cobranza cambia a solo lectura.
-                    if (tramiteInmPruebita.EstadoActual != "P")
+                    if (tramiteInmActual.EstadoActual != "P")
                     {
                         UT.ActivarControlesporEstado(false);
                         UB.ActivarControlesporEstado(false);
@@ -1747,15 +1747,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     break;
                 case "PagePago":
-                    if (tramiteInmPruebita == null)
+                    if (tramiteInmActual == null)
                     {
                         tabModRCE.SelectedIndex = 0;
                         MessageBox.Show("No hay un trámite seleccionado, no se puede mostrar los Pagos",
                           "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
-                        UP.CargarPagos(tramiteInmPruebita, "", false, 0);
+                        UP.CargarPagos(tramiteInmActual, "", false, 0);
                     }
                     break;
             }
@@ -1783,7 +1783,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             UE.InicializarVariablesEtapas();
             UP.InicializarVariablesPagos();
 
-            this.tramiteInmPruebita = null;
+            this.tramiteInmActual = null;
             this.DatoEliminar = null;
             this.Beneficiario = null;
             lblF12.Visible = false;
@@ -1810,19 +1810,19 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void UT_TramiteCargado(object sender, TramiteInm m_tramiteInm)
         {
-            tramiteInmPruebita = m_tramiteInm;
-            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmPruebita.IdPersona);
-            if (tramiteInmPruebita != null)
+            tramiteInmActual = m_tramiteInm;
+            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
+            if (tramiteInmActual != null)
             {
-                UB.CargarDatosPersona(tramiteInmPruebita);
-                m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
+                UB.CargarDatosPersona(tramiteInmActual);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
                 UB.CargarEtapa(m_etapaActual);
                 HabilitaNroPreImpreso(m_etapaActual);
                                
                 Tramites_Observados_Subsanados_Datos_Biometricos();
                 BloquarDatosObservados_3_Obs();
 
-                CargarDatosCarExt(tramiteInmPruebita.IdPersona);
+                CargarDatosCarExt(tramiteInmActual.IdPersona);
 
                 CargarGridDatosMod();
 
@@ -1839,7 +1839,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     ModoLecturaGrupoModificacionDatos(true);
                     List<DocumentoAdjunto> lDocAdjunto =
-                      Globales.ServicioRemoto.ListarDocuAdjTramiteSinRequisito(2, tramiteInmPruebita.NumeroTramite);
+                      Globales.ServicioRemoto.ListarDocuAdjTramiteSinRequisito(2, tramiteInmActual.NumeroTramite);
                     if (lDocAdjunto.Count > 0)
                     { ModoLecturaGrupoModificacionDatos(false); }
                 }
@@ -1852,7 +1852,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
                 //SI  EL TRÁMITE ESTA CULMINADO, CANCELADO,... NO SE PUEDE MODIFICAR NADA
-                if (tramiteInmPruebita.EstadoActual != "P")
+                if (tramiteInmActual.EstadoActual != "P")
                 {
                     UT.ActivarControlesporEstado(false);
                     UB.ActivarControlesporEstado(false);
@@ -1863,7 +1863,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 //SI EL TRAMITE ESTA PENDIENTE, SE PUEDE MODIFICAR
                 // VALIDACION: ETAPA ASOCIAR Y PENDIENTE: BOTON ASOCIAR BENEFICIARIO HABILITADO
-                if (tramiteInmPruebita.EstadoActual == "P")
+                if (tramiteInmActual.EstadoActual == "P")
                 {
                     if ((m_etapaActual.IdEtapa == (Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]))
                          && m_etapaActual.Estado == "I"))//ASOCIA Y PENDIENTE, BOTON ASOCIAR HABILITA
@@ -2035,9 +2035,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // The case is re-read from the server so the current stage is worked out from
                 // fresh data rather than the copy held by the form.
-                tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(
-                  tramiteInmPruebita.NumeroTramite, false);
-                m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(
+                  tramiteInmActual.NumeroTramite, false);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
 
                 UE.CargarEtapas(tramiteInm);
                 UE.AprobarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
@@ -2049,15 +2049,15 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (tramiteInm != null)
             {
-                tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(
-                  tramiteInmPruebita.NumeroTramite, false);
-                m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(
+                  tramiteInmActual.NumeroTramite, false);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
 
                 // Finishing stage 22 requires a passing biometric check before anything else is
                 // registered.
                 if (m_etapaActual.IdEtapa == 22 && m_etapaActual.Estado == "F")
                 {
-                    if (!mtd_validacion_biometrica(tramiteInmPruebita.NumeroTramite))
+                    if (!mtd_validacion_biometrica(tramiteInmActual.NumeroTramite))
                     {
                         MessageBox.Show("Validacion biometrica Incorrecta", "Mensaje",
                             MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -2089,7 +2089,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             if (habilita_lect_biometrica == 1)
             {
-                Persona beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmPruebita.IdPersona);
+                Persona beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
 
                 Dictionary<string, byte[]> lhuellas = Globales.ServicioRemoto.MCMImagenBuscarUltimasPorIdPersona(beneficiario.IdPersona, beneficiario.CodAnterior, beneficiario.IdPaisNacionalidad);
                 if (lhuellas.ContainsKey("F"))
@@ -2101,7 +2101,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     lhuellas.Clear();
                     lhuellas = null;
 
-                    FrmValidarHuellasEntregaCE frm_valida_huellas = new FrmValidarHuellasEntregaCE(beneficiario.IdPersona.ToString(), huellaFoto, tramiteInmPruebita, 1, beneficiario);
+                    FrmValidarHuellasEntregaCE frm_valida_huellas = new FrmValidarHuellasEntregaCE(beneficiario.IdPersona.ToString(), huellaFoto, tramiteInmActual, 1, beneficiario);
                     frm_valida_huellas.ShowDialog();
 
                     if (!frm_valida_huellas.match_huella)
@@ -2121,7 +2121,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void UB_TramiteCargado(object sender, TramiteInm tramiteInm)
         {
-            this.tramiteInmPruebita = tramiteInm;
+            this.tramiteInmActual = tramiteInm;
         }
 
         /// <summary>
@@ -2273,7 +2273,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 && etapaActual.Estado == "F") // finaliza etapa
             {
                 List<ModificacionRce> lModRce =
-                  new List<ModificacionRce>(Globales.ServicioRemoto.ModificacionRceListarPorTramite(tramiteInmPruebita.NumeroTramite));
+                  new List<ModificacionRce>(Globales.ServicioRemoto.ModificacionRceListarPorTramite(tramiteInmActual.NumeroTramite));
 
                 bool datoPasaporteModificado = false;
 
@@ -2296,7 +2296,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
 
                     List<DocPersona> lDocPersona =
-                      Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(tramiteInmPruebita.IdPersona);
+                      Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(tramiteInmActual.IdPersona);
 
                     if (lDocPersona.Count > 0)
                     {
@@ -2308,7 +2308,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             if (docPersona.IdDocumento == "PAS")
                             {
                                 Globales.ServicioRemoto.DocumentoPersonaActualizarNum(
-                                  tramiteInmPruebita.IdPersona, "PAS", docPersona.Numero, docPersona.Numero, false);
+                                  tramiteInmActual.IdPersona, "PAS", docPersona.Numero, docPersona.Numero, false);
 
                                 if (docPersona.Numero == numPasaporte)
                                 {
@@ -2327,7 +2327,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // moved the whole case to "A". numPasaporte is only non-empty when the modification
             // stage finished in this same call.
             TramiteInm t_inm = Globales.ServicioRemoto.TramiteInmLeer(
-              tramiteInmPruebita.NumeroTramite, false);
+              tramiteInmActual.NumeroTramite, false);
 
             if (t_inm.EstadoActual == "A")
             {
@@ -2338,19 +2338,19 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // identity document is then set to the new number.
                     if (!encontroPasaporte)
                     {
-                        Globales.ServicioRemoto.DocumentoRegistrar(tramiteInmPruebita.IdPersona, "PAS",
+                        Globales.ServicioRemoto.DocumentoRegistrar(tramiteInmActual.IdPersona, "PAS",
                           numPasaporte.Trim(), true);
                     }
 
                     if (encontroPasaporte)
                     {
                         Globales.ServicioRemoto.DocumentoPersonaActualizarNum(
-                          tramiteInmPruebita.IdPersona, "PAS", numPasaporte.Trim(),
+                          tramiteInmActual.IdPersona, "PAS", numPasaporte.Trim(),
                           numPasaporte.Trim(), true);
                     }
 
                     Globales.ServicioRemoto.PersonaActualizaDocumentoIdentidad(
-                      tramiteInmPruebita.IdPersona, "PAS", numPasaporte.Trim());
+                      tramiteInmActual.IdPersona, "PAS", numPasaporte.Trim());
                 }
 
                 UT.ActualilizarEstadoTramite();
@@ -2382,12 +2382,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void UE_TramiteInmDatos(object sender, TramiteInm tramiteInm)
         {
-            tramiteInmPruebita = tramiteInm;
+            tramiteInmActual = tramiteInm;
             UT.ActualilizarEstadoTramite();
             UT.ActivarControlesporEstado(false);
-            UB.CargarDatosPersona(tramiteInmPruebita);
+            UB.CargarDatosPersona(tramiteInmActual);
             UB.ActivarControlesporEstado(false);
-            CargarDatosCarExt(tramiteInmPruebita.IdPersona);
+            CargarDatosCarExt(tramiteInmActual.IdPersona);
 
             UE.ControlEtapaModoLectura(true);
             UP.ControlPagoModoLectura(true);
@@ -2550,7 +2550,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             try
             {
                 List<ModificacionRce> LModRce =
-                  new List<ModificacionRce>(Globales.ServicioRemoto.ModificacionRceListarPorTramite(tramiteInmPruebita.NumeroTramite));
+                  new List<ModificacionRce>(Globales.ServicioRemoto.ModificacionRceListarPorTramite(tramiteInmActual.NumeroTramite));
 
                 DatosModbindingSource.DataSource = LModRce;
             }
@@ -2649,7 +2649,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
 
                     }
-                    m_DatoRce.NumeroTramite = tramiteInmPruebita.NumeroTramite;
+                    m_DatoRce.NumeroTramite = tramiteInmActual.NumeroTramite;
                     m_DatoRce.DatoNuevo = nuevo_valor;
                     m_DatoRce.DatoAnterior = antiguo_valor;
                     m_DatoRce.NombreCampo = campo;
@@ -2658,10 +2658,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     // There is at most one row per case and IdDato. If a row already exists, it is
                     // replaced with the new value and the server is given the stored row as well.
-                    if (Globales.ServicioRemoto.ModificacionRceExiste(tramiteInmPruebita.NumeroTramite, m_DatoRce.IdDato))
+                    if (Globales.ServicioRemoto.ModificacionRceExiste(tramiteInmActual.NumeroTramite, m_DatoRce.IdDato))
                     {
                         List<ModificacionRce> dato =
-                          Globales.ServicioRemoto.ModificacionRceListarPorTramite(tramiteInmPruebita.NumeroTramite);
+                          Globales.ServicioRemoto.ModificacionRceListarPorTramite(tramiteInmActual.NumeroTramite);
                         foreach (ModificacionRce datosRce in dato)
                         {
                             if (m_DatoRce.IdDato == datosRce.IdDato)
@@ -2702,11 +2702,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void ActualizarTramite()
         {
-            tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-            m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
-            UT_TramiteCargado(UT, tramiteInmPruebita);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+            m_etapaActual = UE.EtapaActual(tramiteInmActual);
+            UT_TramiteCargado(UT, tramiteInmActual);
             UT.ActualilizarEstadoTramite();
-            UT.CargarEtapas(tramiteInmPruebita);
+            UT.CargarEtapas(tramiteInmActual);
         }
 
         /// <summary>
@@ -3110,7 +3110,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool ValidarImpresion()
         {
             List<ImpresionRce> lImpresion =
-              Globales.ServicioRemoto.ImpresionRceListarNumTram("C", "I", tramiteInmPruebita.NumeroTramite);
+              Globales.ServicioRemoto.ImpresionRceListarNumTram("C", "I", tramiteInmActual.NumeroTramite);
 
             if (lImpresion.Count == 0)
             {
@@ -3153,7 +3153,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 else
                 {
-                    FrmListarFamiliarModRCE frmListFamAceptModRCE = new FrmListarFamiliarModRCE(tramiteInmPruebita.NumeroTramite);
+                    FrmListarFamiliarModRCE frmListFamAceptModRCE = new FrmListarFamiliarModRCE(tramiteInmActual.NumeroTramite);
                     frmListFamAceptModRCE.Show();
                 }
             }
@@ -3173,7 +3173,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             try
             {
                 byte[] documentoPdf =
-                  Globales.ServicioRemoto.DevuelveDocumentoRequisito("01", tramiteInmPruebita.NumeroTramite, sIdDato);
+                  Globales.ServicioRemoto.DevuelveDocumentoRequisito("01", tramiteInmActual.NumeroTramite, sIdDato);
 
                 if (documentoPdf != null)
                 {
@@ -3249,7 +3249,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             try
             {
                 carnet =
-                  Globales.ServicioRemoto.CarnetExtranjeriaLeerTramite(tramiteInmPruebita.IdPersona);
+                  Globales.ServicioRemoto.CarnetExtranjeriaLeerTramite(tramiteInmActual.IdPersona);
                 if (carnet == null) { return false; }
                 trTemp = Globales.ServicioRemoto.TramiteLeer(carnet.NumeroTramite);
                 if (trTemp.IdMotivoCancelacion == null)
@@ -3276,7 +3276,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
 
                 tramite_inm =
-                    Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+                    Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
 
                 // tr_carne is the case behind the first card that is delivered, printed and not
                 // cancelled. It is null when no such card exists.
@@ -3321,52 +3321,52 @@ namespace Torbeto.Sim.Interfaz.Inm
                     preImpresion.FechaCaducidad = ((DateTime)(fecha)).AddYears(4);
                 }
 
-                preImpresion.Automatico = tramiteInmPruebita.Automatico;
-                preImpresion.Cancelado = tramiteInmPruebita.Cancelado;
-                preImpresion.Completo = tramiteInmPruebita.Completo;
-                preImpresion.Culminado = tramiteInmPruebita.Culminado;
-                preImpresion.Torbeto = tramiteInmPruebita.Torbeto;
-                preImpresion.Errado = tramiteInmPruebita.Errado;
-                preImpresion.EstadoActual = tramiteInmPruebita.EstadoActual;
-                preImpresion.EtapaTramite = tramiteInmPruebita.EtapaTramite;
-                preImpresion.FechaDocSalida = tramiteInmPruebita.FechaDocSalida;
-                preImpresion.FechaFin = tramiteInmPruebita.FechaFin;
-                preImpresion.FechaHora = tramiteInmPruebita.FechaHora;
-                preImpresion.FechaHoraReg = tramiteInmPruebita.FechaHoraReg;
-                preImpresion.Gratuito = tramiteInmPruebita.Gratuito;
-                preImpresion.IdAreaActual = tramiteInmPruebita.IdAreaActual;
-                preImpresion.IdDepActual = tramiteInmPruebita.IdDepActual;
-                preImpresion.IdDependencia = tramiteInmPruebita.IdDependencia;
-                preImpresion.IdDepOrigen = tramiteInmPruebita.IdDepOrigen;
-                preImpresion.IdDocGarante = tramiteInmPruebita.IdDocGarante;
-                preImpresion.IdDocRepresentante = tramiteInmPruebita.IdDocRepresentante;
-                preImpresion.IdDocSalida = tramiteInmPruebita.IdDocSalida;
-                preImpresion.IdEtapaActual = tramiteInmPruebita.IdEtapaActual;
-                preImpresion.IdGarante = tramiteInmPruebita.IdGarante;
-                preImpresion.IdMotivoCancelacion = tramiteInmPruebita.IdMotivoCancelacion;
-                preImpresion.IdMotivoTramite = tramiteInmPruebita.IdMotivoTramite;
-                preImpresion.IdMovMigratorio = tramiteInmPruebita.IdMovMigratorio;
-                preImpresion.IdOrganizacion = tramiteInmPruebita.IdOrganizacion;
-                preImpresion.IdPersona = tramiteInmPruebita.IdPersona;
-                preImpresion.IdRepresentante = tramiteInmPruebita.IdRepresentante;
-                preImpresion.IdTipoTramite = tramiteInmPruebita.IdTipoTramite;
-                preImpresion.IdTramiteActual = tramiteInmPruebita.IdTramiteActual;
-                preImpresion.IdUltimaEtapa = tramiteInmPruebita.IdUltimaEtapa;
-                preImpresion.IdUltimoEvento = tramiteInmPruebita.IdUltimoEvento;
-                preImpresion.IdUltTipoEvento = tramiteInmPruebita.IdUltTipoEvento;
-                preImpresion.IdUsrActual = tramiteInmPruebita.IdUsrActual;
-                preImpresion.IdUsrDigita = tramiteInmPruebita.IdUsrDigita;
-                preImpresion.Imagenes = tramiteInmPruebita.Imagenes;
-                preImpresion.ImportadoProv = tramiteInmPruebita.ImportadoProv;
-                preImpresion.NroDocGarante = tramiteInmPruebita.NroDocGarante;
-                preImpresion.NroDocRepresentante = tramiteInmPruebita.NroDocRepresentante;
-                preImpresion.NroDocSalida = tramiteInmPruebita.NroDocSalida;
+                preImpresion.Automatico = tramiteInmActual.Automatico;
+                preImpresion.Cancelado = tramiteInmActual.Cancelado;
+                preImpresion.Completo = tramiteInmActual.Completo;
+                preImpresion.Culminado = tramiteInmActual.Culminado;
+                preImpresion.Torbeto = tramiteInmActual.Torbeto;
+                preImpresion.Errado = tramiteInmActual.Errado;
+                preImpresion.EstadoActual = tramiteInmActual.EstadoActual;
+                preImpresion.EtapaTramite = tramiteInmActual.EtapaTramite;
+                preImpresion.FechaDocSalida = tramiteInmActual.FechaDocSalida;
+                preImpresion.FechaFin = tramiteInmActual.FechaFin;
+                preImpresion.FechaHora = tramiteInmActual.FechaHora;
+                preImpresion.FechaHoraReg = tramiteInmActual.FechaHoraReg;
+                preImpresion.Gratuito = tramiteInmActual.Gratuito;
+                preImpresion.IdAreaActual = tramiteInmActual.IdAreaActual;
+                preImpresion.IdDepActual = tramiteInmActual.IdDepActual;
+                preImpresion.IdDependencia = tramiteInmActual.IdDependencia;
+                preImpresion.IdDepOrigen = tramiteInmActual.IdDepOrigen;
+                preImpresion.IdDocGarante = tramiteInmActual.IdDocGarante;
+                preImpresion.IdDocRepresentante = tramiteInmActual.IdDocRepresentante;
+                preImpresion.IdDocSalida = tramiteInmActual.IdDocSalida;
+                preImpresion.IdEtapaActual = tramiteInmActual.IdEtapaActual;
+                preImpresion.IdGarante = tramiteInmActual.IdGarante;
+                preImpresion.IdMotivoCancelacion = tramiteInmActual.IdMotivoCancelacion;
+                preImpresion.IdMotivoTramite = tramiteInmActual.IdMotivoTramite;
+                preImpresion.IdMovMigratorio = tramiteInmActual.IdMovMigratorio;
+                preImpresion.IdOrganizacion = tramiteInmActual.IdOrganizacion;
+                preImpresion.IdPersona = tramiteInmActual.IdPersona;
+                preImpresion.IdRepresentante = tramiteInmActual.IdRepresentante;
+                preImpresion.IdTipoTramite = tramiteInmActual.IdTipoTramite;
+                preImpresion.IdTramiteActual = tramiteInmActual.IdTramiteActual;
+                preImpresion.IdUltimaEtapa = tramiteInmActual.IdUltimaEtapa;
+                preImpresion.IdUltimoEvento = tramiteInmActual.IdUltimoEvento;
+                preImpresion.IdUltTipoEvento = tramiteInmActual.IdUltTipoEvento;
+                preImpresion.IdUsrActual = tramiteInmActual.IdUsrActual;
+                preImpresion.IdUsrDigita = tramiteInmActual.IdUsrDigita;
+                preImpresion.Imagenes = tramiteInmActual.Imagenes;
+                preImpresion.ImportadoProv = tramiteInmActual.ImportadoProv;
+                preImpresion.NroDocGarante = tramiteInmActual.NroDocGarante;
+                preImpresion.NroDocRepresentante = tramiteInmActual.NroDocRepresentante;
+                preImpresion.NroDocSalida = tramiteInmActual.NroDocSalida;
                 preImpresion.NumeroTramite = carnet.NumeroTramite;
-                preImpresion.NumeroTramiteOrigen = tramiteInmPruebita.NumeroTramiteOrigen;
-                preImpresion.Observaciones = tramiteInmPruebita.Observaciones;
-                preImpresion.Pagos = tramiteInmPruebita.Pagos;
-                preImpresion.Retenido = tramiteInmPruebita.Retenido;
-                preImpresion.NumTramiteDup = tramiteInmPruebita.NumeroTramite;
+                preImpresion.NumeroTramiteOrigen = tramiteInmActual.NumeroTramiteOrigen;
+                preImpresion.Observaciones = tramiteInmActual.Observaciones;
+                preImpresion.Pagos = tramiteInmActual.Pagos;
+                preImpresion.Retenido = tramiteInmActual.Retenido;
+                preImpresion.NumTramiteDup = tramiteInmActual.NumeroTramite;
 
                 Globales.ServicioRemoto.TramiteInmPreImpresionCE(preImpresion, Globales.DependenciaConfigurada);
 
@@ -3390,7 +3390,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 MessageBox.Show("Debe ingresar el N° Pre Impreso", "SIM-INM", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            string ultimoDocGenerado = UltimoDocumentoGenerado(tramiteInmPruebita.IdPersona);
+            string ultimoDocGenerado = UltimoDocumentoGenerado(tramiteInmActual.IdPersona);
             if (ultimoDocGenerado == "CE" || ultimoDocGenerado == "CEE")
             {
                 MotivoActualizacionCE m_motivo = new MotivoActualizacionCE();
@@ -3490,7 +3490,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // goes ahead.
                     if (Globales.ServicioRemoto.CarnetExtranjeriaBuscarNroPreImpreso(txtNumPreImpreso.Text.Trim()) == 0)
                     {
-                        CarnetExtranjeria carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmPruebita.NumeroTramite);
+                        CarnetExtranjeria carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmActual.NumeroTramite);
                         int nActualiza = Globales.ServicioRemoto.CarnetExtranjeriaUpdateNroPreImpreso(carnetExtranjeria.IdCarnet, txtNumPreImpreso.Text.Trim());
                         if (nActualiza <= 0)
                         {
@@ -3552,8 +3552,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             if (Result == DialogResult.Yes)
             {
-                Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite,
-                    tramiteInmPruebita.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
+                Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmActual.IdTipoTramite,
+                    tramiteInmActual.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
 
                 rbtObservado.Checked = false;
                 rbtSubsanado.Checked = true;
@@ -3579,7 +3579,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void rbtObservado_Click(object sender, EventArgs e)
         {
-            Extranjero extrangeroObs = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPruebita.IdPersona);
+            Extranjero extrangeroObs = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmActual.IdPersona);
 
             if (extrangeroObs == null)
             {
@@ -3619,8 +3619,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 rbtObservado.Enabled = false;
                 rbtSubsanado.Enabled = true;
 
-                Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmPruebita.IdTipoTramite,
-                    tramiteInmPruebita.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
+                Globales.ServicioRemoto.RegistroEnvioNotificacion(tramiteInmActual.IdTipoTramite,
+                    tramiteInmActual.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
 
                 bFlag = false;
             }

@@ -89,7 +89,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // Printing is limited to cases whose number starts with the configured dependency's
             // two-character prefix. A case number shorter than two characters throws here.
-            if (tramiteInmPrueb.NumeroTramite.Substring(0, 2) != dependencia.PrefijoTramite.Trim())
+            if (tramiteInmActual.NumeroTramite.Substring(0, 2) != dependencia.PrefijoTramite.Trim())
             {
                 MessageBox.Show("Solamente se puede imprimir la Copia Certificada de Carné de Extranjería con trámites realizados en su Actual Dependencia.", "Mensaje: ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -97,7 +97,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // The deadline printed in f_nota comes from this record, so nothing can print until
             // Grabar has stored it. Focus moves to the Grabar button to show the next step.
-            Prorroga m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmPrueb.NumeroTramite, true);
+            Prorroga m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmActual.NumeroTramite, true);
             if (m_prorroga == null)
             {
                 MessageBox.Show("NO se puede imprimir porque no ha grabado la fecha de cancelación", "Mensaje: ", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -110,7 +110,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // returns a new, unfilled object, and the documento line then relies on NumeroCarnet
             // being null.
             CarnetExtranjeria m_carnet = carnet(Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(Beneficiario.IdPersona));
-            Tramite m_tramite = Globales.ServicioRemoto.TramiteLeer(tramiteInmPrueb.NumeroTramite);
+            Tramite m_tramite = Globales.ServicioRemoto.TramiteLeer(tramiteInmActual.NumeroTramite);
 
             rpt.SetParameterValue("nombre", Beneficiario.Nombre + " " + Beneficiario.ApellidoPaterno + " " + Beneficiario.ApellidoMaterno);
             int don = 0;
@@ -130,7 +130,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // NumPasaporte reloads Beneficiario from the server and can show its own message box
             // while the report is being built.
             rpt.SetParameterValue("pasaporte", NumPasaporte());
-            rpt.SetParameterValue("idTramite", tramiteInmPrueb.NumeroTramite.ToString());
+            rpt.SetParameterValue("idTramite", tramiteInmActual.NumeroTramite.ToString());
             if (m_tramite.Observaciones == null || m_tramite.Observaciones == "")
             {
                 rpt.SetParameterValue("contribuciones", "SIN ESPECIFICACIONES");
@@ -208,7 +208,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 try
                 {
-                    String numtramite = tramiteInmPrueb.NumeroTramite.ToString();
+                    String numtramite = tramiteInmActual.NumeroTramite.ToString();
                     byte[] byteData = null;
                     byte[] firmado = null;
                     // The report is exported to PDF and copied into one buffer sized from the
@@ -230,7 +230,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // idTipo "116" selects the calidad-migratoria wording for the file name,
                         // subject and body. Every other value gets the residence wording.
                         nombre = idTipo == "116" ? "Constancia-Cancelacion-Calidad-Migratoria.pdf" : "Constancia-Cancelacion-Residencia.pdf";
-                        asunto = idTipo == "116" ? "CANCELACIÓN DE CALIDAD MIGRATORIA N° " + tramiteInmPrueb.NumeroTramite.ToString() : "CANCELACIÓN DE RESIDENCIA N° " + tramiteInmPrueb.NumeroTramite.ToString();
+                        asunto = idTipo == "116" ? "CANCELACIÓN DE CALIDAD MIGRATORIA N° " + tramiteInmActual.NumeroTramite.ToString() : "CANCELACIÓN DE RESIDENCIA N° " + tramiteInmActual.NumeroTramite.ToString();
                         String message = "De nuestra consideración: <br/>" +
                                         "<br/>" +
                                         "Por medio del presente le comunicamos que su solicitud de "+(idTipo == "116" ? "Cancelación de Calidad Migratoria":"Cancelación de Residencia")+
@@ -247,7 +247,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         "<br/>"+
                                         "IMPORTANTE: Este correo es informativo, favor no responder a esta dirección de correo, ya que no se encuentra habilitada para recibir mensajes.";
 
-                        string enviado = Globales.ServicioRemoto.EnvioCorreoImagenAdjunto(sEmail, message, firmado, nombre, rutaDoc, "", asunto, tramiteInmPrueb.NumeroTramite.ToString(), tramiteInmPrueb.IdTipoTramite);
+                        string enviado = Globales.ServicioRemoto.EnvioCorreoImagenAdjunto(sEmail, message, firmado, nombre, rutaDoc, "", asunto, tramiteInmActual.NumeroTramite.ToString(), tramiteInmActual.IdTipoTramite);
                         // An empty string from the mail service means success. Any other text is
                         // the error message shown to the user.
                         if (enviado.Equals(""))
@@ -255,7 +255,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // A result of 0 means the send was recorded. The box is locked in both
                             // cases because the mail has already gone out, and
                             // CargarDatosAdicionales locks it again from EnvioCorreo.
-                            int registrado = Globales.ServicioRemoto.ProrrogarRegisEnvioCorreoCanRe(tramiteInmPrueb.NumeroTramite.ToString());
+                            int registrado = Globales.ServicioRemoto.ProrrogarRegisEnvioCorreoCanRe(tramiteInmActual.NumeroTramite.ToString());
                             if (registrado == 0)
                             {
                                 chkEnviarOrdenSalida.Checked = true;
@@ -318,7 +318,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // Beneficiario is replaced with a fresh copy, so the caller sees the person as
             // currently stored.
-            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
             string numpas = "";
             string tipodoc = Beneficiario.IdDocIdentidad;
             string nropas = Beneficiario.NumDocIdentidad;
@@ -428,13 +428,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             // The document number saved is the case number, not the text typed in ctlNroFicha. The
             // field only has to be non-empty.
-            m_Prorroga.NumeroTramite = tramiteInmPrueb.NumeroTramite;
+            m_Prorroga.NumeroTramite = tramiteInmActual.NumeroTramite;
             m_Prorroga.FechaVencimiento = ctlFechaSalida.Value.Date;
             m_Prorroga.Numero = 0;
             if (this.ctlNroFicha.Text != "")
             {
                 m_Prorroga.IdDocumento = "FSD";
-                m_Prorroga.NumeroDoc = tramiteInmPrueb.NumeroTramite;
+                m_Prorroga.NumeroDoc = tramiteInmActual.NumeroTramite;
             }
             else
             {
@@ -454,7 +454,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // At most one Prorroga per case is kept from this screen. The first save registers
                 // it with Numero 0, and later saves modify the stored one with Numero 1.
-                m_prorrogaLeer = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmPrueb.NumeroTramite, true);
+                m_prorrogaLeer = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmActual.NumeroTramite, true);
                 if (m_prorrogaLeer == null)
                 {
                     Globales.ServicioRemoto.ProrrogaRegistrar(m_Prorroga);                    
@@ -467,7 +467,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // This runs after the Prorroga write. If it throws, the Prorroga is already stored
                 // and the success message is skipped.
-                Globales.ServicioRemoto.TramiteInmActualizarDocumentoSalida(tramiteInmPrueb.NumeroTramite, Globales.ParametroMaestro["ID_DOC_SALIDADEF"], ctlNroFicha.Text, Convert.ToDateTime(ctlFecFicha.Text));
+                Globales.ServicioRemoto.TramiteInmActualizarDocumentoSalida(tramiteInmActual.NumeroTramite, Globales.ParametroMaestro["ID_DOC_SALIDADEF"], ctlNroFicha.Text, Convert.ToDateTime(ctlFecFicha.Text));
                 MessageBox.Show("Se grabaron los datos con éxito", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception er)
@@ -482,23 +482,23 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 case "tabPage1":
                     // Without a loaded case, the tab control is sent back to the first tab.
-                    if (tramiteInmPrueb == null)
+                    if (tramiteInmActual == null)
                     {
                         this.tabControl1.SelectedIndex = 0;
                         break;
                     }
 
-                    if (tramiteInmPrueb != null)
+                    if (tramiteInmActual != null)
                     {
-                        UT.CargarEtapas(tramiteInmPrueb);
+                        UT.CargarEtapas(tramiteInmActual);
                         ActualizarTramite();                        
                     }
                     break;
                 case "tabPage2":
-                    if (tramiteInmPrueb != null)
+                    if (tramiteInmActual != null)
                     {
                         ActualizarTramite();
-                        UE.CargarEtapas(tramiteInmPrueb);
+                        UE.CargarEtapas(tramiteInmActual);
                     }
                     else
                     {
@@ -507,7 +507,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         break;
                     }
                     
-                    if (tramiteInmPrueb.EstadoActual != "P")
+                    if (tramiteInmActual.EstadoActual != "P")
                     {                        
                         UT.ActivarControlesporEstado(false);
                         UB.ActivarControlesporEstado(false);
@@ -516,7 +516,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     break;
                 case "tabPage3":
-                    if (tramiteInmPrueb != null)
+                    if (tramiteInmActual != null)
                     {
                         if (Beneficiario == null)
                         {
@@ -535,7 +535,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // quarter count passed to it.
                         DiasMulta();
 
-                        UP.CargarPagos(tramiteInmPrueb, tipoCalidad, m_multa, m_diasMulta);
+                        UP.CargarPagos(tramiteInmActual, tipoCalidad, m_multa, m_diasMulta);
 
                         // Once payments exist, the grid becomes read-only whatever the current
                         // stage is.
@@ -565,11 +565,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     UP.HabilitarOrdenCobranza = false;
                                 }
 
-                                if (tramiteInmPrueb.EstadoActual == "B" ||
-                                    tramiteInmPrueb.EstadoActual == "N" ||
-                                    tramiteInmPrueb.EstadoActual == "D" ||
-                                    tramiteInmPrueb.EstadoActual == "S" ||
-                                    tramiteInmPrueb.EstadoActual == "E")
+                                if (tramiteInmActual.EstadoActual == "B" ||
+                                    tramiteInmActual.EstadoActual == "N" ||
+                                    tramiteInmActual.EstadoActual == "D" ||
+                                    tramiteInmActual.EstadoActual == "S" ||
+                                    tramiteInmActual.EstadoActual == "E")
                                 {
                                     //En caso tramites finalizados o aprobados, no permitir modificar los registros.
                                     UP.SoloLecturaGrilla = true;
@@ -599,19 +599,19 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdDocumentosAdjuntos_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPrueb != null)
+            if (tramiteInmActual != null)
             {
                 #region PersonaImpr
-                if (!tramiteInmPrueb.Completo)
+                if (!tramiteInmActual.Completo)
                 {
-                    m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
-                    FrmRequisito frm = new FrmRequisito(tramiteInmPrueb.NumeroTramite, Beneficiario.IdCalidad, false);
+                    m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
+                    FrmRequisito frm = new FrmRequisito(tramiteInmActual.NumeroTramite, Beneficiario.IdCalidad, false);
                     frm.ShowDialog();
                 }
                 else
                 {
-                    m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
-                    FrmRequisito frmreq = new FrmRequisito(tramiteInmPrueb.NumeroTramite, Beneficiario.IdCalidad, false);
+                    m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
+                    FrmRequisito frmreq = new FrmRequisito(tramiteInmActual.NumeroTramite, Beneficiario.IdCalidad, false);
                     frmreq.ShowDialog();
                 }
                 #endregion
@@ -621,12 +621,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdHojaRuta_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPrueb != null)
+            if (tramiteInmActual != null)
             {
                 // The case is reloaded so the route sheet reflects the current server state, not
                 // the copy loaded with the form.
-                tramiteInmPrueb = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, false);
-                FrmHojaRuta frm = new FrmHojaRuta(tramiteInmPrueb);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                FrmHojaRuta frm = new FrmHojaRuta(tramiteInmActual);
                 frm.ShowDialog();
             }
 
@@ -635,7 +635,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             bool pagoTasaAnual = false;
             DateTime fechaActu = Globales.ServicioRemoto.FechaActual();
-            Extranjero extrangerito = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPrueb.IdPersona);
+            Extranjero extrangerito = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmActual.IdPersona);
             if (extrangerito != null)
             {
                 int idInscripcionCE = Convert.ToInt32(extrangerito.UltimaInscripcion);
@@ -723,7 +723,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             // Without a person, the attached documents are loaded, the user is warned and the
             // check fails.
-            colDocAdjuntos = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmPrueb.NumeroTramite);
+            colDocAdjuntos = Globales.ServicioRemoto.DocumentoAdjuntoListarPorNroTramite(tramiteInmActual.NumeroTramite);
             if (Beneficiario == null)
             {
                 MessageBox.Show("El Trámite no tiene persona asociada, por favor asociar una persona", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -830,8 +830,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                             if (m_persona != null)
                             {
                                 #region CARGAR DATOS DEL EXTRANJERO
-                                m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPrueb.IdPersona);
-                                m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmPrueb.IdPersona, 1);
+                                m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmActual.IdPersona);
+                                m_movmigraLista = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tramiteInmActual.IdPersona, 1);
                                 string idMov;
                                 if (m_movmigraLista != null && m_movmigraLista.Count > 0)
                                 {
@@ -954,20 +954,20 @@ namespace Torbeto.Sim.Interfaz.Inm
                             MessageBox.Show("No existe Persona Asociada.", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         #endregion
-                        Prorroga prorog = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmPrueb.NumeroTramite, true);
+                        Prorroga prorog = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmActual.NumeroTramite, true);
                         // When a Prorroga is stored, the form shows its values, and the expiry
                         // label takes the Prorroga deadline, which DiasMulta may later read.
                         // EnvioCorreo locks the checkbox so the order is not emailed twice.
                         if (prorog != null)
                         {
-                            ctlNroFicha.Text = tramiteInmPrueb.NumeroTramite;
-                            if (tramiteInmPrueb.FechaDocSalida == null)
+                            ctlNroFicha.Text = tramiteInmActual.NumeroTramite;
+                            if (tramiteInmActual.FechaDocSalida == null)
                             {
                                 ctlFecFicha.Text = fechaActual.ToShortDateString();
                             }
                             else
                             {
-                                ctlFecFicha.Text = tramiteInmPrueb.FechaDocSalida.ToString();
+                                ctlFecFicha.Text = tramiteInmActual.FechaDocSalida.ToString();
                             }
                             ctlFechaSalida.Value = prorog.FechaVencimiento.Date;
                             lblCeFvencRes.Text = Convert.ToString(prorog.FechaVencimiento.ToShortDateString());
@@ -986,25 +986,25 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         else
                         {
-                            ctlNroFicha.Text = tramiteInmPrueb.NumeroTramite;//Numerador de Fichas de Salida
+                            ctlNroFicha.Text = tramiteInmActual.NumeroTramite;//Numerador de Fichas de Salida
                             ctlFecFicha.Text = fechaActual.ToShortDateString();
                             // The default deadline is today + 15, the shorter of the two deadlines
                             // cmdGrabar accepts.
                             ctlFechaSalida.Value = fechaActual.AddDays(15);
                         }
 
-                        if (tramiteInmPrueb == null)
+                        if (tramiteInmActual == null)
                         {
                             return;
                         }
-                        m_permiso = Globales.ServicioRemoto.PermisoLeer(tramiteInmPrueb.NumeroTramite, false);
+                        m_permiso = Globales.ServicioRemoto.PermisoLeer(tramiteInmActual.NumeroTramite, false);
                         if (m_permiso != null)
                         {
                             //Importante debe coincidir el tipo con el parámetro de base de datos
                             Globales.ServicioRemoto.NumeradorInmLeer(Globales.DependenciaConfigurada, m_fechaActual.Year.ToString(), "CAN");
-                            if (tramiteInmPrueb.NroDocSalida != null || tramiteInmPrueb.NroDocSalida != "")
+                            if (tramiteInmActual.NroDocSalida != null || tramiteInmActual.NroDocSalida != "")
                             {
-                                ctlNroFicha.Text = tramiteInmPrueb.NroDocSalida;
+                                ctlNroFicha.Text = tramiteInmActual.NroDocSalida;
                             }
                             else
                             {
@@ -1016,18 +1016,18 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
         }
 
-        TramiteInm tramiteInmPrueb;
+        TramiteInm tramiteInmActual;
 
 
         /// <summary>
         /// Reloads the case from the server and replays the load handler so that every enabling
-        /// rule is re-evaluated. tramiteInmPrueb must not be null.
+        /// rule is re-evaluated. tramiteInmActual must not be null.
         /// </summary>
         private void ActualizarTramite()
         {
-            tramiteInmPrueb = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, false);
-            m_etapaActual = UE.EtapaActual(tramiteInmPrueb);
-            UT_TramiteCargado(UT, tramiteInmPrueb);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+            m_etapaActual = UE.EtapaActual(tramiteInmActual);
+            UT_TramiteCargado(UT, tramiteInmActual);
             UT.ActualilizarEstadoTramite();
         }
 
@@ -1047,8 +1047,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void UT_TramiteCargado(object sender, TramiteInm m_tramiteInm)
         {
-            tramiteInmPrueb = m_tramiteInm;
-            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
+            tramiteInmActual = m_tramiteInm;
+            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
 
 
             if (Beneficiario != null)
@@ -1057,20 +1057,20 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
 
 
-            if (tramiteInmPrueb != null)
+            if (tramiteInmActual != null)
             {
-                UB.CargarDatosPersona(tramiteInmPrueb);
-                m_etapaActual = UE.EtapaActual(tramiteInmPrueb);
+                UB.CargarDatosPersona(tramiteInmActual);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
                 UB.CargarEtapa(m_etapaActual);
                 UE.ControlEtapaModoLectura(false);
                 UB.ActivarControlesporEstado(true);
                 UT.ActivarControlesporEstado(true);
-                CargarDatosAdicionales(tramiteInmPrueb.IdTipoTramite);
+                CargarDatosAdicionales(tramiteInmActual.IdTipoTramite);
                 // The enabling rules below run in order, and later blocks override earlier ones.
                 // The stage blocks enable buttons; the non-pending block near the end then
                 // disables editing again. Moving a stage block after it would reopen editing on
                 // closed cases.
-                if (tramiteInmPrueb.EstadoActual != ParametroModulo.ESTADO_PENDIENTE)
+                if (tramiteInmActual.EstadoActual != ParametroModulo.ESTADO_PENDIENTE)
                 {
                     UT.ActivarControlesporEstado(false);
                     UB.ActivarControlesporEstado(false);
@@ -1086,7 +1086,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // In state P the send-order checkbox stays hidden. It is shown only in the
                 // approved state further down.
-                if (tramiteInmPrueb.EstadoActual == ParametroModulo.ESTADO_PENDIENTE)
+                if (tramiteInmActual.EstadoActual == ParametroModulo.ESTADO_PENDIENTE)
                 {
                     this.chkEnviarOrdenSalida.Visible = false;
                     UB.HabilitaAsocBen(false);
@@ -1095,7 +1095,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     UE.RetroEMostrar(true);
                 }
 
-                if (tramiteInmPrueb.EstadoActual == ParametroModulo.ESTADO_APROBADO)
+                if (tramiteInmActual.EstadoActual == ParametroModulo.ESTADO_APROBADO)
                 {
                     UB.HabilitaAsocBen(false);
                     UE.ControlEtapaModoLectura(true);
@@ -1189,7 +1189,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // This repeats the earlier non-pending lock so that it wins over anything the
                 // stage blocks just enabled.
-                if (tramiteInmPrueb.EstadoActual != ParametroModulo.ESTADO_PENDIENTE)
+                if (tramiteInmActual.EstadoActual != ParametroModulo.ESTADO_PENDIENTE)
                 {
                     UT.ActivarControlesporEstado(false);
                     UB.ActivarControlesporEstado(false);
@@ -1204,11 +1204,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // Cases in these final states can never print the exit order, even if a stage
                 // block above enabled the button.
-                if (tramiteInmPrueb.EstadoActual == "B"
-                    || tramiteInmPrueb.EstadoActual == "N"
-                    || tramiteInmPrueb.EstadoActual == "D"
-                    || tramiteInmPrueb.EstadoActual == "S"
-                    || tramiteInmPrueb.EstadoActual == "E")
+                if (tramiteInmActual.EstadoActual == "B"
+                    || tramiteInmActual.EstadoActual == "N"
+                    || tramiteInmActual.EstadoActual == "D"
+                    || tramiteInmActual.EstadoActual == "S"
+                    || tramiteInmActual.EstadoActual == "E")
                 {
                     cmdFichaSalida.Enabled = false;
                 }
@@ -1216,7 +1216,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
         private void UB_TramiteCargado(object sender, TramiteInm tramiteInm)
         {
-            tramiteInmPrueb = tramiteInm;
+            tramiteInmActual = tramiteInm;
 
         }
         /// <summary>
@@ -1230,14 +1230,14 @@ namespace Torbeto.Sim.Interfaz.Inm
             Funciones.LimpiarControles(groupBox2, true, true, true);
             grupoCE.Enabled = true;
             groupBox2.Enabled = true;
-            tramiteInmPrueb = null;
+            tramiteInmActual = null;
             UE.LimpiarControlEtapas();
             UT.ActivarControlesporEstado(true);
             UB.ActivarControlesporEstado(true);
             UB.InicializarVariablesBeneficiario();
             UE.InicializarVariablesEtapas();
             UP.InicializarVariablesPagos();
-            tramiteInmPrueb = null;
+            tramiteInmActual = null;
             m_multa = false;
             m_diasMulta = 0;
             this.cmdActDatExt.Enabled = false;
@@ -1307,17 +1307,17 @@ namespace Torbeto.Sim.Interfaz.Inm
                     this.cmdGrabar.Enabled = true;
                     this.cmdFichaSalida.Enabled = true;
                     this.ctlFecFicha.Enabled = true;
-                    if (tramiteInmPrueb != null)
+                    if (tramiteInmActual != null)
                     {
-                        if (!tramiteInmPrueb.Completo)
+                        if (!tramiteInmActual.Completo)
                         {
-                            FrmRequisito frm = new FrmRequisito(tramiteInmPrueb.NumeroTramite, Beneficiario.IdCalidad, false);
+                            FrmRequisito frm = new FrmRequisito(tramiteInmActual.NumeroTramite, Beneficiario.IdCalidad, false);
                             frm.ShowDialog();
                         }
                         else
                         {
-                            m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
-                            FrmRequisito frmreq = new FrmRequisito(tramiteInmPrueb.NumeroTramite, Beneficiario.IdCalidad, false);
+                            m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
+                            FrmRequisito frmreq = new FrmRequisito(tramiteInmActual.NumeroTramite, Beneficiario.IdCalidad, false);
                             frmreq.ShowDialog();
 
                         }
@@ -1365,7 +1365,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                                                         && Convert.ToDateTime(lblCeFvencRes.Text) < m_fechaActual)
                         {
                             DiasMulta();
-                            UP.CargarPagos(tramiteInmPrueb, tipoCalidad, m_multa, m_diasMulta);
+                            UP.CargarPagos(tramiteInmActual, tipoCalidad, m_multa, m_diasMulta);
                             this.tabControl1.SelectedIndex = 2;
                             if (UP.PagosIngresados())
                             {
@@ -1383,7 +1383,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if (lblCeFvencRes.Text != "" && Convert.ToDateTime(lblCeFvencRes.Text) < m_fechaActual)
                         {
                             DiasMulta();
-                            UP.CargarPagos(tramiteInmPrueb, tipoCalidad, m_multa, m_diasMulta);
+                            UP.CargarPagos(tramiteInmActual, tipoCalidad, m_multa, m_diasMulta);
                             this.tabControl1.SelectedIndex = 2;
                             if (UP.PagosIngresados())
                             {
@@ -1410,7 +1410,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // judges against the amounts loaded with m_multa and m_diasMulta.
                     DiasMulta();
 
-                    UP.CargarPagos(tramiteInmPrueb, tipoCalidad, m_multa, m_diasMulta);
+                    UP.CargarPagos(tramiteInmActual, tipoCalidad, m_multa, m_diasMulta);
                     // This stage is cancelled until every payment is entered and then until a
                     // Prorroga exists, in that order, and each failure switches to the tab where
                     // it can be fixed.
@@ -1420,7 +1420,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         this.tabControl1.SelectedIndex = 2;
                         return;
                     }
-                    m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmPrueb.NumeroTramite, true);
+                    m_prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmActual.NumeroTramite, true);
                     if (m_prorroga == null)
                     {
                         MessageBox.Show("Primero Grabe la permanencia.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1474,11 +1474,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     MessageBox.Show("No tiene un Carné de Extranjeria asociado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                if (tramiteInmPrueb != null)
+                if (tramiteInmActual != null)
                 {
                     // The evaluation date is fechaActu, read from the server when the form was
                     // created, not at approval time.
-                    Globales.ServicioRemoto.ActualizarRevisorEval(tramiteInmPrueb.NumeroTramite, idOperador, fechaEvaluacion, estado);
+                    Globales.ServicioRemoto.ActualizarRevisorEval(tramiteInmActual.NumeroTramite, idOperador, fechaEvaluacion, estado);
                 }
 
                 m_tramiteinm = Globales.ServicioRemoto.TramiteInmListarPorPerson(Beneficiario.IdPersona);
@@ -1489,10 +1489,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // Only other pending cases of the same person registered on an earlier
                     // calendar day are cancelled. A case registered the same day as this one is
                     // left alone.
-                    if (Item.EstadoActual == ParametroModulo.ESTADO_PENDIENTE && Item.NumeroTramite != tramiteInmPrueb.NumeroTramite)
+                    if (Item.EstadoActual == ParametroModulo.ESTADO_PENDIENTE && Item.NumeroTramite != tramiteInmActual.NumeroTramite)
                     {
                         DateTime fecha = Item.FechaHora;
-                        if (fecha.Date < tramiteInmPrueb.FechaHora.Date)
+                        if (fecha.Date < tramiteInmActual.FechaHora.Date)
                         {
                             Globales.ServicioRemoto.CancelarTodosTramitesPendientes(Beneficiario.IdPersona, Item.NumeroTramite);
                             m_expediente = Globales.ServicioRemoto.ExpedienteLeerPorNumeroTramiteSimple(Item.NumeroTramite);
@@ -1512,14 +1512,14 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
         }
         /// <summary>
-        /// Reloads the card data for the newly chosen person. tramiteInmPrueb must already be set
+        /// Reloads the card data for the newly chosen person. tramiteInmActual must already be set
         /// because its type is read here.
         /// </summary>
         private void UB_UsusarioCambiado(object sender, Persona persona, Extranjero extranjero, ref Boolean Cancelar)
         {
             this.Beneficiario = persona;
             Funciones.LimpiarControles(grupoCE, true, false, true);
-            CargarDatosAdicionales(tramiteInmPrueb.IdTipoTramite);
+            CargarDatosAdicionales(tramiteInmActual.IdTipoTramite);
             UE.ControlEtapaModoLectura(false);
             UB.ActivarControlesporEstado(true);
             UT.ActivarControlesporEstado(true);
@@ -1641,10 +1641,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // fechaD is the case registration timestamp, so the fine stays fixed no matter how
             // long the case waits before payment.
-            DateTime fechaD = tramiteInmPrueb.FechaHoraReg;
+            DateTime fechaD = tramiteInmActual.FechaHoraReg;
             if (Beneficiario != null)
             {
-                m_carnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmPrueb.IdPersona);
+                m_carnetExt = Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteInmActual.IdPersona);
                 // Four paths use the same formula but differ in which date is checked first. With
                 // a card and a last entry, or a last exit, FechaVencRes is compared with today.
                 // With a card and no movement, it is compared with fechaD. Without a card, the
@@ -1917,8 +1917,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (tramiteInm != null)
             {
-                tramiteInmPrueb = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, false);
-                m_etapaActual = UE.EtapaActual(tramiteInmPrueb);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
                 UE.CargarEtapas(tramiteInm);
                 if (idTipo == "66")
                 {
@@ -1939,8 +1939,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (tramiteInm != null)
             {
-                tramiteInmPrueb = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPrueb.NumeroTramite, false);
-                m_etapaActual = UE.EtapaActual(tramiteInmPrueb);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
                 UE.CargarEtapas(tramiteInm);
                 if (idTipo == "66")
                 {
@@ -1955,10 +1955,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void btnDocumentosAdjuntos_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPrueb != null)
+            if (tramiteInmActual != null)
             {
-                m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmPrueb.IdPersona);
-                FrmDocumentosAdjuntos frm = new FrmDocumentosAdjuntos(tramiteInmPrueb.NumeroTramite);
+                m_persona = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
+                FrmDocumentosAdjuntos frm = new FrmDocumentosAdjuntos(tramiteInmActual.NumeroTramite);
                 frm.ShowDialog();
             }
         }
@@ -1995,10 +1995,10 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void chkEnviarOrdenSalida_CheckedChanged(object sender, EventArgs e)
         {
-            if (tramiteInmPrueb != null)
+            if (tramiteInmActual != null)
             {
 
-                Prorroga prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmPrueb.NumeroTramite, true);
+                Prorroga prorroga = Globales.ServicioRemoto.ProrrogaLeer(tramiteInmActual.NumeroTramite, true);
                 if (prorroga != null && prorroga.EnvioCorreo == false)
                 {
                     if (chkEnviarOrdenSalida.Checked == true)
@@ -2015,9 +2015,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         // Only cases in state "A" can be emailed. Any other state unchecks the box
                         // with a warning.
-                        if (tramiteInmPrueb.EstadoActual == "A")
+                        if (tramiteInmActual.EstadoActual == "A")
                         {
-                            representante = Globales.ServicioRemoto.AgregadoLeerXTramite(tramiteInmPrueb.NumeroTramite.ToString());
+                            representante = Globales.ServicioRemoto.AgregadoLeerXTramite(tramiteInmActual.NumeroTramite.ToString());
 
                             // When a representative is recorded, their address is used and the
                             // beneficiary's is not consulted.
@@ -2051,7 +2051,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             else
                             {
-                                extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPrueb.IdPersona);
+                                extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmActual.IdPersona);
 
                                 if (extranjero == null || extranjero.Email == null || extranjero.Email == "")
                                 {

@@ -160,7 +160,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private Torbeto.Sim.Entidad.DocumentoOficial documento_informe;
         private int xTipo;
         private string sSumilladaEstado;
-        private Torbeto.Sim.Entidad.TramiteInm tramiteInmPruebita;
+        private Torbeto.Sim.Entidad.TramiteInm tramiteInmActual;
         private string motivoDenegatoria;
         private string sNumeroTramite;
         private System.Collections.Generic.List<Torbeto.Sim.Entidad.Documento> m_colDocumento;

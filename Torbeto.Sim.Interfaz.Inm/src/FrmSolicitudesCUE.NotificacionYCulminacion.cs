@@ -37,8 +37,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 foreach (Tramite t in ListTramiteParaNotfica)
                 {
 
-                    tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(t.NumeroTramite, false);
-                    if (tramiteInmPruebita != null)
+                    tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(t.NumeroTramite, false);
+                    if (tramiteInmActual != null)
                     {
                         // Options D, N, B and E send through NotificarSine; only the exact CPP
                         // message code registers the notification in the system. Any other option
@@ -46,7 +46,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if (NotifiOpcion == "D" || NotifiOpcion == "N" || NotifiOpcion == "B" || NotifiOpcion == "E")
                         {
                             #region Envio por la Noti
-                            if (NotificarSine(tramiteInmPruebita) == true)
+                            if (NotificarSine(tramiteInmActual) == true)
                             {
                                 contador++;
                             }
@@ -63,7 +63,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             
                             string mensaje = "CPP_113_AP_ET75";
 
-                            string result = Globales.ServicioRemoto.RegistroEnvioNotificacionExpedicionTipoTramite(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, mensaje);
+                            string result = Globales.ServicioRemoto.RegistroEnvioNotificacionExpedicionTipoTramite(tramiteInmActual.IdTipoTramite, tramiteInmActual.NumeroTramite, mensaje);
 
                             if (result == "OK")
                             {
@@ -113,13 +113,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                 foreach (Tramite t in ListTramiteParaNotfica)
                 {
 
-                    tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(t.NumeroTramite, false);
-                    if (tramiteInmPruebita != null)
+                    tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(t.NumeroTramite, false);
+                    if (tramiteInmActual != null)
                     {
                         if (NotifiOpcion == "D" || NotifiOpcion == "N" || NotifiOpcion == "B" || NotifiOpcion == "E")
                         {
                             #region Envio por la Noti
-                            if (NotificarSine(tramiteInmPruebita) == true)
+                            if (NotificarSine(tramiteInmActual) == true)
                             {
                                 contador++;
                             }
@@ -136,7 +136,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             
                             string mensaje = "PTP_126_AP_ET75";
 
-                            string result = Globales.ServicioRemoto.RegistroEnvioNotificacionExpedicionTipoTramite(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, mensaje);
+                            string result = Globales.ServicioRemoto.RegistroEnvioNotificacionExpedicionTipoTramite(tramiteInmActual.IdTipoTramite, tramiteInmActual.NumeroTramite, mensaje);
 
                             if (result == "OK")
                             {
@@ -462,10 +462,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // expedition notification, and the rest get no notification from this method.
                 if (m_CCM2.IdCalSolicitada == 290 || m_CCM2.IdCalSolicitada == 291 || m_CCM2.IdCalSolicitada == 292 || m_CCM2.IdCalSolicitada == 293)
                 {
-                           tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(CCM.NumeroTramite, false);
-                           if (tramiteInmPruebita != null)
+                           tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(CCM.NumeroTramite, false);
+                           if (tramiteInmActual != null)
                             {
-                                Globales.ServicioRemoto.TramiteInmCulminarCCM(tramiteInmPruebita.NumeroTramite, "A");
+                                Globales.ServicioRemoto.TramiteInmCulminarCCM(tramiteInmActual.NumeroTramite, "A");
                                 if(mtd_notificar_out_date(doc.IdDocOficial) == true)
                                 {
                                     return;
@@ -475,15 +475,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }else if (cm.Tipo == "R")
                 {
                     #region Notificación Expedicion
-                    tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(CCM.NumeroTramite, false);
-                    if (tramiteInmPruebita != null)
+                    tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(CCM.NumeroTramite, false);
+                    if (tramiteInmActual != null)
                     {
        
                         string mensaje = "CCM_58_AP_ET46";
 
                         // The result is not checked, so a failed notification registration does
                         // not undo or report the approval.
-                        string result = Globales.ServicioRemoto.RegistroEnvioNotificacionExpedicionTipoTramite(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, mensaje);
+                        string result = Globales.ServicioRemoto.RegistroEnvioNotificacionExpedicionTipoTramite(tramiteInmActual.IdTipoTramite, tramiteInmActual.NumeroTramite, mensaje);
 
 
                     }

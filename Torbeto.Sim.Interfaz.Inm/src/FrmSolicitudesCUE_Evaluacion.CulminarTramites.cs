@@ -26,9 +26,9 @@ namespace Torbeto.Sim.Interfaz.Inm {
                 foreach (Tramite Tramite in ListTramiteParaNotfica)
                 {
                     // The procedure is read again for each entry, and the result is kept in the
-                    // form field tramiteInmPruebita.
-                    tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(Tramite.NumeroTramite, false);
-                    if (tramiteInmPruebita != null)
+                    // form field tramiteInmActual.
+                    tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(Tramite.NumeroTramite, false);
+                    if (tramiteInmActual != null)
                     {
 
                         //Solo Servicio de SINE
@@ -36,7 +36,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
                         {
                             // Options D, N, B and E go through SINE. The first failed send stops
                             // the loop, so later procedures in the list are not attempted.
-                            bool notificado = NotificarSine(tramiteInmPruebita);
+                            bool notificado = NotificarSine(tramiteInmActual);
 
 
                             if (notificado == true)
@@ -56,7 +56,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
                             
 
                             //Notifica a TAM
-                            RespuestaTAM = Globales.ServicioRemoto.RegistroEnvioNotificacionExpedicionTipoTramite(tramiteInmPruebita.IdTipoTramite,tramiteInmPruebita.NumeroTramite, NotificacionInstanciaTAM);
+                            RespuestaTAM = Globales.ServicioRemoto.RegistroEnvioNotificacionExpedicionTipoTramite(tramiteInmActual.IdTipoTramite,tramiteInmActual.NumeroTramite, NotificacionInstanciaTAM);
                             // TAM answers other than "OK" are not counted but do not stop the
                             // loop. This differs from the SINE branch.
                             if (RespuestaTAM == "OK")
@@ -118,8 +118,8 @@ namespace Torbeto.Sim.Interfaz.Inm {
 
                 foreach (Tramite Tramite in ListTramiteParaNotfica)
                 {
-                    tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(Tramite.NumeroTramite, false);
-                    if (tramiteInmPruebita != null)
+                    tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(Tramite.NumeroTramite, false);
+                    if (tramiteInmActual != null)
                     {
 
                         //Solo Servicio de SINE
@@ -127,7 +127,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
                         {
                             // The first failed SINE send stops the loop, so later procedures in
                             // the list are not attempted.
-                            bool notificado = NotificarSine(tramiteInmPruebita);
+                            bool notificado = NotificarSine(tramiteInmActual);
 
 
                             if (notificado == true)
@@ -147,7 +147,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
                             
 
                             //Notifica a TAM
-                            RespuestaTAM = Globales.ServicioRemoto.RegistroEnvioNotificacionExpedicionTipoTramite(tramiteInmPruebita.IdTipoTramite,tramiteInmPruebita.NumeroTramite, NotificacionInstanciaTAM);
+                            RespuestaTAM = Globales.ServicioRemoto.RegistroEnvioNotificacionExpedicionTipoTramite(tramiteInmActual.IdTipoTramite,tramiteInmActual.NumeroTramite, NotificacionInstanciaTAM);
                             // A TAM answer other than "OK" only skips the count for that
                             // procedure. The loop continues.
                             if (RespuestaTAM == "OK")
@@ -443,10 +443,10 @@ namespace Torbeto.Sim.Interfaz.Inm {
 
                 if (this.m_CCM2.IdCalSolicitada == 290 || this.m_CCM2.IdCalSolicitada == 291 || this.m_CCM2.IdCalSolicitada == 292 || this.m_CCM2.IdCalSolicitada == 293)
                 {
-                    tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(this.CCM.NumeroTramite, false);
-                    if (tramiteInmPruebita != null)
+                    tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(this.CCM.NumeroTramite, false);
+                    if (tramiteInmActual != null)
                     {
-                        Globales.ServicioRemoto.TramiteInmCulminarCCM(tramiteInmPruebita.NumeroTramite, "A");
+                        Globales.ServicioRemoto.TramiteInmCulminarCCM(tramiteInmActual.NumeroTramite, "A");
                         // Only for qualities 290 to 293 is the out-of-date notification sent,
                         // keyed on the certificate registered at the start.
                         mtd_notificar_out_date(cedulanotif.IdDocOficial);
@@ -454,13 +454,13 @@ namespace Torbeto.Sim.Interfaz.Inm {
                 }
                 else if (calidadMigratoria.Tipo == "R")
                 {
-                    tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(this.CCM.NumeroTramite, false);
-                    if (tramiteInmPruebita != null)
+                    tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(this.CCM.NumeroTramite, false);
+                    if (tramiteInmActual != null)
                     {
                         string NotificacionInstanciaTAM = "CCM_58_AP_ET46";
 
                         //Notifica a TAM
-                        Globales.ServicioRemoto.RegistroEnvioNotificacionExpedicionTipoTramite(tramiteInmPruebita.IdTipoTramite, tramiteInmPruebita.NumeroTramite, NotificacionInstanciaTAM);
+                        Globales.ServicioRemoto.RegistroEnvioNotificacionExpedicionTipoTramite(tramiteInmActual.IdTipoTramite, tramiteInmActual.NumeroTramite, NotificacionInstanciaTAM);
                     }
                 }
             }

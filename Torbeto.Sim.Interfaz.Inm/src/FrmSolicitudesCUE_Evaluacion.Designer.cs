@@ -171,7 +171,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private int xTipo;
         private string NotifiOpcion;
         private string sSumilladaEstado;
-        private global::Torbeto.Sim.Entidad.TramiteInm tramiteInmPruebita;
+        private global::Torbeto.Sim.Entidad.TramiteInm tramiteInmActual;
         private string motivoDenegatoria;
         private string sNumeroTramite;
         private global::Torbeto.Sim.Entidad.Dependencia nombredepend;

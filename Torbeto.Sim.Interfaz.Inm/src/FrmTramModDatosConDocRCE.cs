@@ -112,14 +112,14 @@ namespace Torbeto.Sim.Interfaz.Inm
 		private TabPage PagePago;
 
 		/// <summary>
-		/// Field state below is shared by the event handlers. tramiteInmPruebita and m_etapaActual
+		/// Field state below is shared by the event handlers. tramiteInmActual and m_etapaActual
 		/// must be reloaded together whenever the trámite changes.
 		/// </summary>
 		private Agregado garanteNew = new Agregado();
 
 		private Agregado representanteNew = new Agregado();
 
-		private TramiteInm tramiteInmPruebita;
+		private TramiteInm tramiteInmActual;
 
 		private CarnetExtranjeria v_carnetExtranjeria;
 
@@ -1075,7 +1075,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				this.UT.Location = new Point(7, 0);
 				this.PageRegistro.Controls.Add(this.UT);
 			}
-			// Returns without filling the dato list unless tramiteInmPruebita was already set by a
+			// Returns without filling the dato list unless tramiteInmActual was already set by a
 			// TramiteCargado event.
 			this.cargarDatoMod();
 			// Tramites_Observados_Subsanados_Datos_Biometricos reads m_etapaActual, which only
@@ -1157,9 +1157,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // Only a trámite in state "P" can enable the buttons. As a side effect, m_etapaActual
             // is refreshed from UE here.
-            if (this.tramiteInmPruebita.EstadoActual == "P")
+            if (this.tramiteInmActual.EstadoActual == "P")
             {
-                this.m_etapaActual = this.UE.EtapaActual(this.tramiteInmPruebita);
+                this.m_etapaActual = this.UE.EtapaActual(this.tramiteInmActual);
                 if (this.m_etapaActual.IdEtapa == 12 || this.m_etapaActual.IdEtapa == 78)
                 {
                     groupBox1.Enabled = true;
@@ -1176,27 +1176,27 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
         private void cmdDocumentosAdjuntos_Click(object sender, EventArgs e)
 		{
-			if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSREQUISITOS", true, true) && this.tramiteInmPruebita != null && this.Beneficiario != null)
+			if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSREQUISITOS", true, true) && this.tramiteInmActual != null && this.Beneficiario != null)
 			{
-				FrmRequisito frmRequisito = new FrmRequisito(this.tramiteInmPruebita.NumeroTramite, this.Beneficiario.IdCalidad, false);
+				FrmRequisito frmRequisito = new FrmRequisito(this.tramiteInmActual.NumeroTramite, this.Beneficiario.IdCalidad, false);
 				frmRequisito.ShowDialog();
 			}
 		}
 
 		private void CmdDocumentoAdjuntoAgencia_Click(object sender, EventArgs e)
 		{
-			if (this.tramiteInmPruebita != null)
+			if (this.tramiteInmActual != null)
 			{
-				FrmDocumentosAdjuntos frmDocumentosAdjuntos = new FrmDocumentosAdjuntos(this.tramiteInmPruebita.NumeroTramite);
+				FrmDocumentosAdjuntos frmDocumentosAdjuntos = new FrmDocumentosAdjuntos(this.tramiteInmActual.NumeroTramite);
 				frmDocumentosAdjuntos.ShowDialog();
 			}
 		}
 
 		private void cmdHojaRuta_Click(object sender, EventArgs e)
 		{
-			if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSHOJARUTA", true, true) && this.tramiteInmPruebita != null)
+			if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSHOJARUTA", true, true) && this.tramiteInmActual != null)
 			{
-				FrmHojaRuta frmHojaRuta = new FrmHojaRuta(this.tramiteInmPruebita);
+				FrmHojaRuta frmHojaRuta = new FrmHojaRuta(this.tramiteInmActual);
 				frmHojaRuta.ShowDialog();
 			}
 		}
@@ -1545,34 +1545,34 @@ namespace Torbeto.Sim.Interfaz.Inm
 					{
 						if (name == "PagePago")
 						{
-							if (this.tramiteInmPruebita == null)
+							if (this.tramiteInmActual == null)
 							{
 								// Going back to the first page cancels the move to Pagos when no
 								// trámite is loaded.
 								this.tabModRCE.SelectedIndex = 0;
 								MessageBox.Show("No hay un trámite seleccionado, no se puede mostrar los Pagos", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							}
-							else if (this.tramiteInmPruebita != null)
+							else if (this.tramiteInmActual != null)
 							{
-								this.UP.CargarPagos(this.tramiteInmPruebita, "", false, 0);
+								this.UP.CargarPagos(this.tramiteInmActual, "", false, 0);
 							}
 						}
 					}
-					else if (this.tramiteInmPruebita == null)
+					else if (this.tramiteInmActual == null)
 					{
 						this.tabModRCE.SelectedIndex = 0;
 						MessageBox.Show("No hay un trámite seleccionado, no se puede mostrar las Etapas", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					}
 					else
 					{
-						if (this.tramiteInmPruebita != null)
+						if (this.tramiteInmActual != null)
 						{
-							this.UE.CargarEtapas(this.tramiteInmPruebita);
-							this.UP.CargarPagos(this.tramiteInmPruebita, "", false, 0);
+							this.UE.CargarEtapas(this.tramiteInmActual);
+							this.UP.CargarPagos(this.tramiteInmActual, "", false, 0);
 						}
 						// Any trámite not in state "P" locks the trámite, beneficiary, stage and
 						// payment controls.
-						if (this.tramiteInmPruebita.EstadoActual != "P")
+						if (this.tramiteInmActual.EstadoActual != "P")
 						{
 							this.UT.ActivarControlesporEstado(false);
 							this.UB.ActivarControlesporEstado(false);
@@ -1581,7 +1581,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 						}
 					}
 				}
-				else if (this.tramiteInmPruebita != null)
+				else if (this.tramiteInmActual != null)
 				{
 					// Going back to the registro page reloads the trámite and its stage from the
 					// service.
@@ -1604,7 +1604,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			this.UB.InicializarVariablesBeneficiario();
 			this.UE.InicializarVariablesEtapas();
 			this.UP.InicializarVariablesPagos();
-			this.tramiteInmPruebita = null;
+			this.tramiteInmActual = null;
 			// After this reset, Quitar has nothing to delete until a grid row is entered again.
 			this.DatoEliminar = null;
 			this.Beneficiario = null;
@@ -1627,19 +1627,19 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 		private void UT_TramiteCargado(object sender, TramiteInm m_tramiteInm)
 		{
-			this.tramiteInmPruebita = m_tramiteInm;
-			this.Beneficiario = Globales.ServicioRemoto.PersonaLeer(this.tramiteInmPruebita.IdPersona);
-			if (this.tramiteInmPruebita != null)
+			this.tramiteInmActual = m_tramiteInm;
+			this.Beneficiario = Globales.ServicioRemoto.PersonaLeer(this.tramiteInmActual.IdPersona);
+			if (this.tramiteInmActual != null)
 			{
-				this.UB.CargarDatosPersona(this.tramiteInmPruebita);
+				this.UB.CargarDatosPersona(this.tramiteInmActual);
 				// m_etapaActual must be set before HabilitaNroPreImpreso and the observation
 				// calls, which both read it.
-				this.m_etapaActual = this.UE.EtapaActual(this.tramiteInmPruebita);
+				this.m_etapaActual = this.UE.EtapaActual(this.tramiteInmActual);
 				this.UB.CargarEtapa(this.m_etapaActual);
                 this.HabilitaNroPreImpreso(this.m_etapaActual);
                 this.Tramites_Observados_Subsanados_Datos_Biometricos();
                 this.BloquarDatosObservados_3_Obs();
-				this.CargarDatosCarExt(this.tramiteInmPruebita.IdPersona);
+				this.CargarDatosCarExt(this.tramiteInmActual.IdPersona);
 				this.CargarGridDatosMod();
 				// Beneficiary association stays closed while some other stage is open in state
 				// "I".
@@ -1659,7 +1659,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 					this.cbTipDoc.SelectedIndex = -1;
                     this.cbTipDoc.Visible = false;
 				}
-				if (this.tramiteInmPruebita.EstadoActual != "P")
+				if (this.tramiteInmActual.EstadoActual != "P")
 				{
 					this.UT.ActivarControlesporEstado(false);
 					this.UB.ActivarControlesporEstado(false);
@@ -1668,7 +1668,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 					this.ModoLecturaGrupoModificacionDatos(true);
 					this.UE.RetroEMostrar(false);
 				}
-				if (this.tramiteInmPruebita.EstadoActual == "P")
+				if (this.tramiteInmActual.EstadoActual == "P")
 				{
 					if (this.m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && this.m_etapaActual.Estado == "I")
 					{
@@ -1889,8 +1889,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 			{
 				// Re-reads the trámite so the stage being approved is the one currently stored,
 				// not the one loaded earlier.
-				this.tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
-				this.m_etapaActual = this.UE.EtapaActual(this.tramiteInmPruebita);
+				this.tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmActual.NumeroTramite, false);
+				this.m_etapaActual = this.UE.EtapaActual(this.tramiteInmActual);
 				this.UE.CargarEtapas(tramiteInm);
 				this.UE.AprobarEtapas(tramiteInm, this.m_etapaActual, this.m_tipoTramite);
                 this.BloquarDatosObservados(this.m_etapaActual.IdEtapa);
@@ -1901,8 +1901,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 		{
 			if (tramiteInm != null)
 			{
-				this.tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
-				this.m_etapaActual = this.UE.EtapaActual(this.tramiteInmPruebita);
+				this.tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmActual.NumeroTramite, false);
+				this.m_etapaActual = this.UE.EtapaActual(this.tramiteInmActual);
                 // A true result means cancel. The pre-printed number check runs before the
                 // biometric check.
                 if (this.ValidarNumeroPreImpreso(this.m_etapaActual))
@@ -1912,7 +1912,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 // The fingerprint check applies only when m_tipoTramite is 111 and the current
                 // stage is 6. On failure it leaves Cancelar unchanged and skips registration.
-                if (this.m_tipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE && this.m_etapaActual.IdEtapa == 6 && !this.mtd_validacion_biometrica(this.tramiteInmPruebita))
+                if (this.m_tipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE && this.m_etapaActual.IdEtapa == 6 && !this.mtd_validacion_biometrica(this.tramiteInmActual))
                 {
                     MessageBox.Show("Validacion biometrica Incorrecta", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
@@ -1978,7 +1978,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 		private void UB_TramiteCargado(object sender, TramiteInm tramiteInm)
 		{
-			this.tramiteInmPruebita = tramiteInm;
+			this.tramiteInmActual = tramiteInm;
 		}
 
 		private void UB_UsuarioCambiado(object sender, Persona persona, Extranjero extranjero, ref bool Cancelar)
@@ -2096,7 +2096,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETA_MODDATO_RCE_CN_DOC"]) && etapaActual.Estado == "F")
 			{
 				bool cambiaPasaporte = false;
-				List<ModificacionRce> modificaciones = new List<ModificacionRce>(Globales.ServicioRemoto.ModificacionRceListarPorTramite(this.tramiteInmPruebita.NumeroTramite));
+				List<ModificacionRce> modificaciones = new List<ModificacionRce>(Globales.ServicioRemoto.ModificacionRceListarPorTramite(this.tramiteInmActual.NumeroTramite));
 				if (modificaciones.Count > 0)
 				{
 					foreach (ModificacionRce modificacion in modificaciones)
@@ -2112,14 +2112,14 @@ namespace Torbeto.Sim.Interfaz.Inm
 				}
 				if (cambiaPasaporte)
 				{
-					List<DocPersona> documentos = Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(this.tramiteInmPruebita.IdPersona);
+					List<DocPersona> documentos = Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(this.tramiteInmActual.IdPersona);
 					if (documentos.Count > 0)
 					{
 						foreach (DocPersona documento in documentos)
 						{
 							if (documento.IdDocumento == "PAS")
 							{
-								Globales.ServicioRemoto.DocumentoPersonaActualizarNum(this.tramiteInmPruebita.IdPersona, "PAS", documento.Numero, documento.Numero, false);
+								Globales.ServicioRemoto.DocumentoPersonaActualizarNum(this.tramiteInmActual.IdPersona, "PAS", documento.Numero, documento.Numero, false);
 								// pasaporteRegistrado marks that the person already holds a PAS
 								// document with the new number. In that case it is updated
 								// instead of registered again.
@@ -2134,7 +2134,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				this.ModoLecturaGrupoModificacionDatos(true);
 				Cancelar = false;
 			}
-			TramiteInm tramiteInm2 = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
+			TramiteInm tramiteInm2 = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmActual.NumeroTramite, false);
 			// Document updates are applied only when the re-read trámite is in state "A".
 			// numeroPasaporte stays empty unless this approval finished the data-change stage with
 			// an NROPAS row.
@@ -2144,13 +2144,13 @@ namespace Torbeto.Sim.Interfaz.Inm
 				{
 					if (!pasaporteRegistrado)
 					{
-						Globales.ServicioRemoto.DocumentoRegistrar(this.tramiteInmPruebita.IdPersona, "PAS", numeroPasaporte.Trim(), true);
+						Globales.ServicioRemoto.DocumentoRegistrar(this.tramiteInmActual.IdPersona, "PAS", numeroPasaporte.Trim(), true);
 					}
 					if (pasaporteRegistrado)
 					{
-						Globales.ServicioRemoto.DocumentoPersonaActualizarNum(this.tramiteInmPruebita.IdPersona, "PAS", numeroPasaporte.Trim(), numeroPasaporte.Trim(), true);
+						Globales.ServicioRemoto.DocumentoPersonaActualizarNum(this.tramiteInmActual.IdPersona, "PAS", numeroPasaporte.Trim(), numeroPasaporte.Trim(), true);
 					}
-					Globales.ServicioRemoto.PersonaActualizaDocumentoIdentidad(this.tramiteInmPruebita.IdPersona, "PAS", numeroPasaporte.Trim());
+					Globales.ServicioRemoto.PersonaActualizaDocumentoIdentidad(this.tramiteInmActual.IdPersona, "PAS", numeroPasaporte.Trim());
 				}
 				this.UT.ActualilizarEstadoTramite();
 				this.UE.ControlEtapaModoLectura(true);
@@ -2176,12 +2176,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 		private void UE_TramiteInmDatos(object sender, TramiteInm tramiteInm)
 		{
-			this.tramiteInmPruebita = tramiteInm;
+			this.tramiteInmActual = tramiteInm;
 			this.UT.ActualilizarEstadoTramite();
 			this.UT.ActivarControlesporEstado(false);
-			this.UB.CargarDatosPersona(this.tramiteInmPruebita);
+			this.UB.CargarDatosPersona(this.tramiteInmActual);
 			this.UB.ActivarControlesporEstado(false);
-			this.CargarDatosCarExt(this.tramiteInmPruebita.IdPersona);
+			this.CargarDatosCarExt(this.tramiteInmActual.IdPersona);
 			this.UE.ControlEtapaModoLectura(true);
 			this.UP.ControlPagoModoLectura(true);
 			this.ModoLecturaGrupoModificacionDatos(true);
@@ -2287,7 +2287,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 		}
 		private void cargarDatoMod()
 		{
-			if (this.tramiteInmPruebita == null)
+			if (this.tramiteInmActual == null)
 			{
 				return;
 			}
@@ -2296,7 +2296,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			List<DocumentoAdjunto> documentosAdjuntos = Globales.ServicioRemoto.ListarDocuAdjTramiteSinRequisito(2, this.numB1);
 			if (documentosAdjuntos.Count == 0)
 			{
-				if (this.tramiteInmPruebita.IdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE)
+				if (this.tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE)
 				{
 					List<DatoRceTipoTramite> tiposDatoRce = new List<DatoRceTipoTramite>();
 					tiposDatoRce = this.ListaTipoDatoRce();
@@ -2370,7 +2370,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 		{
 			try
 			{
-				List<ModificacionRce> dataSource = new List<ModificacionRce>(Globales.ServicioRemoto.ModificacionRceListarPorTramite(this.tramiteInmPruebita.NumeroTramite));
+				List<ModificacionRce> dataSource = new List<ModificacionRce>(Globales.ServicioRemoto.ModificacionRceListarPorTramite(this.tramiteInmActual.NumeroTramite));
 				this.DatosModbindingSource.DataSource = dataSource;
 			}
 			catch (Exception ex)
@@ -2492,7 +2492,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 							break;
 						}
 					}
-					ModRceAntigua.NumeroTramite = this.tramiteInmPruebita.NumeroTramite;
+					ModRceAntigua.NumeroTramite = this.tramiteInmActual.NumeroTramite;
 					ModRceAntigua.DatoNuevo = datoNuevo;
 					ModRceAntigua.DatoAnterior = datoAnterior;
 					ModRceAntigua.NombreCampo = nombreCampo;
@@ -2500,9 +2500,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 					ModRceAntigua.IdDato = this.cmbDatoMod.Tag.ToString();
 					// One row per trámite and IdDato is allowed. A second change to the same dato
 					// overwrites the first.
-					if (Globales.ServicioRemoto.ModificacionRceExiste(this.tramiteInmPruebita.NumeroTramite, ModRceAntigua.IdDato))
+					if (Globales.ServicioRemoto.ModificacionRceExiste(this.tramiteInmActual.NumeroTramite, ModRceAntigua.IdDato))
 					{
-						List<ModificacionRce> modificaciones = Globales.ServicioRemoto.ModificacionRceListarPorTramite(this.tramiteInmPruebita.NumeroTramite);
+						List<ModificacionRce> modificaciones = Globales.ServicioRemoto.ModificacionRceListarPorTramite(this.tramiteInmActual.NumeroTramite);
 						foreach (ModificacionRce modificacion in modificaciones)
 						{
 							if (ModRceAntigua.IdDato == modificacion.IdDato)
@@ -2545,11 +2545,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 		private void ActualizarTramite()
 		{
-			this.tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
-			this.m_etapaActual = this.UE.EtapaActual(this.tramiteInmPruebita);
-			this.UT_TramiteCargado(this.UT, this.tramiteInmPruebita);
+			this.tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmActual.NumeroTramite, false);
+			this.m_etapaActual = this.UE.EtapaActual(this.tramiteInmActual);
+			this.UT_TramiteCargado(this.UT, this.tramiteInmActual);
 			this.UT.ActualilizarEstadoTramite();
-			this.UT.CargarEtapas(this.tramiteInmPruebita);
+			this.UT.CargarEtapas(this.tramiteInmActual);
 		}
 
 		private void MostrarControlesDatosMod()
@@ -3023,7 +3023,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				}
 				else
 				{
-					FrmListarFamiliarModRCE frmListarFamiliarModRCE = new FrmListarFamiliarModRCE(this.tramiteInmPruebita.NumeroTramite);
+					FrmListarFamiliarModRCE frmListarFamiliarModRCE = new FrmListarFamiliarModRCE(this.tramiteInmActual.NumeroTramite);
 					frmListarFamiliarModRCE.Show();
 				}
 			}
@@ -3035,7 +3035,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			string path = "";
 			try
 			{
-				byte[] documento = Globales.ServicioRemoto.DevuelveDocumentoRequisito("01", this.tramiteInmPruebita.NumeroTramite, sIdDato);
+				byte[] documento = Globales.ServicioRemoto.DevuelveDocumentoRequisito("01", this.tramiteInmActual.NumeroTramite, sIdDato);
 				if (documento != null)
 				{
 					// The temp file is named after IdDato, so every trámite that shows the same
@@ -3079,7 +3079,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 			DateTime date = Globales.ServicioRemoto.FechaActual();
 			try
 			{
-				CarnetExtranjeria carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeerTramite(this.tramiteInmPruebita.IdPersona);
+				CarnetExtranjeria carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeerTramite(this.tramiteInmActual.IdPersona);
 				if (carnetExtranjeria == null)
 				{
 					return false;
@@ -3107,7 +3107,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 					MessageBox.Show("No Tiene Registro de Inscripción en RCE, Migrar Data", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return false;
 				}
-				TramiteInm tramiteInm = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
+				TramiteInm tramiteInm = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmActual.NumeroTramite, false);
 				TramiteInm tramiteInm2 = this.RetornaTramiteCarnet(tramiteInm);
 				this.RetornaTramiteCarnet(tramiteInm);
 				// A null from RetornaTramiteCarnet throws here, and the catch returns false, which
@@ -3140,54 +3140,54 @@ namespace Torbeto.Sim.Interfaz.Inm
 				{
 					inscripcionRce.FechaCaducidad = date.AddYears(4);
 				}
-                inscripcionRce.Automatico = this.tramiteInmPruebita.Automatico;
-				inscripcionRce.Cancelado = this.tramiteInmPruebita.Cancelado;
-				inscripcionRce.Completo = this.tramiteInmPruebita.Completo;
-				inscripcionRce.Culminado = this.tramiteInmPruebita.Culminado;
-				inscripcionRce.Torbeto = this.tramiteInmPruebita.Torbeto;
-				inscripcionRce.Errado = this.tramiteInmPruebita.Errado;
-				inscripcionRce.EstadoActual = this.tramiteInmPruebita.EstadoActual;
-				inscripcionRce.EtapaTramite = this.tramiteInmPruebita.EtapaTramite;
-				inscripcionRce.FechaDocSalida = this.tramiteInmPruebita.FechaDocSalida;
-				inscripcionRce.FechaFin = this.tramiteInmPruebita.FechaFin;
-				inscripcionRce.FechaHora = this.tramiteInmPruebita.FechaHora;
-				inscripcionRce.FechaHoraReg = this.tramiteInmPruebita.FechaHoraReg;
-				inscripcionRce.Gratuito = this.tramiteInmPruebita.Gratuito;
-				inscripcionRce.IdAreaActual = this.tramiteInmPruebita.IdAreaActual;
-				inscripcionRce.IdDepActual = this.tramiteInmPruebita.IdDepActual;
-				inscripcionRce.IdDependencia = this.tramiteInmPruebita.IdDependencia;
-				inscripcionRce.IdDepOrigen = this.tramiteInmPruebita.IdDepOrigen;
-				inscripcionRce.IdDocGarante = this.tramiteInmPruebita.IdDocGarante;
-				inscripcionRce.IdDocRepresentante = this.tramiteInmPruebita.IdDocRepresentante;
-				inscripcionRce.IdDocSalida = this.tramiteInmPruebita.IdDocSalida;
-				inscripcionRce.IdEtapaActual = this.tramiteInmPruebita.IdEtapaActual;
-				inscripcionRce.IdGarante = this.tramiteInmPruebita.IdGarante;
-				inscripcionRce.IdMotivoCancelacion = this.tramiteInmPruebita.IdMotivoCancelacion;
-				inscripcionRce.IdMotivoTramite = this.tramiteInmPruebita.IdMotivoTramite;
-				inscripcionRce.IdMovMigratorio = this.tramiteInmPruebita.IdMovMigratorio;
-				inscripcionRce.IdOrganizacion = this.tramiteInmPruebita.IdOrganizacion;
-				inscripcionRce.IdPersona = this.tramiteInmPruebita.IdPersona;
-				inscripcionRce.IdRepresentante = this.tramiteInmPruebita.IdRepresentante;
-				inscripcionRce.IdTipoTramite = this.tramiteInmPruebita.IdTipoTramite;
-				inscripcionRce.IdTramiteActual = this.tramiteInmPruebita.IdTramiteActual;
-				inscripcionRce.IdUltimaEtapa = this.tramiteInmPruebita.IdUltimaEtapa;
-				inscripcionRce.IdUltimoEvento = this.tramiteInmPruebita.IdUltimoEvento;
-				inscripcionRce.IdUltTipoEvento = this.tramiteInmPruebita.IdUltTipoEvento;
-				inscripcionRce.IdUsrActual = this.tramiteInmPruebita.IdUsrActual;
-				inscripcionRce.IdUsrDigita = this.tramiteInmPruebita.IdUsrDigita;
-				inscripcionRce.Imagenes = this.tramiteInmPruebita.Imagenes;
-				inscripcionRce.ImportadoProv = this.tramiteInmPruebita.ImportadoProv;
-				inscripcionRce.NroDocGarante = this.tramiteInmPruebita.NroDocGarante;
-				inscripcionRce.NroDocRepresentante = this.tramiteInmPruebita.NroDocRepresentante;
-				inscripcionRce.NroDocSalida = this.tramiteInmPruebita.NroDocSalida;
+                inscripcionRce.Automatico = this.tramiteInmActual.Automatico;
+				inscripcionRce.Cancelado = this.tramiteInmActual.Cancelado;
+				inscripcionRce.Completo = this.tramiteInmActual.Completo;
+				inscripcionRce.Culminado = this.tramiteInmActual.Culminado;
+				inscripcionRce.Torbeto = this.tramiteInmActual.Torbeto;
+				inscripcionRce.Errado = this.tramiteInmActual.Errado;
+				inscripcionRce.EstadoActual = this.tramiteInmActual.EstadoActual;
+				inscripcionRce.EtapaTramite = this.tramiteInmActual.EtapaTramite;
+				inscripcionRce.FechaDocSalida = this.tramiteInmActual.FechaDocSalida;
+				inscripcionRce.FechaFin = this.tramiteInmActual.FechaFin;
+				inscripcionRce.FechaHora = this.tramiteInmActual.FechaHora;
+				inscripcionRce.FechaHoraReg = this.tramiteInmActual.FechaHoraReg;
+				inscripcionRce.Gratuito = this.tramiteInmActual.Gratuito;
+				inscripcionRce.IdAreaActual = this.tramiteInmActual.IdAreaActual;
+				inscripcionRce.IdDepActual = this.tramiteInmActual.IdDepActual;
+				inscripcionRce.IdDependencia = this.tramiteInmActual.IdDependencia;
+				inscripcionRce.IdDepOrigen = this.tramiteInmActual.IdDepOrigen;
+				inscripcionRce.IdDocGarante = this.tramiteInmActual.IdDocGarante;
+				inscripcionRce.IdDocRepresentante = this.tramiteInmActual.IdDocRepresentante;
+				inscripcionRce.IdDocSalida = this.tramiteInmActual.IdDocSalida;
+				inscripcionRce.IdEtapaActual = this.tramiteInmActual.IdEtapaActual;
+				inscripcionRce.IdGarante = this.tramiteInmActual.IdGarante;
+				inscripcionRce.IdMotivoCancelacion = this.tramiteInmActual.IdMotivoCancelacion;
+				inscripcionRce.IdMotivoTramite = this.tramiteInmActual.IdMotivoTramite;
+				inscripcionRce.IdMovMigratorio = this.tramiteInmActual.IdMovMigratorio;
+				inscripcionRce.IdOrganizacion = this.tramiteInmActual.IdOrganizacion;
+				inscripcionRce.IdPersona = this.tramiteInmActual.IdPersona;
+				inscripcionRce.IdRepresentante = this.tramiteInmActual.IdRepresentante;
+				inscripcionRce.IdTipoTramite = this.tramiteInmActual.IdTipoTramite;
+				inscripcionRce.IdTramiteActual = this.tramiteInmActual.IdTramiteActual;
+				inscripcionRce.IdUltimaEtapa = this.tramiteInmActual.IdUltimaEtapa;
+				inscripcionRce.IdUltimoEvento = this.tramiteInmActual.IdUltimoEvento;
+				inscripcionRce.IdUltTipoEvento = this.tramiteInmActual.IdUltTipoEvento;
+				inscripcionRce.IdUsrActual = this.tramiteInmActual.IdUsrActual;
+				inscripcionRce.IdUsrDigita = this.tramiteInmActual.IdUsrDigita;
+				inscripcionRce.Imagenes = this.tramiteInmActual.Imagenes;
+				inscripcionRce.ImportadoProv = this.tramiteInmActual.ImportadoProv;
+				inscripcionRce.NroDocGarante = this.tramiteInmActual.NroDocGarante;
+				inscripcionRce.NroDocRepresentante = this.tramiteInmActual.NroDocRepresentante;
+				inscripcionRce.NroDocSalida = this.tramiteInmActual.NroDocSalida;
 				// The record belongs to the card's trámite. The current trámite is kept in
 				// NumTramiteDup.
 				inscripcionRce.NumeroTramite = carnetExtranjeria.NumeroTramite;
-				inscripcionRce.NumeroTramiteOrigen = this.tramiteInmPruebita.NumeroTramiteOrigen;
-				inscripcionRce.Observaciones = this.tramiteInmPruebita.Observaciones;
-				inscripcionRce.Pagos = this.tramiteInmPruebita.Pagos;
-				inscripcionRce.Retenido = this.tramiteInmPruebita.Retenido;
-                inscripcionRce.NumTramiteDup = this.tramiteInmPruebita.NumeroTramite;
+				inscripcionRce.NumeroTramiteOrigen = this.tramiteInmActual.NumeroTramiteOrigen;
+				inscripcionRce.Observaciones = this.tramiteInmActual.Observaciones;
+				inscripcionRce.Pagos = this.tramiteInmActual.Pagos;
+				inscripcionRce.Retenido = this.tramiteInmActual.Retenido;
+                inscripcionRce.NumTramiteDup = this.tramiteInmActual.NumeroTramite;
 				// Other than its NumeroTramite, the record copies the current trámite's workflow
 				// fields as they stand now.
 				Globales.ServicioRemoto.TramiteInmPreImpresionCE(inscripcionRce, Globales.DependenciaConfigurada);
@@ -3207,9 +3207,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 			try
 			{
 				List<CarnetPTP> carnets = new List<CarnetPTP>();
-				carnets = Globales.ServicioRemoto.CarnetPTPListarporPersona(this.tramiteInmPruebita.IdPersona);
+				carnets = Globales.ServicioRemoto.CarnetPTPListarporPersona(this.tramiteInmActual.IdPersona);
 				Globales.ServicioRemoto.TramiteLeer(carnets[0].NumeroTramite);
-				tramiteInm = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
+				tramiteInm = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmActual.NumeroTramite, false);
 				tramiteInm2 = this.RetornaTramiteCarnetPTP(tramiteInm);
 				if (tramiteInm2 != null)
 					tramiteInm2 = Globales.ServicioRemoto.TramiteInmLeer(tramiteInm2.NumeroTramite, true);
@@ -3302,7 +3302,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             string UltimoDocumentoGenerado = "";
                   
-            UltimoDocumentoGenerado = this.UltimoDocumentoGenerado(this.tramiteInmPruebita.IdPersona);
+            UltimoDocumentoGenerado = this.UltimoDocumentoGenerado(this.tramiteInmActual.IdPersona);
 
             // Only CE and CEE cards carry a pre-printed number. The dialog receives the old and
             // new numbers.
@@ -3330,7 +3330,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             string UltimoDocumentoGenerado = "";
 
-            UltimoDocumentoGenerado = this.UltimoDocumentoGenerado(this.tramiteInmPruebita.IdPersona);
+            UltimoDocumentoGenerado = this.UltimoDocumentoGenerado(this.tramiteInmActual.IdPersona);
 
             if (UltimoDocumentoGenerado == "CE" || UltimoDocumentoGenerado == "CEE")
             {
@@ -3405,7 +3405,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 string UltimoDocumentoGenerado = "";
 
-                UltimoDocumentoGenerado = this.UltimoDocumentoGenerado(this.tramiteInmPruebita.IdPersona);
+                UltimoDocumentoGenerado = this.UltimoDocumentoGenerado(this.tramiteInmActual.IdPersona);
 
                 //Validar Documento de PTP
                 if (UltimoDocumentoGenerado == "CPP" || UltimoDocumentoGenerado == "CTP")
@@ -3420,7 +3420,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 else if (Globales.ServicioRemoto.CarnetExtranjeriaBuscarNroPreImpreso(this.txtNumPreImpreso.Text.Trim()) == 0)
                 {
-                    CarnetExtranjeria v_carnetEntidad = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(this.tramiteInmPruebita.NumeroTramite);
+                    CarnetExtranjeria v_carnetEntidad = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(this.tramiteInmActual.NumeroTramite);
                     int num = Globales.ServicioRemoto.CarnetExtranjeriaUpdateNroPreImpreso(v_carnetEntidad.IdCarnet, this.txtNumPreImpreso.Text.Trim());
                     if (num <= 0)
                     {
@@ -3458,7 +3458,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 datoRceTipo.sTipo = "01";
                 datoRceTipo.bActivo = true;
-                datoRceTipo.nIdTipoTramite = this.tramiteInmPruebita.IdTipoTramite;
+                datoRceTipo.nIdTipoTramite = this.tramiteInmActual.IdTipoTramite;
                 listaResultado = Globales.ServicioRemoto.DataRceTipoTramiteListado(datoRceTipo);
             }
             catch (Exception ex) { SimException.LanzarError(ex); }
@@ -3468,7 +3468,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void rbtObservado_Click(object sender, EventArgs e)
         {
             // An observation notice requires the foreign resident's record with an email.
-            Extranjero extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmPruebita.IdPersona);
+            Extranjero extranjero = Globales.ServicioRemoto.ExtranjeroLeer(tramiteInmActual.IdPersona);
 
             if (extranjero == null)
             {
@@ -3508,7 +3508,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         // Code 0 is what ConsultarEnvioNotificacion3 later returns as "0", which
                         // restores the locked OBSERVADO state when the trámite is reopened.
-                        Globales.ServicioRemoto.RegistroEnvioNotificacion(this.tramiteInmPruebita.IdTipoTramite, this.tramiteInmPruebita.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
+                        Globales.ServicioRemoto.RegistroEnvioNotificacion(this.tramiteInmActual.IdTipoTramite, this.tramiteInmActual.NumeroTramite, 0, "OBSERVADO POR DATOS BIOMÉTRICOS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
                         bFlag = false;
                     }
                     else
@@ -3533,7 +3533,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Code 1 matches the "1" read back in
                 // Tramites_Observados_Subsanados_Datos_Biometricos, which locks both buttons on
                 // later loads.
-                Globales.ServicioRemoto.RegistroEnvioNotificacion(this.tramiteInmPruebita.IdTipoTramite, this.tramiteInmPruebita.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
+                Globales.ServicioRemoto.RegistroEnvioNotificacion(this.tramiteInmActual.IdTipoTramite, this.tramiteInmActual.NumeroTramite, 1, "BIOMETRÍAS SUBSANADAS", Globales.UsuarioActual.IdSesion, Globales.UsuarioActual.IdOperador);
 
                 rbtObservado.Checked = false;
                 rbtSubsanado.Checked = true;

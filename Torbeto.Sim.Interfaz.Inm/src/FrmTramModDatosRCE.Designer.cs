@@ -910,7 +910,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         #endregion
 
-        private Torbeto.Sim.Entidad.TramiteInm tramiteInmPruebita;
+        private Torbeto.Sim.Entidad.TramiteInm tramiteInmActual;
          private Torbeto.Sim.Entidad.CarnetExtranjeria v_carnetExtranjeria;
          private Torbeto.Sim.Entidad.Persona Beneficiario;
          private Torbeto.Sim.Entidad.EtapaTramiteInm m_etapaActual;

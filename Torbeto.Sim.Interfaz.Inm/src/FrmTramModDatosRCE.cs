@@ -78,9 +78,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // Both a trámite and a beneficiary are needed; the beneficiary's IdCalidad is
                 // passed to FrmRequisito.
-                if (tramiteInmPruebita != null && Beneficiario != null)
+                if (tramiteInmActual != null && Beneficiario != null)
                 {
-                    FrmRequisito m = new FrmRequisito(tramiteInmPruebita.NumeroTramite, Beneficiario.IdCalidad, false);
+                    FrmRequisito m = new FrmRequisito(tramiteInmActual.NumeroTramite, Beneficiario.IdCalidad, false);
                     m.ShowDialog();
                 }
             }
@@ -91,9 +91,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSHOJARUTA", true, true))
             {
-                if (tramiteInmPruebita != null)
+                if (tramiteInmActual != null)
                 {
-                    FrmHojaRuta f = new FrmHojaRuta(tramiteInmPruebita);
+                    FrmHojaRuta f = new FrmHojaRuta(tramiteInmActual);
                     f.ShowDialog();
                 }
             }
@@ -428,20 +428,20 @@ namespace Torbeto.Sim.Interfaz.Inm
                 case "PageRegistro":
                     // Returning to the first page re-reads the trámite from the service and
                     // replays the full load. Stage changes made on the other pages then show up.
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
                         ActualizarTramite();
                     }
                     break;
                 case "PageEtapa":
 
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
-                        UE.CargarEtapas(tramiteInmPruebita);
-                        UP.CargarPagos(tramiteInmPruebita, "", false, 0);
+                        UE.CargarEtapas(tramiteInmActual);
+                        UP.CargarPagos(tramiteInmActual, "", false, 0);
                     }
 
-                    if (tramiteInmPruebita == null)
+                    if (tramiteInmActual == null)
                     {
                         // With no trámite loaded, the user is sent back to the registry page.
                         tabModRCE.SelectedIndex = 0;
@@ -450,7 +450,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
 
                     // Only state "P" leaves the controls editable; any other state locks them.
-                    if (tramiteInmPruebita.EstadoActual != "P")
+                    if (tramiteInmActual.EstadoActual != "P")
                     {
                         UT.ActivarControlesporEstado(false);
                         UB.ActivarControlesporEstado(false);
@@ -460,12 +460,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                     break;
 
                 case "PagePago":
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
-                        UP.CargarPagos(tramiteInmPruebita, "", false, 0);
+                        UP.CargarPagos(tramiteInmActual, "", false, 0);
                     }
 
-                    if (tramiteInmPruebita == null)
+                    if (tramiteInmActual == null)
                     {
                         tabModRCE.SelectedIndex = 0;
                         MessageBox.Show("No hay un trámite seleccionado, no se puede mostrar los Pagos", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -497,7 +497,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             UE.InicializarVariablesEtapas();
             UP.InicializarVariablesPagos();
 
-            tramiteInmPruebita = null;
+            tramiteInmActual = null;
             DatoEliminar = null;
             Beneficiario = null;
             lblF12.Visible = false;
@@ -506,17 +506,17 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void UT_TramiteCargado(object sender, TramiteInm m_tramiteInm)
         {
-            tramiteInmPruebita = m_tramiteInm;
+            tramiteInmActual = m_tramiteInm;
             // Beneficiario is re-read from the service by the trámite's IdPersona rather than
             // taken from UB.
-            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmPruebita.IdPersona);
-            if (tramiteInmPruebita != null)
+            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
+            if (tramiteInmActual != null)
             {
-                UB.CargarDatosPersona(tramiteInmPruebita);                
-                m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
+                UB.CargarDatosPersona(tramiteInmActual);                
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
                 UB.CargarEtapa(m_etapaActual);
-                Guid IdPersona = tramiteInmPruebita.IdPersona;
-                CargarDatosCarExt(tramiteInmPruebita.IdPersona);
+                Guid IdPersona = tramiteInmActual.IdPersona;
+                CargarDatosCarExt(tramiteInmActual.IdPersona);
                 CargarGridDatosMod();
 
                 // Beneficiary association is closed at any stage other than the association stage
@@ -533,7 +533,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     ModoLecturaGrupoModificacionDatos(false);
                 }
 
-                if (tramiteInmPruebita.EstadoActual != "P")
+                if (tramiteInmActual.EstadoActual != "P")
                 {
                     UT.ActivarControlesporEstado(false);
                     UB.ActivarControlesporEstado(false);
@@ -543,7 +543,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     UE.RetroEMostrar(false); //muestra o esconde retroceder etapa
                 }
 
-                if (tramiteInmPruebita.EstadoActual == "P")
+                if (tramiteInmActual.EstadoActual == "P")
                 {
                     if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && m_etapaActual.Estado == "I")
                     {
@@ -779,9 +779,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // The stored trámite is re-read by number so the current stage comes from the
                 // service. The stages themselves load from the argument.
-                tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
 
-                m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
                
                 UE.CargarEtapas(tramiteInm);
                 UE.AprobarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);                
@@ -792,9 +792,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (tramiteInm != null)
             {
-                tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
 
-                m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
 
                 UE.CargarEtapas(tramiteInm);
                 UE.RegistrarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
@@ -806,7 +806,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         #region Eventos UserBeneficiario
         private void UB_TramiteCargado(object sender, TramiteInm tramiteInm)
         {
-            tramiteInmPruebita = tramiteInm;
+            tramiteInmActual = tramiteInm;
         }
 
         private void UB_UsuarioCambiado(object sender, Persona persona, Extranjero extranjero, ref bool Cancelar)
@@ -916,7 +916,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 bool exisNro = false;
 
-                List<ModificacionRce> listaMod = new List<ModificacionRce>(Globales.ServicioRemoto.ModificacionRceListarPorTramite(tramiteInmPruebita.NumeroTramite));
+                List<ModificacionRce> listaMod = new List<ModificacionRce>(Globales.ServicioRemoto.ModificacionRceListarPorTramite(tramiteInmActual.NumeroTramite));
                 if (listaMod.Count > 0)
                 {
                     // The loop does not break, so if several NROPAS rows came back, the last one
@@ -932,7 +932,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 if (exisNro)
                 {
-                    List<DocPersona> colDoc = Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(tramiteInmPruebita.IdPersona);
+                    List<DocPersona> colDoc = Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(tramiteInmActual.IdPersona);
                     if (colDoc.Count > 0)
                     {
                         foreach (DocPersona doc in colDoc)
@@ -942,7 +942,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 // Every existing PAS record is rewritten with its own number and
                                 // false as the last argument before the new number is handled.
                                 // esta records whether the new number is already among them.
-                                Globales.ServicioRemoto.DocumentoPersonaActualizarNum(tramiteInmPruebita.IdPersona, "PAS", doc.Numero, doc.Numero, false);
+                                Globales.ServicioRemoto.DocumentoPersonaActualizarNum(tramiteInmActual.IdPersona, "PAS", doc.Numero, doc.Numero, false);
 
                                 if (doc.Numero == numDocSAL)
                                 {
@@ -959,7 +959,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // The state is re-read from the service because approving the stage may have changed
             // it. The passport step and the lockdown run only when the state is now "A".
-            TramiteInm tramiteValida = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+            TramiteInm tramiteValida = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
             
             if (tramiteValida.EstadoActual == "A")
             {
@@ -972,15 +972,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // document is then set to this number.
                     if (!esta)
                     {
-                        Globales.ServicioRemoto.DocumentoRegistrar(tramiteInmPruebita.IdPersona, "PAS", numDocSAL.Trim(), true);
+                        Globales.ServicioRemoto.DocumentoRegistrar(tramiteInmActual.IdPersona, "PAS", numDocSAL.Trim(), true);
                     }
 
                     if (esta)
                     {
-                        Globales.ServicioRemoto.DocumentoPersonaActualizarNum(tramiteInmPruebita.IdPersona, "PAS", numDocSAL.Trim(), numDocSAL.Trim(),true);
+                        Globales.ServicioRemoto.DocumentoPersonaActualizarNum(tramiteInmActual.IdPersona, "PAS", numDocSAL.Trim(), numDocSAL.Trim(),true);
                     }
 
-                    Globales.ServicioRemoto.PersonaActualizaDocumentoIdentidad(tramiteInmPruebita.IdPersona, "PAS", numDocSAL.Trim());
+                    Globales.ServicioRemoto.PersonaActualizaDocumentoIdentidad(tramiteInmActual.IdPersona, "PAS", numDocSAL.Trim());
                 }
                 UT.ActualilizarEstadoTramite();
                 UE.ControlEtapaModoLectura(true); //true:Grilla solo lectura
@@ -1011,12 +1011,12 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void UE_TramiteInmDatos(object sender, TramiteInm tramiteInm)
         {
             // Takes the trámite sent by UE and makes every part of the screen read-only.
-            tramiteInmPruebita = tramiteInm;
+            tramiteInmActual = tramiteInm;
             UT.ActualilizarEstadoTramite();
             UT.ActivarControlesporEstado(false);
-            UB.CargarDatosPersona(tramiteInmPruebita);
+            UB.CargarDatosPersona(tramiteInmActual);
             UB.ActivarControlesporEstado(false);
-            CargarDatosCarExt(tramiteInmPruebita.IdPersona);
+            CargarDatosCarExt(tramiteInmActual.IdPersona);
             UE.ControlEtapaModoLectura(true); //true:Grilla solo lectura
             UP.ControlPagoModoLectura(true); //true:Grilla solo lectura
             ModoLecturaGrupoModificacionDatos(true);  
@@ -1162,7 +1162,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             try
             {
                 //Cargamos datos a grilla de Datos Modificación
-                List<ModificacionRce> listaMod = new List<ModificacionRce>(Globales.ServicioRemoto.ModificacionRceListarPorTramite(tramiteInmPruebita.NumeroTramite));                
+                List<ModificacionRce> listaMod = new List<ModificacionRce>(Globales.ServicioRemoto.ModificacionRceListarPorTramite(tramiteInmActual.NumeroTramite));                
                 DatosModbindingSource.DataSource = listaMod;
             }
             catch (Exception ex) { SimException.LanzarError(ex); }
@@ -1266,7 +1266,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     }
 
-                    mc.NumeroTramite = tramiteInmPruebita.NumeroTramite;
+                    mc.NumeroTramite = tramiteInmActual.NumeroTramite;
                     mc.DatoNuevo = val;
                     mc.DatoAnterior = dan;
                     mc.NombreCampo = col;
@@ -1276,9 +1276,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // A trámite holds at most one change per IdDato. An existing change is
                     // replaced through ModificacionRceModificar, with the new row first and the
                     // stored row second. Otherwise a new row is registered.
-                    if (Globales.ServicioRemoto.ModificacionRceExiste(tramiteInmPruebita.NumeroTramite, mc.IdDato) == true)
+                    if (Globales.ServicioRemoto.ModificacionRceExiste(tramiteInmActual.NumeroTramite, mc.IdDato) == true)
                     {
-                        List<ModificacionRce> lMod = Globales.ServicioRemoto.ModificacionRceListarPorTramite(tramiteInmPruebita.NumeroTramite);
+                        List<ModificacionRce> lMod = Globales.ServicioRemoto.ModificacionRceListarPorTramite(tramiteInmActual.NumeroTramite);
 
                         foreach (ModificacionRce mr in lMod)
                         {
@@ -1316,14 +1316,14 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void ActualizarTramite()
         {            
-            tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-            m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+            m_etapaActual = UE.EtapaActual(tramiteInmActual);
                 
             // Replays the load handler with UT as sender, so the screen refreshes as after a new
             // search.
-            UT_TramiteCargado(this.UT, tramiteInmPruebita);
+            UT_TramiteCargado(this.UT, tramiteInmActual);
             UT.ActualilizarEstadoTramite();
-            UT.CargarEtapas(tramiteInmPruebita);
+            UT.CargarEtapas(tramiteInmActual);
         }
 
         private void MostrarControlesDatosMod()
@@ -1786,7 +1786,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // show an attached PDF.
                 if (sIdDato == "TIFAMI")
                 {
-                    FrmListarFamiliarModRCE fand = new FrmListarFamiliarModRCE(tramiteInmPruebita.NumeroTramite);
+                    FrmListarFamiliarModRCE fand = new FrmListarFamiliarModRCE(tramiteInmActual.NumeroTramite);
                     fand.Show();
                 }
                 else
@@ -1808,7 +1808,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 string codTemporal = "01";
                 byte[] bytes;
-                bytes = Globales.ServicioRemoto.DevuelveDocumentoRequisito(codTemporal, tramiteInmPruebita.NumeroTramite,sIdDato);
+                bytes = Globales.ServicioRemoto.DevuelveDocumentoRequisito(codTemporal, tramiteInmActual.NumeroTramite,sIdDato);
                 
                 if (bytes != null)
                 {

@@ -12,7 +12,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 {
     public partial class FrmTramModDatosSinDocRCE : Form
     {
-        private TramiteInm tramiteInmPruebita;
+        private TramiteInm tramiteInmActual;
         private CarnetExtranjeria v_carnetExtranjeria;
         private Persona Beneficiario;
         private EtapaTramiteInm m_etapaActual;
@@ -93,9 +93,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             // requirement list is keyed by the beneficiary's IdCalidad.
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSREQUISITOS", true, true))
             {
-                if (tramiteInmPruebita != null && Beneficiario != null)
+                if (tramiteInmActual != null && Beneficiario != null)
                 {
-                    FrmRequisito frmReq = new FrmRequisito(tramiteInmPruebita.NumeroTramite, Beneficiario.IdCalidad, false);
+                    FrmRequisito frmReq = new FrmRequisito(tramiteInmActual.NumeroTramite, Beneficiario.IdCalidad, false);
                     frmReq.ShowDialog();
                 }
             }
@@ -103,9 +103,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void CmdDocumentoAdjuntoAgencia_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
-                FrmDocumentosAdjuntos frmDoc = new FrmDocumentosAdjuntos(tramiteInmPruebita.NumeroTramite);
+                FrmDocumentosAdjuntos frmDoc = new FrmDocumentosAdjuntos(tramiteInmActual.NumeroTramite);
                 frmDoc.ShowDialog();
             }
         }
@@ -114,9 +114,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "CONSHOJARUTA", true, true))
             {
-                if (tramiteInmPruebita != null)
+                if (tramiteInmActual != null)
                 {
-                    FrmHojaRuta frmhr = new FrmHojaRuta(tramiteInmPruebita);
+                    FrmHojaRuta frmhr = new FrmHojaRuta(tramiteInmActual);
                     frmhr.ShowDialog();
                 }
             }
@@ -420,29 +420,29 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Leaving for or returning to registration re-reads the tramite from the service
                 // and redisplays it.
                 case "PageRegistro":
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                         ActualizarTramite();
 
                     break;
                 case "PageEtapa":
                     // Without a tramite, the stage and payment tabs cannot load, so the selection
                     // is forced back to the first tab.
-                    if (tramiteInmPruebita == null)
+                    if (tramiteInmActual == null)
                     {
                         tabModRCE.SelectedIndex = 0;
                         MessageBox.Show("No hay un trámite seleccionado, no se puede mostrar las Etapas", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
 
-                    if (tramiteInmPruebita != null)
+                    if (tramiteInmActual != null)
                     {
-                        UE.CargarEtapas(tramiteInmPruebita);
-                        UP.CargarPagos(tramiteInmPruebita, "", false, 0);
+                        UE.CargarEtapas(tramiteInmActual);
+                        UP.CargarPagos(tramiteInmActual, "", false, 0);
                     }
 
                     // Any state other than "P" keeps the tramite, beneficiary, stages and payments
                     // read-only.
-                    if (tramiteInmPruebita.EstadoActual != "P")
+                    if (tramiteInmActual.EstadoActual != "P")
                     {
                         UT.ActivarControlesporEstado(false);
                         UB.ActivarControlesporEstado(false);
@@ -451,15 +451,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     break;
                 case "PagePago":
-                    if (tramiteInmPruebita == null)
+                    if (tramiteInmActual == null)
                     {
                         tabModRCE.SelectedIndex = 0;
                         MessageBox.Show("No hay un trámite seleccionado, no se puede mostrar los Pagos", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
 
-                    if (tramiteInmPruebita != null)
-                        UP.CargarPagos(tramiteInmPruebita, "", false, 0);
+                    if (tramiteInmActual != null)
+                        UP.CargarPagos(tramiteInmActual, "", false, 0);
                     break;
             }
         }
@@ -485,7 +485,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             UB.InicializarVariablesBeneficiario();
             UE.InicializarVariablesEtapas();
             UP.InicializarVariablesPagos();
-            tramiteInmPruebita = null;
+            tramiteInmActual = null;
             DatoEliminar = null;
             Beneficiario = null;
             lblF12.Visible = false;
@@ -500,15 +500,15 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void UT_TramiteCargado(object sender, TramiteInm m_tramiteInm)
         {
-            tramiteInmPruebita = m_tramiteInm;
-            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmPruebita.IdPersona);
-            if (tramiteInmPruebita != null)
+            tramiteInmActual = m_tramiteInm;
+            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
+            if (tramiteInmActual != null)
             {
-                UB.CargarDatosPersona(tramiteInmPruebita);
-                m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
+                UB.CargarDatosPersona(tramiteInmActual);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
                 UB.CargarEtapa(m_etapaActual);
-                Guid bid = tramiteInmPruebita.IdPersona;
-                CargarDatosCarExt(tramiteInmPruebita.IdPersona);                
+                Guid bid = tramiteInmActual.IdPersona;
+                CargarDatosCarExt(tramiteInmActual.IdPersona);                
                 CargarGridDatosMod();
                 // Association stays editable only while the current stage is ID_ETAPA_ASOC_BENEF
                 // in state "I". The change editor unlocks only on ID_ETA_MODDATO_RCE_SN_DOC in
@@ -523,7 +523,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 // Any state other than "P" locks everything and overrides the unlocks just above,
                 // so this check must stay after them.
-                if (tramiteInmPruebita.EstadoActual != "P")
+                if (tramiteInmActual.EstadoActual != "P")
                 {
                     UT.ActivarControlesporEstado(false);
                     UB.ActivarControlesporEstado(false);
@@ -533,7 +533,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     UE.RetroEMostrar(false);
                 }
 
-                if (tramiteInmPruebita.EstadoActual == "P")
+                if (tramiteInmActual.EstadoActual == "P")
                 {
                     if ((m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_ASOC_BENEF"]) && m_etapaActual.Estado == "I"))
                         UB.HabilitaAsocBen(true);
@@ -743,8 +743,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // The tramite is re-read from the service so that the current stage reflects
                 // stored state before UE approves. UE still receives the event's tramiteInm.
-                tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-                m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
 
                 UE.CargarEtapas(tramiteInm);
                 UE.AprobarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
@@ -755,8 +755,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (tramiteInm != null)
             {
-                tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-                m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
+                tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                m_etapaActual = UE.EtapaActual(tramiteInmActual);
                 UE.CargarEtapas(tramiteInm);
                 UE.RegistrarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
             }
@@ -764,7 +764,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void UB_TramiteCargado(object sender, TramiteInm tramiteInm)
         {
-            tramiteInmPruebita = tramiteInm;
+            tramiteInmActual = tramiteInm;
         }
 
         private void UB_UsuarioCambiado(object sender, Persona persona, Extranjero extranjero, ref bool Cancelar)
@@ -876,7 +876,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 bool isPas = false;
                 // AgregarCambio keeps one row per IdDato, so at most one NROPAS row is expected.
                 // If the service lists more, the last one wins.
-                List<ModificacionRce> lstDatRCE = new List<ModificacionRce>(Globales.ServicioRemoto.ModificacionRceListarPorTramite(tramiteInmPruebita.NumeroTramite));
+                List<ModificacionRce> lstDatRCE = new List<ModificacionRce>(Globales.ServicioRemoto.ModificacionRceListarPorTramite(tramiteInmActual.NumeroTramite));
                 if (lstDatRCE.Count > 0)
                 {
                     foreach (ModificacionRce datoRCE in lstDatRCE)
@@ -891,7 +891,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 if (isPas)
                 {
-                    List<DocPersona> lstDocPersona = Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(tramiteInmPruebita.IdPersona);
+                    List<DocPersona> lstDocPersona = Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(tramiteInmActual.IdPersona);
                     if (lstDocPersona.Count > 0)
                     {
                         foreach (DocPersona datoDocPers in lstDocPersona)
@@ -901,7 +901,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 // Every PAS document of the person is rewritten with its own
                                 // number and the last flag false. Along the way, espasant records
                                 // whether the new passport number is already among them.
-                                Globales.ServicioRemoto.DocumentoPersonaActualizarNum(tramiteInmPruebita.IdPersona, "PAS", datoDocPers.Numero, datoDocPers.Numero, false);
+                                Globales.ServicioRemoto.DocumentoPersonaActualizarNum(tramiteInmActual.IdPersona, "PAS", datoDocPers.Numero, datoDocPers.Numero, false);
                                 if (datoDocPers.Numero == numpasant)
                                 {
                                     espasant = true;
@@ -916,7 +916,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // The tramite is re-read from the service because this approval can move it to state
             // "A", and the cached copy would not show that.
-            TramiteInm tramiteActualizado = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+            TramiteInm tramiteActualizado = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
             if (tramiteActualizado.EstadoActual == "A")
             {
                 // numpasant is filled only in the modification-stage branch above. The passport is
@@ -928,13 +928,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // identity document then becomes this passport.
                     if (!espasant)
                     {
-                        Globales.ServicioRemoto.DocumentoRegistrar(tramiteInmPruebita.IdPersona, "PAS", numpasant.Trim(), true);
+                        Globales.ServicioRemoto.DocumentoRegistrar(tramiteInmActual.IdPersona, "PAS", numpasant.Trim(), true);
                     }
                     if (espasant)
                     {
-                        Globales.ServicioRemoto.DocumentoPersonaActualizarNum(tramiteInmPruebita.IdPersona, "PAS", numpasant.Trim(), numpasant.Trim(), true);
+                        Globales.ServicioRemoto.DocumentoPersonaActualizarNum(tramiteInmActual.IdPersona, "PAS", numpasant.Trim(), numpasant.Trim(), true);
                     }
-                    Globales.ServicioRemoto.PersonaActualizaDocumentoIdentidad(tramiteInmPruebita.IdPersona, "PAS", numpasant.Trim());
+                    Globales.ServicioRemoto.PersonaActualizaDocumentoIdentidad(tramiteInmActual.IdPersona, "PAS", numpasant.Trim());
                 }
                 UT.ActualilizarEstadoTramite(); 
                 UE.ControlEtapaModoLectura(true);
@@ -964,14 +964,14 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void UE_TramiteInmDatos(object sender, TramiteInm tramiteInm)
         {
-            tramiteInmPruebita = tramiteInm;
+            tramiteInmActual = tramiteInm;
             UT.ActualilizarEstadoTramite();
             UT.ActivarControlesporEstado(false);
 
-            UB.CargarDatosPersona(tramiteInmPruebita);
+            UB.CargarDatosPersona(tramiteInmActual);
 
             UB.ActivarControlesporEstado(false);
-            CargarDatosCarExt(tramiteInmPruebita.IdPersona);        
+            CargarDatosCarExt(tramiteInmActual.IdPersona);        
 
             UE.ControlEtapaModoLectura(true);
             UP.ControlPagoModoLectura(true);
@@ -1148,7 +1148,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                List<ModificacionRce> lstModRCE = new List<ModificacionRce>(Globales.ServicioRemoto.ModificacionRceListarPorTramite(tramiteInmPruebita.NumeroTramite));
+                List<ModificacionRce> lstModRCE = new List<ModificacionRce>(Globales.ServicioRemoto.ModificacionRceListarPorTramite(tramiteInmActual.NumeroTramite));
                 DatosModbindingSource.DataSource = lstModRCE;
             }
             catch (Exception ex)
@@ -1238,7 +1238,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     }
 
-                    modRce.NumeroTramite = tramiteInmPruebita.NumeroTramite;
+                    modRce.NumeroTramite = tramiteInmActual.NumeroTramite;
                     modRce.DatoNuevo = valorNuevo;
                     modRce.DatoAnterior = valorAnt;
                     modRce.NombreCampo = campo;
@@ -1247,7 +1247,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     // One row is kept per IdDato per tramite. A repeat replaces the stored row,
                     // with the old version passed as the second argument.
-                    if (!Globales.ServicioRemoto.ModificacionRceExiste(tramiteInmPruebita.NumeroTramite, modRce.IdDato))
+                    if (!Globales.ServicioRemoto.ModificacionRceExiste(tramiteInmActual.NumeroTramite, modRce.IdDato))
                     {
                         Globales.ServicioRemoto.ModificacionRceRegistrar(modRce);
 
@@ -1255,7 +1255,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     else
                     {
                         List<ModificacionRce> lstDatoRCE = new List<ModificacionRce>();
-                        lstDatoRCE = Globales.ServicioRemoto.ModificacionRceListarPorTramite(tramiteInmPruebita.NumeroTramite);
+                        lstDatoRCE = Globales.ServicioRemoto.ModificacionRceListarPorTramite(tramiteInmActual.NumeroTramite);
                         
                         foreach (ModificacionRce dt1 in lstDatoRCE)
                         {
@@ -1297,15 +1297,15 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void ActualizarTramite()
         {
-            tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-            m_etapaActual = UE.EtapaActual(tramiteInmPruebita);
+            tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+            m_etapaActual = UE.EtapaActual(tramiteInmActual);
 
             // Calls the load handler directly so the whole screen, including the history text, is
             // rebuilt from the fresh copy.
-            UT_TramiteCargado(this.UT, tramiteInmPruebita);
+            UT_TramiteCargado(this.UT, tramiteInmActual);
             UT.ActualilizarEstadoTramite();
 
-            UT.CargarEtapas(tramiteInmPruebita);
+            UT.CargarEtapas(tramiteInmActual);
         }
 
         private void MostrarControlesDatosMod()
@@ -1528,8 +1528,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         // FechaRecojo receives the field id string here, not a date. The same
                         // tramite object is then passed to FrmExtranjero.
-                        tramiteInmPruebita.FechaRecojo = tipoSeleccion;
-                        FrmExtranjero frm = new FrmExtranjero(Beneficiario, Negocio.Comun.EstadosForm.Modificar, tramiteInmPruebita);
+                        tramiteInmActual.FechaRecojo = tipoSeleccion;
+                        FrmExtranjero frm = new FrmExtranjero(Beneficiario, Negocio.Comun.EstadosForm.Modificar, tramiteInmActual);
                         AuditoriaConsultaData.registrarAuditoriaConsulta(Beneficiario.IdPersona, "", this.Text.Trim(), "PE", "");
                         frm.ShowDialog();
                         // The grid is reloaded from the service after the modal dialog closes, so
@@ -1824,7 +1824,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // id looks for a stored PDF.
                 if (datoVer == "TIFAMI")
                 {
-                    FrmListarFamiliarModRCE fmf = new FrmListarFamiliarModRCE(tramiteInmPruebita.NumeroTramite);
+                    FrmListarFamiliarModRCE fmf = new FrmListarFamiliarModRCE(tramiteInmActual.NumeroTramite);
                     fmf.Show();
                 }
                 else
@@ -1843,7 +1843,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             string sRutaArchivo = "";
             try
             {
-                byte[] vByteArchivo = Globales.ServicioRemoto.DevuelveDocumentoRequisito("01", tramiteInmPruebita.NumeroTramite, sIdDato);
+                byte[] vByteArchivo = Globales.ServicioRemoto.DevuelveDocumentoRequisito("01", tramiteInmActual.NumeroTramite, sIdDato);
                 {
                     if (vByteArchivo != null)
                     {

@@ -101,17 +101,17 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 case "tabPage1":
 
-                     if (this.tramiteInmPruebita != null)
+                     if (this.tramiteInmActual != null)
                     {
-                        this.userTramite1.CargarEtapas(this.tramiteInmPruebita);
+                        this.userTramite1.CargarEtapas(this.tramiteInmActual);
                         ActualizarTramite();
 
                     }
                     break;
                 case "tabPage2":
-                    if (this.tramiteInmPruebita != null)
+                    if (this.tramiteInmActual != null)
                     {
-                        this.userEtapas1.CargarEtapas(this.tramiteInmPruebita);
+                        this.userEtapas1.CargarEtapas(this.tramiteInmActual);
                         ActualizarTramite();
                     }
                     else
@@ -122,7 +122,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                    
                     // For any state other than "P", the process, beneficiary, stage and payment
                     // controls switch to read-only.
-                    if (this.tramiteInmPruebita != null && this.tramiteInmPruebita.EstadoActual != "P")
+                    if (this.tramiteInmActual != null && this.tramiteInmActual.EstadoActual != "P")
                     {
                         this.userTramite1.ActivarControlesporEstado(false);
                         this.userBeneficiario1.ActivarControlesporEstado(false);
@@ -131,9 +131,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     break;
                 case "tabPage3":
-                    if (this.tramiteInmPruebita != null)
+                    if (this.tramiteInmActual != null)
                     {
-                        this.userPagos1.CargarPagos(this.tramiteInmPruebita, "R", false, 0);
+                        this.userPagos1.CargarPagos(this.tramiteInmActual, "R", false, 0);
                     }
                     else
                     {
@@ -148,7 +148,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdFichaAgregado_Click(object sender, EventArgs e)
         {
-            if (this.tramiteInmPruebita == null)
+            if (this.tramiteInmActual == null)
             {
                 MessageBox.Show("No existe ningun tramite seleccionado, No puede puede ver ficha",
                     "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -157,7 +157,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // m_representante is loaded by CargarDatosAdicionales. The id check keeps the record
             // form from opening without a representative.
-            if (!this.tramiteInmPruebita.IdRepresentante.HasValue)
+            if (!this.tramiteInmActual.IdRepresentante.HasValue)
             {
                 MessageBox.Show("No existe ningun Representante asociado,\r\n No puede puede ver ficha",
                     "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -172,7 +172,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdGrabar_Click(object sender, EventArgs e)
         {
-            if (this.tramiteInmPruebita == null)
+            if (this.tramiteInmActual == null)
             {
                 MessageBox.Show("No existe ningun tramite seleccionado, no puede asociar a una persona",
                     "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -184,18 +184,18 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // IdDocSalida "SLV" saves a safe-conduct; any other value saves a passport
                 // ("PAS"). The prompt asks to save when nothing is stored yet and to confirm a
                 // change otherwise. With empty text nothing is saved and no message appears.
-                if (!this.tramiteInmPruebita.IdDocSalida.Equals("SLV"))
+                if (!this.tramiteInmActual.IdDocSalida.Equals("SLV"))
                 {
-                    if (MessageBox.Show((this.tramiteInmPruebita.NroDocSalida == null ? "Desea guardar datos del nuevo pasaporte?" : "Confirma que desea modificar datos del nuevo pasaporte?"), "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    if (MessageBox.Show((this.tramiteInmActual.NroDocSalida == null ? "Desea guardar datos del nuevo pasaporte?" : "Confirma que desea modificar datos del nuevo pasaporte?"), "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.TramiteInmActualizarDocumentoSalida(this.tramiteInmPruebita.NumeroTramite, "PAS", this.ctlPasaporteNuevo.Text.Trim(), this.m_fechaActual);
+                        Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.TramiteInmActualizarDocumentoSalida(this.tramiteInmActual.NumeroTramite, "PAS", this.ctlPasaporteNuevo.Text.Trim(), this.m_fechaActual);
                     }
                 }
                 else
                 {
-                    if (MessageBox.Show((this.tramiteInmPruebita.NroDocSalida == null ? "Desea guardar datos del nuevo Salvoconducto?" : "Confirma que desea modificar datos del nuevo Salvoconducto?"), "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    if (MessageBox.Show((this.tramiteInmActual.NroDocSalida == null ? "Desea guardar datos del nuevo Salvoconducto?" : "Confirma que desea modificar datos del nuevo Salvoconducto?"), "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.TramiteInmActualizarDocumentoSalida(this.tramiteInmPruebita.NumeroTramite, "SLV", this.ctlPasaporteNuevo.Text.Trim(), this.m_fechaActual);
+                        Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.TramiteInmActualizarDocumentoSalida(this.tramiteInmActual.NumeroTramite, "SLV", this.ctlPasaporteNuevo.Text.Trim(), this.m_fechaActual);
                     }
                 }
                 
@@ -204,7 +204,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
 
         /// <summary>
-        /// Clears everything tied to the loaded process. With tramiteInmPruebita null, the other
+        /// Clears everything tied to the loaded process. With tramiteInmActual null, the other
         /// handlers stop early. ReadOnly and a disabled Grabar match the designer defaults.
         /// </summary>
         private void userTramite1_LimpiarControles(object sender, ref bool Cancelar)
@@ -228,7 +228,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.m_multa=false;
             this.m_diasMulta=0;
            
-            tramiteInmPruebita = null;
+            tramiteInmActual = null;
             v_tramite = null;
             this.ctlPasaporteNuevo.ReadOnly = true;
             this.cmdGrabar.Enabled = false;
@@ -241,7 +241,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             
         }
 
-        Torbeto.Sim.Entidad.TramiteInm tramiteInmPruebita;
+        Torbeto.Sim.Entidad.TramiteInm tramiteInmActual;
         Torbeto.Sim.Entidad.TramiteInm v_tramite;
        
         /// <summary>
@@ -251,17 +251,17 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void userTramite1_TramiteCargado(object sender, Torbeto.Sim.Entidad.TramiteInm m_tramiteInm)
         {
-            tramiteInmPruebita = m_tramiteInm;
-            if (tramiteInmPruebita != null)
+            tramiteInmActual = m_tramiteInm;
+            if (tramiteInmActual != null)
             {
                 
-                this.userBeneficiario1.CargarDatosPersona(tramiteInmPruebita);
+                this.userBeneficiario1.CargarDatosPersona(tramiteInmActual);
                 // Read from the copy passed in, before CargarDatosAdicionales replaces
-                // tramiteInmPruebita with a fresh read. The state checks further down therefore
+                // tramiteInmActual with a fresh read. The state checks further down therefore
                 // use the re-read values.
-                this.m_etapaActual = this.userEtapas1.EtapaActual(tramiteInmPruebita);
+                this.m_etapaActual = this.userEtapas1.EtapaActual(tramiteInmActual);
                 this.userBeneficiario1.CargarEtapa(m_etapaActual);                
-                this.CargarDatosAdicionales(tramiteInmPruebita.IdTipoTramite);
+                this.CargarDatosAdicionales(tramiteInmActual.IdTipoTramite);
 
                 if (this.m_etapaActual.IdEtapa == 12)
                 {
@@ -299,10 +299,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                     
                     }
 
-                    if (this.tramiteInmPruebita.EstadoActual.Equals("A"))
+                    if (this.tramiteInmActual.EstadoActual.Equals("A"))
                     {
                         TramiteEnvioCorreo temCorreo = null;
-                        temCorreo = Globales.ServicioRemoto.ObtenerTramiteEnvioCorreo(1, this.tramiteInmPruebita.NumeroTramite, this.tramiteInmPruebita.IdTipoTramite);
+                        temCorreo = Globales.ServicioRemoto.ObtenerTramiteEnvioCorreo(1, this.tramiteInmActual.NumeroTramite, this.tramiteInmActual.IdTipoTramite);
                         if (temCorreo != null && temCorreo.bEnvioEmail)
                         {
                             // Setting Checked raises CheckedChanged. bEnvioEmail is true here, so
@@ -321,7 +321,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 // Runs after the stage rules, so any state other than "P" leaves the whole form
                 // read-only regardless of them.
-                if (this.tramiteInmPruebita.EstadoActual != "P")
+                if (this.tramiteInmActual.EstadoActual != "P")
                 {
 
                     this.ActivarControles(false);
@@ -330,7 +330,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     userBeneficiario1.HabilitaAsocBen(false);
                     userEtapas1.RetroEMostrar(false);
                 }
-                if (this.tramiteInmPruebita.EstadoActual == "P")
+                if (this.tramiteInmActual.EstadoActual == "P")
                 {
                     userEtapas1.RetroEMostrar(true);
                 }
@@ -396,7 +396,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void userEtapas1_EtapasAprobo(object sender, Torbeto.Sim.Entidad.TramiteInm tramiteInm, 
             Torbeto.Sim.Entidad.EtapaTramiteInm etapaActual, int tipoTramite, ref bool Cancelar)
         {
-            this.m_etapaActual = this.userEtapas1.EtapaActual(this.tramiteInmPruebita);
+            this.m_etapaActual = this.userEtapas1.EtapaActual(this.tramiteInmActual);
 
            
             Boolean existeDoc = false;
@@ -416,9 +416,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // are being updated.
                     cmdGrabar.Enabled = false;
 
-                    List<DocPersona> listaDocumentos = Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(this.tramiteInmPruebita.IdPersona);
+                    List<DocPersona> listaDocumentos = Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(this.tramiteInmActual.IdPersona);
 
-                    if (!this.tramiteInmPruebita.IdDocSalida.Equals("SLV"))
+                    if (!this.tramiteInmActual.IdDocSalida.Equals("SLV"))
                     {
                         // Every existing document of this type is rewritten with its own number
                         // and false before the new number is written with true below. Keep that
@@ -429,10 +429,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                             if (dp.IdDocumento == "PAS")
                             {
                                 //Actualizamos numero doc
-                                Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoPersonaActualizarNum(this.tramiteInmPruebita.IdPersona, "PAS", dp.Numero, dp.Numero,false);                                
+                                Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoPersonaActualizarNum(this.tramiteInmActual.IdPersona, "PAS", dp.Numero, dp.Numero,false);                                
                                 // Compares against NroDocSalida, the number stored by Grabar, not
                                 // the text box. A number typed but never saved is not seen here.
-                                if (dp.Numero == this.tramiteInmPruebita.NroDocSalida.Trim())  
+                                if (dp.Numero == this.tramiteInmActual.NroDocSalida.Trim())  
                                 {
                                     existeDoc = true;
                                 }
@@ -447,8 +447,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                             if (dp.IdDocumento == "SLV")
                             {
                                 //Actualizamos numero doc
-                                Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoPersonaActualizarNum(this.tramiteInmPruebita.IdPersona, "SLV", dp.Numero, dp.Numero, false);                                
-                                if (dp.Numero == this.tramiteInmPruebita.NroDocSalida.Trim())
+                                Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoPersonaActualizarNum(this.tramiteInmActual.IdPersona, "SLV", dp.Numero, dp.Numero, false);                                
+                                if (dp.Numero == this.tramiteInmActual.NroDocSalida.Trim())
                                 {
                                     existeDoc = true;
                                 }
@@ -459,43 +459,43 @@ namespace Torbeto.Sim.Interfaz.Inm
                     
 
                     //actualizamos datos del beneficiario
-                    Torbeto.Sim.Entidad.TramiteInm tramite = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
+                    Torbeto.Sim.Entidad.TramiteInm tramite = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmActual.NumeroTramite, false);
 
                     // The state is checked on the fresh read. On "A" the mail record is registered
                     // with 2 before the documents and the certificate are handled.
                     if (tramite.EstadoActual == "A")
                     {
-                        Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.RegistrarTramiteEnvioCorreo(2, this.tramiteInmPruebita.NumeroTramite, this.tramiteInmPruebita.IdTipoTramite);
-                        if (tramiteInmPruebita.IdDocSalida.Equals("SLV"))
+                        Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.RegistrarTramiteEnvioCorreo(2, this.tramiteInmActual.NumeroTramite, this.tramiteInmActual.IdTipoTramite);
+                        if (tramiteInmActual.IdDocSalida.Equals("SLV"))
                         {
                             // Exactly one of register or update runs, chosen by existeDoc, so the
                             // new number is never added twice.
                             if (!existeDoc)
-                                Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoRegistrar(this.tramiteInmPruebita.IdPersona, "SLV", this.tramiteInmPruebita.NroDocSalida.Trim(), true);
+                                Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoRegistrar(this.tramiteInmActual.IdPersona, "SLV", this.tramiteInmActual.NroDocSalida.Trim(), true);
 
                             if (existeDoc)
-                                Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoPersonaActualizarNum(this.tramiteInmPruebita.IdPersona, "SLV", this.tramiteInmPruebita.NroDocSalida.Trim(), this.tramiteInmPruebita.NroDocSalida.Trim(), true);
+                                Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoPersonaActualizarNum(this.tramiteInmActual.IdPersona, "SLV", this.tramiteInmActual.NroDocSalida.Trim(), this.tramiteInmActual.NroDocSalida.Trim(), true);
                             
                             // The identity document becomes the new number in both branches.
-                            Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.PersonaActualizaDocumentoIdentidad(this.tramiteInmPruebita.IdPersona, "SLV", this.tramiteInmPruebita.NroDocSalida.Trim());
+                            Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.PersonaActualizaDocumentoIdentidad(this.tramiteInmActual.IdPersona, "SLV", this.tramiteInmActual.NroDocSalida.Trim());
                         }
                         else
                         {
                             if (!existeDoc)
-                                Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoRegistrar(this.tramiteInmPruebita.IdPersona, "PAS", this.tramiteInmPruebita.NroDocSalida.Trim(), true);
+                                Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoRegistrar(this.tramiteInmActual.IdPersona, "PAS", this.tramiteInmActual.NroDocSalida.Trim(), true);
 
                             if (existeDoc)
-                                Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoPersonaActualizarNum(this.tramiteInmPruebita.IdPersona, "PAS", this.tramiteInmPruebita.NroDocSalida.Trim(), this.tramiteInmPruebita.NroDocSalida.Trim(), true);
+                                Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.DocumentoPersonaActualizarNum(this.tramiteInmActual.IdPersona, "PAS", this.tramiteInmActual.NroDocSalida.Trim(), this.tramiteInmActual.NroDocSalida.Trim(), true);
 
-                            Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.PersonaActualizaDocumentoIdentidad(this.tramiteInmPruebita.IdPersona, "PAS", this.tramiteInmPruebita.NroDocSalida.Trim());
+                            Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.PersonaActualizaDocumentoIdentidad(this.tramiteInmActual.IdPersona, "PAS", this.tramiteInmActual.NroDocSalida.Trim());
 
                         }
                         
-                        // tramiteInmPruebita is the copy read before this approval, while tramite
+                        // tramiteInmActual is the copy read before this approval, while tramite
                         // was just re-read. The certificate is built only when the form's copy
                         // still showed "P" and the fresh read shows "A", that is, when this
                         // approval moved the process out of "P".
-                        if (tramiteInmPruebita.EstadoActual == "P")
+                        if (tramiteInmActual.EstadoActual == "P")
                         {
                             this.GenerarConstTrasladoSellos();
                         }
@@ -516,16 +516,16 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdHojaRuta_Click(object sender, EventArgs e)
         {
-            if (this.tramiteInmPruebita != null)
+            if (this.tramiteInmActual != null)
             {
-                FrmHojaRuta frm = new FrmHojaRuta(this.tramiteInmPruebita);
+                FrmHojaRuta frm = new FrmHojaRuta(this.tramiteInmActual);
                 frm.ShowDialog();
             }
         }
 
         private void cmdDocumentosAdjuntos_Click(object sender, EventArgs e)
         {
-            if (this.tramiteInmPruebita == null)
+            if (this.tramiteInmActual == null)
             {
                 MessageBox.Show("No existe ningun tramite seleccionado",
                     "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -534,9 +534,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             // The refresh reloads m_persona, whose IdCalidad is passed to the requirements form
             // below.
             this.ActualizarTramite();
-            if (this.tramiteInmPruebita.IdPersona != Guid.Empty)
+            if (this.tramiteInmActual.IdPersona != Guid.Empty)
             {
-                FrmRequisito frm = new FrmRequisito(this.tramiteInmPruebita.NumeroTramite, this.m_persona.IdCalidad, false);
+                FrmRequisito frm = new FrmRequisito(this.tramiteInmActual.NumeroTramite, this.m_persona.IdCalidad, false);
                 frm.ShowDialog();
             }
             else
@@ -562,8 +562,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     return;
 
             }
-            this.m_representante = Globales.ServicioRemoto.AgregadoLeer(this.tramiteInmPruebita.IdRepresentante);
-            this.tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
+            this.m_representante = Globales.ServicioRemoto.AgregadoLeer(this.tramiteInmActual.IdRepresentante);
+            this.tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmActual.NumeroTramite, false);
             if (this.m_representante != null)
             {
                 this.ctlCodDocRep.Text = this.m_representante.IdDocumento;
@@ -581,12 +581,12 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Ficha is enabled only when a representative was found.
             this.cmdFichaAgregado.Enabled = this.m_representante == null ? false : true;
 
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
                 // A safe-conduct exit document relabels the controls and switches the attachment
                 // requirement to 285. btnMostrarDocumentoNuevo and GeneraDocumento both read that
                 // value.
-                if (tramiteInmPruebita.IdDocSalida.Equals("SLV"))
+                if (tramiteInmActual.IdDocSalida.Equals("SLV"))
                 {
                     this.label11.Text = "Salvoconducto: ";
                     this.btnMostrarDocumentoNuevo.Text = "Salvoconducto";
@@ -595,22 +595,22 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
 
             // A null stored number shows as an empty box.
-            this.ctlPasaporteNuevo.Text = tramiteInmPruebita.NroDocSalida == null ? "" : tramiteInmPruebita.NroDocSalida;
+            this.ctlPasaporteNuevo.Text = tramiteInmActual.NroDocSalida == null ? "" : tramiteInmActual.NroDocSalida;
 
             // Loaded last. validarEtapas, the requirements form and the certificate all rely on
             // m_persona.
-            this.m_persona = Globales.ServicioRemoto.PersonaLeer(this.tramiteInmPruebita.IdPersona);
+            this.m_persona = Globales.ServicioRemoto.PersonaLeer(this.tramiteInmActual.IdPersona);
         }
 
         /// <summary>
         /// Re-reads the process and replays TramiteCargado, so every enabling rule is applied again
-        /// to the fresh state. tramiteInmPruebita must not be null here.
+        /// to the fresh state. tramiteInmActual must not be null here.
         /// </summary>
         private void ActualizarTramite()
         {
-            this.tramiteInmPruebita = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
-            this.m_etapaActual = this.userEtapas1.EtapaActual(tramiteInmPruebita);
-            this.userTramite1_TramiteCargado(this.userTramite1, tramiteInmPruebita);
+            this.tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmActual.NumeroTramite, false);
+            this.m_etapaActual = this.userEtapas1.EtapaActual(tramiteInmActual);
+            this.userTramite1_TramiteCargado(this.userTramite1, tramiteInmActual);
             this.userTramite1.ActualilizarEstadoTramite();
             return;
         }
@@ -621,7 +621,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool ValidarRequisitos()
         {
-            if (this.tramiteInmPruebita.Completo)
+            if (this.tramiteInmActual.Completo)
             {
                 return true;
             }
@@ -679,7 +679,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
 
         /// <summary>
-        /// Stages are loaded and CargarDatosAdicionales refreshes tramiteInmPruebita before
+        /// Stages are loaded and CargarDatosAdicionales refreshes tramiteInmActual before
         /// approval. AprobarEtapas receives the stage held before this call, and the current stage
         /// is read again afterwards.
         /// </summary>
@@ -695,7 +695,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     this.userEtapas1.AprobarEtapas(tramiteInm, this.m_etapaActual, this.m_tipoTramite);
 
-                    this.m_etapaActual = this.userEtapas1.EtapaActual(this.tramiteInmPruebita);
+                    this.m_etapaActual = this.userEtapas1.EtapaActual(this.tramiteInmActual);
                     if (this.m_etapaActual.IdEtapa == 12)
                     {
                         if (this.m_etapaActual.Estado == "F")
@@ -739,7 +739,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 this.CargarDatosAdicionales(this.m_tipoTramite);
                 this.userEtapas1.CargarEtapas(tramiteInm);
                 this.userEtapas1.RegistrarEtapas(tramiteInm, this.m_etapaActual, this.m_tipoTramite);
-                this.m_etapaActual = this.userEtapas1.EtapaActual(this.tramiteInmPruebita);
+                this.m_etapaActual = this.userEtapas1.EtapaActual(this.tramiteInmActual);
             }
         }
 
@@ -750,9 +750,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void btnMostrarDocumentoNuevo_Click(object sender, EventArgs e)
         {
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
-                lista = Globales.ServicioRemoto.DocuAdjuntoListPorNroTramiteLinea(tramiteInmPruebita.NumeroTramite.ToString());
+                lista = Globales.ServicioRemoto.DocuAdjuntoListPorNroTramiteLinea(tramiteInmActual.NumeroTramite.ToString());
                 if (lista.Count > 0)
                 {
                     foreach (DocumentoAdjunto obj in lista)
@@ -842,10 +842,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             rptConstanciaTrasladoSelloResTu crystalReport = new rptConstanciaTrasladoSelloResTu();
 
             DateTime fechaActual = m_fechaActual.Date;
-            Torbeto.Sim.Entidad.Tramite tramiteManifiesto = Globales.ServicioRemoto.TramiteLeer(this.tramiteInmPruebita.NumeroTramite);
+            Torbeto.Sim.Entidad.Tramite tramiteManifiesto = Globales.ServicioRemoto.TramiteLeer(this.tramiteInmActual.NumeroTramite);
 
             crystalReport.SetParameterValue("nombre", this.m_persona.Nombre.ToUpper() + " " + this.m_persona.ApellidoPaterno.ToUpper() + " " + this.m_persona.ApellidoMaterno.ToUpper());
-            crystalReport.SetParameterValue("idTramite", this.tramiteInmPruebita.NumeroTramite.ToString());
+            crystalReport.SetParameterValue("idTramite", this.tramiteInmActual.NumeroTramite.ToString());
 
             crystalReport.SetParameterValue("contribuciones", this.ResultadoEstadoPasaporte());
             // Builds "NAME, dd DE MMMM DE yyyy" with the dependency name upper-cased. The month
@@ -923,7 +923,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (fileFirmado != null)
                 {
                     // The state is read again just before sending; mail goes out only for "A".
-                    Torbeto.Sim.Entidad.TramiteInm tramite = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmPruebita.NumeroTramite, false);
+                    Torbeto.Sim.Entidad.TramiteInm tramite = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmActual.NumeroTramite, false);
                     if (tramite.EstadoActual == "A")
                     {
                         Agregado agregado = null;
@@ -1007,7 +1007,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             String numeroDocAnterior = "";
             Torbeto.Sim.Entidad.MovMigra movMigra;
 
-            movMigra = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.MovMigraLeerPersonaUltimoEntrada(this.tramiteInmPruebita.IdPersona);
+            movMigra = Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.MovMigraLeerPersonaUltimoEntrada(this.tramiteInmActual.IdPersona);
 
             if (movMigra == null)
             {
@@ -1023,7 +1023,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
 
 
-            if (tramiteInmPruebita.IdDocSalida.Equals("SLV"))
+            if (tramiteInmActual.IdDocSalida.Equals("SLV"))
             {
                 resultado = "Se autoriza el traslado del Sello de su Ingreso al País de Fecha " + fechaPDF + " del Salvoconducto Anterior N° " + numeroDocAnterior + " al Salvoconducto Nuevo N° " + ctlPasaporteNuevo.Text.Trim() + ".";
             }
@@ -1044,7 +1044,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             byte[] imagenBytesJPGFirmado = null;
             string nombreArchivo = "Constancia-Traslado-Sello-Ingreso-Documento-Viaje-Nuevo.pdf";
-            string asunto = "TRASLADO DE SELLOS N° " + tramiteInmPruebita.NumeroTramite.ToString();
+            string asunto = "TRASLADO DE SELLOS N° " + tramiteInmActual.NumeroTramite.ToString();
             string cuerpo = "De nuestra consideración: <br/><br/>" +
                 "Por medio del presente le comunicamos que su solicitud de Traslado de Sellos ha sido aprobada, por lo cual se adjunta la constancia de Traslado de Sellos." +
                 "<br/><br/><br/><br/><br/>" +
@@ -1052,7 +1052,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 "Oficina Central de Extranjería" +
                 "<br/><br/>"+
                 "IMPORTANTE: Este correo es informativo, favor no responder a esta dirección de correo, ya que no se encuentra habilitada para recibir mensajes.";
-            string resultado = Globales.ServicioRemoto.EnvioCorreoImagenAdjunto(sEmail, cuerpo, ArchivFirmado, nombreArchivo, imagenBytesJPGFirmado, "", asunto, tramiteInmPruebita.NumeroTramite.ToString(), this.tramiteInmPruebita.IdTipoTramite);
+            string resultado = Globales.ServicioRemoto.EnvioCorreoImagenAdjunto(sEmail, cuerpo, ArchivFirmado, nombreArchivo, imagenBytesJPGFirmado, "", asunto, tramiteInmActual.NumeroTramite.ToString(), this.tramiteInmActual.IdTipoTramite);
             // An empty result means the service sent the mail. Any other text is shown as the
             // error message.
             if (resultado.Equals(""))
@@ -1061,7 +1061,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // Only after a successful send is the box disabled and the record updated with 3.
                 // On failure the box is cleared and left enabled, so the user can tick it again.
                 chkEnviarTraslaSelloTu.Enabled = false;
-                Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.ActualizarTramiteEnvioCorreo(3, this.tramiteInmPruebita.NumeroTramite, this.tramiteInmPruebita.IdTipoTramite);
+                Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto.ActualizarTramiteEnvioCorreo(3, this.tramiteInmActual.NumeroTramite, this.tramiteInmActual.IdTipoTramite);
             }
             else
             {
@@ -1080,9 +1080,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (m_marcandoEnvio)
                 return;
-            if (tramiteInmPruebita != null)
+            if (tramiteInmActual != null)
             {
-                TramiteEnvioCorreo temCorreo = Globales.ServicioRemoto.ObtenerTramiteEnvioCorreo(1, this.tramiteInmPruebita.NumeroTramite, this.tramiteInmPruebita.IdTipoTramite);
+                TramiteEnvioCorreo temCorreo = Globales.ServicioRemoto.ObtenerTramiteEnvioCorreo(1, this.tramiteInmActual.NumeroTramite, this.tramiteInmActual.IdTipoTramite);
                 if (temCorreo != null)
                 {
                     if (!temCorreo.bEnvioEmail && chkEnviarTraslaSelloTu.Checked)

@@ -742,9 +742,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The query asks for only one movement, so index 0 is the person's latest border
             // movement. With no movements the check passes.
-            tramiteInmPruebita = m_tramiteInm;
+            tramiteInmActual = m_tramiteInm;
 
-            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmPruebita.IdPersona);
+            Beneficiario = Globales.ServicioRemoto.PersonaLeer(tramiteInmActual.IdPersona);
             List<MovMigra> ListMovimientos =
                  Globales.ServicioRemoto.MovMigraListarPorPersonaTop(Beneficiario.IdPersona, 1);
 
@@ -758,8 +758,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         if (ListMovimientos[0].Tipo == "S")
                         {
-                            if (tramiteInmPruebita.IdEtapaActual == 4 ||
-                                tramiteInmPruebita.IdEtapaActual == 17)//confor_ccm/ supervision
+                            if (tramiteInmActual.IdEtapaActual == 4 ||
+                                tramiteInmActual.IdEtapaActual == 17)//confor_ccm/ supervision
                             {
                                 MessageBox.Show("El último movimiento migratorio de la persona fue de salida, regularizar antes de continuar",
                                                                "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -110,8 +110,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // The second argument is false here, while the change-of-status read below passes
                 // true.
-                this.tramiteInmPruebita = (Entidad.TramiteInm)Globales.ServicioRemoto.TramiteInmLeer(snumerotramite, false);
-                this.Beneficiario = (Entidad.Persona)Globales.ServicioRemoto.PersonaLeer(this.tramiteInmPruebita.IdPersona);
+                this.tramiteInmActual = (Entidad.TramiteInm)Globales.ServicioRemoto.TramiteInmLeer(snumerotramite, false);
+                this.Beneficiario = (Entidad.Persona)Globales.ServicioRemoto.PersonaLeer(this.tramiteInmActual.IdPersona);
 
                 if (this.Beneficiario != null)
                 {

@@ -75,7 +75,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private CambioCalMig m_CambCalMigPer;
         private CambioCalMig m_cambioCalidad;
         private bool RegFamPer;
-        private TramiteInm tramiteInmPruebita;
+        private TramiteInm tramiteInmActual;
         private rtpRDCCMprov rptEntidadCCMprov;
         private DocumentoOficial g_DocumentoResolucion;
         private int JZLima;

@@ -134,8 +134,8 @@ namespace Torbeto.Sim.Interfaz.Comun {
                     case "tpPagoLanding":
                         // Payment stages are loaded each time this tab is selected, so they
                         // reflect the request chosen at that moment.
-                        if (tramiteInmPruebita != null) {
-                            userPagos1.CargarPagos(this.tramiteInmPruebita, "R", false, 0);
+                        if (tramiteInmActual != null) {
+                            userPagos1.CargarPagos(this.tramiteInmActual, "R", false, 0);
                         } else {
                             tbLandingCard.SelectedTab = this.tpListaLanding;
                             MessageBox.Show("No hay un tramite seleccionado, no se pude mostrar Etapas del Trámite", "Mensaje",

@@ -370,7 +370,7 @@ namespace Torbeto.Sim.Interfaz.Comun{
             m_tipoTramite = (m_tipoTramite);
             AprobarEtapas(m_tramiteInm, m_etapaActual , m_tipoTramite);
 
-            m_etapaActual = EtapaActual(tramiteInmPruebita);
+            m_etapaActual = EtapaActual(tramiteInmActual);
             if (m_etapaActual.IdEtapa == 11 && m_etapaActual.Estado == "F" ){
                 if (m_etapaActual.Estado == "F"){
                     return;
@@ -467,12 +467,12 @@ namespace Torbeto.Sim.Interfaz.Comun{
         }
 
         private void EtapasAprobo(TramiteInm tramiteInm, EtapaTramiteInm etapaActual, int tipoTramite, ref bool Cancelar){
-            m_etapaActual = EtapaActual(tramiteInmPruebita);
+            m_etapaActual = EtapaActual(tramiteInmActual);
             if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_APROBACION_REGISTRO"]) && m_etapaActual.Estado == "F"){
                
 
-                TramiteInm tramite = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
-                if (tramite.EstadoActual == "A" && tramiteInmPruebita.EstadoActual == "P"){
+                TramiteInm tramite = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
+                if (tramite.EstadoActual == "A" && tramiteInmActual.EstadoActual == "P"){
                 }
             }
         }
@@ -694,7 +694,7 @@ namespace Torbeto.Sim.Interfaz.Comun{
                 {
                     MessageBox.Show("El Trámite fue aprobado con éxito", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                    TramiteInm tramite = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmPruebita.NumeroTramite, false);
+                    TramiteInm tramite = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, false);
                     if (tramite != null)
                     {
                         // The certificate is generated only when the procedure reads back in state

@@ -187,10 +187,10 @@ namespace Torbeto.Sim.Interfaz.Comun
         /// </summary>
         void TramiteCargado(TramiteInm m_tramiteInm)
         {
-            tramiteInmPruebita = m_tramiteInm;
-            if (tramiteInmPruebita != null)
+            tramiteInmActual = m_tramiteInm;
+            if (tramiteInmActual != null)
             {
-                m_etapaActual = EtapaActual(tramiteInmPruebita);
+                m_etapaActual = EtapaActual(tramiteInmActual);
 
                 // Stage 12 in the finished state locks documents, alerts and biometrics. The
                 // configured stage IDs checked below can set these controls again.
@@ -319,7 +319,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                         // Once the approval stage is finished, approval stays possible only while
                         // the application is still pending.
-                        if (tramiteInmPruebita.EstadoActual == "P")
+                        if (tramiteInmActual.EstadoActual == "P")
                         {
                             cmdAprobarEtapa.Enabled = true;
                         }
@@ -328,7 +328,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                 // A denied application disables every action, shows the denied image, and hides
                 // the stage group.
-                if (tramiteInmPruebita.EstadoActual == "D")
+                if (tramiteInmActual.EstadoActual == "D")
                 {
                     gbxDocumentos.Enabled = false;
                     gbxAlertas.Enabled = false;
@@ -343,7 +343,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     PicEstado.Visible = true;
                     grupoEtapa.Visible = false;
                 }
-                else if (tramiteInmPruebita.EstadoActual == "P")
+                else if (tramiteInmActual.EstadoActual == "P")
                 {
                     btnImprimir.Enabled = false;
                     cmdDenegar.Enabled = true;
@@ -359,7 +359,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     grupoEtapa.Visible = true;
 
                 }
-                else if (tramiteInmPruebita.EstadoActual == "A")
+                else if (tramiteInmActual.EstadoActual == "A")
                 {
                     PicEstado.Image = Torbeto.Sim.Interfaz.Inm.Properties.Resources.Apro;
                     PicEstado.Visible = true;
@@ -860,9 +860,9 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                 RegistrarEtapas(tramiteInm, m_etapaActual, m_tipoTramite);
 
-                // The current stage is recomputed from tramiteInmPruebita, the application set by
+                // The current stage is recomputed from tramiteInmActual, the application set by
                 // the last TramiteCargado call.
-                m_etapaActual = EtapaActual(tramiteInmPruebita);
+                m_etapaActual = EtapaActual(tramiteInmActual);
                 // The reload uses the number in ctlTramite, not the application that was passed
                 // in.
                 CargarDatosTramite(ctlTramite.Text);

@@ -28,7 +28,7 @@ namespace Torbeto.Sim.Interfaz.Comun
         private int tipoTramite = 0;
         private TipoTramiteIMN tipoTramiteInm;
         bool MuestraMensaje = true;
-        TramiteInm tramiteInmPruebita = null;
+        TramiteInm tramiteInmActual = null;
         String sEstados = "P";
         private int xTipo = 2;
         private List<AlertaTramite> ListEnt = new List<AlertaTramite>();
@@ -263,7 +263,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             etapaActual = null;
             m_etapaActual = null;
             tramiteInm = null;
-            tramiteInmPruebita = null;
+            tramiteInmActual = null;
             ListEnt = new List<AlertaTramite>();
             ListarDocReq = new List<DocumentoAdjunto>();
             ListarDocReq2 = new List<DocumentoAdjunto>();
