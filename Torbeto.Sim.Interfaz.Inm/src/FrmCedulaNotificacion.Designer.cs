@@ -1,4 +1,4 @@
-// Layout of the screen: the controls declared in the class, placed plainly, and the handlers named after them wired.
+// Layout of the screen: creates and places the controls declared in the class and wires the handlers named after them.
 namespace Torbeto.Sim.Interfaz.Inm
 {
     partial class FrmCedulaNotificacion
