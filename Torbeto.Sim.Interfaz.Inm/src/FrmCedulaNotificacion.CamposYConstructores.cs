@@ -33,7 +33,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private DateTime FechaActu = Globales.ServicioRemoto.FechaActual();
         private DateTime FechaCambReglaPRR = Convert.ToDateTime("08/07/2021");
         private DateTime fechaVencProPerm;
-        private int ff = (int)TipoTramiteIMN.SOL_VISA;
+        private int nTipoSolVisa = (int)TipoTramiteIMN.SOL_VISA;
         private bool haveEntrada;
         private int JZLima;
         private List<MovMigra> listamov = new List<MovMigra>();
@@ -68,13 +68,13 @@ namespace Torbeto.Sim.Interfaz.Inm
         private int nIdVisualizar;
         private ExoPagTramVulner objExoDerPagoTramiteRecuperado;
         private bool paso;
-        private int ss = (int)TipoTramiteIMN.CAM_CALMIG;
+        private int nTipoCambioCalMig = (int)TipoTramiteIMN.CAM_CALMIG;
         private string TipoCalidadAnt;
         private string TipoCalidadNuev;
         private bool tramipasad;
         private bool tramipasadAprob;
         private TramiteInm tramiteInmActual;
-        private int tt = (int)TipoTramiteIMN.CAMCLAVISA;
+        private int nTipoCambioClaseVisa = (int)TipoTramiteIMN.CAMCLAVISA;
         private CarnetExtranjeria v_carnetExtranjeria;
 
         // Constructors as its callers create it (FrmRevisorTramite, FrmRevisorTramiteVisa, UserTramite).

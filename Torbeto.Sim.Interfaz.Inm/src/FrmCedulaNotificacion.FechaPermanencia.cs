@@ -16,12 +16,12 @@ namespace Torbeto.Sim.Interfaz.Inm
     public partial class FrmCedulaNotificacion : Form
     {
         /// <summary>
-        /// Reads the change of migratory status for the previous procedure when it is of type ss.
+        /// Reads the change of migratory status for the previous procedure when it is of type nTipoCambioCalMig.
         /// An approved one gives the new expiry in dtFinaliza2.
         /// </summary>
         public void ccm()
         {          
-                if (ss == m_listatramitePrevio2[0].IdTipoTramite)
+                if (nTipoCambioCalMig == m_listatramitePrevio2[0].IdTipoTramite)
                 {
                     if (m_listatramitePrevio2[0].EstadoActual == "P")
                         tramipasad = true;
@@ -44,12 +44,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
         }
         /// <summary>
-        /// This is the visa class version of ccm for the previous procedure of type tt. Here the
+        /// This is the visa class version of ccm for the previous procedure of type nTipoCambioClaseVisa. Here the
         /// record is read whatever the procedure's state.
         /// </summary>
         public void ccv()
         {         
-                if (tt == m_listatramitePrevio3[0].IdTipoTramite)
+                if (nTipoCambioClaseVisa == m_listatramitePrevio3[0].IdTipoTramite)
                 {
                     if (m_listatramitePrevio3[0].EstadoActual == "P")
                         tramipasad = true;

@@ -509,7 +509,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
         }
         /// <summary>
-        /// This method looks up the last approved application of each of the types ff, ss and tt,
+        /// This method looks up the last approved application of each of the types nTipoSolVisa, nTipoCambioCalMig and nTipoCambioClaseVisa,
         /// and calls the handler for the most recent one by FechaHora. tramipasadAprob is set to
         /// true only inside sol_v, and to false only in the last branch here.
         /// </summary>
@@ -517,9 +517,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // m_Persona is already used on these lines, so the null test below never protects
             // these calls.
-            m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_Persona.IdPersona, ff);
-            m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_Persona.IdPersona, ss);
-            m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_Persona.IdPersona, tt);
+            m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_Persona.IdPersona, nTipoSolVisa);
+            m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_Persona.IdPersona, nTipoCambioCalMig);
+            m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_Persona.IdPersona, nTipoCambioClaseVisa);
             if (m_Persona != null)
             {
                 if (m_listatramitePrevio.Count > 0 && m_listatramitePrevio[0].EstadoActual == "A" && m_listatramitePrevio2.Count > 0 && m_listatramitePrevio2[0].EstadoActual == "A" && m_listatramitePrevio3.Count > 0 && m_listatramitePrevio3[0].EstadoActual == "A")
@@ -592,7 +592,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
 
                 }
-                // The single-type choice prefers ff, then ss, then tt, whatever their dates.
+                // The single-type choice prefers nTipoSolVisa, then nTipoCambioCalMig, then nTipoCambioClaseVisa, whatever their dates.
                 if (m_listatramitePrevio.Count > 0 && m_listatramitePrevio[0].EstadoActual == "A")
                 {
                     sol_v();
@@ -616,12 +616,12 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
         }
         /// <summary>
-        /// This acts only when the first earlier application is of type ff. A state of "P" sets
+        /// This acts only when the first earlier application is of type nTipoSolVisa. A state of "P" sets
         /// tramipasad, and a state of "A" takes the visa expiry as the stay limit.
         /// </summary>
         public void sol_v()
         {
-            if (ff == m_listatramitePrevio[0].IdTipoTramite)
+            if (nTipoSolVisa == m_listatramitePrevio[0].IdTipoTramite)
             {
                 if (m_listatramitePrevio[0].EstadoActual == "P")
                 {

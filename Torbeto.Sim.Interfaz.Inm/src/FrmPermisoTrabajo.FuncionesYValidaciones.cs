@@ -15,9 +15,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         DateTime m_fechaActual = Globales.ServicioRemoto.FechaActual().Date;
         List<Exoneracion> m_listaExoneraciones = new List<Exoneracion>();
         List<MovMigra> m_movmigraLista = new List<MovMigra>();
-        int ff=55;
-        int ss = 58;
-        int tt=59;
+        int nTipoSolVisa=55;
+        int nTipoCambioCalMig = 58;
+        int nTipoCambioClaseVisa=59;
 
 
 

@@ -20,9 +20,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         //CALIDAD MIGRATORIA
         void TramPre1()
         {
-            m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, ff);
-            m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, ss);
-            m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, tt);
+            m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, nTipoSolVisa);
+            m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, nTipoCambioCalMig);
+            m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, nTipoCambioClaseVisa);
             if (m_persona != null)
             {
                 // Each list holds at most the latest procedure of one type, so index 0 is the one
@@ -125,9 +125,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         void TramPre2()
         {
-            m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_persona.IdPersona, ff);
-            m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_persona.IdPersona, ss);
-            m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_persona.IdPersona, tt);
+            m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_persona.IdPersona, nTipoSolVisa);
+            m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_persona.IdPersona, nTipoCambioCalMig);
+            m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_persona.IdPersona, nTipoCambioClaseVisa);
             if (m_persona != null)
             {
                 if (m_listatramitePrevio.Count > 0 && m_listatramitePrevio[0].EstadoActual == "A" && m_listatramitePrevio2.Count > 0 && m_listatramitePrevio2[0].EstadoActual == "A" && m_listatramitePrevio3.Count > 0 && m_listatramitePrevio3[0].EstadoActual == "A")
@@ -215,7 +215,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // The type check guards against the service returning a procedure of another type.
             // When it fails, no flag or date is touched.
-            if (ff == m_listatramitePrevio[0].IdTipoTramite)
+            if (nTipoSolVisa == m_listatramitePrevio[0].IdTipoTramite)
             {
                 // tramipasad is true only for a pending ("P") head. Any other state, including
                 // approved, sets it to false.
@@ -249,12 +249,12 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
 
         /// <summary>
-        /// This handles a migratory status change procedure, using m_listatramitePrevio2 and the ss
+        /// This handles a migratory status change procedure, using m_listatramitePrevio2 and the nTipoCambioCalMig
         /// type code.
         /// </summary>
         public void ccm()
         {
-            if (ss == m_listatramitePrevio2[0].IdTipoTramite)
+            if (nTipoCambioCalMig == m_listatramitePrevio2[0].IdTipoTramite)
             {
                 if (m_listatramitePrevio2[0].EstadoActual == "P")
                 {
@@ -286,12 +286,12 @@ namespace Torbeto.Sim.Interfaz.Inm
         }
 
         /// <summary>
-        /// This handles a visa class change procedure, using m_listatramitePrevio3 and the tt type
+        /// This handles a visa class change procedure, using m_listatramitePrevio3 and the nTipoCambioClaseVisa type
         /// code.
         /// </summary>
         public void ccv()
         {
-            if (tt == m_listatramitePrevio3[0].IdTipoTramite)
+            if (nTipoCambioClaseVisa == m_listatramitePrevio3[0].IdTipoTramite)
             {
                 if (m_listatramitePrevio3[0].EstadoActual == "P")
                 {
