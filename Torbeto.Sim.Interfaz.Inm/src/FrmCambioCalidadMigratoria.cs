@@ -24,19 +24,19 @@ namespace Torbeto.Sim.Interfaz.Inm
         int m_tipoTramite = (int)TipoTramiteIMN.CAM_CALMIG; 
         DateTime m_fechaActual = Globales.ServicioRemoto.FechaActual();
         List<DocumentoAdjunto> col_DocAdjunto = new List<DocumentoAdjunto>();
-        string numB1 = "";
+        string numTramite = "";
 
         #endregion
 
         #region Constructores
         public FrmCambioCalidadMigratoria()
         {
-            numB1 = null;
+            numTramite = null;
             InitializeComponent();
         }
-        public FrmCambioCalidadMigratoria(string num1)
+        public FrmCambioCalidadMigratoria(string numeroTramite)
         {
-            numB1 = num1;
+            numTramite = numeroTramite;
             InitializeComponent();
         }
         #endregion
@@ -186,7 +186,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             userEtapas1.MostrarGarante = true;
 
-            if (numB1 == null)
+            if (numTramite == null)
             {
                 userTramite1.cmdBuscarTramite_Click(sender, new System.EventArgs());
                 try
@@ -214,7 +214,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 tabPage1.Controls.Remove(userTramite1);
 
-                userTramite1 = new UserTramite(numB1, userTramite1.TipoTramite);
+                userTramite1 = new UserTramite(numTramite, userTramite1.TipoTramite);
 
                 userTramite1.EtapasAprobar += new UserTramite.CargaEtapasAprobar(userTramite1_EtapasAprobar);
                 userTramite1.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(userTramite1_EtapasRegistrar);

@@ -67,7 +67,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         List<PeriodoCuarentena> lstPeriodoCuarentena;
         DateTime dFechaVcto;
         bool bFlag = false;
-        string numB1 = "";
+        string numTramite = "";
 
         private System.ComponentModel.IContainer components;
         private TabControl TabDuplicadoCE;
@@ -137,13 +137,13 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             // A null number means the form opens without a preloaded request, and the Load handler
             // checks for this.
-            numB1 = null;
+            numTramite = null;
             InitializeComponent();
         }
 
-        public FrmDuplicadoCE(string num1)
+        public FrmDuplicadoCE(string numeroTramite)
         {
-            numB1 = num1;
+            numTramite = numeroTramite;
             InitializeComponent();
         }
 
@@ -560,11 +560,11 @@ namespace Torbeto.Sim.Interfaz.Inm
             // With no number given, the user is asked to search for a request. With a number, the
             // tramite control is rebuilt for that request, and its events must be subscribed again
             // because the control is a new instance.
-            if (numB1 == null) { UT.cmdBuscarTramite_Click(sender, new EventArgs()); }
+            if (numTramite == null) { UT.cmdBuscarTramite_Click(sender, new EventArgs()); }
             else
             {
                 tabPage1.Controls.Remove(UT);
-                UT = new UserTramite(numB1, TipoTramiteIMN.DUP_CE);
+                UT = new UserTramite(numTramite, TipoTramiteIMN.DUP_CE);
                 UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(UT_EtapasAprobar);
                 UT.EtapasRegistrar += UT_EtapasRegistrar;
                 UT.LimpiarControles += new UserTramite.LimpiarControlesDelegate(UT_LimpiarControles);

@@ -12,13 +12,13 @@ namespace Torbeto.Sim.Interfaz.Inm
     {
         public FrmExoneracionTAE()
         {
-            numB1 = null;
+            numTramite = null;
             InitializeComponent();
 
         }
-        public FrmExoneracionTAE(string num1)
+        public FrmExoneracionTAE(string numeroTramite)
         {
-            numB1 = num1;
+            numTramite = numeroTramite;
             InitializeComponent();
         }
         #region Variables
@@ -44,7 +44,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private List<PagoTasaAnual> pagosListaETA;
 
         private TramiteInm tramiteInmActual;
-        private string numB1 = "";
+        private string numTramite = "";
 
         #endregion
 
@@ -65,7 +65,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // UT is replaced by a control built for it. The four handlers must be attached again,
             // because the designer wired them only to the old instance. Location repeats the
             // designer's (7, 3).
-            if (numB1 == null)
+            if (numTramite == null)
             {
               UT.cmdBuscarTramite_Click(sender, new EventArgs());
             }
@@ -73,7 +73,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // The old control is removed first so the page holds only one UserTramite.
                 PageRegistro.Controls.Remove(UT);              
-                UT = new UserTramite(numB1, TipoTramiteIMN.EXO_TAE);
+                UT = new UserTramite(numTramite, TipoTramiteIMN.EXO_TAE);
                 UT.EtapasAprobar += new Inm.UserTramite.CargaEtapasAprobar(UT_EtapasAprobar);
                 UT.EtapasRegistrar += new Inm.UserTramite.CargaEtapasRegistrar(UT_EtapasRegistrar);
                 UT.LimpiarControles += new Inm.UserTramite.LimpiarControlesDelegate(UT_LimpiarControles);

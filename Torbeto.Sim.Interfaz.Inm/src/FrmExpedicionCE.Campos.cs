@@ -26,7 +26,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private string m_motivoTramite;
         private bool m_multa;
         private Visa m_VisaPer;
-        private string numB1;
+        private string numTramite;
         private bool RegFamPer;
         private Agregado rep;
         private TramiteInm tramiteInmActual;

@@ -17,17 +17,17 @@ namespace Torbeto.Sim.Interfaz.Inm
     {
         public FrmExpedicionCE()
         {
-            numB1 = null;
+            numTramite = null;
             InitializeComponent();
         }
 
         /// <summary>
-        /// Opens the form already bound to one tramite: num1 is kept in numB1 and used on load to
+        /// Opens the form already bound to one tramite: numeroTramite is kept in numTramite and used on load to
         /// rebuild UT for that number instead of prompting a search.
         /// </summary>
-        public FrmExpedicionCE(string num1)
+        public FrmExpedicionCE(string numeroTramite)
         {
-            numB1 = num1;
+            numTramite = numeroTramite;
             InitializeComponent();
         }
 
@@ -55,17 +55,17 @@ namespace Torbeto.Sim.Interfaz.Inm
             UP.MenuEditarMulta = true;
             // Without a preset number the search dialog of the existing UT control is opened; its
             // handlers are wired elsewhere, so this branch does not re-subscribe them.
-            if (numB1 == null)
+            if (numTramite == null)
             {
                 UT.cmdBuscarTramite_Click(sender, new EventArgs());
             }
             else
             {
-                // The designer-created UT is removed and replaced by one bound to numB1; every
+                // The designer-created UT is removed and replaced by one bound to numTramite; every
                 // event handler must be re-attached here, otherwise stage approval, clearing and
                 // loading callbacks would stop reaching this form.
                 PageTramite.Controls.Remove(UT);
-                UT = new UserTramite(numB1, TipoTramiteIMN.EXPEDICION_CE);
+                UT = new UserTramite(numTramite, TipoTramiteIMN.EXPEDICION_CE);
                 UT.EtapasAprobar += UT_EtapasAprobar;
                 UT.EtapasRegistrar += UT_EtapasRegistrar;
                 UT.LimpiarControles += UT_LimpiarControles;

@@ -101,7 +101,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private bool m_multa = false;
         private int diasExcedidos = 0;
         private int m_diasMulta = 0;
-        private string numB1 = "";
+        private string numTramite = "";
         private Extranjero m_extranjero = null;
         private Dependencia m_dependencia;
         private Ubigeo m_ubigeo;
@@ -831,13 +831,13 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         public FrmHumanitariaProrroga()
         {
-            this.numB1 = null;
+            this.numTramite = null;
             InitializeComponent();
         }
 
-        public FrmHumanitariaProrroga(string num1)
+        public FrmHumanitariaProrroga(string numeroTramite)
         {
-            this.numB1 = num1;
+            this.numTramite = numeroTramite;
             InitializeComponent();
         }
 
@@ -853,14 +853,14 @@ namespace Torbeto.Sim.Interfaz.Inm
             UP.MostrarGrabar = true;
             UP.MostrarBuscarPagosAsociados = true;
             UP.MostrarExonerar = true;
-            if (this.numB1 == null)
+            if (this.numTramite == null)
             {
                 UT.cmdBuscarTramite_Click(sender, new EventArgs());
             }
             else
             {
                 this.tabPage1.Controls.Remove(this.UT);
-                this.UT = new UserTramite(this.numB1, TipoTramiteIMN.PRO_HUMA_MRE);
+                this.UT = new UserTramite(this.numTramite, TipoTramiteIMN.PRO_HUMA_MRE);
 
                 this.UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(this.UT_EtapasAprobar);
                 this.UT.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(this.UT_EtapasRegistrar);

@@ -86,7 +86,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private Agregado representante;
         private List<Persona> v_listaPersona2 = new List<Persona>();
         private TramiteInm v_tramite;
-        private string numB1;
+        private string numTramite;
 
         public FrmPermTempPermVen()
         {
@@ -97,23 +97,23 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// With a case number, Load swaps in a UserTramite bound to that case instead of asking the
         /// user to search (as FrmPermisoTemporalPermanencia does).
         /// </summary>
-        public FrmPermTempPermVen(string num1)
+        public FrmPermTempPermVen(string numeroTramite)
         {
-            this.numB1 = num1;
+            this.numTramite = numeroTramite;
             InitializeComponent();
         }
 
         private void FrmCambioCalidadMigratoria_Load(object sender, EventArgs e)
         {
             userEtapas1.MostrarGarante = true;
-            if (numB1 == null)
+            if (numTramite == null)
             {
                 userTramite1.cmdBuscarTramite_Click(sender, new EventArgs());
             }
             else
             {
                 this.tabPage1.Controls.Remove(this.userTramite1);
-                this.userTramite1 = new UserTramite(numB1, (TipoTramiteIMN)m_tipoTramite);
+                this.userTramite1 = new UserTramite(numTramite, (TipoTramiteIMN)m_tipoTramite);
                 this.userTramite1.Load += new EventHandler(userTramite1_Load);
                 this.userTramite1.EtapasAprobar += new UserTramite.CargaEtapasAprobar(userTramite1_EtapasAprobar);
                 this.userTramite1.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(userTramite1_EtapasRegistrar);

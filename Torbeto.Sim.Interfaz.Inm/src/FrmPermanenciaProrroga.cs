@@ -72,7 +72,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// Holds ObtenerTrimestre's quarter count (0 to 4), not a number of days.
         /// </summary>
         private int m_diasMulta;
-        private string numB1 = "";
+        private string numTramite = "";
         /// <summary>
         /// These three counters let each pre-approval check run only once per form instance.
         /// </summary>
@@ -101,16 +101,16 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         public FrmPermanenciaProrroga()
         {
-            numB1 = null;
+            numTramite = null;
             InitializeComponent();
         }
         /// <summary>
         /// The number given here makes the Load handler swap the designer's UserTramite for one
         /// opened on that trámite.
         /// </summary>
-        public FrmPermanenciaProrroga(String num1)
+        public FrmPermanenciaProrroga(String numeroTramite)
         {
-            numB1 = num1;
+            numTramite = numeroTramite;
             InitializeComponent();
         }
         private void FrmPermanenciaProrroga_Load(object sender, EventArgs e)
@@ -121,7 +121,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             UP.MostrarBuscarPagosAsociados = true;
             UP.MostrarExonerar = true;
             // Without a trámite number the search dialog opens at once.
-            if (numB1 == null)
+            if (numTramite == null)
             {
                 UT.cmdBuscarTramite_Click(sender, new EventArgs());
             }
@@ -130,7 +130,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The replacement control has none of the designer's event wiring, so all four
                 // handlers are attached again before it is added.
                 tabPage1.Controls.Remove(UT);
-                UT = new UserTramite(numB1, TipoTramiteIMN.PRO_PERM);
+                UT = new UserTramite(numTramite, TipoTramiteIMN.PRO_PERM);
                 UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(UT_EtapasAprobar);
                 UT.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(UT_EtapasRegistrar);
                 UT.LimpiarControles += new UserTramite.LimpiarControlesDelegate(UT_LimpiarControles);

@@ -22,19 +22,19 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private DateTime m_fechaActual = Globales.ServicioRemoto.FechaActual().Date;
         private List<Entidad.DocumentoAdjunto> col_DocAdjunto = new List<Entidad.DocumentoAdjunto>(); //ARCHIVOS
-        string numB1 = "";
+        string numTramite = "";
         private List<Entidad.ApelacionTramite> m_ApelTramListaDIN4 = new List<Entidad.ApelacionTramite>();
         #endregion
 
         private List<Entidad.AlertaTramite> ListEnt = new List<Entidad.AlertaTramite>();
 
         /// <summary>
-        /// Without a case number, numB1 stays null, so Load opens the case search instead of
+        /// Without a case number, numTramite stays null, so Load opens the case search instead of
         /// loading a fixed case.
         /// </summary>
         public FrmPermisoTemporalPermanencia()
         {
-            this.numB1 = null;
+            this.numTramite = null;
             InitializeComponent();
         }
 
@@ -42,9 +42,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// With a case number, Load swaps in a UserTramite bound to that case instead of asking the
         /// user to search.
         /// </summary>
-        public FrmPermisoTemporalPermanencia(string num1)
+        public FrmPermisoTemporalPermanencia(string numeroTramite)
         {
-            this.numB1 = num1;
+            this.numTramite = numeroTramite;
             InitializeComponent();
         }
         /// <summary>
@@ -54,17 +54,17 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void FrmCambioCalidadMigratoria_Load(object sender, EventArgs e)
         {
             userEtapas1.MostrarGarante = true;
-            if (numB1 == null)
+            if (numTramite == null)
             {
                 userTramite1.cmdBuscarTramite_Click(sender, new EventArgs());
             }
             else
             {
-                // The designer instance is removed and replaced by one built for numB1. Its event
+                // The designer instance is removed and replaced by one built for numTramite. Its event
                 // handlers are not carried over, so each one is attached again below. A handler
                 // left out here would never fire for a case opened by number.
                 this.tabPage1.Controls.Remove(this.userTramite1);
-                this.userTramite1 = new UserTramite(numB1, (TipoTramiteIMN)m_tipoTramite);
+                this.userTramite1 = new UserTramite(numTramite, (TipoTramiteIMN)m_tipoTramite);
                 this.userTramite1.EtapasAprobar += new UserTramite.CargaEtapasAprobar(userTramite1_EtapasAprobar);
                 this.userTramite1.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(userTramite1_EtapasRegistrar);
                 this.userTramite1.LimpiarControles +=new UserTramite.LimpiarControlesDelegate(userTramite1_LimpiarControles);

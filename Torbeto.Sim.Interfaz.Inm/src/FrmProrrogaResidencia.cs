@@ -79,7 +79,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private Label label79;
         private Label label83;
         private List<Ubigeo> m_ubigeoList;
-        private string numB1 = "";
+        private string numTramite = "";
         private List<TramiteInm> m_listatramitePrevio = new List<TramiteInm>();
         private List<TramiteInm> m_listatramitePrevio2 = new List<TramiteInm>();
         private List<TramiteInm> m_listatramitePrevio3 = new List<TramiteInm>();
@@ -1012,17 +1012,17 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         public FrmProrrogaResidencia()
         {
-            numB1 = null;
+            numTramite = null;
             this.InitializeComponent();
         }
 
         /// <summary>
         /// Inicializa la instancia de la clase FrmProrrogaResidencia.
         /// </summary>
-        /// <param name="num1">Número de expediente.</param>
-        public FrmProrrogaResidencia(string num1)
+        /// <param name="numeroTramite">Número de expediente.</param>
+        public FrmProrrogaResidencia(string numeroTramite)
         {
-            numB1 = num1;
+            numTramite = numeroTramite;
             this.InitializeComponent();
         }
 
@@ -1037,7 +1037,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             UP.MostrarBuscarPagosAsociados = true;
             UP.MostrarExonerar = true;
 
-            if (numB1 == null)
+            if (numTramite == null)
             {
                 // Without an expediente number, the form opens the trámite search as soon as it
                 // loads.
@@ -1048,7 +1048,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The designer's UT is replaced by one built for the expediente number. Its events
                 // are hooked again because the designer wired them to the removed instance.
                 tabPage1.Controls.Remove(UT);
-                UT = new UserTramite(numB1, TipoTramiteIMN.PRO_RES);
+                UT = new UserTramite(numTramite, TipoTramiteIMN.PRO_RES);
                 UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(UT_EtapasAprobar);
                 UT.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(UT_EtapasRegistrar);
                 UT.LimpiarControles += new UserTramite.LimpiarControlesDelegate(UT_LimpiarControles);

@@ -39,7 +39,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private TramiteInm v_tramite;
         private VerificacionAntecedentesInm verificacionAntecedentesResult;
         // Set by the constructor (FrmRegularizacionMigratoriaEx.Ctor.cs); null opens the search.
-        string numB1 = "";
+        string numTramite = "";
 
 
         /// <summary>
@@ -49,17 +49,17 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void FrmCambioCalidadMigratoria_Load(object sender, EventArgs e)
         {
             userEtapas1.MostrarGarante = true;
-            if (numB1 == null)
+            if (numTramite == null)
             {
                 userTramite1.cmdBuscarTramite_Click(sender, new EventArgs());
             }
             else
             {
-                // The designer instance is removed and replaced by one built for numB1. Its event
+                // The designer instance is removed and replaced by one built for numTramite. Its event
                 // handlers are not carried over, so each one is attached again below. A handler
                 // left out here would never fire for a case opened by number.
                 this.tabPage1.Controls.Remove(this.userTramite1);
-                this.userTramite1 = new UserTramite(numB1, (TipoTramiteIMN)m_tipoTramite);
+                this.userTramite1 = new UserTramite(numTramite, (TipoTramiteIMN)m_tipoTramite);
                 this.userTramite1.EtapasAprobar += new UserTramite.CargaEtapasAprobar(userTramite1_EtapasAprobar);
                 this.userTramite1.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(userTramite1_EtapasRegistrar);
                 this.userTramite1.LimpiarControles +=new UserTramite.LimpiarControlesDelegate(userTramite1_LimpiarControles);

@@ -7,9 +7,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// Load binds the procedure control to it instead of asking the user to search (as
         /// FrmPermisoTemporalPermanencia does).
         /// </summary>
-        public FrmRegularizacionMigratoriaEx(string num1)
+        public FrmRegularizacionMigratoriaEx(string numeroTramite)
         {
-            this.numB1 = num1;
+            this.numTramite = numeroTramite;
             InitializeComponent();
         }
     }

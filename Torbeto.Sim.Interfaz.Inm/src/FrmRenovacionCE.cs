@@ -29,7 +29,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private Agregado garanteNew = new Agregado();
         private Agregado representanteNew = new Agregado();
         private ModificacionRce DatoEliminar = new ModificacionRce();
-        private string numB1 = "";
+        private string numTramite = "";
 
         private TramiteInm tramiteInmActual;
         private CarnetExtranjeria v_carnetExtranjeria;
@@ -1156,13 +1156,13 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         public FrmRenovacionCE()
         {
-            numB1 = null;
+            numTramite = null;
             InitializeComponent();
         }
 
-        public FrmRenovacionCE(string num1)
+        public FrmRenovacionCE(string numeroTramite)
         {
-            numB1 = num1;
+            numTramite = numeroTramite;
             InitializeComponent();
         }
 
@@ -1172,7 +1172,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         /// <summary>
         /// cargarDatoMod must run before the case is opened because it filters the data list by
-        /// numB1. The edit group starts read-only until a stage opens it.
+        /// numTramite. The edit group starts read-only until a stage opens it.
         /// </summary>
         private void FrmRenovacionCE_Load(object sender, EventArgs e)
         {
@@ -1183,7 +1183,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             UE.MostrarGarante = true;
 
-            if (numB1 == null)
+            if (numTramite == null)
             {
                 UT.cmdBuscarTramite_Click(sender, new EventArgs());
             }
@@ -1193,7 +1193,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // given case number. A new instance has no subscribers, so every handler is
                 // attached again. TramiteObservado is subscribed only on this path.
                 PageRegistro.Controls.Remove(UT);
-                UT = new UserTramite(numB1, TipoTramiteIMN.RENOV_CE);
+                UT = new UserTramite(numTramite, TipoTramiteIMN.RENOV_CE);
                 UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(this.UT_EtapasAprobar);
                 UT.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(this.UT_EtapasRegistrar);
                 UT.LimpiarControles += new UserTramite.LimpiarControlesDelegate(this.UT_LimpiarControles);
@@ -2492,7 +2492,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void cargarDatoMod()
         {
             List<DocumentoAdjunto> lDocAdjunto =
-              Globales.ServicioRemoto.ListarDocuAdjTramiteSinRequisito(2, numB1);
+              Globales.ServicioRemoto.ListarDocuAdjTramiteSinRequisito(2, numTramite);
             if (lDocAdjunto.Count == 0)
             {
                 colDatoMod = Globales.ServicioRemoto.DatoRceListar();

@@ -43,20 +43,20 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         DateTime fechaActu = Globales.ServicioRemoto.FechaActual();
         string sEmail = "";
-        private string numB1 = "";
+        private string numTramite = "";
         private string idTipo = "";
 
         public FrmResidenciaCancelacion()
         {
-            // A null numB1 makes the Load handler run the case search instead of preloading a
+            // A null numTramite makes the Load handler run the case search instead of preloading a
             // specific case.
-            numB1 = null;
+            numTramite = null;
             InitializeComponent();
         }
 
-        public FrmResidenciaCancelacion(String num1)
+        public FrmResidenciaCancelacion(String numeroTramite)
         {
-            numB1 = num1;
+            numTramite = numeroTramite;
             InitializeComponent();
         }
 
@@ -64,9 +64,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// idTipo "66" or "116" selects which of the two procedure types the form, the stage
         /// handlers and the email wording use.
         /// </summary>
-        public FrmResidenciaCancelacion(String num1, String _idTipo)
+        public FrmResidenciaCancelacion(String numeroTramite, String _idTipo)
         {
-            numB1 = num1;
+            numTramite = numeroTramite;
             idTipo = _idTipo;
             InitializeComponent();
         }
@@ -1550,10 +1550,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             UP.MostrarExonerar = true;
             UB.HabilitaAsocBen(false);
              cmbMotivoCancelacion.SelectedIndex = 0;
-            // A preloaded case replaces the instance in UT with one built from numB1. The
+            // A preloaded case replaces the instance in UT with one built from numTramite. The
             // designer's event subscriptions belong to the discarded instance, so the handlers are
             // attached again below.
-            if (this.numB1 == null)
+            if (this.numTramite == null)
             {
                 UT.cmdBuscarTramite_Click(sender, new EventArgs());
             }
@@ -1562,11 +1562,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                 this.tabPage1.Controls.Remove(UT);
                 if (idTipo == "66")
                 {
-                    UT = new UserTramite(numB1, Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF);
+                    UT = new UserTramite(numTramite, Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF);
                 }
                 if (idTipo == "116")
                 {
-                    UT = new UserTramite(numB1, Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF2);
+                    UT = new UserTramite(numTramite, Torbeto.Sim.Comun.TipoTramiteIMN.CAN_RESSALDEF2);
                 }
                 UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(UT_EtapasAprobar);
                 UT.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(UT_EtapasRegistrar);

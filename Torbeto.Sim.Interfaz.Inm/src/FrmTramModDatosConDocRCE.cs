@@ -160,7 +160,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 		/// <summary>
 		/// null opens the trámite search on load. A number loads that trámite directly.
 		/// </summary>
-		private string numB1 = "";
+		private string numTramite = "";
 
 		private bool etapaRetrocedida;
 
@@ -1041,13 +1041,13 @@ namespace Torbeto.Sim.Interfaz.Inm
 		/// </summary>
 		public FrmTramModDatosConDocRCE()
 		{
-			this.numB1 = null;
+			this.numTramite = null;
 			this.InitializeComponent();
 		}
 
-		public FrmTramModDatosConDocRCE(string num1)
+		public FrmTramModDatosConDocRCE(string numeroTramite)
 		{
-			this.numB1 = num1;
+			this.numTramite = numeroTramite;
 			this.InitializeComponent();
 		}
 
@@ -1057,16 +1057,16 @@ namespace Torbeto.Sim.Interfaz.Inm
 			this.CargarPaises();
 			this.ModoLecturaGrupoModificacionDatos(true);
 			this.UE.MostrarGarante = true;
-			if (this.numB1 == null)
+			if (this.numTramite == null)
 			{
 				this.UT.cmdBuscarTramite_Click(sender, new EventArgs());
 			}
 			else
 			{
-				// The designer-built UT is replaced by one created for numB1. Every handler has to
+				// The designer-built UT is replaced by one created for numTramite. Every handler has to
 				// be wired again, and TramiteObservado is wired only on this path.
 				this.PageRegistro.Controls.Remove(this.UT);
-				this.UT = new UserTramite(this.numB1, TipoTramiteIMN.MODDAT_CONDOC_RCE);
+				this.UT = new UserTramite(this.numTramite, TipoTramiteIMN.MODDAT_CONDOC_RCE);
 				this.UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(this.UT_EtapasAprobar);
 				this.UT.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(this.UT_EtapasRegistrar);
 				this.UT.LimpiarControles += new UserTramite.LimpiarControlesDelegate(this.UT_LimpiarControles);
@@ -2291,9 +2291,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 			{
 				return;
 			}
-			// Attachments are looked up by numB1. When there are none, trámite type 111 gets its
+			// Attachments are looked up by numTramite. When there are none, trámite type 111 gets its
 			// own dato list and other types get the whole DatoRce table.
-			List<DocumentoAdjunto> documentosAdjuntos = Globales.ServicioRemoto.ListarDocuAdjTramiteSinRequisito(2, this.numB1);
+			List<DocumentoAdjunto> documentosAdjuntos = Globales.ServicioRemoto.ListarDocuAdjTramiteSinRequisito(2, this.numTramite);
 			if (documentosAdjuntos.Count == 0)
 			{
 				if (this.tramiteInmActual.IdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE)

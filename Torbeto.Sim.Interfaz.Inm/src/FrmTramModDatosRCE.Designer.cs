@@ -925,7 +925,7 @@ namespace Torbeto.Sim.Interfaz.Inm
          private System.Collections.Generic.List<Torbeto.Sim.Entidad.Pais> m_colPaises;
          private bool indexChanged;
          private bool validating;
-         private string numB1 = "";
+         private string numTramite = "";
 
 
         private System.Windows.Forms.Panel panel1;

@@ -19,16 +19,16 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         public FrmTramModDatosRCE()
         {
-            numB1 = null;
+            numTramite = null;
             InitializeComponent();
         }
 
         /// <summary>
-        /// num1 is the trámite number to open directly; Load builds UT from it.
+        /// numeroTramite is the trámite number to open directly; Load builds UT from it.
         /// </summary>
-        public FrmTramModDatosRCE(string num1)
+        public FrmTramModDatosRCE(string numeroTramite)
         {
-            numB1 = num1;
+            numTramite = numeroTramite;
 
             InitializeComponent();
         }
@@ -47,13 +47,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Overrides the designer's MostrarGarante = false.
             UE.MostrarGarante = true;
 
-            if (numB1 == null)
+            if (numTramite == null)
             {
                 // With no number, UT's search dialog opens at once. A chosen trámite arrives
                 // through UT_TramiteCargado.
                 UT.cmdBuscarTramite_Click(sender, new EventArgs());
             }
-            else if (numB1 != null)
+            else if (numTramite != null)
             {
                 // When a trámite number is passed in, the designer's UT is replaced by one built
                 // from that number. The designer's event hookups belong to the removed instance,
@@ -61,7 +61,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // loading and stage approval or registration would no longer reach this form.
                 PageRegistro.Controls.Remove(UT);
 
-                UT = new UserTramite(numB1, TipoTramiteIMN.MODDAT_RCE);
+                UT = new UserTramite(numTramite, TipoTramiteIMN.MODDAT_RCE);
                 UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(UT_EtapasAprobar);
                 UT.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(UT_EtapasRegistrar);
                 UT.LimpiarControles += new UserTramite.LimpiarControlesDelegate(UT_LimpiarControles);

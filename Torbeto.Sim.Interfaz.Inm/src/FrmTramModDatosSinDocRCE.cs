@@ -39,16 +39,16 @@ namespace Torbeto.Sim.Interfaz.Inm
         private ModificacionRce DatoEliminar = new ModificacionRce();
 
         #region constructores
-        string numB1 = "";
+        string numTramite = "";
         public FrmTramModDatosSinDocRCE()
         {
-            numB1 = null;
+            numTramite = null;
             InitializeComponent();
         }
         //nuevo constructor
-        public FrmTramModDatosSinDocRCE(string num1)
+        public FrmTramModDatosSinDocRCE(string numeroTramite)
         {
-            numB1 = num1;
+            numTramite = numeroTramite;
             InitializeComponent();
         }
 
@@ -57,7 +57,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void FrmTramModDatosSinDocRCE_Load(object sender, EventArgs e)
         {
-            // cargarDatoMod reads numB1, so the constructor must have set it before Load.
+            // cargarDatoMod reads numTramite, so the constructor must have set it before Load.
             cargarDatoMod();
             cargarEstadoCivil();
             CargarPaises();
@@ -66,7 +66,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             // Without a tramite number, the user picks one through UT's search. With a number, the
             // designer's UT is swapped for one built from that number.
-            if (numB1 == null)
+            if (numTramite == null)
             {
                 UT.cmdBuscarTramite_Click(sender, new EventArgs());
 
@@ -76,7 +76,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The new UT is a separate instance, so the designer's event subscriptions do not
                 // carry over. All four handlers are attached again before it is added.
                 PageRegistro.Controls.Remove(UT);
-                UT = new UserTramite(numB1, (TipoTramiteIMN)m_tipoTramite);
+                UT = new UserTramite(numTramite, (TipoTramiteIMN)m_tipoTramite);
                 UT.EtapasAprobar += new UserTramite.CargaEtapasAprobar(this.UT_EtapasAprobar);
                 UT.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(this.UT_EtapasRegistrar);
                 UT.LimpiarControles += new UserTramite.LimpiarControlesDelegate(this.UT_LimpiarControles);
@@ -1084,7 +1084,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cargarDatoMod()
         {            
-            List<DocumentoAdjunto> lstDatosPagoRCE = Globales.ServicioRemoto.ListarDocuAdjTramiteSinRequisito(2, numB1);            
+            List<DocumentoAdjunto> lstDatosPagoRCE = Globales.ServicioRemoto.ListarDocuAdjTramiteSinRequisito(2, numTramite);            
             // When the service returns attached documents for this tramite, only CIUNAC, ORGANI
             // and TIFAMI may be changed. Otherwise the full catalogue is offered.
             if (lstDatosPagoRCE.Count == 0)

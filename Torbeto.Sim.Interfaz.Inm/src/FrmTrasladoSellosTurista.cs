@@ -30,7 +30,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         int m_tipoTramite = (int)Torbeto.Sim.Comun.TipoTramiteIMN.TRAS_SELLOS_TU;
 
-        string numB1 = "";
+        string numTramite = "";
         private bool m_marcandoEnvio = false;
         /// <summary>
         /// Requirement id matched against IdRequisito of the attachments. GeneraDocumento also
@@ -41,12 +41,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         public FrmTrasladoSellosTurista()
         {
-            this.numB1 = null;
+            this.numTramite = null;
             InitializeComponent();
         }
-        public FrmTrasladoSellosTurista(string num1)
+        public FrmTrasladoSellosTurista(string numeroTramite)
         {
-            numB1 = num1;
+            numTramite = numeroTramite;
             InitializeComponent();
         }
                
@@ -55,9 +55,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
 
             userBeneficiario1.HabilitaAsocBen(false);
-            // A null numB1 means the form was opened without a process number, so the search
+            // A null numTramite means the form was opened without a process number, so the search
             // starts at once.
-            if (numB1 == null)
+            if (numTramite == null)
             {
                 userTramite1.cmdBuscarTramite_Click(sender, new EventArgs());
             }
@@ -67,10 +67,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
                 // The designer instance has no process number, so it is swapped for one built with
-                // numB1. The new instance carries none of the designer's handlers, so all four are
+                // numTramite. The new instance carries none of the designer's handlers, so all four are
                 // attached again, at the designer's location.
                 tabPage1.Controls.Remove(userTramite1);
-                userTramite1 = new UserTramite(numB1,Torbeto.Sim.Comun.TipoTramiteIMN.TRAS_SELLOS_TU);
+                userTramite1 = new UserTramite(numTramite,Torbeto.Sim.Comun.TipoTramiteIMN.TRAS_SELLOS_TU);
                 userTramite1.EtapasAprobar += new UserTramite.CargaEtapasAprobar(userTramite1_EtapasAprobar);
                 userTramite1.EtapasRegistrar += new UserTramite.CargaEtapasRegistrar(userTramite1_EtapasRegistrar);
                 userTramite1.LimpiarControles += new UserTramite.LimpiarControlesDelegate(userTramite1_LimpiarControles);
