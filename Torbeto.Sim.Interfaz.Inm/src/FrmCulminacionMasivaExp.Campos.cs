@@ -9,7 +9,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 {
     partial class FrmCulminacionMasivaExp
     {
-        private long a;
+        private long codigoFirma;
         private int Contador;
         private EtapaTramiteInm etapaActual;
         private byte[] Imagen_Informe;

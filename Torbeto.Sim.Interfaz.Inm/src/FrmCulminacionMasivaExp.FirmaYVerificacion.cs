@@ -189,8 +189,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             String sId_firma = sNumTramite + Globales.UsuarioActual.IdOperador.ToString() + Globales.ServicioRemoto.ObtenerSesionActual().IdSesion;
             // The returned id is kept in the field a. It is used to build the signing URL and
             // later to download the signed file. A value below 1 means the upload was refused.
-            a = Globales.ServicioRemoto.mtd_cargar_documento(Imagen_documento, sNumTramite, System.IO.Path.GetTempPath() + sNumTramite + "resp.txt");
-            if (a < 1)
+            codigoFirma = Globales.ServicioRemoto.mtd_cargar_documento(Imagen_documento, sNumTramite, System.IO.Path.GetTempPath() + sNumTramite + "resp.txt");
+            if (codigoFirma < 1)
             {
                 MessageBox.Show("Revise el componente de Firma digital.\r\n\r\n", "Mensaje", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
                 return;
@@ -199,7 +199,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             WebBrowser web = new WebBrowser();
             // The id is appended straight to the configured base URL. The WebBrowser is never
             // shown and only makes the request.
-            web.Navigate(Globales.ParametroMaestro["URL_WSDL_COD_FIRMA"] + a);//server
+            web.Navigate(Globales.ParametroMaestro["URL_WSDL_COD_FIRMA"] + codigoFirma);//server
             // The wait runs on a worker so the form stays responsive. Its completion handler runs
             // back on the UI thread, where dialogs and Process.Start can be used.
             iniciarEsperaRespuesta();
@@ -259,7 +259,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             else
             {
                 #region busqueda de documento firmado
-                byte[] documento_firmado = Globales.ServicioRemoto.mtd_descargar_documento(a);
+                byte[] documento_firmado = Globales.ServicioRemoto.mtd_descargar_documento(codigoFirma);
                 if (documento_firmado != null)
                 {
                     if (GuardaOficioBD(documento_firmado))
@@ -285,9 +285,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         File.Delete(System.IO.Path.GetTempPath() + sNumTramite.ToString() + "resp.txt");
                     }
                 }
-                // a is cleared even when nothing was downloaded, so a second completion can't
+                // codigoFirma is cleared even when nothing was downloaded, so a second completion can't
                 // fetch the same document again.
-                a = 0;
+                codigoFirma = 0;
                 #endregion
                 MessageBox.Show(e.Result.ToString());
 
@@ -326,7 +326,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
 
             #region busqueda de documento firmado
-            byte[] documento_firmado = Globales.ServicioRemoto.mtd_descargar_documento(a);
+            byte[] documento_firmado = Globales.ServicioRemoto.mtd_descargar_documento(codigoFirma);
             if (documento_firmado != null)
             {
                 if (GuardaOficioBD(documento_firmado))
@@ -355,7 +355,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     File.Delete(System.IO.Path.GetTempPath() + sNumTramite.ToString() + "resp.txt");
                 }
             }
-            a = 0;
+            codigoFirma = 0;
             #endregion
 
         }

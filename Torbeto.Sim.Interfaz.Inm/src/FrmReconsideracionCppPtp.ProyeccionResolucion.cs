@@ -40,7 +40,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         byte[] Imagen_Informe;
         byte[] Imagen_Resolucion;
 
-        private long a;
+        private long codigoFirma;
         private int tipoTramite;
 
 

@@ -1155,16 +1155,16 @@ namespace Torbeto.Sim.Interfaz.Inm
             string str =  NumeroTramite.ToString();
             // The third argument is the temp-folder marker path that bg_DoWork later polls for. A
             // result below 1 means the upload was refused, and no signing page is opened.
-            a = Globales.ServicioRemoto.mtd_cargar_documento(Imagen_documento, str, string.Concat(Path.GetTempPath(), str, "resp.txt"));
+            codigoFirma = Globales.ServicioRemoto.mtd_cargar_documento(Imagen_documento, str, string.Concat(Path.GetTempPath(), str, "resp.txt"));
 
-            if (a < 1L)
+            if (codigoFirma < 1L)
 				MessageBox.Show("No se puede Cargar el Documento para la Firma.", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 			else
 			{
 				WebBrowser webBrowser = new WebBrowser();
 				// Opens the signing service page for the code returned by the upload. The signed
-				// letter is fetched later with that same code held in a.
-				webBrowser.Navigate(string.Concat("http://203.0.113.10:8080/SignnetSignature/Servicio?codigoFirma=", a));
+				// letter is fetched later with that same code held in codigoFirma.
+				webBrowser.Navigate(string.Concat("http://203.0.113.10:8080/SignnetSignature/Servicio?codigoFirma=", codigoFirma));
                 // Waiting starts only after the page was requested. The marker file must not exist
                 // before then, or the wait ends at once.
                 iniciarEsperaRespuesta();
@@ -1393,11 +1393,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         /// <summary>
         /// This runs once the marker file has been seen. It downloads the signed letter using the
-        /// code kept in a from the upload.
+        /// code kept in codigoFirma from the upload.
         /// </summary>
         private void bg_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-           byte[] bytes = Globales.ServicioRemoto.mtd_descargar_documento((int)a);
+           byte[] bytes = Globales.ServicioRemoto.mtd_descargar_documento((int)codigoFirma);
             // The letter is written to disk only after GuardaOficioBD returns true. A null
             // download skips both the disk write and the marker cleanup.
             if (bytes != null && GuardaOficioBD(bytes))
@@ -1420,9 +1420,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // fresh response instead of finishing immediately.
                 File.Delete(string.Concat(Path.GetTempPath(), sNumeroTramite.ToString(), "resp.txt"));
             }
-            // a is reset whether or not the download succeeded, so a later download cannot reuse
+            // codigoFirma is reset whether or not the download succeeded, so a later download cannot reuse
             // this signing code.
-            a = 0;
+            codigoFirma = 0;
         }
 
         /// <summary>

@@ -151,7 +151,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private System.Collections.Generic.List<Torbeto.Sim.Entidad.Tramite> ListTramiteParaAproVinculada;
         private Torbeto.Sim.Entidad.Prorroga m_prorroga;
         private int Contador;
-        private long a;
+        private long codigoFirma;
         private System.Data.DataTable PersonaBeneficiaria;
         private System.DateTime FechaCambReglaPRR;
         private byte[] Imagen_Informe;
