@@ -165,7 +165,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     return;
                 var rptInformeRegularizaExt = new rptInformeRegularizaExt();
                 var rptInformeVisa = new rptInformeVisa();
-                var str4 = "";
+                var sumilla = "";
                 // m_CCM is read for every type because its RegularResidencia flag chooses the last
                 // two branches. A null result there would throw.
                 m_CCM = Globales.ServicioRemoto.CambioCalMigLeer(m_tramiteInm.NumeroTramite, false);
@@ -180,46 +180,46 @@ namespace Torbeto.Sim.Interfaz.Inm
                         documento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.m_tramiteInm.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_DIN"].Trim());
                     if (documento == null)
                         documento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.m_tramiteInm.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_SM_SGIN"].Trim());
-                    var str1 = "";
+                    var diaEnvio = "";
                     // Pads the day to two digits. For example, day 7 gives "07", while day 15
                     // falls to default and gives "15".
                     switch (Convert.ToDateTime(documento.FechaEnvio).Day)
                     {
                         case 1:
-                            str1 = "01";
+                            diaEnvio = "01";
                             break;
                         case 2:
-                            str1 += "02";
+                            diaEnvio += "02";
                             break;
                         case 3:
-                            str1 = "03";
+                            diaEnvio = "03";
                             break;
                         case 4:
-                            str1 = "04";
+                            diaEnvio = "04";
                             break;
                         case 5:
-                            str1 = "05";
+                            diaEnvio = "05";
                             break;
                         case 6:
-                            str1 = "06";
+                            diaEnvio = "06";
                             break;
                         case 7:
-                            str1 = "07";
+                            diaEnvio = "07";
                             break;
                         case 8:
-                            str1 = "08";
+                            diaEnvio = "08";
                             break;
                         case 9:
-                            str1 = "09";
+                            diaEnvio = "09";
                             break;
                         default:
-                            str1 = Convert.ToDateTime(documento.FechaEnvio).Day.ToString();
+                            diaEnvio = Convert.ToDateTime(documento.FechaEnvio).Day.ToString();
                             break;
                     }
-                    var str2 = "";
+                    var lugarDiaMes = "";
                     // Both Lima paths (0 and 1) date the document at "Lima".
                     if (JZLima == 0 || JZLima == 1)
-                        str2 = "Lima, " + str1 + " de ";
+                        lugarDiaMes = "Lima, " + diaEnvio + " de ";
                     if (JZLima == 2)
                     {
                         var dependencia = Globales.ServicioRemoto.DependenciaLeer(this.m_tramiteInm.IdDependencia);
@@ -227,14 +227,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // the office record.
                         if (objDep.IdDependencia.Trim() == "43")
                         {
-                            str2 = "Puerto Maldonado, " + str1 + " de ";
+                            lugarDiaMes = "Puerto Maldonado, " + diaEnvio + " de ";
                         }
                         else
                         {
                             // Keeps the first letter and lowercases the rest. For example, "CUSCO"
                             // becomes "Cusco". An empty Nombre would make Substring(1, -1) throw.
                             var length = dependencia.Nombre.Length;
-                            str2 = dependencia.Nombre.Substring(0, 1) + dependencia.Nombre.Substring(1, length - 1).ToLower() + ", " + str1 + " de ";
+                            lugarDiaMes = dependencia.Nombre.Substring(0, 1) + dependencia.Nombre.Substring(1, length - 1).ToLower() + ", " + diaEnvio + " de ";
                         }
                     }
                     // The month is written as a Spanish name. The full line reads like "Lima, 07
@@ -242,44 +242,44 @@ namespace Torbeto.Sim.Interfaz.Inm
                     switch (Convert.ToDateTime(documento.FechaEnvio).Month)
                     {
                         case 1:
-                            str2 += "Enero";
+                            lugarDiaMes += "Enero";
                             break;
                         case 2:
-                            str2 += "Febrero";
+                            lugarDiaMes += "Febrero";
                             break;
                         case 3:
-                            str2 += "Marzo";
+                            lugarDiaMes += "Marzo";
                             break;
                         case 4:
-                            str2 += "Abril";
+                            lugarDiaMes += "Abril";
                             break;
                         case 5:
-                            str2 += "Mayo";
+                            lugarDiaMes += "Mayo";
                             break;
                         case 6:
-                            str2 += "Junio";
+                            lugarDiaMes += "Junio";
                             break;
                         case 7:
-                            str2 += "Julio";
+                            lugarDiaMes += "Julio";
                             break;
                         case 8:
-                            str2 += "Agosto";
+                            lugarDiaMes += "Agosto";
                             break;
                         case 9:
-                            str2 += "Septiembre";
+                            lugarDiaMes += "Septiembre";
                             break;
                         case 10:
-                            str2 += "Octubre";
+                            lugarDiaMes += "Octubre";
                             break;
                         case 11:
-                            str2 += "Noviembre";
+                            lugarDiaMes += "Noviembre";
                             break;
                         case 12:
-                            str2 += "Diciembre";
+                            lugarDiaMes += "Diciembre";
                             break;
                     }
                     Globales.ServicioRemoto.ExtranjeroLeer(this.m_tramiteInm.IdPersona);
-                    string str3 = str2 + " de " + Convert.ToDateTime(documento.FechaEnvio).Year;
+                    string lineaFecha = lugarDiaMes + " de " + Convert.ToDateTime(documento.FechaEnvio).Year;
                     // col_Informe[0] is used below to choose the sumilla. This assumes the list is
                     // not empty and that its first entry is the relevant document.
                     this.col_Informe = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(this.m_tramiteInm.NumeroTramite);
@@ -305,7 +305,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     rptInformeVisa.SetParameterValue("Profesion", Globales.ProfesionMaestro[this.m_Persona.IdProfesion].Descripcion);
                     rptInformeVisa.SetParameterValue("NroInterno", this.ctlNroInterno.Text);
                     rptInformeVisa.SetParameterValue("FechaTramite", this.m_tramiteInm.FechaHoraReg);
-                    rptInformeVisa.SetParameterValue("Fecha", str3);
+                    rptInformeVisa.SetParameterValue("Fecha", lineaFecha);
                     rptInformeVisa.SetParameterValue("fundamento", this.ctlFundamento.Text.Trim());
                     rptInformeVisa.SetParameterValue("RequisitoAdjunto", this.ctlrequisitosAdjunto.Text.Trim());
                     rptInformeVisa.SetParameterValue("Opinon", this.ctlOpinion.Text.Trim());
@@ -316,22 +316,22 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // The sumilla text depends on which informe type comes first in the case's
                     // document list, not on which one was found above.
                     if (this.col_Informe[0].IdDocumento == Globales.ParametroMaestro["ID_DOC_INFORMEDINM"].Trim())
-                        str4 = "IN-1605";
+                        sumilla = "IN-1605";
                     else if (this.col_Informe[0].IdDocumento == Globales.ParametroMaestro["ID_DOC_INFORME_DIN"].Trim())
-                        str4 = "IN-MIGRACIONES-DIN";
+                        sumilla = "IN-MIGRACIONES-DIN";
                     else if (this.col_Informe[0].IdDocumento == Globales.ParametroMaestro["ID_DOC_INFORME_SM_SGIN"].Trim())
                     {
-                        var str5 = "";
+                        var strSumilla = "";
                         // A document with no IdTipoTramite gets the sumilla without the case-type
                         // suffix. For example, "2021-MIGRACIONES-SM-IN" versus
                         // "2021-MIGRACIONES-SM-IN-<sTipoTramite>".
                         if (!documento.IdTipoTramite.HasValue)
-                            str5 = Globales.ServicioRemoto.FechaActual().Year + "-" + (Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25" ? "MIGRACIONES-SM-IN" : DependenciaSufijo(Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim()));
+                            strSumilla = Globales.ServicioRemoto.FechaActual().Year + "-" + (Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25" ? "MIGRACIONES-SM-IN" : DependenciaSufijo(Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim()));
                         if (documento.IdTipoTramite.HasValue)
-                            str5 = Globales.ServicioRemoto.FechaActual().Year + "-" + (Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25" ? "MIGRACIONES-SM-IN" : DependenciaSufijo(Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim())) + "-" + sTipoTramite;
-                        str4 = str5;
+                            strSumilla = Globales.ServicioRemoto.FechaActual().Year + "-" + (Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25" ? "MIGRACIONES-SM-IN" : DependenciaSufijo(Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim())) + "-" + sTipoTramite;
+                        sumilla = strSumilla;
                     }
-                    rptInformeVisa.SetParameterValue("Sumilla", str4);
+                    rptInformeVisa.SetParameterValue("Sumilla", sumilla);
                     // Type 55 only previews the report. It never sends anything to the mailbox.
                     Impresion.Preliminar(new ParametrosDevice() { MostrarDevice = true }, rptInformeVisa, this);
                 }
@@ -349,93 +349,93 @@ namespace Torbeto.Sim.Interfaz.Inm
                         // The notice document must already exist. A null result makes FechaEnvio
                         // throw.
                         var lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.m_tramiteInm.NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"].Trim());
-                        var flag2 = "";
+                        var diaEnvio = "";
                         switch (Convert.ToDateTime(lDocumento.FechaEnvio).Day)
                         {
                             case 1:
-                                flag2 = "01";
+                                diaEnvio = "01";
                                 break;
                             case 2:
-                                flag2 += "02";
+                                diaEnvio += "02";
                                 break;
                             case 3:
-                                flag2 = "03";
+                                diaEnvio = "03";
                                 break;
                             case 4:
-                                flag2 = "04";
+                                diaEnvio = "04";
                                 break;
                             case 5:
-                                flag2 = "05";
+                                diaEnvio = "05";
                                 break;
                             case 6:
-                                flag2 = "06";
+                                diaEnvio = "06";
                                 break;
                             case 7:
-                                flag2 = "07";
+                                diaEnvio = "07";
                                 break;
                             case 8:
-                                flag2 = "08";
+                                diaEnvio = "08";
                                 break;
                             case 9:
-                                flag2 = "09";
+                                diaEnvio = "09";
                                 break;
                             default:
-                                flag2 = Convert.ToDateTime(lDocumento.FechaEnvio).Day.ToString();
+                                diaEnvio = Convert.ToDateTime(lDocumento.FechaEnvio).Day.ToString();
                                 break;
                         }
-                        var str6 = "";
+                        var lugarDiaMes = "";
                         if (JZLima == 0 || JZLima == 1)
-                            str6 = "Lima, " + flag2 + " de ";
+                            lugarDiaMes = "Lima, " + diaEnvio + " de ";
                         if (JZLima == 2)
                         {
                             var dependencia = Globales.ServicioRemoto.DependenciaLeer(this.m_tramiteInm.IdDependencia);
                             if (objDep.IdDependencia.Trim() == "43")
                             {
-                                str6 = "Puerto Maldonado, " + flag2 + " de ";
+                                lugarDiaMes = "Puerto Maldonado, " + diaEnvio + " de ";
                             }
                             else
                             {
                                 var length = dependencia.Nombre.Length;
-                                str6 = dependencia.Nombre.Substring(0, 1) + dependencia.Nombre.Substring(1, length - 1).ToLower() + ", " + flag2 + " de ";
+                                lugarDiaMes = dependencia.Nombre.Substring(0, 1) + dependencia.Nombre.Substring(1, length - 1).ToLower() + ", " + diaEnvio + " de ";
                             }
                         }
                         switch (Convert.ToDateTime(lDocumento.FechaEnvio).Month)
                         {
                             case 1:
-                                str6 += "Enero";
+                                lugarDiaMes += "Enero";
                                 break;
                             case 2:
-                                str6 += "Febrero";
+                                lugarDiaMes += "Febrero";
                                 break;
                             case 3:
-                                str6 += "Marzo";
+                                lugarDiaMes += "Marzo";
                                 break;
                             case 4:
-                                str6 += "Abril";
+                                lugarDiaMes += "Abril";
                                 break;
                             case 5:
-                                str6 += "Mayo";
+                                lugarDiaMes += "Mayo";
                                 break;
                             case 6:
-                                str6 += "Junio";
+                                lugarDiaMes += "Junio";
                                 break;
                             case 7:
-                                str6 += "Julio";
+                                lugarDiaMes += "Julio";
                                 break;
                             case 8:
-                                str6 += "Agosto";
+                                lugarDiaMes += "Agosto";
                                 break;
                             case 9:
-                                str6 += "Septiembre";
+                                lugarDiaMes += "Septiembre";
                                 break;
                             case 10:
-                                str6 += "Octubre";
+                                lugarDiaMes += "Octubre";
                                 break;
                             case 11:
-                                str6 += "Noviembre";
+                                lugarDiaMes += "Noviembre";
                                 break;
                             case 12:
-                                str6 += "Diciembre";
+                                lugarDiaMes += "Diciembre";
                                 break;
                         }
                         var extranjero = Globales.ServicioRemoto.ExtranjeroLeer(this.m_tramiteInm.IdPersona);
@@ -465,7 +465,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(extranjero.IdPersona, dtmHasta);
                             }
                         }
-                        string str7 = str6 + " de " + Convert.ToDateTime(lDocumento.FechaEnvio).Year;
+                        string lineaFecha = lugarDiaMes + " de " + Convert.ToDateTime(lDocumento.FechaEnvio).Year;
                         this.col_Informe = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(this.m_tramiteInm.NumeroTramite);
                         var entCodigoBarra = new List<Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt>();
                         var entity = new Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt();
@@ -488,7 +488,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         rptCedulaNotifPRRSI.SetParameterValue("Interpol", m_tramiteInm.NroDocSalida == null ? "No Registra FCI" : "NEGATIVO");
                         rptCedulaNotifPRRSI.SetParameterValue("NroInterno", ctlNroInterno.Text);
                         rptCedulaNotifPRRSI.SetParameterValue("FechaTramite", m_tramiteInm.FechaHoraReg);
-                        rptCedulaNotifPRRSI.SetParameterValue("Fecha", str7);
+                        rptCedulaNotifPRRSI.SetParameterValue("Fecha", lineaFecha);
                         rptCedulaNotifPRRSI.SetParameterValue("FechaDocRef", dtmDocRef);
                         rptCedulaNotifPRRSI.SetParameterValue("fecHasta", dtmHasta);
                         rptCedulaNotifPRRSI.SetParameterValue("fundamento", ctlFundamento.Text.Trim());
@@ -519,9 +519,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                 strSumilla = Globales.ServicioRemoto.FechaActual().Year + "-" + ((Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25" || (Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "90" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "101" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "102")) ? "MIGRACIONES-SM-PRR" : "MIGRACIONES-JZ" + lDependencia.Sigla + "-" + sTipoTramite);
                             }
-                            str4 = strSumilla;
+                            sumilla = strSumilla;
                         }
-                        rptCedulaNotifPRRSI.SetParameterValue("Sumilla", str4);
+                        rptCedulaNotifPRRSI.SetParameterValue("Sumilla", sumilla);
                         IServicio Servicio = Globales.ServicioRemoto;
                         var enc = Servicio.EncabezadoAnoLeer(Globales.ServicioRemoto.FechaActual().Year.ToString());
                         rptCedulaNotifPRRSI.SetParameterValue("sAnnoDecenio", "\"" + enc.Decenio + "\"");
@@ -638,93 +638,93 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         var rptCedulaNotifPRRNO = new rptCedulaNotifPRRNO();
                         var lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.m_tramiteInm.NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"].Trim());
-                        var flag2 = "";
+                        var diaEnvio = "";
                         switch (Convert.ToDateTime(lDocumento.FechaEnvio).Day)
                         {
                             case 1:
-                                flag2 = "01";
+                                diaEnvio = "01";
                                 break;
                             case 2:
-                                flag2 += "02";
+                                diaEnvio += "02";
                                 break;
                             case 3:
-                                flag2 = "03";
+                                diaEnvio = "03";
                                 break;
                             case 4:
-                                flag2 = "04";
+                                diaEnvio = "04";
                                 break;
                             case 5:
-                                flag2 = "05";
+                                diaEnvio = "05";
                                 break;
                             case 6:
-                                flag2 = "06";
+                                diaEnvio = "06";
                                 break;
                             case 7:
-                                flag2 = "07";
+                                diaEnvio = "07";
                                 break;
                             case 8:
-                                flag2 = "08";
+                                diaEnvio = "08";
                                 break;
                             case 9:
-                                flag2 = "09";
+                                diaEnvio = "09";
                                 break;
                             default:
-                                flag2 = Convert.ToDateTime(lDocumento.FechaEnvio).Day.ToString();
+                                diaEnvio = Convert.ToDateTime(lDocumento.FechaEnvio).Day.ToString();
                                 break;
                         }
-                        var str6 = "";
+                        var lugarDiaMes = "";
                         if (JZLima == 0 || JZLima == 1)
-                            str6 = "Lima, " + flag2 + " de ";
+                            lugarDiaMes = "Lima, " + diaEnvio + " de ";
                         if (JZLima == 2)
                         {
                             var dependencia = Globales.ServicioRemoto.DependenciaLeer(this.m_tramiteInm.IdDependencia);
                             if (objDep.IdDependencia.Trim() == "43")
                             {
-                                str6 = "Puerto Maldonado, " + flag2 + " de ";
+                                lugarDiaMes = "Puerto Maldonado, " + diaEnvio + " de ";
                             }
                             else
                             {
                                 var length = dependencia.Nombre.Length;
-                                str6 = dependencia.Nombre.Substring(0, 1) + dependencia.Nombre.Substring(1, length - 1).ToLower() + ", " + flag2 + " de ";
+                                lugarDiaMes = dependencia.Nombre.Substring(0, 1) + dependencia.Nombre.Substring(1, length - 1).ToLower() + ", " + diaEnvio + " de ";
                             }
                         }
                         switch (Convert.ToDateTime(lDocumento.FechaEnvio).Month)
                         {
                             case 1:
-                                str6 += "Enero";
+                                lugarDiaMes += "Enero";
                                 break;
                             case 2:
-                                str6 += "Febrero";
+                                lugarDiaMes += "Febrero";
                                 break;
                             case 3:
-                                str6 += "Marzo";
+                                lugarDiaMes += "Marzo";
                                 break;
                             case 4:
-                                str6 += "Abril";
+                                lugarDiaMes += "Abril";
                                 break;
                             case 5:
-                                str6 += "Mayo";
+                                lugarDiaMes += "Mayo";
                                 break;
                             case 6:
-                                str6 += "Junio";
+                                lugarDiaMes += "Junio";
                                 break;
                             case 7:
-                                str6 += "Julio";
+                                lugarDiaMes += "Julio";
                                 break;
                             case 8:
-                                str6 += "Agosto";
+                                lugarDiaMes += "Agosto";
                                 break;
                             case 9:
-                                str6 += "Septiembre";
+                                lugarDiaMes += "Septiembre";
                                 break;
                             case 10:
-                                str6 += "Octubre";
+                                lugarDiaMes += "Octubre";
                                 break;
                             case 11:
-                                str6 += "Noviembre";
+                                lugarDiaMes += "Noviembre";
                                 break;
                             case 12:
-                                str6 += "Diciembre";
+                                lugarDiaMes += "Diciembre";
                                 break;
                         }
                         var extranjero = Globales.ServicioRemoto.ExtranjeroLeer(this.m_tramiteInm.IdPersona);
@@ -749,7 +749,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(extranjero.IdPersona, dtmHasta);
                             }
                         }
-                        string str7 = str6 + " de " + Convert.ToDateTime(lDocumento.FechaEnvio).Year;
+                        string lineaFecha = lugarDiaMes + " de " + Convert.ToDateTime(lDocumento.FechaEnvio).Year;
                         this.col_Informe = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(this.m_tramiteInm.NumeroTramite);
                         var entCodigoBarra = new List<Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt>();
                         var entity = new Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt();
@@ -772,7 +772,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         rptCedulaNotifPRRNO.SetParameterValue("Interpol", m_tramiteInm.NroDocSalida == null ? "No Registra FCI" : "NEGATIVO");
                         rptCedulaNotifPRRNO.SetParameterValue("NroInterno", ctlNroInterno.Text);
                         rptCedulaNotifPRRNO.SetParameterValue("FechaTramite", m_tramiteInm.FechaHoraReg);
-                        rptCedulaNotifPRRNO.SetParameterValue("Fecha", str7);
+                        rptCedulaNotifPRRNO.SetParameterValue("Fecha", lineaFecha);
                         rptCedulaNotifPRRNO.SetParameterValue("FechaDocRef", dtmDocRef);
                         rptCedulaNotifPRRNO.SetParameterValue("fecHasta", dtmHasta);
                         rptCedulaNotifPRRNO.SetParameterValue("fundamento", ctlFundamento.Text.Trim());
@@ -798,15 +798,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                         rptCedulaNotifPRRNO.SetParameterValue("tieneRoP", (Globales.CalidadMigratoriaMaestro[nIdCalActu].Tipo == "T") ? "PERMANENCIA DEL" : "RESIDENCIA DEL     ");
                         if (col_Informe[0].IdDocumento == Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"].Trim())
                         {
-                            var str5 = "";
+                            var strSumilla = "";
                             var dependencia = Globales.ServicioRemoto.DependenciaLeer(m_tramiteInm.IdDependencia);
                             if (!lDocumento.IdTipoTramite.HasValue)
-                                str5 = Globales.ServicioRemoto.FechaActual().Year + "-" + ((Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "90" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "101" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "102") ? "MIGRACIONES-SM-IN" : "MIGRACIONES-JZ" + dependencia.Sigla);
+                                strSumilla = Globales.ServicioRemoto.FechaActual().Year + "-" + ((Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "90" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "101" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "102") ? "MIGRACIONES-SM-IN" : "MIGRACIONES-JZ" + dependencia.Sigla);
                             if (lDocumento.IdTipoTramite.HasValue)
-                                str5 = Globales.ServicioRemoto.FechaActual().Year + "-" + ((Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "90" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "101" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "102") ? "MIGRACIONES-SM-IN-PRR" : "MIGRACIONES-JZ" + dependencia.Sigla + "-" + sTipoTramite);
-                            str4 = str5;
+                                strSumilla = Globales.ServicioRemoto.FechaActual().Year + "-" + ((Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "90" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "101" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "102") ? "MIGRACIONES-SM-IN-PRR" : "MIGRACIONES-JZ" + dependencia.Sigla + "-" + sTipoTramite);
+                            sumilla = strSumilla;
                         }
-                        rptCedulaNotifPRRNO.SetParameterValue("Sumilla", str4);
+                        rptCedulaNotifPRRNO.SetParameterValue("Sumilla", sumilla);
                         rptCedulaNotifPRRNO.SetParameterValue("Mensaje", ctlrequisitosAdjunto.Text.Trim());
                         IServicio Servicio = Globales.ServicioRemoto;
                         var enc = Servicio.EncabezadoAnoLeer(Globales.ServicioRemoto.FechaActual().Year.ToString());
@@ -1033,93 +1033,93 @@ namespace Torbeto.Sim.Interfaz.Inm
                         var lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.m_tramiteInm.NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"].Trim());
                         var dir = Globales.ServicioRemoto.DependenciaLeer(Globales.DependenciaConfigurada).Direccion;
 
-                        var flag2 = "";
+                        var diaEnvio = "";
                         switch (Convert.ToDateTime(lDocumento.FechaEnvio).Day)
                         {
                             case 1:
-                                flag2 = "01";
+                                diaEnvio = "01";
                                 break;
                             case 2:
-                                flag2 += "02";
+                                diaEnvio += "02";
                                 break;
                             case 3:
-                                flag2 = "03";
+                                diaEnvio = "03";
                                 break;
                             case 4:
-                                flag2 = "04";
+                                diaEnvio = "04";
                                 break;
                             case 5:
-                                flag2 = "05";
+                                diaEnvio = "05";
                                 break;
                             case 6:
-                                flag2 = "06";
+                                diaEnvio = "06";
                                 break;
                             case 7:
-                                flag2 = "07";
+                                diaEnvio = "07";
                                 break;
                             case 8:
-                                flag2 = "08";
+                                diaEnvio = "08";
                                 break;
                             case 9:
-                                flag2 = "09";
+                                diaEnvio = "09";
                                 break;
                             default:
-                                flag2 = Convert.ToDateTime(lDocumento.FechaEnvio).Day.ToString();
+                                diaEnvio = Convert.ToDateTime(lDocumento.FechaEnvio).Day.ToString();
                                 break;
                         }
-                        var str6 = "";
+                        var lugarDiaMes = "";
                         if (JZLima == 0 || JZLima == 1)
-                            str6 = "Lima, " + flag2 + " de ";
+                            lugarDiaMes = "Lima, " + diaEnvio + " de ";
                         if (JZLima == 2)
                         {
                             var dependencia = Globales.ServicioRemoto.DependenciaLeer(this.m_tramiteInm.IdDependencia);
                             if (objDep.IdDependencia.Trim() == "43")
                             {
-                                str6 = "Puerto Maldonado, " + flag2 + " de ";
+                                lugarDiaMes = "Puerto Maldonado, " + diaEnvio + " de ";
                             }
                             else
                             {
                                 var length = dependencia.Nombre.Length;
-                                str6 = dependencia.Nombre.Substring(0, 1) + dependencia.Nombre.Substring(1, length - 1).ToLower() + ", " + flag2 + " de ";
+                                lugarDiaMes = dependencia.Nombre.Substring(0, 1) + dependencia.Nombre.Substring(1, length - 1).ToLower() + ", " + diaEnvio + " de ";
                             }
                         }
                         switch (Convert.ToDateTime(lDocumento.FechaEnvio).Month)
                         {
                             case 1:
-                                str6 += "Enero";
+                                lugarDiaMes += "Enero";
                                 break;
                             case 2:
-                                str6 += "Febrero";
+                                lugarDiaMes += "Febrero";
                                 break;
                             case 3:
-                                str6 += "Marzo";
+                                lugarDiaMes += "Marzo";
                                 break;
                             case 4:
-                                str6 += "Abril";
+                                lugarDiaMes += "Abril";
                                 break;
                             case 5:
-                                str6 += "Mayo";
+                                lugarDiaMes += "Mayo";
                                 break;
                             case 6:
-                                str6 += "Junio";
+                                lugarDiaMes += "Junio";
                                 break;
                             case 7:
-                                str6 += "Julio";
+                                lugarDiaMes += "Julio";
                                 break;
                             case 8:
-                                str6 += "Agosto";
+                                lugarDiaMes += "Agosto";
                                 break;
                             case 9:
-                                str6 += "Septiembre";
+                                lugarDiaMes += "Septiembre";
                                 break;
                             case 10:
-                                str6 += "Octubre";
+                                lugarDiaMes += "Octubre";
                                 break;
                             case 11:
-                                str6 += "Noviembre";
+                                lugarDiaMes += "Noviembre";
                                 break;
                             case 12:
-                                str6 += "Diciembre";
+                                lugarDiaMes += "Diciembre";
                                 break;
                         }
                         var extranjero = Globales.ServicioRemoto.ExtranjeroLeer(this.m_tramiteInm.IdPersona);
@@ -1144,7 +1144,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(extranjero.IdPersona, dtmHasta);
                             }
                         }
-                        string str7 = str6 + " de " + Convert.ToDateTime(lDocumento.FechaEnvio).Year;
+                        string lineaFecha = lugarDiaMes + " de " + Convert.ToDateTime(lDocumento.FechaEnvio).Year;
                         this.col_Informe = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(this.m_tramiteInm.NumeroTramite);
                         var entCodigoBarra = new List<Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt>();
                         var entity = new Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt();
@@ -1167,7 +1167,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         rptCedulaNotifPRRNOP.SetParameterValue("Interpol", m_tramiteInm.NroDocSalida == null ? "No Registra FCI" : "NEGATIVO");
                         rptCedulaNotifPRRNOP.SetParameterValue("NroInterno", ctlNroInterno.Text);
                         rptCedulaNotifPRRNOP.SetParameterValue("FechaTramite", DevuelveFecha(m_tramiteInm.FechaHoraReg));
-                        rptCedulaNotifPRRNOP.SetParameterValue("Fecha", str7);
+                        rptCedulaNotifPRRNOP.SetParameterValue("Fecha", lineaFecha);
                         rptCedulaNotifPRRNOP.SetParameterValue("FechaDocRef", dtmDocRef);
                         rptCedulaNotifPRRNOP.SetParameterValue("fecHasta", dtmHasta);
                         rptCedulaNotifPRRNOP.SetParameterValue("fundamento", ctlFundamento.Text.Trim());
@@ -1198,15 +1198,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                         rptCedulaNotifPRRNOP.SetParameterValue("tieneRoP", (Globales.CalidadMigratoriaMaestro[nIdCalActu].Tipo == "T") ? "PERMANENCIA DEL" : "RESIDENCIA DEL     ");
                         if (col_Informe[0].IdDocumento == Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"].Trim())
                         {
-                            var str5 = "";
+                            var strSumilla = "";
                             var dependencia = Globales.ServicioRemoto.DependenciaLeer(m_tramiteInm.IdDependencia);
                             if (!lDocumento.IdTipoTramite.HasValue)
-                                str5 = Globales.ServicioRemoto.FechaActual().Year + "-" + ((Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "90" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "101" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "102") ? "MIGRACIONES-SM-IN-PRR" : "MIGRACIONES-JZ" + dependencia.Sigla);
+                                strSumilla = Globales.ServicioRemoto.FechaActual().Year + "-" + ((Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "90" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "101" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "102") ? "MIGRACIONES-SM-IN-PRR" : "MIGRACIONES-JZ" + dependencia.Sigla);
                             if (lDocumento.IdTipoTramite.HasValue)
-                                str5 = Globales.ServicioRemoto.FechaActual().Year + "-" + ((Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "90" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "101" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "102") ? "MIGRACIONES-SM-IN-PRR" : "MIGRACIONES-JZ" + dependencia.Sigla + "-" + sTipoTramite);
-                            str4 = str5;
+                                strSumilla = Globales.ServicioRemoto.FechaActual().Year + "-" + ((Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "90" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "101" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "102") ? "MIGRACIONES-SM-IN-PRR" : "MIGRACIONES-JZ" + dependencia.Sigla + "-" + sTipoTramite);
+                            sumilla = strSumilla;
                         }
-                        rptCedulaNotifPRRNOP.SetParameterValue("Sumilla", str4);
+                        rptCedulaNotifPRRNOP.SetParameterValue("Sumilla", sumilla);
                         rptCedulaNotifPRRNOP.SetParameterValue("Mensaje", ctlrequisitosAdjunto.Text.Trim());
                         IServicio ServicioPRRNOP = Globales.ServicioRemoto;
                         var encNO = ServicioPRRNOP.EncabezadoAnoLeer(Globales.ServicioRemoto.FechaActual().Year.ToString());
@@ -1218,7 +1218,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         string p_mensaje = dicMSG["sParrafo"].ToString();
                         p_mensaje = p_mensaje.Replace("@VENCIMIENTO", DevuelveFecha(lDocumento.FechaEnvio.Value.AddDays(2)));
                         p_mensaje = p_mensaje.Replace("@DIRECCION", dir);
-                        p_mensaje = p_mensaje.Replace("@SSUMILLA", ctlNroInforme.Text + " - " + str4);
+                        p_mensaje = p_mensaje.Replace("@SSUMILLA", ctlNroInforme.Text + " - " + sumilla);
                         p_mensaje = p_mensaje.Replace("@FECHACEDULA", DevuelveFecha(lDocumento.FechaEnvio.Value));
                         p_mensaje = p_mensaje.Replace("@SFECHA", DevuelveFecha(m_tramiteInm.FechaHoraReg));
 
@@ -1265,7 +1265,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             notificacion.texto = notificacion.texto.Replace("@VENCIMIENTO", DevuelveFecha(lDocumento.FechaEnvio.Value.AddDays(2)));
                             notificacion.texto = notificacion.texto.Replace("@DIRECCION", dir);
-                            notificacion.texto = notificacion.texto.Replace("@SSUMILLA", ctlNroInforme.Text + " - " + str4);
+                            notificacion.texto = notificacion.texto.Replace("@SSUMILLA", ctlNroInforme.Text + " - " + sumilla);
                             notificacion.texto = notificacion.texto.Replace("@FECHACEDULA", DevuelveFecha(lDocumento.FechaEnvio.Value));
                             notificacion.texto = notificacion.texto.Replace("@SFECHA", DevuelveFecha(m_tramiteInm.FechaHoraReg));
 
@@ -1286,10 +1286,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             p_mensaje = p_mensaje.Replace("@VENCIMIENTO", DevuelveFecha(lDocumento.FechaEnvio.Value.AddDays(2)));
                             p_mensaje = p_mensaje.Replace("@DIRECCION", dir);
-                            p_mensaje = p_mensaje.Replace("@SSUMILLA", ctlNroInforme.Text + " - " + str4);
+                            p_mensaje = p_mensaje.Replace("@SSUMILLA", ctlNroInforme.Text + " - " + sumilla);
                             // The mailbox body writes @FECHACEDULA as the long date line, while
                             // the printed report uses the short date format.
-                            p_mensaje = p_mensaje.Replace("@FECHACEDULA", str7);
+                            p_mensaje = p_mensaje.Replace("@FECHACEDULA", lineaFecha);
                             p_mensaje = p_mensaje.Replace("@SFECHA", DevuelveFecha(m_tramiteInm.FechaHoraReg));
 
 
@@ -1565,93 +1565,93 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         var rptCedulaNotifSI = new rptCedulaNotifSI();
                         var lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(m_tramiteInm.NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"].Trim());
-                        var flag2 = "";
+                        var diaEnvio = "";
                         switch (Convert.ToDateTime(lDocumento.FechaEnvio).Day)
                         {
                             case 1:
-                                flag2 = "01";
+                                diaEnvio = "01";
                                 break;
                             case 2:
-                                flag2 += "02";
+                                diaEnvio += "02";
                                 break;
                             case 3:
-                                flag2 = "03";
+                                diaEnvio = "03";
                                 break;
                             case 4:
-                                flag2 = "04";
+                                diaEnvio = "04";
                                 break;
                             case 5:
-                                flag2 = "05";
+                                diaEnvio = "05";
                                 break;
                             case 6:
-                                flag2 = "06";
+                                diaEnvio = "06";
                                 break;
                             case 7:
-                                flag2 = "07";
+                                diaEnvio = "07";
                                 break;
                             case 8:
-                                flag2 = "08";
+                                diaEnvio = "08";
                                 break;
                             case 9:
-                                flag2 = "09";
+                                diaEnvio = "09";
                                 break;
                             default:
-                                flag2 = Convert.ToDateTime(lDocumento.FechaEnvio).Day.ToString();
+                                diaEnvio = Convert.ToDateTime(lDocumento.FechaEnvio).Day.ToString();
                                 break;
                         }
-                        var str6 = "";
+                        var lugarDiaMes = "";
                         if (JZLima == 0 || JZLima == 1)
-                            str6 = "Lima, " + flag2 + " de ";
+                            lugarDiaMes = "Lima, " + diaEnvio + " de ";
                         if (JZLima == 2)
                         {
                             var dependencia = Globales.ServicioRemoto.DependenciaLeer(m_tramiteInm.IdDependencia);
                             if (objDep.IdDependencia.Trim() == "43")
                             {
-                                str6 = "Puerto Maldonado, " + flag2 + " de ";
+                                lugarDiaMes = "Puerto Maldonado, " + diaEnvio + " de ";
                             }
                             else
                             {
                                 var length = dependencia.Nombre.Length;
-                                str6 = dependencia.Nombre.Substring(0, 1) + dependencia.Nombre.Substring(1, length - 1).ToLower() + ", " + flag2 + " de ";
+                                lugarDiaMes = dependencia.Nombre.Substring(0, 1) + dependencia.Nombre.Substring(1, length - 1).ToLower() + ", " + diaEnvio + " de ";
                             }
                         }
                         switch (Convert.ToDateTime(lDocumento.FechaEnvio).Month)
                         {
                             case 1:
-                                str6 += "Enero";
+                                lugarDiaMes += "Enero";
                                 break;
                             case 2:
-                                str6 += "Febrero";
+                                lugarDiaMes += "Febrero";
                                 break;
                             case 3:
-                                str6 += "Marzo";
+                                lugarDiaMes += "Marzo";
                                 break;
                             case 4:
-                                str6 += "Abril";
+                                lugarDiaMes += "Abril";
                                 break;
                             case 5:
-                                str6 += "Mayo";
+                                lugarDiaMes += "Mayo";
                                 break;
                             case 6:
-                                str6 += "Junio";
+                                lugarDiaMes += "Junio";
                                 break;
                             case 7:
-                                str6 += "Julio";
+                                lugarDiaMes += "Julio";
                                 break;
                             case 8:
-                                str6 += "Agosto";
+                                lugarDiaMes += "Agosto";
                                 break;
                             case 9:
-                                str6 += "Septiembre";
+                                lugarDiaMes += "Septiembre";
                                 break;
                             case 10:
-                                str6 += "Octubre";
+                                lugarDiaMes += "Octubre";
                                 break;
                             case 11:
-                                str6 += "Noviembre";
+                                lugarDiaMes += "Noviembre";
                                 break;
                             case 12:
-                                str6 += "Diciembre";
+                                lugarDiaMes += "Diciembre";
                                 break;
                         }
                         var extranjero = Globales.ServicioRemoto.ExtranjeroLeer(m_tramiteInm.IdPersona);
@@ -1680,7 +1680,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(extranjero.IdPersona, dtmHasta);
                             }
                         }
-                        string str7 = str6 + " de " + Convert.ToDateTime(lDocumento.FechaEnvio).Year;
+                        string lineaFecha = lugarDiaMes + " de " + Convert.ToDateTime(lDocumento.FechaEnvio).Year;
                         this.col_Informe = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(this.m_tramiteInm.NumeroTramite);
                         var entCodigoBarra = new List<Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt>();
                         var entity = new Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt();
@@ -1703,7 +1703,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         rptCedulaNotifSI.SetParameterValue("Interpol", m_tramiteInm.NroDocSalida == null ? "No Registra FCI" : "NEGATIVO");
                         rptCedulaNotifSI.SetParameterValue("NroInterno", ctlNroInterno.Text);
                         rptCedulaNotifSI.SetParameterValue("FechaTramite", m_tramiteInm.FechaHoraReg);
-                        rptCedulaNotifSI.SetParameterValue("Fecha", str7);
+                        rptCedulaNotifSI.SetParameterValue("Fecha", lineaFecha);
                         rptCedulaNotifSI.SetParameterValue("FechaDocRef", dtmDocRef);
                         rptCedulaNotifSI.SetParameterValue("fecHasta", dtmHasta);
                         rptCedulaNotifSI.SetParameterValue("fundamento", ctlFundamento.Text.Trim());
@@ -1731,9 +1731,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 strSumilla = Globales.ServicioRemoto.FechaActual().Year + "-" + ((Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "90" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "101" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "102") ? "MIGRACIONES-SM-IN" : "MIGRACIONES-JZ" + lDependencia.Sigla + "-" + sTipoTramite);
                             }
-                            str4 = strSumilla;
+                            sumilla = strSumilla;
                         }
-                        rptCedulaNotifSI.SetParameterValue("Sumilla", str4);
+                        rptCedulaNotifSI.SetParameterValue("Sumilla", sumilla);
                         IServicio ServicioCNNSI = Globales.ServicioRemoto;
                         var encSI = ServicioCNNSI.EncabezadoAnoLeer(Globales.ServicioRemoto.FechaActual().Year.ToString());
                         rptCedulaNotifSI.SetParameterValue("sAnnoDecenio", "\"" + encSI.Decenio + "\"");
@@ -1830,93 +1830,93 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         var rptCedulaNotifNO = new rptCedulaNotifNO();
                         var lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(m_tramiteInm.NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"].Trim());
-                        var flag2 = "";
+                        var diaEnvio = "";
                         switch (Convert.ToDateTime(lDocumento.FechaEnvio).Day)
                         {
                             case 1:
-                                flag2 = "01";
+                                diaEnvio = "01";
                                 break;
                             case 2:
-                                flag2 += "02";
+                                diaEnvio += "02";
                                 break;
                             case 3:
-                                flag2 = "03";
+                                diaEnvio = "03";
                                 break;
                             case 4:
-                                flag2 = "04";
+                                diaEnvio = "04";
                                 break;
                             case 5:
-                                flag2 = "05";
+                                diaEnvio = "05";
                                 break;
                             case 6:
-                                flag2 = "06";
+                                diaEnvio = "06";
                                 break;
                             case 7:
-                                flag2 = "07";
+                                diaEnvio = "07";
                                 break;
                             case 8:
-                                flag2 = "08";
+                                diaEnvio = "08";
                                 break;
                             case 9:
-                                flag2 = "09";
+                                diaEnvio = "09";
                                 break;
                             default:
-                                flag2 = Convert.ToDateTime(lDocumento.FechaEnvio).Day.ToString();
+                                diaEnvio = Convert.ToDateTime(lDocumento.FechaEnvio).Day.ToString();
                                 break;
                         }
-                        var str6 = "";
+                        var lugarDiaMes = "";
                         if (JZLima == 0 || JZLima == 1)
-                            str6 = "Lima, " + flag2 + " de ";
+                            lugarDiaMes = "Lima, " + diaEnvio + " de ";
                         if (JZLima == 2)
                         {
                             var dependencia = Globales.ServicioRemoto.DependenciaLeer(m_tramiteInm.IdDependencia);
                             if (objDep.IdDependencia.Trim() == "43")
                             {
-                                str6 = "Puerto Maldonado, " + flag2 + " de ";
+                                lugarDiaMes = "Puerto Maldonado, " + diaEnvio + " de ";
                             }
                             else
                             {
                                 var length = dependencia.Nombre.Length;
-                                str6 = dependencia.Nombre.Substring(0, 1) + dependencia.Nombre.Substring(1, length - 1).ToLower() + ", " + flag2 + " de ";
+                                lugarDiaMes = dependencia.Nombre.Substring(0, 1) + dependencia.Nombre.Substring(1, length - 1).ToLower() + ", " + diaEnvio + " de ";
                             }
                         }
                         switch (Convert.ToDateTime(lDocumento.FechaEnvio).Month)
                         {
                             case 1:
-                                str6 += "Enero";
+                                lugarDiaMes += "Enero";
                                 break;
                             case 2:
-                                str6 += "Febrero";
+                                lugarDiaMes += "Febrero";
                                 break;
                             case 3:
-                                str6 += "Marzo";
+                                lugarDiaMes += "Marzo";
                                 break;
                             case 4:
-                                str6 += "Abril";
+                                lugarDiaMes += "Abril";
                                 break;
                             case 5:
-                                str6 += "Mayo";
+                                lugarDiaMes += "Mayo";
                                 break;
                             case 6:
-                                str6 += "Junio";
+                                lugarDiaMes += "Junio";
                                 break;
                             case 7:
-                                str6 += "Julio";
+                                lugarDiaMes += "Julio";
                                 break;
                             case 8:
-                                str6 += "Agosto";
+                                lugarDiaMes += "Agosto";
                                 break;
                             case 9:
-                                str6 += "Septiembre";
+                                lugarDiaMes += "Septiembre";
                                 break;
                             case 10:
-                                str6 += "Octubre";
+                                lugarDiaMes += "Octubre";
                                 break;
                             case 11:
-                                str6 += "Noviembre";
+                                lugarDiaMes += "Noviembre";
                                 break;
                             case 12:
-                                str6 += "Diciembre";
+                                lugarDiaMes += "Diciembre";
                                 break;
                         }
                         var extranjero = Globales.ServicioRemoto.ExtranjeroLeer(m_tramiteInm.IdPersona);
@@ -1945,7 +1945,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(extranjero.IdPersona, dtmHasta);
                             }
                         }
-                        string str7 = str6 + " de " + Convert.ToDateTime(lDocumento.FechaEnvio).Year;
+                        string lineaFecha = lugarDiaMes + " de " + Convert.ToDateTime(lDocumento.FechaEnvio).Year;
                         this.col_Informe = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(this.m_tramiteInm.NumeroTramite);
                         var entCodigoBarra = new List<Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt>();
                         var entity = new Torbeto.Sim.Interfaz.Inm.EntidadesRpt.CodigoBarraRpt();
@@ -1968,7 +1968,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         rptCedulaNotifNO.SetParameterValue("Interpol", m_tramiteInm.NroDocSalida == null ? "No Registra FCI" : "NEGATIVO");
                         rptCedulaNotifNO.SetParameterValue("NroInterno", ctlNroInterno.Text);
                         rptCedulaNotifNO.SetParameterValue("FechaTramite", m_tramiteInm.FechaHoraReg);
-                        rptCedulaNotifNO.SetParameterValue("Fecha", str7);
+                        rptCedulaNotifNO.SetParameterValue("Fecha", lineaFecha);
                         rptCedulaNotifNO.SetParameterValue("FechaDocRef", dtmDocRef);
                         rptCedulaNotifNO.SetParameterValue("fecHasta", dtmHasta);
                         rptCedulaNotifNO.SetParameterValue("fundamento", ctlFundamento.Text.Trim());
@@ -1994,15 +1994,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                         rptCedulaNotifNO.SetParameterValue("tieneRoP", (Globales.CalidadMigratoriaMaestro[nIdCalActu].Tipo == "T") ? "PERMANENCIA DEL" : "RESIDENCIA DEL     ");
                         if (col_Informe[0].IdDocumento == Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"].Trim())
                         {
-                            var str5 = "";
+                            var strSumilla = "";
                             var dependencia = Globales.ServicioRemoto.DependenciaLeer(m_tramiteInm.IdDependencia);
                             if (!lDocumento.IdTipoTramite.HasValue)
-                                str5 = Globales.ServicioRemoto.FechaActual().Year + "-" + ((Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "90" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "101" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "102") ? "MIGRACIONES-SM-IN" : "MIGRACIONES-JZ" + dependencia.Sigla);
+                                strSumilla = Globales.ServicioRemoto.FechaActual().Year + "-" + ((Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "90" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "101" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "102") ? "MIGRACIONES-SM-IN" : "MIGRACIONES-JZ" + dependencia.Sigla);
                             if (lDocumento.IdTipoTramite.HasValue)
-                                str5 = Globales.ServicioRemoto.FechaActual().Year + "-" + ((Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "90" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "101" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "102") ? "MIGRACIONES-SM-IN" : "MIGRACIONES-JZ" + dependencia.Sigla + "-" + sTipoTramite);
-                            str4 = str5;
+                                strSumilla = Globales.ServicioRemoto.FechaActual().Year + "-" + ((Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "90" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "101" || Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "102") ? "MIGRACIONES-SM-IN" : "MIGRACIONES-JZ" + dependencia.Sigla + "-" + sTipoTramite);
+                            sumilla = strSumilla;
                         }
-                        rptCedulaNotifNO.SetParameterValue("Sumilla", str4);
+                        rptCedulaNotifNO.SetParameterValue("Sumilla", sumilla);
                         IServicio ServicioCNNNO = Globales.ServicioRemoto;
                         var encNO = ServicioCNNNO.EncabezadoAnoLeer(Globales.ServicioRemoto.FechaActual().Year.ToString());
                         rptCedulaNotifNO.SetParameterValue("sAnnoDecenio", "\"" + encNO.Decenio + "\"");
@@ -2228,93 +2228,93 @@ namespace Torbeto.Sim.Interfaz.Inm
                             lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.m_tramiteInm.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_DIN"].Trim());
                         if (lDocumento == null)
                             lDocumento = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(this.m_tramiteInm.NumeroTramite, Globales.ParametroMaestro["ID_DOC_INFORME_SM_SGIN"].Trim());
-                        var str1 = "";
+                        var diaEnvio = "";
                         switch (Convert.ToDateTime(lDocumento.FechaEnvio).Day)
                         {
                             case 1:
-                                str1 = "01";
+                                diaEnvio = "01";
                                 break;
                             case 2:
-                                str1 += "02";
+                                diaEnvio += "02";
                                 break;
                             case 3:
-                                str1 = "03";
+                                diaEnvio = "03";
                                 break;
                             case 4:
-                                str1 = "04";
+                                diaEnvio = "04";
                                 break;
                             case 5:
-                                str1 = "05";
+                                diaEnvio = "05";
                                 break;
                             case 6:
-                                str1 = "06";
+                                diaEnvio = "06";
                                 break;
                             case 7:
-                                str1 = "07";
+                                diaEnvio = "07";
                                 break;
                             case 8:
-                                str1 = "08";
+                                diaEnvio = "08";
                                 break;
                             case 9:
-                                str1 = "09";
+                                diaEnvio = "09";
                                 break;
                             default:
-                                str1 = Convert.ToDateTime(lDocumento.FechaEnvio).Day.ToString();
+                                diaEnvio = Convert.ToDateTime(lDocumento.FechaEnvio).Day.ToString();
                                 break;
                         }
-                        var str2 = "";
+                        var lugarDiaMes = "";
                         if (JZLima == 0 || JZLima == 1)
-                            str2 = "Lima, " + str1 + " de ";
+                            lugarDiaMes = "Lima, " + diaEnvio + " de ";
                         if (JZLima == 2)
                         {
                             var dependencia = Globales.ServicioRemoto.DependenciaLeer(this.m_tramiteInm.IdDependencia);
                             if (objDep.IdDependencia.Trim() == "43")
                             {
-                                str2 = "Puerto Maldonado, " + str1 + " de ";
+                                lugarDiaMes = "Puerto Maldonado, " + diaEnvio + " de ";
                             }
                             else
                             {
                                 var length = dependencia.Nombre.Length;
-                                str2 = dependencia.Nombre.Substring(0, 1) + dependencia.Nombre.Substring(1, length - 1).ToLower() + ", " + str1 + " de ";
+                                lugarDiaMes = dependencia.Nombre.Substring(0, 1) + dependencia.Nombre.Substring(1, length - 1).ToLower() + ", " + diaEnvio + " de ";
                             }
                         }
                         switch (Convert.ToDateTime(lDocumento.FechaEnvio).Month)
                         {
                             case 1:
-                                str2 += "Enero";
+                                lugarDiaMes += "Enero";
                                 break;
                             case 2:
-                                str2 += "Febrero";
+                                lugarDiaMes += "Febrero";
                                 break;
                             case 3:
-                                str2 += "Marzo";
+                                lugarDiaMes += "Marzo";
                                 break;
                             case 4:
-                                str2 += "Abril";
+                                lugarDiaMes += "Abril";
                                 break;
                             case 5:
-                                str2 += "Mayo";
+                                lugarDiaMes += "Mayo";
                                 break;
                             case 6:
-                                str2 += "Junio";
+                                lugarDiaMes += "Junio";
                                 break;
                             case 7:
-                                str2 += "Julio";
+                                lugarDiaMes += "Julio";
                                 break;
                             case 8:
-                                str2 += "Agosto";
+                                lugarDiaMes += "Agosto";
                                 break;
                             case 9:
-                                str2 += "Septiembre";
+                                lugarDiaMes += "Septiembre";
                                 break;
                             case 10:
-                                str2 += "Octubre";
+                                lugarDiaMes += "Octubre";
                                 break;
                             case 11:
-                                str2 += "Noviembre";
+                                lugarDiaMes += "Noviembre";
                                 break;
                             case 12:
-                                str2 += "Diciembre";
+                                lugarDiaMes += "Diciembre";
                                 break;
                         }
                         var extranjero = Globales.ServicioRemoto.ExtranjeroLeer(this.m_tramiteInm.IdPersona);
@@ -2344,7 +2344,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                         }
 
-                        string str3 = str2 + " de " + Convert.ToDateTime(lDocumento.FechaEnvio).Year;
+                        string lineaFecha = lugarDiaMes + " de " + Convert.ToDateTime(lDocumento.FechaEnvio).Year;
                         this.col_Informe = Globales.ServicioRemoto.DocumentoOficialListarPorTramite(this.m_tramiteInm.NumeroTramite);
                         rptInformeRegularizaExt.SetParameterValue("Nombre", this.m_Persona.Nombre);
                         rptInformeRegularizaExt.SetParameterValue("apellidos", this.m_Persona.ApellidoPaterno + " " + this.m_Persona.ApellidoMaterno);
@@ -2357,7 +2357,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         rptInformeRegularizaExt.SetParameterValue("Interpol", this.m_tramiteInm.NroDocSalida == null ? "No Registra FCI" : "NEGATIVO");
                         rptInformeRegularizaExt.SetParameterValue("NroInterno", this.ctlNroInterno.Text);
                         rptInformeRegularizaExt.SetParameterValue("FechaTramite", this.m_tramiteInm.FechaHoraReg);
-                        rptInformeRegularizaExt.SetParameterValue("Fecha", str3);
+                        rptInformeRegularizaExt.SetParameterValue("Fecha", lineaFecha);
                         rptInformeRegularizaExt.SetParameterValue("FechaDocRef", dtmDocRef);
                         rptInformeRegularizaExt.SetParameterValue("fecHasta", dtmHasta);
                         rptInformeRegularizaExt.SetParameterValue("fundamento", this.ctlFundamento.Text.Trim());
@@ -2374,11 +2374,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                         rptInformeRegularizaExt.SetParameterValue("tieneRoP", (Globales.CalidadMigratoriaMaestro[nIdCalActu].Tipo == "T") ? "PERMANENCIA DEL" : "RESIDENCIA DEL     ");
                         if (col_Informe[0].IdDocumento == Globales.ParametroMaestro["ID_DOC_INFORMEDINM"].Trim())
                         {
-                            str4 = "IN-1605";
+                            sumilla = "IN-1605";
                         }
                         else if (col_Informe[0].IdDocumento == Globales.ParametroMaestro["ID_DOC_INFORME_DIN"].Trim())
                         {
-                            str4 = "IN-MIGRACIONES-DIN";
+                            sumilla = "IN-MIGRACIONES-DIN";
                         }
                         else if (col_Informe[0].IdDocumento == Globales.ParametroMaestro["ID_DOC_INFORME_SM_SGIN"].Trim())
                         {
@@ -2387,9 +2387,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 strSumilla = Globales.ServicioRemoto.FechaActual().Year + "-" + ((Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25") ? "MIGRACIONES-SM-IN" : DependenciaSufijo(Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim()));
                             if (lDocumento.IdTipoTramite.HasValue)
                                 strSumilla = Globales.ServicioRemoto.FechaActual().Year + "-" + ((Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim() == "25") ? "MIGRACIONES-SM-IN" : DependenciaSufijo(Globales.DependenciaMaestro[Globales.DependenciaConfigurada].IdDependencia.Trim())) + "-" + sTipoTramite;
-                            str4 = strSumilla;
+                            sumilla = strSumilla;
                         }
-                        rptInformeRegularizaExt.SetParameterValue("Sumilla", str4);
+                        rptInformeRegularizaExt.SetParameterValue("Sumilla", sumilla);
                         rptInformeRegularizaExt.SetParameterValue("UltimaEntrada", this.m_movmigraLista[0].FechaControl);
                         rptInformeRegularizaExt.SetParameterValue("DocIdentidad", this.m_Persona.NumDocIdentidad);
                         var parametrosDevice = new ParametrosDevice { MostrarDevice = true };
