@@ -18,116 +18,116 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private string TramiteMotivo(TramiteInm tramite)
         {
-            string str = "";
-            TramiteInm item = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, 55);
-            TramiteInm inm2 = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, 58);
-            TramiteInm inm3 = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, 59);
+            string motivo = "";
+            TramiteInm tramiteSolVisa = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, 55);
+            TramiteInm tramiteCamCalMig = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, 58);
+            TramiteInm tramiteCamClaVisa = Globales.ServicioRemoto.TramiteInmLeerUltimo(tramite.IdPersona, 59);
             // With all three present, type 55 is first compared with type 58, and the winner is
             // then compared with type 59. For example, if 55 is dated the 3rd, 58 the 1st and 59
             // the 5th, 55 beats 58 and then loses to 59, giving "V".
-            if (((inm2 != null) && (item != null)) && (inm3 != null))
+            if (((tramiteCamCalMig != null) && (tramiteSolVisa != null)) && (tramiteCamClaVisa != null))
             {
                 // Equal timestamps favour neither side. A tie here leaves the result empty, and
                 // none of the later two-type blocks can apply, so the method returns "".
-                if (item.FechaHora > inm2.FechaHora)
+                if (tramiteSolVisa.FechaHora > tramiteCamCalMig.FechaHora)
                 {
-                    str = "L";
+                    motivo = "L";
                 }
-                else if (item.FechaHora < inm2.FechaHora)
+                else if (tramiteSolVisa.FechaHora < tramiteCamCalMig.FechaHora)
                 {
-                    str = "C";
+                    motivo = "C";
                 }
-                if (str == "L")
+                if (motivo == "L")
                 {
-                    if (item.FechaHora > inm3.FechaHora)
+                    if (tramiteSolVisa.FechaHora > tramiteCamClaVisa.FechaHora)
                     {
-                        str = "L";
-                        return str;
+                        motivo = "L";
+                        return motivo;
                     }
-                    if (item.FechaHora < inm3.FechaHora)
+                    if (tramiteSolVisa.FechaHora < tramiteCamClaVisa.FechaHora)
                     {
-                        str = "V";
-                        return str;
+                        motivo = "V";
+                        return motivo;
                     }
                 }
-                else if (str == "C")
+                else if (motivo == "C")
                 {
-                    if (inm2.FechaHora > inm3.FechaHora)
+                    if (tramiteCamCalMig.FechaHora > tramiteCamClaVisa.FechaHora)
                     {
-                        str = "C";
-                        return str;
+                        motivo = "C";
+                        return motivo;
                     }
-                    if (inm2.FechaHora < inm3.FechaHora)
+                    if (tramiteCamCalMig.FechaHora < tramiteCamClaVisa.FechaHora)
                     {
-                        str = "V";
-                        return str;
+                        motivo = "V";
+                        return motivo;
                     }
                 }
             }
             // Each of the remaining blocks covers exactly one present/absent combination of the
             // three procedures. At most one of them can match.
-            if (((inm2 != null) && (item != null)) && (inm3 == null))
+            if (((tramiteCamCalMig != null) && (tramiteSolVisa != null)) && (tramiteCamClaVisa == null))
             {
-                if (item.FechaHora > inm2.FechaHora)
+                if (tramiteSolVisa.FechaHora > tramiteCamCalMig.FechaHora)
                 {
-                    str = "L";
-                    return str;
+                    motivo = "L";
+                    return motivo;
                 }
                 // A tie between the two procedures returns nothing here. Execution falls through
                 // to the final empty return.
-                if (item.FechaHora < inm2.FechaHora)
+                if (tramiteSolVisa.FechaHora < tramiteCamCalMig.FechaHora)
                 {
-                    str = "C";
-                    return str;
+                    motivo = "C";
+                    return motivo;
                 }
             }
-            if (((inm2 != null) && (item == null)) && (inm3 != null))
+            if (((tramiteCamCalMig != null) && (tramiteSolVisa == null)) && (tramiteCamClaVisa != null))
             {
-                if (inm3.FechaHora > inm2.FechaHora)
+                if (tramiteCamClaVisa.FechaHora > tramiteCamCalMig.FechaHora)
                 {
-                    str = "V";
-                    return str;
+                    motivo = "V";
+                    return motivo;
                 }
-                if (inm3.FechaHora < inm2.FechaHora)
+                if (tramiteCamClaVisa.FechaHora < tramiteCamCalMig.FechaHora)
                 {
-                    str = "C";
-                    return str;
-                }
-            }
-            if (((inm2 == null) && (item != null)) && (inm3 != null))
-            {
-                if (inm3.FechaHora > item.FechaHora)
-                {
-                    str = "V";
-                    return str;
-                }
-                if (inm3.FechaHora < item.FechaHora)
-                {
-                    str = "L";
-                    return str;
+                    motivo = "C";
+                    return motivo;
                 }
             }
-            if (((inm2 == null) && (item != null)) && (inm3 == null))
+            if (((tramiteCamCalMig == null) && (tramiteSolVisa != null)) && (tramiteCamClaVisa != null))
             {
-                str = "L";
-                return str;
+                if (tramiteCamClaVisa.FechaHora > tramiteSolVisa.FechaHora)
+                {
+                    motivo = "V";
+                    return motivo;
+                }
+                if (tramiteCamClaVisa.FechaHora < tramiteSolVisa.FechaHora)
+                {
+                    motivo = "L";
+                    return motivo;
+                }
             }
-            if (((inm2 != null) && (item == null)) && (inm3 == null))
+            if (((tramiteCamCalMig == null) && (tramiteSolVisa != null)) && (tramiteCamClaVisa == null))
             {
-                str = "C";
-                return str;
+                motivo = "L";
+                return motivo;
             }
-            if (((inm2 == null) && (item == null)) && (inm3 != null))
+            if (((tramiteCamCalMig != null) && (tramiteSolVisa == null)) && (tramiteCamClaVisa == null))
             {
-                str = "V";
-                return str;
+                motivo = "C";
+                return motivo;
             }
-            if (((inm2 == null) && (item == null)) && (inm3 == null))
+            if (((tramiteCamCalMig == null) && (tramiteSolVisa == null)) && (tramiteCamClaVisa != null))
             {
-                str = "";
-                return str;
+                motivo = "V";
+                return motivo;
             }
-            return str;
+            if (((tramiteCamCalMig == null) && (tramiteSolVisa == null)) && (tramiteCamClaVisa == null))
+            {
+                motivo = "";
+                return motivo;
+            }
+            return motivo;
         }
 
         /// <summary>
@@ -138,36 +138,36 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private string NumeroCarnetAnterior(TramiteInm tramiteINM)
         {
-            string str = "";
-            List<CarnetExtranjeria> list = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramiteINM.IdPersona);
-            CarnetExtranjeria local = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteINM.NumeroTramite);
-            if (list.Count > 0)
+            string numeroCarnetAnterior = "";
+            List<CarnetExtranjeria> carnets = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramiteINM.IdPersona);
+            CarnetExtranjeria carnetTramite = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteINM.NumeroTramite);
+            if (carnets.Count > 0)
             {
-                using (List<CarnetExtranjeria>.Enumerator enumerator = list.GetEnumerator())
+                using (List<CarnetExtranjeria>.Enumerator enumerator = carnets.GetEnumerator())
                 {
                     while (enumerator.MoveNext())
                     {
-                        CarnetExtranjeria current = enumerator.Current;
-                        if (((current.Entregado && current.Impreso) && !current.Anulado) && (current.NumeroCarnet != local.NumeroCarnet))
+                        CarnetExtranjeria carnet = enumerator.Current;
+                        if (((carnet.Entregado && carnet.Impreso) && !carnet.Anulado) && (carnet.NumeroCarnet != carnetTramite.NumeroCarnet))
                         {
-                            str = current.NumeroCarnet;
-                            return str;
+                            numeroCarnetAnterior = carnet.NumeroCarnet;
+                            return numeroCarnetAnterior;
                         }
                     }
                 }
             }
-            return str;
+            return numeroCarnetAnterior;
         }
 
         private string NumeroCarnetAnteriorIns(TramiteInm tramiteINM)
         {
-            string str = "";
-            InscripcionRce otro = Globales.ServicioRemoto.InscripcionRceLeer(tramiteINM.NumeroTramite, false);
-            if (otro != null)
+            string numeroCarnetAnterior = "";
+            InscripcionRce inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(tramiteINM.NumeroTramite, false);
+            if (inscripcion != null)
             {
-                str = otro.NroCarnetAnterior;
+                numeroCarnetAnterior = inscripcion.NroCarnetAnterior;
             }
-            return str;
+            return numeroCarnetAnterior;
         }
 
         /// <summary>
@@ -177,26 +177,26 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private int IdNumeroCarnetAnteriorIns(TramiteInm tramiteINM)
         {
-            int num = 0;
-            string str = this.NumeroCarnetAnteriorIns(this.m_tramite);
-            List<CarnetExtranjeria> list = Globales.ServicioRemoto.CarnetExtranjeriaListarPorNumCarnet(str);
+            int idCarnet = 0;
+            string numeroCarnetAnterior = this.NumeroCarnetAnteriorIns(this.m_tramite);
+            List<CarnetExtranjeria> carnets = Globales.ServicioRemoto.CarnetExtranjeriaListarPorNumCarnet(numeroCarnetAnterior);
             Globales.ServicioRemoto.CarnetExtranjeriaLeer(tramiteINM.NumeroTramite);
-            if (list.Count > 0)
+            if (carnets.Count > 0)
             {
-                using (List<CarnetExtranjeria>.Enumerator enumerator = list.GetEnumerator())
+                using (List<CarnetExtranjeria>.Enumerator enumerator = carnets.GetEnumerator())
                 {
                     while (enumerator.MoveNext())
                     {
-                        CarnetExtranjeria current = enumerator.Current;
-                        if (tramiteINM.NumeroTramite != current.NumeroTramite)
+                        CarnetExtranjeria carnet = enumerator.Current;
+                        if (tramiteINM.NumeroTramite != carnet.NumeroTramite)
                         {
-                            num = current.IdCarnet;
-                            return num;
+                            idCarnet = carnet.IdCarnet;
+                            return idCarnet;
                         }
                     }
                 }
             }
-            return num;
+            return idCarnet;
         }
 
         /// <summary>
@@ -206,28 +206,28 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private string NumeroCarnetAnteriorRecarnet(TramiteInm tramiteINM)
         {
-            string str = "";
-            List<CarnetExtranjeria> list = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramiteINM.IdPersona);
-            CarnetExtranjeria local = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteINM.NumeroTramite);
+            string numeroCarnetAnterior = "";
+            List<CarnetExtranjeria> carnets = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramiteINM.IdPersona);
+            CarnetExtranjeria carnetTramite = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteINM.NumeroTramite);
             // When the person has no cancelled card, CarnetOlds returns a new empty card. Its
             // default FechaInscripcion is then used in the comparison below.
-            CarnetExtranjeria local2 = this.CarnetOlds(Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramiteINM.IdPersona));
-            if (list.Count > 0)
+            CarnetExtranjeria carnetAnulado = this.CarnetOlds(Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramiteINM.IdPersona));
+            if (carnets.Count > 0)
             {
-                using (List<CarnetExtranjeria>.Enumerator enumerator = list.GetEnumerator())
+                using (List<CarnetExtranjeria>.Enumerator enumerator = carnets.GetEnumerator())
                 {
                     while (enumerator.MoveNext())
                     {
-                        CarnetExtranjeria current = enumerator.Current;
-                        if (((current.Entregado && current.Impreso) && (local2.FechaInscripcion == current.FechaInscripcion)) && (local == null || current.NumeroCarnet != local.NumeroCarnet))
+                        CarnetExtranjeria carnet = enumerator.Current;
+                        if (((carnet.Entregado && carnet.Impreso) && (carnetAnulado.FechaInscripcion == carnet.FechaInscripcion)) && (carnetTramite == null || carnet.NumeroCarnet != carnetTramite.NumeroCarnet))
                         {
-                            str = current.NumeroCarnet;
-                            return str;
+                            numeroCarnetAnterior = carnet.NumeroCarnet;
+                            return numeroCarnetAnterior;
                         }
                     }
                 }
             }
-            return str;
+            return numeroCarnetAnterior;
         }
 
         /// <summary>
@@ -236,24 +236,24 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private string IdMovMigra(TramiteInm tramiteINM, DateTime fecha)
         {
-            string str = "";
-            List<MovMigra> list = Globales.ServicioRemoto.MovMigraListarPorPersona(tramiteINM.IdPersona);
-            if (list.Count > 0)
+            string idMovMigratorio = "";
+            List<MovMigra> movimientos = Globales.ServicioRemoto.MovMigraListarPorPersona(tramiteINM.IdPersona);
+            if (movimientos.Count > 0)
             {
-                using (List<MovMigra>.Enumerator enumerator = list.GetEnumerator())
+                using (List<MovMigra>.Enumerator enumerator = movimientos.GetEnumerator())
                 {
                     while (enumerator.MoveNext())
                     {
-                        MovMigra current = enumerator.Current;
-                        if (current.FechaControl.Date == fecha.Date)
+                        MovMigra movimiento = enumerator.Current;
+                        if (movimiento.FechaControl.Date == fecha.Date)
                         {
-                            str = current.IdMovMigratorio;
-                            return str;
+                            idMovMigratorio = movimiento.IdMovMigratorio;
+                            return idMovMigratorio;
                         }
                     }
                 }
             }
-            return str;
+            return idMovMigratorio;
         }
 
         /// <summary>
@@ -263,23 +263,23 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool NoAutorizadoTrabajar(TramiteInm m_tramite, Persona m_persona)
         {
-            bool flag = false;
+            bool noAutorizado = false;
             InscripcionRce rce = new InscripcionRce();
             rce = Globales.ServicioRemoto.InscripcionRceLeer(m_tramite.NumeroTramite, false);
             bool? prohTrab = Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].ProhTrab;
             if (prohTrab.GetValueOrDefault() && prohTrab.HasValue)
             {
-                return (flag = true);
+                return (noAutorizado = true);
             }
             if ((rce != null) && rce.ProhTrab)
             {
-                return (flag = true);
+                return (noAutorizado = true);
             }
             if ((rce != null) && !rce.ProhTrab)
             {
-                flag = false;
+                noAutorizado = false;
             }
-            return flag;
+            return noAutorizado;
         }
 
         /// <summary>
@@ -289,21 +289,21 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool ValidaReImpDup(TramiteInm InsDuplicado)
         {
-            bool flag = false;
+            bool existeImpresion = false;
             Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(InsDuplicado.NumeroTramite);
-            CarnetExtranjeria local = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(InsDuplicado.NumeroTramite);
+            CarnetExtranjeria carnetTramite = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(InsDuplicado.NumeroTramite);
             // The print records are listed by the number of m_tramiteDuplicado, while the card is
             // read by the parameter's number. Both must refer to the same procedure for a match.
-            List<ImpresionRce> list = Globales.ServicioRemoto.ImpresionRceListarNumTram("C", "I", this.m_tramiteDuplicado.NumeroTramite);
-            foreach (ImpresionRce rce in list)
+            List<ImpresionRce> impresiones = Globales.ServicioRemoto.ImpresionRceListarNumTram("C", "I", this.m_tramiteDuplicado.NumeroTramite);
+            foreach (ImpresionRce impresion in impresiones)
             {
-                if ((((local.IdCarnet == rce.IdRegistro) && (rce.Tipo == "C")) && !rce.Anulado) && (rce.Estado == "I"))
+                if ((((carnetTramite.IdCarnet == impresion.IdRegistro) && (impresion.Tipo == "C")) && !impresion.Anulado) && (impresion.Estado == "I"))
                 {
                     this.bImpresoNotificacion = true;
-                    return (flag = true);
+                    return (existeImpresion = true);
                 }
             }
-            return flag;
+            return existeImpresion;
         }
 
         /// <summary>
@@ -312,19 +312,19 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool ValidaReImpRenov(TramiteInm InsDuplicado)
         {
-            bool flag = false;
+            bool existeImpresion = false;
             Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(InsDuplicado.NumeroTramite);
-            CarnetExtranjeria local = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(InsDuplicado.NumeroTramite);
-            List<ImpresionRce> list = Globales.ServicioRemoto.ImpresionRceListarNumTramRenov("C", "I", InsDuplicado.NumeroTramite);
-            foreach (ImpresionRce rce in list)
+            CarnetExtranjeria carnetTramite = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(InsDuplicado.NumeroTramite);
+            List<ImpresionRce> impresiones = Globales.ServicioRemoto.ImpresionRceListarNumTramRenov("C", "I", InsDuplicado.NumeroTramite);
+            foreach (ImpresionRce impresion in impresiones)
             {
-                if ((((local.IdCarnet == rce.IdRegistro) && (rce.Tipo == "C")) && !rce.Anulado) && (rce.Estado == "I"))
+                if ((((carnetTramite.IdCarnet == impresion.IdRegistro) && (impresion.Tipo == "C")) && !impresion.Anulado) && (impresion.Estado == "I"))
                 {
                     this.bImpresoNotificacion = true;
-                    return (flag = true);
+                    return (existeImpresion = true);
                 }
             }
-            return flag;
+            return existeImpresion;
         }
 
         /// <summary>
@@ -334,15 +334,15 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private CarnetExtranjeria CarnetOlds(List<CarnetExtranjeria> lista)
         {
-            CarnetExtranjeria extranjeria = new CarnetExtranjeria();
+            CarnetExtranjeria carnetAnulado = new CarnetExtranjeria();
             for (int i = 0; i < lista.Count; i++)
             {
-                if ((lista[i].FechaInscripcion >= extranjeria.FechaInscripcion) && lista[i].Anulado)
+                if ((lista[i].FechaInscripcion >= carnetAnulado.FechaInscripcion) && lista[i].Anulado)
                 {
-                    extranjeria = lista[i];
+                    carnetAnulado = lista[i];
                 }
             }
-            return extranjeria;
+            return carnetAnulado;
         }
 
         /// <summary>
@@ -351,23 +351,23 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private CarnetExtranjeria SegundoCarnetOlds(List<CarnetExtranjeria> lista)
         {
-            CarnetExtranjeria extranjeria = new CarnetExtranjeria();
-            CarnetExtranjeria extranjeria2 = new CarnetExtranjeria();
+            CarnetExtranjeria carnetAnulado = new CarnetExtranjeria();
+            CarnetExtranjeria carnetVigente = new CarnetExtranjeria();
             for (int i = 0; i < lista.Count; i++)
             {
-                if ((lista[i].FechaInscripcion >= extranjeria2.FechaInscripcion) && !lista[i].Anulado)
+                if ((lista[i].FechaInscripcion >= carnetVigente.FechaInscripcion) && !lista[i].Anulado)
                 {
-                    extranjeria2 = lista[i];
+                    carnetVigente = lista[i];
                 }
             }
             for (int j = 0; j < lista.Count; j++)
             {
-                if (((lista[j].FechaInscripcion >= extranjeria.FechaInscripcion) && lista[j].Anulado) && (lista[j].NumeroCarnet != extranjeria2.NumeroCarnet))
+                if (((lista[j].FechaInscripcion >= carnetAnulado.FechaInscripcion) && lista[j].Anulado) && (lista[j].NumeroCarnet != carnetVigente.NumeroCarnet))
                 {
-                    extranjeria = lista[j];
+                    carnetAnulado = lista[j];
                 }
             }
-            return extranjeria;
+            return carnetAnulado;
         }
 
         /// <summary>
@@ -435,55 +435,55 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private string NombreDedo(string idDedo)
         {
-            string str = "";
-            string str2 = idDedo;
-            if (str2 != null)
+            string nombre = "";
+            string codigoDedo = idDedo;
+            if (codigoDedo != null)
             {
-                if (!(str2 == "PD"))
+                if (!(codigoDedo == "PD"))
                 {
-                    if (str2 == "ID")
+                    if (codigoDedo == "ID")
                     {
                         return "Índice Derecho";
                     }
-                    if (str2 == "MD")
+                    if (codigoDedo == "MD")
                     {
                         return "Medio Derecho";
                     }
-                    if (str2 == "AD")
+                    if (codigoDedo == "AD")
                     {
                         return "Anular Derecho";
                     }
-                    if (str2 == "QD")
+                    if (codigoDedo == "QD")
                     {
                         return "Meñique Derecho";
                     }
-                    if (str2 == "PI")
+                    if (codigoDedo == "PI")
                     {
                         return "Pulgar Izquierdo";
                     }
-                    if (str2 == "II")
+                    if (codigoDedo == "II")
                     {
                         return "Índice Izquierdo";
                     }
-                    if (str2 == "MI")
+                    if (codigoDedo == "MI")
                     {
                         return "Medio Izquierdo";
                     }
-                    if (str2 == "AI")
+                    if (codigoDedo == "AI")
                     {
                         return "Anular Izquierdo";
                     }
-                    if (str2 == "QI")
+                    if (codigoDedo == "QI")
                     {
                         return "Meñique Izquierdo";
                     }
                 }
                 else
                 {
-                    str = "Pulgar Derecho";
+                    nombre = "Pulgar Derecho";
                 }
             }
-            return str;
+            return nombre;
         }
 
         /// <summary>
@@ -494,8 +494,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                List<EtapaTramiteInm> list = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(m_tramiteInm.NumeroTramite);
-                return list[list.Count - 1];
+                List<EtapaTramiteInm> etapas = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(m_tramiteInm.NumeroTramite);
+                return etapas[etapas.Count - 1];
             }
             catch (Exception exception)
             {
@@ -516,18 +516,18 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool ValidaRegistraFicha(bool bVerifica)
         {
-            bool flag = false;
+            bool bloqueaRegistro = false;
             if (this.grdFicha.RowCount == 0)
             {
                 MessageBox.Show("Para poder registrar una ficha, deberá enviar el trámite a cola.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                return (flag = true);
+                return (bloqueaRegistro = true);
             }
             if (bVerifica)
             {
-                return flag;
+                return bloqueaRegistro;
             }
             string sNumeroT = Convert.ToString(this.grdFicha.Rows[this.grdFicha.CurrentRow.Index].Cells["sNumeroTramiteFicha"].Value);
-            return (flag = !this.InsertTramite(1, sNumeroT));
+            return (bloqueaRegistro = !this.InsertTramite(1, sNumeroT));
         }
 
         /// <summary>
@@ -538,56 +538,56 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             int index;
             InscripcionRceDocumento documento = new InscripcionRceDocumento();
-            EventoTramite tramite = new EventoTramite();
-            bool flag = false;
+            EventoTramite evento = new EventoTramite();
+            bool esReimpresion = false;
             string numeroTramite = "";
-            int num = 0;
+            int indiceFila = 0;
             try
             {
                 if (!this.ValidaRegistraFicha(bReimprimir))
                 {
                     if (xTipoGrid == "F")
                     {
-                        num = this.grdFicha.CurrentRow.Index;
-                        numeroTramite = Convert.ToString(this.grdFicha.Rows[num].Cells["sNumeroTramiteFicha"].Value);
+                        indiceFila = this.grdFicha.CurrentRow.Index;
+                        numeroTramite = Convert.ToString(this.grdFicha.Rows[indiceFila].Cells["sNumeroTramiteFicha"].Value);
                     }
                     else if (xTipoGrid == "I")
                     {
-                        num = this.grdColaCE.CurrentRow.Index;
-                        numeroTramite = Convert.ToString(this.grdColaCE.Rows[num].Cells["sNumeroTramiteImpresion"].Value);
+                        indiceFila = this.grdColaCE.CurrentRow.Index;
+                        numeroTramite = Convert.ToString(this.grdColaCE.Rows[indiceFila].Cells["sNumeroTramiteImpresion"].Value);
                     }
-                    CarnetExtranjeria extranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(numeroTramite);
-                    if (extranjeria != null)
+                    CarnetExtranjeria carnet = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(numeroTramite);
+                    if (carnet != null)
                     {
                         // A form is registered only when the card's printed state matches the
                         // mode: a reprint needs an already printed card, and a first registration
                         // needs an unprinted one. Otherwise no document or event is written.
-                        if ((extranjeria.Impreso && bReimprimir) || (!extranjeria.Impreso && !bReimprimir))
+                        if ((carnet.Impreso && bReimprimir) || (!carnet.Impreso && !bReimprimir))
                         {
-                            flag = extranjeria.Impreso;
+                            esReimpresion = carnet.Impreso;
                             documento.sTipo = "01";
                             documento.sNumeroTramite = numeroTramite;
-                            documento.nIdInscripcion = extranjeria.IdInscripcion.Value;
+                            documento.nIdInscripcion = carnet.IdInscripcion.Value;
                             documento.bActivo = true;
-                            documento.bReimpresion = flag;
+                            documento.bReimpresion = esReimpresion;
                             // The report is exported only after ProcesarImpresion has run for the
                             // same row index, so the stored file comes from that call.
-                            this.ProcesarImpresion(num, false, true, xTipoGrid);
+                            this.ProcesarImpresion(indiceFila, false, true, xTipoGrid);
                             documento.vArchivo = Exporta(this.oFichaExporta);
-                            tramite.NumeroTramite = numeroTramite;
-                            tramite.IdEvento = Convert.ToInt32(Globales.ParametroMaestro["ID_REGISTRA_FICHA"]);
-                            tramite.IdMotEve = 4;
-                            tramite.EstadoTramite = "P";
-                            tramite.Observaciones = "REGISTRO DE FICHA DE INSCRIPCION";
-                            Globales.ServicioRemoto.RegistroFichaInscripcionGeneral(documento, tramite);
+                            evento.NumeroTramite = numeroTramite;
+                            evento.IdEvento = Convert.ToInt32(Globales.ParametroMaestro["ID_REGISTRA_FICHA"]);
+                            evento.IdMotEve = 4;
+                            evento.EstadoTramite = "P";
+                            evento.Observaciones = "REGISTRO DE FICHA DE INSCRIPCION";
+                            Globales.ServicioRemoto.RegistroFichaInscripcionGeneral(documento, evento);
                         }
                         // Queuing for printing happens only on a first registration with the queue
                         // box checked. It happens even when the block above skipped registration
                         // because the card was already printed.
                         if (!bReimprimir && this.chkCE_Cola.Checked)
                         {
-                            Tramite inm = Globales.ServicioRemoto.TramiteLeer(numeroTramite);
-                            Persona persona = Globales.ServicioRemoto.PersonaLeer(inm.IdPersona);
+                            Tramite tramite = Globales.ServicioRemoto.TramiteLeer(numeroTramite);
+                            Persona persona = Globales.ServicioRemoto.PersonaLeer(tramite.IdPersona);
                             index = this.grdColaCE.Rows.Add();
                             // The row just added is always the last one, so the cells are written
                             // through Count - 1.
@@ -606,7 +606,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             finally
             {
                 documento = null;
-                tramite = null;
+                evento = null;
             }
         }
 
@@ -642,8 +642,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cbImpresoraLista_SelectedValueChanged(object sender, EventArgs e)
         {
-            string str = Convert.ToString(((ComboBox)sender).SelectedItem);
-            MessageBox.Show(this, "Ha seleccionado el modelo de impresora " + str, "Selección de Impresora", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            string impresora = Convert.ToString(((ComboBox)sender).SelectedItem);
+            MessageBox.Show(this, "Ha seleccionado el modelo de impresora " + impresora, "Selección de Impresora", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         public void AsignaTramite(string sNumeroT)
@@ -663,15 +663,15 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool EsTramiteModificacionDatos(TramiteInm tTemporal)
         {
-            bool flag = false;
+            bool esModificacion = false;
             if ((tTemporal.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.MODDAT_CONDOC_RCE) || (tTemporal.IdTipoTramite == (int)Torbeto.Sim.Comun.TipoTramiteIMN.RENOV_CE))
             {
-                CarnetExtranjeria local = Globales.ServicioRemoto.CarnetExtranjeriaLeerUltimo(tTemporal.IdPersona);
-                if (local != null)
+                CarnetExtranjeria ultimoCarnet = Globales.ServicioRemoto.CarnetExtranjeriaLeerUltimo(tTemporal.IdPersona);
+                if (ultimoCarnet != null)
                 {
-                    if (!local.Anulado)
+                    if (!ultimoCarnet.Anulado)
                     {
-                        return (flag = true);
+                        return (esModificacion = true);
                     }
                 }
                 else
@@ -679,7 +679,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     MessageBox.Show(this, "El ciudadano no tiene un carné de extranjería activo", "Atención", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
-            return flag;
+            return esModificacion;
         }
 
         /// <summary>
@@ -688,7 +688,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private string UltimoDocumentoGenerado(Guid uIdPersona)
         {
-            string str = "";
+            string idDocumento = "";
             Carne carne = new Carne();
             try
             {
@@ -696,14 +696,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                 carne = Globales.ServicioRemoto.ObtenerUltimoDocumentoGenerado(carne);
                 if (carne != null)
                 {
-                    str = carne.sIdDocumento;
+                    idDocumento = carne.sIdDocumento;
                 }
             }
             catch (Exception exception)
             {
                 SimException.LanzarError(exception);
             }
-            return str;
+            return idDocumento;
         }
     }
 }
