@@ -72,12 +72,12 @@ internal partial class FrmDuplicadoCE : Form
 		}
 		if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]) && etapaActual.Estado == "I")
 		{
-			int num = Convert.ToInt32(Globales.ParametroMaestro["ID_MOT_ENVIAR_IMPRESION"]);
-			List<TramiteInm> list = new List<TramiteInm>();
-			list.Add(tramiteInmActual);
+			int idMotivoEnvio = Convert.ToInt32(Globales.ParametroMaestro["ID_MOT_ENVIAR_IMPRESION"]);
+			List<TramiteInm> tramites = new List<TramiteInm>();
+			tramites.Add(tramiteInmActual);
 			// Entering the printing stage sends this single request for print authorization. This
 			// happens each time the stage is entered with state "I".
-			Globales.ServicioRemoto.TramiteInmEnviar(list, Globales.DependenciaConfigurada, Globales.ServicioRemoto.ParametroLeerUnParam("ID_AREA_INMIGRACION"), Convert.ToInt32(Globales.UsuarioActual.IdOperador), num, "AUTORIZACION IMPRESION DUPLICADO C.E.");
+			Globales.ServicioRemoto.TramiteInmEnviar(tramites, Globales.DependenciaConfigurada, Globales.ServicioRemoto.ParametroLeerUnParam("ID_AREA_INMIGRACION"), Convert.ToInt32(Globales.UsuarioActual.IdOperador), idMotivoEnvio, "AUTORIZACION IMPRESION DUPLICADO C.E.");
 			btnEntregaCE.Enabled = true;
 		}
 		if (etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_CONFOR_SUB_DINM"]) && etapaActual.Estado == "I")
@@ -287,7 +287,7 @@ internal partial class FrmDuplicadoCE : Form
 			}
 			m_tramite6 = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, especial: false);
 			m_tramite7 = RetornaTramiteCarnet(m_tramite6);
-			int num = 0;
+			int imagenesFaltantes = 0;
 			// Counts image slots with no image. On reaching the third, an information message is
 			// shown, and it matches only when the slot's card number equals the current card. The
 			// message does not cancel approval.
@@ -297,12 +297,12 @@ internal partial class FrmDuplicadoCE : Form
 				{
 					continue;
 				}
-				num++;
-				if (num >= 1 && m_carnetExt2.NumeroCarnet != m_tramite7.Imagenes[i].NumeroCarnet)
+				imagenesFaltantes++;
+				if (imagenesFaltantes >= 1 && m_carnetExt2.NumeroCarnet != m_tramite7.Imagenes[i].NumeroCarnet)
 				{
 					continue;
 				}
-				if (num >= 3 && num > 2 && num <= 3)
+				if (imagenesFaltantes >= 3 && imagenesFaltantes > 2 && imagenesFaltantes <= 3)
 				{
 					MessageBox.Show("La persona NO tiene Imágenes completas, Presione Botón 'Pasar Imag' ó Migrar Data, Puede continuar con el trámite", "Mensaje: ", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
@@ -341,49 +341,49 @@ internal partial class FrmDuplicadoCE : Form
 				Cancelar = true;
 				return;
 			}
-			bool flag4 = true;
+			bool entregaCarnet = true;
 			// Procedures whose number starts with "LM" skip the question and always take the
 			// delivery checks.
 			if (tramiteInmActual.NumeroTramite.Substring(0, 2) != "LM" && MessageBox.Show("Va ha entregar el carné de extranjeria al usuario?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 			{
-				flag4 = false;
+				entregaCarnet = false;
 			}
-			if (flag4)
+			if (entregaCarnet)
 			{
-				List<Sim.Entidad.ImpresionRce> list3 = Globales.ServicioRemoto.ImpresionRceListarNumTram("C", "I", tramiteInmActual.NumeroTramite);
-				List<Sim.Entidad.EntregaCarneExtranjeria> list4 = new List<Sim.Entidad.EntregaCarneExtranjeria>();
-				list4 = Globales.ServicioRemoto.EntregaCEListarxNT(tramiteInmActual.NumeroTramite);
-				if (list4.Count > 0)
+				List<Sim.Entidad.ImpresionRce> impresiones = Globales.ServicioRemoto.ImpresionRceListarNumTram("C", "I", tramiteInmActual.NumeroTramite);
+				List<Sim.Entidad.EntregaCarneExtranjeria> entregas = new List<Sim.Entidad.EntregaCarneExtranjeria>();
+				entregas = Globales.ServicioRemoto.EntregaCEListarxNT(tramiteInmActual.NumeroTramite);
+				if (entregas.Count > 0)
 				{
-					int num3 = 0;
-					bool flag5 = false;
+					int idImpresion = 0;
+					bool existeImpresion = false;
 					// Takes the first print of type "C" that is not voided and is in state "I".
 					// The delivery records must then refer to that print id.
-					foreach (Sim.Entidad.ImpresionRce item3 in list3)
+					foreach (Sim.Entidad.ImpresionRce impresion in impresiones)
 					{
-						if (item3.Tipo == "C" && !item3.Anulado && item3.Estado == "I")
+						if (impresion.Tipo == "C" && !impresion.Anulado && impresion.Estado == "I")
 						{
-							num3 = item3.IdImpresion;
-							flag5 = true;
+							idImpresion = impresion.IdImpresion;
+							existeImpresion = true;
 							break;
 						}
 					}
-					if (!flag5)
+					if (!existeImpresion)
 					{
 						MessageBox.Show("No ha sido Impreso el Duplicado de Carné de Extranjería", "Mensaje: ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						btnEntregaCE.Focus();
 						Cancelar = true;
 						return;
 					}
-					bool flag6 = false;
-					foreach (Sim.Entidad.EntregaCarneExtranjeria item4 in list4)
+					bool existeEntrega = false;
+					foreach (Sim.Entidad.EntregaCarneExtranjeria entrega in entregas)
 					{
-						if (item4.nIdImpresion == num3)
+						if (entrega.nIdImpresion == idImpresion)
 						{
-							flag6 = true;
+							existeEntrega = true;
 						}
 					}
-					if (!flag6)
+					if (!existeEntrega)
 					{
 						MessageBox.Show("No ha sido registrado la entrega del Duplicado de Carné de Extranjería presione el Botón de 'Entrega CE'", "Mensaje: ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						btnEntregaCE.Focus();
@@ -430,37 +430,37 @@ internal partial class FrmDuplicadoCE : Form
 		// Reaches this point only for the DINM sub-directorate approval stage in state "I". It
 		// voids the earlier registration sheet print that belongs to the card's procedure.
 		TramiteInm tramiteInm2 = Globales.ServicioRemoto.TramiteInmLeer(tramiteInmActual.NumeroTramite, especial: false);
-		TramiteInm tramiteInm3 = RetornaTramiteCarnet(tramiteInm2);
-		int num4 = 0;
-		List<Sim.Entidad.ImpresionRce> list5 = Globales.ServicioRemoto.ImpresionRceListarNumTram("F", "P", tramiteInmActual.NumeroTramite);
-		List<Sim.Entidad.ImpresionRce> list6 = Globales.ServicioRemoto.ImpresionRceListarNumTram("F", "I", tramiteInmActual.NumeroTramite);
+		TramiteInm tramiteCarnet = RetornaTramiteCarnet(tramiteInm2);
+		int idImpresionFicha = 0;
+		List<Sim.Entidad.ImpresionRce> impresionesPendientes = Globales.ServicioRemoto.ImpresionRceListarNumTram("F", "P", tramiteInmActual.NumeroTramite);
+		List<Sim.Entidad.ImpresionRce> impresionesImpresas = Globales.ServicioRemoto.ImpresionRceListarNumTram("F", "I", tramiteInmActual.NumeroTramite);
 		// Source of print records, in order of priority: pending "P" prints of this procedure,
 		// then printed "I" ones, then all pending "F" prints.
-		if (list5.Count != 0)
+		if (impresionesPendientes.Count != 0)
 		{
-			lista_Fe = list5;
+			lista_Fe = impresionesPendientes;
 		}
-		if (list5.Count == 0 && list6.Count != 0)
+		if (impresionesPendientes.Count == 0 && impresionesImpresas.Count != 0)
 		{
-			lista_Fe = list6;
+			lista_Fe = impresionesImpresas;
 		}
-		if (list5.Count == 0 && list6.Count == 0)
+		if (impresionesPendientes.Count == 0 && impresionesImpresas.Count == 0)
 		{
 			lista_Fe = Globales.ServicioRemoto.ImpresionRceListar("F", "P");
 		}
 		FichaInscripcion fichaInscripcion = Globales.ServicioRemoto.FichaInscripcionLeerPorNumeroCE(ctlNumCarnet.Text);
-		foreach (Sim.Entidad.ImpresionRce item5 in lista_Fe)
+		foreach (Sim.Entidad.ImpresionRce impresion in lista_Fe)
 		{
-			if (tramiteInm3 == null || !(item5.NumeroTramite == tramiteInm3.NumeroTramite))
+			if (tramiteCarnet == null || !(impresion.NumeroTramite == tramiteCarnet.NumeroTramite))
 			{
 				continue;
 			}
-			Sim.Entidad.Tramite tramite = Globales.ServicioRemoto.TramiteLeer(item5.NumeroTramite);
+			Sim.Entidad.Tramite tramite = Globales.ServicioRemoto.TramiteLeer(impresion.NumeroTramite);
 			// Only the first matching print that is not voided is voided. The loop then stops.
-			if (tramite.NumeroTramite == tramiteInm3.NumeroTramite && item5.Tipo == "F" && !item5.Anulado)
+			if (tramite.NumeroTramite == tramiteCarnet.NumeroTramite && impresion.Tipo == "F" && !impresion.Anulado)
 			{
-				num4 = item5.IdImpresion;
-				Globales.ServicioRemoto.ImpresionRceAnularAnterior(fichaInscripcion.IdFicha, num4, "F");
+				idImpresionFicha = impresion.IdImpresion;
+				Globales.ServicioRemoto.ImpresionRceAnularAnterior(fichaInscripcion.IdFicha, idImpresionFicha, "F");
 				break;
 			}
 		}
