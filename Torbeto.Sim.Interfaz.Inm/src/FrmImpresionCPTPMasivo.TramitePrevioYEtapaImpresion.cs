@@ -182,11 +182,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                 List<CarnetExtranjeria> ceList = Globales.ServicioRemoto.CarnetExtranjeriaListarPorPersona(tramite.IdPersona);
                 if (ceList.Count != 0)
                 {
-                    foreach (var item in ceList)
+                    foreach (var carnet in ceList)
                     {
-                        if (item.Entregado && !item.Anulado && item.Impreso)
+                        if (carnet.Entregado && !carnet.Anulado && carnet.Impreso)
                         {
-                            tramiteCarnet = Globales.ServicioRemoto.TramiteInmLeer(item.NumeroTramite, true);
+                            tramiteCarnet = Globales.ServicioRemoto.TramiteInmLeer(carnet.NumeroTramite, true);
                             tramite = tramiteCarnet;
                             return tramite;
                         }
@@ -468,27 +468,27 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool ValidaEtapaImp()
         {
-            bool flag = false;
+            bool existeEtapaImpresion = false;
             List<EtapaTramiteInm> listaDeEtapas = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(m_tramite.NumeroTramite);
             if (listaDeEtapas.Count > 0)
             {
-                foreach (var item in listaDeEtapas)
+                foreach (var etapa in listaDeEtapas)
                 {
-                    if (item.IdEtapa == int.Parse(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]))
+                    if (etapa.IdEtapa == int.Parse(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]))
                     {
-                        if (item.Estado == "I" || item.Estado == "F")
+                        if (etapa.Estado == "I" || etapa.Estado == "F")
                         {
-                            flag = true;
+                            existeEtapaImpresion = true;
                             break;
                         }
 
                     }
                 }
-                return flag;
+                return existeEtapaImpresion;
             }
             else
             {
-                return flag;
+                return existeEtapaImpresion;
             }
         }
         /// <summary>
@@ -496,23 +496,23 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool EtapaImpresion()
         {
-            bool flag = false;
+            bool existeEtapaImpresion = false;
             List<EtapaTramiteInm> listaDeEtapas = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(m_tramite.NumeroTramite);
             if (listaDeEtapas.Count > 0)
             {
-                foreach (var item in listaDeEtapas)
+                foreach (var etapa in listaDeEtapas)
                 {
-                    if (item.IdEtapa == int.Parse(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]))
+                    if (etapa.IdEtapa == int.Parse(Globales.ParametroMaestro["ID_ETAPA_IMPRESION"]))
                     {
-                        flag = true;
+                        existeEtapaImpresion = true;
                         break;
                     }
                 }
-                return flag;
+                return existeEtapaImpresion;
             }
             else
             {
-                return flag;
+                return existeEtapaImpresion;
             }
         }
         /// <summary>
@@ -608,11 +608,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 if (r_etapaTramiteInmLista.Count > 0)//si el tramite actual tiene etapas
                 {
-                    foreach (var item in r_etapaTramiteInmLista)//recorrer las etapas del tramite actual
+                    foreach (var etapa in r_etapaTramiteInmLista)//recorrer las etapas del tramite actual
                     {
-                        if (item.Estado == "I")//si el la etapa actual del tramite esta por terminar
+                        if (etapa.Estado == "I")//si el la etapa actual del tramite esta por terminar
                         {
-                            r_etapaTramiteInm = item; //se carga la etapa del tramite
+                            r_etapaTramiteInm = etapa; //se carga la etapa del tramite
                             break;
                         }
                         // This is overwritten on every loop pass that finds no "I" stage. After
