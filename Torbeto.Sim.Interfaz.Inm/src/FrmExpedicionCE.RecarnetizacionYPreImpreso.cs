@@ -68,7 +68,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private string TramiteMotivo()
         {
-            string flag = "";
+            string motivo = "";
             TramiteInm lTramIni = Globales.ServicioRemoto.TramiteInmLeerUltimo(Beneficiario.IdPersona, 55);
             TramiteInm lTramRetiro = Globales.ServicioRemoto.TramiteInmLeerUltimo(Beneficiario.IdPersona, 58);
             TramiteInm lTramBaja = Globales.ServicioRemoto.TramiteInmLeerUltimo(Beneficiario.IdPersona, 59);
@@ -77,43 +77,43 @@ namespace Torbeto.Sim.Interfaz.Inm
             // with 59.
             if (lTramRetiro != null && lTramIni != null && lTramBaja != null)
             {
-                // Equal timestamps match neither branch, so flag stays "" and the later checks
+                // Equal timestamps match neither branch, so motivo stays "" and the later checks
                 // decide the result.
                 if (lTramIni.FechaHora > lTramRetiro.FechaHora)
                 {
-                    flag = "L";
+                    motivo = "L";
                 }
                 else if (lTramIni.FechaHora < lTramRetiro.FechaHora)
                 {
-                    flag = "C";
+                    motivo = "C";
                 }
 
-                // If 55 and 58 tie, flag is "" here, neither inner branch runs and the method ends
+                // If 55 and 58 tie, motivo is "" here, neither inner branch runs and the method ends
                 // up returning "".
-                if (flag == "L")
+                if (motivo == "L")
                 {
                     if (lTramIni.FechaHora > lTramBaja.FechaHora)
                     {
-                        flag = "L";
-                        return flag;
+                        motivo = "L";
+                        return motivo;
                     }
                     else if (lTramIni.FechaHora < lTramBaja.FechaHora)
                     {
-                        flag = "V";
-                        return flag;
+                        motivo = "V";
+                        return motivo;
                     }
                 }
-                else if (flag == "C")
+                else if (motivo == "C")
                 {
                     if (lTramRetiro.FechaHora > lTramBaja.FechaHora)
                     {
-                        flag = "C";
-                        return flag;
+                        motivo = "C";
+                        return motivo;
                     }
                     else if (lTramRetiro.FechaHora < lTramBaja.FechaHora)
                     {
-                        flag = "V";
-                        return flag;
+                        motivo = "V";
+                        return motivo;
                     }
                 }
             }
@@ -122,13 +122,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 if (lTramIni.FechaHora > lTramRetiro.FechaHora)
                 {
-                    flag = "L";
-                    return flag;
+                    motivo = "L";
+                    return motivo;
                 }
                 else if (lTramIni.FechaHora < lTramRetiro.FechaHora)
                 {
-                    flag = "C";
-                    return flag;
+                    motivo = "C";
+                    return motivo;
                 }
             }
             // Only 58 and 59 exist; a later 59 gives "V", a later 58 gives "C".
@@ -136,13 +136,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 if (lTramBaja.FechaHora > lTramRetiro.FechaHora)
                 {
-                    flag = "V";
-                    return flag;
+                    motivo = "V";
+                    return motivo;
                 }
                 else if (lTramBaja.FechaHora < lTramRetiro.FechaHora)
                 {
-                    flag = "C";
-                    return flag;
+                    motivo = "C";
+                    return motivo;
                 }
             }
 
@@ -151,13 +151,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 if (lTramBaja.FechaHora > lTramIni.FechaHora)
                 {
-                    flag = "V";
-                    return flag;
+                    motivo = "V";
+                    return motivo;
                 }
                 else if (lTramBaja.FechaHora < lTramIni.FechaHora)
                 {
-                    flag = "L";
-                    return flag;
+                    motivo = "L";
+                    return motivo;
                 }
             }
 
@@ -165,26 +165,26 @@ namespace Torbeto.Sim.Interfaz.Inm
             // comparison.
             if (lTramRetiro == null && lTramIni != null && lTramBaja == null)
             {
-                flag = "L";
-                return flag;
+                motivo = "L";
+                return motivo;
             }
             if (lTramRetiro != null && lTramIni == null && lTramBaja == null)
             {
-                flag = "C";
-                return flag;
+                motivo = "C";
+                return motivo;
             }
             if (lTramRetiro == null && lTramIni == null && lTramBaja != null)
             {
-                flag = "V";
-                return flag;
+                motivo = "V";
+                return motivo;
             }
             if (lTramRetiro == null && lTramIni == null && lTramBaja == null)
             {
-                flag = "";
-                return flag;
+                motivo = "";
+                return motivo;
             }
 
-            return flag;
+            return motivo;
 
         }
         /// <summary>
@@ -335,7 +335,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool ValidaProrrogaRes()
         {
-            bool flag = false;
+            bool prorrogaValida = false;
 
             if (Beneficiario != null)
             {
@@ -364,8 +364,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 if (lFecha <= objProrroga.FechaVencimiento.Date)
                                 {
-                                    flag = true;
-                                    return flag;
+                                    prorrogaValida = true;
+                                    return prorrogaValida;
                                 }
                             }
                         }
@@ -376,24 +376,24 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     // A person without any card passes without an extension check; a null
                     // beneficiary returns false.
-                    flag = true;
+                    prorrogaValida = true;
                 }
 
             }
 
-            return flag;
+            return prorrogaValida;
         }
         private bool ValidaPersonaMSUR(Extranjero objExt)
         {
-            bool flag = false;
+            bool esPaisAcuerdoMSur = false;
             bool vExisteAcu = Globales.ServicioRemoto.ExistePaisAcuerdoMSur(objExt.IdPaisNacionalidad);
 
             if (vExisteAcu == true)
             {
-                flag = true;
+                esPaisAcuerdoMSur = true;
             }
 
-            return flag;
+            return esPaisAcuerdoMSur;
         }
         /// <summary>
         /// Returns false, after warning the user, when more than one of the three options is
@@ -484,12 +484,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 TramiteInm objTram = Globales.ServicioRemoto.TramiteInmLeer(v_TramPrevio.NumeroTramite, false);
                 FrmResolucionDir oFormRes;
-                bool flag = false;
+                bool esCedulaNotificacion = false;
 
                 DocumentoOficial lDocOfic1 = new DocumentoOficial();
 
                 // Resolution types are tried from director level downward; the notification
-                // certificate is the last fallback and sets flag.
+                // certificate is the last fallback and sets esCedulaNotificacion.
                 lDocOfic1 = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(
                        v_TramPrevio.NumeroTramite, Globales.ParametroMaestro["ID_DOC_RESOLDIREC"]);
 
@@ -517,14 +517,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     lDocOfic1 = Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(
                         v_TramPrevio.NumeroTramite, Globales.ParametroMaestro["ID_DOC_CEDULA_NOTIF_SM"]);
-                    flag = true;
+                    esCedulaNotificacion = true;
                 }
 
                 if (lDocOfic1 != null)
                 {
-                    // When flag is set, the document found is a notification certificate, not a
+                    // When esCedulaNotificacion is set, the document found is a notification certificate, not a
                     // resolution, so only a notice is shown.
-                    if (!flag)
+                    if (!esCedulaNotificacion)
                     {
                         // For types 58 and 59 the resolution is built from the migratory-status
                         // change; if none is found, the type 55 check still runs.
@@ -835,7 +835,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool ValidaDatosHumanitario()
         {
-            bool flag = false;
+            bool bloquearEtapa = false;
 
             if (m_etapaActual.IdEtapa == Convert.ToInt32(Globales.ParametroMaestro["ID_ETAPA_AUTIMPRESION"]) &&
                 Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "APROETA_IMPRESION_IRCE", true, true))
@@ -846,13 +846,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     if (ValidarOficMinInter() == false)
                     {
-                        flag = true;
-                        return flag;
+                        bloquearEtapa = true;
+                        return bloquearEtapa;
                     }
                 }
             }
 
-            return flag;
+            return bloquearEtapa;
         }
         #endregion
     }
