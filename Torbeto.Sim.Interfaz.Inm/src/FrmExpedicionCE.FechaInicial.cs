@@ -16,7 +16,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool CargarFechaInicial()
         {
-            bool flag;
+            bool fechaCargada;
             try
             {
                 if (!ValidaRefugiadoAsilado())
@@ -28,56 +28,56 @@ namespace Torbeto.Sim.Interfaz.Inm
                         ctlFechaInicial.Text = "";
                         // Only the single most recent movement is fetched. The "L" branches use
                         // element 0 as that movement's control date.
-                        IList<MovMigra> list = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(Beneficiario.IdPersona, 1);
+                        IList<MovMigra> ultimosMovimientos = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(Beneficiario.IdPersona, 1);
                         extranjero = Globales.ServicioRemoto.ExtranjeroLeer(Beneficiario.IdPersona);
                         // Both the registration and the card are looked up by the current
                         // procedure number. Approval dates come from v_TramPrevio, the previous
                         // procedure, instead.
-                        InscripcionRce ce = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
+                        InscripcionRce inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                         // A card on record takes precedence. Only when there is none does the code
                         // fall back to the registration record and then to border movements.
-                        CarnetExtranjeria ce3 = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmActual.NumeroTramite);
-                        if (ce3 != null)
+                        CarnetExtranjeria carnet = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmActual.NumeroTramite);
+                        if (carnet != null)
                         {
                             // Only for people outside "ARN" who are on neither the treaty flag nor
                             // the residence-registration flag on the registration record. Treaty
                             // cases are dated again in the block below.
-                            if ((Beneficiario.IdPaisNacionalidad != "ARN") && ((ce == null) || (!ce.AcuerdoMSur && !ce.RegistroResidencia)))
+                            if ((Beneficiario.IdPaisNacionalidad != "ARN") && ((inscripcion == null) || (!inscripcion.AcuerdoMSur && !inscripcion.RegistroResidencia)))
                             {
                                 if (RegFamPer)
                                 {
-                                    if (ce3.FechaVencRes.HasValue)
+                                    if (carnet.FechaVencRes.HasValue)
                                     {
                                         // For family-based residence the period is taken as two
                                         // years back from the residence expiry. For example, an
                                         // expiry of 10 March of year N gives 10 March of year N-2.
                                         // An expiry on 29 February lands on 28 February.
-                                        ctlFechaInicial.Text = Convert.ToDateTime(ce3.FechaVencRes).AddYears(-2).ToShortDateString();
+                                        ctlFechaInicial.Text = Convert.ToDateTime(carnet.FechaVencRes).AddYears(-2).ToShortDateString();
                                     }
-                                    else if (!ce3.FechaVencRes.HasValue)
+                                    else if (!carnet.FechaVencRes.HasValue)
                                     {
                                         if (m_motivoTramite == "L")
                                         {
-                                            ctlFechaInicial.Text = list[0].FechaControl.ToShortDateString();
+                                            ctlFechaInicial.Text = ultimosMovimientos[0].FechaControl.ToShortDateString();
                                         }
                                         else if (m_motivoTramite == "C")
                                         {
-                                            if (ce3.FechaVencRes.HasValue)
+                                            if (carnet.FechaVencRes.HasValue)
                                             {
-                                                ctlFechaInicial.Text = Convert.ToDateTime(ce3.FechaVencRes).AddYears(-2).ToShortDateString();
+                                                ctlFechaInicial.Text = Convert.ToDateTime(carnet.FechaVencRes).AddYears(-2).ToShortDateString();
                                             }
-                                            else if (!ce3.FechaVencRes.HasValue)
+                                            else if (!carnet.FechaVencRes.HasValue)
                                             {
                                                 ctlFechaInicial.Text = Convert.ToDateTime(FechaAproRD(v_TramPrevio)).ToShortDateString();
                                             }
                                         }
                                         else if (m_motivoTramite == "V")
                                         {
-                                            if (ce3.FechaVencRes.HasValue)
+                                            if (carnet.FechaVencRes.HasValue)
                                             {
-                                                ctlFechaInicial.Text = Convert.ToDateTime(ce3.FechaVencRes).AddYears(-2).ToShortDateString();
+                                                ctlFechaInicial.Text = Convert.ToDateTime(carnet.FechaVencRes).AddYears(-2).ToShortDateString();
                                             }
-                                            else if (!ce3.FechaVencRes.HasValue)
+                                            else if (!carnet.FechaVencRes.HasValue)
                                             {
                                                 ctlFechaInicial.Text = Convert.ToDateTime(FechaAproRD(v_TramPrevio)).ToShortDateString();
                                             }
@@ -86,7 +86,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 }
                                 else if (!RegFamPer)
                                 {
-                                    if (ce3.FechaVencRes.HasValue)
+                                    if (carnet.FechaVencRes.HasValue)
                                     {
                                         // A change of status requesting calidad 301 or 313 dates
                                         // from the approval of the previous procedure, not from
@@ -100,22 +100,22 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             // Outside family residence the period is one year. For
                                             // example, an expiry of 10 March of year N gives 10
                                             // March of year N-1.
-                                            ctlFechaInicial.Text = Convert.ToDateTime(ce3.FechaVencRes).AddYears(-1).ToShortDateString();
+                                            ctlFechaInicial.Text = Convert.ToDateTime(carnet.FechaVencRes).AddYears(-1).ToShortDateString();
                                         }
                                     }
-                                    else if (!ce3.FechaVencRes.HasValue)
+                                    else if (!carnet.FechaVencRes.HasValue)
                                     {
                                         if (m_motivoTramite == "L")
                                         {
-                                            ctlFechaInicial.Text = list[0].FechaControl.ToShortDateString();
+                                            ctlFechaInicial.Text = ultimosMovimientos[0].FechaControl.ToShortDateString();
                                         }
                                         else if (m_motivoTramite == "C")
                                         {
-                                            if (ce3.FechaVencRes.HasValue)
+                                            if (carnet.FechaVencRes.HasValue)
                                             {
-                                                ctlFechaInicial.Text = Convert.ToDateTime(ce3.FechaVencRes).AddYears(-1).ToShortDateString();
+                                                ctlFechaInicial.Text = Convert.ToDateTime(carnet.FechaVencRes).AddYears(-1).ToShortDateString();
                                             }
-                                            else if (!ce3.FechaVencRes.HasValue)
+                                            else if (!carnet.FechaVencRes.HasValue)
                                             {
                                                 ctlFechaInicial.Text = Convert.ToDateTime(FechaAproRD(v_TramPrevio)).ToShortDateString();
                                             }
@@ -130,11 +130,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         }
                                         else if (m_motivoTramite == "V")
                                         {
-                                            if (ce3.FechaVencRes.HasValue)
+                                            if (carnet.FechaVencRes.HasValue)
                                             {
-                                                ctlFechaInicial.Text = Convert.ToDateTime(ce3.FechaVencRes).AddYears(-1).ToShortDateString();
+                                                ctlFechaInicial.Text = Convert.ToDateTime(carnet.FechaVencRes).AddYears(-1).ToShortDateString();
                                             }
-                                            else if (!ce3.FechaVencRes.HasValue)
+                                            else if (!carnet.FechaVencRes.HasValue)
                                             {
                                                 ctlFechaInicial.Text = Convert.ToDateTime(FechaAproRD(v_TramPrevio)).ToShortDateString();
                                             }
@@ -150,34 +150,34 @@ namespace Torbeto.Sim.Interfaz.Inm
                             {
                                 if (RegFamPer)
                                 {
-                                    if (ce3.FechaVencRes.HasValue)
+                                    if (carnet.FechaVencRes.HasValue)
                                     {
-                                        ctlFechaInicial.Text = Convert.ToDateTime(ce3.FechaVencRes).AddYears(-2).ToShortDateString();
+                                        ctlFechaInicial.Text = Convert.ToDateTime(carnet.FechaVencRes).AddYears(-2).ToShortDateString();
                                     }
-                                    else if (!ce3.FechaVencRes.HasValue)
+                                    else if (!carnet.FechaVencRes.HasValue)
                                     {
                                         if (m_motivoTramite == "L")
                                         {
-                                            ctlFechaInicial.Text = list[0].FechaControl.ToShortDateString();
+                                            ctlFechaInicial.Text = ultimosMovimientos[0].FechaControl.ToShortDateString();
                                         }
                                         else if (m_motivoTramite == "C")
                                         {
-                                            if (ce3.FechaVencRes.HasValue)
+                                            if (carnet.FechaVencRes.HasValue)
                                             {
-                                                ctlFechaInicial.Text = Convert.ToDateTime(ce3.FechaVencRes).AddYears(-2).ToShortDateString();
+                                                ctlFechaInicial.Text = Convert.ToDateTime(carnet.FechaVencRes).AddYears(-2).ToShortDateString();
                                             }
-                                            else if (!ce3.FechaVencRes.HasValue)
+                                            else if (!carnet.FechaVencRes.HasValue)
                                             {
                                                 ctlFechaInicial.Text = Convert.ToDateTime(FechaAproRD(v_TramPrevio)).ToShortDateString();
                                             }
                                         }
                                         else if (m_motivoTramite == "V")
                                         {
-                                            if (ce3.FechaVencRes.HasValue)
+                                            if (carnet.FechaVencRes.HasValue)
                                             {
-                                                ctlFechaInicial.Text = Convert.ToDateTime(ce3.FechaVencRes).AddYears(-2).ToShortDateString();
+                                                ctlFechaInicial.Text = Convert.ToDateTime(carnet.FechaVencRes).AddYears(-2).ToShortDateString();
                                             }
-                                            else if (!ce3.FechaVencRes.HasValue)
+                                            else if (!carnet.FechaVencRes.HasValue)
                                             {
                                                 ctlFechaInicial.Text = Convert.ToDateTime(FechaAproRD(v_TramPrevio)).ToShortDateString();
                                             }
@@ -189,45 +189,45 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     // Under the Argentina agreement or MERCOSUR flags of the
                                     // registration, the two-year offset applies even without
                                     // family residence.
-                                    if ((ce != null) && (ce.ConvenioArg || ce.AcuerdoMSur))
+                                    if ((inscripcion != null) && (inscripcion.ConvenioArg || inscripcion.AcuerdoMSur))
                                     {
-                                        if (ce3.FechaVencRes.HasValue)
+                                        if (carnet.FechaVencRes.HasValue)
                                         {
-                                            ctlFechaInicial.Text = Convert.ToDateTime(ce3.FechaVencRes).AddYears(-2).ToShortDateString();
+                                            ctlFechaInicial.Text = Convert.ToDateTime(carnet.FechaVencRes).AddYears(-2).ToShortDateString();
                                         }
-                                        else if (!ce3.FechaVencRes.HasValue)
+                                        else if (!carnet.FechaVencRes.HasValue)
                                         {
                                             if (m_motivoTramite == "L")
                                             {
-                                                ctlFechaInicial.Text = list[0].FechaControl.ToShortDateString();
+                                                ctlFechaInicial.Text = ultimosMovimientos[0].FechaControl.ToShortDateString();
                                             }
                                             else if (m_motivoTramite == "C")
                                             {
-                                                if (ce3.FechaVencRes.HasValue)
+                                                if (carnet.FechaVencRes.HasValue)
                                                 {
-                                                    ctlFechaInicial.Text = Convert.ToDateTime(ce3.FechaVencRes).AddYears(-2).ToShortDateString();
+                                                    ctlFechaInicial.Text = Convert.ToDateTime(carnet.FechaVencRes).AddYears(-2).ToShortDateString();
                                                 }
-                                                else if (!ce3.FechaVencRes.HasValue)
+                                                else if (!carnet.FechaVencRes.HasValue)
                                                 {
                                                     ctlFechaInicial.Text = Convert.ToDateTime(FechaAproRD(v_TramPrevio)).ToShortDateString();
                                                 }
                                             }
                                             else if (m_motivoTramite == "V")
                                             {
-                                                if (ce3.FechaVencRes.HasValue)
+                                                if (carnet.FechaVencRes.HasValue)
                                                 {
-                                                    ctlFechaInicial.Text = Convert.ToDateTime(ce3.FechaVencRes).AddYears(-2).ToShortDateString();
+                                                    ctlFechaInicial.Text = Convert.ToDateTime(carnet.FechaVencRes).AddYears(-2).ToShortDateString();
                                                 }
-                                                else if (!ce3.FechaVencRes.HasValue)
+                                                else if (!carnet.FechaVencRes.HasValue)
                                                 {
                                                     ctlFechaInicial.Text = Convert.ToDateTime(FechaAproRD(v_TramPrevio)).ToShortDateString();
                                                 }
                                             }
                                         }
                                     }
-                                    else if ((ce == null) || !ce.ConvenioArg)
+                                    else if ((inscripcion == null) || !inscripcion.ConvenioArg)
                                     {
-                                        if (ce3.FechaVencRes.HasValue)
+                                        if (carnet.FechaVencRes.HasValue)
                                         {
                                             if (((m_CambCalMigPer != null) && (m_CambCalMigPer.IdCalSolicitada == 301)) || ((m_CambCalMigPer != null) && (m_CambCalMigPer.IdCalSolicitada == 313)))
                                             {
@@ -235,22 +235,22 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             }
                                             else
                                             {
-                                                ctlFechaInicial.Text = Convert.ToDateTime(ce3.FechaVencRes).AddYears(-1).ToShortDateString();
+                                                ctlFechaInicial.Text = Convert.ToDateTime(carnet.FechaVencRes).AddYears(-1).ToShortDateString();
                                             }
                                         }
-                                        else if (!ce3.FechaVencRes.HasValue)
+                                        else if (!carnet.FechaVencRes.HasValue)
                                         {
                                             if (m_motivoTramite == "L")
                                             {
-                                                ctlFechaInicial.Text = list[0].FechaControl.ToShortDateString();
+                                                ctlFechaInicial.Text = ultimosMovimientos[0].FechaControl.ToShortDateString();
                                             }
                                             else if (m_motivoTramite == "C")
                                             {
-                                                if (ce3.FechaVencRes.HasValue)
+                                                if (carnet.FechaVencRes.HasValue)
                                                 {
-                                                    ctlFechaInicial.Text = Convert.ToDateTime(ce3.FechaVencRes).AddYears(-1).ToShortDateString();
+                                                    ctlFechaInicial.Text = Convert.ToDateTime(carnet.FechaVencRes).AddYears(-1).ToShortDateString();
                                                 }
-                                                else if (!ce3.FechaVencRes.HasValue)
+                                                else if (!carnet.FechaVencRes.HasValue)
                                                 {
                                                     ctlFechaInicial.Text = Convert.ToDateTime(FechaAproRD(v_TramPrevio)).ToShortDateString();
                                                 }
@@ -264,20 +264,20 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             }
                                             else if (m_motivoTramite == "V")
                                             {
-                                                if (ce3.FechaVencRes.HasValue)
+                                                if (carnet.FechaVencRes.HasValue)
                                                 {
-                                                    ctlFechaInicial.Text = Convert.ToDateTime(ce3.FechaVencRes).AddYears(-1).ToShortDateString();
+                                                    ctlFechaInicial.Text = Convert.ToDateTime(carnet.FechaVencRes).AddYears(-1).ToShortDateString();
                                                 }
-                                                else if (!ce3.FechaVencRes.HasValue)
+                                                else if (!carnet.FechaVencRes.HasValue)
                                                 {
                                                     ctlFechaInicial.Text = Convert.ToDateTime(FechaAproRD(v_TramPrevio)).ToShortDateString();
                                                 }
                                             }
                                         }
                                     }
-                                    else if (!ce.AcuerdoMSur)
+                                    else if (!inscripcion.AcuerdoMSur)
                                     {
-                                        if (ce3.FechaVencRes.HasValue)
+                                        if (carnet.FechaVencRes.HasValue)
                                         {
                                             if (((m_CambCalMigPer != null) && (m_CambCalMigPer.IdCalSolicitada == 301)) || ((m_CambCalMigPer != null) && (m_CambCalMigPer.IdCalSolicitada == 313)))
                                             {
@@ -285,22 +285,22 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             }
                                             else
                                             {
-                                                ctlFechaInicial.Text = Convert.ToDateTime(ce3.FechaVencRes).AddYears(-1).ToShortDateString();
+                                                ctlFechaInicial.Text = Convert.ToDateTime(carnet.FechaVencRes).AddYears(-1).ToShortDateString();
                                             }
                                         }
-                                        else if (!ce3.FechaVencRes.HasValue)
+                                        else if (!carnet.FechaVencRes.HasValue)
                                         {
                                             if (m_motivoTramite == "L")
                                             {
-                                                ctlFechaInicial.Text = list[0].FechaControl.ToShortDateString();
+                                                ctlFechaInicial.Text = ultimosMovimientos[0].FechaControl.ToShortDateString();
                                             }
                                             else if (m_motivoTramite == "C")
                                             {
-                                                if (ce3.FechaVencRes.HasValue)
+                                                if (carnet.FechaVencRes.HasValue)
                                                 {
-                                                    ctlFechaInicial.Text = Convert.ToDateTime(ce3.FechaVencRes).AddYears(-1).ToShortDateString();
+                                                    ctlFechaInicial.Text = Convert.ToDateTime(carnet.FechaVencRes).AddYears(-1).ToShortDateString();
                                                 }
-                                                else if (!ce3.FechaVencRes.HasValue)
+                                                else if (!carnet.FechaVencRes.HasValue)
                                                 {
                                                     ctlFechaInicial.Text = Convert.ToDateTime(FechaAproRD(v_TramPrevio)).ToShortDateString();
                                                 }
@@ -311,11 +311,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             }
                                             else if (m_motivoTramite == "V")
                                             {
-                                                if (ce3.FechaVencRes.HasValue)
+                                                if (carnet.FechaVencRes.HasValue)
                                                 {
-                                                    ctlFechaInicial.Text = Convert.ToDateTime(ce3.FechaVencRes).AddYears(-1).ToShortDateString();
+                                                    ctlFechaInicial.Text = Convert.ToDateTime(carnet.FechaVencRes).AddYears(-1).ToShortDateString();
                                                 }
-                                                else if (!ce3.FechaVencRes.HasValue)
+                                                else if (!carnet.FechaVencRes.HasValue)
                                                 {
                                                     ctlFechaInicial.Text = Convert.ToDateTime(FechaAproRD(v_TramPrevio)).ToShortDateString();
                                                 }
@@ -327,13 +327,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // Any issued card counts as success. If none of the branches matched,
                             // the field keeps the empty text set above and the method still
                             // returns true.
-                            flag = true;
+                            fechaCargada = true;
                         }
                         else
                         {
                             // With no card, the registration record is used. Its own expiry date
                             // and FechaInicio stand in for the card's.
-                            if (ce != null)
+                            if (inscripcion != null)
                             {
                                 if (Beneficiario.IdPaisNacionalidad != "ARN")
                                 {
@@ -363,25 +363,25 @@ namespace Torbeto.Sim.Interfaz.Inm
                                             }
                                         }
                                     }
-                                    if (ce.FechaVencRes.HasValue)
+                                    if (inscripcion.FechaVencRes.HasValue)
                                     {
                                         if (RegFamPer)
                                         {
-                                            ctlFechaInicial.Text = Convert.ToDateTime(ce.FechaVencRes).AddYears(-2).ToShortDateString();
+                                            ctlFechaInicial.Text = Convert.ToDateTime(inscripcion.FechaVencRes).AddYears(-2).ToShortDateString();
                                         }
                                         else if (!RegFamPer)
                                         {
-                                            ctlFechaInicial.Text = Convert.ToDateTime(ce.FechaVencRes).AddYears(-1).ToShortDateString();
+                                            ctlFechaInicial.Text = Convert.ToDateTime(inscripcion.FechaVencRes).AddYears(-1).ToShortDateString();
                                         }
                                         // This runs after the family and non-family offsets, so
                                         // for calidad 301 or 313 the registration start date
                                         // overrides both.
                                         if (((m_CambCalMigPer != null) && (m_CambCalMigPer.IdCalSolicitada == 301)) || ((m_CambCalMigPer != null) && (m_CambCalMigPer.IdCalSolicitada == 313)))
                                         {
-                                            ctlFechaInicial.Text = ce.FechaInicio.ToShortDateString();
+                                            ctlFechaInicial.Text = inscripcion.FechaInicio.ToShortDateString();
                                         }
                                     }
-                                    else if (!ce.FechaVencRes.HasValue)
+                                    else if (!inscripcion.FechaVencRes.HasValue)
                                     {
                                         // Without an expiry on the registration, all three motives
                                         // "L", "C" and "V" use the registration start date. Any
@@ -389,15 +389,15 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         // true.
                                         if (m_motivoTramite == "L")
                                         {
-                                            ctlFechaInicial.Text = ce.FechaInicio.ToShortDateString();
+                                            ctlFechaInicial.Text = inscripcion.FechaInicio.ToShortDateString();
                                         }
                                         else if (m_motivoTramite == "C")
                                         {
-                                            ctlFechaInicial.Text = ce.FechaInicio.ToShortDateString();
+                                            ctlFechaInicial.Text = inscripcion.FechaInicio.ToShortDateString();
                                         }
                                         else if (m_motivoTramite == "V")
                                         {
-                                            ctlFechaInicial.Text = ce.FechaInicio.ToShortDateString();
+                                            ctlFechaInicial.Text = inscripcion.FechaInicio.ToShortDateString();
                                         }
                                     }
                                 }
@@ -427,92 +427,92 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     }
                                     // Argentina-agreement registrations always take the two-year
                                     // offset, whatever the family status.
-                                    if (ce.ConvenioArg)
+                                    if (inscripcion.ConvenioArg)
                                     {
-                                        if (ce.FechaVencRes.HasValue)
+                                        if (inscripcion.FechaVencRes.HasValue)
                                         {
-                                            ctlFechaInicial.Text = Convert.ToDateTime(ce.FechaVencRes).AddYears(-2).ToShortDateString();
+                                            ctlFechaInicial.Text = Convert.ToDateTime(inscripcion.FechaVencRes).AddYears(-2).ToShortDateString();
                                         }
-                                        else if (!ce.FechaVencRes.HasValue)
+                                        else if (!inscripcion.FechaVencRes.HasValue)
                                         {
                                             if (m_motivoTramite == "L")
                                             {
-                                                ctlFechaInicial.Text = ce.FechaInicio.ToShortDateString();
+                                                ctlFechaInicial.Text = inscripcion.FechaInicio.ToShortDateString();
                                             }
                                             else if (m_motivoTramite == "C")
                                             {
-                                                ctlFechaInicial.Text = ce.FechaInicio.ToShortDateString();
+                                                ctlFechaInicial.Text = inscripcion.FechaInicio.ToShortDateString();
                                             }
                                             else if (m_motivoTramite == "V")
                                             {
-                                                ctlFechaInicial.Text = ce.FechaInicio.ToShortDateString();
+                                                ctlFechaInicial.Text = inscripcion.FechaInicio.ToShortDateString();
                                             }
                                         }
                                     }
-                                    else if (!ce.ConvenioArg)
+                                    else if (!inscripcion.ConvenioArg)
                                     {
-                                        if (ce.FechaVencRes.HasValue)
+                                        if (inscripcion.FechaVencRes.HasValue)
                                         {
                                             if (RegFamPer)
                                             {
-                                                ctlFechaInicial.Text = Convert.ToDateTime(ce.FechaVencRes).AddYears(-2).ToShortDateString();
+                                                ctlFechaInicial.Text = Convert.ToDateTime(inscripcion.FechaVencRes).AddYears(-2).ToShortDateString();
                                             }
                                             // This is a separate if, not an else, but RegFamPer
                                             // cannot change in between, so exactly one of the two
                                             // offsets applies before the 301/313 override.
                                             if (!RegFamPer)
                                             {
-                                                ctlFechaInicial.Text = Convert.ToDateTime(ce.FechaVencRes).AddYears(-1).ToShortDateString();
+                                                ctlFechaInicial.Text = Convert.ToDateTime(inscripcion.FechaVencRes).AddYears(-1).ToShortDateString();
                                             }
                                             if (((m_CambCalMigPer != null) && (m_CambCalMigPer.IdCalSolicitada == 301)) || ((m_CambCalMigPer != null) && (m_CambCalMigPer.IdCalSolicitada == 313)))
                                             {
-                                                ctlFechaInicial.Text = ce.FechaInicio.ToShortDateString();
+                                                ctlFechaInicial.Text = inscripcion.FechaInicio.ToShortDateString();
                                             }
                                         }
-                                        else if (!ce.FechaVencRes.HasValue)
+                                        else if (!inscripcion.FechaVencRes.HasValue)
                                         {
                                             if (m_motivoTramite == "L")
                                             {
-                                                ctlFechaInicial.Text = ce.FechaInicio.ToShortDateString();
+                                                ctlFechaInicial.Text = inscripcion.FechaInicio.ToShortDateString();
                                             }
                                             else if (m_motivoTramite == "C")
                                             {
-                                                ctlFechaInicial.Text = ce.FechaInicio.ToShortDateString();
+                                                ctlFechaInicial.Text = inscripcion.FechaInicio.ToShortDateString();
                                             }
                                             else if (m_motivoTramite == "V")
                                             {
-                                                ctlFechaInicial.Text = ce.FechaInicio.ToShortDateString();
+                                                ctlFechaInicial.Text = inscripcion.FechaInicio.ToShortDateString();
                                             }
                                         }
                                     }
                                 }
-                                flag = true;
+                                fechaCargada = true;
                             }
                             else if (m_motivoTramite == "L")
                             {
-                                if (list != null)
+                                if (ultimosMovimientos != null)
                                 {
                                     // No movement at all means no date can be derived, so the
                                     // field is cleared and the method returns false.
-                                    if (list.Count == 0)
+                                    if (ultimosMovimientos.Count == 0)
                                     {
                                         ctlFechaInicial.Text = "";
-                                        flag = false;
+                                        fechaCargada = false;
                                     }
-                                    else if (list[0].Tipo == "E")
+                                    else if (ultimosMovimientos[0].Tipo == "E")
                                     {
-                                        ctlFechaInicial.Text = list[0].FechaControl.ToShortDateString();
-                                        flag = true;
+                                        ctlFechaInicial.Text = ultimosMovimientos[0].FechaControl.ToShortDateString();
+                                        fechaCargada = true;
                                     }
                                     else
                                     {
-                                        flag = false;
+                                        fechaCargada = false;
                                     }
                                 }
                                 else
                                 {
                                     ctlFechaInicial.Text = "";
-                                    flag = false;
+                                    fechaCargada = false;
                                 }
                             }
                             else if (m_motivoTramite == "C")
@@ -542,20 +542,20 @@ namespace Torbeto.Sim.Interfaz.Inm
                                         }
                                     }
                                 }
-                                flag = true;
+                                fechaCargada = true;
                             }
                             else if (m_motivoTramite == "V")
                             {
                                 // Motive "V" also uses the previous procedure's approval date but
                                 // shows no reminder.
                                 ctlFechaInicial.Text = Convert.ToDateTime(FechaAproRD(v_TramPrevio)).ToShortDateString();
-                                flag = true;
+                                fechaCargada = true;
                             }
                             else
                             {
                                 // Any other motive, including an empty one, cannot be dated on
                                 // this path and returns false.
-                                flag = false;
+                                fechaCargada = false;
                             }
                         }
                     }
@@ -569,26 +569,26 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if (FecIniRCarnTiz() != null)
                         {
                             ctlFechaInicial.Text = Convert.ToDateTime(FecIniRCarnTiz()).ToShortDateString();
-                            flag = true;
+                            fechaCargada = true;
                         }
                         else
                         {
                             ctlFechaInicial.Text = Convert.ToDateTime(extranjero.FechaInicial).ToShortDateString();
-                            flag = true;
+                            fechaCargada = true;
                         }
                         #endregion
                     }
                     else
                     {
-                        flag = false;
+                        fechaCargada = false;
                     }
                 }
                 else if (ValidaRefugiadoAsilado() && (Beneficiario != null))
                 {
                     // The master parameter FECHA_INI_VALIDA_ENT_VEN is parsed with the current
                     // culture. An unparsable value throws and ends in the catch block with false.
-                    DateTime time = Convert.ToDateTime(Globales.ParametroMaestro["FECHA_INI_VALIDA_ENT_VEN"].Trim());
-                    IList<MovMigra> list2 = new List<MovMigra>();
+                    DateTime fechaInicioValida = Convert.ToDateTime(Globales.ParametroMaestro["FECHA_INI_VALIDA_ENT_VEN"].Trim());
+                    IList<MovMigra> movimientosEnPeriodo = new List<MovMigra>();
                     // This applies only to procedure type 118, nationality "VEN", calidad sigla
                     // "HUM", and a person not yet found by VerificaExistenciaPersonaHumanitaria.
                     // The calidad is read remotely on each call.
@@ -596,18 +596,18 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         // Movements are searched from the parameter date up to now. The field is
                         // locked so staff cannot type another start date.
-                        list2 = Globales.ServicioRemoto.MovMigraListarEntreFechaPersona(time, DateTime.Now, Beneficiario.IdPersona);
+                        movimientosEnPeriodo = Globales.ServicioRemoto.MovMigraListarEntreFechaPersona(fechaInicioValida, DateTime.Now, Beneficiario.IdPersona);
                         ctlFechaInicial.Enabled = false;
-                        if (list2 != null)
+                        if (movimientosEnPeriodo != null)
                         {
-                            if (list2.Count > 0)
+                            if (movimientosEnPeriodo.Count > 0)
                             {
-                                List<MovMigra> list = (List<MovMigra>)list2;
+                                List<MovMigra> movimientosOrdenados = (List<MovMigra>)movimientosEnPeriodo;
                                 // The sort is ascending by control date and works on the same list
                                 // object that the loop below walks. The first "E" found is
                                 // therefore the earliest entry in the window.
-                                list.Sort((MovMigra p, MovMigra q) => DateTime.Compare(p.FechaControl, q.FechaControl));
-                                foreach (MovMigra migra in list2)
+                                movimientosOrdenados.Sort((MovMigra p, MovMigra q) => DateTime.Compare(p.FechaControl, q.FechaControl));
+                                foreach (MovMigra migra in movimientosEnPeriodo)
                                 {
                                     if (migra.Tipo == "E")
                                     {
@@ -635,21 +635,21 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     // This is reached for the other refugee cases, and also when the humanitarian
                     // window has movements but none of type "E".
-                    InscripcionRce ce4 = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
+                    InscripcionRce inscripcion = Globales.ServicioRemoto.InscripcionRceLeer(tramiteInmActual.NumeroTramite, false);
                     // A registration only dates the start when this is not a re-issue. Its
                     // official letter date (FechaOficio) is used.
-                    if ((ce4 != null) && !ValidaReCarneTizacion())
+                    if ((inscripcion != null) && !ValidaReCarneTizacion())
                     {
-                        if (ce4.FechaOficio.HasValue)
+                        if (inscripcion.FechaOficio.HasValue)
                         {
-                            ctlFechaInicial.Text = Convert.ToDateTime(ce4.FechaOficio).ToShortDateString();
-                            flag = true;
+                            ctlFechaInicial.Text = Convert.ToDateTime(inscripcion.FechaOficio).ToShortDateString();
+                            fechaCargada = true;
                         }
                         else
                         {
                             // A registration without an official letter date gives false, and the
                             // field is left unchanged.
-                            flag = false;
+                            fechaCargada = false;
                         }
                     }
                     else if (ValidaReCarneTizacion())
@@ -659,48 +659,48 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if (m_motivoTramite == "" || m_motivoTramite == null)
                         {
                             extranjero = Globales.ServicioRemoto.ExtranjeroLeer(Beneficiario.IdPersona);
-                            if ((ce4 != null) && ce4.FechaVencRes.HasValue)
+                            if ((inscripcion != null) && inscripcion.FechaVencRes.HasValue)
                             {
                                 // In a re-issue, an existing registration with a residence expiry
                                 // takes precedence and uses one year back from that expiry.
-                                ctlFechaInicial.Text = Convert.ToDateTime(ce4.FechaVencRes).AddYears(-1).ToShortDateString();
-                                flag = true;
+                                ctlFechaInicial.Text = Convert.ToDateTime(inscripcion.FechaVencRes).AddYears(-1).ToShortDateString();
+                                fechaCargada = true;
                             }
                             else if (FecIniRCarnTiz() != null)
                             {
                                 ctlFechaInicial.Text = Convert.ToDateTime(FecIniRCarnTiz()).ToShortDateString();
-                                flag = true;
+                                fechaCargada = true;
                             }
                             else
                             {
                                 // This is the last fallback. It uses the stored initial date of
                                 // the foreign national read just above.
                                 ctlFechaInicial.Text = Convert.ToDateTime(extranjero.FechaInicial).ToShortDateString();
-                                flag = true;
+                                fechaCargada = true;
                             }
                         }
                         else
                         {
-                            flag = false;
+                            fechaCargada = false;
                         }
                     }
                     else
                     {
-                        flag = false;
+                        fechaCargada = false;
                     }
                 }
                 else
                 {
                     // No beneficiary means there is nothing to date, so false is returned.
-                    flag = false;
+                    fechaCargada = false;
                 }
             }
-            catch (Exception exception2)
+            catch (Exception ex)
             {
-                SimException.LanzarError(exception2);
-                flag = false;
+                SimException.LanzarError(ex);
+                fechaCargada = false;
             }
-            return flag;
+            return fechaCargada;
         }
     }
 }
