@@ -482,7 +482,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private bool validarEtapas(EtapaTramiteInm Etapa)
         {
-            bool flag;
+            bool etapaValida;
             this.tramiteInmActual = Globales.ServicioRemoto.TramiteInmLeer(this.tramiteInmActual.NumeroTramite, false);
             int idEtapa = Etapa.IdEtapa;
             if (idEtapa > 23)
@@ -514,11 +514,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                 if (this.ctlRD.Text == "" && this.ctlFechaNumResDir.Text.Equals("  /  /"))
                 {
                     MessageBox.Show("Para aprobar la Etapa de Aprobacion de Resolución , \r\n Debe registrar Nro y Fecha de Resolución", "Alerta: ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    flag = false;
+                    etapaValida = false;
                 }
                 else
                 {
-                    flag = true;
+                    etapaValida = true;
                 }
             }
             else if (idEtapa != 2)
@@ -528,13 +528,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                     case 12:
                         if ((this.m_persona) != null)
                         {
-                            flag = true;
+                            etapaValida = true;
                             break;
                         }
                         else
                         {
                             MessageBox.Show("Para aprobar la Etapa de Asociación de Beneficiario,\r\n El trámite debe estar asociado a una persona", "Alerta: ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                            flag = false;
+                            etapaValida = false;
                             break;
                         }
                     case 13:
@@ -564,7 +564,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         if ((this.ctlCodCalmigNueva.Text == ""))
                         {
                             this.cmdTipoCalidad.Focus();
-                            flag = false;
+                            etapaValida = false;
                         }
                         else
                         {
@@ -574,7 +574,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             if ((m_CCM == null))
                             {
                                 MessageBox.Show("Para aprobar El Trámite de Cambio de calidad, \r\n Debe registrar la Nueva Calidad Migratoria", "Alerta: ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                flag = false;
+                                etapaValida = false;
                             }
                             else
                             {
@@ -608,11 +608,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                             if (this.ctlRD.Text == "" && this.ctlFechaNumResDir.Text.Equals("  /  /"))
                             {
                                 MessageBox.Show("Para aprobar la Etapa de Aprobacion de Resolución , \r\n Debe registrar Nro y Fecha de Resolución", "Alerta: ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                flag = false;
+                                etapaValida = false;
                             }
                             else
                             {
-                                flag = true;
+                                etapaValida = true;
                             }
                         }
                         else
@@ -620,14 +620,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                             if (this.ctlInterpol.Text == "" || this.ctlFechaInterpol.Text.Equals("  /  /"))
                             {
                                 MessageBox.Show("Para aprobar la Etapa , \r\n Debe registrar Nro y Fecha de Ficha Interpol", "Alerta: ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                flag = false;
+                                etapaValida = false;
                             }
                             else
                             {
                                 if ((this.ctlRD.Text == "" && this.ctlFechaNumResDir.Text.Equals("  /  /")))
                                 {
                                     MessageBox.Show("Para aprobar la Etapa de Aprobacion de Resolución , \r\n Debe registrar Nro y Fecha de Resolución", "Alerta: ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                    flag = false;
+                                    etapaValida = false;
                                 }
                                 else
                                 {
@@ -654,7 +654,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     // The result of validar_interpol is not used; the stage is
                                     // approved whatever it returns.
                                     validar_interpol();
-                                    flag = true;
+                                    etapaValida = true;
                                 }
                             }
                         }
@@ -687,7 +687,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 return true;
             }
-            return flag;
+            return etapaValida;
         }
 
  }
