@@ -46,10 +46,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 							this.chkFamPeru.Visible = true;
 							this.chkVencIndef.Visible = true;
 						}
-						string a;
-						if ((a = this.m_CCM.TipoPermanencia) != null)
+						string tipoPermanencia;
+						if ((tipoPermanencia = this.m_CCM.TipoPermanencia) != null)
 						{
-							switch (a)
+							switch (tipoPermanencia)
 							{
 							case "D":
 								this.label3.Text = "DIAS";
@@ -80,18 +80,18 @@ namespace Torbeto.Sim.Interfaz.Inm
 						{
 							if (this.m_DocumentoResolucion.FechaEnvio != null)
 							{
-								string text;
-								if ((text = this.cmdTipoCalidad.Text) != null)
+								string tipoCalidad;
+								if ((tipoCalidad = this.cmdTipoCalidad.Text) != null)
 								{
-									DateTime dateTime;
-									switch (text)
+									DateTime fechaVencimiento;
+									switch (tipoCalidad)
 									{
 									case "T":
 										// Temporary stays ("T") always count Permanencia as days
 										// from the dispatch date. For example, a dispatch on 1
 										// March with 90 gives 30 May.
-										dateTime = this.m_DocumentoResolucion.FechaEnvio.Value.AddDays(this.m_CCM.Permanencia);
-										this.ctlFecha.Text = dateTime.ToShortDateString();
+										fechaVencimiento = this.m_DocumentoResolucion.FechaEnvio.Value.AddDays(this.m_CCM.Permanencia);
+										this.ctlFecha.Text = fechaVencimiento.ToShortDateString();
 										break;
 									case "R":
 										// For resident stays ("R"), the first letter of the unit
@@ -102,13 +102,13 @@ namespace Torbeto.Sim.Interfaz.Inm
 										{
 											if (this.ctltiempo.Text.Substring(0, 1) == "D")
 											{
-												dateTime = this.m_DocumentoResolucion.FechaEnvio.Value.AddDays(this.m_CCM.Permanencia);
-												this.ctlFecha.Text = dateTime.ToShortDateString();
+												fechaVencimiento = this.m_DocumentoResolucion.FechaEnvio.Value.AddDays(this.m_CCM.Permanencia);
+												this.ctlFecha.Text = fechaVencimiento.ToShortDateString();
 											}
 											if (this.ctltiempo.Text.Substring(0, 1) == "A")
 											{
-												dateTime = this.m_DocumentoResolucion.FechaEnvio.Value.AddYears(this.m_CCM.Permanencia);
-												this.ctlFecha.Text = dateTime.ToShortDateString();
+												fechaVencimiento = this.m_DocumentoResolucion.FechaEnvio.Value.AddYears(this.m_CCM.Permanencia);
+												this.ctlFecha.Text = fechaVencimiento.ToShortDateString();
 											}
 										}
 										break;
@@ -121,17 +121,17 @@ namespace Torbeto.Sim.Interfaz.Inm
 								this.ctlFechaVenci.Text = Convert.ToString(this.m_CCM.FechaVencimiento);
 							}
 						}
-						int num = Globales.ServicioRemoto.ExisteExpedienteRevisor(m_tramiteInm.NumeroTramite);
+						int expedientesRevisorTipo = Globales.ServicioRemoto.ExisteExpedienteRevisor(m_tramiteInm.NumeroTramite);
 						// When a reviewer file exists, the requested status is locked for request
 						// types 55 and 58. In stages 11, 12, 13 and 46 it is then replaced with
 						// the status from the reviewer file.
-						if (num > 0 && (this.m_tipoTramite == (int)TipoTramiteIMN.SOL_VISA || this.m_tipoTramite == (int)TipoTramiteIMN.CAM_CALMIG))
+						if (expedientesRevisorTipo > 0 && (this.m_tipoTramite == (int)TipoTramiteIMN.SOL_VISA || this.m_tipoTramite == (int)TipoTramiteIMN.CAM_CALMIG))
 						{
 							this.cmdTipoCalidad.Enabled = false;
 							this.ctlCodCalmigNueva.Enabled = false;
 						}
-						int num2 = Globales.ServicioRemoto.ExisteExpedienteRevisor(m_tramiteInm.NumeroTramite);
-						if (num2 > 0 && (this.m_etapaActual.IdEtapa == 11 || this.m_etapaActual.IdEtapa == 12 || this.m_etapaActual.IdEtapa == 46 || this.m_etapaActual.IdEtapa == 13))
+						int expedientesRevisorEtapa = Globales.ServicioRemoto.ExisteExpedienteRevisor(m_tramiteInm.NumeroTramite);
+						if (expedientesRevisorEtapa > 0 && (this.m_etapaActual.IdEtapa == 11 || this.m_etapaActual.IdEtapa == 12 || this.m_etapaActual.IdEtapa == 46 || this.m_etapaActual.IdEtapa == 13))
 						{
 							this.MostrarCalSolicitadaActualizada(m_tramiteInm.NumeroTramite);
 						}
@@ -165,16 +165,16 @@ namespace Torbeto.Sim.Interfaz.Inm
 							this.ctlCodCalmigActual.Text = Globales.CalidadMigratoriaMaestro[this.m_persona.IdCalidad].Sigla;
 							this.ctlDesCalmigActual.Text = Globales.CalidadMigratoriaMaestro[this.m_persona.IdCalidad].Descripcion.ToString();
 							this.ctlCodCalmigActual.Tag = this.m_persona.IdCalidad;
-							string a;
-							if ((a = Globales.CalidadMigratoriaMaestro[this.m_persona.IdCalidad].Tipo) != null)
+							string tipoCalidadActual;
+							if ((tipoCalidadActual = Globales.CalidadMigratoriaMaestro[this.m_persona.IdCalidad].Tipo) != null)
 							{
-								if (!(a == "T"))
+								if (!(tipoCalidadActual == "T"))
 								{
-									if (!(a == "R"))
+									if (!(tipoCalidadActual == "R"))
 									{
-										if (!(a == "I"))
+										if (!(tipoCalidadActual == "I"))
 										{
-											if (a == "N")
+											if (tipoCalidadActual == "N")
 											{
 												this.ctlDesTipoCalActual.Text = "NO DEFINIDO";
 											}
@@ -196,10 +196,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 							}
 						}
 						this.MostrarCalSolicitadaActualizada(m_tramiteInm.NumeroTramite);
-						int num3 = Globales.ServicioRemoto.ExisteExpedienteRevisor(m_tramiteInm.NumeroTramite);
+						int expedientesRevisorSinCCM = Globales.ServicioRemoto.ExisteExpedienteRevisor(m_tramiteInm.NumeroTramite);
 						// Stage 13 locks the requested status only when a reviewer file exists.
 						// Without one, the status stays editable.
-						if (num3 > 0)
+						if (expedientesRevisorSinCCM > 0)
 						{
 							if (this.m_etapaActual.IdEtapa == 12)
 							{
@@ -231,11 +231,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 					bool enabled = false;
 					if (this.m_ApelTramListaDIN4 != null && this.m_ApelTramListaDIN4.Count > 0)
 					{
-						foreach (ApelacionTramite current in this.m_ApelTramListaDIN4)
+						foreach (ApelacionTramite apelacion in this.m_ApelTramListaDIN4)
 						{
-							if (current.sNumeroTramite == this.tramiteInmActual.NumeroTramite)
+							if (apelacion.sNumeroTramite == this.tramiteInmActual.NumeroTramite)
 							{
-								if (current.bApelacion && !current.bAnulado)
+								if (apelacion.bApelacion && !apelacion.bAnulado)
 								{
 									this.lblApelacion.Text = "TRÁMITE APELADO";
 									this.btnApelarCCM.Enabled = true;
@@ -362,16 +362,16 @@ namespace Torbeto.Sim.Interfaz.Inm
 				this.ctlCodCalmigActual.Text = Globales.CalidadMigratoriaMaestro[this.m_persona.IdCalidad].Sigla;
 				this.ctlDesCalmigActual.Text = Globales.CalidadMigratoriaMaestro[this.m_persona.IdCalidad].Descripcion.ToString();
 				this.ctlCodCalmigActual.Tag = this.m_persona.IdCalidad;
-				string a;
-				if ((a = Globales.CalidadMigratoriaMaestro[this.m_persona.IdCalidad].Tipo) != null)
+				string tipoCalidadActual;
+				if ((tipoCalidadActual = Globales.CalidadMigratoriaMaestro[this.m_persona.IdCalidad].Tipo) != null)
 				{
-					if (!(a == "T"))
+					if (!(tipoCalidadActual == "T"))
 					{
-						if (!(a == "R"))
+						if (!(tipoCalidadActual == "R"))
 						{
-							if (!(a == "I"))
+							if (!(tipoCalidadActual == "I"))
 							{
-								if (a == "N")
+								if (tipoCalidadActual == "N")
 								{
 									this.ctlDesTipoCalActual.Text = "NO DEFINIDO";
 								}
@@ -398,16 +398,16 @@ namespace Torbeto.Sim.Interfaz.Inm
 				expedienteRevisor = Globales.ServicioRemoto.ExpedienteListarRevisorLeer(sNumeroTramite);
 				if (this.m_CCM == null)
 				{
-					string text;
-					if ((text = Globales.CalidadMigratoriaMaestro[expedienteRevisor.nIdCalidad].Tipo) != null)
+					string tipoCalidadSolicitada;
+					if ((tipoCalidadSolicitada = Globales.CalidadMigratoriaMaestro[expedienteRevisor.nIdCalidad].Tipo) != null)
 					{
-						if (!(text == "T"))
+						if (!(tipoCalidadSolicitada == "T"))
 						{
-							if (!(text == "R"))
+							if (!(tipoCalidadSolicitada == "R"))
 							{
-								if (!(text == "I"))
+								if (!(tipoCalidadSolicitada == "I"))
 								{
-									if (text == "N")
+									if (tipoCalidadSolicitada == "N")
 									{
 										this.ctlDescTipoCal.Text = "NO DEFINIDO";
 										// SelectedIndex values assume the combo lists the types in
@@ -502,10 +502,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 			// None of these fields are filled unless the request type is 58. m_DocumentoResolucion
 			// is also only set here, and CargarDatosCalidad reads it, so this method has to run
 			// before it for the expiry date to appear.
-			string text = (this.tramiteInmActual.NroDocSalida != null) ? this.tramiteInmActual.NroDocSalida : "";
-			this.ctlInterpol.Text = text;
-			string text2 = (this.tramiteInmActual.FechaDocSalida != null) ? this.tramiteInmActual.FechaDocSalida.ToString() : "";
-			this.ctlFechaInterpol.Text = text2;
+			string nroDocSalida = (this.tramiteInmActual.NroDocSalida != null) ? this.tramiteInmActual.NroDocSalida : "";
+			this.ctlInterpol.Text = nroDocSalida;
+			string fechaDocSalida = (this.tramiteInmActual.FechaDocSalida != null) ? this.tramiteInmActual.FechaDocSalida.ToString() : "";
+			this.ctlFechaInterpol.Text = fechaDocSalida;
 			if (this.tramiteInmActual.IdOrganizacion != null)
 			{
 				this.ctlCodEntidad.Text = this.tramiteInmActual.IdOrganizacion.ToString();
@@ -606,12 +606,12 @@ namespace Torbeto.Sim.Interfaz.Inm
 				}
 				else
 				{
-					// Asks for one movement (top 1) and reads list[0] as the most recent crossing.
+					// Asks for one movement (top 1) and reads ultimosMovimientos[0] as the most recent crossing.
 					// With no movements at all, the request is blocked.
-					List<MovMigra> list = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(this.m_persona.IdPersona, 1);
-					if (list.Count > 0)
+					List<MovMigra> ultimosMovimientos = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(this.m_persona.IdPersona, 1);
+					if (ultimosMovimientos.Count > 0)
 					{
-						if (Globales.CalidadMigratoriaMaestro[list[0].IdCalidad].Tipo == "N")
+						if (Globales.CalidadMigratoriaMaestro[ultimosMovimientos[0].IdCalidad].Tipo == "N")
 						{
 							MessageBox.Show("El último movimiento migratorio de la persona fue con calidad Migratoria <<No Definido>>, \r\n Regularizar su Movimiento Migratorio antes de continuar", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							// After a "not defined" last crossing, the user may accept the risk.
@@ -644,15 +644,15 @@ namespace Torbeto.Sim.Interfaz.Inm
 					{
 						if (carnetExtranjeria != null)
 						{
-							List<PagoTasaAnual> list2 = Globales.ServicioRemoto.PagoTasaAnualListarPorNroCarnet(carnetExtranjeria.NumeroCarnet);
-							if (list2 != null)
+							List<PagoTasaAnual> pagosTasaAnual = Globales.ServicioRemoto.PagoTasaAnualListarPorNroCarnet(carnetExtranjeria.NumeroCarnet);
+							if (pagosTasaAnual != null)
 							{
-								foreach (PagoTasaAnual current in list2)
+								foreach (PagoTasaAnual pago in pagosTasaAnual)
 								{
 									// AnoPago is compared as text with the four-digit year of
 									// m_fechaActual, not with the machine clock; for 2024 the
 									// match needs the exact string "2024".
-									if (current.AnoPago == this.m_fechaActual.Year.ToString())
+									if (pago.AnoPago == this.m_fechaActual.Year.ToString())
 									{
 										result = true;
 										return result;
@@ -662,7 +662,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 								// current year the fee counts as unpaid and the method returns.
 								// An empty list, or a null one, falls through to the acceptance
 								// below.
-								if (list2.Count > 0)
+								if (pagosTasaAnual.Count > 0)
 								{
 									MessageBox.Show("no se ha realizado el Pago de la Tasa Anual", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 									result = false;
