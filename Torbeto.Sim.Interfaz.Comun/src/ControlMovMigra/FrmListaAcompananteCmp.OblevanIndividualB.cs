@@ -25,7 +25,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
         {
             string sTipoBoton = "";
             sTipoBoton = tipo_boton;
-            bool flag = true;
+            bool bPuedeAsociar = true;
 
             try
             {
@@ -63,11 +63,11 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                         if ((item_w.sIdDocumento == "SLV" || item_w.sIdDocumento == "SF") && sTipoMovimiento == "S")
                         {
                             MessageBox.Show("Atención: La persona seleccionada " + item_w.sPaterno + " " + item_w.sMaterno + ", " + item_w.sNombres + ", no se puede asociar como acompañante del menor de edad, por haberse registrado con el tipo de documento de 'Salvoconducto' en su control migratorio de 'Salida'", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                            return flag = false;
+                            return bPuedeAsociar = false;
                         }
 
                         MessageBox.Show("Atención: La persona seleccionada " + item_w.sPaterno + " " + item_w.sMaterno + ", " + item_w.sNombres + ", no se puede asociar como acompañante del menor de edad, solamente se puede realizar cuando el Acompañante haya registrado previamente su control migratorio con 'DNI', 'Pasaporte' o ('Salvoconducto' sólo para control migratorio de 'Entrada')", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        return flag = false;
+                        return bPuedeAsociar = false;
                     }
 
                     string sNroDni = "";
@@ -92,24 +92,24 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                     else
                                     {
                                         MessageBox.Show("La persona seleccionada como 'Acompañante' " + item_w.sPaterno + " " + item_w.sMaterno + ", " + item_w.sNombres + ", con pasaporte peruano " + item_w.sNumeroDoc + " no tiene DNI asociado en nuestra base de datos. Verifique el documento de viaje antes de continuar.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                        return flag = false;
+                                        return bPuedeAsociar = false;
                                     }
                                 }
                                 else
                                 {
                                     MessageBox.Show("La persona seleccionada como 'Acompañante' " + item_w.sPaterno + " " + item_w.sMaterno + ", " + item_w.sNombres + ", con pasaporte peruano " + item_w.sNumeroDoc + " no tiene DNI asociado en nuestra base de datos. Verifique el documento de viaje antes de continuar.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                    return flag = false;
+                                    return bPuedeAsociar = false;
                                 }
                             else
                             {
                                 MessageBox.Show("La persona seleccionada como 'Acompañante' " + item_w.sPaterno + " " + item_w.sMaterno + ", " + item_w.sNombres + ", con pasaporte peruano " + item_w.sNumeroDoc + " no tiene DNI asociado en nuestra base de datos. Verifique el documento de viaje antes de continuar.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                return flag = false;
+                                return bPuedeAsociar = false;
                             }
                         }
                         else
                         {
                             MessageBox.Show("La persona seleccionada como 'Acompañante' " + item_w.sPaterno + " " + item_w.sMaterno + ", " + item_w.sNombres + ", con pasaporte peruano " + item_w.sNumeroDoc + " no tiene DNI asociado en nuestra base de datos. Verifique el documento de viaje antes de continuar.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                            return flag = false;
+                            return bPuedeAsociar = false;
                         }
                     }
                     else if (item_w.sIdDocumento == "DNI") sNroDni = item_w.sNumeroDoc;
@@ -167,7 +167,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                         else
                         {
                             MessageBox.Show("La persona seleccionada como 'Acompañante' " + item_w.sPaterno + " " + item_w.sMaterno + ", " + item_w.sNombres + " no tiene DNI asociado en nuestra base de datos. Verifique el documento de viaje antes de continuar.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                            return flag = false;
+                            return bPuedeAsociar = false;
                         }
                         listDocumento_l = null;
                     }
@@ -203,19 +203,19 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                 if (sRetorno != "")
                                 {
                                     MessageBox.Show(sRetorno, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                    return flag = false;
+                                    return bPuedeAsociar = false;
                                 }
                                 if (obPersonaOblevan == null)
                                 {
                                     MessageBox.Show("Atención: La persona seleccionada " + item_w.sPaterno + " " + item_w.sMaterno + ", " + item_w.sNombres + " con DNI " + numDni.ToString() + " consultado no ha encontrado coincidencias en OBLEVAN. Verifique la información antes de continuar", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                    return flag = false;
+                                    return bPuedeAsociar = false;
                                 }
                                 // A result without DniConsulta is treated as no match, the same as
                                 // a null result.
                                 if (obPersonaOblevan.DniConsulta == null)
                                 {
                                     MessageBox.Show("Atención: La persona seleccionada " + item_w.sPaterno + " " + item_w.sMaterno + ", " + item_w.sNombres + " con DNI " + numDni.ToString() + " consultado no ha encontrado coincidencias en OBLEVAN. Verifique la información antes de continuar", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                    return flag = false;
+                                    return bPuedeAsociar = false;
                                 }
                                 // Restriction "A" and restriction "04" both get the deceased
                                 // message. Restriction "3" gets the judicially-absent message. All
@@ -231,7 +231,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                     {
                                         MessageBox.Show("La persona seleccionada como Acompañante " + item_w.sPaterno + " " + item_w.sMaterno + ", " + item_w.sNombres + " con DNI " + numDni.ToString() + ", está registrado(a) como FALLECIDO(A) en OBLEVAN.\r\nNo es posible continuar con el proceso de Registro de Acompañante.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     }
-                                    return flag = false;
+                                    return bPuedeAsociar = false;
                                 }
                                 if (obPersonaOblevan.Restriccion == "04")
                                 {
@@ -244,12 +244,12 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                         MessageBox.Show("La persona seleccionada como Acompañante " + item_w.sPaterno + " " + item_w.sMaterno + ", " + item_w.sNombres + " con DNI " + numDni.ToString() + ", está registrado(a) como FALLECIDO(A) en OBLEVAN."
                                                       + " No es posible continuar con el proceso de Registro de Acompañante.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     }
-                                    return flag = false;
+                                    return bPuedeAsociar = false;
                                 }
                                 if (obPersonaOblevan.Restriccion == "3")
                                 {
                                     MessageBox.Show("Atención: La persona seleccionada " + item_w.sPaterno + " " + item_w.sMaterno + ", " + item_w.sNombres + " con DNI " + numDni.ToString() + ", de acuerdo a OBLEVAN no puede estar Declarada Judicialmente Ausente. Verifique la información antes de continuar", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                    return flag = false;
+                                    return bPuedeAsociar = false;
                                 }
 
                                 string strMsg = "";
@@ -377,7 +377,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                 {
                                     Cursor = Cursors.Default;
                                     MessageBox.Show("La 'Persona' seleccionada " + item_w.sPaterno + " " + item_w.sMaterno + ", " + item_w.sNombres + "; No se pudo completar la consulta a OBLEVAN : " + strMsg, "Oblevan", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                    return flag = false;
+                                    return bPuedeAsociar = false;
                                 }
 
                                 if (strMsg == "OK")
@@ -465,12 +465,12 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                         oACM_Insertar.sSexoPerOblevanIndiv = null;
                                     }
 
-                                    // The audit entry is written before flag is set to true. If
+                                    // The audit entry is written before bPuedeAsociar is set to true. If
                                     // this insert throws, the catch below shows the error, and
-                                    // flag is set to false.
+                                    // bPuedeAsociar is set to false.
                                     Globales.ServicioRemoto.Insert_Audit_Acomp_Detalle_MovMig(oACM_Insertar);
 
-                                    flag = true;
+                                    bPuedeAsociar = true;
                                 }
                             }
                             catch (System.Exception ex)
@@ -478,7 +478,7 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                 // This catch covers both the query and the insert. It shows the
                                 // full exception text and blocks the association.
                                 MessageBox.Show("Error : " + ex, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                                flag = false;
+                                bPuedeAsociar = false;
                             }
                             finally
                             {
@@ -493,18 +493,18 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                             }
                             // In contingency mode, true is returned with or without the "A"
                             // message, so the companion is accepted without a registry check.
-                            flag = true;
+                            bPuedeAsociar = true;
                         }
                     }
                 }
             }
-            catch (System.Exception expr_C3E)
+            catch (System.Exception ex)
             {
                 // Errors outside the registry block, such as the remote reads, the document
                 // lookups, or a null document list, go here instead of being shown directly.
-                SimException.LanzarError(expr_C3E);
+                SimException.LanzarError(ex);
             }
-            return flag;
+            return bPuedeAsociar;
         }
     }
 }
