@@ -1975,10 +1975,10 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                             {
                                                 if (item.Numero.Trim().Length == 8)
                                                 {
-                                                    int result1 = 0;
+                                                    int nTryPars_Num = 0;
                                                     // The length test uses the trimmed text, and the
                                                     // parse uses the text as stored.
-                                                    if (int.TryParse(item.Numero, out result1))
+                                                    if (int.TryParse(item.Numero, out nTryPars_Num))
                                                     { mDNICant = mDNICant + 1; }
                                                 }
                                             }
@@ -2001,8 +2001,8 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                                                     {
                                                         if (item.Numero.Trim().Length == 8)
                                                         {
-                                                            int result1 = 0;
-                                                            if (int.TryParse(item.Numero, out result1))
+                                                            int nTryPars_Num = 0;
+                                                            if (int.TryParse(item.Numero, out nTryPars_Num))
                                                             {
                                                                 // The number is kept as it appears in the list,
                                                                 // untrimmed.
