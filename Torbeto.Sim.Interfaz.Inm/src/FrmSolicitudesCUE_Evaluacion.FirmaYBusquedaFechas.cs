@@ -13,10 +13,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 	{
 		public bool mtd_firmar_documento(byte[] Imagen_documento, string NumeroTramite)
 		{
-            string str =  NumeroTramite.ToString();
+            string sNumTramite =  NumeroTramite.ToString();
             // The third argument is the temp-folder marker path that bg_DoWork later polls for. A
             // result below 1 means the upload was refused, and no signing page is opened.
-            codigoFirma = Globales.ServicioRemoto.mtd_cargar_documento(Imagen_documento, str, string.Concat(Path.GetTempPath(), str, "resp.txt"));
+            codigoFirma = Globales.ServicioRemoto.mtd_cargar_documento(Imagen_documento, sNumTramite, string.Concat(Path.GetTempPath(), sNumTramite, "resp.txt"));
 
             if (codigoFirma < 1L)
 				MessageBox.Show("No se puede Cargar el Documento para la Firma.", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -80,8 +80,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // One PDF per procedure number; FileMode.Create overwrites a letter saved earlier
                 // for the same number.
-                string str = string.Concat("D:\\OFICIOS_PERSONALIZADOS_CER\\", sNumeroTramite.ToString(), ".pdf");
-                FileStream fileStream = new FileStream(str, FileMode.Create, FileAccess.Write);
+                string rutaOficio = string.Concat("D:\\OFICIOS_PERSONALIZADOS_CER\\", sNumeroTramite.ToString(), ".pdf");
+                FileStream fileStream = new FileStream(rutaOficio, FileMode.Create, FileAccess.Write);
                 fileStream.Write(bytes, 0, bytes.Length);
                 fileStream.Close();
 
@@ -135,36 +135,36 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 
             //FECHA
-            DateTime value = this.dtpFechaInicio.Value;
+            DateTime fechaInicio = this.dtpFechaInicio.Value;
             // A positive result means the start date is later than the end date.
-            int comparacionFechas = DateTime.Compare(value.Date, this.dtpFechaFin.Value.Date);
+            int comparacionFechas = DateTime.Compare(fechaInicio.Date, this.dtpFechaFin.Value.Date);
             if (comparacionFechas > 0)
             {
                 MessageBox.Show("La fecha de final no puede ser menor a la fecha inicial", "Atención", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else
             {
-                DateTime value2 = this.dtpFechaInicio.Value;
-                if (value2.Date > Globales.ServicioRemoto.FechaActual().Date)
+                DateTime fechaDesde = this.dtpFechaInicio.Value;
+                if (fechaDesde.Date > Globales.ServicioRemoto.FechaActual().Date)
                 {
                     MessageBox.Show("La fecha inicial 'Desde' no puede ser mayor a la fecha actual", "Atención", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else
                 {
-                    DateTime value3 = this.dtpFechaFin.Value;
-                    if (value3.Date > Globales.ServicioRemoto.FechaActual().Date)
+                    DateTime fechaHasta = this.dtpFechaFin.Value;
+                    if (fechaHasta.Date > Globales.ServicioRemoto.FechaActual().Date)
                     {
                         MessageBox.Show("La fecha final 'Hasta' no puede ser mayor a la fecha actual", "Atención", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                     else
                     {
-                        DateTime value4 = this.dtpFechaFin.Value;
+                        DateTime fechaFin = this.dtpFechaFin.Value;
                         // Whole days between the two dates. The check accepts a span of at most 90
                         // calendar days counting both ends. Example: 1 Jan to 31 Mar in a non-leap
                         // year gives 89, and 89 + 1 < 91 passes. 1 Jan to 1 Apr gives 90 and is
                         // rejected.
-                        double num3 = (value4.Date - this.dtpFechaInicio.Value.Date).TotalDays;
-                        if (!(num3 + 1.0 < 91.0 && num3 > -1.0))
+                        double diasEntreFechas = (fechaFin.Date - this.dtpFechaInicio.Value.Date).TotalDays;
+                        if (!(diasEntreFechas + 1.0 < 91.0 && diasEntreFechas > -1.0))
                         {
                             MessageBox.Show("El plazo máximo de consulta es de 90 días.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
@@ -288,37 +288,37 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // exactly once per added row to stay aligned with the grid, which
                             // starts empty after the clear above.
                             int nRowCUE = 0;
-                            foreach (SolicitudCUE current in this.oSolicitudCUE_Seleccionado)
+                            foreach (SolicitudCUE oSolicitudCUE in this.oSolicitudCUE_Seleccionado)
                             {
                                 string sPrioridad = "";
-                                // The deadline is 30 days after registration, and days is the
+                                // The deadline is 30 days after registration, and diasRestantes is the
                                 // number of whole days left. Example: registered 1 Mar, today 20
-                                // Mar, deadline 31 Mar, days = 11, BAJO. A value of 4 to 10 gives
+                                // Mar, deadline 31 Mar, diasRestantes = 11, BAJO. A value of 4 to 10 gives
                                 // MEDIO; anything below 4, overdue included, gives ALTO.
-                                DateTime date = current.dFechaHoraRegTram.Date.AddDays(30.0).Date;
-                                DateTime date2 = Globales.ServicioRemoto.FechaActual().Date;
-                                int days = (date - date2).Days;
+                                DateTime fechaLimite = oSolicitudCUE.dFechaHoraRegTram.Date.AddDays(30.0).Date;
+                                DateTime fechaActual = Globales.ServicioRemoto.FechaActual().Date;
+                                int diasRestantes = (fechaLimite - fechaActual).Days;
 
-                                if (days >= 11)
+                                if (diasRestantes >= 11)
                                 {
                                     sPrioridad = "BAJO";
                                 }
-                                else if (days >= 4)
+                                else if (diasRestantes >= 4)
                                 {
                                     sPrioridad = "MEDIO";
                                 }
-                                else if (days >= 0)
+                                else if (diasRestantes >= 0)
                                 {
                                     sPrioridad = "ALTO";
                                 }
-                                else if (days < 0)
+                                else if (diasRestantes < 0)
                                 {
                                     sPrioridad = "ALTO";
                                 }
 
                                 // A request finished in evaluation is shown as CULMINADO whatever
                                 // its deadline.
-                                if (current.sEtapa == "EVALUACIÓN" && current.sEstado == "F")
+                                if (oSolicitudCUE.sEtapa == "EVALUACIÓN" && oSolicitudCUE.sEstado == "F")
                                 {
                                     sPrioridad = "CULMINADO";
                                 }
@@ -334,27 +334,27 @@ namespace Torbeto.Sim.Interfaz.Inm
 										null,
 										null,
 										null,
-										current.nIdSolicitudCUE,
-										current.sNumSolicitudCUE,
-										current.dFechaSolicitud,
-										current.sEtapa,
-										current.sEstado,
-										current.nIdOperadorCUE,
-										current.sNombreUsuario,
+										oSolicitudCUE.nIdSolicitudCUE,
+										oSolicitudCUE.sNumSolicitudCUE,
+										oSolicitudCUE.dFechaSolicitud,
+										oSolicitudCUE.sEtapa,
+										oSolicitudCUE.sEstado,
+										oSolicitudCUE.nIdOperadorCUE,
+										oSolicitudCUE.sNombreUsuario,
 										null,
 										null,
-										current.sNumeroTramite,
-										current.dFechaHoraRegTram,
-										current.sDesTramite,
-										current.sCodigoCue == "0" ? "" : Convert.ToString(current.sCodigoCue),
+										oSolicitudCUE.sNumeroTramite,
+										oSolicitudCUE.dFechaHoraRegTram,
+										oSolicitudCUE.sDesTramite,
+										oSolicitudCUE.sCodigoCue == "0" ? "" : Convert.ToString(oSolicitudCUE.sCodigoCue),
 										null,
-										current.sIdDocumento,
-										current.sNumDocumento,
-										current.sNombre,
-										current.sPrimerApellido,
-										current.sSegundoApellido,
-										current.sIdPaisNacionalidad,
-										current.uIdPersona,
+										oSolicitudCUE.sIdDocumento,
+										oSolicitudCUE.sNumDocumento,
+										oSolicitudCUE.sNombre,
+										oSolicitudCUE.sPrimerApellido,
+										oSolicitudCUE.sSegundoApellido,
+										oSolicitudCUE.sIdPaisNacionalidad,
+										oSolicitudCUE.uIdPersona,
 										sPrioridad,
 										false
 									});
@@ -362,18 +362,18 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     // The break makes this loop run at most once. It only colours
                                     // the row just added, at index nRowCUE, with the same day
                                     // thresholds as above.
-                                    foreach (object current2 in this.DgSolicitudCUE.Rows)
+                                    foreach (object objFila in this.DgSolicitudCUE.Rows)
                                     {
-                                        DataGridViewRow dataGridViewRow = (DataGridViewRow)current2;
-                                        DateTime date3 = current.dFechaHoraRegTram.AddDays(30.0).Date;
-                                        DateTime date4 = Globales.ServicioRemoto.FechaActual().Date;
-                                        int days2 = (date3 - date4).Days;
+                                        DataGridViewRow fila = (DataGridViewRow)objFila;
+                                        DateTime fechaLimiteFila = oSolicitudCUE.dFechaHoraRegTram.AddDays(30.0).Date;
+                                        DateTime fechaActualFila = Globales.ServicioRemoto.FechaActual().Date;
+                                        int diasRestantesFila = (fechaLimiteFila - fechaActualFila).Days;
 
-                                        if (days2 >= 11)
+                                        if (diasRestantesFila >= 11)
                                         {
                                             // Finished evaluation rows get a plain white cell
                                             // instead of an urgency colour.
-                                            if (current.sEtapa == "EVALUACIÓN" && current.sEstado == "F")
+                                            if (oSolicitudCUE.sEtapa == "EVALUACIÓN" && oSolicitudCUE.sEstado == "F")
                                             {
                                                 this.DgSolicitudCUE.Rows[nRowCUE].Cells["sPrioridad"].Style.BackColor = Color.White;
                                                 this.DgSolicitudCUE.Rows[nRowCUE].Cells["sPrioridad"].Style.ForeColor = Color.Black;
@@ -384,9 +384,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                                                 this.DgSolicitudCUE.Rows[nRowCUE].Cells["sPrioridad"].Style.ForeColor = Color.Black;
                                             }
                                         }
-                                        else if (days2 >= 4)
+                                        else if (diasRestantesFila >= 4)
                                         {
-                                            if (current.sEtapa == "EVALUACIÓN" && current.sEstado == "F")
+                                            if (oSolicitudCUE.sEtapa == "EVALUACIÓN" && oSolicitudCUE.sEstado == "F")
                                             {
                                                 this.DgSolicitudCUE.Rows[nRowCUE].Cells["sPrioridad"].Style.BackColor = Color.White;
                                                 this.DgSolicitudCUE.Rows[nRowCUE].Cells["sPrioridad"].Style.ForeColor = Color.Black;
@@ -397,9 +397,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                                                 this.DgSolicitudCUE.Rows[nRowCUE].Cells["sPrioridad"].Style.ForeColor = Color.Black;
                                             }
                                         }
-                                        else if (days2 >= 0)
+                                        else if (diasRestantesFila >= 0)
                                         {
-                                            if (current.sEtapa == "EVALUACIÓN" && current.sEstado == "F")
+                                            if (oSolicitudCUE.sEtapa == "EVALUACIÓN" && oSolicitudCUE.sEstado == "F")
                                             {
                                                 this.DgSolicitudCUE.Rows[nRowCUE].Cells["sPrioridad"].Style.BackColor = Color.White;
                                                 this.DgSolicitudCUE.Rows[nRowCUE].Cells["sPrioridad"].Style.ForeColor = Color.Black;
@@ -410,9 +410,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                                                 this.DgSolicitudCUE.Rows[nRowCUE].Cells["sPrioridad"].Style.ForeColor = Color.Black;
                                             }
                                         }
-                                        else if (days2 < 0)
+                                        else if (diasRestantesFila < 0)
                                         {
-                                            if (current.sEtapa == "EVALUACIÓN" && current.sEstado == "F")
+                                            if (oSolicitudCUE.sEtapa == "EVALUACIÓN" && oSolicitudCUE.sEstado == "F")
                                             {
                                                 this.DgSolicitudCUE.Rows[nRowCUE].Cells["sPrioridad"].Style.BackColor = Color.White;
                                                 this.DgSolicitudCUE.Rows[nRowCUE].Cells["sPrioridad"].Style.ForeColor = Color.Black;
@@ -441,39 +441,39 @@ namespace Torbeto.Sim.Interfaz.Inm
 											null,
 											null,
 											null,
-											current.nIdSolicitudCUE,
-											current.sNumSolicitudCUE,
-											current.dFechaSolicitud,
-											current.sEtapa,
-											current.sEstado,
-											current.nIdOperadorCUE,
-											current.sNombreUsuario,
+											oSolicitudCUE.nIdSolicitudCUE,
+											oSolicitudCUE.sNumSolicitudCUE,
+											oSolicitudCUE.dFechaSolicitud,
+											oSolicitudCUE.sEtapa,
+											oSolicitudCUE.sEstado,
+											oSolicitudCUE.nIdOperadorCUE,
+											oSolicitudCUE.sNombreUsuario,
 											null,
 											null,
-											current.sNumeroTramite,
-											current.dFechaHoraRegTram,
-											current.sDesTramite,
-											current.sCodigoCue == "0" ? "" : Convert.ToString(current.sCodigoCue),
+											oSolicitudCUE.sNumeroTramite,
+											oSolicitudCUE.dFechaHoraRegTram,
+											oSolicitudCUE.sDesTramite,
+											oSolicitudCUE.sCodigoCue == "0" ? "" : Convert.ToString(oSolicitudCUE.sCodigoCue),
 											null,
-											current.sIdDocumento,
-											current.sNumDocumento,
-											current.sNombre,
-											current.sPrimerApellido,
-											current.sSegundoApellido,
-											current.sIdPaisNacionalidad,
-											current.uIdPersona,
+											oSolicitudCUE.sIdDocumento,
+											oSolicitudCUE.sNumDocumento,
+											oSolicitudCUE.sNombre,
+											oSolicitudCUE.sPrimerApellido,
+											oSolicitudCUE.sSegundoApellido,
+											oSolicitudCUE.sIdPaisNacionalidad,
+											oSolicitudCUE.uIdPersona,
 											sPrioridad,
 											false
 										});
 
-                                        foreach (object current3 in this.DgSolicitudCUE.Rows)
+                                        foreach (object objFila in this.DgSolicitudCUE.Rows)
                                         {
-                                            DataGridViewRow dataGridViewRow2 = (DataGridViewRow)current3;
-                                            DateTime date3 = current.dFechaHoraRegTram.AddDays(30.0).Date;
-                                            DateTime date4 = Globales.ServicioRemoto.FechaActual().Date;
-                                            int days2 = (date3 - date4).Days;
+                                            DataGridViewRow fila = (DataGridViewRow)objFila;
+                                            DateTime fechaLimiteFila = oSolicitudCUE.dFechaHoraRegTram.AddDays(30.0).Date;
+                                            DateTime fechaActualFila = Globales.ServicioRemoto.FechaActual().Date;
+                                            int diasRestantesFila = (fechaLimiteFila - fechaActualFila).Days;
 
-                                            if (days2 >= 11)
+                                            if (diasRestantesFila >= 11)
                                             {
                                                 this.DgSolicitudCUE.Rows[nRowCUE].Cells["sPrioridad"].Style.BackColor = Color.LightGreen;
                                                 this.DgSolicitudCUE.Rows[nRowCUE].Cells["sPrioridad"].Style.ForeColor = Color.Black;
@@ -495,39 +495,39 @@ namespace Torbeto.Sim.Interfaz.Inm
 											null,
 											null,
 											null,
-											current.nIdSolicitudCUE,
-											current.sNumSolicitudCUE,
-											current.dFechaSolicitud,
-											current.sEtapa,
-											current.sEstado,
-											current.nIdOperadorCUE,
-											current.sNombreUsuario,
+											oSolicitudCUE.nIdSolicitudCUE,
+											oSolicitudCUE.sNumSolicitudCUE,
+											oSolicitudCUE.dFechaSolicitud,
+											oSolicitudCUE.sEtapa,
+											oSolicitudCUE.sEstado,
+											oSolicitudCUE.nIdOperadorCUE,
+											oSolicitudCUE.sNombreUsuario,
 											null,
 											null,
-											current.sNumeroTramite,
-											current.dFechaHoraRegTram,
-											current.sDesTramite,
-											current.sCodigoCue == "0" ? "" : Convert.ToString(current.sCodigoCue),
+											oSolicitudCUE.sNumeroTramite,
+											oSolicitudCUE.dFechaHoraRegTram,
+											oSolicitudCUE.sDesTramite,
+											oSolicitudCUE.sCodigoCue == "0" ? "" : Convert.ToString(oSolicitudCUE.sCodigoCue),
 											null,
-											current.sIdDocumento,
-											current.sNumDocumento,
-											current.sNombre,
-											current.sPrimerApellido,
-											current.sSegundoApellido,
-											current.sIdPaisNacionalidad,
-											current.uIdPersona,
+											oSolicitudCUE.sIdDocumento,
+											oSolicitudCUE.sNumDocumento,
+											oSolicitudCUE.sNombre,
+											oSolicitudCUE.sPrimerApellido,
+											oSolicitudCUE.sSegundoApellido,
+											oSolicitudCUE.sIdPaisNacionalidad,
+											oSolicitudCUE.uIdPersona,
 											sPrioridad,
 											false
 										});
 
-                                        foreach (object current4 in this.DgSolicitudCUE.Rows)
+                                        foreach (object objFila in this.DgSolicitudCUE.Rows)
                                         {
-                                            DataGridViewRow dataGridViewRow3 = (DataGridViewRow)current4;
-                                            DateTime date5 = current.dFechaHoraRegTram.AddDays(30.0).Date;
-                                            DateTime date4 = Globales.ServicioRemoto.FechaActual().Date;
-                                            int days2 = (date5 - date4).Days;
+                                            DataGridViewRow fila = (DataGridViewRow)objFila;
+                                            DateTime fechaLimiteFila = oSolicitudCUE.dFechaHoraRegTram.AddDays(30.0).Date;
+                                            DateTime fechaActualFila = Globales.ServicioRemoto.FechaActual().Date;
+                                            int diasRestantesFila = (fechaLimiteFila - fechaActualFila).Days;
 
-                                            if (days2 >= 4)
+                                            if (diasRestantesFila >= 4)
                                             {
                                                 this.DgSolicitudCUE.Rows[nRowCUE].Cells["sPrioridad"].Style.BackColor = Color.Yellow;
                                                 this.DgSolicitudCUE.Rows[nRowCUE].Cells["sPrioridad"].Style.ForeColor = Color.Black;
@@ -549,44 +549,44 @@ namespace Torbeto.Sim.Interfaz.Inm
 											null,
 											null,
 											null,
-											current.nIdSolicitudCUE,
-											current.sNumSolicitudCUE,
-											current.dFechaSolicitud,
-											current.sEtapa,
-											current.sEstado,
-											current.nIdOperadorCUE,
-											current.sNombreUsuario,
+											oSolicitudCUE.nIdSolicitudCUE,
+											oSolicitudCUE.sNumSolicitudCUE,
+											oSolicitudCUE.dFechaSolicitud,
+											oSolicitudCUE.sEtapa,
+											oSolicitudCUE.sEstado,
+											oSolicitudCUE.nIdOperadorCUE,
+											oSolicitudCUE.sNombreUsuario,
 											null,
 											null,
-											current.sNumeroTramite,
-											current.dFechaHoraRegTram,
-											current.sDesTramite,
-											current.sCodigoCue == "0" ? "" : Convert.ToString(current.sCodigoCue),
+											oSolicitudCUE.sNumeroTramite,
+											oSolicitudCUE.dFechaHoraRegTram,
+											oSolicitudCUE.sDesTramite,
+											oSolicitudCUE.sCodigoCue == "0" ? "" : Convert.ToString(oSolicitudCUE.sCodigoCue),
 											null,
-											current.sIdDocumento,
-											current.sNumDocumento,
-											current.sNombre,
-											current.sPrimerApellido,
-											current.sSegundoApellido,
-											current.sIdPaisNacionalidad,
-											current.uIdPersona,
+											oSolicitudCUE.sIdDocumento,
+											oSolicitudCUE.sNumDocumento,
+											oSolicitudCUE.sNombre,
+											oSolicitudCUE.sPrimerApellido,
+											oSolicitudCUE.sSegundoApellido,
+											oSolicitudCUE.sIdPaisNacionalidad,
+											oSolicitudCUE.uIdPersona,
 											sPrioridad,
 											false
 										});
 
-                                        foreach (object current5 in this.DgSolicitudCUE.Rows)
+                                        foreach (object objFila in this.DgSolicitudCUE.Rows)
                                         {
-                                            DataGridViewRow dataGridViewRow4 = (DataGridViewRow)current5;
-                                            DateTime date5 = current.dFechaHoraRegTram.AddDays(30.0).Date;
-                                            DateTime date2b = Globales.ServicioRemoto.FechaActual().Date;
-                                            int days3 = (date5 - date2b).Days;
+                                            DataGridViewRow fila = (DataGridViewRow)objFila;
+                                            DateTime fechaLimiteFila = oSolicitudCUE.dFechaHoraRegTram.AddDays(30.0).Date;
+                                            DateTime fechaActualFila = Globales.ServicioRemoto.FechaActual().Date;
+                                            int diasRestantesFila = (fechaLimiteFila - fechaActualFila).Days;
 
-                                            if (days3 >= 0)
+                                            if (diasRestantesFila >= 0)
                                             {
                                                 this.DgSolicitudCUE.Rows[nRowCUE].Cells["sPrioridad"].Style.BackColor = Color.Red;
                                                 this.DgSolicitudCUE.Rows[nRowCUE].Cells["sPrioridad"].Style.ForeColor = Color.Black;
                                             }
-                                            else if (days3 < 0)
+                                            else if (diasRestantesFila < 0)
                                             {
                                                 this.DgSolicitudCUE.Rows[nRowCUE].Cells["sPrioridad"].Style.BackColor = Color.Red;
                                                 this.DgSolicitudCUE.Rows[nRowCUE].Cells["sPrioridad"].Style.ForeColor = Color.Black;
@@ -660,26 +660,26 @@ namespace Torbeto.Sim.Interfaz.Inm
                 List<TramiteInmPre> tramitesInmPre = Globales.ServicioRemoto.TramiteInmPreListarPorTramite(numeroTramite);
 				if (tramitesInmPre.Count > 0)
 				{
-					bool flag = false;
+					bool estadoCoincide = false;
 					// Only the first pre-record is checked. Its trimmed state letter must match
 					// the state selected in cmbEstado for the menu to appear.
 					if (this.cmbEstado.Text == "Pre-Denegado" && tramitesInmPre[0].EstadoPre.Trim() == "D")
 					{
-						flag = true;
+						estadoCoincide = true;
 					}
 					else if (this.cmbEstado.Text == "Pre-Abandonado" && tramitesInmPre[0].EstadoPre.Trim() == "B")
 					{
-						flag = true;
+						estadoCoincide = true;
 					}
 					else if (this.cmbEstado.Text == "Pre-Desestimado" && tramitesInmPre[0].EstadoPre.Trim() == "E")
 					{
-						flag = true;
+						estadoCoincide = true;
 					}
 					else if (this.cmbEstado.Text == "Pre-No Present" && tramitesInmPre[0].EstadoPre.Trim() == "N")
 					{
-						flag = true;
+						estadoCoincide = true;
 					}
-					if (flag)
+					if (estadoCoincide)
 					{
 						// The stored reason is captured before the menu is shown, so menu actions
 						// can read it.
