@@ -24,7 +24,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             objeSolicitudCUE.nIdOperadorCUE = Globales.UsuarioActual.IdOperador;
             objeSolicitudCUE.nPermisoReasigUsu = G_nPermisoReasigUsu_CUE;
 
-            double i;
+            double diasEntreFechas;
             bool cPlazoSoliCue;
             if (dtpFechaInicio.Value.Date > dtpFechaFin.Value.Date)
             {
@@ -49,8 +49,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // The range is inclusive: start and end on the same day gives 0, which passes; 89
                 // gives a 90-day window, the longest accepted. Negative values cannot occur here
                 // because the order was checked above.
-                i = (dtpFechaFin.Value.Date - dtpFechaInicio.Value.Date).TotalDays;
-                cPlazoSoliCue = ((i + 1) < 91 && i > -1) ? true : false;
+                diasEntreFechas = (dtpFechaFin.Value.Date - dtpFechaInicio.Value.Date).TotalDays;
+                cPlazoSoliCue = ((diasEntreFechas + 1) < 91 && diasEntreFechas > -1) ? true : false;
                 if (cPlazoSoliCue == false)
                 {
                     MessageBox.Show("El plazo máximo de consulta es de 90 días.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -142,11 +142,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // registered on the 1st, server date the 20th gives 31 - 20 = 11 days, which
                     // is BAJO; 4 to 10 days is MEDIO; 0 to 3 days and any negative (overdue) value
                     // are ALTO.
-                    var combinedDateTime1 = oSolicitudCUE.dFechaHoraRegTram.Date;
-                    DateTime datetime1a = combinedDateTime1.AddDays(30).Date;
-                    DateTime datetime2a = Globales.ServicioRemoto.FechaActual().Date;
-                    TimeSpan span = datetime1a - datetime2a;
-                    int nCasePrioridad = span.Days;
+                    var fechaRegistro = oSolicitudCUE.dFechaHoraRegTram.Date;
+                    DateTime fechaLimite = fechaRegistro.AddDays(30).Date;
+                    DateTime fechaActual = Globales.ServicioRemoto.FechaActual().Date;
+                    TimeSpan tiempoRestante = fechaLimite - fechaActual;
+                    int nCasePrioridad = tiempoRestante.Days;
                     if (nCasePrioridad >= 11)
                     { sPrioridad = "BAJO"; }
                     else if (nCasePrioridad >= 4)
@@ -209,11 +209,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                             // Here the registration timestamp is shifted by 30 days before taking
                             // the date, while the label above truncates first; both yield the same
                             // calendar date, so color and label bands stay aligned.
-                            var combinedDateTime1b = oSolicitudCUE.dFechaHoraRegTram;
-                            DateTime datetime1b = combinedDateTime1b.AddDays(30).Date;
-                            DateTime datetime2b = Globales.ServicioRemoto.FechaActual().Date;
-                            TimeSpan spanb = datetime1b - datetime2b;
-                            int nCasePrioridadb = spanb.Days;
+                            var fechaHoraRegistro = oSolicitudCUE.dFechaHoraRegTram;
+                            DateTime fechaLimiteFila = fechaHoraRegistro.AddDays(30).Date;
+                            DateTime fechaActualFila = Globales.ServicioRemoto.FechaActual().Date;
+                            TimeSpan tiempoRestanteFila = fechaLimiteFila - fechaActualFila;
+                            int nCasePrioridadb = tiempoRestanteFila.Days;
 
                             if (nCasePrioridadb >= 11)
                             {
@@ -309,11 +309,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         foreach (DataGridViewRow theRow in DgSolicitudCUE.Rows)
                         {
-                            var combinedDateTime1c = oSolicitudCUE.dFechaHoraRegTram;
-                            DateTime datetime1c = combinedDateTime1c.AddDays(30).Date;
-                            DateTime datetime2c = Globales.ServicioRemoto.FechaActual().Date;
-                            TimeSpan spanc = datetime1c - datetime2c;
-                            int nCasePrioridadc = spanc.Days;
+                            var fechaHoraRegistro = oSolicitudCUE.dFechaHoraRegTram;
+                            DateTime fechaLimiteFila = fechaHoraRegistro.AddDays(30).Date;
+                            DateTime fechaActualFila = Globales.ServicioRemoto.FechaActual().Date;
+                            TimeSpan tiempoRestanteFila = fechaLimiteFila - fechaActualFila;
+                            int nCasePrioridadc = tiempoRestanteFila.Days;
 
                             // Only BAJO rows reach this block, so the days value is at least 11
                             // here and the cell is always green.
@@ -361,11 +361,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         foreach (DataGridViewRow theRow in DgSolicitudCUE.Rows)
                         {
-                            var combinedDateTime1d = oSolicitudCUE.dFechaHoraRegTram;
-                            DateTime datetime1d = combinedDateTime1d.AddDays(30).Date;
-                            DateTime datetime2d = Globales.ServicioRemoto.FechaActual().Date;
-                            TimeSpan spand = datetime1d - datetime2d;
-                            int nCasePrioridadd = spand.Days;
+                            var fechaHoraRegistro = oSolicitudCUE.dFechaHoraRegTram;
+                            DateTime fechaLimiteFila = fechaHoraRegistro.AddDays(30).Date;
+                            DateTime fechaActualFila = Globales.ServicioRemoto.FechaActual().Date;
+                            TimeSpan tiempoRestanteFila = fechaLimiteFila - fechaActualFila;
+                            int nCasePrioridadd = tiempoRestanteFila.Days;
 
                             // Only MEDIO rows reach this block, so the days value is between 4 and
                             // 10 and the cell is always yellow.
@@ -413,11 +413,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         foreach (DataGridViewRow theRow in DgSolicitudCUE.Rows)
                         {
-                            var combinedDateTime1e = oSolicitudCUE.dFechaHoraRegTram;
-                            DateTime datetime1e = combinedDateTime1e.AddDays(30).Date;
-                            DateTime datetime2e = Globales.ServicioRemoto.FechaActual().Date;
-                            TimeSpan spane = datetime1e - datetime2e;
-                            int nCasePrioridade = spane.Days;
+                            var fechaHoraRegistro = oSolicitudCUE.dFechaHoraRegTram;
+                            DateTime fechaLimiteFila = fechaHoraRegistro.AddDays(30).Date;
+                            DateTime fechaActualFila = Globales.ServicioRemoto.FechaActual().Date;
+                            TimeSpan tiempoRestanteFila = fechaLimiteFila - fechaActualFila;
+                            int nCasePrioridade = tiempoRestanteFila.Days;
 
                             // ALTO covers both the last days before the deadline and overdue
                             // requests, so both branches paint red.
