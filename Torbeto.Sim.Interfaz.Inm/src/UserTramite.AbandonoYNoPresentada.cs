@@ -18,8 +18,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// <summary>
         /// Culmina el trámite
         /// </summary>
-        /// <param name="ddnab2"></param>
-        private void AbandonarNoPresetada(string ddnab2)
+        /// <param name="tipoCulminacion"></param>
+        private void AbandonarNoPresetada(string tipoCulminacion)
         {
 
             if (m_tramiteInm == null)
@@ -30,7 +30,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             if (m_tramiteInm != null)
             {
-                string sTipoCulminacion = ddnab2;
+                string sTipoCulminacion = tipoCulminacion;
 
                 string sMsjCulminacion = ""; string sTipoFinalizacion = "";
                 string sMsjEliminarPagos = "";
@@ -106,9 +106,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         case "MCT": sCodDependenciaBD = "20"; break;
                     }
 
-                    var sValorFechaServidor1 = "";
+                    var sValorFechaFinEvalua = "";
                     //obtiene la fecha final que piden omitir el pago
-                    sValorFechaServidor1 = Globales.ServicioRemoto.ParametroLeerUnParam("FECH_FIN_EVALUA_CCM_" + sCodDependenciaBD);
+                    sValorFechaFinEvalua = Globales.ServicioRemoto.ParametroLeerUnParam("FECH_FIN_EVALUA_CCM_" + sCodDependenciaBD);
                     DateTime FECH_FIN_EVALUA_CCM = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECH_FIN_EVALUA_CCM_" + sCodDependenciaBD));
 
                     // The evaluation cut-off date comes from a per-dependency parameter named
@@ -116,7 +116,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // "FECH_FIN_EVALUA_CCM_112" for dependencies 26 and 27. Procedures filed on or
                     // after that date take the notification-card path instead of the normal
                     // closing.
-                    if (m_tramiteInm.FechaHora.Date >= FECH_FIN_EVALUA_CCM.Date && sValorFechaServidor1 != null)
+                    if (m_tramiteInm.FechaHora.Date >= FECH_FIN_EVALUA_CCM.Date && sValorFechaFinEvalua != null)
                     {
                         EtapaTramiteInm objEtapaTramiteInm = new EtapaTramiteInm();
                         // Only the last entry of the stage list is checked, which is taken as the
@@ -214,14 +214,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                         case "20": sCodDependenciaBD = "20"; break;
                         case "MCT": sCodDependenciaBD = "20"; break;
                     }
-                    var sValorFechaServidor1 = "";
-                    sValorFechaServidor1 = Globales.ServicioRemoto.ParametroLeerUnParam("FECH_FIN_EVALUA_CCM_" + sCodDependenciaBD);
+                    var sValorFechaFinEvalua = "";
+                    sValorFechaFinEvalua = Globales.ServicioRemoto.ParametroLeerUnParam("FECH_FIN_EVALUA_CCM_" + sCodDependenciaBD);
                     DateTime FECH_FIN_EVALUA_CCM = Convert.ToDateTime(Globales.ServicioRemoto.ParametroLeerUnParam("FECH_FIN_EVALUA_CCM_" + sCodDependenciaBD));
 
                     // An abandonment of a change-of-status procedure filed on or after the
                     // evaluation cut-off is refused here. It has to be done from the evaluation
                     // stage with a notification card instead.
-                    if (m_tramiteInm.FechaHora.Date >= FECH_FIN_EVALUA_CCM.Date && sValorFechaServidor1 != null)
+                    if (m_tramiteInm.FechaHora.Date >= FECH_FIN_EVALUA_CCM.Date && sValorFechaFinEvalua != null)
                     {
                         MessageBox.Show("No se puede " + sMsjCulminacion + " el trámite Nro. " + m_tramiteInm.NumeroTramite + " en esta Etapa, hágalo en la 'Etapa Evaluación' con el 'Módulo de Trámite', con su N° Cédula de Notificación.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
@@ -545,14 +545,14 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             // The literal must match exactly the text AbandonarNoPresetada compares against, or no
             // closing kind is set.
-            string ddnab2 = "ABANDONO";
-            AbandonarNoPresetada(ddnab2);
+            string sTipoCulminacion = "ABANDONO";
+            AbandonarNoPresetada(sTipoCulminacion);
         }
 
         private void cmdNoPresentada_Click(object sender, EventArgs e)
         {
-            string ddnab2 = "NO PRESENTADA";
-            AbandonarNoPresetada(ddnab2);
+            string sTipoCulminacion = "NO PRESENTADA";
+            AbandonarNoPresetada(sTipoCulminacion);
         }
 
         /// <summary>
