@@ -12,23 +12,23 @@ namespace Torbeto.Sim.Interfaz.Inm {
 
     private bool ValidarPerPasActivo()
     {
-      bool flag = false;
+      bool tienePasaporteActivo = false;
 
       List<DocPersona> listaDocPersona = Globales.ServicioRemoto.DocumentoPersonaListarPorPersona(m_persona.IdPersona);
 
-      foreach (var docdoc in listaDocPersona)
+      foreach (var docPersona in listaDocPersona)
       {
-        if (docdoc.IdDocumento == "PAS" && docdoc.Activo == true)
+        if (docPersona.IdDocumento == "PAS" && docPersona.Activo == true)
         {
-          flag = true;
-          return flag;
+          tienePasaporteActivo = true;
+          return tienePasaporteActivo;
         }
       }
 
       MessageBox.Show("Beneficiario no cuenta con Pasaporte activo", "Mensaje",
      MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
-      return flag;
+      return tienePasaporteActivo;
     }
 
     private bool ValidarTramPrevio()
@@ -265,12 +265,12 @@ namespace Torbeto.Sim.Interfaz.Inm {
           }
 
           #region Validar si el tramite pertenece a la agencia virtual
-          Expediente xexp = Globales.ServicioRemoto.ExpedienteLeerPorNumeroTramiteSimple(m_tramiteInm.NumeroTramite);
-          List<DetalleExpediente> xlde = xexp != null ? Globales.ServicioRemoto.DetalleExpedienteListarPorExpediente(xexp.NumeroExpediente) : null;
+          Expediente expediente = Globales.ServicioRemoto.ExpedienteLeerPorNumeroTramiteSimple(m_tramiteInm.NumeroTramite);
+          List<DetalleExpediente> detallesExpediente = expediente != null ? Globales.ServicioRemoto.DetalleExpedienteListarPorExpediente(expediente.NumeroExpediente) : null;
           int idSessionAgV = Convert.ToInt32(Globales.ServicioRemoto.ParametroLeerUnParam("ID_SESION_AG_VIRTUAL"));
           // Only the first detail row's session is compared. A match with the virtual-agency
           // session makes the form read-only and hides groupBox1.
-          if (xlde != null && xlde.Count > 0 && idSessionAgV == xlde[0].IdSesion)
+          if (detallesExpediente != null && detallesExpediente.Count > 0 && idSessionAgV == detallesExpediente[0].IdSesion)
           {
             ActivarControles(false);
             groupBox1.Visible = false;
@@ -360,12 +360,12 @@ namespace Torbeto.Sim.Interfaz.Inm {
         // boxed int, so a null or other type throws and ends in the catch below.
         if ((m_listaPagosTram.Count != 1) && ((int)row.Cells["ValidadoDataGridViewTextBoxColumn"].Value == 1))
         {
-          DateTime res;
+          DateTime fechaRecibo;
           try
           {
             // The year is right-padded with '0' before parsing, while the month and day are
             // left-padded. For example, month "3" becomes "03" and day "1" becomes "01".
-            if (!DateTime.TryParseExact((row.Cells["AnioReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(4, '0') + row.Cells["MesReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadLeft(2, '0') + row.Cells["DiaReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadLeft(2, '0')), "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out res))
+            if (!DateTime.TryParseExact((row.Cells["AnioReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadRight(4, '0') + row.Cells["MesReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadLeft(2, '0') + row.Cells["DiaReciboDataGridViewTextBoxColumn"].FormattedValue.ToString().PadLeft(2, '0')), "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out fechaRecibo))
             {
               MessageBox.Show("La fecha no es correcta.", "Atención:", MessageBoxButtons.OK,
               MessageBoxIcon.Asterisk);
@@ -378,7 +378,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
             }
             // The parsed date overwrites the bound payment's date before the duplicate check, so
             // that check searches by the date the user entered.
-            pagoConfirmado.Fecha = res.Date;
+            pagoConfirmado.Fecha = fechaRecibo.Date;
 
 
             int existe = Globales.ServicioRemoto.PagosValidaReciboBNDuplicado("", pagoConfirmado.NroRecibo, pagoConfirmado.Fecha, pagoConfirmado.IdTipoPago, true);
@@ -530,14 +530,14 @@ namespace Torbeto.Sim.Interfaz.Inm {
 
             // A payment already stored for this application and type replaces the template amount
             // and fills in the receipt data. NroRecibo must not be null here.
-            Pagos unPgo = Globales.ServicioRemoto.PagosLeer(ctlTramite.Text, plantilla.IdTipoPago);
-            if (unPgo != null)
+            Pagos pagoGuardado = Globales.ServicioRemoto.PagosLeer(ctlTramite.Text, plantilla.IdTipoPago);
+            if (pagoGuardado != null)
             {
-              pago.NumeroTramite = unPgo.NumeroTramite;
-              pago.NroRecibo = unPgo.NroRecibo.ToString().Trim();
-              pago.Fecha = unPgo.Fecha;
-              pago.Importe = unPgo.Importe;
-              pago.CodVerificacion = unPgo.CodVerificacion;
+              pago.NumeroTramite = pagoGuardado.NumeroTramite;
+              pago.NroRecibo = pagoGuardado.NroRecibo.ToString().Trim();
+              pago.Fecha = pagoGuardado.Fecha;
+              pago.Importe = pagoGuardado.Importe;
+              pago.CodVerificacion = pagoGuardado.CodVerificacion;
             }
 
             Exoneracion exoneracion = Globales.ServicioRemoto.ExoneracionLeerPorTramiteTipoPago(ctlTramite.Text, pago.IdTipoPago);
@@ -609,43 +609,43 @@ namespace Torbeto.Sim.Interfaz.Inm {
     {
       try
       {
-        string _val = "";
-        Persona perx = new Persona();
-        perx = Globales.ServicioRemoto.PersonaLeer(persona.IdPersona);
-        List<DocPersona> ddpList = Globales.ServicioRemoto.DocumentoPersonaListarUltimoPas(persona.IdPersona);
-        List<MovMigra> mm = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(persona.IdPersona, 1);
-        if (perx.UltimoPasaporte != null)
+        string numeroPasaporte = "";
+        Persona personaLeida = new Persona();
+        personaLeida = Globales.ServicioRemoto.PersonaLeer(persona.IdPersona);
+        List<DocPersona> listaUltimoPas = Globales.ServicioRemoto.DocumentoPersonaListarUltimoPas(persona.IdPersona);
+        List<MovMigra> movimientos = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(persona.IdPersona, 1);
+        if (personaLeida.UltimoPasaporte != null)
         {
-          _val = perx.UltimoPasaporte;
-          return _val;
+          numeroPasaporte = personaLeida.UltimoPasaporte;
+          return numeroPasaporte;
         }
-        if (perx.IdDocIdentidad == "PAS")
+        if (personaLeida.IdDocIdentidad == "PAS")
         {
-          _val = perx.NumDocIdentidad;
-          return _val;
+          numeroPasaporte = personaLeida.NumDocIdentidad;
+          return numeroPasaporte;
         }
-        foreach (var item in ddpList)
+        foreach (var item in listaUltimoPas)
         {
           if (item.Activo == true)
           {
-            _val = item.Numero;
-            return _val;
+            numeroPasaporte = item.Numero;
+            return numeroPasaporte;
           }
         }
-        if (mm != null && mm.Count > 0)
+        if (movimientos != null && movimientos.Count > 0)
         {
-          if (mm[0].IdDocumento == "PAS")
+          if (movimientos[0].IdDocumento == "PAS")
           {
-            _val = mm[0].NumeroDoc;
-            return _val;
+            numeroPasaporte = movimientos[0].NumeroDoc;
+            return numeroPasaporte;
           }
-          else if (mm[0].IdDocControl == "PAS")
+          else if (movimientos[0].IdDocControl == "PAS")
           {
-            _val = mm[0].NumDocControl;
-            return _val;
+            numeroPasaporte = movimientos[0].NumDocControl;
+            return numeroPasaporte;
           }
         }
-        return _val;
+        return numeroPasaporte;
       }
       catch (Exception ex)
       {
@@ -657,12 +657,12 @@ namespace Torbeto.Sim.Interfaz.Inm {
     private DateTime? FechaInicial()
     {
       DateTime? fecha = null;
-      List<MovMigra> mm = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(m_persona.IdPersona, 1);
+      List<MovMigra> movimientos = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(m_persona.IdPersona, 1);
       // Only the latest movement is used. It counts only if that movement is an entry ("E"), and
       // otherwise null is returned.
-      if (mm.Count > 0 && mm[0].Tipo == "E")
+      if (movimientos.Count > 0 && movimientos[0].Tipo == "E")
       {
-        fecha = mm[0].FechaControl;
+        fecha = movimientos[0].FechaControl;
         return fecha;
       }
 
@@ -674,13 +674,13 @@ namespace Torbeto.Sim.Interfaz.Inm {
       DateTime? fecha = null;
       double estadia = 0.0;
 
-      List<MovMigra> mm = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(m_persona.IdPersona, 1);
-      if (mm.Count > 0 && mm[0].Tipo == "E")
+      List<MovMigra> movimientos = Globales.ServicioRemoto.MovMigraListarPorPersonaTop(m_persona.IdPersona, 1);
+      if (movimientos.Count > 0 && movimientos[0].Tipo == "E")
       {
-        estadia = mm[0].Permanencia;
+        estadia = movimientos[0].Permanencia;
         // For example, a control date of the 1st with 90 days of stay gives the 91st day after,
         // counted from the 1st.
-        fecha = mm[0].FechaControl.AddDays(estadia);
+        fecha = movimientos[0].FechaControl.AddDays(estadia);
         return fecha;
       }
 
