@@ -8,7 +8,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 {
     public partial class FrmLaminaCE : System.Windows.Forms.Form
 	{
-        private System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE> Limp100 = new System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE>();
+        private System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE> listaLaminasBuscadas = new System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE>();
         private System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE> Limp200 = new System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE>();
         private System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE> Limp400 = new System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE>();
         private System.Collections.Generic.List<Torbeto.Sim.Entidad.Persona> lista_persona = new System.Collections.Generic.List<Entidad.Persona>();
@@ -338,12 +338,12 @@ namespace Torbeto.Sim.Interfaz.Inm
             System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE> Limp = new System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE>();
             if (checkBTrA.Checked == true)
             {
-                // Limp100 holds the last search result and is what the annulment button checks
+                // listaLaminasBuscadas holds the last search result and is what the annulment button checks
                 // before allowing an annulment.
-                Limp100 = Globales.ServicioRemoto.LaminaCEListar(txtNTramMod.Text);
-                if (Limp100 != null && Limp100.Count > 0)
+                listaLaminasBuscadas = Globales.ServicioRemoto.LaminaCEListar(txtNTramMod.Text);
+                if (listaLaminasBuscadas != null && listaLaminasBuscadas.Count > 0)
                 {
-                    dGdLaminaCEMod.DataSource = Limp100;
+                    dGdLaminaCEMod.DataSource = listaLaminasBuscadas;
                 }
                 else
                 {
@@ -357,11 +357,11 @@ namespace Torbeto.Sim.Interfaz.Inm
             else if (checkBNCCEA.Checked == true)
             {
                 // Convert.ToInt32 throws if the control number box is not a valid integer.
-                Limp100 = Globales.ServicioRemoto.LaminaCEListNumIndCont(Convert.ToInt32(txtNCCERegMod.Text));
+                listaLaminasBuscadas = Globales.ServicioRemoto.LaminaCEListNumIndCont(Convert.ToInt32(txtNCCERegMod.Text));
                 
-                if (Limp100 != null && Limp100.Count > 0)
+                if (listaLaminasBuscadas != null && listaLaminasBuscadas.Count > 0)
                 {
-                    dGdLaminaCEMod.DataSource = Limp100;
+                    dGdLaminaCEMod.DataSource = listaLaminasBuscadas;
                 }
                 else
                 {
@@ -409,8 +409,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 return;
             }
             // Annulment needs a prior successful search; clearing or switching the search mode
-            // sets Limp100 to null and blocks it.
-            if (Limp100 == null || Limp100.Count == 0)
+            // sets listaLaminasBuscadas to null and blocks it.
+            if (listaLaminasBuscadas == null || listaLaminasBuscadas.Count == 0)
             {
                 MessageBox.Show("No se puede Anular, sino tiene un Nº de Control Indiv. C.E. Registrado", "Mensaje", MessageBoxButtons.OK);
                 return;
@@ -433,20 +433,20 @@ namespace Torbeto.Sim.Interfaz.Inm
                     if (checkBTrA.Checked == true)
                     {
                         dGdLaminaCEMod.DataSource = null;
-                        Limp100 = Globales.ServicioRemoto.LaminaCEListar(txtNTramMod.Text);
+                        listaLaminasBuscadas = Globales.ServicioRemoto.LaminaCEListar(txtNTramMod.Text);
                         // No null check on this result, unlike the control-number branch below.
-                        if (Limp100.Count > 0)
+                        if (listaLaminasBuscadas.Count > 0)
                         {
-                            dGdLaminaCEMod.DataSource = Limp100;
+                            dGdLaminaCEMod.DataSource = listaLaminasBuscadas;
                         }
                     }                        
                     else if (checkBNCCEA.Checked == true)
                     {
                         dGdLaminaCEMod.DataSource = null;
-                        Limp100 = Globales.ServicioRemoto.LaminaCEListNumIndCont(Convert.ToInt32(txtNCCERegMod.Text));
-                        if (Limp100 != null)
+                        listaLaminasBuscadas = Globales.ServicioRemoto.LaminaCEListNumIndCont(Convert.ToInt32(txtNCCERegMod.Text));
+                        if (listaLaminasBuscadas != null)
                         {
-                            dGdLaminaCEMod.DataSource = Limp100;
+                            dGdLaminaCEMod.DataSource = listaLaminasBuscadas;
                         }
                     }
                     txtNCCEModMod.Text = "";
@@ -475,7 +475,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             txtMotivo1.Text = "";
             // Dropping the last result keeps an annulment from acting on a search that is no
             // longer shown.
-            Limp100 = null;
+            listaLaminasBuscadas = null;
         }
 
         private void cmdSalir22_Click(object sender, System.EventArgs e)
@@ -642,7 +642,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 txtNCCERegMod.Text = "";
                 dGdLaminaCEMod.DataSource = null;
                 txtNTramMod.Focus();
-                Limp100 = null;
+                listaLaminasBuscadas = null;
                 txtNCCEModMod.Text = "";
                 txtMotivo1.Text = "";
             }            
@@ -660,7 +660,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 txtNCCERegMod.Text = "";
                 dGdLaminaCEMod.DataSource = null;
                 txtNCCERegMod.Focus();
-                Limp100 = null;
+                listaLaminasBuscadas = null;
                 txtNCCEModMod.Text = ""; 
                 txtMotivo1.Text = "";
             }
