@@ -75,9 +75,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             if ((txtNumTra1.Text != "") && (ctlNroControlCE1.Text != "") && (ctlNSerieR.Text != ""))
             {
                 Torbeto.Sim.Entidad.LaminaCE item = new Torbeto.Sim.Entidad.LaminaCE();
-                Torbeto.Sim.Entidad.LaminaCE Limp300 = new Torbeto.Sim.Entidad.LaminaCE();
-                Torbeto.Sim.Entidad.LaminaCE item123 = new Torbeto.Sim.Entidad.LaminaCE();
-                System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE> Limp = new System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE>();
+                Torbeto.Sim.Entidad.LaminaCE laminaMismoControl = new Torbeto.Sim.Entidad.LaminaCE();
+                Torbeto.Sim.Entidad.LaminaCE laminaTramite = new Torbeto.Sim.Entidad.LaminaCE();
+                System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE> listaLaminas = new System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE>();
                 Torbeto.Sim.Entidad.Tramite cTramite = new Torbeto.Sim.Entidad.Tramite();
                 System.Collections.Generic.List<Torbeto.Sim.Entidad.ImpresionRce> lImpRce = new System.Collections.Generic.List <Torbeto.Sim.Entidad.ImpresionRce>();
 
@@ -117,22 +117,22 @@ namespace Torbeto.Sim.Interfaz.Inm
                #region Valida que No se pueda registrar el Nro Cont Individual Duplicado.
                 // Looks up the typed control number first so that a number already tied to any
                 // procedure is refused before the save.
-                Limp300 = Globales.ServicioRemoto.LaminaCELeer(this.ctlNroControlCE1.Text);
-                if (Limp300 != null)
+                laminaMismoControl = Globales.ServicioRemoto.LaminaCELeer(this.ctlNroControlCE1.Text);
+                if (laminaMismoControl != null)
                 {
                     // Compares the stored number, turned into text, with the raw box text, so a
                     // leading zero or surrounding spaces in the box would make the texts differ
                     // and let the save go ahead.
-                    if (Convert.ToString(Limp300.sNumContIndivCE) == this.ctlNroControlCE1.Text)
+                    if (Convert.ToString(laminaMismoControl.sNumContIndivCE) == this.ctlNroControlCE1.Text)
                     {
-                        MessageBox.Show("El Nº de Control Individual del C.E. '" + Limp300.sNumContIndivCE + "' ya está registrado con el Nº de trámite " + Limp300.sNumeroTramite, "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        MessageBox.Show("El Nº de Control Individual del C.E. '" + laminaMismoControl.sNumContIndivCE + "' ya está registrado con el Nº de trámite " + laminaMismoControl.sNumeroTramite, "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         ctlNroControlCE1.Focus();
                         return; 
                     }
                 }
                 #endregion
 
-                item123 = Globales.ServicioRemoto.LaminaCELeerTramite(txtNumTra1.Text);
+                laminaTramite = Globales.ServicioRemoto.LaminaCELeerTramite(txtNumTra1.Text);
                 // A failed print must always carry an observation explaining it.
                 if(checkMalImpCE.Checked)
                     if (ObservacionesR.Text == "")
@@ -176,8 +176,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 MessageBox.Show("LOS DATOS HAN SIDO REGISTRADOS CORRECTAMENTE ", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 // Reloads every record for the procedure, so the grid shows earlier entries as
                 // well as the new one.
-                Limp = Globales.ServicioRemoto.LaminaCEListar(txtNumTra1.Text);
-                dGdLaminaCEReg.DataSource = Limp;
+                listaLaminas = Globales.ServicioRemoto.LaminaCEListar(txtNumTra1.Text);
+                dGdLaminaCEReg.DataSource = listaLaminas;
 
                 //Limpiando los datos del Formulario
                 txtNumTra1.Text = "";
