@@ -9,7 +9,7 @@ namespace Torbeto.Sim.Interfaz.Inm
     public partial class FrmLaminaCE : System.Windows.Forms.Form
 	{
         private System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE> listaLaminasBuscadas = new System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE>();
-        private System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE> Limp200 = new System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE>();
+        private System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE> listaLaminasReporte = new System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE>();
         private System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE> Limp400 = new System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE>();
         private System.Collections.Generic.List<Torbeto.Sim.Entidad.Persona> lista_persona = new System.Collections.Generic.List<Entidad.Persona>();
         private System.Collections.Generic.List<Torbeto.Sim.Entidad.DocumentoOficial> col_Informe = new System.Collections.Generic.List<Entidad.DocumentoOficial>();
@@ -506,7 +506,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void ListarExp()
         {
 
-            Limp200 = null;
+            listaLaminasReporte = null;
             DateTime fechaINI;
 
             int CantCEMal;
@@ -518,20 +518,20 @@ namespace Torbeto.Sim.Interfaz.Inm
             // The query window runs from the day before the selected date to the day after, so
             // records from up to three calendar days can be counted, depending on how the service
             // treats its bounds. Example: selecting the 10th asks for the 9th through the 11th.
-            Limp200 = Globales.ServicioRemoto.LaminaCEListarxDias(((System.DateTime)this.ctlHasta.Value).AddDays(-1).Date, ((System.DateTime)this.ctlHasta.Value).AddDays(1).Date);
-             dGdLaminaCERep.DataSource = Limp200;
+            listaLaminasReporte = Globales.ServicioRemoto.LaminaCEListarxDias(((System.DateTime)this.ctlHasta.Value).AddDays(-1).Date, ((System.DateTime)this.ctlHasta.Value).AddDays(1).Date);
+             dGdLaminaCERep.DataSource = listaLaminasReporte;
 
-            if (Limp200 == null || Limp200.Count == 0)
+            if (listaLaminasReporte == null || listaLaminasReporte.Count == 0)
             {
                 MessageBox.Show("No existe datos registrados con la Fecha: " + fechaINI.ToShortDateString() + ".", "Información", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                if (Limp200 == null)
-                    Limp200 = new System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE>();
+                if (listaLaminasReporte == null)
+                    listaLaminasReporte = new System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE>();
             }
             #region VERIFICA LAS CE FALLIDAS
             CantCEMal = 0;
             // When the service returns null or an empty list, the message above is shown and all
             // three totals come out as zero.
-            foreach (Torbeto.Sim.Entidad.LaminaCE x in Limp200)
+            foreach (Torbeto.Sim.Entidad.LaminaCE x in listaLaminasReporte)
             {
                 if (x.bCEImpFallida == true)
                 {
@@ -540,8 +540,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             this.txtCantCEMal.Text = Convert.ToString(CantCEMal);
             // Every record in the window counts as printed, whether or not it was marked failed.
-            this.txtCEImp.Text = Convert.ToString(Limp200.Count);
-            CEImp = Limp200.Count;
+            this.txtCEImp.Text = Convert.ToString(listaLaminasReporte.Count);
+            CEImp = listaLaminasReporte.Count;
             // Delivered equals all listed records minus the failed ones. Example: 12 records with
             // 3 marked failed gives 9 delivered.
             CEMalEntreg = CEImp - CantCEMal;
@@ -552,7 +552,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         private void button2_Click(object sender, System.EventArgs e)
         {
             dGdLaminaCERep.DataSource = null;
-            Limp200 = null;
+            listaLaminasReporte = null;
             txtCantCEMal.Text = ""; ;
             txtCEEntreg.Text = "";
             txtCEImp.Text = "";
