@@ -511,10 +511,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             int CantCEMal;
             int CEImp;
-            int CEMalEntreg;
+            int CantCEEntreg;
 
-            DateTime A = ctlHasta.Value.Date;
-            fechaINI = A.Date;
+            DateTime fechaSeleccionada = ctlHasta.Value.Date;
+            fechaINI = fechaSeleccionada.Date;
             // The query window runs from the day before the selected date to the day after, so
             // records from up to three calendar days can be counted, depending on how the service
             // treats its bounds. Example: selecting the 10th asks for the 9th through the 11th.
@@ -531,9 +531,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             CantCEMal = 0;
             // When the service returns null or an empty list, the message above is shown and all
             // three totals come out as zero.
-            foreach (Torbeto.Sim.Entidad.LaminaCE x in listaLaminasReporte)
+            foreach (Torbeto.Sim.Entidad.LaminaCE lamina in listaLaminasReporte)
             {
-                if (x.bCEImpFallida == true)
+                if (lamina.bCEImpFallida == true)
                 {
                     CantCEMal = CantCEMal + 1;
                 }
@@ -544,8 +544,8 @@ namespace Torbeto.Sim.Interfaz.Inm
             CEImp = listaLaminasReporte.Count;
             // Delivered equals all listed records minus the failed ones. Example: 12 records with
             // 3 marked failed gives 9 delivered.
-            CEMalEntreg = CEImp - CantCEMal;
-            this.txtCEEntreg.Text = Convert.ToString(CEMalEntreg);
+            CantCEEntreg = CEImp - CantCEMal;
+            this.txtCEEntreg.Text = Convert.ToString(CantCEEntreg);
             #endregion
         }
 
@@ -568,7 +568,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {            
            
              
-            System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE> Limpr = new System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE>();
+            System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE> listaLaminas = new System.Collections.Generic.List<Torbeto.Sim.Entidad.LaminaCE>();
             System.Collections.Generic.List<Torbeto.Sim.Entidad.Persona> lPerContulta = new System.Collections.Generic.List<Torbeto.Sim.Entidad.Persona>();
             Torbeto.Sim.Entidad.CalidadMigratoria cCalidadMigra = new Torbeto.Sim.Entidad.CalidadMigratoria();
             System.Collections.Generic.List<Torbeto.Sim.Entidad.CarnetExtranjeria> lCarnet = new System.Collections.Generic.List<Torbeto.Sim.Entidad.CarnetExtranjeria>();
@@ -619,8 +619,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                 lblCalMigNR.Text = Convert.ToString(lPerContulta[0].IdCalidad);
                
                 //-----Verifica parte como Lista
-                Limpr = Globales.ServicioRemoto.LaminaCEListar(txtNumTra1.Text);
-                this.dGdLaminaCEReg.DataSource = Limpr;    
+                listaLaminas = Globales.ServicioRemoto.LaminaCEListar(txtNumTra1.Text);
+                this.dGdLaminaCEReg.DataSource = listaLaminas;    
             }
             else
              {
