@@ -16,7 +16,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         Extranjero me_extranjero;
         private List<TipoPago> m_tipopago;
         private List<TipoPago> coltipopago = new List<TipoPago>();
-        TimeSpan Dias2;
+        TimeSpan excesoPermanencia;
 
         private PagoTramitePlantilla m_pagotramiteplantilla;
 
@@ -35,7 +35,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             InitializeComponent();
             m_tramiteinm = tramiteinm;
-            // This fills ctlTP2 before Load, so dd and the report can read its SelectedItem. It
+            // This fills ctlTP2 before Load, so CargarImporteOrdenExistente and the report can read its SelectedItem. It
             // needs tramiteinm, so this constructor is the one that populates the payment list.
             ctlistar();
 
@@ -65,7 +65,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void FrmOrdenCobranza_Load(object sender, System.EventArgs e)
         {
-            // DOLARES is preselected before loading, and dd replaces it when a stored order
+            // DOLARES is preselected before loading, and CargarImporteOrdenExistente replaces it when a stored order
             // exists.
             ctlTipoMoneda.SelectedIndex = 0;
 
@@ -120,7 +120,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 ctlTramite.Text = m_tramiteinm.NumeroTramite;
                 ctlMotivo.Text = m_tramiteinm.DescTipoTramite;
-                vv();
+                CalcularImporteDiasExceso();
             }
             else
             {
@@ -153,18 +153,18 @@ namespace Torbeto.Sim.Interfaz.Inm
                   //llenar extranjero
                 me_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);
                 // This must be filled before CargarDatos. Setting ctlFechaOrden there fires
-                // TextChanged, which runs vv, and vv reads this stay date.
+                // TextChanged, which runs CalcularImporteDiasExceso, and CalcularImporteDiasExceso reads this stay date.
                 ctlfechPerma.Text = Convert.ToString(me_extranjero.FechaEstadia);
                        
                 //lleno TipoPago de la clase
                 m_tipopago = new List<TipoPago>(Globales.TipoPagoMaestro.Values);
 
-                // The order of these steps matters. CargarDatos computes a fresh amount, dd
-                // overrides it from a stored order, and hh then shows the stored importe and locks
+                // The order of these steps matters. CargarDatos computes a fresh amount, CargarImporteOrdenExistente
+                // overrides it from a stored order, and MostrarOrdenExistente then shows the stored importe and locks
                 // the form.
                 CargarDatos();
 
-                dd();
+                CargarImporteOrdenExistente();
 
 
                 #region TIPOPAGO
@@ -189,7 +189,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 #endregion
 
 
-                hh();
+                MostrarOrdenExistente();
 
             }
             else
@@ -209,7 +209,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         }
 
-        void hh()
+        void MostrarOrdenExistente()
         {
 
             #region ORDENCOBRANZA
@@ -251,13 +251,13 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (Convert.ToString(((TipoPago)ctlCodTipoPago.SelectedItem).IdTipoPago) == "M001"
                 || Convert.ToString(((TipoPago)ctlCodTipoPago.SelectedItem).IdTipoPago) == "1856")
             {
-                DateTime fechapermanencia1;
+                DateTime fechaOrden;
                 DateTime fechapermanencia;
-                fechapermanencia1 = Convert.ToDateTime(ctlFechaOrden.Text);
+                fechaOrden = Convert.ToDateTime(ctlFechaOrden.Text);
                 fechapermanencia = ctlfechPerma.Text == "  /  /" ? DateTime.Now : Convert.ToDateTime(ctlfechPerma.Text);
 
-                Dias2 = fechapermanencia1.Subtract(fechapermanencia);
-                int dias = Convert.ToInt32(Dias2.TotalDays);
+                excesoPermanencia = fechaOrden.Subtract(fechapermanencia);
+                int dias = Convert.ToInt32(excesoPermanencia.TotalDays);
 
                 if (dias >= 0)
                 {
@@ -273,7 +273,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         }
 
-        void dd()
+        void CargarImporteOrdenExistente()
         {
 
             #region ORDENCOBRANZA
@@ -290,12 +290,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // from the stored Importe.
                 if (m_ordencobranza.IdTipoPago == "1856")
                 {
-                    DateTime fechapermanencia1;
+                    DateTime fechaOrden;
                     DateTime fechapermanencia;
-                    fechapermanencia1 = Convert.ToDateTime(ctlFechaOrden.Text);
+                    fechaOrden = Convert.ToDateTime(ctlFechaOrden.Text);
                     fechapermanencia = ctlfechPerma.Text == "  /  /" ? DateTime.Now : Convert.ToDateTime(ctlfechPerma.Text);
-                    Dias2 = fechapermanencia1.Subtract(fechapermanencia);
-                    int dias = Convert.ToInt32(Dias2.TotalDays);
+                    excesoPermanencia = fechaOrden.Subtract(fechapermanencia);
+                    int dias = Convert.ToInt32(excesoPermanencia.TotalDays);
 
                     // Stored currency 3 maps to index 0 (DOLARES) and 2 maps to index 1 (SOLES).
                     // This is the reverse of the mapping in cmdGrabar_Click.
@@ -449,7 +449,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             MessageBox.Show("Orden Cobranza " + m_ordencobranza.NumeroOrden + ".", "Mensaje: ", MessageBoxButtons.OK, MessageBoxIcon.Information);
             // After saving, the amount and type are frozen and printing is enabled. This mirrors
-            // how hh shows an existing order.
+            // how MostrarOrdenExistente shows an existing order.
             cmdGrabar.Enabled = false;
             ctlImporte.Enabled = false;
             ctlCodTipoPago.Enabled = false;
@@ -501,7 +501,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // 1856 recomputes the amount from the dates.
             if (ctlTP2.SelectedValue.ToString() == "1856")
             {
-                vv();
+                CalcularImporteDiasExceso();
             }
             else if (ctlTP2.SelectedValue.ToString() == "5558" || ctlTP2.SelectedValue.ToString() == "5556")
             {
@@ -515,20 +515,20 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
         }
 
-        void vv()
+        void CalcularImporteDiasExceso()
         {
-            DateTime fechapermanencia1;
+            DateTime fechaOrden;
             DateTime fechapermanencia;
-            fechapermanencia1 = Convert.ToDateTime(ctlFechaOrden.Text);
+            fechaOrden = Convert.ToDateTime(ctlFechaOrden.Text);
             // An empty stay date shows as the bare mask literal. In that case the current local
             // time stands in, so the amount becomes the days between now and the order date.
             fechapermanencia = ctlfechPerma.Text == "  /  /" ? DateTime.Now : Convert.ToDateTime(ctlfechPerma.Text);
 
-            Dias2 = fechapermanencia1.Subtract(fechapermanencia);
+            excesoPermanencia = fechaOrden.Subtract(fechapermanencia);
             // Convert.ToInt32 rounds the fractional day count to the nearest whole number, with
             // halves going to the even number. For example, 4.5 becomes 4 and 5.5 becomes 6. An
             // order dated 15/03 against a stay ending 10/03 gives 5, which becomes the amount.
-            int dias = Convert.ToInt32(Dias2.TotalDays);
+            int dias = Convert.ToInt32(excesoPermanencia.TotalDays);
 
             // A negative count means the order date falls before the end of the permitted stay.
             // The amount keeps its previous text and the field is locked.
@@ -547,12 +547,12 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             try
             {
-                // This parse throws on a half-typed date, and the catch below absorbs it. So vv
+                // This parse throws on a half-typed date, and the catch below absorbs it. So CalcularImporteDiasExceso
                 // only runs once the whole date parses in the current culture.
                 Convert.ToDateTime(ctlFechaOrden.Text);
                 if (ctlFechaOrden.Text != "  /  /")
                 {
-                    vv();
+                    CalcularImporteDiasExceso();
                 }
             }
             catch (Exception)
