@@ -14,8 +14,8 @@ namespace Torbeto.Sim.Interfaz.Inm
         
         private List<AuditoriaOpe> m_ListAuditoria;
 
-        private string v_fecha1;
-        private string v_fecha2;
+        private string fechaVencAnterior;
+        private string fechaVencModificado;
 
         /// <summary>
         /// This constructor leaves the procedure unset, so Load shows the invalid-file message and
@@ -63,8 +63,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 foreach (AuditoriaOpe auditoria in m_ListAuditoria)
                 {
-                    v_fecha1 = auditoria.DataAuditar.Substring(0, auditoria.DataAuditar.IndexOf(""));
-                    v_fecha2 = auditoria.DataAuditar.IndexOf(",Actual=") >= 0 ? auditoria.DataAuditar.Substring(auditoria.DataAuditar.IndexOf(",Actual=") + ",Actual=".Length) : null;
+                    fechaVencAnterior = auditoria.DataAuditar.Substring(0, auditoria.DataAuditar.IndexOf(""));
+                    fechaVencModificado = auditoria.DataAuditar.IndexOf(",Actual=") >= 0 ? auditoria.DataAuditar.Substring(auditoria.DataAuditar.IndexOf(",Actual=") + ",Actual=".Length) : null;
 
                     // Taken before Add. Users cannot add rows, so there is no trailing new-row
                     // placeholder, and the count before Add equals the index of the new row.
@@ -74,13 +74,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // Column2, Column4. So cell 1 is the hidden previous-expiry column and cell 2
                     // the modified-expiry column.
                     gridAuditoria.Rows[row].Cells[0].Value = auditoria.FechaHora;
-                    if (v_fecha1 != null)
-                        gridAuditoria.Rows[row].Cells[1].Value = v_fecha1;
+                    if (fechaVencAnterior != null)
+                        gridAuditoria.Rows[row].Cells[1].Value = fechaVencAnterior;
                     else
                         gridAuditoria.Rows[row].Cells[1].Value = "";
 
-                    if (v_fecha2 != null)
-                        gridAuditoria.Rows[row].Cells[2].Value = v_fecha2;
+                    if (fechaVencModificado != null)
+                        gridAuditoria.Rows[row].Cells[2].Value = fechaVencModificado;
                     else
                         gridAuditoria.Rows[row].Cells[2].Value = "";
                     gridAuditoria.Rows[row].Cells[3].Value = auditoria.Referencia;
