@@ -15,10 +15,10 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
         public delegate void CargaEtapasAprobar(object sender, TramiteInm tramiteInm, EtapaTramiteInm etapaActual, int tipoTramite, ref bool Cancelar);
         public delegate void DatosTramiteInm(object sender, TramiteInm tramiteInm);
         public delegate void ValidarPagosRegistrados(object sender, TramiteInm tramiteInm, ref bool Cancelar);
-        private CargaEtapasRegistrar sf, sh;
-        private CargaEtapasAprobar sg, si;
-        private DatosTramiteInm sj;
-        private ValidarPagosRegistrados sk;
+        private CargaEtapasRegistrar m_etapasRegistrar, m_etapasRegistro;
+        private CargaEtapasAprobar m_etapasAprobar, m_etapasAprobo;
+        private DatosTramiteInm m_tramiteInmDatos;
+        private ValidarPagosRegistrados m_validarPagos;
 
         #region Defincion variables globales
 
@@ -229,44 +229,44 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
             // Synchronized on an instance accessor locks the control itself, so concurrent
             // subscribe and unsubscribe calls on this control are serialized.
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { sf += value; }
+            add { m_etapasRegistrar += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { sf -= value; }
+            remove { m_etapasRegistrar -= value; }
         }
         public event CargaEtapasAprobar EtapasAprobar
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { sg += value; }
+            add { m_etapasAprobar += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { sg -= value; }
+            remove { m_etapasAprobar -= value; }
         }
         public event CargaEtapasRegistrar EtapasRegistro
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { sh += value; }
+            add { m_etapasRegistro += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { sh -= value; }
+            remove { m_etapasRegistro -= value; }
         }
         public event CargaEtapasAprobar EtapasAprobo
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { si += value; }
+            add { m_etapasAprobo += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { si -= value; }
+            remove { m_etapasAprobo -= value; }
         }
         public event DatosTramiteInm TramiteInmDatos
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { sj += value; }
+            add { m_tramiteInmDatos += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { sj -= value; }
+            remove { m_tramiteInmDatos -= value; }
         }
         public event ValidarPagosRegistrados ValidarPagos
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { sk += value; }
+            add { m_validarPagos += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { sk -= value; }
+            remove { m_validarPagos -= value; }
         }
 
 
@@ -276,22 +276,22 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
         /// </summary>
         protected virtual void OnEtapasRegistrar(TramiteInm tramiteInm, EtapaTramiteInm etapaActual, int tipoTramite, ref bool Cancelar)
         {
-            if (sf != null) sf(this, tramiteInm, etapaActual, tipoTramite, ref Cancelar);
+            if (m_etapasRegistrar != null) m_etapasRegistrar(this, tramiteInm, etapaActual, tipoTramite, ref Cancelar);
         }
 
         protected virtual void OnEtapasAprobar(TramiteInm tramiteInm, EtapaTramiteInm etapaActual, int tipoTramite, ref bool Cancelar)
         {
-            if (sg != null) sg(this, tramiteInm, etapaActual, tipoTramite, ref Cancelar);
+            if (m_etapasAprobar != null) m_etapasAprobar(this, tramiteInm, etapaActual, tipoTramite, ref Cancelar);
         }
 
         protected virtual void OnEtapasRegistro(TramiteInm tramiteInm, EtapaTramiteInm etapaActual, int tipoTramite, ref bool Cancelar)
         {
-            if (sh != null) sh(this, tramiteInm, etapaActual, tipoTramite, ref Cancelar);
+            if (m_etapasRegistro != null) m_etapasRegistro(this, tramiteInm, etapaActual, tipoTramite, ref Cancelar);
         }
 
         protected virtual void OnEtapasAprobo(TramiteInm tramiteInm, EtapaTramiteInm etapaActual, int tipoTramite, ref bool Cancelar)
         {
-            if (si != null) si(this, tramiteInm, etapaActual, tipoTramite, ref Cancelar);
+            if (m_etapasAprobo != null) m_etapasAprobo(this, tramiteInm, etapaActual, tipoTramite, ref Cancelar);
         }
 
         /// <summary>
@@ -300,14 +300,14 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
         /// </summary>
         protected virtual void OnValidarPagos(TramiteInm tramiteInm, ref bool Cancelar)
         {
-            if (sk != null) sk(this, tramiteInm, ref Cancelar);
+            if (m_validarPagos != null) m_validarPagos(this, tramiteInm, ref Cancelar);
         }
         /// <summary>
         /// Notifies the host with the case data. Nothing is raised when no handler is attached.
         /// </summary>
         protected virtual void OnTramiteInm(TramiteInm tramiteInm)
         {
-            if (sj != null) sj(this, tramiteInm);
+            if (m_tramiteInmDatos != null) m_tramiteInmDatos(this, tramiteInm);
         }
 
         #endregion
