@@ -726,9 +726,9 @@ namespace componente_suprema
                     }
                     else if (slapType == RSHelper.TWO_LOOSE_FINGERS)
                     {
-                        // Every unknown loose finger gets the same id: 6, or 1 when 6 is marked
-                        // missing.
-                        if (_missingFingers.Contains(6))
+                        // An unknown loose finger gets 6, or 1 when 6 is marked missing or was
+                        // already given to the other finger.
+                        if (_missingFingers.Contains(6) || acquiredImages.Exists(image => image.FingerId == 6))
                         {
                             rsSlapInfoArrary.RSSlapInfoA[i].fingerType = 1;
                         }
