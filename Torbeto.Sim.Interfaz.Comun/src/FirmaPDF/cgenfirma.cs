@@ -9,7 +9,7 @@ namespace Torbeto.Sim.Interfaz.Comun.FirmaPDF
 {
 	public class cgenfirma
 	{     
-        private string CERT_PASSW = "firmante";  
+        private string CERT_PASSW = Properties.Settings.Default.FirmaCertificadoPin;  
         #region VariablesPDF
         private string xsistema = "Sistema Automatizado";	
         public string xDescripcion;
@@ -36,7 +36,7 @@ namespace Torbeto.Sim.Interfaz.Comun.FirmaPDF
             // ToArray returns only the written bytes, while GetBuffer may include unused capacity.
             yyy = test.ToArray();
             byte[] ddd;
-            ddd = firma_p12("", "demo", yyy, "");
+            ddd = firma_p12("", Properties.Settings.Default.FirmaCertificadoPin, yyy, "");
 
             //AQUI SE GUARDA EL PDF
             //-------------------

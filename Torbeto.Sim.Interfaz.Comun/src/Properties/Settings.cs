@@ -1,9 +1,10 @@
 namespace Torbeto.Sim.Interfaz.Comun.Properties {
 
     /// <summary>
-    /// Addresses of the web services and the mail server the common screens call. The program's .config
-    /// (applicationSettings, section Torbeto.Sim.Interfaz.Comun.Properties.Settings) can point
-    /// them elsewhere; by default they are on this machine.
+    /// Addresses of the web services and the mail server the common screens call, and the PIN of the
+    /// system's signing certificate. The program's .config
+    /// (applicationSettings, section Torbeto.Sim.Interfaz.Comun.Properties.Settings) can set
+    /// them; by default the services are on this machine.
     /// </summary>
     internal sealed class Settings : System.Configuration.ApplicationSettingsBase {
 
@@ -24,6 +25,12 @@ namespace Torbeto.Sim.Interfaz.Comun.Properties {
         [System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
         public string ServidorCorreo {
             get { return ((string)(this["ServidorCorreo"])); }
+        }
+
+        [System.Configuration.ApplicationScopedSettingAttribute()]
+        [System.Configuration.DefaultSettingValueAttribute("demo")]
+        public string FirmaCertificadoPin {
+            get { return ((string)(this["FirmaCertificadoPin"])); }
         }
     }
 }
