@@ -1178,17 +1178,18 @@ namespace Torbeto.Sim.Interfaz.Inm
                                     }
                                 }
                             }
-                            //Para envio masivo de correos
-                            if (contador > 0 && sTramitesGrupalesTodo != "")
-                            {
-                                // The group is registered under the full "_"-joined list of every
-                                // ticked file, not only the files processed so far.
-                                int reginsertado = Globales.ServicioRemoto.RegistroTramiteGrupoNotificacion(55, sTramitesGrupalesTodo);
-                                Globales.ServicioRemoto.RegistroTramiteNotificacionesPorLote(reginsertado, "55_A");
-                                sTramitesGrupalesTodo = "";
-                            }
-                            contador = 0;
                         }
+                        //Para envio masivo de correos
+                        if (contador > 0 && sTramitesGrupalesTodo != "")
+                        {
+                            // Registered once the loop is done, under the full "_"-joined list of
+                            // every ticked file. A run stopped by No or an unsigned letter returns
+                            // before this and registers no group.
+                            int reginsertado = Globales.ServicioRemoto.RegistroTramiteGrupoNotificacion(55, sTramitesGrupalesTodo);
+                            Globales.ServicioRemoto.RegistroTramiteNotificacionesPorLote(reginsertado, "55_A");
+                            sTramitesGrupalesTodo = "";
+                        }
+                        contador = 0;
 
                         // Shown after the loop whatever the count, including when a break stopped
                         // it early.
