@@ -564,6 +564,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UT.TabIndex = 0;
             this.UT.TipoTramite = TipoTramiteIMN.PRO_HUMA_MRE;
             this.UT.TramiteInm = null;
+            this.UT.EtapasAprobar += new Torbeto.Sim.Interfaz.Inm.UserTramite.CargaEtapasAprobar(this.UT_EtapasAprobar);
+            this.UT.EtapasRegistrar += new Torbeto.Sim.Interfaz.Inm.UserTramite.CargaEtapasRegistrar(this.UT_EtapasRegistrar);
+            this.UT.LimpiarControles += new Torbeto.Sim.Interfaz.Inm.UserTramite.LimpiarControlesDelegate(this.UT_LimpiarControles);
+            this.UT.TramiteCargado += new Torbeto.Sim.Interfaz.Inm.UserTramite.TramiteInmDelegate(this.UT_TramiteCargado);
             // 
             // tabPage2
             // 

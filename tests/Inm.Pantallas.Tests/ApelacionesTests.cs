@@ -119,6 +119,23 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void ProrrogaHumanitaria_AbiertaSinNumero_CargaElTramiteElegidoEnLaBusqueda()
+        {
+            string carne = null;
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (FrmHumanitariaProrroga frm = new FrmHumanitariaProrroga())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    carne = Pantalla.Control<Control>(frm, "lblNroCE").Text;
+                }
+            }, DialogResult.No, Pantalla.BuscarTramite("LM240902004"));
+            Assert.Equal("000456789", carne);
+        }
+
+        [Fact]
         public void ProrrogaHumanitaria_AbiertaDesdeElExpediente_GrabaLaProrrogaConElCarneDelBeneficiario()
         {
             string carne = null;
