@@ -258,9 +258,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             // whole last day are reached. For example, a range of 01/03 to 05/03 queries from
             // 01/03 up to 06/03.
             this.m_ListaDocumentoOficial = new List<DocumentoOficial>(Globales.ServicioRemoto.DocumentoOficialListarPorDependenciaTipo(Globales.DependenciaConfigurada, "RDI", ctlFecIni.Value.Date, ctlFecFin.Value.Date.AddDays(1)));
-            if (this.m_ListaDocumentoOficial == null)
+            if (this.m_ListaDocumentoOficial.Count == 0)
                 this.m_ListaDocumentoOficial = new List<DocumentoOficial>(Globales.ServicioRemoto.DocumentoOficialListarPorDependenciaTipo(Globales.DependenciaConfigurada, "RIN", ctlFecIni.Value.Date, ctlFecFin.Value.AddDays(1)));
-            if (m_ListaDocumentoOficial == null)
+            if (m_ListaDocumentoOficial.Count == 0)
                 m_ListaDocumentoOficial = new List<DocumentoOficial>(Globales.ServicioRemoto.DocumentoOficialListarPorDependenciaTipo(Globales.DependenciaConfigurada, "RGE", ctlFecIni.Value.Date, ctlFecFin.Value.AddDays(1)));
 
             this.DocumentosOficialesbindingSource.DataSource = this.m_ListaDocumentoOficial;

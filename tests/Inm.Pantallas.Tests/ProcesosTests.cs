@@ -82,6 +82,29 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void ListaRD_PeriodoSinRDI_ListaLasResolucionesRIN()
+        {
+            int filas = -1;
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // A resolution of type RIN in a fortnight that has no RDI.
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                    SimServer.Servidor.Datos.Filas.Add(new DocumentoOficial { IdDocOficial = "000709", Ano = "2024", IdDependencia = "27", NumeroTramite = "LM240000701",
+                        IdDocumento = "RIN", NumeroDoc = "000709-2024-IN", FechaEmision = new DateTime(2024, 9, 10, 10, 0, 0), Activo = true });
+                using (Form frm = Abrir("FrmListaResolucionDirectoral"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Control<DateTimePicker>(frm, "ctlFecIni").Value = new DateTime(2024, 9, 1);
+                    Control<DateTimePicker>(frm, "ctlFecFin").Value = new DateTime(2024, 9, 15);
+                    filas = Control<DataGridView>(frm, "ctlTabla").Rows.Count;
+                }
+            });
+            Assert.Equal(1, filas);
+        }
+
+        [Fact]
         public void Documentos_ListaRDImprimeLaDelPeriodo_YLaCedulaDeNotificacionSeRegistraYApruebaElTramite()
         {
             TramiteInm tramite = null;
