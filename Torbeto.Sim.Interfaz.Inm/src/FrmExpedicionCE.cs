@@ -102,6 +102,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                 }
             }
+            // A search closed without choosing a case leaves nothing to read below.
+            if (UT.TramiteInm == null) return;
             String estadoObs = "";
             // The notification label stays red when the service returns null, empty or "0"; only
             // "1" turns it green with the sent text. Any other value leaves the designer defaults.

@@ -159,6 +159,24 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void ExpedicionCE_SinNumeroYBusquedaCancelada_QuedaAbiertaSinTramite()
+        {
+            bool abierta = false;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (var frm = (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm.FrmExpedicionCE", true)))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    abierta = frm.Visible;
+                }
+            }, dialogo: f => f.DialogResult = DialogResult.Cancel);
+            Assert.True(abierta);
+            Assert.Empty(vistos.Mensajes);
+        }
+
+        [Fact]
         public void VisualizarCedulaNotificacion_GuardaElArchivoDeLaUltimaNotificacionDelTramite()
         {
             string archivo = Path.Combine(Path.GetTempPath(), "cedula-LM240903101.pdf");
