@@ -500,12 +500,12 @@ namespace Torbeto.Sim.Interfaz.Inm
             // default. A user holding all three permissions sees the full screen.
             if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "DIN_DISTRIBUIR_EXP_ALEATORIO", false, true))
             {
-                rbtnManual.Visible = false;
+                rbtnAutomatico.Visible = false;
             }
 
             if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "DIN_DISTRIBUIR_EXP_INDIVIDUAL", false, true))
             {
-                rbtnAutomatico.Visible = false;
+                rbtnManual.Visible = false;
             }
             // Without this permission the whole first tab is disabled, not just hidden.
             if (!Funciones.VerificaPermisoUsuario(Globales.UsuarioActual.IdOperador, "DIN_DISTRIBUIR_EXP_BUSCAR", false, true))

@@ -132,6 +132,28 @@ namespace Inm.Pantallas.Tests
             Assert.Equal(new[] { "Desea registra a REVISOR como revisor ?" }, vistos.Mensajes);
         }
 
+        [Fact]
+        public void DistribuirExpedientes_SinPermisoAleatorio_OcultaSoloElAutomatico()
+        {
+            bool manual = false, automatico = true;
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // ADMIN keeps the individual distribution but is denied the random one.
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                    SimServer.Servidor.Datos.Filas.Add(new OperadorProcedimiento(1, "DIN_DISTRIBUIR_EXP_ALEATORIO") { Denegado = true });
+                using (Form frm = (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm.FrmAsignarUsuariosRevisores", true)))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    manual = Pantalla.Control<RadioButton>(frm, "rbtnManual").Visible;
+                    automatico = Pantalla.Control<RadioButton>(frm, "rbtnAutomatico").Visible;
+                }
+            });
+            Assert.True(manual);
+            Assert.False(automatico);
+        }
+
         /// <summary>A screen's own handler of an event with its own arguments (a Validating's, as leaving the box).</summary>
         static void Invocar(Control control, string manejador, EventArgs argumentos)
         {
