@@ -241,5 +241,26 @@ namespace Inm.Pantallas.Tests
             Assert.Equal("F", etapas.Single().Estado);
             Assert.Equal(new[] { "¿ Desea finalizar la Etapa  RECEPCION DINM ?" }, vistos.Mensajes);
         }
+
+        [Fact]
+        public void RecepcionExpedientes_CodigoDeCalidadNueva_HallaEsaCalidad()
+        {
+            string descripcion = null;
+            Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                using (FrmExpedienteAdmisionInmR2 frm = new FrmExpedienteAdmisionInmR2())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    frm.ctlTipoTramite.Text = "CCE";
+                    Pantalla.Control<Control>(frm, "cmdTipoCalidadSolicVisa").Tag = "R";
+                    // EST is not the first resident status of the list.
+                    Pantalla.Control<Control>(frm, "ctlCodCalmigNueva").Text = "EST";
+                    descripcion = Pantalla.Control<Control>(frm, "ctlCalMigNueva").Text;
+                }
+            }, dialogo: f => ((Button)f.AcceptButton).PerformClick());
+            Assert.Equal("ESTUDIANTE", descripcion);
+        }
     }
 }

@@ -629,7 +629,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                 calidad.FindClasses.Add(new FindClass("IdCalidad", 21, TipoComparacion.Diferente));
                 calidad.FindClasses.Add(new FindClass("IdGrupoCal", "PS", TipoComparacion.Diferente));
                 calidad.FindClasses.Add(new FindClass("Tipo", "N", TipoComparacion.Diferente));
-                calidad.UnionType = TipoUnion.Any;
+                calidad.UnionType = TipoUnion.All;
                 Torbeto.Sim.Entidad.CalidadMigratoria _calidad = colCalidadMigratoria.Find(calidad.Match);
                 if (_calidad != null)
                 {
