@@ -262,5 +262,34 @@ namespace Inm.Pantallas.Tests
             }, dialogo: f => ((Button)f.AcceptButton).PerformClick());
             Assert.Equal("ESTUDIANTE", descripcion);
         }
+
+        [Fact]
+        public void RecepcionExpedientes_ActualizarSinBeneficiario_RegistraElBeneficiario()
+        {
+            System.Collections.Generic.List<DetalleExpediente> detalles = null;
+            Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                using (FrmExpedienteAdmisionInmR2 frm = new FrmExpedienteAdmisionInmR2())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    frm.ctlTipoTramite.Text = "CCE";
+                    typeof(FrmExpedienteAdmisionInmR2).GetField("m_estado", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, "R1");
+                    Pantalla.Control<Control>(frm, "lblCantBen").Text = "0";
+                    frm.ctlNroExpediente.Text = "LM240903101";
+                    frm.ctlApellidoPaterno.Text = "PEREZ";
+                    Pantalla.Control<Control>(frm, "ctlNombres").Text = "CARLOS";
+                    Pantalla.Control<Control>(frm, "ctlSexo").Text = "M";
+                    Pantalla.Control<Control>(frm, "ctlBenFechaNac").Text = "01/02/1990";
+                    Pantalla.Control<Control>(frm, "ctlLugarNacimiento").Text = "COL";
+                    Pantalla.Control<Control>(frm, "ctlCalMig").Tag = 1;
+                    Pantalla.Control<Control>(frm, "ctlNumeroDocumento").Text = "A123";
+                    typeof(FrmExpedienteAdmisionInmR2).GetMethod("GrabarExpediente", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null);
+                }
+                detalles = Globales.ServicioRemoto.DetalleExpedienteListarPorExpediente("LM240903101");
+            }, dialogo: f => ((Button)f.AcceptButton).PerformClick());
+            Assert.Equal("PEREZ CARLOS", detalles.Select(d => d.Paterno + " " + d.Nombre).Single());
+        }
     }
 }

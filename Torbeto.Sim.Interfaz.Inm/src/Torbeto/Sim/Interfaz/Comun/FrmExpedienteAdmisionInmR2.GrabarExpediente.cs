@@ -548,13 +548,20 @@ namespace Torbeto.Sim.Interfaz.Comun
                                                            ctlNumeroDocumento.Text,
                                                            true);
 
-                        // With no beneficiaries the id text becomes empty, and the conversion on
-                        // the next line throws. Otherwise the first stored detail is updated. The
+                        // With no beneficiaries the id text becomes empty and the detail is
+                        // registered as new. Otherwise the first stored detail is updated. The
                         // update sends both the new and the stored version of the detail.
                         ctlIdDetalle.Text = (lblCantBen.Text == "0" ? "" : col_DetExp[0].IdDetalle.ToString());
-                        dexp.IdDetalle = Convert.ToInt32(ctlIdDetalle.Text);
-                        DetalleExpediente dexpa = Globales.ServicioRemoto.DetalleExpedienteLeer(Convert.ToInt32(ctlIdDetalle.Text));
-                        Globales.ServicioRemoto.DetalleExpedienteModificar(dexp, dexpa);
+                        if (ctlIdDetalle.Text == "")
+                        {
+                            Globales.ServicioRemoto.DetalleExpedienteRegistrar(dexp);
+                        }
+                        else
+                        {
+                            dexp.IdDetalle = Convert.ToInt32(ctlIdDetalle.Text);
+                            DetalleExpediente dexpa = Globales.ServicioRemoto.DetalleExpedienteLeer(Convert.ToInt32(ctlIdDetalle.Text));
+                            Globales.ServicioRemoto.DetalleExpedienteModificar(dexp, dexpa);
+                        }
                     }
 
                     m_expediente.Agregado = m_agregado;
