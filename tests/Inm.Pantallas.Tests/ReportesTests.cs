@@ -77,6 +77,21 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void ReporteEtapaTramite_AlCargarLosTiposNoCambiaElMaestroDeTipos()
+        {
+            string antes = null, despues = null;
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                antes = Globales.TipoTramiteMaestro[111].Descripcion;
+                using (Form frm = Abrir("ReportesForm.FrmReporteEtapaTramite"))
+                    frm.Show();
+                despues = Globales.TipoTramiteMaestro[111].Descripcion;
+            });
+            Assert.Equal(antes, despues);
+        }
+
+        [Fact]
         public void VerificacionAntecedentes_LaConsultaHallaLaVerificacionSuReporteLaLlevaYSeObserva()
         {
             string tiempoReal = null;

@@ -662,11 +662,10 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
             colTipoTramite.Find(x => x.IdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE).Descripcion = sDescripcionTMP + " - CPP";
 
             TipoTramite tipoTramite = new TipoTramite();
-            tipoTramite = Globales.TipoTramiteMaestro[111];
+            tipoTramite.IdTipoTramite = 111;
             tipoTramite.Descripcion = sDescripcionTMP + " - CEE";
-            // This object is the shared entry from Globales.TipoTramiteMaestro, so the new
-            // Descripcion and the ToUpper below change it for every other reader of that master.
-            // It also gives the list a second item with IdTipoTramite 111.
+            // A new object, so the shared entry in Globales.TipoTramiteMaestro keeps its
+            // description. It gives the list a second item with IdTipoTramite 111.
             colTipoTramite.Add(tipoTramite);
 
             MemberComparer<TipoTramite> comparerApellidos = new MemberComparer<TipoTramite>();
