@@ -141,10 +141,10 @@ namespace Torbeto.Sim.Interfaz.Inm {
                                 rptInfo.SetParameterValue("sNivelEducativoPais", ParametroSeleccionado.Descripcion);
                             }
                         }
-                        // Each FindClass is added to the same vMatch, so this search runs with
-                        // both the earlier criterion and this one. How several FindClass entries
-                        // combine depends on MemberMatch.Match. The grade lookup below adds a
-                        // third criterion in the same way.
+                        // The same vMatch is reused, so its earlier criterion is cleared first and
+                        // this search matches only this group. The grade lookup below does the
+                        // same.
+                        vMatch.FindClasses.Clear();
                         vMatch.FindClasses.Add(new FindClass("Nombre", "PTP_NIV_EDU_CULM_00", TipoComparacion.Igual));
                         ParametroBuscar = Parametrolista.FindAll(vMatch.Match);
                         if (ParametroBuscar.Count > 0)
@@ -155,6 +155,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
                                 rptInfo.SetParameterValue("sSituacionEducativa", ParametroSeleccionado.Descripcion);
                             }
                         }
+                        vMatch.FindClasses.Clear();
                         vMatch.FindClasses.Add(new FindClass("Nombre", "PTP_GRAD_OBTEN_00", TipoComparacion.Igual));
                         ParametroBuscar = Parametrolista.FindAll(vMatch.Match);
                         if (ParametroBuscar.Count > 0)
