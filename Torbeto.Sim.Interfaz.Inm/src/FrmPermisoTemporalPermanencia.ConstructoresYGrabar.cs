@@ -779,10 +779,6 @@ namespace Torbeto.Sim.Interfaz.Inm
                             CCM.FechaVencimiento = null;
                         }
 
-                        // This overrides the value the switch set, so every new record is
-                        // registered with Permanencia 1.
-                        CCM.Permanencia = 1;
-
                         // The record is registered first and then modified to set PermiTempPerma.
                         // Registration sends the flag at its default, and the second call stores
                         // true.

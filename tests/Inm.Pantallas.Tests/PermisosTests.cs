@@ -153,6 +153,29 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void PermisoTemporalPermanencia_SinCambioGrabado_RegistraLaPermanenciaEscrita()
+        {
+            Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                // The procedure with no status change on record yet: saving registers a new one.
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                    SimServer.Servidor.Datos.Filas.RemoveAll(f => f is CambioCalMig c && c.NumeroTramite == "LM240060005");
+                using (var frm = new FrmPermisoTemporalPermanencia("LM240060005"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Control<Control>(frm, "cmdTipoCalidad").Text = "T";
+                    Control<Control>(frm, "ctlCodCalmigNueva").Text = "PTP";
+                    Control<Control>(frm, "ctlCodCalmigNueva").Tag = 409;
+                    Control<Control>(frm, "ctlTiempoVisa").Text = "2";
+                    Pulsar(frm, "CmdGrabar_Click");
+                }
+            }, DialogResult.OK, f => Pulsar(f, "cmdAceptar_Click"));
+            Assert.Equal(2, Globales.ServicioRemoto.CambioCalMigLeer("LM240060005", false).Permanencia);
+        }
+
+        [Fact]
         public void FichaInterpol_SinNumeroDaSuAviso_YElEstadoGrabadoSeVeAlVolver()
         {
             string estado = null;
