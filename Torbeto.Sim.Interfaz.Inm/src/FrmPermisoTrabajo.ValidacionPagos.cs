@@ -259,7 +259,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
                 // After a failed full date, focus moves to the month cell, where an out-of-range
                 // day is most often fixed, such as 31 in a 30-day month.
-                gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["MesReciboDataGridViewTextBoxColumn"];
+                gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["MesReciboDataGridViewTextBoxColumn"]));
                 gridPagos.Focus();
                 return;
             }
@@ -274,7 +274,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     MessageBox.Show("La fecha no puede ser Anterior al Año 2000.", "Atención:",
                                                        MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
-                    gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["AnioReciboDataGridViewTextBoxColumn"];
+                    gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["AnioReciboDataGridViewTextBoxColumn"]));
                     gridPagos.Focus();
                     return;
                 }
@@ -284,7 +284,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     MessageBox.Show("La fecha no puede ser posterior a la Fecha actual " + ldFecha.Date.ToShortDateString() + ".", "Atención:",
                                                        MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
-                    gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["MesReciboDataGridViewTextBoxColumn"];
+                    gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["MesReciboDataGridViewTextBoxColumn"]));
                     gridPagos.Focus();
                     return;
                 }
