@@ -424,7 +424,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 e.Cancel = true;
                 MessageBox.Show("La fecha no es correcta.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
-                gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["MesReciboDataGridViewTextBoxColumn"];
+                gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["MesReciboDataGridViewTextBoxColumn"]));
                 gridPagos.Focus();
                 return;
             }
@@ -435,7 +435,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 e.Cancel = true;
                 MessageBox.Show("La fecha no puede ser Anterior al Año 2000.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
-                gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["AnioReciboDataGridViewTextBoxColumn"];
+                gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["AnioReciboDataGridViewTextBoxColumn"]));
                 gridPagos.Focus();
                 return;
             }
@@ -446,7 +446,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 e.Cancel = true;
                 MessageBox.Show("La fecha no puede ser posterior a la Fecha actual " + tmpFecha.Date.ToShortDateString() + ".", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
-                gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["MesReciboDataGridViewTextBoxColumn"];
+                gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["MesReciboDataGridViewTextBoxColumn"]));
                 gridPagos.Focus();
                 return;
             }
