@@ -461,7 +461,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                 gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
                 // Focus moves to the month cell because an impossible day, such as 31 in a 30-day
                 // month, is usually fixed there.
-                gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["MesReciboDataGridViewTextBoxColumn"];
+                gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["MesReciboDataGridViewTextBoxColumn"]));
                 gridPagos.Focus();
                 return;
             }
@@ -473,7 +473,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
                 gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
-                gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["AnioReciboDataGridViewTextBoxColumn"];
+                gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["AnioReciboDataGridViewTextBoxColumn"]));
                 gridPagos.Focus();
                 return;
             }
@@ -487,7 +487,7 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
                 gridPagos.CurrentRow.ErrorText = "Fecha de Recibo es inválida";
-                gridPagos.CurrentCell = gridPagos.CurrentRow.Cells["MesReciboDataGridViewTextBoxColumn"];
+                gridPagos.BeginInvoke(new MethodInvoker(() => gridPagos.CurrentCell = gridPagos.Rows[e.RowIndex].Cells["MesReciboDataGridViewTextBoxColumn"]));
                 gridPagos.Focus();
                 return;
             }
