@@ -20,11 +20,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         //CALIDAD MIGRATORIA
         void TramPre1()
         {
-            m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, nTipoSolVisa);
-            m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, nTipoCambioCalMig);
-            m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, nTipoCambioClaseVisa);
             if (m_persona != null)
             {
+                m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, nTipoSolVisa);
+                m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, nTipoCambioCalMig);
+                m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, nTipoCambioClaseVisa);
                 // Each list holds at most the latest procedure of one type, so index 0 is the one
                 // compared. Checks run from all three approved down to a single one, and the first
                 // match picks the procedure.

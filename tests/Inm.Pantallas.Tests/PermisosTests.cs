@@ -310,6 +310,21 @@ namespace Inm.Pantallas.Tests
         }
     
         [Fact]
+        public void PermisoTrabajo_SinPersonaCargada_LaBusquedaDelTramitePrevioNoConsultaNada()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                using (Form frm = Abrir("FrmPermisoTrabajo"))
+                {
+                    frm.Show();
+                    frm.GetType().GetMethod("TramPre1", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null);
+                }
+            });
+            Assert.Empty(vistos.Mensajes);
+        }
+
+        [Fact]
         public void PermisoTrabajo_ReciboConfirmadoYNumeroGenerado_RegistraElTramiteConSuPagoYLoCarga()
         {
             var mostrados = new System.Collections.Generic.List<string>();
