@@ -246,9 +246,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             foreach (var p in processes)
             {
-                // Kills every process whose name contains WINWORD, including Word windows the user
-                // opened outside this screen.
-                if (p.ProcessName.ToUpper().Contains("WINWORD"))
+                // Kills only hidden Word processes (no visible main window), such as the one this
+                // screen starts; Word windows the user opened are left running.
+                if (p.ProcessName.ToUpper().Contains("WINWORD") && p.MainWindowHandle == IntPtr.Zero)
                 {
                     p.Kill();
                 }
