@@ -129,7 +129,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 // length before the bytes are copied into ImagenDocumento.
                 Stream stream = obj_rptCedulaRE.ExportToStream(ExportFormatType.PortableDocFormat);
                 byteArray = new byte[stream.Length];
-                stream.Read(byteArray, 0, Convert.ToInt32(stream.Length - 1));
+                stream.Read(byteArray, 0, Convert.ToInt32(stream.Length));
                 DocumentoRecurso.ImagenDocumento = byteArray;
             }
             else if (estado == System.Int32.Parse(Globales.ParametroMaestro["CDN_SUBS_APEL"]))

@@ -8,7 +8,8 @@
 // The mailbox user of a procedure (ConsultarUsuarioSine) is its person, who holds a mailbox when an e-mail is
 // on record: the user's id is the person's place among the stored foreigners; the sender is the procedure's
 // current operator and the process the notice type asked for. Without procedure or e-mail: no "00". A notice's
-// parts (members Notificacion... of a procedure: text, header, date, body, number, year) come from the same text.
+// parts (members Notificacion... of a procedure: text, header, date, body, number, year) come from the same text;
+// its signer's user and office lines (usuario, gerencia) are left blank.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -112,7 +113,7 @@ namespace SimServer
             Dictionary<string, object> p = Parrafo((numeroTramite ?? "").Trim(), t == null ? "" : t.EstadoActual, "CÉDULA DE NOTIFICACIÓN", "");
             string[] partes = ((string)p["sParrafo"]).Split(new[] { "<p>" }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Replace("</p>", "").Replace("<strong>", "").Replace("</strong>", "")).ToArray();
             return new Dictionary<string, object> { { "textohtml", p["sParrafo"] }, { "cabecera", partes[0] }, { "fecha", partes[1] }, { "cuerpo", partes[2] + "\n" + partes[3] },
-                { "numdoc", p["nNumeroDoc"].ToString() }, { "sano", p["nAnio"].ToString() } };
+                { "numdoc", p["nNumeroDoc"].ToString() }, { "sano", p["nAnio"].ToString() }, { "usuario", "" }, { "gerencia", "" } };
         }
 
         Dictionary<string, object> Parrafo(string numeroTramite, string estado, string documento, string mensaje)

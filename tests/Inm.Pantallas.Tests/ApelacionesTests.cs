@@ -55,6 +55,25 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void Apelacion_DocumentoDeLaCedula_GuardaElPdfExportadoCompleto()
+        {
+            DocumentoRecurso documento = null;
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (FrmApelacion frm = new FrmApelacion(58))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Dejar(frm, "txtNroTramite", "txtNroTramite_Validating", "LM240902001");
+                    documento = frm.generarDocumentoRecurso(22001, new DocumentoOficial(), int.Parse(Globales.ParametroMaestro["CDN_PLAZ_APEL"]));
+                }
+            });
+            // The exported listing ends with its closing brace and newline, as written.
+            Assert.EndsWith("}\n", System.Text.Encoding.UTF8.GetString(documento.ImagenDocumento));
+        }
+
+        [Fact]
         public void PermisoViaje_NumeroEscrito_CargaElTramiteSuBeneficiarioEtapasYPagos()
         {
             Vistos vistos = Pantalla.Ejecutar(() =>
