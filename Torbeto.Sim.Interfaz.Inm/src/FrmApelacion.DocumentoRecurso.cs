@@ -167,7 +167,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 byte[] byteArray = null;
                 Stream stream = obj_rptCedulaRE.ExportToStream(ExportFormatType.PortableDocFormat);
                 byteArray = new byte[stream.Length];
-                stream.Read(byteArray, 0, Convert.ToInt32(stream.Length - 1));
+                stream.Read(byteArray, 0, Convert.ToInt32(stream.Length));
                 DocumentoRecurso.ImagenDocumento = byteArray;
             }
             else if (estado == System.Int32.Parse(Globales.ParametroMaestro["INF_OPE_APEL"]))
@@ -212,7 +212,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 byte[] byteArray = null;
                 Stream stream = obj_rptCedulaRE.ExportToStream(ExportFormatType.PortableDocFormat);
                 byteArray = new byte[stream.Length];
-                stream.Read(byteArray, 0, Convert.ToInt32(stream.Length - 1));
+                stream.Read(byteArray, 0, Convert.ToInt32(stream.Length));
                 DocumentoRecurso.ImagenDocumento = byteArray;
             }
             else if (estado == System.Int32.Parse(Globales.ParametroMaestro["CDN_IPRC_APEL"]))
@@ -245,7 +245,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 byte[] byteArray = null;
                 Stream stream = obj_rptCedulaRE.ExportToStream(ExportFormatType.PortableDocFormat);
                 byteArray = new byte[stream.Length];
-                stream.Read(byteArray, 0, Convert.ToInt32(stream.Length - 1));
+                stream.Read(byteArray, 0, Convert.ToInt32(stream.Length));
                 DocumentoRecurso.ImagenDocumento = byteArray;
             }
             else if (estado == System.Int32.Parse(Globales.ParametroMaestro["CDN_DEST_APEL"]))
@@ -278,7 +278,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 byte[] byteArray = null;
                 Stream stream = obj_rptCedulaRE.ExportToStream(ExportFormatType.PortableDocFormat);
                 byteArray = new byte[stream.Length];
-                stream.Read(byteArray, 0, Convert.ToInt32(stream.Length - 1));
+                stream.Read(byteArray, 0, Convert.ToInt32(stream.Length));
                 DocumentoRecurso.ImagenDocumento = byteArray;
             }
             else if (estado == System.Int32.Parse(Globales.ParametroMaestro["CDN_INFD_APEL"]))
@@ -311,7 +311,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 byte[] byteArray = null;
                 Stream stream = obj_rptCedulaRE.ExportToStream(ExportFormatType.PortableDocFormat);
                 byteArray = new byte[stream.Length];
-                stream.Read(byteArray, 0, Convert.ToInt32(stream.Length - 1));
+                stream.Read(byteArray, 0, Convert.ToInt32(stream.Length));
                 DocumentoRecurso.ImagenDocumento = byteArray;
             }
             else if (estado == System.Int32.Parse(Globales.ParametroMaestro["CDN_NULD_APEL"]))
@@ -344,7 +344,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 byte[] byteArray = null;
                 Stream stream = obj_rptCedulaRE.ExportToStream(ExportFormatType.PortableDocFormat);
                 byteArray = new byte[stream.Length];
-                stream.Read(byteArray, 0, Convert.ToInt32(stream.Length - 1));
+                stream.Read(byteArray, 0, Convert.ToInt32(stream.Length));
                 DocumentoRecurso.ImagenDocumento = byteArray;
             }
             else if (estado == System.Int32.Parse(Globales.ParametroMaestro["CDN_SUST_APEL"]))
@@ -377,7 +377,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 byte[] byteArray = null;
                 Stream stream = obj_rptCedulaRE.ExportToStream(ExportFormatType.PortableDocFormat);
                 byteArray = new byte[stream.Length];
-                stream.Read(byteArray, 0, Convert.ToInt32(stream.Length - 1));
+                stream.Read(byteArray, 0, Convert.ToInt32(stream.Length));
                 DocumentoRecurso.ImagenDocumento = byteArray;
             }
             else if (estado == System.Int32.Parse(Globales.ParametroMaestro["CDN_DESI_APEL"]))
@@ -410,7 +410,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 byte[] byteArray = null;
                 Stream stream = obj_rptCedulaRE.ExportToStream(ExportFormatType.PortableDocFormat);
                 byteArray = new byte[stream.Length];
-                stream.Read(byteArray, 0, Convert.ToInt32(stream.Length - 1));
+                stream.Read(byteArray, 0, Convert.ToInt32(stream.Length));
                 DocumentoRecurso.ImagenDocumento = byteArray;
             }
             else if (estado == System.Int32.Parse(Globales.ParametroMaestro["RE_SM_INFD_APEL"]))
