@@ -1783,7 +1783,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 						byte[] buffer = null;
 						System.IO.Stream oStream = rptPermisoTeabajo.ExportToStream(ExportFormatType.PortableDocFormat);
 						buffer = new byte[oStream.Length];
-						oStream.Read(buffer, 0, Convert.ToInt32(oStream.Length - 1));
+						oStream.Read(buffer, 0, Convert.ToInt32(oStream.Length));
 
 						this.Cursor = Cursors.WaitCursor;
 

@@ -367,5 +367,38 @@ namespace Inm.Pantallas.Tests
             Assert.Equal("01 033001 4", pago.IdTipoPago + " " + pago.NroRecibo + " " + pago.CodVerificacion);
             Assert.Equal(25, Assert.Single(Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite(numero)).IdEtapa);
         }
+
+        [Fact]
+        public void CedulaDeUnPermisoDeTrabajoAprobado_AdjuntaAlBuzonElPdfExportadoCompleto()
+        {
+            byte[] adjunto = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                // The work permit approved in Lima, on file, and its holder with a mailbox (an e-mail on record).
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                {
+                    TramiteInm permiso = SimServer.Servidor.Datos.De<TramiteInm>().Single(t => t.NumeroTramite == "LM240060008");
+                    permiso.EstadoActual = "A";
+                    permiso.IdDependencia = "25";
+                    SimServer.Servidor.Datos.Filas.Add(new Expediente { NumeroExpediente = "LM240060008", NumeroTramite = "LM240060008", IdTipoTramite = 60, IdDependencia = "25", CodigoArea = "INM" });
+                    SimServer.Servidor.Datos.De<Extranjero>().Single(p => p.IdPersona == new Guid("6f1c2a40-0000-4000-8000-000000000003")).Email = "li.wang@example.com";
+                }
+                string sede = Globales.DependenciaConfigurada;
+                Globales.DependenciaConfigurada = "25";
+                using (Form frm = new FrmCedulaNotificacion("LM240060008", 1, 1, false, 0, false, 0))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pulsar(frm, "cmdImprimir_Click");
+                }
+                Globales.DependenciaConfigurada = sede;
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                    adjunto = (byte[])((SimServer.Registro)Assert.Single(SimServer.Servidor.Datos.De(null, "ArchivoSine"))).Campos["Contenido"];
+            }, DialogResult.Yes);
+            Assert.Contains("Notificación enviada correctamente", vistos.Mensajes);
+            // The exported listing ends with its closing brace and newline, as written.
+            Assert.EndsWith("}\n", System.Text.Encoding.UTF8.GetString(adjunto));
+        }
     }
 }
