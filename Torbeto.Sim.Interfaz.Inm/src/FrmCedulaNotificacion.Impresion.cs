@@ -1270,7 +1270,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 								System.IO.Stream oStreamNotif = rptOAT.ExportToStream(ExportFormatType.PortableDocFormat);
 								byte[] bufferNotif = new byte[oStreamNotif.Length];
-								oStreamNotif.Read(bufferNotif, 0, Convert.ToInt32(oStreamNotif.Length - 1));
+								oStreamNotif.Read(bufferNotif, 0, Convert.ToInt32(oStreamNotif.Length));
 
 								//cargando adjunto a sine
 								var fileUuid = Globales.ServicioRemoto.UploadFileSine(bufferNotif, TipoTramiteNot.CEDULA);
@@ -2701,7 +2701,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
 								System.IO.Stream oStreamNotif = rptOAT.ExportToStream(ExportFormatType.PortableDocFormat);
 								byte[] bufferNotif = new byte[oStreamNotif.Length];
-								oStreamNotif.Read(bufferNotif, 0, Convert.ToInt32(oStreamNotif.Length - 1));
+								oStreamNotif.Read(bufferNotif, 0, Convert.ToInt32(oStreamNotif.Length));
 
 								//cargando adjunto a sine
 								var fileUuid = Globales.ServicioRemoto.UploadFileSine(bufferNotif, TipoTramiteNot.CambioCalidadMigratoria);
