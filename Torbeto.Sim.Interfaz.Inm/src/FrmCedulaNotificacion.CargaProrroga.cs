@@ -184,12 +184,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                
                  
-                // m_movmigraLista[0] is indexed with no null or empty check here, unlike the path
-                // further down. A person with no migration movement throws.
+                // With no migration movement no extension is counted, and the count is 0.
                 m_movmigraLista = Comun.Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tran.IdPersona, 1); //Tomado del tope de creado
 
                 int CantidadP;
-                CantidadP=CargarProrrogas(tran.IdPersona, m_movmigraLista[0].IdMovMigratorio);
+                CantidadP = (m_movmigraLista != null && m_movmigraLista.Count > 0) ? CargarProrrogas(tran.IdPersona, m_movmigraLista[0].IdMovMigratorio) : 0;
                 // A stored extension shows its own Numero. Otherwise the label shows how many
                 // extensions are listed for the person and their latest movement.
                 if(m_prorroga!=null)
@@ -468,8 +467,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     dof = Comun.Globales.ServicioRemoto.DocumentoOficialLeerPorTramiteTipo(tran.NumeroTramite, "RGE");
                 #region
                 m_movmigraLista = Comun.Globales.ServicioRemoto.MovMigraListarPorPersonaTop(tran.IdPersona, 1);   //Tomado del tope de creado
-                // Unlike the first path, this one guards against a null or empty movement list.
-                // When the list is empty, lblnumpro is left unchanged.
+                // As in the first path, a null or empty movement list is guarded against. Here,
+                // when the list is empty, lblnumpro is left unchanged.
                 if (m_movmigraLista != null)
                 {
                     if (m_movmigraLista.Count > 0)

@@ -369,6 +369,31 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void CedulaNotificacion_TitularSinCarneProrrogaNiMovimiento_CuentaCeroProrrogas()
+        {
+            string prorrogas = null;
+            Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                Guid titular = new Guid("6f1c2a40-0000-4000-8000-000000000003");
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                {
+                    SimServer.Servidor.Datos.Filas.Add(new Expediente { NumeroExpediente = "LM240060008", NumeroTramite = "LM240060008", IdTipoTramite = 60, IdDependencia = "27", CodigoArea = "INM" });
+                    // The holder has no card and no migration movement on record.
+                    SimServer.Servidor.Datos.Filas.RemoveAll(f => f is CarnetExtranjeria && ((CarnetExtranjeria)f).IdPersona == titular || f is MovMigra && ((MovMigra)f).IdPersona == titular);
+                }
+                using (Form frm = new FrmCedulaNotificacion("LM240060008", 1, 1, false, 0, false, 0))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    frm.GetType().GetMethod("CargarDatosCarExt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { titular });
+                    prorrogas = Control<Control>(frm, "lblnumpro").Text;
+                }
+            });
+            Assert.Equal("0", prorrogas);
+        }
+
+        [Fact]
         public void CedulaDeUnPermisoDeTrabajoAprobado_AdjuntaAlBuzonElPdfExportadoCompleto()
         {
             byte[] adjunto = null;
