@@ -1189,7 +1189,6 @@ namespace Torbeto.Sim.Interfaz.Inm
                             Globales.ServicioRemoto.RegistroTramiteNotificacionesPorLote(reginsertado, "55_A");
                             sTramitesGrupalesTodo = "";
                         }
-                        contador = 0;
 
                         // Shown after the loop whatever the count, including when a break stopped
                         // it early.
