@@ -165,7 +165,7 @@ namespace Inm.Pantallas.Tests
             Vistos vistos = Pantalla.Ejecutar(() =>
             {
                 ServidorEnProceso.Entrar("ADMIN", "admin123");
-                using (var frm = (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm.FrmExpedicionCE", true)))
+                using (Form frm = Pantalla.Abrir("FrmExpedicionCE"))
                 {
                     frm.Show();
                     Application.DoEvents();
