@@ -10,9 +10,10 @@ namespace Torbeto.Sim.Interfaz.Inm
     public partial class FrmPermTempPermEHP : Form
     {
         /// <summary>
-        /// Returns true only when the first relative whose kinship matches the interdiction
-        /// checkbox is Peruvian, has a birth date and has the right age: 18 or over when checked,
-        /// under 18 when unchecked. Every false result shows a warning first. An empty list fails.
+        /// Returns true only when the first Peruvian relative whose kinship matches the
+        /// interdiction checkbox has a birth date and has the right age: 18 or over when checked,
+        /// under 18 when unchecked; with the box checked, foreign children are skipped. Every false
+        /// result shows a warning first. An empty list fails.
         /// </summary>
         bool ValidaFamiliarPeruano2()
         {
@@ -28,9 +29,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 foreach (Familiar fami in listaFami)
                 {
-                    // Only the first relative matching the checkbox state is judged: every branch
-                    // of this block returns, so any later children are never examined. Reordering
-                    // the list changes the outcome.
+                    // The first Peruvian relative matching the checkbox state is judged: every
+                    // branch for a Peruvian child returns, so later children are examined only
+                    // after foreign ones.
                     if (Convert.ToInt32(fami.IdParentesco) == Convert.ToInt32(Globales.ParametroMaestro["ID_PARENT_HIJO_MAYOR_18"]) && this.chkInterdicto.Checked == true)
                     {
                         hijoEncontrado = true;
@@ -81,9 +82,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         else
                         {
-                            MessageBox.Show("El ciudadano extranjero no tiene un hijo peruano registrado en el sistema con las características requeridas para este trámite.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            result = false;
-                            return result;
+                            // A foreign child does not count: the later children are still
+                            // checked, and the message after the loop is shown if none qualifies.
+                            hijoEncontrado = false;
                         }
                     }
                     // This branch is the mirror of the one above: a minor child is wanted only
@@ -131,8 +132,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     }
                 }
-                // Reached only when no relative had the kinship matching the checkbox state,
-                // because both kinship branches return on every path.
+                // Reached only when no Peruvian relative had the kinship matching the checkbox
+                // state, because both kinship branches return for every Peruvian child.
                 if (hijoEncontrado == false)
                 {
                     MessageBox.Show("El ciudadano extranjero no tiene un hijo peruano registrado en el sistema con las características requeridas para este trámite.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);

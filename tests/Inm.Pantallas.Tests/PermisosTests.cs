@@ -119,6 +119,32 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void PTPExtranjeroConHijos_UnHijoExtranjeroAntesDelPeruano_ElPeruanoCalifica()
+        {
+            bool califica = false;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                // The applicant's two adult children: the first Colombian, the second Peruvian.
+                Guid madre = new Guid("6f1c2a40-0000-4000-8000-000000000002");
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                {
+                    SimServer.Servidor.Datos.Filas.Add(new Familiar { IdFamiliar = 60701, IdPersona = madre, IdParentesco = 2, Paterno = "GOMEZ", Nombre = "ANA", FechaNacimiento = new DateTime(2000, 1, 5), IdPaisNacionalidad = "COL", Activo = true });
+                    SimServer.Servidor.Datos.Filas.Add(new Familiar { IdFamiliar = 60702, IdPersona = madre, IdParentesco = 2, Paterno = "GOMEZ", Nombre = "LUIS", FechaNacimiento = new DateTime(2002, 3, 9), IdPaisNacionalidad = "PER", Activo = true });
+                }
+                using (var frm = new FrmPermTempPermEHP())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Control<CheckBox>(frm, "chkInterdicto").Checked = true;
+                    califica = (bool)frm.GetType().GetMethod("ValidaFamiliarPeruano2", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null);
+                }
+            }, DialogResult.OK, BuscarTramite("LM240060007"));
+            Assert.Empty(vistos.Mensajes);
+            Assert.True(califica);
+        }
+
+        [Fact]
         public void PTPRS109_LaPreinscripcionSeHallaPorCodigo_YLaEvaluacionGrabaLaPermanencia()
         {
             string[] hallados = null;
