@@ -12,7 +12,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// <summary>
         /// Returns true only when the first Peruvian relative whose kinship matches the
         /// interdiction checkbox has a birth date and has the right age: 18 or over when checked,
-        /// under 18 when unchecked; with the box checked, foreign children are skipped. Every false
+        /// under 18 when unchecked; foreign relatives of that kinship are skipped. Every false
         /// result shows a warning first. An empty list fails.
         /// </summary>
         bool ValidaFamiliarPeruano2()
@@ -126,9 +126,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         else
                         {
-                            MessageBox.Show("El ciudadano extranjero no tiene un hijo peruano registrado en el sistema con las características requeridas para este trámite.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            result = false;
-                            return result;
+                            // As above, a foreign child does not end the check.
+                            hijoEncontrado = false;
                         }
                     }
                 }
