@@ -423,10 +423,9 @@ namespace Torbeto.Sim.Interfaz.Inm
         //Validar si existe hijo peruano registrado
         private Boolean ValidaFamiliarPeruano()
         {
-            // Only the first child relation found decides the result: a Peruvian child with a
-            // birth date of 01/01/1900 returns false, a Peruvian child with any other date returns
-            // true, and a non-Peruvian child returns false without looking at later children. If
-            // no child relation is found, the method returns false without showing a message.
+            // The first Peruvian child found decides the result: with a birth date of 01/01/1900
+            // it returns false, with any other date true. Non-Peruvian children are skipped; if
+            // no Peruvian child is found, the method warns and returns false.
             Boolean resultado = false;
             List<Familiar> familiares = new List<Familiar>();
             familiares = Globales.ServicioRemoto.FamiliarListarPorPersona(tramiteInmActual.IdPersona);
@@ -461,14 +460,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                         else
                         {
-                            MessageBox.Show("El ciudadano extranjero no tiene un hijo peruano registrado en el sistema.", "Mensaje",
-                                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            
-                            resultado = false;
-                            return resultado;
+                            // A foreign child does not end the search: the later children are
+                            // still checked.
+                            continue;
                         }
                     }
                 }
+                MessageBox.Show("El ciudadano extranjero no tiene un hijo peruano registrado en el sistema.", "Mensaje",
+                            MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             else
             {
