@@ -442,14 +442,21 @@ namespace Torbeto.Sim.Interfaz.Inm
                         oRpt.SetParameterValue("Email", m_extranjero.Email);
                         oRpt.SetParameterValue("Telefono", m_extranjero.Telefono);
 
-                        oRpt.SetParameterValue("AcParNac", m_extranjero.Email);
-                        oRpt.SetParameterValue("HijoPerApPat", m_extranjero.Telefono);
-                        oRpt.SetParameterValue("HijoPerApMat", m_extranjero.Email);
-                        oRpt.SetParameterValue("HijoPerNomb", m_extranjero.Telefono);
-                        oRpt.SetParameterValue("HijoPerSexo", m_extranjero.Email);
-                        oRpt.SetParameterValue("HijoPerPaisNac", m_extranjero.Telefono);
-                        oRpt.SetParameterValue("HijoPerFecNac", m_extranjero.Email);
-                        oRpt.SetParameterValue("HijoPerNumDNI", m_extranjero.Telefono);
+                        // The child's block is the applicant's first Peruvian relative with a child
+                        // kinship; with none, it prints empty. The birth certificate (PNA) and DNI
+                        // numbers are the child's own documents.
+                        Familiar eHijo = Globales.ServicioRemoto.FamiliarListarPorPersona(v_listaPersona2[0].IdPersona).Find(f => (Convert.ToInt32(f.IdParentesco) == Convert.ToInt32(Globales.ParametroMaestro["ID_PARENT_HIJO_MAYOR_18"]) || Convert.ToInt32(f.IdParentesco) == Convert.ToInt32(Globales.ParametroMaestro["ID_PARENT_HIJO_MENOR_18"])) && f.IdPaisNacionalidad != null && f.IdPaisNacionalidad.Trim() == "PER") ?? new Familiar();
+                        List<DocFamiliar> col_DocHijo = Globales.ServicioRemoto.DocumentoFamiliarListarPorFamiliar(eHijo.IdFamiliar);
+                        DocFamiliar ePartida = col_DocHijo.Find(d => d.IdDocumento == "PNA");
+                        DocFamiliar eDni = col_DocHijo.Find(d => d.IdDocumento == "DNI");
+                        oRpt.SetParameterValue("AcParNac", ePartida != null ? ePartida.NumeroDoc : "");
+                        oRpt.SetParameterValue("HijoPerApPat", eHijo.Paterno);
+                        oRpt.SetParameterValue("HijoPerApMat", eHijo.Materno);
+                        oRpt.SetParameterValue("HijoPerNomb", eHijo.Nombre);
+                        oRpt.SetParameterValue("HijoPerSexo", eHijo.Sexo == "M" ? "MASCULINO" : eHijo.Sexo == "F" ? "FEMENINO" : "");
+                        oRpt.SetParameterValue("HijoPerPaisNac", eHijo.IdPaisNacimiento != null ? Globales.PaisMaestro[eHijo.IdPaisNacimiento].Nombre : "");
+                        oRpt.SetParameterValue("HijoPerFecNac", eHijo.FechaNacimiento != null ? eHijo.FechaNacimiento.Value.ToShortDateString() : "");
+                        oRpt.SetParameterValue("HijoPerNumDNI", eDni != null ? eDni.NumeroDoc : "");
                        
                 #endregion Ubigeo
                 #region Requisitos

@@ -145,6 +145,34 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void PTPExtranjeroConHijos_ElFormularioLlevaLosDatosDelHijoPeruano()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                Guid madre = new Guid("6f1c2a40-0000-4000-8000-000000000002");
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                {
+                    SimServer.Servidor.Datos.Filas.Add(new Familiar { IdFamiliar = 60702, IdPersona = madre, IdParentesco = 1, Paterno = "GOMEZ", Materno = "RODRIGUEZ", Nombre = "LUIS", Sexo = "M", IdPaisNacimiento = "PER", FechaNacimiento = new DateTime(2015, 3, 9), IdPaisNacionalidad = "PER", Activo = true });
+                    SimServer.Servidor.Datos.Filas.Add(new DocFamiliar(60702, "DNI", "76543210", true));
+                    SimServer.Servidor.Datos.Filas.Add(new DocFamiliar(60702, "PNA", "PN-2015-0309", false));
+                }
+                using (var frm = new FrmPermTempPermEHP())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Button imprimir = Control<Button>(frm, "btnImprForm");
+                    imprimir.Tag = "directo";
+                    Pulsar(frm, "btnImprForm_Click", imprimir);
+                }
+            }, DialogResult.OK, BuscarTramite("LM240060007"));
+            string formulario = Assert.Single(vistos.Reportes);
+            Assert.Contains("\"HijoPerApPat\": \"GOMEZ\", \"HijoPerApMat\": \"RODRIGUEZ\", \"HijoPerNomb\": \"LUIS\", \"HijoPerSexo\": \"MASCULINO\"", formulario);
+            Assert.Contains("\"HijoPerNumDNI\": \"76543210\"", formulario);
+            Assert.Contains("\"AcParNac\": \"PN-2015-0309\"", formulario);
+        }
+
+        [Fact]
         public void PTPRS109_LaPreinscripcionSeHallaPorCodigo_YLaEvaluacionGrabaLaPermanencia()
         {
             string[] hallados = null;
