@@ -125,11 +125,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         void TramPre2()
         {
-            m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_persona.IdPersona, nTipoSolVisa);
-            m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_persona.IdPersona, nTipoCambioCalMig);
-            m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_persona.IdPersona, nTipoCambioClaseVisa);
             if (m_persona != null)
             {
+                m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_persona.IdPersona, nTipoSolVisa);
+                m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_persona.IdPersona, nTipoCambioCalMig);
+                m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_persona.IdPersona, nTipoCambioClaseVisa);
                 if (m_listatramitePrevio.Count > 0 && m_listatramitePrevio[0].EstadoActual == "A" && m_listatramitePrevio2.Count > 0 && m_listatramitePrevio2[0].EstadoActual == "A" && m_listatramitePrevio3.Count > 0 && m_listatramitePrevio3[0].EstadoActual == "A")
                 {
                     if (m_listatramitePrevio[0].FechaHora > m_listatramitePrevio2[0].FechaHora && m_listatramitePrevio[0].FechaHora > m_listatramitePrevio3[0].FechaHora)

@@ -379,6 +379,21 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void PermisoTrabajo_SinPersonaCargada_LaBusquedaDelTramitePrevioAprobadoNoConsultaNada()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                using (Form frm = Abrir("FrmPermisoTrabajo"))
+                {
+                    frm.Show();
+                    frm.GetType().GetMethod("TramPre2", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null);
+                }
+            });
+            Assert.Empty(vistos.Mensajes);
+        }
+
+        [Fact]
         public void PermisoTrabajo_ReciboConfirmadoYNumeroGenerado_RegistraElTramiteConSuPagoYLoCarga()
         {
             var mostrados = new System.Collections.Generic.List<string>();
