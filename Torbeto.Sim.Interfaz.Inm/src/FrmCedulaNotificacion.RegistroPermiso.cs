@@ -515,13 +515,11 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void TramPre2()
         {
-            // m_Persona is already used on these lines, so the null test below never protects
-            // these calls.
-            m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_Persona.IdPersona, nTipoSolVisa);
-            m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_Persona.IdPersona, nTipoCambioCalMig);
-            m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_Persona.IdPersona, nTipoCambioClaseVisa);
             if (m_Persona != null)
             {
+                m_listatramitePrevio = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_Persona.IdPersona, nTipoSolVisa);
+                m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_Persona.IdPersona, nTipoCambioCalMig);
+                m_listatramitePrevio3 = Globales.ServicioRemoto.TramiteInmLeerElUltimoAprobado(m_Persona.IdPersona, nTipoCambioClaseVisa);
                 if (m_listatramitePrevio.Count > 0 && m_listatramitePrevio[0].EstadoActual == "A" && m_listatramitePrevio2.Count > 0 && m_listatramitePrevio2[0].EstadoActual == "A" && m_listatramitePrevio3.Count > 0 && m_listatramitePrevio3[0].EstadoActual == "A")
                 {
                     // <SELECCIONAR AQUEL QUE SE CUMPLA SOLUTITUD, CALIDAD MIGRATORIA O PRORROGA
