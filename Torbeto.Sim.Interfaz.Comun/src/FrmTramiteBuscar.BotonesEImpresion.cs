@@ -431,7 +431,7 @@ namespace Torbeto.Sim.Interfaz.Comun
         private void cmdHojaRuta_Click(object sender, EventArgs e)
         {
 
-            if (m_tramite != null)
+            if (m_tramite != null && m_tramite.Count > 0)
             {
                 // The tramite is read again from the service using the row under the cursor, not
                 // the accepted coltramite.

@@ -34,6 +34,24 @@ namespace Torbeto.Sim.Interfaz.Comun.Tests
         }
 
         [Fact]
+        public void BuscarTramite_SinTramitesHallados_LaHojaDeRutaAvisaQueElExpedienteNoExiste()
+        {
+            List<string> avisos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (FrmTramiteBuscar frm = new FrmTramiteBuscar())
+                {
+                    frm.Show();
+                    Pantalla.Control<CheckBox>(frm, "chkEstaDependencia").Checked = false;
+                    Pantalla.Control<TextBox>(frm, "ctlNumeroExpediente").Text = "LM249999999";
+                    Pantalla.Pulsar(frm, "cmdBuscarExpendiente_Click");
+                    Pantalla.Pulsar(frm, "cmdHojaRuta_Click");
+                }
+            });
+            Assert.Equal("El expediente no existe", avisos.Last());
+        }
+
+        [Fact]
         public void BuscarPersona_PorNombre_HallaLaSembrada_YSinCoincidenciasDaSuAviso()
         {
             List<string> avisos = Pantalla.Ejecutar(() =>
