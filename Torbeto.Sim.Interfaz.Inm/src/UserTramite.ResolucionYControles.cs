@@ -476,12 +476,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         /// <summary>
         /// Stores the data that is passed in and reloads the resolution document.
-        /// InitializeComponent runs again here before the fields are set. IdVisualizar and idEtapa
-        /// are not read in this method.
+        /// IdVisualizar and idEtapa are not read in this method.
         /// </summary>
         public void ResolucionDir(Entidad.TramiteInm c_tramiteInm, Entidad.CambioCalMig c_CambioCalidad, Entidad.DocumentoOficial c_docOficial, string c_TipoRes, string IdVisualizar, string idEtapa)
         {
-            InitializeComponent();
             this.m_tramiteInm = c_tramiteInm;
             this.m_documentoOld = c_docOficial;
             this.m_cambioCalidad = c_CambioCalidad;

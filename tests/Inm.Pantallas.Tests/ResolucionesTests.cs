@@ -1,4 +1,6 @@
+using System;
 using System.Windows.Forms;
+using Torbeto.Sim.Entidad;
 using Torbeto.Sim.Interfaz.Inm;
 using Xunit;
 
@@ -26,6 +28,37 @@ namespace Inm.Pantallas.Tests
                 }
             });
             Assert.Equal(new[] { "El trámite NO corresponde al Cambio de Calidad Migratoria,\nSolicitud de Visa o Cambio de Clase de Visa.\nVerificar." }, vistos.Mensajes);
+        }
+
+        /// <summary>Logs in and leaves LI WANG only her quality change procedures, so that the approved LM240001305
+        /// (its report and RDI resolution seeded) is the previous procedure whose resolution UserTramite prints.</summary>
+        static void EntrarConSoloElCambioDeCalidad()
+        {
+            ServidorEnProceso.Entrar("ADMIN", "admin123");
+            lock (SimServer.Servidor.Datos.Cerrojo)
+                SimServer.Servidor.Datos.Filas.RemoveAll(f => f is TramiteInm t && t.IdPersona == new Guid("6f1c2a40-0000-4000-8000-000000000003") && t.IdTipoTramite != 58);
+        }
+
+        [Fact]
+        public void UserTramite_ImprimirResolucion_DaElPdfSinVolverACrearSusControles()
+        {
+            int antes = 0, despues = 0;
+            byte[] pdf = null;
+            Pantalla.Ejecutar(() =>
+            {
+                EntrarConSoloElCambioDeCalidad();
+                using (Form frm = new Form())
+                {
+                    UserTramite ut = new UserTramite();
+                    frm.Controls.Add(ut);
+                    frm.Show();
+                    antes = ut.Controls.Count;
+                    pdf = ut.ImprimirResolucion("LM240001305");
+                    despues = ut.Controls.Count;
+                }
+            });
+            Assert.NotNull(pdf);
+            Assert.Equal(antes, despues);
         }
     }
 }
