@@ -135,12 +135,13 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                 EncabezadoAno encabezado = new EncabezadoAno();
                 encabezado = Globales.ServicioRemoto.EncabezadoAnoLeer((Globales.ServicioRemoto.FechaActual().Year).ToString());
-                // The message doesn't stop the method. The header name is read again further down
-                // when AnhoEncabezado is set.
+                // Without the header no resolution is printed: the message is shown and no PDF
+                // is returned.
                 if (encabezado == null)
                 {
                     MessageBox.Show("El Encabezado de la Resolución no Esta Definido", "Error",
                 MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
 
                 int edad = 0;

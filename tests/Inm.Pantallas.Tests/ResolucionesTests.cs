@@ -60,5 +60,26 @@ namespace Inm.Pantallas.Tests
             Assert.NotNull(pdf);
             Assert.Equal(antes, despues);
         }
+
+        [Fact]
+        public void UserTramite_ImprimirResolucion_SinEncabezadoDelAno_DaSuAvisoYNingunPdf()
+        {
+            byte[] pdf = new byte[0];
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                EntrarConSoloElCambioDeCalidad();
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                    SimServer.Servidor.Datos.Filas.RemoveAll(f => f is EncabezadoAno);
+                using (Form frm = new Form())
+                {
+                    UserTramite ut = new UserTramite();
+                    frm.Controls.Add(ut);
+                    frm.Show();
+                    pdf = ut.ImprimirResolucion("LM240001305");
+                }
+            });
+            Assert.Null(pdf);
+            Assert.Equal(new[] { "El Encabezado de la Resolución no Esta Definido" }, vistos.Mensajes);
+        }
     }
 }
