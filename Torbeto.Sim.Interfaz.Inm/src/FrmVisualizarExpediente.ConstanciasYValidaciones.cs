@@ -217,7 +217,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
             byte[] pdfRuta = Globales.ServicioRemoto.VisualizarCita(list_ExpedienteRevisor.sNumeroTramite);
 
             String objString = "";
-            using (MemoryStream ms = new MemoryStream(pdfRuta))
+            using (MemoryStream ms = new MemoryStream(pdfRuta ?? new byte[0]))
             {
 
                 using (StreamReader sr = new StreamReader(ms))
@@ -225,7 +225,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
                     objString = sr.ReadToEnd();
                 }
             }
-            pdfRuta = Convert.FromBase64String(objString);
+            pdfRuta = pdfRuta == null ? null : Convert.FromBase64String(objString);
             string rutaArchivo = "";
             //Guardar el Archivo PDF
             if (pdfRuta != null)
@@ -259,8 +259,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
             }
             else
             {
-                // Decoding runs before this check, so this message can appear only if
-                // Convert.FromBase64String returns null.
+                // The service returned no certificate (null).
                 System.Windows.Forms.MessageBox.Show("No se tiene Adjunto ninguna constancia de Cita en Línea generadas.", "Constancia de Cita en Línea",
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
             }

@@ -316,6 +316,25 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void VisualizarExpediente_ConstanciaCitaSinConstancia_DaSuAviso()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Abrir("FrmVisualizarExpediente"))
+                {
+                    frm.Show();
+                    TextBox numero = Pantalla.Control<TextBox>(frm, "ctlTramite");
+                    numero.Text = "LM240000801";
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(numero, new object[] { new KeyEventArgs(Keys.Enter) });
+                    // The stand-in holds no online appointment certificate for the case.
+                    Pulsar(frm, "btnConstanciaCita_Click");
+                }
+            });
+            Assert.Equal(new[] { "No se tiene Adjunto ninguna constancia de Cita en Línea generadas." }, vistos.Mensajes);
+        }
+
+        [Fact]
         public void OrdenCobranza_GrabaElImporte_SeLeeDeVuelta_YSeImprime()
         {
             OrdenCobranza leida = null;
