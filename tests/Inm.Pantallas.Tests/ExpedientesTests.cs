@@ -264,6 +264,35 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void RecepcionExpedientes_AsociarOtraPersonaYNo_PreguntaPorActualizar_YConservaLaPersona()
+        {
+            Persona actual = null, conservada = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                using (FrmExpedienteAdmisionInmR2 frm = new FrmExpedienteAdmisionInmR2())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    FieldInfo persona = typeof(FrmExpedienteAdmisionInmR2).GetField("m_persona", BindingFlags.NonPublic | BindingFlags.Instance);
+                    actual = Globales.ServicioRemoto.PersonaLeer(new System.Guid("6f1c2a40-0000-4000-8000-000000000003"));
+                    persona.SetValue(frm, actual);
+                    frm.ctlTipoTramite.Tag = 55;
+                    Pantalla.Pulsar(frm, "cmdAsociarM_Click");
+                    conservada = (Persona)persona.GetValue(frm);
+                }
+            }, DialogResult.No, f =>
+            {
+                // Another person picked in the search.
+                ((FrmExtranjeroBuscar)f).Resultado = Globales.ServicioRemoto.PersonaLeer(new System.Guid("6f1c2a40-0000-4000-8000-000000000001"));
+                f.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal(new[] { "Desea actualizar a la persona actual por la seleccionada?" }, vistos.Mensajes);
+            Assert.NotNull(actual);
+            Assert.Same(actual, conservada);
+        }
+
+        [Fact]
         public void RecepcionExpedientes_ActualizarSinBeneficiario_RegistraElBeneficiario()
         {
             System.Collections.Generic.List<DetalleExpediente> detalles = null;

@@ -154,9 +154,8 @@ namespace Torbeto.Sim.Interfaz.Comun
             _frm.ShowDialog();
             if (_frm.DialogResult == DialogResult.OK)
             {
-                // m_persona is cleared right before the prompt, so the prompt always shows the
-                // "add" wording. If the user answers No or a check fails, m_persona stays null.
-                m_persona = null;
+                // With a person already loaded the prompt asks to replace it. m_persona changes
+                // only once the picked person passes the checks; No or a failed check keeps it.
                 if (MessageBox.Show(m_persona == null ? "Desea Agregar a la persona" : "Desea actualizar a la persona actual por la seleccionada?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     bool Continuar = false;
