@@ -77,6 +77,42 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void ReporteEtapaTramite_ExcelQueNoSePuedeEscribir_DaElError()
+        {
+            // The file chosen is open elsewhere (kept locked here), so it can't be written.
+            string destino = System.IO.Path.GetTempFileName();
+            Vistos vistos;
+            string error;
+            using (new System.IO.FileStream(destino, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None))
+            {
+                error = Assert.Throws<System.IO.IOException>(() => new System.IO.FileStream(destino, System.IO.FileMode.Create)).Message;
+                vistos = Pantalla.Ejecutar(() =>
+                {
+                    ServidorEnProceso.Entrar("ADMIN", "admin123");
+                    using (Form frm = Abrir("ReportesForm.FrmReporteEtapaTramite"))
+                    {
+                        frm.Show();
+                        // As the preview's Excel button asks it, for one procedure of the report.
+                        var filas = new System.Collections.Generic.List<EtapaTramiteInm> { new EtapaTramiteInm { NumeroTramite = "LM240000205", sPaterno = "WANG", sNombres = "LI" } };
+                        try { frm.GetType().GetMethod("ExportaExcel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { filas }); }
+                        catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+                    }
+                }, DialogResult.Yes, f =>
+                {
+                    // The save dialog: the file's name typed and Save pressed (posted, so that the box asking to
+                    // replace the file is answered Yes).
+                    object dialogo = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    ((Control)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo)).Text = destino;
+                    f.BeginInvoke(new Action(((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo)).PerformClick));
+                });
+            }
+            System.IO.File.Delete(destino);
+            string[] mensajes = Propios(vistos);
+            Assert.Equal("Se exportarán sus datos a Excel, por favor espere", mensajes.First());
+            Assert.Equal(error, mensajes.Last());
+        }
+
+        [Fact]
         public void ReporteEtapaTramite_AlCargarLosTiposNoCambiaElMaestroDeTipos()
         {
             string antes = null, despues = null;

@@ -1101,7 +1101,7 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
                     MessageBox.Show("No hay data que Exportar", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
-            catch (Exception) { }
+            catch (Exception err) { SimException.LanzarError(err); }
         }
 
         private void GeneracionGrid()
