@@ -76,25 +76,22 @@ namespace Inm.Pantallas.Tests
             Assert.Contains("{\"sNumeroTramite\": \"LM240000205\", \"sSiglaTipoTramite\": \"ADE\", \"sNombres\": \"LI\", \"sPaterno\": \"WANG\"", reporte);
         }
 
-        [Fact]
-        public void ReporteEtapaTramite_ExcelQueNoSePuedeEscribir_DaElError()
+        /// <summary>A report screen's ExportaExcel (as the preview's Excel button asks it) for the rows given, saved
+        /// over a file open elsewhere (kept locked here): the error the write gives, and the screen's messages.</summary>
+        static string[] ExportarSobreArchivoBloqueado(string pantalla, object filas, out string error)
         {
-            // The file chosen is open elsewhere (kept locked here), so it can't be written.
             string destino = System.IO.Path.GetTempFileName();
             Vistos vistos;
-            string error;
             using (new System.IO.FileStream(destino, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None))
             {
                 error = Assert.Throws<System.IO.IOException>(() => new System.IO.FileStream(destino, System.IO.FileMode.Create)).Message;
                 vistos = Pantalla.Ejecutar(() =>
                 {
                     ServidorEnProceso.Entrar("ADMIN", "admin123");
-                    using (Form frm = Abrir("ReportesForm.FrmReporteEtapaTramite"))
+                    using (Form frm = Abrir(pantalla))
                     {
                         frm.Show();
-                        // As the preview's Excel button asks it, for one procedure of the report.
-                        var filas = new System.Collections.Generic.List<EtapaTramiteInm> { new EtapaTramiteInm { NumeroTramite = "LM240000205", sPaterno = "WANG", sNombres = "LI" } };
-                        try { frm.GetType().GetMethod("ExportaExcel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { filas }); }
+                        try { frm.GetType().GetMethod("ExportaExcel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new[] { filas }); }
                         catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
                     }
                 }, DialogResult.Yes, f =>
@@ -107,7 +104,25 @@ namespace Inm.Pantallas.Tests
                 });
             }
             System.IO.File.Delete(destino);
-            string[] mensajes = Propios(vistos);
+            return Propios(vistos);
+        }
+
+        [Fact]
+        public void ReporteEtapaTramite_ExcelQueNoSePuedeEscribir_DaElError()
+        {
+            string error;
+            string[] mensajes = ExportarSobreArchivoBloqueado("ReportesForm.FrmReporteEtapaTramite",
+                new System.Collections.Generic.List<EtapaTramiteInm> { new EtapaTramiteInm { NumeroTramite = "LM240000205", sPaterno = "WANG", sNombres = "LI" } }, out error);
+            Assert.Equal("Se exportarán sus datos a Excel, por favor espere", mensajes.First());
+            Assert.Equal(error, mensajes.Last());
+        }
+
+        [Fact]
+        public void ReporteSolicitudVulnerable_ExcelQueNoSePuedeEscribir_DaElError()
+        {
+            string error;
+            string[] mensajes = ExportarSobreArchivoBloqueado("ReportesForm.FrmReporteSolicitudVulnerableV2",
+                new System.Collections.Generic.List<SolicitudVulnerable> { new SolicitudVulnerable { sNombres = "LI", sApellidoPaterno = "WANG" } }, out error);
             Assert.Equal("Se exportarán sus datos a Excel, por favor espere", mensajes.First());
             Assert.Equal(error, mensajes.Last());
         }

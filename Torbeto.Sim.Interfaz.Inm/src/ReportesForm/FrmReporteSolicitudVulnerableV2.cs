@@ -1048,8 +1048,9 @@ namespace Torbeto.Sim.Interfaz.Inm.ReportesForm
                     MessageBox.Show("No hay data que Exportar", "Mensaje", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                SimException.LanzarError(ex);
             }
         }
 
