@@ -424,7 +424,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             // Binding a plain List gives the grid a snapshot. A later registration is shown only
             // because the caller lists again.
             dgwrevisor.DataSource = list_revisor;
-            lblnumreg.Text = usuariosrevisores.Count.ToString();
+            lblnumreg.Text = list_revisor.Count.ToString();
             // The status filters are enabled only when there is at least one reviewer to filter.
             // An empty result, including the k 1 and j 0 case, disables all three.
             if (list_revisor.Count > 0)

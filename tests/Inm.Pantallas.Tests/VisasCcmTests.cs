@@ -154,6 +154,29 @@ namespace Inm.Pantallas.Tests
             Assert.False(automatico);
         }
 
+        [Fact]
+        public void DistribuirExpedientes_ElTotalDeRevisoresEsElDeLaGrilla()
+        {
+            string total = null;
+            int filas = 0;
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // An office listed on its own (no linked group); REVISOR registered as its reviewer.
+                Globales.DependenciaConfigurada = "25";
+                Globales.ServicioRemoto.RevisorRegistrar(new UsuarioRevisor { nidUsuario = 2, bestado = true, opcion = 1 });
+                using (Form frm = (Form)Activator.CreateInstance(typeof(FrmAdmEtapa).Assembly.GetType("Torbeto.Sim.Interfaz.Inm.FrmAsignarUsuariosRevisores", true)))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    filas = Pantalla.Control<DataGridView>(frm, "dgwrevisor").Rows.Count;
+                    total = Pantalla.Control<Label>(frm, "lblnumreg").Text;
+                }
+            });
+            Assert.Equal(1, filas);
+            Assert.Equal("1", total);
+        }
+
         /// <summary>A screen's own handler of an event with its own arguments (a Validating's, as leaving the box).</summary>
         static void Invocar(Control control, string manejador, EventArgs argumentos)
         {
