@@ -153,6 +153,34 @@ namespace Torbeto.Sim.Interfaz.Comun.Tests
         }
 
         [Fact]
+        public void AutorizaAlerta_ConElDocumentoAceptado_ElDocumentoDevueltoLlevaLaPersona()
+        {
+            Peruano persona = new Peruano { IdPersona = System.Guid.NewGuid(), IdPaisNacionalidad = "PER", Nombre = "JUAN", ApellidoPaterno = "QUISPE" };
+            AlertaMigratoriaDocumento documento = null;
+            string archivo = System.IO.Path.GetTempFileName();
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (ControlMovMigra.FrmAutorizaAlerta frm = new ControlMovMigra.FrmAutorizaAlerta())
+                {
+                    frm.AsignaVariables(persona, "PAS", "123456", true, false, "S");
+                    frm.Show();
+                    // The attachment dialog the alert button opens: a file given, then accepted.
+                    frm.BeginInvoke(new System.Action(() =>
+                    {
+                        Form dialogo = Application.OpenForms.OfType<FrmDocumentoAlianzaPacifico>().Single();
+                        Pantalla.Control<TextBox>(dialogo, "ctlArchivo").Text = archivo;
+                        Pantalla.Pulsar(dialogo, "cmdAceptar_Click");
+                    }));
+                    Pantalla.Pulsar(frm, "CmdAlertaEcuador_Click");
+                    documento = frm.RetornaVariable();
+                }
+            });
+            System.IO.File.Delete(archivo);
+            Assert.Equal(persona.IdPersona, documento.uIdPersona);
+        }
+
+        [Fact]
         public void Grid_EnterEnUnaGrillaVacia_NoHaceNada()
         {
             Pantalla.Ejecutar(() =>

@@ -139,8 +139,8 @@ namespace Torbeto.Sim.Interfaz.Comun.ControlMovMigra
                 formDA.ShowDialog();
                 if (formDA.DialogResult == DialogResult.OK)
                 {
-                    oDocumento.uIdPersona = oPeruano.IdPersona;
                     oDocumento = formDA.RetornaVariable();
+                    oDocumento.uIdPersona = oPeruano.IdPersona;
                     LblEstadoAlerta.Text = "AUTORIZADO";
                     bValidoAlertaMigratoria = true;
                     CmdAlertaEcuador.Enabled = false;
