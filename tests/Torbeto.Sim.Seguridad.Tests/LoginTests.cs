@@ -24,7 +24,6 @@ namespace Torbeto.Sim.Seguridad.Tests
             // What the start command writes: the station's configuration key, where login caches the tables.
             Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\SIM\Common\Data").Close();
             Secure.InitHTTP(null, Url, "SIM-INM");
-            Globales.ServicioRemoto = (IServicio)Activator.GetObject(typeof(IServicio), Url);
             Globales.IdModulo = "SIM-INM";
         }
 
@@ -52,6 +51,13 @@ namespace Torbeto.Sim.Seguridad.Tests
             Hilo.Start();
             Assert.True(Hilo.Join(TimeSpan.FromSeconds(60)), "Stopped on a message box.");
             if (Error != null) ExceptionDispatchInfo.Capture(Error).Throw();
+        }
+
+        [Fact]
+        public void InitHTTP_DejaElServicioRemotoALosQueLoLeen()
+        {
+            Assert.NotNull(Globales.ServicioRemoto);
+            Assert.NotEqual(default(DateTime), Globales.ServicioRemoto.FechaActual());
         }
 
         [Fact]

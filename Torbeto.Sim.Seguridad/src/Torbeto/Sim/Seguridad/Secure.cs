@@ -192,7 +192,7 @@ namespace Torbeto.Sim.Seguridad
             IChannel oCliente = new TcpClientChannel(props, csp);
 
             ChannelServices.RegisterChannel(oCliente, false);
-            ObjetoRemoto = Activator.GetObject(typeof(IServicio), HTTPConexion);
+            Torbeto.Sim.Interfaz.Comun.Globales.ServicioRemoto = (IServicio)Activator.GetObject(typeof(IServicio), HTTPConexion);
         }
 
         #region Métodos de Soporte
