@@ -181,6 +181,37 @@ namespace Torbeto.Sim.Interfaz.Comun.Tests
         }
 
         [Fact]
+        public void RegistrarConceptoPago_ConSuDocumento_ElConceptoApuntaAlDocumentoGuardado()
+        {
+            List<string> avisos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                    SimServer.Servidor.Datos.Filas.Add(new Periodo { IdPeriodo = 1, Descripcion = "ANUAL", bActivo = true });
+                using (PEBS.frmAdminConceptoPago admin = new PEBS.frmAdminConceptoPago())
+                using (PEBS.frmConceptoPago frm = new PEBS.frmConceptoPago { Owner = admin })
+                {
+                    admin.Show();
+                    frm.Show();
+                    Pantalla.Control<TextBox>(frm, "txtDescripcion").Text = "CONCEPTO CON DOCUMENTO";
+                    Pantalla.Control<TextBox>(frm, "ctlIdPais").Text = "COL";
+                    Pantalla.Control<TextBox>(frm, "txtCodTributario").Text = "1234";
+                    Pantalla.Control<TextBox>(frm, "txtNumDocumento").Text = "RD-001";
+                    Pantalla.Control<TextBox>(frm, "txtImporte").Text = "50";
+                    Pantalla.Control<ComboBox>(frm, "cboMoneda").SelectedIndex = 0;
+                    Pantalla.Control<DateTimePicker>(frm, "dtpFechaFin").Value = Pantalla.Control<DateTimePicker>(frm, "dtpFechaInicio").Value.AddYears(1);
+                    // The PDF the attach button would have read.
+                    typeof(PEBS.frmConceptoPago).GetField("downloadData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(frm, new byte[] { 1, 2, 3 });
+                    Pantalla.Control<TextBox>(frm, "txtAdjuntarDoc").Text = @"C:\docs\resolucion.pdf";
+                    Pantalla.Pulsar(frm, "btnGuardar_Click");
+                }
+                DocumentoArchivo documento = Assert.Single(Globales.ServicioRemoto.DocumentoArchivoListar());
+                Assert.Equal(documento.IdDocumentoArchivo, Globales.ServicioRemoto.ConceptoPagoBuscarPorDescripcion("CONCEPTO CON DOCUMENTO").IdDocumentoArchivo);
+            });
+            Assert.Empty(avisos);
+        }
+
+        [Fact]
         public void Grid_EnterEnUnaGrillaVacia_NoHaceNada()
         {
             Pantalla.Ejecutar(() =>

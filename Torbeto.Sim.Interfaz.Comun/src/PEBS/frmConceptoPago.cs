@@ -2,6 +2,7 @@ using Torbeto.Sim.Comun;
 using Torbeto.Sim.Entidad;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 
@@ -253,25 +254,6 @@ namespace Torbeto.Sim.Interfaz.Comun.PEBS
                         else
                             ConceptoPago.NumDias = 0;
                         
-                        #region ENCRIPCION_ARCHIVO
-                        try
-                        {
-                            if (downloadData.Length > 0)
-                            {
-                                conceptoPago = null;
-                                conceptoPago = Globales.ServicioRemoto.DocumentoArchivoListar();
-                                // Predicts the attachment's id as one more than the last listed
-                                // entry, e.g. last 57 gives 58. It is read before
-                                // DocumentoArchivoRegistrar runs below; reading it afterwards
-                                // would return the new row and add one too many.
-                                ConceptoPago.IdDocumentoArchivo = conceptoPago[conceptoPago.Count - 1].IdDocumentoArchivo + 1;
-                            }
-                        }
-                        catch (Exception ex)
-                        {
-                            MessageBox.Show(ex.Message.ToString());
-                        }
-                        #endregion
                         ConceptoPago.Importe = Convert.ToDecimal(txtImporte.Text);
                         ConceptoPago.bActivo = true;
                         #endregion
@@ -292,8 +274,10 @@ namespace Torbeto.Sim.Interfaz.Comun.PEBS
                                 if (Documento_Archivo.Descripcion.Length > 0)
                                 {
                                     // The attachment is stored before ConceptoPagoMantenimiento
-                                    // sends the concept that carries its predicted id.
+                                    // sends the concept that carries its id. The insert gives no id
+                                    // back, so it is the highest listed one with this name.
                                     Globales.ServicioRemoto.DocumentoArchivoRegistrar(Documento_Archivo);
+                                    ConceptoPago.IdDocumentoArchivo = Globales.ServicioRemoto.DocumentoArchivoListar().FindAll(d => d.NombreDocumento == Documento_Archivo.NombreDocumento).Max(d => d.IdDocumentoArchivo);
                                 }
                                 else
                                 {
