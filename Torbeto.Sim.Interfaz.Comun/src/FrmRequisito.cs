@@ -11,7 +11,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 {
     public partial class FrmRequisito : Form
     {
-        private TramiteInm m_tramite = new TramiteInm();
+        private TramiteInm m_tramite;
         private TramiteNac m_tramiteNac = new TramiteNac();
         private Expediente m_expediente = new Expediente();
         private Persona m_extranjero = new Persona();
@@ -389,10 +389,10 @@ namespace Torbeto.Sim.Interfaz.Comun
                 {
                     ReqTramite ObjReq = new ReqTramite();
                     ReqTramiteCalidad ObjReqC = new ReqTramiteCalidad();
-                    ObjReq = Globales.ServicioRemoto.ReqTramiteLeer(m_tramite.IdTipoTramite, aDocR.IdRequisito.Value);
+                    ObjReq = Globales.ServicioRemoto.ReqTramiteLeer(tram.IdTipoTramite, aDocR.IdRequisito.Value);
                     // The (int) unboxing needs Tag to hold an int, as CargarDatos stores it. The
                     // designer's empty-string Tag would throw here.
-                    ObjReqC = Globales.ServicioRemoto.ReqTramiteCalidadLeer(m_tramite.IdTipoTramite, aDocR.IdRequisito.Value, (int)this.ctlCalMig.Tag);
+                    ObjReqC = Globales.ServicioRemoto.ReqTramiteCalidadLeer(tram.IdTipoTramite, aDocR.IdRequisito.Value, (int)this.ctlCalMig.Tag);
                     Interfaz.Comun.EntidadesRpt.RequisitosRpt objreq = new Interfaz.Comun.EntidadesRpt.RequisitosRpt();
                     objreq.DescRequisito = aDocR.DescRequisito;
                     if (aDocR.IdDocumento != "NNN")
@@ -431,10 +431,10 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                 ficha.SetDataSource(colrequisito);
                 ficha.SetParameterValue("Operador", Globales.UsuarioActual.Login);
-                ficha.SetParameterValue("NroTramite", m_tramite.NumeroTramite);
-                ficha.SetParameterValue("DescTramite", m_tramite.DescTipoTramite);
+                ficha.SetParameterValue("NroTramite", tram.NumeroTramite);
+                ficha.SetParameterValue("DescTramite", tram.DescTipoTramite);
                 ficha.SetParameterValue("CalidadMigratoria", this.ctlDescCalMig.Text);
-                ficha.SetParameterValue("Dependencia", Globales.DependenciaMaestro[m_tramite.IdDependencia].Nombre);
+                ficha.SetParameterValue("Dependencia", Globales.DependenciaMaestro[tram.IdDependencia].Nombre);
 
                 // --------Impresion
                 ParametrosDevice parametros = new ParametrosDevice { MostrarDevice = true};
@@ -449,8 +449,8 @@ namespace Torbeto.Sim.Interfaz.Comun
         }
         private void CargarReq()
         {
-            // In any module other than SIM-INM, m_tramite is the instance from its field
-            // initializer. This branch is then taken with that instance's IdTipoTramite.
+            // In any module other than SIM-INM, m_tramite stays null and the procedure read by
+            // TramiteLeer gives the type.
             if (m_tramite != null)
             {
                     colReqObligatorio = Globales.ServicioRemoto.ReqTramiteListarPorTipoTramite(m_tramite.IdTipoTramite);
@@ -468,9 +468,9 @@ namespace Torbeto.Sim.Interfaz.Comun
             else if (tram != null)
             {
                     colReqObligatorio = Globales.ServicioRemoto.ReqTramiteListarPorTipoTramite(tram.IdTipoTramite);
-                    if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN || m_tramite.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_EHP)
+                    if (tram.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN || tram.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_EHP)
                     {
-                        colReqOblCal = Globales.ServicioRemoto.ReqTramiteListarPorTipoTramiteCalidadTodo(m_tramite.IdTipoTramite, IdCalidad);
+                        colReqOblCal = Globales.ServicioRemoto.ReqTramiteListarPorTipoTramiteCalidadTodo(tram.IdTipoTramite, IdCalidad);
                     }
                     else
                     {
@@ -481,7 +481,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
             // For other types the general requirements come first, then the quality-specific ones.
             // A requirement present in both lists yields two rows.
-            if (m_tramite.IdTipoTramite != (int)TipoTramiteIMN.PER_TEM_PER_VEN && m_tramite.IdTipoTramite != (int)TipoTramiteIMN.PER_TEM_PER_EHP)
+            if (tram.IdTipoTramite != (int)TipoTramiteIMN.PER_TEM_PER_VEN && tram.IdTipoTramite != (int)TipoTramiteIMN.PER_TEM_PER_EHP)
             {
                 if (colReqObligatorio.Count != 0)
                 {

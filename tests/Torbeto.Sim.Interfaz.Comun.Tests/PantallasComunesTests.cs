@@ -212,6 +212,34 @@ namespace Torbeto.Sim.Interfaz.Comun.Tests
         }
 
         [Fact]
+        public void Requisitos_EnElModuloNac_ListaLosDelTipoDelTramite()
+        {
+            int filas = -1;
+            List<string> avisos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                {
+                    SimServer.Servidor.Datos.Filas.Add(new ReqTramite(901, 1, true) { Requisito = "COPIA DEL PASAPORTE" });
+                    SimServer.Servidor.Datos.Filas.Add(new ReqTramite(902, 2, true) { Requisito = "CARTA DE INVITACION" });
+                }
+                Globales.IdModulo = "SIM-NAC";
+                try
+                {
+                    // A procedure of type 1 (CAMBIO DE CALIDAD MIGRATORIA).
+                    using (FrmRequisito frm = new FrmRequisito("LM240000101", 1, false))
+                    {
+                        frm.Show();
+                        filas = Pantalla.Control<DataGridView>(frm, "gridTodos").Rows.Count;
+                    }
+                }
+                finally { Globales.IdModulo = "SIM-INM"; }
+            });
+            Assert.Empty(avisos);
+            Assert.Equal(1, filas);
+        }
+
+        [Fact]
         public void Grid_EnterEnUnaGrillaVacia_NoHaceNada()
         {
             Pantalla.Ejecutar(() =>
