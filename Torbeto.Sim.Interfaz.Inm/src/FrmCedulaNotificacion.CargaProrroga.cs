@@ -76,7 +76,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     // The blocks below are not exclusive. When types 55, 57 and 58 all exist, both
                     // of the following blocks can run and the later one overwrites
-                    // ctlFechaProrroga. Reordering them changes the result.
+                    // ctlFechaProrroga, unless type 58 is the newest of the three.
                     if (m_listatramitePrevio.Count == 1 && m_listatramitePrevio3.Count >= 1)
                     {
                         if (m_listatramitePrevio[0].FechaHora > m_listatramitePrevio3[0].FechaHora)
@@ -146,8 +146,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
                     }
                     // This is the same scheme with type 55: the extension date is the base, and
-                    // the visa's IdMotivoVisa selects 2 or 1 years.
-                    if (m_listatramitePrevio2.Count == 1 && m_listatramitePrevio.Count >= 1)
+                    // the visa's IdMotivoVisa selects 2 or 1 years. A type 58 newer than both
+                    // keeps the date the block above took from it.
+                    if (m_listatramitePrevio2.Count == 1 && m_listatramitePrevio.Count >= 1 && !(m_listatramitePrevio3.Count >= 1 && m_listatramitePrevio3[0].FechaHora >= m_listatramitePrevio[0].FechaHora && m_listatramitePrevio3[0].FechaHora >= m_listatramitePrevio2[0].FechaHora))
                     {
                         if (m_listatramitePrevio2[0].FechaHora > m_listatramitePrevio[0].FechaHora)
                         {

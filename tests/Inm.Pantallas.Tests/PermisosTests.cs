@@ -463,6 +463,36 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void CedulaNotificacion_ProrrogaConVisaProrrogaYCambioDeCalidadMasReciente_VenceSegunElCambioDeCalidad()
+        {
+            string vence = null;
+            Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                Guid titular = new Guid("6f1c2a40-0000-4000-8000-000000000003");
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                {
+                    // The holder's residence extension LM240001303 (5 Aug), with no card; a visa of 6 Aug and the
+                    // change of status LM240001305 of 7 Aug, the newest, are the other procedures on record.
+                    SimServer.Servidor.Datos.Filas.RemoveAll(f => f is CarnetExtranjeria && ((CarnetExtranjeria)f).IdPersona == titular
+                        || f is TramiteInm && ((TramiteInm)f).IdPersona == titular && ((TramiteInm)f).IdTipoTramite == 55);
+                    SimServer.Servidor.Datos.Filas.Add(new Visa { NumeroTramite = "LM240001306", IdPersona = titular, IdTipoTramite = 55, EstadoActual = "A", FechaHora = new DateTime(2024, 8, 6, 9, 0, 0), FechaVencimiento = new DateTime(2025, 3, 1), IdMotivoVisa = 1 });
+                    SimServer.Servidor.Datos.De<CambioCalMig>().Single(c => c.NumeroTramite == "LM240001305").FechaVencimiento = new DateTime(2025, 8, 20);
+                }
+                using (Form frm = new FrmCedulaNotificacion("LM240060008", 1, 1, false, 0, false, 0))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Control<Control>(frm, "lblNumeroTramite").Text = "LM240001303";
+                    frm.GetType().GetMethod("CargarDatosCarExt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { titular });
+                    vence = Control<Control>(frm, "ctlFechaProrroga").Text;
+                }
+            });
+            // One year on the change of status's expiry, not on the older visa's.
+            Assert.StartsWith("20/08/2026", vence);
+        }
+
+        [Fact]
         public void CedulaDeUnPermisoDeTrabajoAprobado_AdjuntaAlBuzonElPdfExportadoCompleto()
         {
             byte[] adjunto = null;
