@@ -111,7 +111,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         // The blocks above and below run one after another, and each one that
                         // matches overwrites ctlFechaProrroga. When both this block and the next
-                        // one match, the next block runs last and its date is the one that stays.
+                        // one match, the next block runs last and its date is the one that stays,
+                        // unless the category change is the newest of the three.
                         if (m_listatramitePrevio2.Count == 1 && m_listatramitePrevio3.Count >= 1)
                         {
                             if (m_listatramitePrevio2[0].FechaHora > m_listatramitePrevio3[0].FechaHora)
@@ -142,8 +143,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                         // A Canje together with a visa. If the Canje is later, its extension
                         // expiry is the base date, but the visa motive still picks between two
-                        // years and one.
-                        if (m_listatramitePrevio2.Count == 1 && m_listatramitePrevio.Count >= 1)
+                        // years and one. A category change newer than both keeps its date.
+                        if (m_listatramitePrevio2.Count == 1 && m_listatramitePrevio.Count >= 1 && !(m_listatramitePrevio3.Count >= 1 && m_listatramitePrevio3[0].FechaHora >= m_listatramitePrevio[0].FechaHora && m_listatramitePrevio3[0].FechaHora >= m_listatramitePrevio2[0].FechaHora))
                         {
                             if (m_listatramitePrevio2[0].FechaHora > m_listatramitePrevio[0].FechaHora)
                             {

@@ -493,6 +493,34 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void CedulaNotificacionVisa_ProrrogaConVisaProrrogaYCambioDeCalidadMasReciente_VenceSegunElCambioDeCalidad()
+        {
+            string vence = null;
+            Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                Guid titular = new Guid("6f1c2a40-0000-4000-8000-000000000003");
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                {
+                    // As in the case above: LM240001303 (5 Aug), a visa of 6 Aug and the change of status of 7 Aug.
+                    SimServer.Servidor.Datos.Filas.RemoveAll(f => f is CarnetExtranjeria && ((CarnetExtranjeria)f).IdPersona == titular
+                        || f is TramiteInm && ((TramiteInm)f).IdPersona == titular && ((TramiteInm)f).IdTipoTramite == 55);
+                    SimServer.Servidor.Datos.Filas.Add(new Visa { NumeroTramite = "LM240001306", IdPersona = titular, IdTipoTramite = 55, EstadoActual = "A", FechaHora = new DateTime(2024, 8, 6, 9, 0, 0), FechaVencimiento = new DateTime(2025, 3, 1), IdMotivoVisa = 1 });
+                    SimServer.Servidor.Datos.De<CambioCalMig>().Single(c => c.NumeroTramite == "LM240001305").FechaVencimiento = new DateTime(2025, 8, 20);
+                }
+                using (Form frm = new FrmCedulaNotificacionVisa("LM240060008", 1, 1, false, 0, false, 0))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Control<Control>(frm, "lblNumeroTramite").Text = "LM240001303";
+                    frm.GetType().GetMethod("CargarDatosCarExt", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { titular });
+                    vence = Control<Control>(frm, "ctlFechaProrroga").Text;
+                }
+            });
+            Assert.StartsWith("20/08/2026", vence);
+        }
+
+        [Fact]
         public void CedulaDeUnPermisoDeTrabajoAprobado_AdjuntaAlBuzonElPdfExportadoCompleto()
         {
             byte[] adjunto = null;
