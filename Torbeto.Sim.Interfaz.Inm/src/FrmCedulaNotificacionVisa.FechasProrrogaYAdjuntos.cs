@@ -584,9 +584,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                     cmdImprimir_Click(sender, e);
 
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show("Se presentaron problemas al 'Sustraer' el trámite Nro. " + sNumTram + ": " + ex.Message, "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
             }
