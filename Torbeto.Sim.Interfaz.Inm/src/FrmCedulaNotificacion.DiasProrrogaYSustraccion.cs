@@ -236,10 +236,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
 
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    
-                    
+                    SimException.LanzarError(ex);
                 }
             }
         }
