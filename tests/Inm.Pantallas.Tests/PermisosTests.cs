@@ -521,6 +521,26 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void CedulaNotificacionVisa_AlAbrirse_CargaElTramiteDeLaVisa()
+        {
+            string interno = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                    SimServer.Servidor.Datos.Filas.Add(new Expediente { NumeroExpediente = "LM240000405", NumeroTramite = "LM240000405", IdTipoTramite = 55, IdDependencia = "27", CodigoArea = "INM" });
+                using (Form frm = new FrmCedulaNotificacionVisa("LM240000405", 1, 1, false, 0, false, 0))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    interno = Control<Control>(frm, "ctlNroInterno").Text;
+                }
+            });
+            Assert.Equal("LM240000405", interno);
+            Assert.Empty(vistos.Mensajes);
+        }
+
+        [Fact]
         public void CedulaDeUnPermisoDeTrabajoAprobado_AdjuntaAlBuzonElPdfExportadoCompleto()
         {
             byte[] adjunto = null;
