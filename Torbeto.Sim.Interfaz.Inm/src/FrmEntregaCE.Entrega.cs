@@ -344,6 +344,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                                     return;
                                                 }
 
+                                                etapaEntrega.Observaciones = sMotivo;
                                                 DocumentosAnular(etapaEntrega);
                                             }
 

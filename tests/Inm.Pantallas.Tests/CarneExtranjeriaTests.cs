@@ -269,5 +269,47 @@ namespace Inm.Pantallas.Tests
                                  "Etapa de entrega finalizada" }, vistos.Mensajes);
             Assert.True(entregado.Entregado);
         }
+
+        /// <summary>A fingerprint that does not match the one taken: the reason the operator gives is kept in the
+        /// delivery stage.</summary>
+        [Fact]
+        public void EntregaCE_ConLaHuellaQueNoCoincide_GuardaElMotivoEnLaEtapaEntrega()
+        {
+            string imagen = Huella();
+            Environment.SetEnvironmentVariable("SIM_SCANNER_IMAGE", imagen);
+            EtapaTramiteInm entrega = null;
+            try
+            {
+                Pantalla.Ejecutar(() =>
+                {
+                    ServidorEnProceso.Entrar("ADMIN", "admin123");
+                    Globales.ServicioRemoto.ImagenExtranjeroRegistrar(new ImagenExtranjero
+                    {
+                        Tipo = "H", IdDedo = "ID", Imagen = File.ReadAllBytes(imagen), ImagenWsq = new byte[] { 1, 2, 3 }, ImagenNfiq = 2,
+                        IdPersona = new Guid("6f1c2a40-0000-4000-8000-000000023001"), NumeroTramite = "LM240903001", Ultimo = true
+                    });
+                    using (var frm = new FrmEntregaCE())
+                    {
+                        frm.Show();
+                        Application.DoEvents();
+                        Pantalla.Pulsar(frm, "cmdNroTramite_Click");
+                        Pantalla.Pulsar(frm, "cmdEntrega_Click");
+                    }
+                    entrega = Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240903001").Single(e => e.IdEtapa == 17);
+                }, DialogResult.Yes, f =>
+                {
+                    Buscar("LM240903001")(f);
+                    if (f.GetType().Name != "FrmMotivoNoImagen") return;
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        Pantalla.Control<Control>(f, "ctlMotivo").Text = "dedos lesionados";
+                        Pantalla.Pulsar(f, "cmdAceptar_Click");
+                    }));
+                });
+            }
+            finally { Environment.SetEnvironmentVariable("SIM_SCANNER_IMAGE", null); File.Delete(imagen); }
+            Assert.Equal("F", entrega.Estado);
+            Assert.Equal("DEDOS LESIONADOS", entrega.Observaciones);
+        }
     }
 }
