@@ -383,6 +383,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                                     TramiteInm tram = Globales.ServicioRemoto.TramiteInmLeer(m_tramiteInm.NumeroTramite, false);
                                     etapaEntrega.IdEtapaTramite = tram.IdUltimaEtapa.Value;
+                                    etapaEntrega.Observaciones = sMotivo;
 
                                     DocumentosAnular(etapaEntrega);
                                 }
@@ -401,6 +402,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                                 etapa1.IdEtapaAnterior = m_tramiteInm.IdEtapaActual;
                                 List<Motivo> listaMotivos = Globales.ServicioRemoto.MotivoListarporTipo(12, (byte)CTipoMotivo.Mensaje);
                                 string sMotivo = listaMotivos.Where(m => m.IdMotivo == 68).First().Descripcion;
+                                etapa1.Observaciones = sMotivo;
 
                                 DocumentosAnular(etapa1);
                             }

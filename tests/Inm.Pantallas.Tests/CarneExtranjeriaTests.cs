@@ -270,10 +270,12 @@ namespace Inm.Pantallas.Tests
             Assert.True(entregado.Entregado);
         }
 
-        /// <summary>A fingerprint that does not match the one taken: the reason the operator gives is kept in the
-        /// delivery stage.</summary>
-        [Fact]
-        public void EntregaCE_ConLaHuellaQueNoCoincide_GuardaElMotivoEnLaEtapaEntrega()
+        /// <summary>A fingerprint that does not match the one taken (FrmMotivoNoImagen) or none good enough to compare
+        /// (FrmMotivosNoHuella): the reason the operator gives is kept in the delivery stage.</summary>
+        [Theory]
+        [InlineData(2, "FrmMotivoNoImagen")]
+        [InlineData(4, "FrmMotivosNoHuella")]
+        public void EntregaCE_SinVerificarLaHuella_GuardaElMotivoEnLaEtapaEntrega(int calidad, string dialogo)
         {
             string imagen = Huella();
             Environment.SetEnvironmentVariable("SIM_SCANNER_IMAGE", imagen);
@@ -285,7 +287,7 @@ namespace Inm.Pantallas.Tests
                     ServidorEnProceso.Entrar("ADMIN", "admin123");
                     Globales.ServicioRemoto.ImagenExtranjeroRegistrar(new ImagenExtranjero
                     {
-                        Tipo = "H", IdDedo = "ID", Imagen = File.ReadAllBytes(imagen), ImagenWsq = new byte[] { 1, 2, 3 }, ImagenNfiq = 2,
+                        Tipo = "H", IdDedo = "ID", Imagen = File.ReadAllBytes(imagen), ImagenWsq = new byte[] { 1, 2, 3 }, ImagenNfiq = calidad,
                         IdPersona = new Guid("6f1c2a40-0000-4000-8000-000000023001"), NumeroTramite = "LM240903001", Ultimo = true
                     });
                     using (var frm = new FrmEntregaCE())
@@ -299,7 +301,7 @@ namespace Inm.Pantallas.Tests
                 }, DialogResult.Yes, f =>
                 {
                     Buscar("LM240903001")(f);
-                    if (f.GetType().Name != "FrmMotivoNoImagen") return;
+                    if (f.GetType().Name != dialogo) return;
                     f.BeginInvoke(new Action(() =>
                     {
                         Pantalla.Control<Control>(f, "ctlMotivo").Text = "dedos lesionados";
