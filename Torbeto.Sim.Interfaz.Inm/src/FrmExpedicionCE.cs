@@ -615,9 +615,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                     CarnetExtranjeria car = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmActual.NumeroTramite);
                     if (car != null)
                     {
-                        // The card's expiry is only overwritten when it already had one; FechaID
-                        // null would convert to DateTime.MinValue.
-                        if (car.FechaVencRes.HasValue)
+                        // The card's expiry is only overwritten when it already had one and there is a
+                        // new one; FechaID null would convert to DateTime.MinValue.
+                        if (car.FechaVencRes.HasValue && FechaID.HasValue)
                         {
                             Globales.ServicioRemoto.CarnetExtranjActualFechaVencimiento(car.IdCarnet, Convert.ToDateTime(FechaID));
                         }
