@@ -515,9 +515,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                 fechaVencRCE = insRceTemp.FechaVencRes;
                 Globales.ServicioRemoto.ExtranjeroActualizarVencimientoEstadia(Beneficiario.IdPersona, fechaVencRCE, "INSCRIPCION CARNET EXTRANJERIA");
                 CarnetExtranjeria carnet = Globales.ServicioRemoto.CarnetExtranjeriaLeerPorNumeroTramite(tramiteInmActual.NumeroTramite);
-                // The card date is updated only when the card already carries an expiry; a null
-                // fechaVencRCE passed through Convert.ToDateTime becomes DateTime.MinValue.
-                if (carnet != null) { if (carnet.FechaVencRes != null) { Globales.ServicioRemoto.CarnetExtranjActualFechaVencimiento(carnet.IdCarnet, Convert.ToDateTime(fechaVencRCE)); } }
+                // The card date is updated only when the card already carries an expiry and there is
+                // a new one; a null fechaVencRCE passed through Convert.ToDateTime becomes DateTime.MinValue.
+                if (carnet != null) { if (carnet.FechaVencRes != null && fechaVencRCE != null) { Globales.ServicioRemoto.CarnetExtranjActualFechaVencimiento(carnet.IdCarnet, Convert.ToDateTime(fechaVencRCE)); } }
                 // Reloads the start date field from the stored data so the screen matches what was
                 // saved.
                 CargarFechaInicial();
