@@ -387,6 +387,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.cmdActDatExt.TabIndex = 114;
             this.cmdActDatExt.Text = "Actualizar Datos Personas";
             this.cmdActDatExt.UseVisualStyleBackColor = false;
+            this.cmdActDatExt.Click += new System.EventHandler(this.cmdActDatExt_Click);
             // 
             // grupoCE
             // 
@@ -738,6 +739,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.cmdDocumentosAdjuntos.TabIndex = 110;
             this.cmdDocumentosAdjuntos.Text = "Ver Documentos Adjuntos al Expediente";
             this.cmdDocumentosAdjuntos.UseVisualStyleBackColor = false;
+            this.cmdDocumentosAdjuntos.Click += new System.EventHandler(this.cmdDocumentosAdjuntos_Click);
             // 
             // cmdHojaRuta
             // 
@@ -750,6 +752,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.cmdHojaRuta.TabIndex = 109;
             this.cmdHojaRuta.Text = "&Hoja de Ruta";
             this.cmdHojaRuta.UseVisualStyleBackColor = false;
+            this.cmdHojaRuta.Click += new System.EventHandler(this.cmdHojaRuta_Click);
             // 
             // UB
             // 

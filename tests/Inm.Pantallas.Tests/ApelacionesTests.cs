@@ -155,6 +155,28 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void ProrrogaHumanitaria_BotonHojaDeRuta_AbreLaHojaDeRutaDelTramite()
+        {
+            var abiertas = new System.Collections.Generic.List<string>();
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (FrmHumanitariaProrroga frm = new FrmHumanitariaProrroga())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pantalla.Control<Button>(frm, "cmdHojaRuta").PerformClick();
+                }
+            }, DialogResult.No, f =>
+            {
+                abiertas.Add(f.GetType().Name);
+                if (f.GetType().Name == "FrmTramiteBuscar") Pantalla.BuscarTramite("LM240902004")(f);
+                else f.BeginInvoke(new Action(() => f.Close()));
+            });
+            Assert.Equal(new[] { "FrmTramiteBuscar", "FrmHojaRuta" }, abiertas);
+        }
+
+        [Fact]
         public void ProrrogaHumanitaria_AbiertaDesdeElExpediente_GrabaLaProrrogaConElCarneDelBeneficiario()
         {
             string carne = null;
