@@ -256,6 +256,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.tabProrroga.SelectedIndex = 0;
             this.tabProrroga.Size = new System.Drawing.Size(765, 490);
             this.tabProrroga.TabIndex = 108;
+            this.tabProrroga.Selecting += new System.Windows.Forms.TabControlCancelEventHandler(this.tabProrroga_Selecting);
             // 
             // tabPage1
             // 
@@ -633,6 +634,12 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.UE.TipoTramite = ((byte)(0));
             this.UE.tipoTramiteINM = TipoTramiteIMN.PRO_HUMA_MRE;
             this.UE.TramiteInm = null;
+            this.UE.EtapasAprobar += new Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas.CargaEtapasAprobar(this.UE_EtapasAprobar);
+            this.UE.EtapasRegistrar += new Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas.CargaEtapasRegistrar(this.UE_EtapasRegistrar);
+            this.UE.TramiteInmDatos += new Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas.DatosTramiteInm(this.UE_TramiteInmDatos);
+            this.UE.EtapasAprobo += new Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas.CargaEtapasAprobar(this.UE_EtapasAprobo);
+            this.UE.EtapasRegistro += new Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas.CargaEtapasRegistrar(this.UE_EtapasRegistro);
+            this.UE.ValidarPagos += new Torbeto.Sim.Interfaz.Inm.UserControls.UserEtapas.ValidarPagosRegistrados(this.UE_ValidarPagos);
             // 
             // tabPage3
             // 

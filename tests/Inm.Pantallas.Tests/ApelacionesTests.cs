@@ -177,6 +177,26 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void ProrrogaHumanitaria_PestanaEtapasSinTramite_AvisaYVuelveALaPrimera()
+        {
+            int pestana = -1;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (FrmHumanitariaProrroga frm = new FrmHumanitariaProrroga())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    TabControl pestanas = Pantalla.Control<TabControl>(frm, "tabProrroga");
+                    pestanas.SelectedIndex = 1;
+                    pestana = pestanas.SelectedIndex;
+                }
+            }, DialogResult.OK, f => f.DialogResult = DialogResult.Cancel);
+            Assert.Equal(0, pestana);
+            Assert.Equal(new[] { "No hay un tramite seleccionado, no se pueden mostrar las Etapas" }, vistos.Mensajes);
+        }
+
+        [Fact]
         public void ProrrogaHumanitaria_AbiertaDesdeElExpediente_GrabaLaProrrogaConElCarneDelBeneficiario()
         {
             string carne = null;
