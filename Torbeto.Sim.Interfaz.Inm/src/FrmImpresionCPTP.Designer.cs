@@ -82,6 +82,10 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 idTipoTramiteNot = TipoTramiteNot.DuplicadoPTP;
             }
+            else if (tramiteInm.IdTipoTramite == 122)
+            {
+                idTipoTramiteNot = TipoTramiteNot.DuplicadoCPP;
+            }
 
             var idNotificacion = Globales.ServicioRemoto
                                             .GetIdNotificacion(tramiteInm.NumeroTramite,
@@ -245,6 +249,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     texto = "DUPLICADO DE CARNÉ PTP N° TRAMITE {0}";
 
+                }
+                else if (tramiteInm.IdTipoTramite == 122)
+                {
+                    texto = "DUPLICADO DE CARNÉ TEMPORAL DE PERMANENCIA N° TRAMITE {0}";
                 }
                      //crea la notificacion
                 var notificacion = new Torbeto.Sim.Entidad.Sine.Service.CrearNotificacionIn();

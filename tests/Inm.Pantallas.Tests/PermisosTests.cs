@@ -462,6 +462,34 @@ namespace Inm.Pantallas.Tests
             Assert.Equal("0", prorrogas);
         }
 
+        /// <summary>The mailbox notice the PTP card printing sends after a print, for a duplicate of a permanence card
+        /// (type 122): its own subject and notice type, as the CPP card printing sends them.</summary>
+        [Fact]
+        public void ImpresionCPTP_AvisoAlBuzonDeUnDuplicadoDeCarnePermanencia_LlevaSuAsuntoYTipo()
+        {
+            Torbeto.Sim.Entidad.Sine.Entity.Notificacion aviso = null;
+            Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                {
+                    SimServer.Servidor.Datos.Filas.Add(new TipoTramite { IdTipoTramite = 122, Descripcion = "DUPLICADO DE CARNE DE PERMANENCIA POR RESOLUCION", Sigla = "DCP", Activo = true });
+                    SimServer.Servidor.Datos.De<Extranjero>().Single(p => p.IdPersona == new Guid("6f1c2a40-0000-4000-8000-000000000003")).Email = "li.wang@example.com";
+                }
+                using (Form frm = Abrir("FrmImpresionCPTP"))
+                {
+                    frm.Show();
+                    TramiteInm duplicado = Globales.ServicioRemoto.TramiteInmLeer("LM240000207", true);
+                    frm.GetType().GetField("m_tramite", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, duplicado);
+                    frm.GetType().GetMethod("GeneraEnvioBuzonElectronicoModDatosRCE", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { duplicado });
+                }
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                    aviso = (Torbeto.Sim.Entidad.Sine.Entity.Notificacion)((SimServer.Registro)Assert.Single(SimServer.Servidor.Datos.De(null, "NotificacionSine"))).Campos["Notificacion"];
+            }, DialogResult.Yes);
+            Assert.Equal("DUPLICADO DE CARNÉ TEMPORAL DE PERMANENCIA N° TRAMITE LM240000207", aviso.strAsunto);
+            Assert.Equal((int)Torbeto.Sim.Entidad.Sine.Entity.TipoTramiteNot.DuplicadoCPP, aviso.tipoNotificacion);
+        }
+
         [Fact]
         public void CedulaNotificacion_ProrrogaConVisaProrrogaYCambioDeCalidadMasReciente_VenceSegunElCambioDeCalidad()
         {
