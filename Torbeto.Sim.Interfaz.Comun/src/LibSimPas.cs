@@ -28,7 +28,7 @@ namespace Torbeto.Sim.Interfaz.Comun
         /// Registers the application in the document-tracking service (stage 1) or forwards it
         /// between offices (stages 2-7). It then stores the returned tracking number or index
         /// through TramiteActualizaNroSige. Every exception, whether from the service, parameter
-        /// parsing or the response, is written only to the console and never reaches the caller.
+        /// parsing or the response, is shown to the user through SimException.LanzarError.
         /// </summary>
         public static void WebServices(string m_aplicativo, int m_etapa, int m_tipotramite, string m_nroExpediente, Persona m_persona, string m_ultimaetapa, string m_sloginsige)
         {
@@ -317,7 +317,7 @@ namespace Torbeto.Sim.Interfaz.Comun
             }
             catch (Exception e)
             {
-                Console.WriteLine("Exception atrapada....{0}", e);
+                SimException.LanzarError(e);
             }
         }
 

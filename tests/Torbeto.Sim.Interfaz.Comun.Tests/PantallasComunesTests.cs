@@ -290,6 +290,18 @@ namespace Torbeto.Sim.Interfaz.Comun.Tests
             Assert.Equal("Registre un fecha valida", Assert.Single(avisos));
         }
 
+        [Fact]
+        public void SigePasaportes_UnLoginNoNumerico_DaSuAvisoEnVezDeCallar()
+        {
+            List<string> avisos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // Stage 1 (data capture) with a login that is not the numeric SIGE user id: nothing is registered.
+                LibSimPas.WebServices("SIM-PAS", 1, 1, "LM240000101", new Persona(), "1", "JPEREZ");
+            });
+            Assert.Single(avisos);
+        }
+
         class Fecha : DateTimex
         {
             public void Tecla(Keys k) { OnKeyDown(new KeyEventArgs(k)); }
