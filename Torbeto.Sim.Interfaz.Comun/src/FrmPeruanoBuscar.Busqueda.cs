@@ -578,8 +578,8 @@ namespace Torbeto.Sim.Interfaz.Comun
 
         /// <summary>
         /// Runs on the serial port thread. Data arrives in pieces and builds up in cadenaSerialPort
-        /// until a chunk ends in 0x03; the first and last characters are then removed before
-        /// processing.
+        /// until the reading's terminator 0x03 arrives; the framing characters around it are then
+        /// removed before processing.
         /// </summary>
         private void port_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
@@ -592,22 +592,16 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                 intBytesRead = sp.Read(buffer, 0, bytes);
 
-                // On COM6 the first and last characters of each chunk are removed before they are
-                // added; a chunk shorter than three characters leaves an empty or negative array
-                // and throws, which is reported through the catch.
+                // On COM6 every chunk is appended whole, as textoOCR does; once the terminator is
+                // the last but one character, the two characters before the reading, the terminator
+                // and the one after it are dropped.
                 if (sp.PortName == "COM6")
                 {
-                    Char[] buffer_2 = new Char[buffer.Length - 2];
-                    for (int i = 1; i <= buffer.Length - 2; i++)
-                    {
-                        buffer_2[i - 1] = buffer[i];
-                    }
-                    string str = new string(buffer_2, 0, intBytesRead - 2);
-                    bytes = bytes - 2;
+                    string str = new string(buffer, 0, intBytesRead);
                     cadenaSerialPort = cadenaSerialPort + str;
-                    if (buffer_2[bytes - 1] == '\x003')
+                    if (cadenaSerialPort.Length >= 4 && cadenaSerialPort[cadenaSerialPort.Length - 2] == '\x003')
                     {
-                        EjecutarProcesoCadena(cadenaSerialPort.Substring(1, cadenaSerialPort.Length - 2));
+                        EjecutarProcesoCadena(cadenaSerialPort.Substring(2, cadenaSerialPort.Length - 4));
                         cadenaSerialPort = "";
                     }
                 }
