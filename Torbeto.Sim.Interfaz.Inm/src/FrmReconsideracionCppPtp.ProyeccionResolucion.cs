@@ -360,7 +360,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             foreach (Process process in AllProcesses)
             {
-                if (process.ProcessName.ToUpper().Contains("WINWORD"))
+                // Only hidden Word processes (no visible main window), such as the one this screen
+                // starts; Word windows the user opened are left running.
+                if (process.ProcessName.ToUpper().Contains("WINWORD") && process.MainWindowHandle == IntPtr.Zero)
                 {
                     process.Kill();
                 }
@@ -369,9 +371,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void CreateResolucionWordDocument(object filename, object savaAs)
         {
-            // Every process whose name contains WINWORD is terminated, including Word windows the
-            // user opened, and unsaved work in them is lost. This is why the informe prompt asks
-            // the user to close Word first.
+            // Hidden Word processes left from an earlier run are ended first; Word windows the
+            // user opened are left running.
             ClearWordDocumentInstances();
             object missingValue = System.Reflection.Missing.Value;
             object readOnly = false;
@@ -512,7 +513,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                 ref missingValue, ref missingValue, ref missingValue, ref missingValue, ref missingValue, ref missingValue, ref missingValue, ref missingValue, ref missingValue, ref missingValue);
             MessageBox.Show("Archivo creado correctamente.");
             // The Word instance created above is never quit, so it is ended here by terminating
-            // the Word processes again before the saved file is opened.
+            // the hidden Word processes again before the saved file is opened.
             ClearWordDocumentInstances();//MATAR PROCESO DE WORD QUE SE ABRIO
 
             if (System.IO.File.Exists(savaAs.ToString()))
