@@ -1211,8 +1211,7 @@ namespace Ixdelor.TrustFinger
             var data = imgData;
             var feature = new byte[2048];
             uint featurelen = default(uint);
-            // The featureType parameter is not used: zero is always passed to the native call.
-            int result = NativeMethod.ARAFPSCAN_FIRToFeature(devHandle, data, (uint)imgDataLength, feature, ref featurelen, 0);
+            int result = NativeMethod.ARAFPSCAN_FIRToFeature(devHandle, data, (uint)imgDataLength, feature, ref featurelen, featureType);
             if (result == 0)
             {
                 return new FingerprintFeature(feature, (int)featurelen);
