@@ -156,13 +156,6 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdSustraccion_Click(object sender, EventArgs e)
         {
-            // This state update runs before the checks below, so it is kept even when they stop
-            // the closing.
-            objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
-            objExoDerPagoTramiteRecuperado.sNumeroTramite = this.ctlNroInterno.Text.ToString();
-            objExoDerPagoTramiteRecuperado.sEstado = "S";
-            objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ SUSTRAIDO POR QUE  SE APLICÓ SUSTRACCIÓN EL TRÁMITE SATISFACTORIAMENTE";
-            Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
             // Se aplica la sustracción de la materia al trámite
             TramiteInm tramiteInm = new TramiteInm();
             tramiteInm = Globales.ServicioRemoto.TramiteInmLeer(sNumTram, false);
@@ -194,6 +187,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         // Se guarda el motivo
                         if (!this.GuardarDesfavorable()) return;
+                        objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
+                        objExoDerPagoTramiteRecuperado.sNumeroTramite = this.ctlNroInterno.Text.ToString();
+                        objExoDerPagoTramiteRecuperado.sEstado = "S";
+                        objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ SUSTRAIDO POR QUE  SE APLICÓ SUSTRACCIÓN EL TRÁMITE SATISFACTORIAMENTE";
+                        Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
 
                         // Only types 58 and 57 get a type-specific closing call; other types skip
                         // it.

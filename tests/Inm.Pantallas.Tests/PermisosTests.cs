@@ -600,5 +600,30 @@ namespace Inm.Pantallas.Tests
             // The exported listing ends with its closing brace and newline, as written.
             Assert.EndsWith("}\n", System.Text.Encoding.UTF8.GetString(adjunto));
         }
+
+        [Fact]
+        public void CedulaNotificacion_SustraccionDeUnTramiteYaCulminado_NoMarcaLaExoneracionComoSustraida()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                // The residence extension LM240001303, already approved.
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                {
+                    SimServer.Servidor.Datos.De<TramiteInm>().Single(t => t.NumeroTramite == "LM240001303").EstadoActual = "A";
+                    SimServer.Servidor.Datos.Filas.Add(new Expediente { NumeroExpediente = "LM240001303", NumeroTramite = "LM240001303", IdTipoTramite = 57, IdDependencia = "27", CodigoArea = "INM" });
+                }
+                using (Form frm = new FrmCedulaNotificacion("LM240001303", 1, 1, false, 0, false, 0))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pulsar(frm, "cmdSustraccion_Click");
+                }
+            });
+            Assert.Equal(new[] { "No se puede 'Denegar' el trámite Nro. LM240001303 porque ya fue culminado" }, vistos.Mensajes);
+            lock (SimServer.Servidor.Datos.Cerrojo)
+                Assert.DoesNotContain(SimServer.Servidor.Datos.De<ExoPagTramVulner>(), x => x.sEstado == "S");
+        }
+
     }
 }
