@@ -489,15 +489,6 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdSustraccion_Click(object sender, EventArgs e)
         {
-            // The recovered-payment record is marked "S" before the procedure's state is checked.
-            // This update stays even if a later check cancels the withdrawal.
-            objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
-            objExoDerPagoTramiteRecuperado.sNumeroTramite = ctlNroInterno.Text.ToString();
-            objExoDerPagoTramiteRecuperado.sEstado = "S";
-            objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ SUSTRACCIÓN POR QUE  SE SUSTRACCIÓN EL TRÁMITE SATISFACTORIAMENTE";
-            Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
-
-
             TramiteInm objTramiteInm = new TramiteInm();
             objTramiteInm = Globales.ServicioRemoto.TramiteInmLeer(sNumTram, false);
 
@@ -550,6 +541,11 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                     //---Graba la Informacion de La Observacion Favorable o Desfavorable----
                     if (!GuardarDesfavorable()) return;
+                    objExoDerPagoTramiteRecuperado = new ExoPagTramVulner();
+                    objExoDerPagoTramiteRecuperado.sNumeroTramite = ctlNroInterno.Text.ToString();
+                    objExoDerPagoTramiteRecuperado.sEstado = "S";
+                    objExoDerPagoTramiteRecuperado.sComentarioEstado = "EL ARCHIVO ESTÁ SUSTRACCIÓN POR QUE  SE SUSTRACCIÓN EL TRÁMITE SATISFACTORIAMENTE";
+                    Globales.ServicioRemoto.ExoPagTramVulnerModificarEstado(objExoDerPagoTramiteRecuperado);
 
                     int id = objTramiteInm.IdTipoTramite;
 

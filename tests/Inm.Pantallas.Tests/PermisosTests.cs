@@ -625,5 +625,27 @@ namespace Inm.Pantallas.Tests
                 Assert.DoesNotContain(SimServer.Servidor.Datos.De<ExoPagTramVulner>(), x => x.sEstado == "S");
         }
 
+        [Fact]
+        public void CedulaNotificacionVisa_SustraccionDeUnTramiteYaCulminado_NoMarcaLaExoneracionComoSustraida()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                {
+                    SimServer.Servidor.Datos.De<TramiteInm>().Single(t => t.NumeroTramite == "LM240001303").EstadoActual = "A";
+                    SimServer.Servidor.Datos.Filas.Add(new Expediente { NumeroExpediente = "LM240001303", NumeroTramite = "LM240001303", IdTipoTramite = 57, IdDependencia = "27", CodigoArea = "INM" });
+                }
+                using (Form frm = new FrmCedulaNotificacionVisa("LM240001303", 1, 1, false, 0, false, 0))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pulsar(frm, "cmdSustraccion_Click");
+                }
+            });
+            Assert.Equal(new[] { "No se puede 'Denegar' el trámite Nro. LM240001303 porque ya fue culminado" }, vistos.Mensajes);
+            lock (SimServer.Servidor.Datos.Cerrojo)
+                Assert.DoesNotContain(SimServer.Servidor.Datos.De<ExoPagTramVulner>(), x => x.sEstado == "S");
+        }
     }
 }
