@@ -1106,7 +1106,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 							string[] parafos2 = strParrafo.Split(new string[] { "<p>" }, StringSplitOptions.None);
 							parafos2[2] = parafos2[2].Replace("<br/>", "\r\n");
 
-							notif.strFechaReporte = HttpUtility.HtmlDecode(parafos2[3].Replace("<p>", "").Replace("</p>", ""));
+							notif.strFechaReporte = HttpUtility.HtmlDecode(parafos2[2].Replace("<p>", "").Replace("</p>", ""));
 
 
 							// Piece 3 is removed from the full text first and then cleared, so the
