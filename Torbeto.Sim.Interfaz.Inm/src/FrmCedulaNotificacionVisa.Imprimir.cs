@@ -864,10 +864,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                             notificacion.strNomApeDestinoConExp = string.Format("{0}, {1} {2}", expO.expedienteT01.sNombre, expO.expedienteT01.sPaterno, expO.expedienteT01.sMaterno);
 
                             string[] tmpParrafo = p_mensaje.Split(new string[] { "<p>" }, StringSplitOptions.None);
-                            // In this layout the date paragraph is at index 3 and is removed from
-                            // the body before the title [1] and [2] are stripped.
+                            // In this layout the date paragraph is at index 2. Index 3 is removed from
+                            // the body before the title [1] and the date [2] are stripped.
                             tmpParrafo[2] = tmpParrafo[2].Replace("<br/>", "\r\n");
-                            notificacion.strFechaReporte = HttpUtility.HtmlDecode(tmpParrafo[3].Replace("<p>", "").Replace("</p>", ""));
+                            notificacion.strFechaReporte = HttpUtility.HtmlDecode(tmpParrafo[2].Replace("<p>", "").Replace("</p>", ""));
                             p_mensaje = p_mensaje.Replace(tmpParrafo[3], "");
                             tmpParrafo[3] = "";
                             notificacion.strContenidoReporte = HttpUtility.HtmlDecode(p_mensaje.Replace(tmpParrafo[1], "").Replace(tmpParrafo[2], "").Replace("</p>", "").Replace("<strong>", "").Replace("</strong>", "").Replace("<p>", "\n").Replace("</br>", "<\n>").Replace("<br>", "").Replace("<br/>", "").Trim());

@@ -672,5 +672,28 @@ namespace Inm.Pantallas.Tests
             // The paragraph's date line (title, date, procedure and state, message), not the line after it.
             Assert.Equal(DateTime.Now.ToString("dd/MM/yyyy"), aviso.strFechaReporte);
         }
+
+        [Fact]
+        public void CedulaNotificacionVisa_AvisoAlBuzonDeUnaProrrogaDeResidenciaDenegada_LlevaLaFechaDelParrafo()
+        {
+            Torbeto.Sim.Entidad.Sine.Entity.Notificacion aviso = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                string sede = Globales.DependenciaConfigurada;
+                Globales.DependenciaConfigurada = "25";
+                using (Form frm = new FrmCedulaNotificacionVisa("LM240903101", 2, 2, false, 0, false, 0))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pulsar(frm, "cmdImprimir_Click");
+                }
+                Globales.DependenciaConfigurada = sede;
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                    aviso = (Torbeto.Sim.Entidad.Sine.Entity.Notificacion)((SimServer.Registro)Assert.Single(SimServer.Servidor.Datos.De(null, "NotificacionSine"))).Campos["Notificacion"];
+            }, DialogResult.Yes);
+            Assert.Contains("Notificación enviada correctamente", vistos.Mensajes);
+            Assert.Equal(DateTime.Now.ToString("dd/MM/yyyy"), aviso.strFechaReporte);
+        }
     }
 }
