@@ -53,7 +53,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 // These states mean the procedure is already finished, so approving it again is
                 // refused before anything is written.
-                if (objTramite.EstadoActual == "A" || objTramite.EstadoActual == "R" || objTramite.EstadoActual == "D" || objTramite.EstadoActual == "E" || objTramite.EstadoActual == "B" || objTramite.EstadoActual == "N")
+                if (objTramite.EstadoActual == "A" || objTramite.EstadoActual == "R" || objTramite.EstadoActual == "D" || objTramite.EstadoActual == "S" || objTramite.EstadoActual == "E" || objTramite.EstadoActual == "B" || objTramite.EstadoActual == "N")
                 {
                     MessageBox.Show("No se puede registrar como 'APROBADO' el trámite Nro. " + this.sNumTram + " porque ya fue culminado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information); return;
                 }

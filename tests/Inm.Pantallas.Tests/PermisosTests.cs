@@ -695,5 +695,27 @@ namespace Inm.Pantallas.Tests
             Assert.Contains("Notificación enviada correctamente", vistos.Mensajes);
             Assert.Equal(DateTime.Now.ToString("dd/MM/yyyy"), aviso.strFechaReporte);
         }
+
+        [Fact]
+        public void CedulaNotificacionVisa_AprobarUnTramiteConSustraccionDeLaMateria_SeRechazaPorCulminado()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                // The residence extension LM240001303, closed by withdrawal (sustracción de la materia).
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                {
+                    SimServer.Servidor.Datos.De<TramiteInm>().Single(t => t.NumeroTramite == "LM240001303").EstadoActual = "S";
+                    SimServer.Servidor.Datos.Filas.Add(new Expediente { NumeroExpediente = "LM240001303", NumeroTramite = "LM240001303", IdTipoTramite = 57, IdDependencia = "27", CodigoArea = "INM" });
+                }
+                using (Form frm = new FrmCedulaNotificacionVisa("LM240001303", 1, 1, false, 0, false, 0))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pulsar(frm, "cmdGuardar_Click");
+                }
+            }, DialogResult.Yes);
+            Assert.Equal(new[] { "No se puede registrar como 'APROBADO' el trámite Nro. LM240001303 porque ya fue culminado" }, vistos.Mensajes);
+        }
     }
 }
