@@ -35,9 +35,9 @@ namespace Torbeto.Sim.Interfaz.Inm
             // guards it.
             objTramiteInm = Comun.Globales.ServicioRemoto.TramiteInmLeer(sNumTram, false);
 
-            // States A, R, D, E, B and N count as closed, so a closed application cannot be closed
+            // States A, R, D, S, E, B and N count as closed, so a closed application cannot be closed
             // again. The same list is repeated in each close handler.
-            if (objTramiteInm.EstadoActual == "A" || objTramiteInm.EstadoActual == "R" || objTramiteInm.EstadoActual == "D" || objTramiteInm.EstadoActual == "E" || objTramiteInm.EstadoActual == "B" || objTramiteInm.EstadoActual == "N")
+            if (objTramiteInm.EstadoActual == "A" || objTramiteInm.EstadoActual == "R" || objTramiteInm.EstadoActual == "D" || objTramiteInm.EstadoActual == "S" || objTramiteInm.EstadoActual == "E" || objTramiteInm.EstadoActual == "B" || objTramiteInm.EstadoActual == "N")
             {
                 MessageBox.Show("No se puede 'Denegar' el trámite Nro. " + sNumTram + " porque ya fue culminado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -144,7 +144,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             objTramiteInm = Comun.Globales.ServicioRemoto.TramiteInmLeer(sNumTram, false);
 
-            if (objTramiteInm.EstadoActual == "A" || objTramiteInm.EstadoActual == "R" || objTramiteInm.EstadoActual == "D" || objTramiteInm.EstadoActual == "E" || objTramiteInm.EstadoActual == "B" || objTramiteInm.EstadoActual == "N")
+            if (objTramiteInm.EstadoActual == "A" || objTramiteInm.EstadoActual == "R" || objTramiteInm.EstadoActual == "D" || objTramiteInm.EstadoActual == "S" || objTramiteInm.EstadoActual == "E" || objTramiteInm.EstadoActual == "B" || objTramiteInm.EstadoActual == "N")
             {
                 MessageBox.Show("No se puede registrar como 'Abandono' el trámite Nro. " + sNumTram + " porque ya fue culminado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -226,7 +226,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             objTramiteInm = Comun.Globales.ServicioRemoto.TramiteInmLeer(sNumTram, false);
 
-            if (objTramiteInm.EstadoActual == "A" || objTramiteInm.EstadoActual == "R" || objTramiteInm.EstadoActual == "D" || objTramiteInm.EstadoActual == "E" || objTramiteInm.EstadoActual == "B" || objTramiteInm.EstadoActual == "N")
+            if (objTramiteInm.EstadoActual == "A" || objTramiteInm.EstadoActual == "R" || objTramiteInm.EstadoActual == "D" || objTramiteInm.EstadoActual == "S" || objTramiteInm.EstadoActual == "E" || objTramiteInm.EstadoActual == "B" || objTramiteInm.EstadoActual == "N")
             {
                 MessageBox.Show("No se puede registrar como 'No Presentada' el trámite Nro. " + sNumTram + " porque ya fue culminado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -449,7 +449,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 
             objTramiteInm = Comun.Globales.ServicioRemoto.TramiteInmLeer(sNumTram, false);
 
-            if (objTramiteInm.EstadoActual == "A" || objTramiteInm.EstadoActual == "R" || objTramiteInm.EstadoActual == "D" || objTramiteInm.EstadoActual == "E"
+            if (objTramiteInm.EstadoActual == "A" || objTramiteInm.EstadoActual == "R" || objTramiteInm.EstadoActual == "D" || objTramiteInm.EstadoActual == "S" || objTramiteInm.EstadoActual == "E"
                 || objTramiteInm.EstadoActual == "B" || objTramiteInm.EstadoActual == "N")
             {
                 MessageBox.Show("No se puede 'Desistir' el trámite Nro. " + sNumTram + " porque ya fue culminado", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

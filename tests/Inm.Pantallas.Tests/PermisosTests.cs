@@ -717,5 +717,26 @@ namespace Inm.Pantallas.Tests
             }, DialogResult.Yes);
             Assert.Equal(new[] { "No se puede registrar como 'APROBADO' el trámite Nro. LM240001303 porque ya fue culminado" }, vistos.Mensajes);
         }
+
+        [Fact]
+        public void CedulaNotificacionVisa_DenegarUnTramiteConSustraccionDeLaMateria_SeRechazaPorCulminado()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                {
+                    SimServer.Servidor.Datos.De<TramiteInm>().Single(t => t.NumeroTramite == "LM240001303").EstadoActual = "S";
+                    SimServer.Servidor.Datos.Filas.Add(new Expediente { NumeroExpediente = "LM240001303", NumeroTramite = "LM240001303", IdTipoTramite = 57, IdDependencia = "27", CodigoArea = "INM" });
+                }
+                using (Form frm = new FrmCedulaNotificacionVisa("LM240001303", 1, 1, false, 0, false, 0))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Pulsar(frm, "cmdDenegar_Click");
+                }
+            }, DialogResult.No);
+            Assert.Equal(new[] { "No se puede 'Denegar' el trámite Nro. LM240001303 porque ya fue culminado" }, vistos.Mensajes);
+        }
     }
 }
