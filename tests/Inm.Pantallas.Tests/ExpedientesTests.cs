@@ -320,5 +320,33 @@ namespace Inm.Pantallas.Tests
             }, dialogo: f => ((Button)f.AcceptButton).PerformClick());
             Assert.Equal("PEREZ CARLOS", detalles.Select(d => d.Paterno + " " + d.Nombre).Single());
         }
+
+        [Fact]
+        public void RecepcionExpedientes_PersonaSinPasaporteActivo_NoMuestraElPasaporteDeLaAnterior()
+        {
+            string pasaporte = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                // CARLOS holds no passport, only an active card.
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                    SimServer.Servidor.Datos.Filas.Add(new DocPersona(new System.Guid("6f1c2a40-0000-4000-8000-000000000001"), "CE", "N0000111", true));
+                using (FrmExpedienteAdmisionInmR2 frm = new FrmExpedienteAdmisionInmR2())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    FieldInfo lista = typeof(FrmExpedienteAdmisionInmR2).GetField("v_listaPersona2", BindingFlags.NonPublic | BindingFlags.Instance);
+                    MethodInfo mostrar = typeof(FrmExpedienteAdmisionInmR2).GetMethod("MostrarPersona", BindingFlags.NonPublic | BindingFlags.Instance);
+                    // WANG first, with his active passport E55667788; then CARLOS.
+                    lista.SetValue(frm, new System.Collections.Generic.List<Persona> { Globales.ServicioRemoto.PersonaLeer(new System.Guid("6f1c2a40-0000-4000-8000-000000000003")) });
+                    mostrar.Invoke(frm, null);
+                    lista.SetValue(frm, new System.Collections.Generic.List<Persona> { Globales.ServicioRemoto.PersonaLeer(new System.Guid("6f1c2a40-0000-4000-8000-000000000001")) });
+                    mostrar.Invoke(frm, null);
+                    pasaporte = Pantalla.Control<Control>(frm, "cmdPasaporte").Text;
+                }
+            });
+            Assert.Empty(vistos.Mensajes);
+            Assert.Equal("N0000111", pasaporte);
+        }
     }
 }

@@ -348,7 +348,9 @@ namespace Torbeto.Sim.Interfaz.Comun
                         // The passport field is filled in this order: an active "PAS" document
                         // (the last one found wins), then the document of the latest migratory
                         // movement, then UltimoPasaporte, then "-----". If it is still empty or
-                        // "-----" after that, any other active document number is used.
+                        // "-----" after that, any other active document number is used. The field
+                        // starts empty, so a previous person's passport is never kept.
+                        cmdPasaporte.Text = "";
                         if (docPersona != null && docPersona.Count > 0)
                         {
                             foreach (DocPersona _docPersona in docPersona)
