@@ -348,5 +348,44 @@ namespace Inm.Pantallas.Tests
             Assert.Empty(vistos.Mensajes);
             Assert.Equal("N0000111", pasaporte);
         }
+
+        [Fact]
+        public void RecepcionExpedientes_AsociarPersonaQueNoPasaLaValidacion_ConservaLaPersonaAsociada()
+        {
+            System.Guid carlos = new System.Guid("6f1c2a40-0000-4000-8000-000000000001");
+            TramiteInm tramite = null;
+            Persona conservada = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                // CARLOS's Venezuelan PTP procedure, paid by him, at the beneficiary association stage; ADMIN may associate.
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                {
+                    SimServer.Servidor.Datos.Filas.OfType<EtapaTramiteInm>().Single(e => e.IdEtapaTramite == 604).IdEtapa = 5;
+                    SimServer.Servidor.Datos.Filas.Add(new PagoTramite { NumeroTramite = "LM240060004", IdPersonaPago = "60041" });
+                    SimServer.Servidor.Datos.Filas.Add(new PersonaPago { IdPersonaPago = 60041, UIdPersona = carlos });
+                    SimServer.Servidor.Datos.Filas.Add(new OperadorProcedimiento(1, "ASOCIAR_EXTRAN_TRAMITE_INM"));
+                }
+                using (FrmExpedienteAdmisionInmR2 frm = new FrmExpedienteAdmisionInmR2())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    FieldInfo persona = typeof(FrmExpedienteAdmisionInmR2).GetField("m_persona", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Pantalla.Control<Control>(frm, "lblNumTram").Text = "LM240060004";
+                    persona.SetValue(frm, Globales.ServicioRemoto.PersonaLeer(carlos));
+                    Pantalla.Pulsar(frm, "cmdAsociar_Click");
+                    conservada = (Persona)persona.GetValue(frm);
+                }
+                tramite = Globales.ServicioRemoto.TramiteInmLeer("LM240060004", false);
+            }, dialogo: f =>
+            {
+                // WANG, who is Chinese, picked in the search.
+                ((FrmExtranjeroBuscar)f).Resultado = Globales.ServicioRemoto.PersonaLeer(new System.Guid("6f1c2a40-0000-4000-8000-000000000003"));
+                f.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal(new[] { "Ud. no puede realizar el trámite de CCM Especial Residente por no tener nacionalidad venezolana." }, vistos.Mensajes);
+            Assert.Equal(carlos, tramite.IdPersona);
+            Assert.Equal(carlos, conservada.IdPersona);
+        }
     }
 }

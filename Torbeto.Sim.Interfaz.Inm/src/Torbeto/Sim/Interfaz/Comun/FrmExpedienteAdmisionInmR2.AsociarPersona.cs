@@ -162,13 +162,9 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                                     if (_frm.DialogResult == DialogResult.OK)
                                     {
-                                        // The previous person is unlinked before the new one is
-                                        // checked. If a check below returns early, the procedure
-                                        // is left with no person linked.
-                                        if (m_persona != null)
-                                        {
-                                            Globales.ServicioRemoto.TramiteInmDesasociarPersona(m_persona.IdPersona, lblNumTram.Text.Trim());
-                                        }
+                                        // The previous person stays linked and in m_persona until
+                                        // the new one has passed every check below, so a check
+                                        // that returns early changes nothing.
                                         Persona _personaNueva = new Persona();
                                         _personaNueva = _frm.Resultado;
 
@@ -180,7 +176,6 @@ namespace Torbeto.Sim.Interfaz.Comun
                                             return;
                                         }
 
-                                        m_persona = _personaNueva;
                                         if (this.lblNumTram.Text != "")
                                         {
                                             // For these exemption-bearing types, the exemption
@@ -196,13 +191,13 @@ namespace Torbeto.Sim.Interfaz.Comun
                                                     // The exemption holder is read only to build the
                                                     // message. Both full names are shown so the user can
                                                     // see the mismatch.
-                                                    if (_exonerPagTram.uIdPersona != m_persona.IdPersona)
+                                                    if (_exonerPagTram.uIdPersona != _personaNueva.IdPersona)
                                                     {
                                                         Persona _persona;
                                                         _persona = Globales.ServicioRemoto.PersonaLeer(_exonerPagTram.uIdPersona);
 
                                                         MessageBox.Show("El trámite " + this.lblNumTram.Text + " está asociado con una Exoneración de Pago por 'Situación de Vulnerabilidad' a Nombre de: " + _persona.ApellidoPaterno + " " + _persona.ApellidoMaterno + ", " + _persona.Nombre + " que es diferente a la persona que desea asociar al trámite: "
-                                                                       + m_persona.ApellidoPaterno + " " + m_persona.ApellidoMaterno + ", " + m_persona.Nombre + " si en caso se equivocó al asociar el beneficiario, elimine el trámite y vuelva crear uno nuevo.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                                                       + _personaNueva.ApellidoPaterno + " " + _personaNueva.ApellidoMaterno + ", " + _personaNueva.Nombre + " si en caso se equivocó al asociar el beneficiario, elimine el trámite y vuelva crear uno nuevo.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                                                         return;
                                                     }
@@ -213,7 +208,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                         if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE)
                                         {
                                             // Persona (Extranjero)
-                                            if (m_persona.IdPaisNacionalidad != "ARN" && ctlCodCalmigNueva.Text == CalidadMigratoriaIMN.AIA.ToString())
+                                            if (_personaNueva.IdPaisNacionalidad != "ARN" && ctlCodCalmigNueva.Text == CalidadMigratoriaIMN.AIA.ToString())
                                             {
                                                 MessageBox.Show("La Persona no tiene nacionalidad Argentina.\r\nNo puede realizar el tramite con la calidad de\r\nAcuerdos Internacionales - Argentina.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                                 return;
@@ -222,7 +217,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                             // A match in validarNombresViajero does not block by
                                             // itself. The user may confirm and go on, and
                                             // answering No cancels.
-                                            if (validarNombresViajero(m_persona.ApellidoPaterno, m_persona.ApellidoMaterno, m_persona.Nombre, m_persona.FechaNacimiento))
+                                            if (validarNombresViajero(_personaNueva.ApellidoPaterno, _personaNueva.ApellidoMaterno, _personaNueva.Nombre, _personaNueva.FechaNacimiento))
                                             {
                                                 if (MessageBox.Show("La Persona tiene un ALERTA de 'Persona No Autorizada'.\r\nDesea registrar un trámite a esta persona ?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                                                 {
@@ -236,7 +231,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                             // Only the latest RCE procedure of the person counts,
                                             // and only if its state is A and its status change has
                                             // RegularResidencia set.
-                                            m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, (int)TipoTramiteIMN.INS_RCE);
+                                            m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(_personaNueva.IdPersona, (int)TipoTramiteIMN.INS_RCE);
                                             if (m_listatramitePrevio2 != null && m_listatramitePrevio2.Count > 0 && m_listatramitePrevio2[0].EstadoActual == "A")
                                             {
                                                 m_CCM = Globales.ServicioRemoto.CambioCalMigLeer(m_listatramitePrevio2[0].NumeroTramite, false);
@@ -267,7 +262,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                         if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PER_TEM_PER_VEN)
                                         {
                                             // Persona (Extranjero)
-                                            if (m_persona.IdPaisNacionalidad != "VEN")
+                                            if (_personaNueva.IdPaisNacionalidad != "VEN")
                                             {
                                                 MessageBox.Show("Ud. no puede realizar el trámite de CCM Especial Residente por no tener nacionalidad venezolana.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                                 return;
@@ -277,12 +272,12 @@ namespace Torbeto.Sim.Interfaz.Comun
                                         if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PRO_RES)
                                         {
                                             String _ubigeoN = "";
-                                            m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);
+                                            m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(_personaNueva.IdPersona);
 
                                             // Looking up the master dictionary by IdCalidad throws
                                             // KeyNotFoundException when the status is not loaded.
                                             // The outer catch reports it.
-                                            if (Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Sigla == "AIA" || Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Sigla == "AIM")
+                                            if (Globales.CalidadMigratoriaMaestro[_personaNueva.IdCalidad].Sigla == "AIA" || Globales.CalidadMigratoriaMaestro[_personaNueva.IdCalidad].Sigla == "AIM")
                                             {
                                                 MessageBox.Show("Las personas con Acuerdo MERCOSUR o PERU-ARGENTINA, no puede realizar el trámite de Prórroga de Residencia", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                                 return;
@@ -354,6 +349,11 @@ namespace Torbeto.Sim.Interfaz.Comun
                                             this.m_jzd01 = null;
                                         }
 
+                                        if (m_persona != null)
+                                        {
+                                            Globales.ServicioRemoto.TramiteInmDesasociarPersona(m_persona.IdPersona, lblNumTram.Text.Trim());
+                                        }
+                                        m_persona = _personaNueva;
                                         // The service takes a list, but only the one person chosen
                                         // here is sent.
                                         this.v_listaPersona = new List<Persona>();
