@@ -387,5 +387,45 @@ namespace Inm.Pantallas.Tests
             Assert.Equal(carlos, tramite.IdPersona);
             Assert.Equal(carlos, conservada.IdPersona);
         }
+
+        [Fact]
+        public void RecepcionExpedientes_NuevoConOtraPersonaQueNoPasaLaValidacion_ConservaLaPersonaElegida()
+        {
+            System.Guid carlos = new System.Guid("6f1c2a40-0000-4000-8000-000000000001");
+            Persona conservada = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                // ADMIN may associate; the payment of the procedure on the form names no one.
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                {
+                    SimServer.Servidor.Datos.Filas.Add(new OperadorProcedimiento(1, "ASOCIAR_EXTRAN_TRAMITE_INM"));
+                    SimServer.Servidor.Datos.Filas.Add(new PagoTramite { NumeroTramite = "LM240901001", IdPersonaPago = "60042" });
+                    SimServer.Servidor.Datos.Filas.Add(new PersonaPago { IdPersonaPago = 60042 });
+                }
+                using (FrmExpedienteAdmisionInmR2 frm = new FrmExpedienteAdmisionInmR2())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    frm.ctlTipoTramite.Text = "CCE";
+                    BindingFlags campos = BindingFlags.NonPublic | BindingFlags.Instance;
+                    FieldInfo persona = typeof(FrmExpedienteAdmisionInmR2).GetField("m_persona", campos);
+                    // A new entry with CARLOS already chosen, on the form of an approved procedure read before.
+                    Pantalla.Control<Control>(frm, "lblNumTram").Text = "LM240901001";
+                    typeof(FrmExpedienteAdmisionInmR2).GetField("_NuevoCCM", campos).SetValue(frm, "Nuevo");
+                    persona.SetValue(frm, Globales.ServicioRemoto.PersonaLeer(carlos));
+                    typeof(FrmExpedienteAdmisionInmR2).GetField("v_listaPersona2", campos).SetValue(frm, new System.Collections.Generic.List<Persona> { (Persona)persona.GetValue(frm) });
+                    typeof(FrmExpedienteAdmisionInmR2).GetField("m_tramiteInm", campos).SetValue(frm, Globales.ServicioRemoto.TramiteInmLeer("LM240901001", false));
+                    Pantalla.Pulsar(frm, "cmdAsociar_Click");
+                    conservada = (Persona)persona.GetValue(frm);
+                }
+            }, dialogo: f =>
+            {
+                ((FrmExtranjeroBuscar)f).Resultado = Globales.ServicioRemoto.PersonaLeer(new System.Guid("6f1c2a40-0000-4000-8000-000000000003"));
+                f.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal(new[] { "Sólo cuando el Trámite se encuentre en 'Estado Pendiente' se puede desasociar los datos del beneficiario con el trámite." }, vistos.Mensajes);
+            Assert.Equal(carlos, conservada.IdPersona);
+        }
     }
 }

@@ -882,26 +882,18 @@ namespace Torbeto.Sim.Interfaz.Comun
                                 return;
                             }
 
-                            // m_persona is set only after every check on _Persona has passed, so
-                            // an early return leaves the previous person in place.
-                            m_persona = new Persona();
-                            m_persona = _frm.Resultado;
-
-                            // v_idPersona is kept in step with the chosen person.
-                            this.v_idPersona = m_persona.IdPersona;
-
                             // In the CCM path the procedure is not read from the server. The
                             // checks rely only on the form fields.
                             if (ctlTipoTramite.Text == "CCM")
                             {
                                 // Extranjero - Persona
-                                if (m_persona.IdPaisNacionalidad != "ARN" && ctlCodCalmigNueva.Text == CalidadMigratoriaIMN.AIA.ToString())
+                                if (_Persona.IdPaisNacionalidad != "ARN" && ctlCodCalmigNueva.Text == CalidadMigratoriaIMN.AIA.ToString())
                                 {
                                     MessageBox.Show("La Persona no tiene nacionalidad Argentina.\r\nNo puede realizar el tramite con la calidad de\r\nAcuerdos Internacionales - Argentina.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                     return;
                                 }
 
-                                if (validarNombresViajero(m_persona.ApellidoPaterno, m_persona.ApellidoMaterno, m_persona.Nombre, m_persona.FechaNacimiento))
+                                if (validarNombresViajero(_Persona.ApellidoPaterno, _Persona.ApellidoMaterno, _Persona.Nombre, _Persona.FechaNacimiento))
                                 {
                                     if (MessageBox.Show("La Persona tiene un ALERTA de 'Persona No Autorizada'.\r\nDesea registrar un trámite a esta persona?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                                     {
@@ -914,7 +906,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                 {
                                     // Non-Venezuelans pass this check only when payment exemption
                                     // is ticked.
-                                    if (m_persona.IdPaisNacionalidad != "VEN" && ctlExonerarDerechoPago.Checked == false)
+                                    if (_Persona.IdPaisNacionalidad != "VEN" && ctlExonerarDerechoPago.Checked == false)
                                     {
                                         MessageBox.Show("Ud. no puede realizar el trámite de CCM Especial Residente por no tener nacionalidad venezolana.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                         return;
@@ -922,7 +914,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                     ValidacionExpediente rspta = new ValidacionExpediente();
                                     // The message from ValidacionExpe decides whether the extra
                                     // CCM options combo is shown.
-                                    rspta = Globales.ServicioRemoto.ValidacionExpe(m_persona.IdPersona.ToString(), "1");
+                                    rspta = Globales.ServicioRemoto.ValidacionExpe(_Persona.IdPersona.ToString(), "1");
                                     if (rspta.Mensaje != "")
                                     {
                                         // This exact text means zero days of overstay and no
@@ -973,13 +965,13 @@ namespace Torbeto.Sim.Interfaz.Comun
                                 if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE)
                                 {
                                     // Persona (Extranjero)
-                                    if (m_persona.IdPaisNacionalidad != "ARN" && ctlCodCalmigNueva.Text == CalidadMigratoriaIMN.AIA.ToString())
+                                    if (_Persona.IdPaisNacionalidad != "ARN" && ctlCodCalmigNueva.Text == CalidadMigratoriaIMN.AIA.ToString())
                                     {
                                         MessageBox.Show("La Persona no tiene nacionalidad Argentina.\r\nNo puede realizar el tramite con la calidad de\r\nAcuerdos Internacionales - Argentina.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                         return;
                                     }
 
-                                    if (validarNombresViajero(m_persona.ApellidoPaterno, m_persona.ApellidoMaterno, m_persona.Nombre, m_persona.FechaNacimiento))
+                                    if (validarNombresViajero(_Persona.ApellidoPaterno, _Persona.ApellidoMaterno, _Persona.Nombre, _Persona.FechaNacimiento))
                                     {
                                         if (MessageBox.Show("La Persona tiene un ALERTA de 'Persona No Autorizada'\r\nDesea registrar un trámite a esta persona?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                                         {
@@ -990,7 +982,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                                 if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.VulnerabilHonorifica || m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.Honorifica48)
                                 {
-                                    m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, (int)TipoTramiteIMN.INS_RCE);
+                                    m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(_Persona.IdPersona, (int)TipoTramiteIMN.INS_RCE);
                                     if (m_listatramitePrevio2 != null && m_listatramitePrevio2.Count > 0 && m_listatramitePrevio2[0].EstadoActual == "A")
                                     {
                                         m_CCM = Globales.ServicioRemoto.CambioCalMigLeer(m_listatramitePrevio2[0].NumeroTramite, false);
@@ -1015,7 +1007,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                                 {
                                     // A PTP procedure for Venezuelans requires the person's
                                     // nationality to be "VEN".
-                                    if (m_persona.IdPaisNacionalidad != "VEN")
+                                    if (_Persona.IdPaisNacionalidad != "VEN")
                                     {
                                         MessageBox.Show("No se puede registrar a esta persona su trámite de Permiso Temporal de Permanencia - Venezolanos, porque no tiene la nacionalidad venezolana.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                         return;
@@ -1026,9 +1018,9 @@ namespace Torbeto.Sim.Interfaz.Comun
                                 if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PRO_RES)
                                 {
                                     String _ubigeoN = "";
-                                    m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);
+                                    m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(_Persona.IdPersona);
 
-                                    if (Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Sigla == "AIA" || Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Sigla == "AIM")
+                                    if (Globales.CalidadMigratoriaMaestro[_Persona.IdCalidad].Sigla == "AIA" || Globales.CalidadMigratoriaMaestro[_Persona.IdCalidad].Sigla == "AIM")
                                     {
                                         MessageBox.Show("Las personas con Acuerdo MERCOSUR o PERU-ARGENTINA, no puede realizar el trámite de Prórroga de Residencia", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                         return;
@@ -1092,13 +1084,13 @@ namespace Torbeto.Sim.Interfaz.Comun
                                 {
                                     if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.INS_RCE)
                                     {
-                                        if (m_persona.IdPaisNacionalidad != "ARN" && ctlCodCalmigNueva.Text == CalidadMigratoriaIMN.AIA.ToString())
+                                        if (_Persona.IdPaisNacionalidad != "ARN" && ctlCodCalmigNueva.Text == CalidadMigratoriaIMN.AIA.ToString())
                                         {
                                             MessageBox.Show("La Persona no tiene nacionalidad Argentina.\r\nNo puede realizar el tramite con la calidad de\r\nAcuerdos Internacionales - Argentina.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                             return;
                                         }
 
-                                        if (validarNombresViajero(m_persona.ApellidoPaterno, m_persona.ApellidoMaterno, m_persona.Nombre, m_persona.FechaNacimiento))
+                                        if (validarNombresViajero(_Persona.ApellidoPaterno, _Persona.ApellidoMaterno, _Persona.Nombre, _Persona.FechaNacimiento))
                                         {
                                             if (MessageBox.Show("La Persona tiene un ALERTA de 'Persona No Autorizada'.\r\nDesea registrar un trámite a esta persona?", "Mensaje", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                                             {
@@ -1109,7 +1101,7 @@ namespace Torbeto.Sim.Interfaz.Comun
 
                                     if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.VulnerabilHonorifica || m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.Honorifica48)
                                     {
-                                        m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(m_persona.IdPersona, (int)TipoTramiteIMN.INS_RCE);
+                                        m_listatramitePrevio2 = Globales.ServicioRemoto.TramiteInmLeerElUltimo(_Persona.IdPersona, (int)TipoTramiteIMN.INS_RCE);
                                         if (m_listatramitePrevio2 != null && m_listatramitePrevio2.Count > 0 && m_listatramitePrevio2[0].EstadoActual == "A")
                                         {
                                             m_CCM = Globales.ServicioRemoto.CambioCalMigLeer(m_listatramitePrevio2[0].NumeroTramite, false);
@@ -1134,9 +1126,9 @@ namespace Torbeto.Sim.Interfaz.Comun
                                     if (m_tramiteInm.IdTipoTramite == (int)TipoTramiteIMN.PRO_RES)
                                     {
                                         String _ubigeoN = "";
-                                        m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(m_persona.IdPersona);
+                                        m_extranjero = Globales.ServicioRemoto.ExtranjeroLeer(_Persona.IdPersona);
 
-                                        if (Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Sigla == "AIA" || Globales.CalidadMigratoriaMaestro[m_persona.IdCalidad].Sigla == "AIM")
+                                        if (Globales.CalidadMigratoriaMaestro[_Persona.IdCalidad].Sigla == "AIA" || Globales.CalidadMigratoriaMaestro[_Persona.IdCalidad].Sigla == "AIM")
                                         {
                                             MessageBox.Show("Las personas con Acuerdo MERCOSUR o PERU-ARGENTINA, no puede realizar el trámite de Prórroga de Residencia", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                             return;
@@ -1192,6 +1184,14 @@ namespace Torbeto.Sim.Interfaz.Comun
                                     }
                                 }
                             }
+
+                            // m_persona is set only after every check on _Persona has passed, so
+                            // an early return leaves the previous person in place.
+                            m_persona = new Persona();
+                            m_persona = _frm.Resultado;
+
+                            // v_idPersona is kept in step with the chosen person.
+                            this.v_idPersona = m_persona.IdPersona;
 
                             // For an INS procedure with a Venezuelan person whose status has the
                             // sigla HUM, the receipt fields and payment options are locked, the
