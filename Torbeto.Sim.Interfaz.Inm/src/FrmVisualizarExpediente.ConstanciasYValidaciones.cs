@@ -129,13 +129,13 @@ namespace Torbeto.Sim.Interfaz.Inm {
 
                         MemberMatch<Parametro> vMatch = new MemberMatch<Parametro>();
                         // The education level comes from the parameter rows in this group whose
-                        // Valor equals the trimmed stored code. Trim runs before the comparison,
-                        // so a null sNivelEducativo throws here and the error reaches the catch.
+                        // Valor equals the trimmed stored code. A code not stored (null) matches
+                        // no row and leaves the field empty.
                         vMatch.FindClasses.Add(new FindClass("Nombre", "PTP_NIV_EDU_00", TipoComparacion.Igual));
                         ParametroBuscar = Parametrolista.FindAll(vMatch.Match);
                         if (ParametroBuscar.Count > 0)
                         {
-                            ParametroSeleccionado = ParametroBuscar.Find(x => x.Valor == oInformacionPTP.sNivelEducativo.Trim());
+                            ParametroSeleccionado = ParametroBuscar.Find(x => x.Valor == (oInformacionPTP.sNivelEducativo ?? "").Trim());
                             if (ParametroSeleccionado != null)
                             {
                                 rptInfo.SetParameterValue("sNivelEducativoPais", ParametroSeleccionado.Descripcion);
@@ -149,7 +149,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
                         ParametroBuscar = Parametrolista.FindAll(vMatch.Match);
                         if (ParametroBuscar.Count > 0)
                         {
-                            ParametroSeleccionado = ParametroBuscar.Find(x => x.Valor == oInformacionPTP.sSituacionNivelEducativo.Trim());
+                            ParametroSeleccionado = ParametroBuscar.Find(x => x.Valor == (oInformacionPTP.sSituacionNivelEducativo ?? "").Trim());
                             if (ParametroSeleccionado != null)
                             {
                                 rptInfo.SetParameterValue("sSituacionEducativa", ParametroSeleccionado.Descripcion);
@@ -160,7 +160,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
                         ParametroBuscar = Parametrolista.FindAll(vMatch.Match);
                         if (ParametroBuscar.Count > 0)
                         {
-                            ParametroSeleccionado = ParametroBuscar.Find(x => x.Valor == oInformacionPTP.sGradoNivelEducativo.Trim());
+                            ParametroSeleccionado = ParametroBuscar.Find(x => x.Valor == (oInformacionPTP.sGradoNivelEducativo ?? "").Trim());
                             if (ParametroSeleccionado != null)
                             {
                                 rptInfo.SetParameterValue("sGradoPais", ParametroSeleccionado.Descripcion);

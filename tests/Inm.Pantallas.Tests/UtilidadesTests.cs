@@ -335,6 +335,34 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void VisualizarExpediente_InformacionComplementariaSinNivelEducativo_GeneraElPdf()
+        {
+            byte[] pdf = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // CARLOS's supplementary PTP form, with no education level stored.
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                {
+                    SimServer.Servidor.Datos.Filas.Add(new Parametro { idparametro = "9601", Nombre = "PTP_NIV_EDU_00", Valor = "1", Descripcion = "PRIMARIA" });
+                    SimServer.Servidor.Datos.Filas.Add(new InformacionComplementaria
+                    {
+                        nIdInfoComplementariaPTP = 602, sNumeroTramite = "LM240060005", sPaterno = "PEREZ", sNombre = "CARLOS",
+                        sCabello = 1, sOjos = 3, sReligion = "CAT", sEstadoCivil = "S", sOcupacion = "ING", sNivelEducativo = null
+                    });
+                }
+                using (Form frm = Abrir("FrmVisualizarExpediente"))
+                {
+                    frm.Show();
+                    pdf = (byte[])frm.GetType().GetMethod("GenerarPdfInformacionComplementaria", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(frm, new object[] { "LM240060005" });
+                }
+            });
+            Assert.Empty(vistos.Mensajes);
+            Assert.NotNull(pdf);
+        }
+
+        [Fact]
         public void OrdenCobranza_GrabaElImporte_SeLeeDeVuelta_YSeImprime()
         {
             OrdenCobranza leida = null;
