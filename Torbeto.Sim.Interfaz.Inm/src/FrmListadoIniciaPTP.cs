@@ -924,7 +924,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     lstTabla = lstParametro.FindAll(new MemberMatch<Parametro>("Nombre", "PTP_NIV_EDU_00", TipoComparacion.Igual).Match);
                     if (lstTabla.Count > 0)
                     {
-                        oParametro = lstTabla.Find(x => x.Valor == oInformacionPTP.sNivelEducativo.Trim());
+                        oParametro = lstTabla.Find(x => x.Valor == (oInformacionPTP.sNivelEducativo ?? "").Trim());
                         if (oParametro != null)
                         {
                             rptDocumento.SetParameterValue("sNivelEducativoPais", oParametro.Descripcion);
@@ -934,7 +934,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     lstTabla = lstParametro.FindAll(new MemberMatch<Parametro>("Nombre", "PTP_NIV_EDU_CULM_00", TipoComparacion.Igual).Match);
                     if (lstTabla.Count > 0)
                     {
-                        oParametro = lstTabla.Find(x => x.Valor == oInformacionPTP.sSituacionNivelEducativo.Trim());
+                        oParametro = lstTabla.Find(x => x.Valor == (oInformacionPTP.sSituacionNivelEducativo ?? "").Trim());
                         if (oParametro != null)
                         {
                             rptDocumento.SetParameterValue("sSituacionEducativa", oParametro.Descripcion);
@@ -944,7 +944,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                     lstTabla = lstParametro.FindAll(new MemberMatch<Parametro>("Nombre", "PTP_GRAD_OBTEN_00", TipoComparacion.Igual).Match);
                     if (lstTabla.Count > 0)
                     {
-                        oParametro = lstTabla.Find(x => x.Valor == oInformacionPTP.sGradoNivelEducativo.Trim());
+                        oParametro = lstTabla.Find(x => x.Valor == (oInformacionPTP.sGradoNivelEducativo ?? "").Trim());
                         if (oParametro != null)
                         {
                             rptDocumento.SetParameterValue("sGradoPais", oParametro.Descripcion);
