@@ -62,13 +62,13 @@ namespace Torbeto.Sim.Interfaz.Comun
                     }
                     else
                     {
-                        m_tramite = Globales.ServicioRemoto.TramiteInmListarPorDocumento(((string)ctlTipoDocumento.SelectedValue), ctlNumeroDocumento.Text, chkFiltroNumDoc.Checked);
+                        m_tramite = Globales.ServicioRemoto.TramiteInmListarPorDocumento(((string)ctlTipoDocumento.SelectedValue), ctlNumeroDocumento.Text, Globales.DependenciaConfigurada, chkFiltroNumDoc.Checked);
                     }
                 }
                 else
                 {
                     // For carnets this branch does the same as the checked branch. For other
-                    // document types, the configured dependency is passed to the service.
+                    // document types, no dependency is passed, so every dependency is searched.
                     if ((string)(ctlTipoDocumento.SelectedValue) == "CE ")
                     {
                         CarnetExtranjeria carnetExtranjeria = Globales.ServicioRemoto.CarnetExtranjeriaLeerconAnulados(ctlNumeroDocumento.Text);
@@ -83,7 +83,7 @@ namespace Torbeto.Sim.Interfaz.Comun
                     }
                     else
                     {
-                        m_tramite = Globales.ServicioRemoto.TramiteInmListarPorDocumento(((string)ctlTipoDocumento.SelectedValue), ctlNumeroDocumento.Text, Globales.DependenciaConfigurada, chkFiltroNumDoc.Checked);
+                        m_tramite = Globales.ServicioRemoto.TramiteInmListarPorDocumento(((string)ctlTipoDocumento.SelectedValue), ctlNumeroDocumento.Text, chkFiltroNumDoc.Checked);
                     }
                 }
 

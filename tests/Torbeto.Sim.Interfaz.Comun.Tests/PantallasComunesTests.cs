@@ -34,6 +34,32 @@ namespace Torbeto.Sim.Interfaz.Comun.Tests
         }
 
         [Fact]
+        public void BuscarTramite_PorDocumentoSinSoloEstaDependencia_HallaLosDeTodasLasDependencias()
+        {
+            string[] hallados = null;
+            List<string> avisos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // One passport, with a procedure in this desk's dependency and another in a different one.
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                    foreach (string[] t in new[] { new[] { "LM240990001", Globales.DependenciaConfigurada }, new[] { "LM240990002", "99" } })
+                        SimServer.Servidor.Datos.Filas.Add(new TramiteInm { NumeroTramite = t[0], IdDependencia = t[1], IdDepActual = t[1], IdTipoTramite = 70, EstadoActual = "P",
+                            sIdDocIdentidad = "PAS", sNumDocIdentidad = "X9900001", Nombre = "LI", Paterno = "WANG" });
+                using (FrmTramiteBuscar frm = new FrmTramiteBuscar())
+                {
+                    frm.Show();
+                    Pantalla.Control<ComboBox>(frm, "ctlTipoDocumento").SelectedValue = "PAS";
+                    Pantalla.Control<TextBox>(frm, "ctlNumeroDocumento").Text = "X9900001";
+                    Pantalla.Control<CheckBox>(frm, "chkEstaDependenciaDoc").Checked = false;
+                    Pantalla.Pulsar(frm, "cmdBuscarDocumento_Click");
+                    hallados = Pantalla.Control<DataGridView>(frm, "gridtramite").Rows.Cast<DataGridViewRow>().Select(r => ((TramiteInm)r.DataBoundItem).NumeroTramite).OrderBy(n => n).ToArray();
+                }
+            });
+            Assert.Equal(new[] { "LM240990001", "LM240990002" }, hallados);
+            Assert.Empty(avisos);
+        }
+
+        [Fact]
         public void BuscarTramite_SinTramitesHallados_LaHojaDeRutaAvisaQueElExpedienteNoExiste()
         {
             List<string> avisos = Pantalla.Ejecutar(() =>
