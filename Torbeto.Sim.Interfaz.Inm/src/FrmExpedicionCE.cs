@@ -511,9 +511,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdQuitarEntidad_Click(object sender, EventArgs e)
         {
-            // This reads tramiteInmActual without a null check, unlike the associate and view
-            // buttons.
-            if (tramiteInmActual.IdOrganizacion != null && ctlCodEntidad.Text != "")
+            // With no tramite loaded, as with no organisation, the click does nothing.
+            if (tramiteInmActual != null && tramiteInmActual.IdOrganizacion != null && ctlCodEntidad.Text != "")
             {
                 Globales.ServicioRemoto.TramiteInmDesasociarOrganizacion(Convert.ToInt32(ctlCodEntidad.Text), tramiteInmActual.NumeroTramite);
                 Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmActual.IdPersona, null, "INSCRIPCION RCE");

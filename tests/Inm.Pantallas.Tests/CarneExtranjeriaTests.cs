@@ -177,6 +177,25 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void ExpedicionCE_QuitarEntidadSinTramite_NoHaceNada()
+        {
+            bool habilitado = false;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Pantalla.Abrir("FrmExpedicionCE"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    habilitado = Pantalla.Control<Button>(frm, "cmdQuitarEntidad").Enabled;
+                    Pantalla.Pulsar(frm, "cmdQuitarEntidad_Click");
+                }
+            }, dialogo: f => f.DialogResult = DialogResult.Cancel);
+            Assert.True(habilitado);
+            Assert.Empty(vistos.Mensajes);
+        }
+
+        [Fact]
         public void VisualizarCedulaNotificacion_GuardaElArchivoDeLaUltimaNotificacionDelTramite()
         {
             string archivo = Path.Combine(Path.GetTempPath(), "cedula-LM240903101.pdf");
