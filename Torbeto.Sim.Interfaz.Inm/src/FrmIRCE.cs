@@ -414,9 +414,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdQuitarEntidad_Click(object sender, System.EventArgs e)
         {
-            // Needs both a linked organisation on the case and a code on screen; otherwise the
+            // Needs a loaded case with a linked organisation and a code on screen; otherwise the
             // click does nothing and gives no message.
-            if (tramiteInmActual.IdOrganizacion != null && ctlCodEntidad.Text != "")
+            if (tramiteInmActual != null && tramiteInmActual.IdOrganizacion != null && ctlCodEntidad.Text != "")
             {
                 Globales.ServicioRemoto.TramiteInmDesasociarOrganizacion(Convert.ToInt32(ctlCodEntidad.Text), tramiteInmActual.NumeroTramite);
                 Globales.ServicioRemoto.ExtranjeroActualizarOrganizacion(tramiteInmActual.IdPersona,

@@ -137,6 +137,25 @@ namespace Inm.Pantallas.Tests
             Assert.Contains("\"AnioPTA\": \"2024\"", constancia);
         }
 
+        [Fact]
+        public void InscripcionRce_QuitarEntidadSinTramite_NoHaceNada()
+        {
+            bool habilitado = false;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Pantalla.Abrir("FrmIRCE"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    habilitado = Pantalla.Control<Button>(frm, "cmdQuitarEntidad").Enabled;
+                    Pantalla.Pulsar(frm, "cmdQuitarEntidad_Click");
+                }
+            }, dialogo: f => f.DialogResult = DialogResult.Cancel);
+            Assert.True(habilitado);
+            Assert.Empty(Propios(vistos));
+        }
+
         /// <summary>What the workstation's settings give the card printing screen: the director whose signature the card
         /// carries (the printer models and card reports come from the test project's App.config).</summary>
         static void ConfigurarImpresionCE()
