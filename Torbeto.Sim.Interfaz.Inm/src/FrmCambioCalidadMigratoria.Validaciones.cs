@@ -497,9 +497,9 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void cmdQuitarEntidad_Click(object sender, EventArgs e)
         {
-            // Nothing happens when the procedure has no organisation. ACTFINALTRAM returning true
-            // also stops the removal.
-            if (tramiteInmActual.IdOrganizacion != null)
+            // Nothing happens when no procedure is loaded or it has no organisation. ACTFINALTRAM
+            // returning true also stops the removal.
+            if (tramiteInmActual != null && tramiteInmActual.IdOrganizacion != null)
             {
                 if (ACTFINALTRAM()) return;
                 if (ctlCodEntidad.Text != "")

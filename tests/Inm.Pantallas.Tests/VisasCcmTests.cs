@@ -70,6 +70,25 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void CambioCalidad_QuitarEntidadSinTramite_NoHaceNada()
+        {
+            bool habilitado = false;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (FrmCambioCalidadMigratoria frm = new FrmCambioCalidadMigratoria())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    habilitado = Pantalla.Control<Button>(frm, "cmdQuitarEntidad").Enabled;
+                    Pantalla.Pulsar(frm, "cmdQuitarEntidad_Click");
+                }
+            }, dialogo: f => f.DialogResult = DialogResult.Cancel);
+            Assert.True(habilitado);
+            Assert.Empty(vistos.Mensajes);
+        }
+
+        [Fact]
         public void ReconsideracionCppPtp_SinDocumentoDaSuAviso_AdmitidoRegistraElRecursoYElTramiteQuedaPendiente()
         {
             Vistos vistos = Pantalla.Ejecutar(() =>
