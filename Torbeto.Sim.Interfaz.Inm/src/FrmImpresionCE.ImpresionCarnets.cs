@@ -320,13 +320,15 @@ namespace Torbeto.Sim.Interfaz.Inm
 
                             CarnetExtranjeria ce = new CarnetExtranjeria();
                             // m_CarnetExtrUlt is the person's latest card. For update and export
-                            // procedures it is the card marked as printed. Otherwise the card is
-                            // looked up by procedure number.
+                            // procedures it is the card marked as printed, and ce is the card read
+                            // by procedure number above. Otherwise the card is looked up by
+                            // procedure number.
                             m_CarnetExtrUlt = Globales.ServicioRemoto.CarnetExtranjeriaLeerUltimo(persona.IdPersona);
 
                             ce = new CarnetExtranjeria();
                             if (m_tramite.IdTipoTramite == (int)TipoTramiteIMN.MODDAT_CONDOC_RCE || m_tramite.IdTipoTramite == (int)TipoTramiteIMN.RENOV_CE)
                             {
+                                ce = ceId;
                                 Globales.ServicioRemoto.CarnetExtranjeriaActualizarImpresion(m_CarnetExtrUlt.IdCarnet);
                             }
                             else
