@@ -151,9 +151,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // month and day become "0000". Example: "1985" gives "850000".
                     strLine2 = strLine2 + this.m_persona.IdPaisNacionalidad + ctlFecNacA.Text.Substring(2, 2) + "0000";
                 }
-                // The expiry is one year after m_fechaActual. The card's own expiry date is not
-                // used here.
-                DateTime ftCarne = System.Convert.ToDateTime(this.m_fechaActual.AddYears(1));
+                // The expiry is the card's own expiry date, as in GenerarOcr.
+                DateTime ftCarne = System.Convert.ToDateTime(carneCCPP.dFechaCaducidad);
 
                 strLine2 = strLine2 + this.m_persona.Sexo + ftCarne.ToString("yyMMdd");
 

@@ -258,6 +258,27 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void ImpresionCarnesCPP_SegundaLineaMRV_LlevaElVencimientoDelCarne()
+        {
+            string linea = null;
+            Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                using (Form frm = Abrir("FrmImpresionCCPP"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Control nro = Control<Control>(frm, "ctlNroTramite");
+                    nro.Text = "LM240060002";
+                    Pulsar(frm, "ctlNroTramite_Validated", nro);
+                    linea = (string)frm.GetType().GetMethod("MRVLine2", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { "LM240060002" });
+                }
+            });
+            // Sex, the card's expiry (2028-08-02) and its check digit, as the OCR lines of the card give them.
+            Assert.Equal("M2808026", linea.Substring(20, 8));
+        }
+
+        [Fact]
         public void ImpresionCarnesCPPyPTP_LaVistaPreviaLlevaLosDatosYLasLineasMRZDelCarne()
         {
             string[] lineas = null;
