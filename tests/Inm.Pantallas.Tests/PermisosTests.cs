@@ -278,6 +278,27 @@ namespace Inm.Pantallas.Tests
             Assert.Equal("M2808026", linea.Substring(20, 8));
         }
 
+        [Theory]
+        [InlineData("FrmImpresionCPTP")]
+        public void ImpresionCarnesPTP_SegundaLineaMRV_LlevaElVencimientoDelCarne(string pantalla)
+        {
+            string linea = null;
+            Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                // Not shown: the bulk screen's Load takes the first row of a queue it is given.
+                using (Form frm = Abrir(pantalla))
+                {
+                    Control nro = Control<Control>(frm, "ctlNroTramite");
+                    nro.Text = "LM240060006";
+                    Pulsar(frm, "ctlNroTramite_Validated", nro);
+                    linea = Control<Label>(frm, "lblOCRB2").Text;
+                }
+            });
+            // Sex, the card's expiry (2028-08-06) and its check digit.
+            Assert.Equal("M2808060", linea.Substring(20, 8));
+        }
+
         [Fact]
         public void ImpresionCarnesCPPyPTP_LaVistaPreviaLlevaLosDatosYLasLineasMRZDelCarne()
         {
