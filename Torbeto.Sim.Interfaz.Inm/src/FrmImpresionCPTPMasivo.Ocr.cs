@@ -107,8 +107,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     // than four characters throws, and the catch then returns an empty line.
                     MRVLine2 = MRVLine2+ this.m_persona.IdPaisNacionalidad + ctlFecNacA.Text.Substring(2, 2) + "0000";
                 }              
-                //la fecha de caducidad se genera a un año desde la fecha actual
-                DateTime fechaCaducidad = Convert.ToDateTime(m_fechaActual.AddYears(1));
+                //la fecha de caducidad es la del carné
+                DateTime fechaCaducidad = Convert.ToDateTime(m_carnetPTP.FechaVenc);
                 MRVLine2 = MRVLine2 + this.m_persona.Sexo + fechaCaducidad.ToString("yyMMdd");
 
                 //reemplaza los espacios por < y lo pone en letras mayúsculas

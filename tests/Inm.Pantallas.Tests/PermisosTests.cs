@@ -280,6 +280,7 @@ namespace Inm.Pantallas.Tests
 
         [Theory]
         [InlineData("FrmImpresionCPTP")]
+        [InlineData("FrmImpresionCPTPMasivo")]
         public void ImpresionCarnesPTP_SegundaLineaMRV_LlevaElVencimientoDelCarne(string pantalla)
         {
             string linea = null;
