@@ -199,9 +199,9 @@ namespace Torbeto.Sim.Interfaz.Inm
                     {
                         ctlNotificar.Focus();
                     }
-                    // Runs after ctlInterpol and ctlFechaInterpol were enabled above, so both end
-                    // up disabled at this stage.
-                    estado_ficha_interpol(false);
+                    // The Interpol number and date stay enabled: this stage is where they are
+                    // entered.
+                    estado_ficha_interpol(true);
                     habilitar_lugar_entrega(false);
 
                 }

@@ -781,5 +781,27 @@ namespace Inm.Pantallas.Tests
             }, DialogResult.No);
             Assert.Equal(new[] { "No se puede 'Denegar' el trámite Nro. LM240001303 porque ya fue culminado" }, vistos.Mensajes);
         }
+
+        [Fact]
+        public void PTPVenezolanos_TramiteEnLaEtapaInterpolEnCurso_DejaIngresarElNumeroYLaFechaDeInterpol()
+        {
+            bool numero = false, fecha = false;
+            Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                // The procedure's open stage is the Interpol one (ID_ETAPA_INTERPOL).
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                    SimServer.Servidor.Datos.De<EtapaTramiteInm>().Single(e => e.IdEtapaTramite == 604).IdEtapa = 20;
+                using (var frm = new FrmPermTempPermVen())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    numero = Control<Control>(frm, "ctlInterpol").Enabled;
+                    fecha = Control<Control>(frm, "ctlFechaInterpol").Enabled;
+                }
+            }, DialogResult.OK, BuscarTramite("LM240060004"));
+            Assert.True(numero);
+            Assert.True(fecha);
+        }
     }
 }
