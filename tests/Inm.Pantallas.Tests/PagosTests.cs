@@ -41,5 +41,30 @@ namespace Inm.Pantallas.Tests
             Assert.Equal(120.50m, pago.Importe);
             Assert.Equal(new[] { "¿ Desea registrar el pago ?", "El pago se registró correctamente" }, vistos.Mensajes);
         }
+
+        [Fact]
+        public void UserPagos_PagosSinTramiteConMultaDeDiezDiasDeUnResidente_CobraQuinceSolesPorDia()
+        {
+            decimal importe = 0;
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // The fine (M003) among the fees of the procedure type, for every residence type.
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                    SimServer.Servidor.Datos.Filas.Add(new PagoTramitePlantilla { IdTipoTramite = 1, IdTipoPago = "M003", TipoResidencia = "G", IdMoneda = 1, DescTipoPago = "MULTA" });
+                using (var pagos = new Torbeto.Sim.Interfaz.Inm.UserControls.UserPagos())
+                {
+                    pagos.TramiteInm = Globales.ServicioRemoto.TramiteInmLeer("LM240000101", true);
+                    pagos.tipoTramiteINM = (Torbeto.Sim.Comun.TipoTramiteIMN)1;
+                    pagos.TipoCalidad = "R";
+                    pagos.Multa = true;
+                    pagos.DiasMulta = 10;
+                    pagos.CargarPagosSnTramite();
+                    importe = ((List<Pagos>)Pantalla.Control<BindingSource>(pagos, "PagosBindingSource").DataSource).Single(p => p.IdTipoPago == "M003").Importe;
+                }
+            });
+            // As RRECargarPagos prices it: 15 a day for a resident.
+            Assert.Equal(150m, importe);
+        }
     }
 }

@@ -307,10 +307,15 @@ namespace Torbeto.Sim.Interfaz.Inm.UserControls
                         {
                             if (item.IdTipoPago == "M003")
                             {
-                                // Here the fine amount is the day count itself, not days times a
-                                // daily rate as in RRECargarPagos. Without a fine the template
-                                // amount is used.
-                                pago.Importe = multa ? diasMulta : item.Importe;
+                                // With a fine the day count is priced at the daily rate of
+                                // RRECargarPagos (15 for "R", 20 for "I"). Without a fine the
+                                // template amount is used.
+                                if (!multa)
+                                    pago.Importe = item.Importe;
+                                else if (this.tipoCalidad == "R")
+                                    pago.Importe = Convert.ToDecimal(this.diasMulta * 15.0);
+                                else if (this.tipoCalidad == "I")
+                                    pago.Importe = Convert.ToDecimal(this.diasMulta * 20.0);
 
                             }
                         }
