@@ -46,11 +46,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 string idTipoPago = gridPagos.Rows[rowIndex].Cells["idTipoPagoDataGridViewTextBoxColumn"].Value.ToString();
 
                 List<PagoTramitePlantilla> plantillasPago = new List<PagoTramitePlantilla>();
-                // The payment template is looked up with the fixed procedure type 56 and the
-                // form's current date. Only the first result is used, so an empty list throws
-                // here.
+                // The payment templates are looked up with the fixed procedure type 56 and the
+                // form's current date; the one of this row's payment type decides.
                 plantillasPago = Interfaz.Comun.Globales.ServicioRemoto.PagoTramitePlantillaBuscarPorTipoTramiteFecha(56, m_fechaActual);
-                PagoTramitePlantilla plantillaPago = plantillasPago[0];
+                PagoTramitePlantilla plantillaPago = plantillasPago.Find(p => p.IdTipoPago == idTipoPago);
 
                 if (gridPagos.Rows[e.RowIndex].Cells["ExoneracionDataGridViewTextBoxColumn"].Value.ToString() == "1")
                 {
