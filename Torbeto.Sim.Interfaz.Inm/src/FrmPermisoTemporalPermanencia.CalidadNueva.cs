@@ -13,8 +13,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 	{
         /// <summary>
         /// Picking a permit type switches which duration controls are shown and sets a default of
-        /// 1. Both checks run only while the combo is enabled, so filling it in code while it is
-        /// disabled skips them.
+        /// 365 days for Temporal and 1 year for Resident and undefined. Both checks run only while
+        /// the combo is enabled, so filling it in code while it is disabled skips them.
         /// </summary>
         private void cmdTipoCalidad_SelectedIndexChanged(object sender, System.EventArgs e)
         {
@@ -39,10 +39,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 case "T":
                     this.ctlDescTipoCal.Text = "TEMPORAL";
                     this.label3.Visible = true;
-                    this.label3.Text = "AÑO";
+                    this.label3.Text = "DIAS";
                     this.label7.Visible = true;
                     this.ctlTiempoVisa.Visible = true;
-                    this.ctlTiempoVisa.Text = "1";
+                    this.ctlTiempoVisa.Text = "365";
                     this.chkCArg.Visible = false;
                     this.chkAMSur.Visible = false;
                     this.chkRegResid.Visible = false;

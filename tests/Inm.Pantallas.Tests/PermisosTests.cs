@@ -803,5 +803,34 @@ namespace Inm.Pantallas.Tests
             Assert.True(numero);
             Assert.True(fecha);
         }
+
+        [Fact]
+        public void PermisoTemporalPermanencia_TemporalDeNoventaDias_VenceNoventaDiasTrasLaAprobacion()
+        {
+            string propuesto = null;
+            Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                using (var frm = new FrmPermisoTemporalPermanencia("LM240060005"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    // The clerk picks Resident, then Temporal, and enters 90 as its duration.
+                    Control<ComboBox>(frm, "cmdTipoCalidad").SelectedItem = "R";
+                    Control<ComboBox>(frm, "cmdTipoCalidad").SelectedItem = "T";
+                    propuesto = Control<Label>(frm, "label3").Text + " " + Control<Control>(frm, "ctlTiempoVisa").Text;
+                    Control<Control>(frm, "ctlCodCalmigNueva").Text = "PTP";
+                    Control<Control>(frm, "ctlCodCalmigNueva").Tag = 409;
+                    Control<Control>(frm, "ctlTiempoVisa").Text = "90";
+                    Control<Control>(frm, "ctlFechaApro").Text = "01/08/2024";
+                    Control<Control>(frm, "ctlFechaVenci").Text = "01/08/2025";
+                    Pulsar(frm, "CmdGrabar_Click");
+                }
+            }, DialogResult.OK, f => Pulsar(f, "cmdAceptar_Click"));
+            Assert.Equal("DIAS 365", propuesto);
+            CambioCalMig cambio = Globales.ServicioRemoto.CambioCalMigLeer("LM240060005", false);
+            Assert.Equal("D", cambio.TipoPermanencia);
+            Assert.Equal(new DateTime(2024, 10, 30), cambio.FechaVencimiento);
+        }
     }
 }
