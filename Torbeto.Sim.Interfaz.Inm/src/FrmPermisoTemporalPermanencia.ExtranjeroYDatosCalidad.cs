@@ -456,12 +456,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                         }
 
 
-                        // Every known permanence type shows the unit label "AÑO". Other values
-                        // leave the label as it was.
+                        // A stay in days ("D") shows the unit label "DIAS", the other known
+                        // permanence types "AÑO". Other values leave the label as it was.
                         switch (m_CCM.TipoPermanencia)
                         {
                             case "D":
-                                label3.Text = "AÑO";
+                                label3.Text = "DIAS";
                                 break;
                             case "M":
                                 label3.Text = "AÑO";

@@ -832,5 +832,27 @@ namespace Inm.Pantallas.Tests
             Assert.Equal("D", cambio.TipoPermanencia);
             Assert.Equal(new DateTime(2024, 10, 30), cambio.FechaVencimiento);
         }
+
+        [Fact]
+        public void PermisoTemporalPermanencia_TemporalGuardadoEnDias_AlVolverAGrabarVenceEsosDiasTrasLaAprobacion()
+        {
+            string unidad = null;
+            Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                // The procedure's status change on record: Temporal (PTP) for 1 day ("D").
+                using (var frm = new FrmPermisoTemporalPermanencia("LM240060005"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    unidad = Control<Label>(frm, "label3").Text;
+                    Control<Control>(frm, "ctlFechaApro").Text = "01/08/2024";
+                    Control<Control>(frm, "ctlFechaVenci").Text = "01/08/2025";
+                    Pulsar(frm, "CmdGrabar_Click");
+                }
+            }, DialogResult.OK, f => Pulsar(f, "cmdAceptar_Click"));
+            Assert.Equal("DIAS", unidad);
+            Assert.Equal(new DateTime(2024, 8, 2), Globales.ServicioRemoto.CambioCalMigLeer("LM240060005", false).FechaVencimiento);
+        }
     }
 }
