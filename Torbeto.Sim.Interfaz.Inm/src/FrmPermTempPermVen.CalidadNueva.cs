@@ -54,17 +54,18 @@ namespace Torbeto.Sim.Interfaz.Inm
                     return;
                 }
             }
-            // Each type decides which stay-length controls are shown. Temporary, resident and
-            // undefined default to "1". Immigrant hides the length and the expiry date.
+            // Each type decides which stay-length controls are shown. Temporary defaults to "365"
+            // days, resident and undefined to "1" year. Immigrant hides the length and the expiry
+            // date.
             switch (Convert.ToString(cmdTipoCalidad.SelectedItem))
             {
                 case "T":
                     ctlDescTipoCal.Text = "TEMPORAL";
                     label3.Visible = true;
-                    label3.Text = "AÑO";
+                    label3.Text = "DIAS";
                     label7.Visible = true;
                     ctlTiempoVisa.Visible = true;
-                    ctlTiempoVisa.Text = "1";
+                    ctlTiempoVisa.Text = "365";
                     chkCArg.Visible = false;
                     chkAMSur.Visible = false;
                     chkRegResid.Visible = false;

@@ -460,13 +460,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                             chkCArg.Visible = false;
                             chkRegResid.Visible = false;
                         }
-                        // Every listed type shows the same unit label. Other values leave label3
-                        // as it was, and the RENTISTA and INMIGRANTE checks at the end can still
-                        // change it.
+                        // A stay in days ("D") shows "DIAS", the other listed types "AÑO". Other
+                        // values leave label3 as it was, and the RENTISTA and INMIGRANTE checks at
+                        // the end can still change it.
                         switch (m_CCM.TipoPermanencia)
                         {
                             case "D":
-                                label3.Text = "AÑO";
+                                label3.Text = "DIAS";
                                 break;
                             case "M":
                                 label3.Text = "AÑO";
