@@ -29,8 +29,8 @@ namespace Torbeto.Sim.Interfaz.Inm
                     return;
                 }
             }
-            // Each type sets a default period of 1, except "I", which hides the period and expiry
-            // date entirely.
+            // Each type sets a default period of 1 year, except "T", 365 days, and "I", which hides
+            // the period and expiry date entirely.
             string tipoCalidad = (this.cmdTipoCalidad.SelectedItem == null) ? null : this.cmdTipoCalidad.SelectedItem.ToString();
             if (tipoCalidad != null)
             {
@@ -38,10 +38,10 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     this.ctlDescTipoCal.Text = "TEMPORAL";
                     this.label3.Visible = true;
-                    this.label3.Text = "AÑO";
+                    this.label3.Text = "DIAS";
                     this.label7.Visible = true;
                     this.ctlTiempoVisa.Visible = true;
-                    this.ctlTiempoVisa.Text = "1";
+                    this.ctlTiempoVisa.Text = "365";
                     this.chkCArg.Visible = false;
                     this.chkAMSur.Visible = false;
                     this.chkRegResid.Visible = false;
@@ -410,7 +410,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             }
                             else
                             {
-                                this.label3.Text = "AÑO";
+                                this.label3.Text = "DIAS";
                             }
                         }
                         // The expiry date is computed from the resolution send date, not from

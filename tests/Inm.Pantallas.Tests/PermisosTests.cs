@@ -903,5 +903,54 @@ namespace Inm.Pantallas.Tests
             Assert.Equal("DIAS", unidad);
             Assert.Equal(new DateTime(2025, 8, 1), Globales.ServicioRemoto.CambioCalMigLeer("LM240060004", false).FechaVencimiento);
         }
+
+        [Fact]
+        public void PTPExtranjeroConHijos_TemporalDeNoventaDias_VenceNoventaDiasTrasLaAprobacion()
+        {
+            string propuesto = null;
+            Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                using (var frm = new FrmPermTempPermEHP())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    // The clerk picks Resident, then Temporal, and enters 90 as its duration.
+                    Control<ComboBox>(frm, "cmdTipoCalidad").SelectedItem = "R";
+                    Control<ComboBox>(frm, "cmdTipoCalidad").SelectedItem = "T";
+                    propuesto = Control<Label>(frm, "label3").Text + " " + Control<Control>(frm, "ctlTiempoVisa").Text;
+                    Control<Control>(frm, "ctlCodCalmigNueva").Text = "PTP";
+                    Control<Control>(frm, "ctlCodCalmigNueva").Tag = 409;
+                    Control<Control>(frm, "ctlTiempoVisa").Text = "90";
+                    Control<Control>(frm, "ctlFechaApro").Text = "01/08/2024";
+                    Control<Control>(frm, "ctlFechaVenci").Text = "01/08/2025";
+                    Pulsar(frm, "CmdGrabar_Click");
+                }
+            }, DialogResult.OK, BuscarTramite("LM240060007"));
+            Assert.Equal("DIAS 365", propuesto);
+            Assert.Equal(new DateTime(2024, 10, 30), Globales.ServicioRemoto.CambioCalMigLeer("LM240060007", false).FechaVencimiento);
+        }
+
+        [Fact]
+        public void PTPExtranjeroConHijos_TemporalGuardadoEnDias_AlVolverAGrabarVenceEsosDiasTrasLaAprobacion()
+        {
+            string unidad = null;
+            Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                // The procedure's status change on record: Temporal (PTP) for 365 days ("D").
+                using (var frm = new FrmPermTempPermEHP())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    unidad = Control<Label>(frm, "label3").Text;
+                    Control<Control>(frm, "ctlFechaApro").Text = "01/08/2024";
+                    Control<Control>(frm, "ctlFechaVenci").Text = "15/08/2025";
+                    Pulsar(frm, "CmdGrabar_Click");
+                }
+            }, DialogResult.OK, BuscarTramite("LM240060007"));
+            Assert.Equal("DIAS", unidad);
+            Assert.Equal(new DateTime(2025, 8, 1), Globales.ServicioRemoto.CambioCalMigLeer("LM240060007", false).FechaVencimiento);
+        }
     }
 }
