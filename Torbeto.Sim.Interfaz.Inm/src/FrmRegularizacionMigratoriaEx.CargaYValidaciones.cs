@@ -52,12 +52,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                             chkCArg.Visible = false;
                             chkRegResid.Visible = false;
                         }
-                        // All three permanence units label the field as years, so the label does
-                        // not follow the unit; no other value changes the label here.
+                        // A stay in days ("D") labels the field in days, the other two units as
+                        // years; no other value changes the label here.
                         switch (m_CCM.TipoPermanencia)
                         {
                             case "D":
-                                label3.Text = "AÑO";
+                                label3.Text = "DIAS";
                                 break;
                             case "M":
                                 label3.Text = "AÑO";

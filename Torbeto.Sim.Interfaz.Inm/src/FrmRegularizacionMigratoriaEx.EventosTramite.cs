@@ -687,15 +687,15 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
             switch (cmdTipoCalidad.SelectedItem.ToString())
             {
-                // Temporary, resident and undefined default to 1 year. Immigrant hides the
-                // duration fields altogether.
+                // Temporary defaults to 365 days, resident and undefined to 1 year. Immigrant
+                // hides the duration fields altogether.
                 case "T":
                     ctlDescTipoCal.Text = "TEMPORAL";
                     label3.Visible = true;
-                    label3.Text = "AÑO";
+                    label3.Text = "DIAS";
                     label7.Visible = true;
                     ctlTiempoVisa.Visible = true;
-                    ctlTiempoVisa.Text = "1";
+                    ctlTiempoVisa.Text = "365";
                     chkCArg.Visible = false;
                     chkAMSur.Visible = false;
                     chkRegResid.Visible = false;

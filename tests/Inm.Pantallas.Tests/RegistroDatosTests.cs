@@ -332,5 +332,62 @@ namespace Inm.Pantallas.Tests
             Assert.Equal("TIFAMI FAMILIARES", dato);
             Assert.Empty(Propios(vistos));
         }
+
+        /// <summary>The procedure with a Temporal status change on record, in days as the screen stores it.</summary>
+        static void CambioTemporalEnDias()
+        {
+            lock (SimServer.Servidor.Datos.Cerrojo)
+                SimServer.Servidor.Datos.Filas.Add(new CambioCalMig { NumeroTramite = "LM240904003", IdCalAnterior = 1, IdCalSolicitada = 409, TipoPermanencia = "D", Permanencia = 365, PermiTempPerma = true });
+        }
+
+        [Fact]
+        public void RegularizacionMigratoriaEx_TemporalDeNoventaDias_VenceNoventaDiasTrasLaAprobacion()
+        {
+            string propuesto = null;
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                CambioTemporalEnDias();
+                using (Form frm = Abrir("FrmRegularizacionMigratoriaEx", "LM240904003"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    // The clerk picks Resident, then Temporal, and enters 90 as its duration.
+                    Control<ComboBox>(frm, "cmdTipoCalidad").SelectedItem = "R";
+                    Control<ComboBox>(frm, "cmdTipoCalidad").SelectedItem = "T";
+                    propuesto = Control<Label>(frm, "label3").Text + " " + Control<Control>(frm, "ctlTiempoVisa").Text;
+                    Control<Control>(frm, "ctlCodCalmigNueva").Text = "PTP";
+                    Control<Control>(frm, "ctlCodCalmigNueva").Tag = 409;
+                    Control<Control>(frm, "ctlTiempoVisa").Text = "90";
+                    Control<Control>(frm, "ctlFechaApro").Text = "01/08/2024";
+                    Control<Control>(frm, "ctlFechaVenci").Text = "15/08/2025";
+                    Pulsar(frm, "CmdGrabar_Click");
+                }
+            }, DialogResult.Yes, f => { if (f.GetType().Name == "FrmTramiteBuscar") Pantalla.Pulsar(f, "cmdAceptar_Click"); });
+            Assert.Equal("DIAS 365", propuesto);
+            Assert.Equal(new DateTime(2024, 10, 30), Globales.ServicioRemoto.CambioCalMigLeer("LM240904003", false).FechaVencimiento);
+        }
+
+        [Fact]
+        public void RegularizacionMigratoriaEx_TemporalGuardadoEnDias_AlVolverAGrabarVenceEsosDiasTrasLaAprobacion()
+        {
+            string unidad = null;
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                CambioTemporalEnDias();
+                using (Form frm = Abrir("FrmRegularizacionMigratoriaEx", "LM240904003"))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    unidad = Control<Label>(frm, "label3").Text;
+                    Control<Control>(frm, "ctlFechaApro").Text = "01/08/2024";
+                    Control<Control>(frm, "ctlFechaVenci").Text = "15/08/2025";
+                    Pulsar(frm, "CmdGrabar_Click");
+                }
+            }, DialogResult.Yes, f => { if (f.GetType().Name == "FrmTramiteBuscar") Pantalla.Pulsar(f, "cmdAceptar_Click"); });
+            Assert.Equal("DIAS", unidad);
+            Assert.Equal(new DateTime(2025, 8, 1), Globales.ServicioRemoto.CambioCalMigLeer("LM240904003", false).FechaVencimiento);
+        }
     }
 }
