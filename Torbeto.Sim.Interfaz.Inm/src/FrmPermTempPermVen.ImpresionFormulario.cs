@@ -16,13 +16,13 @@ namespace Torbeto.Sim.Interfaz.Inm
     {
         private void btnImprForm_Click(object sender, EventArgs e)
         {
+                if (tramiteInmActual == null) return;
                 System.Windows.Forms.Button vb = (System.Windows.Forms.Button)sender;
                 Tramite tramTemp = new Tramite();
                 tramTemp = Globales.ServicioRemoto.TramiteLeer(tramiteInmActual.NumeroTramite.Trim());
                 // This is the default list of persons on the case; the "directo" path prints from
                 // it as loaded. Only the first entry is used for the form.
                 v_listaPersona2 = Globales.ServicioRemoto.PersonaListarPorNroTramiteVisaMultiple(tramiteInmActual.NumeroTramite.Trim());
-                if (tramiteInmActual == null) return;
                 var listDocumentosAdjuntos = new List<DocumentoAdjunto>();
                 if (tramiteInmActual.NumeroTramite == "")
                 {

@@ -952,5 +952,25 @@ namespace Inm.Pantallas.Tests
             Assert.Equal("DIAS", unidad);
             Assert.Equal(new DateTime(2025, 8, 1), Globales.ServicioRemoto.CambioCalMigLeer("LM240060007", false).FechaVencimiento);
         }
+
+        [Fact]
+        public void PTPVenezolanos_ImprimirFormularioSinTramite_NoHaceNada()
+        {
+            bool habilitado = false;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                // As the menu opens it, with its search closed without a procedure.
+                using (var frm = new FrmPermTempPermVen())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    habilitado = Control<Button>(frm, "btnImprForm").Enabled;
+                    Pulsar(frm, "btnImprForm_Click", Control<Button>(frm, "btnImprForm"));
+                }
+            }, DialogResult.OK, f => Pulsar(f, "cmdCerrar_Click"));
+            Assert.True(habilitado);
+            Assert.Empty(vistos.Mensajes);
+        }
     }
 }
