@@ -576,8 +576,8 @@ namespace Torbeto.Sim.Interfaz.Inm {
                     }
 
                     list_ExpedienteRevisor = Globales.ServicioRemoto.ExpedienteListarRevisorLeer(ctlTramite.Text);
-                    // The try covers a null list_ExpedienteRevisor. In that case the Mercosur flag
-                    // is false, and the next line that reads nIdTipoTramite still throws.
+                    // The try covers a null list_ExpedienteRevisor (no reviewer record yet). In that
+                    // case the Mercosur flag is false, and the letter and appointment buttons stay hidden.
                     try
                     {
                         if (list_ExpedienteRevisor.bEvaAcuerdoMercoSur == true)
@@ -593,7 +593,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
 
 
 
-                    if (list_ExpedienteRevisor.nIdTipoTramite == 55)
+                    if (list_ExpedienteRevisor != null && list_ExpedienteRevisor.nIdTipoTramite == 55)
                     {
                         btnVerOficio.Visible = true;
                         btnVerOficio.Location = new Point(5, 371);
@@ -604,7 +604,7 @@ namespace Torbeto.Sim.Interfaz.Inm {
                     }
                     // Type 126 cases show the online appointment certificate in place of the print
                     // button, at a fixed position on the form.
-                    if (list_ExpedienteRevisor.nIdTipoTramite == 126)
+                    if (list_ExpedienteRevisor != null && list_ExpedienteRevisor.nIdTipoTramite == 126)
                     {
                         btnConstanciaCita.Visible = true;
                         btnConstanciaCita.Location = new Point(596, 526);

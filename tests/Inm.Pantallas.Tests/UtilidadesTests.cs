@@ -335,6 +335,34 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void VisualizarExpediente_SinRevisorAsignado_CargaElExpediente()
+        {
+            bool imprimir = false, oficio = true, cita = true;
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // A case file listed under its number with no reviewer record for it yet (the stand-in reads the
+                // reviewer by procedure number, which this row leaves empty).
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                    SimServer.Servidor.Datos.Filas.Add(new ExpedienteRevisor { nIdverifExp = 802, sNumeroExpediente = "LM240000802", nIdTipoTramite = 2, idDependencia = "27", bActivo = true, uIdPersona = new Guid("6f1c2a40-0000-4000-8000-000000000003") });
+                using (Form frm = Abrir("FrmVisualizarExpediente"))
+                {
+                    frm.Show();
+                    TextBox numero = Pantalla.Control<TextBox>(frm, "ctlTramite");
+                    numero.Text = "LM240000802";
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(numero, new object[] { new KeyEventArgs(Keys.Enter) });
+                    Assert.Equal("WANG", Pantalla.Control<Label>(frm, "lblApellido").Text);
+                    imprimir = Pantalla.Control<Button>(frm, "btnImprimir").Enabled;
+                    oficio = Pantalla.Control<Button>(frm, "btnVerOficio").Visible;
+                    cita = Pantalla.Control<Button>(frm, "btnConstanciaCita").Visible;
+                }
+            });
+            Assert.True(imprimir);
+            Assert.False(oficio);
+            Assert.False(cita);
+        }
+
+        [Fact]
         public void VisualizarExpediente_InformacionComplementariaSinNivelEducativo_GeneraElPdf()
         {
             byte[] pdf = null;
