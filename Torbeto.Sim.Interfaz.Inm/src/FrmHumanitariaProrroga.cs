@@ -2257,10 +2257,10 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// </summary>
         private void BloquaControlesHumanitario(string sEstado)
         {
-            // The new expiry cannot be set before the current one shown on the panel. The label
-            // must hold a date, or parsing throws a FormatException. An earlier picker Value is
-            // moved up to MinDate.
-            this.DtVencimiento.MinDate = Convert.ToDateTime(this.lblCeFvencRes2.Text);
+            // The new expiry cannot be set before the current one shown on the panel. An earlier
+            // picker Value is moved up to MinDate. With no card the label is empty and no limit
+            // is set.
+            this.DtVencimiento.MinDate = this.lblCeFvencRes2.Text == "" ? DateTimePicker.MinimumDateTime : Convert.ToDateTime(this.lblCeFvencRes2.Text);
             bool bEstado = sEstado == "P" ? true : false;
             
             this.TxtNumeroRegistro.Enabled = bEstado;

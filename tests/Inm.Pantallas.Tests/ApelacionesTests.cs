@@ -235,5 +235,26 @@ namespace Inm.Pantallas.Tests
             // (Mono's Close validates the procedure field again, which reloads it and asks once more.)
             Assert.Equal(new[] { "Desea Actualizar los datos del Beneficiario", "Prorroga Grabada" }, vistos.Mensajes.Take(2));
         }
+
+        [Fact]
+        public void ProrrogaHumanitaria_BeneficiarioSinCarne_CargaElTramiteSinError()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // LM240902004 at the beneficiary association stage, its beneficiary with no foreigner card.
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                {
+                    SimServer.Servidor.Datos.Filas.RemoveAll(f => f is CarnetExtranjeria && ((CarnetExtranjeria)f).NumeroCarnet == "000456789");
+                    SimServer.Servidor.Datos.Filas.OfType<EtapaTramiteInm>().Single(e => e.IdEtapaTramite == 22005).IdEtapa = 5;
+                }
+                using (FrmHumanitariaProrroga frm = new FrmHumanitariaProrroga())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                }
+            }, DialogResult.No, Pantalla.BuscarTramite("LM240902004"));
+            Assert.Empty(vistos.Mensajes);
+        }
     }
 }
