@@ -3223,7 +3223,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             {
                 if (tramiteInmActual.EstadoActual == "A")
                 {
-                    if (oListaProrroga.vDocumento != null)
+                    if (oListaProrroga != null && oListaProrroga.vDocumento != null)
                     {
                         string myfile = tramiteInmActual.NumeroTramite + ".pdf";
                         string Patg = System.IO.Path.GetTempPath();

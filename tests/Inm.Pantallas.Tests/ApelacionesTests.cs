@@ -256,5 +256,32 @@ namespace Inm.Pantallas.Tests
             }, DialogResult.No, Pantalla.BuscarTramite("LM240902004"));
             Assert.Empty(vistos.Mensajes);
         }
+
+        [Fact]
+        public void ProrrogaHumanitaria_VisualizarAprobadoSinProrrogaGrabada_AvisaQueNoHayDocumento()
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                // LM240902004 approved at its residence update stage, with no humanitarian extension stored.
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                {
+                    SimServer.Servidor.Datos.Filas.OfType<TramiteInm>().Single(t => t.NumeroTramite == "LM240902004").EstadoActual = "A";
+                    EtapaTramiteInm etapa = SimServer.Servidor.Datos.Filas.OfType<EtapaTramiteInm>().Single(e => e.IdEtapaTramite == 22005);
+                    etapa.IdEtapa = 2;
+                    etapa.Estado = "F";
+                }
+                using (FrmHumanitariaProrroga frm = new FrmHumanitariaProrroga())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Button visualizar = Pantalla.Control<Button>(frm, "cmdSustento");
+                    Assert.Equal("Visualizar", visualizar.Text);
+                    Assert.True(visualizar.Enabled);
+                    Pantalla.Pulsar(frm, "cmdSustento_Click");
+                }
+            }, DialogResult.No, Pantalla.BuscarTramite("LM240902004"));
+            Assert.Equal(new[] { "No se encontraron datos de la prórroga", "No se encontró documento asociado." }, vistos.Mensajes);
+        }
     }
 }
