@@ -515,9 +515,10 @@ namespace Torbeto.Sim.Interfaz.Inm {
 
         private void cmdBuscarNotificaciones_Click(object sender, EventArgs e)
         {
+            // etapa_actual is set through cargar_etapa_actual when a case is loaded; before that the
+            // report has no stage to open with, and the click does nothing.
+            if (etapa_actual == null) return;
             this.Cursor = Cursors.WaitCursor;
-            // etapa_actual must already be set, through cargar_etapa_actual, before this report
-            // opens. Otherwise the IdEtapa access throws.
             ReportesForm.FrmReporteNotificacion ReporteNotificacion = new ReportesForm.FrmReporteNotificacion(ctlTramite.Text.ToString().Trim(), etapa_actual.IdEtapa);
             ReporteNotificacion.ShowDialog();
             this.Cursor = Cursors.Default;

@@ -363,6 +363,23 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void VisualizarExpediente_BuscarSinExpedienteCargado_NoHaceNada()
+        {
+            var abiertas = new System.Collections.Generic.List<string>();
+            Pantalla.Ejecutar(() =>
+            {
+                ServidorEnProceso.Entrar("ADMIN", "admin123");
+                using (Form frm = Abrir("FrmVisualizarExpediente"))
+                {
+                    frm.Show();
+                    Pantalla.Control<TextBox>(frm, "ctlTramite").Text = "LM240000103";
+                    Pantalla.Control<Button>(frm, "cmdBuscarNotificaciones").PerformClick();
+                }
+            }, DialogResult.OK, f => { abiertas.Add(f.GetType().Name); f.BeginInvoke(new Action(() => f.Close())); });
+            Assert.Empty(abiertas);
+        }
+
+        [Fact]
         public void VisualizarExpediente_InformacionComplementariaSinNivelEducativo_GeneraElPdf()
         {
             byte[] pdf = null;
