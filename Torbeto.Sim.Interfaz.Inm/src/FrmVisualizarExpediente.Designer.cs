@@ -75,10 +75,12 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.btnConstanciaCita.Text = "Constancia Cita";
             this.btnConstanciaCita.Location = new System.Drawing.Point(122, 12);
             this.btnConstanciaCita.Size = new System.Drawing.Size(100, 25);
+            this.btnConstanciaCita.Visible = false;
             this.btnImprimir.Name = "btnImprimir";
             this.btnImprimir.Text = "Imprimir";
             this.btnImprimir.Location = new System.Drawing.Point(232, 12);
             this.btnImprimir.Size = new System.Drawing.Size(100, 25);
+            this.btnImprimir.Enabled = false;
             this.btnObservadoDnv.Name = "btnObservadoDnv";
             this.btnObservadoDnv.Text = "Observado Dnv";
             this.btnObservadoDnv.Location = new System.Drawing.Point(342, 12);
@@ -91,6 +93,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.btnVerOficio.Text = "Ver Oficio";
             this.btnVerOficio.Location = new System.Drawing.Point(562, 12);
             this.btnVerOficio.Size = new System.Drawing.Size(100, 25);
+            this.btnVerOficio.Visible = false;
             this.cmdBuscarNotificaciones.Name = "cmdBuscarNotificaciones";
             this.cmdBuscarNotificaciones.Text = "Buscar Notificaciones";
             this.cmdBuscarNotificaciones.Location = new System.Drawing.Point(672, 12);
@@ -103,6 +106,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.cmdVerPagos.Text = "Ver Pagos";
             this.cmdVerPagos.Location = new System.Drawing.Point(12, 45);
             this.cmdVerPagos.Size = new System.Drawing.Size(100, 25);
+            this.cmdVerPagos.Enabled = false;
             this.cmsRequisito.Name = "cmsRequisito";
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.ctlTramite.Name = "ctlTramite";

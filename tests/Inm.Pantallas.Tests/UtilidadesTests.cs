@@ -363,7 +363,7 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
-        public void VisualizarExpediente_BuscarSinExpedienteCargado_NoHaceNada()
+        public void VisualizarExpediente_BotonesSinExpedienteCargado_NoHacenNada()
         {
             var abiertas = new System.Collections.Generic.List<string>();
             Pantalla.Ejecutar(() =>
@@ -373,7 +373,8 @@ namespace Inm.Pantallas.Tests
                 {
                     frm.Show();
                     Pantalla.Control<TextBox>(frm, "ctlTramite").Text = "LM240000103";
-                    Pantalla.Control<Button>(frm, "cmdBuscarNotificaciones").PerformClick();
+                    foreach (string boton in new[] { "cmdBuscarNotificaciones", "cmdVerPagos", "btnVerOficio", "btnConstanciaCita", "btnImprimir" })
+                        Pantalla.Control<Button>(frm, boton).PerformClick();
                 }
             }, DialogResult.OK, f => { abiertas.Add(f.GetType().Name); f.BeginInvoke(new Action(() => f.Close())); });
             Assert.Empty(abiertas);
