@@ -459,81 +459,70 @@ namespace Torbeto.Sim.Interfaz.Comun.UserControls
                             var SubConsulta = TipoSubConsultaDNI.ConsultaDatosFotoFirma;
                             PersonaOblevanII PersonaOblevan = Globales.ServicioRemoto.consultarPersonaOblevanDNIMN(NumDNI, SubConsulta, formato, PersonaIdentifica, out Resultado);
 
-                            // Every failed or blocking registry reply shows a notice, sets
-                            // lnpasoreniec to 0 and returns at once. The passport signature ("M")
-                            // and barcode ("O") below are then not loaded for this call.
+                            // Every failed or blocking registry reply shows a notice and sets
+                            // lnpasoreniec to 0, which skips only the registry photo and signature.
+                            // The passport's own signature ("M") and barcode ("O") are still loaded.
                             if (Resultado == TIPORESPUESTARENIEC.ERRORDNIOPERADOR)
                             {
                                 MessageBox.Show(TIPORESPUESTARENIEC.ERRORDNIOPERADOR.ToString(), "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 lnpasoreniec = 0;
-                                return;
                             }
                             else if (Resultado == TIPORESPUESTARENIEC.DNINOVALIDO)
                             {
                                 MessageBox.Show(TIPORESPUESTARENIEC.DNINOVALIDO.ToString(), "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 lnpasoreniec = 0;
-                                return;
                             }
                             else if (Resultado == TIPORESPUESTARENIEC.ESTACION_USUARIONOREGISTRA)
                             {
                                 MessageBox.Show("La Estacion y el Usuario no estan Registrados para Consultar OBLEVAN", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 lnpasoreniec = 0;
-                                return;
                             }
                             else if (Resultado == TIPORESPUESTARENIEC.ERRORGENERARPERSONA)
                             {
                                 MessageBox.Show("Error Generar Persona", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 lnpasoreniec = 0;
-                                return;
                             }
                             else if (Resultado == TIPORESPUESTARENIEC.ERRORGENERARTRAMA)
                             {
                                 MessageBox.Show("Error Generar Trama", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 lnpasoreniec = 0;
-                                return;
                             }
                             else if (Resultado == TIPORESPUESTARENIEC.ERRORRENIEC)
                             {
                                 MessageBox.Show("Error OBLEVAN", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 lnpasoreniec = 0;
-                                return;
                             }
                             else if (Resultado == TIPORESPUESTARENIEC.NODEFINE)
                             {
                                 MessageBox.Show("No Define", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 lnpasoreniec = 0;
-                                return;
                             }
                             else if (Resultado == TIPORESPUESTARENIEC.HORARIONOVALIDO)
                             {
                                 MessageBox.Show("No esta dentro del Horario de Consultas a OBLEVAN", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 lnpasoreniec = 0;
-                                return;
                             }
                             else if (Resultado == TIPORESPUESTARENIEC.USUARIONOREGISTRA)
                             {
                                 MessageBox.Show("Usuario no esta Registrada para Consultar OBLEVAN", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 lnpasoreniec = 0;
-                                return;
                             }
                             else if (Resultado == TIPORESPUESTARENIEC.ESTACIONOREGISTRA)
                             {
                                 MessageBox.Show("Estacion no esta Registrada para Consultar OBLEVAN", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 lnpasoreniec = 0;
-                                return;
                             }
                             else if (PersonaOblevan.CodError != "0000")
                             {
                                 MessageBox.Show(PersonaOblevan.DescripcionError.Trim(), "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 lnpasoreniec = 0;
-                                return;
                             }
                             else
                             {
                                 // A blank restriction code, "1" or "6" means no notice. "N" and
-                                // "*" show the restriction and stop loading, like an error. Any
-                                // other code shows the restriction but continues and loads the
-                                // registry photo and signature.
+                                // "*" show the restriction and skip the registry photo and
+                                // signature, like an error. Any other code shows the restriction
+                                // but loads the registry photo and signature.
                                 if ((PersonaOblevan.CodRestriccion.Trim() == "") || (PersonaOblevan.CodRestriccion == "1") || ((PersonaOblevan.CodRestriccion == "6")))
                                 {
                                     lnpasoreniec = 1;
@@ -544,14 +533,12 @@ namespace Torbeto.Sim.Interfaz.Comun.UserControls
                                     lblrestriccion.Text = PersonaOblevan.Restriccion.Trim();
                                     MessageBox.Show(PersonaOblevan.Restriccion.Trim(), "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                     lnpasoreniec = 0;
-                                    return;
                                 }
                                 else if (PersonaOblevan.CodRestriccion == "*")
                                 {
                                     lblrestriccion.Text = PersonaOblevan.Restriccion.Trim();
                                     MessageBox.Show(PersonaOblevan.Restriccion.Trim(), "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                     lnpasoreniec = 0;
-                                    return;
                                 }
                                 else
                                 {
@@ -561,30 +548,28 @@ namespace Torbeto.Sim.Interfaz.Comun.UserControls
                                 }
                             }
 
-                            if (PersonaOblevan == null)
+                            if (PersonaOblevan != null && lnpasoreniec == 1)
                             {
-                                return;
-                            }
-
-                            // The registry returns photo and signature as strings. Each char
-                            // becomes one byte holding its low 8 bits.
-                            byte[] byteArray = new byte[0];
-                            byteArray = ConvertirCadenaArrayBytes(PersonaOblevan.ImagenFoto);
-                            using (MemoryStream ms = new MemoryStream(byteArray))
-                            {
-                                picFoto4.Image = Image.FromStream(ms);
-                                picFoto4.Visible = true;
-                                picFoto3.Image = Image.FromStream(ms);
-                            }
+                                // The registry returns photo and signature as strings. Each char
+                                // becomes one byte holding its low 8 bits.
+                                byte[] byteArray = new byte[0];
+                                byteArray = ConvertirCadenaArrayBytes(PersonaOblevan.ImagenFoto);
+                                using (MemoryStream ms = new MemoryStream(byteArray))
+                                {
+                                    picFoto4.Image = Image.FromStream(ms);
+                                    picFoto4.Visible = true;
+                                    picFoto3.Image = Image.FromStream(ms);
+                                }
 
 
-                            byteArray = new byte[0];
-                            byteArray = ConvertirCadenaArrayBytes(PersonaOblevan.ImagenFirma);
-                            using (MemoryStream ms = new MemoryStream(byteArray))
-                            {
-                                picFirma2.Image = Image.FromStream(ms);
-                                picFirma2.Visible = true;
+                                byteArray = new byte[0];
+                                byteArray = ConvertirCadenaArrayBytes(PersonaOblevan.ImagenFirma);
+                                using (MemoryStream ms = new MemoryStream(byteArray))
+                                {
+                                    picFirma2.Image = Image.FromStream(ms);
+                                    picFirma2.Visible = true;
 
+                                }
                             }
 
                         }
