@@ -142,7 +142,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 				return;
 			}
 
-			if (Convert.ToInt32(txtDiasOtorga.Text) >= 0)
+			// Text that is not a number of days, or a negative number, leaves the date as it is.
+			if (int.TryParse(txtDiasOtorga.Text, out int dias) && dias >= 0)
 			{
 				if (paso)
 				{

@@ -105,8 +105,8 @@ namespace Torbeto.Sim.Interfaz.Inm
 
         private void txtDiasOtorga_TextChanged(object sender, EventArgs e)
         {
-            // Empty or zero days fall back to the bare expiry date. Any other non-numeric text
-            // makes Convert.ToInt32 throw.
+            // Empty or zero days fall back to the bare expiry date. Text that is not a number of
+            // days, or a negative number, leaves the date as it is.
             if (txtDiasOtorga.Text == String.Empty || txtDiasOtorga.Text == "0")
             {
                 ctlFechaProrroga.Text = fechaVencProPerm.ToString();
@@ -114,7 +114,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             }
 
             // Recomputes using the same rule as the loading code: expiry + days + 1.
-            if (Convert.ToInt32(txtDiasOtorga.Text) >= 0
+            if (int.TryParse(txtDiasOtorga.Text, out int dias) && dias >= 0
                   && paso)
             {
                 ctlFechaProrroga.Text = fechaVencProPerm.AddDays((Convert.ToInt32(txtDiasOtorga.Text)) +

@@ -782,6 +782,44 @@ namespace Inm.Pantallas.Tests
             Assert.Equal(new[] { "No se puede 'Denegar' el trámite Nro. LM240001303 porque ya fue culminado" }, vistos.Mensajes);
         }
 
+        /// <summary>The pending permanence extension LM240000104, on file, whose holder (temporary status) has an
+        /// approved change of status to 290 expiring 20 Aug 2025: the screens load 90 days and let the user edit them.</summary>
+        static void ProrrogaDePermanenciaPendiente()
+        {
+            lock (SimServer.Servidor.Datos.Cerrojo)
+            {
+                SimServer.Servidor.Datos.Filas.Add(new Expediente { NumeroExpediente = "LM240000104", NumeroTramite = "LM240000104", IdTipoTramite = 56, IdDependencia = "27", CodigoArea = "INM" });
+                SimServer.Servidor.Datos.De<Extranjero>().Single(p => p.IdPersona == new Guid("6f1c2a40-0000-4000-8000-000000000003")).IdCalidad = 409;
+                CambioCalMig cambio = SimServer.Servidor.Datos.De<CambioCalMig>().Single(c => c.NumeroTramite == "LM240001305");
+                cambio.IdCalSolicitada = 290;
+                cambio.FechaVencimiento = new DateTime(2025, 8, 20);
+            }
+        }
+
+        [Theory]
+        [InlineData("FrmCedulaNotificacion")]
+        [InlineData("FrmCedulaNotificacionVisa")]
+        public void CedulaNotificacion_DiasDeProrrogaConUnaLetra_DejaLaFechaDeProrroga(string pantalla)
+        {
+            string antes = null, despues = null;
+            Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                ProrrogaDePermanenciaPendiente();
+                using (Form frm = Abrir(pantalla, "LM240000104", 1, 1, false, 0, false, 0))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    antes = Control<Control>(frm, "ctlFechaProrroga").Text;
+                    TextBox dias = Control<TextBox>(frm, "txtDiasOtorga");
+                    frm.GetType().GetMethod("txtDiasOtorga_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { dias, new KeyEventArgs(Keys.A) });
+                    dias.Text = "a";
+                    despues = Control<Control>(frm, "ctlFechaProrroga").Text;
+                }
+            }, DialogResult.Yes);
+            Assert.Equal(antes, despues);
+        }
+
         [Fact]
         public void PTPVenezolanos_TramiteEnLaEtapaInterpolEnCurso_DejaIngresarElNumeroYLaFechaDeInterpol()
         {
