@@ -454,14 +454,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     return false;
                 }
-                //Si el campo de días de otorgamiento está vacío
-                if (txtDiasOtorga.Text.Equals(""))
+                //Si el campo de días de otorgamiento está vacío o no es un número entero
+                if (!int.TryParse(txtDiasOtorga.Text, out _))
                 {
                     MessageBox.Show("Debe ingresar un número.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
-                // Convert.ToInt32 throws on text that is not a whole number. Only empty text gets
-                // a message.
                 int dias = Convert.ToInt32(txtDiasOtorga.Text);
                 //La validación de los días solo aplica para Calidad Consular y Oficial
                 if (objPersona.IdCalidad == 291 || objPersona.IdCalidad == 290)

@@ -466,7 +466,7 @@ namespace Torbeto.Sim.Interfaz.Inm
         /// <summary>
         /// Saves or updates the extension for a permanence procedure. It returns true only when the
         /// extension was written. It returns false when the permission is missing, the person is
-        /// missing, the days box is empty, or the days are out of range.
+        /// missing, the days box is empty or not a whole number, or the days are out of range.
         /// </summary>
         private bool GrabarProrrogaPerma()
         {
@@ -481,14 +481,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     return false;
                 }
-                if (txtDiasOtorga.Text.Equals(""))
+                if (!int.TryParse(txtDiasOtorga.Text, out _))
                 {
                     MessageBox.Show("Debe ingresar un número.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
 
-                // txtDiasOtorga must contain an integer, or Convert.ToInt32 throws. The box is
-                // only checked for being empty.
                 int Opcion = Convert.ToInt32(txtDiasOtorga.Text);
                 // Status ids 290 and 291 allow 1 to 90 days, and 292 and 293 allow 1 to 183 days.
                 // Any other id has no range check.

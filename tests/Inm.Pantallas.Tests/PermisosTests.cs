@@ -820,6 +820,27 @@ namespace Inm.Pantallas.Tests
             Assert.Equal(antes, despues);
         }
 
+        [Theory]
+        [InlineData("FrmCedulaNotificacion")]
+        [InlineData("FrmCedulaNotificacionVisa")]
+        public void CedulaNotificacion_AprobarProrrogaConDiasEnLetras_PideUnNumero(string pantalla)
+        {
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                ProrrogaDePermanenciaPendiente();
+                using (Form frm = Abrir(pantalla, "LM240000104", 1, 1, false, 0, false, 0))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Control<TextBox>(frm, "txtDiasOtorga").Text = "a";
+                    Pulsar(frm, "cmdGuardar_Click");
+                }
+            }, DialogResult.Yes);
+            Assert.Contains("Debe ingresar un número.", vistos.Mensajes);
+            Assert.Null(Globales.ServicioRemoto.ProrrogaLeer("LM240000104", true));
+        }
+
         [Fact]
         public void PTPVenezolanos_TramiteEnLaEtapaInterpolEnCurso_DejaIngresarElNumeroYLaFechaDeInterpol()
         {
