@@ -129,8 +129,13 @@ namespace Torbeto.Sim.Interfaz.Inm
         {
             if (!String.IsNullOrEmpty(txtDuracionVisa.Text))
             {
-                // Non-numeric text throws here.
-                int N = Convert.ToInt32(txtDuracionVisa.Text);
+                // Text that is not a whole number is cleared. Clearing raises this handler again,
+                // which asks for the days.
+                if (!int.TryParse(txtDuracionVisa.Text, out int N))
+                {
+                    txtDuracionVisa.Text = String.Empty;
+                    return;
+                }
                 // Accepts 1 to 730 days. Anything out of range is reset to 730. Setting the text
                 // raises this handler again, and 730 then passes without a second message.
                 if (N < 1 || N > 730)

@@ -842,6 +842,27 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void CedulaNotificacionVisa_DuracionDeLaVisaConUnaLetra_SeBorraYPideLosDias()
+        {
+            string duracion = null;
+            Vistos vistos = Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                    SimServer.Servidor.Datos.Filas.Add(new Expediente { NumeroExpediente = "LM240000405", NumeroTramite = "LM240000405", IdTipoTramite = 55, IdDependencia = "27", CodigoArea = "INM" });
+                using (Form frm = new FrmCedulaNotificacionVisa("LM240000405", 1, 1, false, 0, false, 0))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Control<TextBox>(frm, "txtDuracionVisa").Text = "a";
+                    duracion = Control<TextBox>(frm, "txtDuracionVisa").Text;
+                }
+            });
+            Assert.Equal("", duracion);
+            Assert.Equal(new[] { "Ingrese el numero de dias de la visa" }, vistos.Mensajes);
+        }
+
+        [Fact]
         public void PTPVenezolanos_TramiteEnLaEtapaInterpolEnCurso_DejaIngresarElNumeroYLaFechaDeInterpol()
         {
             bool numero = false, fecha = false;
