@@ -179,14 +179,14 @@ namespace Torbeto.Sim.Interfaz.Inm
                     }
                     catch (Exception ex)
                     {
-                        // Clears all attachment state before the exception is passed on, so no
-                        // partial file survives the failed read.
+                        // Clears all attachment state and tells the user, so no partial file
+                        // survives the failed read.
                         xArchivo = null;
                         sFilePath = String.Empty;
                         txtArchivo.Text = String.Empty;
                         MessageBox.Show("No es posible leer el archivo '" + openFileDialog.FileName + "'."
                                         , "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        throw ex;
+                        return;
                     }
                 }
             }

@@ -863,6 +863,38 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void CedulaNotificacionVisa_AdjuntarUnArchivoQueNoSePuedeLeer_LoAvisaYNoAdjuntaNada()
+        {
+            string archivo = System.IO.Path.GetTempFileName(), adjunto = null;
+            Vistos vistos;
+            // The file is open elsewhere (kept locked here).
+            using (new System.IO.FileStream(archivo, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None))
+                vistos = Pantalla.Ejecutar(() =>
+                {
+                    Entrar();
+                    lock (SimServer.Servidor.Datos.Cerrojo)
+                        SimServer.Servidor.Datos.Filas.Add(new Expediente { NumeroExpediente = "LM240000405", NumeroTramite = "LM240000405", IdTipoTramite = 55, IdDependencia = "27", CodigoArea = "INM" });
+                    using (Form frm = new FrmCedulaNotificacionVisa("LM240000405", 1, 1, false, 0, false, 0))
+                    {
+                        frm.Show();
+                        Application.DoEvents();
+                        Control<TextBox>(frm, "txtDuracionVisa").Text = "90";
+                        Pulsar(frm, "btnAdjuntar_Click");
+                        adjunto = Control<TextBox>(frm, "txtArchivo").Text;
+                    }
+                }, DialogResult.OK, f =>
+                {
+                    // The open dialog: the file's name typed and Open pressed.
+                    object dialogo = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    ((Control)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo)).Text = archivo;
+                    f.BeginInvoke(new Action(((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo)).PerformClick));
+                });
+            System.IO.File.Delete(archivo);
+            Assert.Equal(new[] { "No es posible leer el archivo '" + archivo + "'." }, vistos.Mensajes);
+            Assert.Equal("", adjunto);
+        }
+
+        [Fact]
         public void PTPVenezolanos_TramiteEnLaEtapaInterpolEnCurso_DejaIngresarElNumeroYLaFechaDeInterpol()
         {
             bool numero = false, fecha = false;
