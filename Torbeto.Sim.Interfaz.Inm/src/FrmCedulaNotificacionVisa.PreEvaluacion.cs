@@ -206,8 +206,10 @@ namespace Torbeto.Sim.Interfaz.Inm
 								Globales.ServicioRemoto.RegistrarPreEvaluacion(tramiteInmPre2);
 
 								//PASO NUEVO PARA DATOS DE SOLICITUD DE VISA
-								Globales.ServicioRemoto.RegistroDatosSolicitudVisa(m_tramiteInm.NumeroTramite,
-									Convert.ToInt32(txtDuracionVisa.Text), cmbDuracionVisa.Text.ToString(), txtArchivo.Text, xArchivo, Globales.UsuarioActual.IdOperador, Globales.UsuarioActual.IdSesion);
+								// Only a visa application (55) has visa data; the other types leave the box empty.
+								if (m_tramiteInm.IdTipoTramite == 55)
+									Globales.ServicioRemoto.RegistroDatosSolicitudVisa(m_tramiteInm.NumeroTramite,
+										Convert.ToInt32(txtDuracionVisa.Text), cmbDuracionVisa.Text.ToString(), txtArchivo.Text, xArchivo, Globales.UsuarioActual.IdOperador, Globales.UsuarioActual.IdSesion);
 								//FIN PASO NUEVO PARA DATOS DE SOLICITUD DE VISA
 
 								Globales.ServicioRemoto.ExpedienteRevisorCuliminar(m_tramiteInm.NumeroTramite, Globales.UsuarioActual.IdOperador, m_tramiteInm.IdDependencia, "", "");

@@ -842,6 +842,31 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void CedulaNotificacionVisa_PreAprobarUnaProrrogaDePermanencia_PasaALaEtapaSiguiente()
+        {
+            Pantalla.Ejecutar(() =>
+            {
+                Entrar();
+                ProrrogaDePermanenciaPendiente();
+                lock (SimServer.Servidor.Datos.Cerrojo)
+                {
+                    // The extension is at the evaluation stage (ID_ETAPA_EVALUACION), which the conformity stage follows.
+                    SimServer.Servidor.Datos.De<EtapaTramiteInm>().Single(e => e.IdEtapaTramite == 5).IdEtapa = 46;
+                    SimServer.Servidor.Datos.Filas.Add(new EtapaTipoTramite { IdTipoTramite = 56, IdEtapa = 46, Secuencia = 4 });
+                    SimServer.Servidor.Datos.Filas.Add(new EtapaTipoTramite { IdTipoTramite = 56, IdEtapa = 75, Secuencia = 5 });
+                }
+                using (Form frm = new FrmCedulaNotificacionVisa("LM240000104", 1, 1, false, 0, false, 0))
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    Control<TextBox>(frm, "txtDiasOtorga").Text = "30";
+                    Pulsar(frm, "cmdGuardar_Click");
+                }
+            }, DialogResult.Yes);
+            Assert.Contains(Globales.ServicioRemoto.EtapaTramiteInmListarPorNroTramite("LM240000104"), e => e.IdEtapa == 75 && e.Estado == "I");
+        }
+
+        [Fact]
         public void CedulaNotificacionVisa_DuracionDeLaVisaConUnaLetra_SeBorraYPideLosDias()
         {
             string duracion = null;
