@@ -229,13 +229,13 @@ namespace Torbeto.Sim.Interfaz.Inm
                 }
                 catch (Exception ex)
                 {
-                    // State is cleared before rethrowing, so Validar sees no document after a
+                    // State is cleared and the user told, so Validar sees no document after a
                     // failed read.
                     xArchivoDocumento = null;
                     sFilePathDocumento = "";
                     txtNombreDocumento.Text = "";
                     MessageBox.Show("No es posible leer el archivo '" + this.openFileDialog1.FileName + "'.", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    throw ex;
+                    return;
                 }
             }
         }

@@ -134,6 +134,33 @@ namespace Inm.Pantallas.Tests
         }
 
         [Fact]
+        public void SolicitudVulnerable_BuscarUnInformeQueNoSePuedeLeer_LoAvisaYNoCargaNada()
+        {
+            string archivo = System.IO.Path.GetTempFileName(), cargado = null;
+            Vistos vistos;
+            // The file is open elsewhere (kept locked here).
+            using (new System.IO.FileStream(archivo, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None))
+                vistos = Pantalla.Ejecutar(() =>
+                {
+                    ServidorEnProceso.Entrar("ADMIN", "admin123");
+                    using (FrmSolicitudVulnerable frm = new FrmSolicitudVulnerable())
+                    {
+                        Pulsar(frm, "btnBuscarInforme_Click");
+                        cargado = Control<Control>(frm, "txtNombreDocumento").Text;
+                    }
+                }, DialogResult.OK, f =>
+                {
+                    // The open dialog: the file's name typed and Open pressed.
+                    object dialogo = f.GetType().GetField("owner", Privado).GetValue(f);
+                    ((Control)typeof(FileDialog).GetField("fileNameComboBox", Privado).GetValue(dialogo)).Text = archivo;
+                    f.BeginInvoke(new Action(((Button)typeof(FileDialog).GetField("openSaveButton", Privado).GetValue(dialogo)).PerformClick));
+                });
+            System.IO.File.Delete(archivo);
+            Assert.Equal(new[] { "No es posible leer el archivo '" + archivo + "'." }, vistos.Mensajes);
+            Assert.Equal("", cargado);
+        }
+
+        [Fact]
         public void ResolucionDir_GrabaLaResolucionNumeradaDelCambioDeCalidad_YSinDestinatarioDaSuAviso()
         {
             DocumentoOficial leida = null;
