@@ -112,6 +112,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             this.ctlTramite.Name = "ctlTramite";
             this.ctlTramite.Location = new System.Drawing.Point(122, 45);
             this.ctlTramite.Size = new System.Drawing.Size(150, 22);
+            this.ctlTramite.ProcesarTeclaEnter = true;
             this.dgwAlertaTramite.Name = "dgwAlertaTramite";
             this.dgwAlertaTramite.Location = new System.Drawing.Point(282, 45);
             this.dgwAlertaTramite.Size = new System.Drawing.Size(460, 200);

@@ -302,10 +302,10 @@ namespace Inm.Pantallas.Tests
                 using (Form frm = Abrir("FrmVisualizarExpediente"))
                 {
                     frm.Show();
-                    // As the menu opens it, empty: the number typed is read on Enter.
+                    // As the menu opens it, empty: the number typed is read on Enter, pressed as the keyboard delivers it.
                     TextBox numero = Pantalla.Control<TextBox>(frm, "ctlTramite");
                     numero.Text = "LM240000801";
-                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(numero, new object[] { new KeyEventArgs(Keys.Enter) });
+                    typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(numero, new object[] { Message.Create(numero.Handle, 0x100, (IntPtr)Keys.Return, IntPtr.Zero), Keys.Return });
                     Assert.Equal("WANG", Pantalla.Control<Label>(frm, "lblApellido").Text);
                     Assert.Equal("CHINA", Pantalla.Control<Label>(frm, "lblNacionalidad").Text);
                     DataGridView requisitos = Pantalla.Control<DataGridView>(frm, "dgwRequisitoTramite");
