@@ -850,7 +850,7 @@ namespace Inm.Pantallas.Tests
                 ProrrogaDePermanenciaPendiente();
                 lock (SimServer.Servidor.Datos.Cerrojo)
                 {
-                    // The extension is at the evaluation stage (ID_ETAPA_EVALUACION), which the conformity stage follows.
+                    // The extension is at the evaluation stage (ID_ETAPA_EVALUACION), with a stage after it in its type.
                     SimServer.Servidor.Datos.De<EtapaTramiteInm>().Single(e => e.IdEtapaTramite == 5).IdEtapa = 46;
                     SimServer.Servidor.Datos.Filas.Add(new EtapaTipoTramite { IdTipoTramite = 56, IdEtapa = 46, Secuencia = 4 });
                     SimServer.Servidor.Datos.Filas.Add(new EtapaTipoTramite { IdTipoTramite = 56, IdEtapa = 75, Secuencia = 5 });
