@@ -149,7 +149,7 @@ namespace Torbeto.Sim.Interfaz.Inm
 				{
 					// Same rule as the load: a base expiry on day D with 30 days typed gives day
 					// D+31.
-					this.ctlFechaProrroga.Text = (fechaVencProPerm.AddDays(Convert.ToInt32(txtDiasOtorga.Text) + 1)).ToString();
+					this.ctlFechaProrroga.Text = (fechaVencProPerm.AddDays(dias + 1)).ToString();
 				}
 			}
 		}

@@ -455,12 +455,11 @@ namespace Torbeto.Sim.Interfaz.Inm
                     return false;
                 }
                 //Si el campo de días de otorgamiento está vacío o no es un número entero
-                if (!int.TryParse(txtDiasOtorga.Text, out _))
+                if (!int.TryParse(txtDiasOtorga.Text, out int dias))
                 {
                     MessageBox.Show("Debe ingresar un número.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
-                int dias = Convert.ToInt32(txtDiasOtorga.Text);
                 //La validación de los días solo aplica para Calidad Consular y Oficial
                 if (objPersona.IdCalidad == 291 || objPersona.IdCalidad == 290)
                 {

@@ -117,7 +117,7 @@ namespace Torbeto.Sim.Interfaz.Inm
             if (int.TryParse(txtDiasOtorga.Text, out int dias) && dias >= 0
                   && paso)
             {
-                ctlFechaProrroga.Text = fechaVencProPerm.AddDays((Convert.ToInt32(txtDiasOtorga.Text)) +
+                ctlFechaProrroga.Text = fechaVencProPerm.AddDays(dias +
 
                                     //Se aumenta el día para completar los dias desde la fecha de vencimiento
                                     1
@@ -177,7 +177,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                             txtArchivo.Text = String.Empty;
                         }
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         // Clears all attachment state and tells the user, so no partial file
                         // survives the failed read.
@@ -186,7 +186,6 @@ namespace Torbeto.Sim.Interfaz.Inm
                         txtArchivo.Text = String.Empty;
                         MessageBox.Show("No es posible leer el archivo '" + openFileDialog.FileName + "'."
                                         , "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        return;
                     }
                 }
             }

@@ -481,13 +481,12 @@ namespace Torbeto.Sim.Interfaz.Inm
                 {
                     return false;
                 }
-                if (!int.TryParse(txtDiasOtorga.Text, out _))
+                if (!int.TryParse(txtDiasOtorga.Text, out int Opcion))
                 {
                     MessageBox.Show("Debe ingresar un número.", "Atención:", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
                 }
 
-                int Opcion = Convert.ToInt32(txtDiasOtorga.Text);
                 // Status ids 290 and 291 allow 1 to 90 days, and 292 and 293 allow 1 to 183 days.
                 // Any other id has no range check.
                 if (objpers.IdCalidad == 291 || objpers.IdCalidad == 290)

@@ -227,7 +227,7 @@ namespace Torbeto.Sim.Interfaz.Inm
                         MessageBox.Show("El archivo se cargo correctamente.", "Mensaje", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     // State is cleared and the user told, so Validar sees no document after a
                     // failed read.
@@ -235,7 +235,6 @@ namespace Torbeto.Sim.Interfaz.Inm
                     sFilePathDocumento = "";
                     txtNombreDocumento.Text = "";
                     MessageBox.Show("No es posible leer el archivo '" + this.openFileDialog1.FileName + "'.", "Alerta", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    return;
                 }
             }
         }
